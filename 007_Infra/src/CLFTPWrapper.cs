@@ -1,0 +1,9 @@
+namespace Infra
+{
+    public enum CopyFlag { DONT_COPY = 1, COPY = 0 };
+
+    public class CLFTPWrapper
+    {
+        unsafe private CLFTP_Client* m_clftp = null;
+    }
+}

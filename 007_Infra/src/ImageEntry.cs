@@ -1,0 +1,10 @@
+internal class ImageEntry
+{
+    public int len;
+    public unsafe sbyte* name;
+    public unsafe sbyte* data;
+
+    public ImageEntry()
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Infra 
+{
+	/// <summary>
+	/// Static-only holder; the private constructor blocks instances.
+	/// </summary>
+	public class PerfLog
+	{
+		private PerfLog()
+		{
+		}
+	}
+}

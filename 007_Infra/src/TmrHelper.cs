@@ -1,0 +1,15 @@
+namespace Infra
+{
+	public class TmrHelper
+	{
+
+		#region Ctor
+
+		public TmrHelper()
+		{
+			
+		}
+
+		#endregion
+	}
+}

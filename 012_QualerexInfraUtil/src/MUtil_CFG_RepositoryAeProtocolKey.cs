@@ -1,0 +1,64 @@
+using System;
+using Qualerex.Infra.Log;
+
+namespace Qualerex.Infra.Util
+{ 
+    /// <summary>
+    /// Key for looking up a repository by AE title and protocol. Unlike the action key, no default
+    /// is filled in, so a null protocol stays null.
+    /// </summary>
+    public class MUtil_CFG_RepositoryAeProtocolKey
+    {
+        private string m_AeTitle;
+        private string m_Protocol;
+
+        public MUtil_CFG_RepositoryAeProtocolKey(string _ae, string _protocol)
+        {
+            m_AeTitle = _ae;
+            m_Protocol = _protocol;
+        }
+
+
+        public override int GetHashCode()
+        {
+            string protocol = m_Protocol;
+            string ae = m_AeTitle;
+            // Throws NullReferenceException when either field is null, so both must be set before
+            // the key is hashed.
+            return (protocol.GetHashCode() ^ ae.GetHashCode());
+        }
+
+        public override bool Equals(Object obj)
+        {
+            bool bIsEqual = false;
+
+            try
+            {
+                MUtil_CFG_RepositoryAeProtocolKey item = (MUtil_CFG_RepositoryAeProtocolKey)obj;
+                if (item != null)
+                {
+                    // Both strings are compared with ordinal, case-sensitive equality.
+                    bIsEqual = item.m_Protocol.Equals(m_Protocol) && item.m_AeTitle.Equals(m_AeTitle);
+                }
+            }
+            catch (InvalidCastException e)
+            {
+                LogB.Warning(PackageIDB.MUtil, "Compare fail %s \n", e);
+            }
+
+            return bIsEqual;
+        }
+
+        public string AeTitle 
+        {
+            get { return m_AeTitle; }
+            private set { m_AeTitle = value; }
+        }
+
+        public string Protocol
+        {
+            get { return m_Protocol; }
+            private set { m_Protocol = value; }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using Qualerex.Common.Utils.CFG;
+using Qualerex.Common.Utils;
+using Qualerex.Common.Utils.Helpers;
+using Qualerex.Common.Infrastructure.Security;
+using System.Runtime.Serialization.Formatters.Binary;
+using Qualerex.Infra.Log;
+using Qualerex.Common.Utils.SystemName;
+using System.Net.NetworkInformation;
+
+namespace Qualerex.Model.Events
+{
+    /// <summary>
+    /// Trigger codes start at 1; 0 belongs to no trigger.
+    /// </summary>
+    public enum EventTrigger
+    {
+        UserAction = 1,
+        ExternalSystem = 2,
+        AutomaticProcess = 3
+    }
+}

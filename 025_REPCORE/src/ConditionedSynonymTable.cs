@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+using LOG = Qualerex.Infra.Log.Logger;
+using ERR = Qualerex.Infra.Log.Logger;
+using WarnLevel = Qualerex.Infra.Log.WarningLevel;
+using PkgID = Qualerex.Infra.Log.PkgID;
+
+namespace REPCORE
+{
+    //a list of synonym tables whose conditions must be mutually-exclusive
+    public class ConditionedSynonymTable : List<KeyValuePair<TemplateConditionList, SynonymTable>>
+    {
+        
+    }
+}

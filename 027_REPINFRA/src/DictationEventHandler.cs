@@ -1,0 +1,11 @@
+using UTL2Lib.Interop.Audio;
+
+namespace REPINFRA
+{
+	/// <summary>
+	/// Called when personal lexicon processing ends.
+	/// </summary>
+	public delegate void PersonalLexiconEndedHandler(
+		object sender,
+		PersonalLexiconEventArgs args);
+}

@@ -1,0 +1,18 @@
+namespace REPINFRA
+{
+    public interface INetworkSynchronizationManager : ISynchronizationManager
+    {
+        /// <summary>
+        /// Completion is reported through SynchronizeAdaptationCompleteEvent, not by the return.
+        /// </summary>
+        void SynchronizeAdaptationData();
+        /// <summary>
+        /// Completion is reported through ExportProfileCompleteEvent.
+        /// </summary>
+        void ExportProfile(string path);
+        void UploadAccuracyTraining();
+        
+        event SynchronizeAdaptationEventHandler SynchronizeAdaptationCompleteEvent;
+        event ExportProfileEventHandler ExportProfileCompleteEvent;
+    }
+}

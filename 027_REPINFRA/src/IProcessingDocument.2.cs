@@ -1,0 +1,91 @@
+using System;
+using System.Windows.Forms;
+using Infra;
+using MINFRA;
+
+namespace REPINFRA
+{
+    #region IProcessingDocument
+	/// <summary>
+	/// A document that is used to analyze the content of the report.
+	/// </summary>
+	/// <remarks>It is a proxy via interop to the ProcessingDocument object.</remarks>
+    public interface IProcessingDocument : IDisposable
+    {
+		/// <summary>
+		/// Convert the report content to a certain format.
+		/// </summary>
+		/// <remarks>Use <see cref="MINFRA.enSerializeFormat"/> for valid format.</remarks>
+		/// <param name="format">format to convert the report content to</param>
+		/// <returns>A <see cref="Infra.RawData"/> containing the content of the report in the specified format.</returns>
+		Infra.RawData Export(string format);
+
+        /// <summary>
+        /// Convert the report content to a trueformat
+        /// </summary>
+        /// <returns>A <see cref="Infra.RawData"/> containing the content of the report in the specified format.</returns>
+        Infra.RawData TrueFormatTextExport();
+
+        /// <summary>
+        /// Convert the report content to a plaintext format
+        /// </summary>
+        /// <returns>A <see cref="Infra.RawData"/> containing the content of the report in the specified format.</returns>
+        Infra.RawData PlainTextExport(string format);
+
+        /// <summary>
+        /// Convert the report content to a impression text format
+        /// </summary>
+        /// <returns>A <see cref="Infra.RawData"/> containing the content of the report in the specified format.</returns>
+        Infra.Status ImpressionTextExport(string format, string impressionSectionIdentifier, out Infra.RawData impressionTextData, out Infra.RawData bodyWithoutImpressionTextData);
+
+		/// <summary>
+		/// Renders the report in the given format, with options taken from RenderReportParams.
+		/// </summary>
+		Infra.RawData RenderReport(string format, RenderReportParams RenderReportParams);
+		/// <summary>
+		/// Concat text in the report.
+		/// </summary>
+		/// <remarks>Use <see cref="MINFRA.enSerializeFormat"/> for valid format.</remarks>
+		/// <param name="format"><see cref="MINFRA.enSerializeFormat"/>The format of the contents (format for the addendum?)</param>
+		/// <param name="addendum"><see cref="Infra.RawData"/> additional text to concat</param>
+		/// <param name="mainText"><see cref="Infra.RawData"/>The main text to conact to</param>
+		/// <param name="location"><see cref="REPINFRA.TextLocationOption"/> Placement of the concat (start or end?)</param>
+		/// <returns>The joined text obtained by concatenating 2 texts</returns>
+		Infra.RawData AppendData(string format, Infra.RawData addendum, Infra.RawData mainText, TextLocationOption location);
+
+		/// <summary>
+        /// Replace all tags by its context. 
+        /// </summary>
+        /// <remarks>Will use the <see cref="REPINFRA.TagReplacerService"/>.</remarks>
+		/// <see cref="REPINFRA.DictationControlX.TagReplacerService"/>.
+        void ReplaceTags();
+
+		/// <summary>
+		/// Reset all the colors applied during the different steps of the TMR to the ones they had before processing.
+		/// </summary>
+        void RestoreOriginalColors();
+		/// <summary>
+		/// Access the Raw data for this document.
+		/// </summary>
+		/// <see cref="Infra.RawData"/>
+        RawData Data
+        {
+            // Setting Data replaces the whole content of the document.
+            get;
+            set;
+        }
+
+		/// <summary>
+		/// Insert a raster layout in the document. 
+		/// </summary>
+		/// <remarks><see cref="Infra.RasterLayout"/>See RasterLayout for use details.</remarks>
+		/// <see cref="Infra.RasterLayout"/>
+        void InsertRasterLayout(RasterLayout rasterLayout);
+
+		/// <summary>
+		/// Insert HTML in the document
+		/// </summary>
+        void InsertHtml(string html);
+    }
+    #endregion
+}

@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+using UTILINFRA;
+
+namespace REPINFRA
+{
+	/// <summary>
+	/// Raised when an abbreviation is found in the text.
+	/// </summary>
+	public delegate void FoundAbbreviationHandler(
+		object sender,
+		FoundAbbreviationEventArgs e);
+}

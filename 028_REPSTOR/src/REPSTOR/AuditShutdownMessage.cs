@@ -1,0 +1,9 @@
+namespace REPSTOR
+{
+    /// <summary>
+    /// Declares no members, so instances carry no data.
+    /// </summary>
+    class AuditShutdownMessage
+    {
+    }
+}

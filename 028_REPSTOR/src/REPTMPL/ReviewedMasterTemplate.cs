@@ -1,0 +1,36 @@
+using REPINFRA;
+using UPLib;
+using LNG;
+
+namespace REPTMPL
+{
+    /// <summary>
+    /// A master template for reviewed reports.
+    /// </summary>
+    public class ReviewedMasterTemplate : REPTMPL.MasterTemplateBase, IReviewedMasterTemplate
+    {
+        public ReviewedMasterTemplate(string sUserId)
+            : base(sUserId)
+        {
+        }
+
+        protected override string get_cfg_path()
+        {
+            return "reviewed_master_templates";
+        }
+
+        public override object Clone()
+        {
+            // base.Clone creates the copy, but LoadNow then loads this template's own content and
+            // not the copy's; the copy is returned as base.Clone built it.
+            ReviewedMasterTemplate return_obj = (ReviewedMasterTemplate)base.Clone();
+            LoadNow();
+            return return_obj;
+        }
+
+        public override void Copy(TemplateBase other)
+        {
+            base.Copy(other);
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque 136-byte native layout.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 136)]
+[NativeCppClass]
+internal struct GM_AppStudyLoadingCmd
+{
+    private long _data;
+}

@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque 160-byte native layout.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 160)]
+[NativeCppClass]
+internal struct GM_DicomMsgWrapper
+{
+    private long _data;
+}

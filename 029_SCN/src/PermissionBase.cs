@@ -1,0 +1,12 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque 88-byte native layout.
+/// </summary>
+[StructLayout(LayoutKind.Sequential, Size = 88)]
+[NativeCppClass]
+internal struct PermissionBase
+{
+    private long _data;
+}

@@ -1,0 +1,7 @@
+#pragma warning disable
+
+using System.Windows.Forms;
+
+namespace Talredex
+{
+}
