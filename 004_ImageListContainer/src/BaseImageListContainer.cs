@@ -53,6 +53,22 @@ namespace ImageListContainer
         }
 
         /// <summary>
+        /// Fills an image list with one blank placeholder image of the list's size for each key of
+        /// the "<name>.ImageKeys" string resource (one key a line, in index order: the keys the
+        /// designer names, then the keys callers ask for), in place of the icon art.
+        /// </summary>
+        protected static void AddPlaceholderImages(ImageList imageList, ComponentResourceManager resources, string name, Size imageSize)
+        {
+          imageList.ColorDepth = ColorDepth.Depth32Bit;
+          imageList.ImageSize = imageSize;
+          Bitmap blank = new Bitmap(imageSize.Width, imageSize.Height);
+          foreach (string key in resources.GetString(name + ".ImageKeys").Split(new char[] { '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries))
+          {
+            imageList.Images.Add(key, blank);
+          }
+        }
+
+        /// <summary>
         /// Clean up any resources being used.
         /// </summary>
         protected override void Dispose(bool disposing) 

@@ -12,9 +12,9 @@ namespace ImageListContainer
     {
         /// <summary>
         /// Set only after InitializeComponent returns, so if loading throws, the next getter call
-        /// tries again. The field is static, so this one flag is shared by every instance.
+        /// tries again. The flag is per instance, like the lists it guards.
         /// </summary>
-        public static bool initialized = false;
+        public bool initialized = false;
 
         /// <summary>
         /// Created in InitializeComponent and owns all six lists, so disposing it disposes them
@@ -251,7 +251,7 @@ namespace ImageListContainer
 			// 
 			// largeImageList
 			// 
-			this.largeImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("largeImageList.ImageStream")));
+			AddPlaceholderImages(this.largeImageList, resources, "largeImageList", new System.Drawing.Size(72, 72));
 			this.largeImageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.largeImageList.Images.SetKeyName(0, "cine.toggle.auto.sync.png");
 			this.largeImageList.Images.SetKeyName(1, "comparison.link.tool.mode.png");
@@ -604,7 +604,7 @@ namespace ImageListContainer
 			// 
 			// mediumImageList
 			// 
-			this.mediumImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("mediumImageList.ImageStream")));
+			AddPlaceholderImages(this.mediumImageList, resources, "mediumImageList", new System.Drawing.Size(36, 36));
 			this.mediumImageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.mediumImageList.Images.SetKeyName(0, "cine.bkwd.png");
 			this.mediumImageList.Images.SetKeyName(1, "cine.fps.png");
@@ -748,7 +748,7 @@ namespace ImageListContainer
 			this.mediumImageList.Images.SetKeyName(139, "reporting.toggle.footer.png");
 			this.mediumImageList.Images.SetKeyName(140, "reporting.toggle.header.png");
 			this.mediumImageList.Images.SetKeyName(141, "reporting.toggle.view.png");
-			this.mediumImageList.Images.SetKeyName(142, "ribbon.bar.cine.fwd.png");
+			this.mediumImageList.Images.SetKeyName(142, "ribbonbar.cine.fwd.png");
 			this.mediumImageList.Images.SetKeyName(143, "ribbonbar.cine.bkwd.png");
 			this.mediumImageList.Images.SetKeyName(144, "ribbonbar.cine.frame.next.png");
 			this.mediumImageList.Images.SetKeyName(145, "ribbonbar.cine.frame.prev.png");
@@ -775,7 +775,7 @@ namespace ImageListContainer
 			// 
 			// smallImageList
 			// 
-			this.smallImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("smallImageList.ImageStream")));
+			AddPlaceholderImages(this.smallImageList, resources, "smallImageList", new System.Drawing.Size(24, 24));
 			this.smallImageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.smallImageList.Images.SetKeyName(0, "comparison.scout.toggle.autoscout.png");
 			this.smallImageList.Images.SetKeyName(1, "gdastrip.pin.png");
@@ -899,14 +899,14 @@ namespace ImageListContainer
 			// 
 			// horizontalImageList
 			// 
-			this.horizontalImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("horizontalImageList.ImageStream")));
+			AddPlaceholderImages(this.horizontalImageList, resources, "horizontalImageList", new System.Drawing.Size(72, 24));
 			this.horizontalImageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.horizontalImageList.Images.SetKeyName(0, "gda.trigger.png");
 			this.horizontalImageList.Images.SetKeyName(1, "gda.trigger.bw.png");
 			// 
 			// semiLargeImageList
 			// 
-			this.semiLargeImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("semiLargeImageList.ImageStream")));
+			AddPlaceholderImages(this.semiLargeImageList, resources, "semiLargeImageList", new System.Drawing.Size(48, 48));
 			this.semiLargeImageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.semiLargeImageList.Images.SetKeyName(0, "pmui.collapse.all.png");
 			this.semiLargeImageList.Images.SetKeyName(1, "pmui.expand.all.png");
@@ -928,7 +928,7 @@ namespace ImageListContainer
 			// 
 			// medium2ImageList
 			// 
-			this.medium2ImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("medium2ImageList.ImageStream")));
+			AddPlaceholderImages(this.medium2ImageList, resources, "medium2ImageList", new System.Drawing.Size(64, 64));
 			this.medium2ImageList.TransparentColor = System.Drawing.Color.Transparent;
 			this.medium2ImageList.Images.SetKeyName(0, "assign2.selectuserdirectory.pressed.png");
 			this.medium2ImageList.Images.SetKeyName(1, "assign2.adduser.disabled.png");

@@ -27,14 +27,14 @@ namespace ImageListContainer
             // 
             // horizontalImageList
             // 
-            this.horizontalImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("horizontalImageList.ImageStream")));
+            AddPlaceholderImages(this.horizontalImageList, resources, "horizontalImageList", new System.Drawing.Size(48, 16));
             this.horizontalImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.horizontalImageList.Images.SetKeyName(0, "gda.trigger.png");
             this.horizontalImageList.Images.SetKeyName(1, "gda.trigger.bw.png");
             // 
             // semiLargeImageList
             // 
-            this.semiLargeImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("semiLargeImageList.ImageStream")));
+            AddPlaceholderImages(this.semiLargeImageList, resources, "semiLargeImageList", new System.Drawing.Size(32, 32));
             this.semiLargeImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.semiLargeImageList.Images.SetKeyName(0, "pmui.collapse.all.png");
             this.semiLargeImageList.Images.SetKeyName(1, "pmui.expand.all.png");
@@ -59,7 +59,7 @@ namespace ImageListContainer
             // 
             // smallImageList
             // 
-            this.smallImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("smallImageList.ImageStream")));
+            AddPlaceholderImages(this.smallImageList, resources, "smallImageList", new System.Drawing.Size(16, 16));
             this.smallImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.smallImageList.Images.SetKeyName(0, "comparison.scout.toggle.autoscout.png");
             this.smallImageList.Images.SetKeyName(1, "gdastrip.pin.png");
@@ -209,7 +209,7 @@ namespace ImageListContainer
             // 
             // largeImageList
             // 
-            this.largeImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("largeImageList.ImageStream")));
+            AddPlaceholderImages(this.largeImageList, resources, "largeImageList", new System.Drawing.Size(48, 48));
             this.largeImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.largeImageList.Images.SetKeyName(0, "bookmarks.operations.list.toggle.png");
             this.largeImageList.Images.SetKeyName(1, "bookmarks.operations.report.png");
@@ -567,7 +567,7 @@ namespace ImageListContainer
             // 
             // mediumImageList
             // 
-            this.mediumImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("mediumImageList.ImageStream")));
+            AddPlaceholderImages(this.mediumImageList, resources, "mediumImageList", new System.Drawing.Size(24, 24));
             this.mediumImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.mediumImageList.Images.SetKeyName(0, "cine.bkwd.png");
             this.mediumImageList.Images.SetKeyName(1, "cine.fps.png");
@@ -738,7 +738,7 @@ namespace ImageListContainer
             // 
             // medium2ImageList
             // 
-            this.medium2ImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("medium2ImageList.ImageStream")));
+            AddPlaceholderImages(this.medium2ImageList, resources, "medium2ImageList", new System.Drawing.Size(36, 36));
             this.medium2ImageList.TransparentColor = System.Drawing.Color.Transparent;
             this.medium2ImageList.Images.SetKeyName(0, "assign2.selectuserdirectory.pressed.png");
             this.medium2ImageList.Images.SetKeyName(1, "assign2.adduser.disabled.png");

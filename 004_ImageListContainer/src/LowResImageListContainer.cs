@@ -10,7 +10,7 @@ namespace ImageListContainer
     public partial class LowResImageListContainer : BaseImageListContainer
     {
         #region Fields
-        public static bool initialized = false;
+        public bool initialized = false;
 
         #endregion // Fields
 

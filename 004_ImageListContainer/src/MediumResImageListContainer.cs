@@ -1,17 +1,16 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Nucleus.Gui.Tools.ImageManagment;
 
 namespace ImageListContainer
 {
     public class MediumResImageListContainer : BaseImageListContainer
     {
         /// <summary>
-        /// Static, so one flag covers every instance of this class. It records that
-        /// InitializeComponent has already run.
+        /// Per instance, like the lists it guards. It records that InitializeComponent has
+        /// already run.
         /// </summary>
-        public static bool initialized = false;
+        public bool initialized = false;
 
         private IContainer components;
         private ImageList horizontalImageList;
@@ -138,8 +137,8 @@ namespace ImageListContainer
         }
 
         /// <summary>
-        /// Only smallImageList loads images. Each SetKeyName index must match the image order in
-        /// its stored stream.
+        /// Only smallImageList loads images. Each SetKeyName index must match the key order in
+        /// its ImageKeys resource.
         /// </summary>
         private void InitializeComponent()
         {
@@ -166,7 +165,7 @@ namespace ImageListContainer
             // 
             // smallImageList
             // 
-            this.smallImageList.ImageStream = (ImageListStreamer)resources.GetObject("smallImageList.ImageStream");
+            AddPlaceholderImages(this.smallImageList, resources, "smallImageList", new Size(16, 16));
             this.smallImageList.TransparentColor = Color.Transparent;
             this.smallImageList.Images.SetKeyName(0, "imagebar.cine.tools.png");
             this.smallImageList.Images.SetKeyName(1, "image.film.image.bw.png");
