@@ -1,5 +1,4 @@
 using System;
-using CFGLib;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
@@ -19,7 +18,7 @@ namespace Infra
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
-        public static unsafe bool ReadBlobDataByteArray(CFG_SubTree* root_tree, sbyte* path, ref byte[] blob_buff)
+        internal static unsafe bool ReadBlobDataByteArray(CFG_SubTree* root_tree, sbyte* path, ref byte[] blob_buff)
         {
             bool bResult = ReadBlobData(root_tree, path, ref blob_buff);
             return bResult;
@@ -43,7 +42,7 @@ namespace Infra
         /// Same copy as above but writes under a given subtree; the result is always true.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
-        public static unsafe bool WriteBlobToSubTree(CFG_SubTree* cfgTree, sbyte* cfgPath, sbyte* orig_data, int orig_size)
+        internal static unsafe bool WriteBlobToSubTree(CFG_SubTree* cfgTree, sbyte* cfgPath, sbyte* orig_data, int orig_size)
         {
             byte[] blob = new byte[orig_size];
             Marshal.Copy(new IntPtr(orig_data), blob, 0, orig_size);

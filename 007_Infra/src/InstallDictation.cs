@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 
 using Infra;
-using CFGLib;
 
 namespace Infra
 {

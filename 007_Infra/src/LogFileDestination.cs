@@ -1,5 +1,4 @@
 using System;
-using UTL2;
 
 namespace Infra
 {

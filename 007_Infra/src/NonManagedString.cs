@@ -1,4 +1,3 @@
-using UTL2;
 using System;
 using System.Runtime.InteropServices;
 

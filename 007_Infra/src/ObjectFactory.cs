@@ -19,7 +19,7 @@ namespace Infra
         }
         #endregion
 
-        public static unsafe object Create(CFG_SubTree* pTree)
+        internal static unsafe object Create(CFG_SubTree* pTree)
 		{
 			Type ChosenType = null;
 			ChosenType = CreateType(pTree);

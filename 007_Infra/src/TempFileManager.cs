@@ -1,8 +1,6 @@
 using System.IO;
 using System.Collections.Generic;
 using UTL2Lib;
-using CFGLib;
-using UPLib;
 
 namespace Infra
 {
@@ -34,7 +32,7 @@ namespace Infra
         {
             // Re-creating a name replaces the earlier entry; this does not create the folder on
             // disk.
-            m_dirs[directory_name] = new TempFileDirectory(m_rootPath + "\\" + directory_name);
+            m_dirs[directory_name] = new TempFileDirectory(m_rootPath + Path.DirectorySeparatorChar + directory_name);
         }
 
         /// <summary>
