@@ -1,5 +1,4 @@
 using System.Runtime.Serialization.Formatters.Binary;
-using Qualerex.Infra.Common;
 using System.Runtime.CompilerServices;
 
 namespace Qualerex.Infra.Log

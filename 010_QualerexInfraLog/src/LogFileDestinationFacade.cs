@@ -81,11 +81,7 @@ namespace Qualerex.Infra.Log
 	/// </summary>
 	public enum PackageID
 	{
-        /// <summary>
-        /// This value is computed from the expression, not taken from the trailing comment: 23 *
-        /// 100000 = 2300000.
-        /// </summary>
-        Workflow                                    = 23 * 100000, // Workflow 2310000
+        Workflow                                    = 23 * 100000 + 10000, // Workflow 2310000
 
         /// <summary>
         /// The members from here through REPSPOOL mirror names in PackageIDB. Each value comes from

@@ -1,4 +1,4 @@
-using Qualerex.Infra.Common;
+using Infra;
 
 namespace Qualerex.Infra.Log
 {

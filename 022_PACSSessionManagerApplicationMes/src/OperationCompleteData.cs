@@ -1,4 +1,4 @@
-using PACS.SessionManager.Common.Types;
+using static PACS.SessionManager.Common.Types;
 
 namespace PACS.SessionManager.ApplicationMessages
 {

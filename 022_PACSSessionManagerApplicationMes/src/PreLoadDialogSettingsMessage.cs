@@ -39,11 +39,7 @@ namespace PACS.SessionManager.ApplicationMessages
         }        
     }
 
-    /// <summary>
-    /// Does not implement IBaseMessage, so Serialize and Deserialize in MessagesHelper cannot take
-    /// it even though GetMessageClassType maps it.
-    /// </summary>
-    public class PreLoadDialogSettingsMessage
+    public class PreLoadDialogSettingsMessage : IBaseMessage
     {
         public MessageType Type => MessageType.PreLoadDialogSettings;
 

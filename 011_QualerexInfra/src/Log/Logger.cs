@@ -571,8 +571,8 @@ public class Logger
 	}
 
 	/// <summary>
-	/// Records the call site for the next write on this thread. A PkgID is assigned straight to the
-	/// PackageIDB field, so the assignment depends on a conversion from PkgID to PackageIDB.
+	/// Records the call site for the next write on this thread. The PkgID is stored in the
+	/// PackageIDB field by value; the two enums hold the same codes.
 	/// </summary>
 	public void SetParams(string sFile, string sCaller, int nLine, PkgID piPackage)
 	{
@@ -582,7 +582,7 @@ public class Logger
 		t.File	= sFile;
 		t.Caller = sCaller;
 		t.Line = nLine;
-		t.PackageId = piPackage;
+		t.PackageId = (PackageIDB)piPackage;
 		m_ParamsStack.Push(t);
 	}
 

@@ -11,7 +11,7 @@ namespace PACS.SessionManager.Common.DataArgs
     public class DoneData
     {
         [JsonProperty("status")]
-        public DoneStatus Status { get; set; } = DoneStatus.Success;
+        public DoneStatus Status { get; set; } = DoneStatus.Done;
 
         [JsonProperty("applicationName")]
         public string ApplicationName { get; private set; } = string.Empty;
@@ -34,7 +34,7 @@ namespace PACS.SessionManager.Common.DataArgs
         public override Types.DataArgsType Type { get => Types.DataArgsType.DoneArgs; }
 
         [JsonProperty("status")]
-        public DoneStatus Status { get; set; } = DoneStatus.Success;
+        public DoneStatus Status { get; set; } = DoneStatus.Done;
 
         [JsonConverter(typeof(DataArgsConverter<IDataArgs>))]
         [JsonProperty("dataArgs")]
