@@ -218,7 +218,7 @@ public class LM2_MSModelGDA : WNDM_MSModelGDA
 	/// <summary>
 	/// Copies the pointers only, so both models then share the same provider, target and window.
 	/// </summary>
-	public override unsafe void Copy(WNDM_MSModelBaseContainer pBase)
+	protected override unsafe void Copy(WNDM_MSModelBaseContainer pBase)
 	{
 		base.Copy(pBase);
 

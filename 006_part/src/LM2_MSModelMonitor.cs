@@ -110,7 +110,7 @@ public class LM2_MSModelMonitor : WNDM_MSModelMonitor
 	/// <summary>
 	/// The panel pointer is not copied, so a copied monitor keeps a null panel.
 	/// </summary>
-	public override void Copy(WNDM_MSModelBaseContainer pBase)
+	protected override void Copy(WNDM_MSModelBaseContainer pBase)
 	{
 
 		base.Copy(pBase);

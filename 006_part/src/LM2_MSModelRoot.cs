@@ -29,7 +29,7 @@ public class LM2_MSModelRoot : WNDM_MSModelRoot
 	{
 	}
 
-	public override unsafe void Copy(WNDM_MSModelBaseContainer pBase)
+	protected override unsafe void Copy(WNDM_MSModelBaseContainer pBase)
 	{
 		base.Copy(pBase);
 		LM2_MSModelRoot lm2_MSModelRoot = (LM2_MSModelRoot)pBase;
@@ -43,7 +43,7 @@ public class LM2_MSModelRoot : WNDM_MSModelRoot
 
 	public override void UserLayoutRequest(LayoutRequest pRequest)
 	{
-		this.m_pChilds[pRequest.m_nDesktopIndex].UserLayoutRequest(pRequest);
+		((WNDM_MSModelBaseContainer)this.m_pChilds[pRequest.m_nDesktopIndex]).UserLayoutRequest(pRequest);
 	}
 
 	public override WNDM_MSModelBaseContainer CreateChild(int nNumOfMonitors, sbyte sStartTitle)

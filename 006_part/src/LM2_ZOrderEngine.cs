@@ -28,6 +28,60 @@ public partial class LM2_ZOrderEngine : Wnd_IZOrderEngine, IDisposable
 		this.m_callbackListeners.Remove(item);
 	}
 
+	/// <summary>
+	/// A new panel comes in at the front, below any panel that outweighs it.
+	/// </summary>
+	public void AddPanel(int panelID, ZOrderedPanelAttributes attributes)
+	{
+		ZOrderedPanelDesc zorderedPanelDesc = new ZOrderedPanelDesc();
+		zorderedPanelDesc.lPanelID = panelID;
+		zorderedPanelDesc.eAttributes = attributes;
+		this.m_depthList.Add(zorderedPanelDesc);
+		this.SetPanelZOrder(panelID, 0);
+	}
+
+	public override bool SetPanelZOrder(int panelID, int depth)
+	{
+		int origDepth = this.GetPanelZOrder(panelID);
+		if (origDepth < 0)
+		{
+			return false;
+		}
+		this.ShufflePanel(depth, origDepth);
+		this.NotifyListeners();
+		return true;
+	}
+
+	public override bool MinimizePanel(int panelID)
+	{
+		return this.SetPanelVisible(panelID, false);
+	}
+
+	public override bool RestorePanel(int panelID)
+	{
+		return this.SetPanelVisible(panelID, true);
+	}
+
+	private bool SetPanelVisible(int panelID, bool bVisible)
+	{
+		ZOrderedPanelDesc zorderedPanelDesc = this.FindPanel(panelID);
+		if (zorderedPanelDesc == null)
+		{
+			return false;
+		}
+		zorderedPanelDesc.bVisible = bVisible;
+		this.NotifyListeners();
+		return true;
+	}
+
+	private unsafe void NotifyListeners()
+	{
+		foreach (IntPtr pCallback in this.m_callbackListeners)
+		{
+			Module1.ZOrderChanged((LM2_ZOrderCallback*)pCallback.ToPointer());
+		}
+	}
+
 	public void RemovePanel(int panelID)
 	{
 		ZOrderedPanelDesc zorderedPanelDesc = new ZOrderedPanelDesc();
@@ -124,8 +178,8 @@ public partial class LM2_ZOrderEngine : Wnd_IZOrderEngine, IDisposable
 
 	public override bool IsPanelVisible(int panelID)
 	{
-		// An unknown panel is reported visible.
-		bool result = true;
+		// An unknown panel is reported not visible.
+		bool result = false;
 		ZOrderedPanelDesc zorderedPanelDesc = this.FindPanel(panelID);
 		if (zorderedPanelDesc != null)
 		{
@@ -236,7 +290,7 @@ public partial class LM2_ZOrderEngine : Wnd_IZOrderEngine, IDisposable
 		}
 	}
 
-	public sealed override void Dispose()
+	public void Dispose()
 	{
 		this.Dispose(true);
 		GC.SuppressFinalize(this);

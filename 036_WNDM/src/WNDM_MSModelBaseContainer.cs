@@ -1,14 +1,5 @@
 using System;
 using System.Collections;
-using System.IO.MemoryMappedFiles;
-using WNDM.Log;
-using WNDM.ModelEventManager;
-using Prinetec.Com;
-using WNDM.Interop.Controls;
-using WNDM.Interop;
-using WNDM.Comm;
-using WNDM.WNDM_CommClsIdl;
-using WNDM.WNDM_ViewerProp;
 
 namespace WNDM
 {

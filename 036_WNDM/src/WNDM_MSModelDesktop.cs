@@ -19,7 +19,7 @@ namespace WNDM
             try
             {
 
-                this.m_nIndex = pBase.Index;
+                this.Index = pBase.Index;
                 Copy(pBase);
                 if (m_pTileEngine == null)
                     m_pTileEngine = new WNDM_MSTileEngine(m_pChilds);
@@ -146,13 +146,13 @@ namespace WNDM
 		public void MonitorTiled(int index)
 		{
 			m_pTileEngine.MonitorTiled(index);
-			raise_Update();
+			UpdateModel();
 		}
 		
 		public void MonitorUnTiled(int index)
 		{
 			m_pTileEngine.MonitorUnTiled(index);
-            raise_Update();
+            UpdateModel();
         }
 		
 		/// <summary>
@@ -186,7 +186,7 @@ namespace WNDM
             nNumTiledMons = NumOfTiledMonitors;
 			
             pLayoutRequest = new LayoutRequest();
-            pLayoutRequest.m_nDesktopIndex = m_nIndex;
+            pLayoutRequest.m_nDesktopIndex = Index;
 
             for (i = 0; i < m_pChilds.Count; ++i)
             {

@@ -9,11 +9,10 @@ namespace WNDM
 	public class WNDM_MSModelGDA : WNDM_MSModelBaseContainer
 	{
 		/// <summary>
-		/// Copies tile flag, icon handle and type. The base copy goes into a separate temporary
-		/// container that is disposed at once, so base state such as rows, columns and label is not
-		/// copied onto this object.
+		/// Copies the base state (rows, columns, label, rect), then tile flag, icon handle, type
+		/// and the display flags.
 		/// </summary>
-		public WNDM_MSModelGDA(WNDM_MSModelGDA pGDA)
+		public WNDM_MSModelGDA(WNDM_MSModelGDA pGDA) : base(pGDA)
         {
             bool bDone = false;
             try
@@ -21,8 +20,8 @@ namespace WNDM
                 m_bIsTile = pGDA.IsTile;
                 m_hBitmap = pGDA.get_Icon(true);
                 m_eType = pGDA.Type;
-                WNDM_MSModelBaseContainer container = new WNDM_MSModelBaseContainer(pGDA);
-                container.Dispose();
+                m_bDisplayIcon = pGDA.DisplayIcon;
+                m_bDisplayLabel = pGDA.DisplayLabel;
                 bDone = true;
             }
             finally
@@ -83,11 +82,13 @@ namespace WNDM
         /// <summary>
         /// Always false here, so callers never see an icon change from this class.
         /// </summary>
-        [return: MarshalAs(UnmanagedType.U1)]
-        public virtual bool get_IsIconChanged()
+        public virtual bool IsIconChanged
         {
-            bool bRetValue = false;
-            return bRetValue;
+            get
+            {
+                bool bRetValue = false;
+                return bRetValue;
+            }
         }
 		
 		public virtual bool DisplayIcon

@@ -61,6 +61,15 @@ namespace WNDM
 		}
 
         /// <summary>
+        /// A copied monitor starts its original list from the copied display areas.
+        /// </summary>
+        protected override void Copy(WNDM_MSModelBaseContainer _base)
+        {
+            base.Copy(_base);
+            m_pOrigChildren = (m_pChilds != null) ? new ArrayList(m_pChilds) : new ArrayList();
+        }
+
+        /// <summary>
         /// Every added child goes into both lists, so indices in the two stay aligned.
         /// </summary>
         public override void AddChild(WNDM_MSModelBaseContainer pChild)
@@ -103,16 +112,16 @@ namespace WNDM
             pRef = null;
 			x = 10000;
 			
-            // The cell sizes use the old m_nRows and m_nColumns, read before the request
-            // overwrites them, and a zero in either throws a divide by zero.
+			m_nColumns = pRequest.m_nColumns;
+			m_nRows = pRequest.m_nRows;
+            // The cell sizes use the requested rows and columns; a zero in either throws a divide
+            // by zero.
             colRemainX = x / m_nColumns;
 			rowRemainY = x / m_nRows;
 			remainderX = x - (colRemainX * m_nColumns);
 			remainderY = x - (rowRemainY * m_nRows);
 			endMon = 0;
 			idxDelta = 0;
-			m_nColumns = pRequest.m_nColumns;
-			m_nRows = pRequest.m_nRows;
 
 			if (m_pChilds == null)
 				m_pChilds = new ArrayList();
@@ -218,7 +227,7 @@ namespace WNDM
 				if(i < remainderY)
 					++endMon;
 			}
-			raise_Update();
+			UpdateModel();
 		}
 
         public override bool IsTile

@@ -1,0 +1,9 @@
+namespace WNDM
+{
+    /// <summary>
+    /// Marks the bar elements that show a button-like tool.
+    /// </summary>
+    public interface WNDM_IButtonElement
+    {
+    }
+}
