@@ -1,5 +1,4 @@
 using Qualerex.Infra.Log;
-using Qualerex.Infra.Common;
 namespace Qualerex.Infra.Util
 {
     /// <summary>

@@ -1,6 +1,4 @@
 using Qualerex.Infra.Log;
-using Qualerex.Infra.Common;
-using Qualerex.Infra.Logger;
 namespace Qualerex.Infra.Util
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Qualerex.pacs.cfgbrg;
-using Qualerex.Infra.Common;
 
 namespace Qualerex.Infra.Util
 {

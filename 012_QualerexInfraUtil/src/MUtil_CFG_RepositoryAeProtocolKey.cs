@@ -43,7 +43,7 @@ namespace Qualerex.Infra.Util
             }
             catch (InvalidCastException e)
             {
-                LogB.Warning(PackageIDB.MUtil, "Compare fail %s \n", e);
+                LogB.Warning(PackageIDB.UTIL, "Compare fail %s \n", e);
             }
 
             return bIsEqual;

@@ -49,12 +49,9 @@ namespace Qualerex.Infra.Util
         {
             string retVal = "";
 
-            // This flag is read before read_cfg_params runs, so on the first call it still holds
-            // its initial value of true.
+            read_cfg_params();
             if (m_repositories_grid_route)
             {
-                read_cfg_params();
-
                 retVal = m_grid_route;
 
                 string grid = GetLocalTnlToken().GetGridName();

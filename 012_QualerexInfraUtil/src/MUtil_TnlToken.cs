@@ -48,13 +48,9 @@ namespace Qualerex.Infra.Util
             return m_nNextHostSecuredPort;
         }
 
-        /// <summary>
-        /// Returns the web-tunnel flag, not m_bSlowNetwork, so it always gives the same result as
-        /// IsWebTunnel.
-        /// </summary>
         public bool IsSlowNetwork()
         {
-            return m_bWebTunnel;
+            return m_bSlowNetwork;
         }
 
         public bool IsWebTunnel()

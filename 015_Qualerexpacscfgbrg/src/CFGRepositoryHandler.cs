@@ -79,7 +79,7 @@ namespace Qualerex.pacs.cfgbrg
     }
 
 
-    public class Tree_ValueAndPath_Wrapper: IDisposable
+    public partial class Tree_ValueAndPath_Wrapper: IDisposable
 	{
 		unsafe public Tree_ValueAndPath_Wrapper(Tree_ValueAndPath* tpv)
 		{
@@ -306,7 +306,7 @@ namespace Qualerex.pacs.cfgbrg
 	{
 		void PrivateDispose() => PrivateNativeDispose();
 
-		unsafe public CFG_SubTree* GetNativeSub()
+		unsafe internal CFG_SubTree* GetNativeSub()
 		{
 			return m_pSubPtr;
 		}
@@ -691,55 +691,78 @@ namespace b
 namespace Qualerex.pacs.cfgbrg
 {
     /* Avoid accessing unmanaged static members via a class */
-    unsafe internal class Natives
+    /* The native libraries (AgentCommons, ConfigurationProgramm, AgentUtilities) are absent: their functions have C# bodies over the settings/ store (CFGRepositoryStore.cs). */
+    unsafe internal partial class Natives
     {
-        [DllImport("AgentCommons", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public unsafe static extern void Tree_PathAndValueArray_SC(Tree_PathAndValueArray* A_0);
+        public unsafe static void Tree_PathAndValueArray_SC(Tree_PathAndValueArray* A_0)
+        {
+            var list = CFG_Base.FromHandle(A_0) as List<IntPtr>;
+            if (list == null)
+                return;
+            foreach (IntPtr e in list)
+                delete(e.ToPointer(), 0);
+            list.Clear();
+        }
 
-        [DllImport("AgentCommons", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public unsafe static extern void delete(void* A_0, ulong A_1);
+        public unsafe static void delete(void* A_0, ulong A_1)
+        {
+            var pv = CFG_Base.FromHandle(A_0) as ValueAndPath;
+            if (pv != null)
+                pv.Free();
+            CFG_Base.FreeHandle(A_0);
+        }
 
-        [DllImport("AgentCommons", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public unsafe static extern Tree_ValueAndPath* Tree_PathAndValueArray_GetPV(Tree_PathAndValueArray* A_0, int A_1);
+        public unsafe static Tree_ValueAndPath* Tree_PathAndValueArray_GetPV(Tree_PathAndValueArray* A_0, int A_1)
+        {
+            var list = CFG_Base.FromHandle(A_0) as List<IntPtr>;
+            return list == null || A_1 < 0 || A_1 >= list.Count ? null : (Tree_ValueAndPath*)list[A_1].ToPointer();
+        }
 
-        [DllImport("AgentCommons", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public unsafe static extern sbyte* GetPath(Tree_ValueAndPath* A_0);
+        public unsafe static sbyte* GetPath(Tree_ValueAndPath* A_0)
+        {
+            var pv = CFG_Base.FromHandle(A_0) as ValueAndPath;
+            return pv == null ? null : (sbyte*)pv.Path.ToPointer();
+        }
 
-        [DllImport("AgentCommons", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public unsafe static extern sbyte* GetValue(Tree_ValueAndPath* A_0);
+        public unsafe static sbyte* GetValue(Tree_ValueAndPath* A_0)
+        {
+            var pv = CFG_Base.FromHandle(A_0) as ValueAndPath;
+            return pv == null ? null : (sbyte*)pv.Value.ToPointer();
+        }
 
-        [DllImport("AgentCommons", CallingConvention = CallingConvention.ThisCall, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public unsafe static extern int Size(Tree_PathAndValueArray* A_0);
+        public unsafe static int Size(Tree_PathAndValueArray* A_0)
+        {
+            var list = CFG_Base.FromHandle(A_0) as List<IntPtr>;
+            return list == null ? 0 : list.Count;
+        }
 
-        [DllImport("ConfigurationProgramm", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public static extern CFG_SubTree* CFG_unpickle_subtree(sbyte* A_0, int A_1);
+        public static CFG_SubTree* CFG_unpickle_subtree(sbyte* A_0, int A_1)
+        {
+            return null;
+        }
 
-        [DllImport("AgentUtilities", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public static extern void* malloc(ulong A_0);
+        public static void* malloc(ulong A_0)
+        {
+            return Marshal.AllocHGlobal(new IntPtr((long)A_0)).ToPointer();
+        }
 
-        [DllImport("AgentUtilities", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public static extern void RWCString_SC(RWCString* A_0);
+        public static void RWCString_SC(RWCString* A_0)
+        {
+        }
 
-        [DllImport("ConfigurationProgramm", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public static extern CFG_RepositoryServices* CFG_new_cfg_repository();
+        public static CFG_RepositoryServices* CFG_new_cfg_repository()
+        {
+            return (CFG_RepositoryServices*)CFG_Base.ToHandle(typeof(CFGLib.CFG_Store));
+        }
 
-        [DllImport("ConfigurationProgramm", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public static extern void CFG_SetCFGMode(CFG_MODE A_0);
+        public static void CFG_SetCFGMode(CFG_MODE A_0)
+        {
+            m_mode = A_0;
+        }
 
-        [DllImport("AgentUtilities", CallingConvention = CallingConvention.Cdecl, CharSet = CharSet.Ansi, PreserveSig = true, ThrowOnUnmappableChar = false)]
-        [SuppressUnmanagedCodeSecurity]
-        public static extern void Conn_RegisterTokenManager();
+        public static void Conn_RegisterTokenManager()
+        {
+        }
 
     }
 
@@ -893,7 +916,7 @@ public struct CFG_Services
 [StructLayout(LayoutKind.Sequential, Size = 24)]
 [NativeCppClass]
 [CLSCompliant(false)]
-public struct CFG_SubTree
+internal struct CFG_SubTree
 {
     private readonly long data;
 }

@@ -14,7 +14,7 @@ namespace CFGLib
         int get_IntValue(string path);
         void set_IntValue(string path, int value);
         string get_DefaultValue(string path, string defaultValue);
-        int get_DefaultIntValue(string path, int defaultValue);
+        int get_DefaultIntValue(string path, int defaultValue = 0);
         double get_DefaultDoubleValue(string path, double defaultValue);
 
         CFG_ITree get_SubTree(string path);

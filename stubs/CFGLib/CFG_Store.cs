@@ -12,7 +12,7 @@
 //     <tree path="applications\mediprime\empty" />                   a key that holds nothing (yet)
 //   </cfg>
 // in tree order; a key is made by the values below it. Names compare without regard to case.
-// The settings folder is $CFG_SETTINGS_DIR, else the first folder holding settings/ found walking up from this
+// The settings folder (the one holding cfg/) is $CFG_SETTINGS_DIR, else the first folder holding settings/ found walking up from this
 // assembly, then from the current folder; CFG_Store.SettingsFolder sets it (tests), which also drops the loaded tree.
 // Writes through the repository save the level file at once.
 using System;
@@ -226,10 +226,15 @@ namespace CFGLib
             }
             XElement cfg = new XElement("cfg");
             Write(cfg, top, string.Empty, basePath, basePath.Length == 0);
+            if (!cfg.HasElements && !File.Exists(full))
+                return;
             Directory.CreateDirectory(Path.GetDirectoryName(full));
             var ws = new XmlWriterSettings { Indent = true, NewLineHandling = NewLineHandling.Entitize, Encoding = new UTF8Encoding(false) };
-            using (XmlWriter w = XmlWriter.Create(full, ws))
+            var ms = new MemoryStream();
+            using (XmlWriter w = XmlWriter.Create(ms, ws))
                 new XDocument(cfg).Save(w);
+            ms.WriteByte((byte)'\n');
+            File.WriteAllBytes(full, ms.ToArray());
         }
 
         static void Write(XElement cfg, CFG_Node node, string rel, string full, bool skipLevels)

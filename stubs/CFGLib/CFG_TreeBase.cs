@@ -67,7 +67,7 @@ namespace CFGLib
             return v ?? defaultValue;
         }
 
-        public virtual int get_DefaultIntValue(string path, int defaultValue)
+        public virtual int get_DefaultIntValue(string path, int defaultValue = 0)
         {
             return ToInt(get_Value(path), defaultValue);
         }
