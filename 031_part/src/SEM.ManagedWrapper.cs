@@ -1,4 +1,4 @@
-internal class Module1
+internal partial class Module1
 {
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute()] internal static int mt;
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute()] internal static b.Progress mv;
@@ -22,7 +22,7 @@ internal class Module1
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     public extern unsafe static void* EncodePointer(void* _Ptr);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static int WideCharToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
@@ -32,18 +32,18 @@ internal class Module1
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void xo(void* p0);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcp140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void xp(sbyte* p0);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("ucrtbase.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static void _invalid_parameter_noinfo_noreturn();
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void* @new(ulong p0);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
@@ -53,86 +53,86 @@ internal class Module1
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void delete(void* p0, ulong p1);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void __std_exception_destroy(__std_exception_data* p0);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void* memmove(void* p0, void* p1, ulong p2);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void __CxxUnregisterExceptionObject(void* p0, int p1);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static int __CxxQueryExceptionSize();
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static int __CxxDetectRethrow(void* p0);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static int __CxxRegisterExceptionObject(void* p0, void* p1);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcp140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static std.u* xq(std.u* p0, int p1);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("msvcp140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
-    internal extern unsafe static std.u* xq(std.u* p0, WorkflowOperationType p1);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    internal extern unsafe static std.u* xq(std.u* p0, PACS.SessionManager.Common.Types.WorkflowOperationType p1);
+    [System.Runtime.InteropServices.DllImportAttribute("UTL.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static char* xr(UTL_WorkflowSessionParams* p0);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("UTL.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static char* xs(UTL_WorkflowSessionParams* p0);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("UTL.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static char* xt(UTL_WorkflowSessionParams* p0);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void** __current_exception_context();
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("ucrtbase.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static void terminate();
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void** __current_exception();
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern unsafe static void* _getFiberPtrId();
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("ucrtbase.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static void _cexit();
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("KERNEL32.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static void Sleep(uint p0);
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("ucrtbase.dll", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     internal extern static void abort();
@@ -508,41 +508,41 @@ internal class Module1
         return t;
     }
     /// <summary>
-    /// Maps the native tool method to the message enum one-to-one by name. Any value not listed,
-    /// including one outside the enum, maps to None rather than throwing.
+    /// Maps the native PS360 method to the message enum one-to-one by name. Any value not listed,
+    /// including one outside the enum, maps to NONE rather than throwing.
     /// </summary>
     internal static PACS.SessionManager.ApplicationMessages.PS360MethodM tranform_method_enum(PACS.SessionManager.ManagedWrapper.PS360Method nativeEnum)
     {
         switch ( nativeEnum)
         {
-        case PACS.SessionManager.ManagedWrapper.PS360Method.None:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.None;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.Window:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.Window;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.Level:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.Level;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.Zoom:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.Zoom;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.Pan:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.Pan;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.Cine:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.Cine;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.Measure:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.Measure;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.Annotate:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.Annotate;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.ToolCopy:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.ToolCopy;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.ResetTool:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.ResetTool;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.Crosshairs:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.Crosshairs;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.RevertToSaved:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.RevertToSaved;
-        case PACS.SessionManager.ManagedWrapper.PS360Method.Last:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.Last;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.NONE:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.NONE;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.INIT:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.INIT;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.LOGON:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.LOGON;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.OPEN:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.OPEN;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.OPEN_MULTIPLE:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.OPEN_MULTIPLE;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.RAISE_REPORT_STATUS_CHANGED:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.RAISE_REPORT_STATUS_CHANGED;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.SAVE:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.SAVE;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.SIGN:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.SIGN;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.DISCARD:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.DISCARD;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.SHOW:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.SHOW;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.REPORT_WAS_OPENED_BY_PS360:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.REPORT_WAS_OPENED_BY_PS360;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.CLOSE_PS360:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.CLOSE_PS360;
+        case PACS.SessionManager.ManagedWrapper.PS360Method.UPDATE_AUTO_SIGN_OP:
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.UPDATE_AUTO_SIGN_OP;
         default:
-            return PACS.SessionManager.ApplicationMessages.PS360MethodM.None;
+            return PACS.SessionManager.ApplicationMessages.PS360MethodM.NONE;
         }
     }
     [System.Security.SecuritySafeCriticalAttribute()]

@@ -154,7 +154,20 @@ using XNODELib;
   }
 
   public virtual void OnExploreEnded(int index) {
+     AttachChildNodes();
      raise_ExploreEnded(index);
+  }
+
+  /// <summary>
+  /// The part the native node played: each child the XNode made known since the last call gets
+  /// its own wrapper, added in order, so bound controls see ItemAdded before ExploreEnded.
+  /// </summary>
+  protected void AttachChildNodes()
+  {
+    for (int i = this.Count; i < m_pXNode.NoChildNodes; i++)
+    {
+      this.Add(new PM_BaseNodeBindingWrapper(m_pXNode.get_ChildNode(i)));
+    }
   }
 
   public virtual void OnExploreStarted(int index) {
@@ -165,9 +178,13 @@ using XNODELib;
     if (m_pXNode != null)
     {
         // The listener is cleared before the release so the tree node no longer calls back into
-        // this wrapper. The count ReleaseComObject returns is ignored.
+        // this wrapper. The count ReleaseComObject returns is ignored; a node that is no COM object
+        // (the viewer stand-in's patient model) has nothing to release.
         m_pXNode.ModelTreeListener = null;
-        int k = System.Runtime.InteropServices.Marshal.ReleaseComObject(m_pXNode);
+        if (System.Runtime.InteropServices.Marshal.IsComObject(m_pXNode))
+        {
+            int k = System.Runtime.InteropServices.Marshal.ReleaseComObject(m_pXNode);
+        }
     }
   }
 
@@ -218,6 +235,55 @@ using XNODELib;
     {
         get { return m_pXNode; }
         set { m_pXNode = value; }
+    }
+
+    public XNODE_NodeType NodeType
+    {
+        get { return m_pXNode.Type; }
+    }
+
+    public int IsPrimary()
+    {
+        return m_pXNode.IsPrimary();
+    }
+
+    /// <summary>
+    /// The child wrapper of the XNode's primary study, or null when it has none.
+    /// </summary>
+    public PM_BaseNodeBindingWrapper GetPrimaryStudy()
+    {
+        XNODE_INode pStudy = m_pXNode.GetPrimaryStudy();
+        if (pStudy == null)
+            return null;
+        foreach (PM_BaseNodeBindingWrapper pChild in this)
+        {
+            if (pChild.XNode == pStudy)
+                return pChild;
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// A GDI bitmap handle of the node's icon, IntPtr.Zero when none; the caller deletes it.
+    /// </summary>
+    public IntPtr GenerateBitmap()
+    {
+        return m_pXNode.GenerateBitmap();
+    }
+
+    public bool CheckTag(string sTag)
+    {
+        return m_pXNode.CheckTag(sTag);
+    }
+
+    public int CompareByTag(PM_BaseNodeBindingWrapper pOther, string sTag)
+    {
+        return m_pXNode.CompareByTag(pOther.XNode, sTag);
+    }
+
+    public void ResetRefresh()
+    {
+        m_pXNode.ResetRefresh();
     }
  
     protected string GetChildNodeField(int index, string sTag, int nFieldIndex)
