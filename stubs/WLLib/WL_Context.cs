@@ -1,0 +1,451 @@
+// Stand-in for the viewer's WLLib type library: the worklist context manager, the session context and
+// the UI states. The session context keeps the session's primary study, its linked studies, its status
+// and lock, and calls its listeners when the linked studies change; the UI states keep the application
+// state and call their listeners. Both are process-wide, as the viewer's are.
+// Studies and IOD messages are native objects in the viewer: where the parts pass them (IntPtr) the
+// stand-in keeps them as given; the managed side of a study is its instance UID.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using CFGLib;
+using UTL2Lib;
+
+namespace WLLib
+{
+    public interface WL_ISessionContextListener
+    {
+        void LinkStudiesChanged(UTL2_BSTRVector pRemovedStudiesInstanceUIDs, IntPtr pAddedStudiesIODMsgs);
+    }
+
+    public interface WL_IUIStatesListener
+    {
+        void InitializationFinished();
+        void OperationStarted(WL_OperationType op);
+        void OperationFinished(WL_OperationType op, int bSuccess, int reason_code, string reason_str);
+        void StateChanged(WL_ApplicationState state);
+    }
+
+    public interface WL_IContext
+    {
+        string ID { get; set; }
+        string CurrentStatus { get; set; }
+        string User { get; }
+        string UserGroup { get; }
+        IntPtr NativeContext { get; }
+        int StudyCount { get; }
+        IntPtr GetStudy(int nIndex);
+        int IsMultiPatient { get; }
+        int STAT { get; }
+        WL_SessionMode SessionMode { get; }
+        string WorkFlowPath { get; }
+        IntPtr CFGSubTree { get; }
+        string ActiveDefaultOrSecondaryPath { get; set; }
+        string ActiveSECMUserTokenId { get; set; }
+        void Commit();
+        WL_Response LockContext(out string sLockedByUser, out IntPtr pUpdatedTags);
+        WL_Response UnlockContext();
+        void Update(IntPtr pIODMsg);
+        void UpdateForce(IntPtr pIODMsg);
+        void Uninitialize();
+        void RegisterListener(WL_ISessionContextListener pListener);
+        void UnRegisterListener(WL_ISessionContextListener pListener);
+    }
+
+    public interface WL_ISessionContext : WL_IContext
+    {
+        IntPtr PrimaryStudy { get; }
+        IntPtr LinkedStudies { get; }
+        string applicationInitMode { get; }
+        int IsSaveOnDismiss { get; }
+        string GeneralAssignToList { get; }
+        string StudySpecificAssignToList { get; }
+        int ShouldNavigateLinkedStudy(string sStudyInstanceUID);
+        string LinkStudies(IntPtr pLinkedStudyList, string sExternalWorkitemID);
+        void UnLinkStudies(string sWorkitemID);
+        void AddLinkedStudiesToContext(string sWorkitemID, IntPtr pLinkedStudyList);
+        int EditLinkedStudiesGroup(string sWorkitemID, IntPtr pStudiesToRemove, IntPtr pStudiesToAdd);
+        void UpdateLinkedStudyContext(string sStudyInstanceUID, IntPtr pIODMsg);
+        WL_ISessionContext CreateContextFromLinkedStudy(string sStudyInstanceUID);
+        void GetStudyContext(IntPtr pIODMsg, ref IntPtr pUpdateTagsMsg, ref IntPtr pUpdateTagsCondition);
+        void GetImageContext(IntPtr pIODMsg, ref IntPtr pUpdateTagsMsg, ref IntPtr pUpdateTagsCondition);
+        void SetBypassCommit(WL_CommitType eCommitType);
+        void SetServerGracePeriod(WL_ServerGracePeriodOption eOption, WL_ServerGracePeriodUpdateOption eUpdate, string sGracePeriod);
+        void MarkSavingInProgress(int bInProgress, string sInitMode, int bIsGracePeriod);
+        void CopySavingInProgress();
+        void RevertToOriginalStatus();
+        void UndoRevertToOriginalStatus();
+        int GetStudyAssignees(ref string sAssignees);
+        void SetStudyAssignees(string sAssignees);
+        void StudyAssignToMe();
+        void Serialize(string sPath, int bEncrypt);
+        void SerializeLinkedStudy(string sStudyInstanceUID, string sPath, int bEncrypt);
+        void Deserialize(string sPath, int bEncrypt);
+    }
+
+    public interface WL_IWorklistContext : WL_IContext
+    {
+        WL_ISessionContext CreateContextFromStudyInstanceUID(string sStudyInstanceUID);
+    }
+
+    public interface WL_IExternalContext
+    {
+        int IsPacsReporting { get; }
+        WL_CreateAndSignMode CreateAndSignMode { get; }
+    }
+
+    public class WL_SessionContext : WL_ISessionContext, WL_IWorklistContext
+    {
+        private readonly object m_lock = new object();
+        private readonly List<WL_ISessionContextListener> m_listeners = new List<WL_ISessionContextListener>();
+        private readonly List<string> m_linked = new List<string>();
+        private readonly List<IntPtr> m_studies = new List<IntPtr>();
+        private string m_sPrimaryUID = "";
+        private IntPtr m_pPrimary = IntPtr.Zero;
+        private string m_sStatus = "";
+        private string m_sOriginalStatus = "";
+        private string m_sStatusBeforeRevert;
+        private string m_sLockedBy;
+        private string m_sAssignees = "";
+
+        public WL_SessionContext()
+        {
+            ID = Guid.NewGuid().ToString();
+            ActiveDefaultOrSecondaryPath = "";
+            ActiveSECMUserTokenId = "0";
+            applicationInitMode = "";
+        }
+
+        // ---- what the host (the viewer) sets ----
+
+        /// <summary>Opens the session on a primary study (its instance UID, and the native study object if any).</summary>
+        public void SetPrimaryStudy(string sStudyInstanceUID, IntPtr pStudy)
+        {
+            lock (m_lock)
+            {
+                m_sPrimaryUID = sStudyInstanceUID ?? "";
+                m_pPrimary = pStudy;
+                m_studies.Clear();
+                m_studies.Add(pStudy);
+            }
+        }
+
+        public string PrimaryStudyUID { get { lock (m_lock) return m_sPrimaryUID; } }
+
+        public IList<string> LinkedStudyUIDs { get { lock (m_lock) return m_linked.ToList(); } }
+
+        /// <summary>Links the studies (by UID) to the session and tells the listeners.</summary>
+        public void LinkStudyUIDs(IEnumerable<string> studyUIDs)
+        {
+            lock (m_lock)
+                foreach (string uid in studyUIDs)
+                    if (!m_linked.Contains(uid) && uid != m_sPrimaryUID)
+                        m_linked.Add(uid);
+            Fire(new UTL2_BSTRVector(), IntPtr.Zero);
+        }
+
+        /// <summary>Unlinks the studies (by UID) and tells the listeners which went.</summary>
+        public void UnlinkStudyUIDs(IEnumerable<string> studyUIDs)
+        {
+            UTL2_BSTRVector removed = new UTL2_BSTRVector();
+            lock (m_lock)
+                foreach (string uid in studyUIDs)
+                    if (m_linked.Remove(uid))
+                        removed.Add(uid);
+            if (removed.Entries > 0)
+                Fire(removed, IntPtr.Zero);
+        }
+
+        private void Fire(UTL2_BSTRVector removed, IntPtr added)
+        {
+            WL_ISessionContextListener[] listeners;
+            lock (m_lock)
+                listeners = m_listeners.ToArray();
+            foreach (WL_ISessionContextListener l in listeners)
+                l.LinkStudiesChanged(removed, added);
+        }
+
+        // ---- WL_IContext ----
+
+        public string ID { get; set; }
+
+        public string CurrentStatus
+        {
+            get { lock (m_lock) return m_sStatus; }
+            set { lock (m_lock) m_sStatus = value ?? ""; }
+        }
+
+        private static string Property(string sName)
+        {
+            return new CFG_CFGClass().get_Properties(sName) ?? "";
+        }
+
+        public string User { get { return Property("CurrUser"); } }
+        public string UserGroup { get { return Property("CurrGroup"); } }
+        public IntPtr NativeContext { get { return IntPtr.Zero; } }
+        public int StudyCount { get { lock (m_lock) return m_sPrimaryUID.Length == 0 ? 0 : m_studies.Count; } }
+
+        public IntPtr GetStudy(int nIndex)
+        {
+            lock (m_lock)
+                return nIndex >= 0 && nIndex < m_studies.Count ? m_studies[nIndex] : IntPtr.Zero;
+        }
+
+        public int IsMultiPatient { get { return 0; } }
+        public int STAT { get { return 0; } }
+        public WL_SessionMode SessionMode { get { return WL_SessionMode.WL_SESSION_NORMAL; } }
+
+        /// <summary>The configuration path of the workflow ("imaginet\system\applications\mediprime\workflow").</summary>
+        public string WorkFlowPath { get { return "imaginet\\system\\applications\\mediprime\\workflow"; } }
+        public IntPtr CFGSubTree { get { return IntPtr.Zero; } }
+        public string ActiveDefaultOrSecondaryPath { get; set; }
+        public string ActiveSECMUserTokenId { get; set; }
+
+        /// <summary>The status set becomes the original status.</summary>
+        public void Commit()
+        {
+            lock (m_lock)
+                m_sOriginalStatus = m_sStatus;
+        }
+
+        public WL_Response LockContext(out string sLockedByUser, out IntPtr pUpdatedTags)
+        {
+            pUpdatedTags = IntPtr.Zero;
+            lock (m_lock)
+            {
+                string me = User;
+                if (m_sLockedBy != null && m_sLockedBy != me)
+                {
+                    sLockedByUser = m_sLockedBy;
+                    return WL_Response.WL_RESPONSE_LOCKED_BY_USER;
+                }
+                m_sLockedBy = me;
+                sLockedByUser = "";
+                return WL_Response.WL_RESPONSE_SUCCESS;
+            }
+        }
+
+        public WL_Response UnlockContext()
+        {
+            lock (m_lock)
+                m_sLockedBy = null;
+            return WL_Response.WL_RESPONSE_SUCCESS;
+        }
+
+        public void Update(IntPtr pIODMsg)
+        {
+        }
+
+        public void UpdateForce(IntPtr pIODMsg)
+        {
+        }
+
+        public void Uninitialize()
+        {
+            lock (m_lock)
+                m_listeners.Clear();
+        }
+
+        public void RegisterListener(WL_ISessionContextListener pListener)
+        {
+            lock (m_lock)
+                if (pListener != null && !m_listeners.Contains(pListener))
+                    m_listeners.Add(pListener);
+        }
+
+        public void UnRegisterListener(WL_ISessionContextListener pListener)
+        {
+            lock (m_lock)
+                m_listeners.Remove(pListener);
+        }
+
+        // ---- WL_ISessionContext ----
+
+        public IntPtr PrimaryStudy { get { lock (m_lock) return m_pPrimary; } }
+        public IntPtr LinkedStudies { get { return IntPtr.Zero; } }
+        public string applicationInitMode { get; set; }
+        public int IsSaveOnDismiss { get { return 0; } }
+        public string GeneralAssignToList { get { return ""; } }
+        public string StudySpecificAssignToList { get { lock (m_lock) return m_sAssignees; } }
+
+        /// <summary>NAVIGATE for a study linked to the session, else NONE.</summary>
+        public int ShouldNavigateLinkedStudy(string sStudyInstanceUID)
+        {
+            lock (m_lock)
+                return (int)(m_linked.Contains(sStudyInstanceUID ?? "")
+                    ? WL_NavigateLinkedStudyType.NAVIGATETYPE_NAVIGATE
+                    : WL_NavigateLinkedStudyType.NAVIGATETYPE_NONE);
+        }
+
+        /// <summary>Native study lists are not kept: the managed links are made with LinkStudyUIDs.</summary>
+        public string LinkStudies(IntPtr pLinkedStudyList, string sExternalWorkitemID)
+        {
+            return sExternalWorkitemID ?? "";
+        }
+
+        public void UnLinkStudies(string sWorkitemID)
+        {
+            UnlinkStudyUIDs(LinkedStudyUIDs);
+        }
+
+        public void AddLinkedStudiesToContext(string sWorkitemID, IntPtr pLinkedStudyList)
+        {
+        }
+
+        public int EditLinkedStudiesGroup(string sWorkitemID, IntPtr pStudiesToRemove, IntPtr pStudiesToAdd)
+        {
+            return 1;
+        }
+
+        public void UpdateLinkedStudyContext(string sStudyInstanceUID, IntPtr pIODMsg)
+        {
+        }
+
+        public WL_ISessionContext CreateContextFromLinkedStudy(string sStudyInstanceUID)
+        {
+            WL_SessionContext c = new WL_SessionContext();
+            c.SetPrimaryStudy(sStudyInstanceUID, IntPtr.Zero);
+            return c;
+        }
+
+        public WL_ISessionContext CreateContextFromStudyInstanceUID(string sStudyInstanceUID)
+        {
+            return CreateContextFromLinkedStudy(sStudyInstanceUID);
+        }
+
+        public void GetStudyContext(IntPtr pIODMsg, ref IntPtr pUpdateTagsMsg, ref IntPtr pUpdateTagsCondition)
+        {
+        }
+
+        public void GetImageContext(IntPtr pIODMsg, ref IntPtr pUpdateTagsMsg, ref IntPtr pUpdateTagsCondition)
+        {
+        }
+
+        public WL_CommitType BypassCommit { get; private set; }
+
+        public void SetBypassCommit(WL_CommitType eCommitType)
+        {
+            BypassCommit = eCommitType;
+        }
+
+        public string ServerGracePeriod { get; private set; }
+
+        public void SetServerGracePeriod(WL_ServerGracePeriodOption eOption, WL_ServerGracePeriodUpdateOption eUpdate, string sGracePeriod)
+        {
+            if (eOption == WL_ServerGracePeriodOption.WL_SERVER_GP_APPLY &&
+                (eUpdate == WL_ServerGracePeriodUpdateOption.WL_SERVER_GP_REPLACE || ServerGracePeriod == null))
+                ServerGracePeriod = sGracePeriod;
+        }
+
+        public bool SavingInProgress { get; private set; }
+
+        public void MarkSavingInProgress(int bInProgress, string sInitMode, int bIsGracePeriod)
+        {
+            SavingInProgress = bInProgress != 0;
+            applicationInitMode = sInitMode ?? "";
+        }
+
+        public void CopySavingInProgress()
+        {
+        }
+
+        public void RevertToOriginalStatus()
+        {
+            lock (m_lock)
+            {
+                m_sStatusBeforeRevert = m_sStatus;
+                m_sStatus = m_sOriginalStatus;
+            }
+        }
+
+        public void UndoRevertToOriginalStatus()
+        {
+            lock (m_lock)
+                if (m_sStatusBeforeRevert != null)
+                    m_sStatus = m_sStatusBeforeRevert;
+        }
+
+        public int GetStudyAssignees(ref string sAssignees)
+        {
+            lock (m_lock)
+                sAssignees = m_sAssignees;
+            return 0;
+        }
+
+        public void SetStudyAssignees(string sAssignees)
+        {
+            lock (m_lock)
+                m_sAssignees = sAssignees ?? "";
+        }
+
+        public void StudyAssignToMe()
+        {
+            SetStudyAssignees(User);
+        }
+
+        /// <summary>Writes the session (id, status, primary and linked studies) to an XML file.</summary>
+        public void Serialize(string sPath, int bEncrypt)
+        {
+            lock (m_lock)
+                new XElement("session",
+                    new XAttribute("id", ID ?? ""), new XAttribute("status", m_sStatus), new XAttribute("primary", m_sPrimaryUID),
+                    m_linked.Select(u => new XElement("linked", u))).Save(sPath);
+        }
+
+        public void SerializeLinkedStudy(string sStudyInstanceUID, string sPath, int bEncrypt)
+        {
+            new XElement("session", new XAttribute("id", ID ?? ""), new XAttribute("status", CurrentStatus),
+                new XAttribute("primary", sStudyInstanceUID ?? "")).Save(sPath);
+        }
+
+        public void Deserialize(string sPath, int bEncrypt)
+        {
+            if (!File.Exists(sPath))
+                return;
+            XElement e = XElement.Load(sPath);
+            lock (m_lock)
+            {
+                ID = (string)e.Attribute("id") ?? ID;
+                m_sStatus = (string)e.Attribute("status") ?? "";
+                m_sPrimaryUID = (string)e.Attribute("primary") ?? "";
+                m_linked.Clear();
+                m_linked.AddRange(e.Elements("linked").Select(x => x.Value));
+            }
+        }
+    }
+
+    public class WL_SessionContextClass : WL_SessionContext
+    {
+    }
+
+    public class WL_ExternalContext : WL_IExternalContext
+    {
+        public int IsPacsReporting { get { return 0; } }
+        public WL_CreateAndSignMode CreateAndSignMode { get { return WL_CreateAndSignMode.WL_CREATE_AND_SIGN_DISABLED; } }
+    }
+
+    public interface WL_IContextManager
+    {
+        WL_IContext SessionContext { get; }
+        WL_IContext WorklistContext { get; }
+        WL_IExternalContext ExternalContext { get; }
+    }
+
+    /// <summary>Hands out the process-wide session context.</summary>
+    public class WL_ContextManager : WL_IContextManager
+    {
+        private static readonly WL_SessionContext s_session = new WL_SessionContext();
+        private static readonly WL_SessionContext s_worklist = new WL_SessionContext();
+
+        public static WL_SessionContext Session { get { return s_session; } }
+
+        public WL_IContext SessionContext { get { return s_session; } }
+        public WL_IContext WorklistContext { get { return s_worklist; } }
+        public WL_IExternalContext ExternalContext { get { return new WL_ExternalContext(); } }
+    }
+
+    public class WL_ContextManagerClass : WL_ContextManager
+    {
+    }
+}

@@ -1,0 +1,99 @@
+// Stand-in for the viewer's WLLib type library: the application's UI states. The host (the viewer)
+// moves the state and reports operations; the listeners are called on each change.
+using System.Collections.Generic;
+
+namespace WLLib
+{
+    public interface WL_IUIStates
+    {
+        WL_ApplicationState state { get; }
+        WL_ApplicationState nextState { get; }
+        void Init();
+        void InitializationFinished();
+        string OperationTypeToString(WL_OperationType op);
+        void RegisterListener(WL_IUIStatesListener pListener);
+        void UnRegisterListener(WL_IUIStatesListener pListener);
+    }
+
+    public class WL_UIStates : WL_IUIStates
+    {
+        private static readonly object s_lock = new object();
+        private static readonly List<WL_IUIStatesListener> s_listeners = new List<WL_IUIStatesListener>();
+        private static WL_ApplicationState s_state = WL_ApplicationState.WL_APP_INITIALIZING;
+        private static WL_ApplicationState s_next = WL_ApplicationState.WL_APP_INITIALIZING;
+
+        public WL_ApplicationState state { get { lock (s_lock) return s_state; } }
+        public WL_ApplicationState nextState { get { lock (s_lock) return s_next; } }
+
+        public void Init()
+        {
+        }
+
+        private static WL_IUIStatesListener[] Listeners()
+        {
+            lock (s_lock)
+                return s_listeners.ToArray();
+        }
+
+        /// <summary>Initialisation is over: the state becomes idle and the listeners are told.</summary>
+        public void InitializationFinished()
+        {
+            foreach (WL_IUIStatesListener l in Listeners())
+                l.InitializationFinished();
+            SetState(WL_ApplicationState.WL_APP_IDLE);
+        }
+
+        /// <summary>Moves to a state (the host's call) and tells the listeners.</summary>
+        public void SetState(WL_ApplicationState eState)
+        {
+            lock (s_lock)
+            {
+                s_state = eState;
+                s_next = eState;
+            }
+            foreach (WL_IUIStatesListener l in Listeners())
+                l.StateChanged(eState);
+        }
+
+        /// <summary>Announces the state the application is about to enter.</summary>
+        public void SetNextState(WL_ApplicationState eState)
+        {
+            lock (s_lock)
+                s_next = eState;
+        }
+
+        public void StartOperation(WL_OperationType op)
+        {
+            foreach (WL_IUIStatesListener l in Listeners())
+                l.OperationStarted(op);
+        }
+
+        public void FinishOperation(WL_OperationType op, bool bSuccess, int nReasonCode, string sReason)
+        {
+            foreach (WL_IUIStatesListener l in Listeners())
+                l.OperationFinished(op, bSuccess ? 1 : 0, nReasonCode, sReason ?? "");
+        }
+
+        public string OperationTypeToString(WL_OperationType op)
+        {
+            return op.ToString();
+        }
+
+        public void RegisterListener(WL_IUIStatesListener pListener)
+        {
+            lock (s_lock)
+                if (pListener != null && !s_listeners.Contains(pListener))
+                    s_listeners.Add(pListener);
+        }
+
+        public void UnRegisterListener(WL_IUIStatesListener pListener)
+        {
+            lock (s_lock)
+                s_listeners.Remove(pListener);
+        }
+    }
+
+    public class WL_UIStatesClass : WL_UIStates
+    {
+    }
+}
