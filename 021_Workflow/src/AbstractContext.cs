@@ -26,6 +26,14 @@ namespace Workflow
 		private IOD_MsgWrapper m_primaryStudy;
 		private StateChangedHandler m_stateChanged;
 
+		/// <summary>
+		/// Creates the native proxy through which the engine reaches this context.
+		/// </summary>
+		unsafe protected AbstractContext()
+		{
+			m_proxy = NativeMethods.ContextProxy_New(this);
+		}
+
 		public abstract void Commit();
 		public abstract void UpdateTag(string tag, string val);
 		public abstract void StudyAssignToUsers();
@@ -204,11 +212,15 @@ namespace Workflow
 		}
 
 		/// <summary>
-		/// The dictation and intermediate states have no getter here. Reading them goes through the
-		/// protected accessors that a derived class implements.
+		/// The dictation and intermediate states are read and written through the protected
+		/// accessors that a derived class implements.
 		/// </summary>
 		public virtual DictationState dictationState
 		{
+			get
+			{
+				return GetDictationState();
+			}
 			set
 			{
 				SetDictationState(value);
@@ -217,6 +229,10 @@ namespace Workflow
 
 		public virtual DictationState intermediateState
 		{
+			get
+			{
+				return GetIntermediateState();
+			}
 			set
 			{
 				SetIntermediateState(value);

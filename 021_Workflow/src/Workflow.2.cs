@@ -1,5 +1,4 @@
 using System;
-using std;
 using System.Runtime.CompilerServices;
 using Infra;
 
@@ -110,6 +109,14 @@ namespace Workflow
         /// application.
         /// </summary>
         public static WorkflowEngine Instance = new WorkflowEngine();
+
+        /// <summary>
+        /// A separate engine, for work that runs beside the shared one (background transitions).
+        /// </summary>
+        public static WorkflowEngine Create()
+        {
+            return new WorkflowEngine();
+        }
     }
 
     // The valid Workflow state/transition/activity reason codes.

@@ -17,6 +17,14 @@ namespace Workflow
 		/// </summary>
 		unsafe private CallbackProxy* m_proxy;
 
+		/// <summary>
+		/// Creates the native proxy through which the engine reaches this callback.
+		/// </summary>
+		unsafe protected WorkflowCallback()
+		{
+			m_proxy = NativeMethods.CallbackProxy_New(this);
+		}
+
 		// This method Performs the asynchronous callback.
 		/// <summary>
 		/// This abstract method is invoked when an asynchronous workflow completes.  An application must 

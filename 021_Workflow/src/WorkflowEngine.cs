@@ -290,7 +290,7 @@ namespace Workflow
 		public void PerformSign(ref bool bPending, WorkflowCallback callback, int contextID)
 		{
 			// The final argument to PerformTransition is false for every transition except Save.
-			PerformTransition(TransitionID.Sign, ref bPending, callback, contextID, false);
+			PerformTransition(TransitionID.SIGN_TRNS, ref bPending, callback, contextID, false);
 		}
 
 		/// <summary>
@@ -301,7 +301,7 @@ namespace Workflow
 		/// <param name="contextID">Context id</param>
 		public void PerformPreliminarySign(ref bool bPending, WorkflowCallback callback, int contextID)
 		{
-			PerformTransition(TransitionID.PreliminarySign, ref bPending, callback, contextID, false);
+			PerformTransition(TransitionID.PRELIMINARY_SIGN_TRNS, ref bPending, callback, contextID, false);
 		}
 
 		/// <summary>
@@ -312,7 +312,7 @@ namespace Workflow
 		/// <param name="contextID">Context id</param>
 		public void PerformConfirm(ref bool bPending, WorkflowCallback callback, int contextID)
 		{
-			PerformTransition(TransitionID.Confirm, ref bPending, callback, contextID, false);
+			PerformTransition(TransitionID.CONFIRM_TRNS, ref bPending, callback, contextID, false);
 		}
 
 		/// <summary>
@@ -323,7 +323,7 @@ namespace Workflow
 		/// <param name="contextID">Context id</param>
 		public void PerformClose(ref bool bPending, WorkflowCallback callback, int contextID)
 		{
-			PerformTransition(TransitionID.Close, ref bPending, callback, contextID, false);
+			PerformTransition(TransitionID.CLOSE_TRNS, ref bPending, callback, contextID, false);
 		}
 
 		/// <summary>
@@ -334,7 +334,7 @@ namespace Workflow
 		/// <param name="contextID">Context id</param>
 		public void PerformTranscribe(ref bool bPending, WorkflowCallback callback, int contextID)
 		{
-			PerformTransition(TransitionID.Transcribe, ref bPending, callback, contextID, false);
+			PerformTransition(TransitionID.TRANSCRIBE_TRNS, ref bPending, callback, contextID, false);
 		}
 
 		/// <summary>
@@ -345,7 +345,7 @@ namespace Workflow
 		/// <param name="contextID">Context id</param>
 		public void PerformDoneTranscribe(ref bool bPending, WorkflowCallback callback, int contextID)
 		{
-			PerformTransition(TransitionID.DoneTranscribe, ref bPending, callback, contextID, false);
+			PerformTransition(TransitionID.DONETRANSCRIBE_TRNS, ref bPending, callback, contextID, false);
 		}
 
 		/// <summary>
@@ -356,7 +356,7 @@ namespace Workflow
 		/// <param name="contextID">Context id</param>
 		public void PerformHold(ref bool bPending, WorkflowCallback callback, int contextID)
 		{
-			PerformTransition(TransitionID.Hold, ref bPending, callback, contextID, false);
+			PerformTransition(TransitionID.HOLD_TRNS, ref bPending, callback, contextID, false);
 		}
 
 		/// <summary>
@@ -367,7 +367,7 @@ namespace Workflow
 		/// <param name="contextID">Context id</param>
 		public void PerformCancel(ref bool bPending, WorkflowCallback callback, int contextID)
 		{
-			PerformTransition(TransitionID.Cancel, ref bPending, callback, contextID, false);
+			PerformTransition(TransitionID.CANCEL_TRNS, ref bPending, callback, contextID, false);
 		}
 
 		/// <summary>
@@ -380,7 +380,7 @@ namespace Workflow
 		{
 			// Save is the only transition that passes true as the final argument to
 			// PerformTransition.
-			PerformTransition(TransitionID.Save, ref bPending, callback, contextID, true);
+			PerformTransition(TransitionID.SAVE_TRNS, ref bPending, callback, contextID, true);
 		}
 
 		/// <summary>

@@ -1,5 +1,4 @@
 using System;
-using UTILITIES;
 
 namespace REPINFRA
 {

@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using UTILINFRA;
 using CFGLib;
 
 namespace REPINFRA

@@ -733,7 +733,7 @@ namespace REPINFRA
                     string path = string.Empty;
                     string value = string.Empty;
 
-                    cfgSubTreeValue.GetPV(i, out path, out value);
+                    cfgSubTreeValue.GetPV(i, ref path, ref value);
 
                     cfgSubTree.Add(path, value);
                 }
@@ -1137,7 +1137,7 @@ namespace REPINFRA
                 {
                     string sPath = string.Empty;
                     // The path where the value was found is read into sPath and then discarded.
-                    cfgTreeValue.GetPV(out sPath, out cfgValue);
+                    cfgTreeValue.GetPV(ref sPath, ref cfgValue);
                 }
 
                 // The default is cached too when no level has the value. A later cache read then
@@ -1301,7 +1301,7 @@ namespace REPINFRA
                     // This initial value is overwritten by the out parameter. Only the
                     // sPath/sValue pair filled in by GetPV is used.
                     string sValue = cfgDefaultValue.ToString();
-                    cfgTreeValue.GetPV(out sPath, out sValue);
+                    cfgTreeValue.GetPV(ref sPath, ref sValue);
                     // A non-numeric or out-of-range string makes Convert.ToInt32 throw. The catch
                     // below then returns the default without caching it. Example: "12" gives 12,
                     // while "12.5" throws FormatException.
@@ -1460,7 +1460,7 @@ namespace REPINFRA
                     // Formatting here and parsing below both use the current culture. Overwritten
                     // by GetPV in any case.
                     string sValue = cfgDefaultValue.ToString();
-                    cfgTreeValue.GetPV(out sPath, out sValue);
+                    cfgTreeValue.GetPV(ref sPath, ref sValue);
                     cfgValue = Convert.ToDouble(sValue);
                 }
 
@@ -1573,7 +1573,7 @@ namespace REPINFRA
             // The && chain stops at the first level that succeeds, so user overrides group, which
             // overrides system. Each later call receives the same out variable, so cfgObject ends
             // up holding the last attempted read.
-            if (!CFGRepository.ReadBlobToObject(cfgUserPath, out cfgObject) && !CFGRepository.ReadBlobToObject(cfgGroupPath, out cfgObject) && !CFGRepository.ReadBlobToObject(cfgSystemPath, out cfgObject))
+            if (!CFGRepository.ReadBlobToObject(cfgUserPath, ref cfgObject) && !CFGRepository.ReadBlobToObject(cfgGroupPath, ref cfgObject) && !CFGRepository.ReadBlobToObject(cfgSystemPath, ref cfgObject))
             {
                 // Returns null when no level holds the blob, and nothing is cached. The next call
                 // tries all three levels again.
@@ -1622,7 +1622,7 @@ namespace REPINFRA
             // reads system.
             if (configurationLevel == ConfigurationLevel.USER)
             {
-                if (!CFGRepository.ReadBlobToObject(cfgUserPath, out cfgObject))
+                if (!CFGRepository.ReadBlobToObject(cfgUserPath, ref cfgObject))
                 {
                     return null;
                 }
@@ -1633,7 +1633,7 @@ namespace REPINFRA
             }
             else if (configurationLevel == ConfigurationLevel.GROUP)
             {
-                if (!CFGRepository.ReadBlobToObject(cfgGroupPath, out cfgObject))
+                if (!CFGRepository.ReadBlobToObject(cfgGroupPath, ref cfgObject))
                 {
                     return null;
                 }
@@ -1642,7 +1642,7 @@ namespace REPINFRA
             }
             else
             {
-                if (!CFGRepository.ReadBlobToObject(cfgSystemPath, out cfgObject))
+                if (!CFGRepository.ReadBlobToObject(cfgSystemPath, ref cfgObject))
                 {
                     return null;
                 }
@@ -1703,7 +1703,7 @@ namespace REPINFRA
             byte[] cfgObject = new byte[0];
 
             // Same first-success order as the object reader: user, then group, then system.
-            if (!CFGRepository.ReadBlobToByteArray(cfgUserPath, out cfgObject) && !CFGRepository.ReadBlobToByteArray(cfgGroupPath, out cfgObject) && !CFGRepository.ReadBlobToByteArray(cfgSystemPath, out cfgObject))
+            if (!CFGRepository.ReadBlobToByteArray(cfgUserPath, ref cfgObject) && !CFGRepository.ReadBlobToByteArray(cfgGroupPath, ref cfgObject) && !CFGRepository.ReadBlobToByteArray(cfgSystemPath, ref cfgObject))
             {
                 // A miss returns an empty array, never null, and caches nothing. A missing blob
                 // and a stored empty blob look the same to the caller.
@@ -1752,7 +1752,7 @@ namespace REPINFRA
             // Single-level read with no fallback. Any level other than USER or GROUP reads system.
             if (configurationLevel == ConfigurationLevel.USER)
             {
-                if (!CFGRepository.ReadBlobToByteArray(cfgUserPath, out cfgObject))
+                if (!CFGRepository.ReadBlobToByteArray(cfgUserPath, ref cfgObject))
                 {
                     // A miss at the requested level returns an empty array and is not cached.
                     return new byte[0];
@@ -1762,7 +1762,7 @@ namespace REPINFRA
             }
             else if (configurationLevel == ConfigurationLevel.GROUP)
             {
-                if (!CFGRepository.ReadBlobToByteArray(cfgGroupPath, out cfgObject))
+                if (!CFGRepository.ReadBlobToByteArray(cfgGroupPath, ref cfgObject))
                 {
                     return new byte[0];
                 }
@@ -1771,7 +1771,7 @@ namespace REPINFRA
             }
             else
             {
-                if (!CFGRepository.ReadBlobToByteArray(cfgSystemPath, out cfgObject))
+                if (!CFGRepository.ReadBlobToByteArray(cfgSystemPath, ref cfgObject))
                 {
                     return new byte[0];
                 }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using REPINFRA;
-using Qualerex.Infra.Logger;
-using Qualerex.Infra.LogB;
 
 namespace REPINFRA
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Forms;
-using MMIInfra;
 using Infra;
 using UTL2Lib;
 

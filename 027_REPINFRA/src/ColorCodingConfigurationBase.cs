@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using REPLNG;
-using UTILITIES;
 
 namespace REPINFRA
 {

@@ -1,7 +1,5 @@
 using System;
 using Infra;
-using WND;
-using MINFRA;
 using System.ComponentModel;
 
 namespace REPINFRA

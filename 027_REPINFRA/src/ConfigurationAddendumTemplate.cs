@@ -1,9 +1,6 @@
 namespace REPINFRA
 {
     using CFGLib.CFGTags;
-    using UPLib.Configuration;
-    using UTL2Lib.Security;
-    using UTL2Lib.TaggedText.ReportingTags;
 
     /// <summary>
     /// Holder for the addendum template and its availability.

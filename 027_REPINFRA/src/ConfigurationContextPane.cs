@@ -2,9 +2,6 @@ namespace REPINFRA
 {
     using CFGLib.CFGTags;
     using System.Drawing;
-    using UPLib.Configuration;
-    using UTL2Lib.Security;
-    using UTL2Lib.TaggedText.ReportingTags;
 
     /// <summary>
     /// Holds all Context pane related configuration

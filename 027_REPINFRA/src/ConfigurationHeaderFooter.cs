@@ -1,7 +1,5 @@
 namespace REPINFRA
 {
-    using UPLib.Configuration;
-    using UTL2Lib.TaggedText.ReportingTags;
 
     /// <summary>
     /// Holds all HeaderFooter related configuration

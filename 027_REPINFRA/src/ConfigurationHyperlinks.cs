@@ -1,7 +1,5 @@
 namespace REPINFRA
 {
-    using UPLib.Configuration;
-    using UTL2Lib.FieldCodeUtilities;
     /// <summary>
     /// Read-only holder for the editor hyperlink settings. Subclasses may only set values through
     /// the constructor or their own protected setters.

@@ -1,6 +1,5 @@
 namespace REPINFRA
 {
-    using UPLib.Configuration;
 
     /// <summary>
     /// Read-only holder for the live hyperlink settings. The feature is controlled by two switches,

@@ -1,8 +1,5 @@
 namespace REPINFRA
 {
-    using UPLib.Configuration;
-    using UTL2Lib.Security;
-    using UTL2Lib.TaggedText.ReportingTags;
 
     /// <summary>
     /// Read-only holder for the search server address and the query text.

@@ -3,10 +3,6 @@ namespace REPINFRA
     using System.Collections.Generic;
     using System.Drawing;
     using CFGLib.CFGTags;
-    using UPLib.Configuration;
-    using UTL2Lib.FieldCodeUtilities;
-    using UTL2Lib.Security;
-    using UTL2Lib.TaggedText.ReportingTags;
 
     /// <summary>
     /// Holder for the structured field settings. Most are read-only, but BracketsStyle,

@@ -1,7 +1,6 @@
 namespace REPINFRA
 {
     using System.Collections.Generic;
-    using UPLib.Configuration;
 
     /// <summary>
     /// Read-only holder for the symbol picker settings.

@@ -1,6 +1,4 @@
 using System;
-using UTILITIES;
-using REPLNG;
 
 namespace REPINFRA
 {

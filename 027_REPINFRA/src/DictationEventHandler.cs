@@ -1,4 +1,3 @@
-using UTL2Lib.Interop.Audio;
 
 namespace REPINFRA
 {

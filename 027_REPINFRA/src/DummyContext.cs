@@ -1,4 +1,4 @@
-using Qualerex.Infra;
+using Infra;
 using System;
 using System.Runtime.Remoting;
 

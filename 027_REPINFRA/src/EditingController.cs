@@ -1,9 +1,3 @@
-using LNG;
-using MMIInfra;
-using Qualerex.Pacs.Cfgbrg;
-using UTL2;
-using Qualerex.Infra.LogB;
-using UTL2.Common;
 using System.Windows.Forms;
 
 namespace REPINFRA

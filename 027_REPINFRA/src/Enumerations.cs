@@ -43,13 +43,6 @@ namespace REPINFRA
     /// <summary>
     /// Values are fixed explicitly and should not be renumbered.
     /// </summary>
-    public enum DocumentOpenMode
-    {
-        New    = 0,
-        Load   = 1,
-        Recover= 2
-    }
-
     /// <summary>
     /// Describes error conditions for opening a document in report or master template editor
     /// </summary>
@@ -82,7 +75,9 @@ namespace REPINFRA
         /// Report editor mode is the zero default.
         /// </summary>
         ReportEditor = 0,
-        MasterTemplateEditor
+        MasterTemplateEditor,
+        ReadOnlyEditor,
+        ContextPaneEditor
     }
 
     /// <summary>

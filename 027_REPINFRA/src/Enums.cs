@@ -35,6 +35,7 @@ namespace REPINFRA
         FAST_FORWARD_TOGGLE,
         FAST_REWIND_DEAD_MAN_SWITCH,
         FAST_REWIND_TOGGLE,
+        TOGGLE_RECORDING_MODE,
     }
 
     public enum enDictionaryOption
@@ -68,15 +69,6 @@ namespace REPINFRA
         VesselAnalysisReport=5,
         Addendum = 6,
         AddendumInitialFocusField = 7,
-    }
-
-    public enum enMicrophoneType
-    {
-        ZENTEVIK_SPEECH_MIKE,
-        ZENTEVIK_SPEECH_MIKE_CLASSIC,
-        ZENTEVIK_FOOT_PEDAL,
-        NUANCE_POWERMIC_II,
-        UNKNOWN,
     }
 
     public enum enReportingApplicationType

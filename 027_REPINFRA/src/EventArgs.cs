@@ -204,6 +204,8 @@ namespace REPINFRA
 		protected bool m_bApplyColorCoding;
 		protected bool m_bUseAccuracyTrainer;
 		protected bool m_bEnableAddReportingCRN;
+		protected bool m_bForceRemovingWhitespaceCharacters;
+		protected bool m_bEnableSpecialWords;
 
 		protected System.Collections.Generic.Dictionary<TagReplacerType, ITagReplacer> m_tagReplacers;
 		public OpenEditorOptions()

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
-using MMIInfra;
 using Infra;
-using LNG;
 using System;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
-using Qualerex.Infra.LogB;
 
 namespace REPINFRA
 {

@@ -1,5 +1,4 @@
 using System;
-using REPLNG;
 using Newtonsoft.Json.Linq;
 
 namespace REPINFRA

@@ -1,6 +1,4 @@
-using MMIInfra;
 using Infra;
-using LNG;
 
 namespace REPINFRA
 {

@@ -1,3 +1,4 @@
+using Infra;
 using System;
 
 namespace REPINFRA
@@ -8,6 +9,8 @@ namespace REPINFRA
         private string m_sName;
 
         private string m_sTarget;
+
+        private string m_sHyperlinkID;
         #endregion
 
         #region Methods
@@ -22,6 +25,14 @@ namespace REPINFRA
         {
             m_sName = sName;
             m_sTarget = uriTarget.Host.ToUpper();
+        }
+
+        public HyperlinkEventArgs(string cmdId, string sName, string sTarget, CommandOrigin commandOrigin, string hyperlinkID)
+            : base(cmdId, commandOrigin)
+        {
+            m_sName = sName;
+            m_sTarget = sTarget;
+            m_sHyperlinkID = hyperlinkID;
         }
 
         public static bool IsLink(string sLink)
@@ -53,6 +64,14 @@ namespace REPINFRA
             get
             {
                 return m_sTarget;
+            }
+        }
+
+        public string HyperlinkID
+        {
+            get
+            {
+                return m_sHyperlinkID;
             }
         }
         #endregion

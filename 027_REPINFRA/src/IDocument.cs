@@ -9,10 +9,12 @@ namespace REPINFRA
 {
     /// <summary>
     /// The contract for one report document hosted in the editor. Tag replacement members come from
-    /// IDocumentReplaceTags.
+    /// IDocumentReplaceTags, the processing steps from IProcessingDocumentBase.
     /// </summary>
-    public interface IDocument : IDocumentReplaceTags
+    public interface IDocument : IDocumentReplaceTags, IProcessingDocumentBase
     {
+        new void ReplaceTags();
+
         bool IsInitialized { get; }
 
         // Returns the underlying document object
@@ -26,6 +28,31 @@ namespace REPINFRA
 
         // Returns the parent window control
         WND_BaseUserControl ParentControl { get; }
+
+        // Navigation, selection and editing that the speech document forwards
+        bool BlockNavigationEvents { set; }
+        IStructuredFieldManager StructuredFieldManager { get; }
+        void FieldStart();
+        void FieldEnd();
+        bool HyperlinkToLoadedPriors();
+        void AddMeasurement();
+        void SelectNextWord();
+        void SelectPreviousWord();
+        void PreBackspaceSelection();
+        void DeleteSelection();
+        void Undo();
+        void Redo();
+
+        // Members the report host reads
+        event PriorlinkEventHandler PriorlinkEvent;
+        event SemanticSearchHandler SemanticSearchEvent;
+        event StructuredFieldEnteredEventHandler StructuredFieldEnteredEvent;
+        event EventHandler UpdateHyperlinksEvent;
+        bool ReadOnlyDocument { set; }
+        bool UseContextMenu { set; }
+        void RemoveAllStructuredFields();
+        StructuredConverterResult ConvertToStructured(bool duringDocumentInitialization);
+        void SelectTextError(StructuredConverterResult conversionResult);
 
         // Document will be redrawn if ScreenUpdating set to true
         void PerformCommand(string cmd);

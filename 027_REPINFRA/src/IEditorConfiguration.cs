@@ -29,6 +29,13 @@ namespace REPINFRA
         ExportConfiguration ExportConfiguration { get; }
         ColorCodingConfiguration ColorCodingConfiguration { get; }
         LinkedStudiesConfiguration LinkedStudiesConfiguration { get; }
+        StructuredFieldsConfiguration StructuredFieldsConfiguration { get; }
+        ReviewReportConfiguration ReviewReportConfiguration { get; }
+        MultipleReportForStudyConfiguration MultipleReportForStudyConfiguration { get; }
+        InsertProceduresConfiguration InsertProceduresConfiguration { get; }
+        ContextPaneConfiguration ContextPaneConfiguration { get; }
+        WorkflowButtonsConfiguration WorkflowButtonsConfiguration { get; }
+        HyperlinksConfiguration HyperlinksConfiguration { get; }
 
         /// <summary>
         /// Puts the configuration back to the system-level values.

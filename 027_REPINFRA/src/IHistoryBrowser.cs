@@ -3,6 +3,7 @@ using Infra;
 using System.Windows.Forms;
 using System.Drawing;
 using REPINFRA;
+using WNDM;
 
 namespace REPINFRA
 {
@@ -113,35 +114,4 @@ namespace REPINFRA
         /// </summary>
         Form Form { get; }
     }
-
-    public class ContextMenuEventArgs : EventArgs
-    {
-        /// <summary>
-        /// The backing fields start as empty strings, so an instance built by other means never
-        /// returns null.
-        /// </summary>
-        string _sStudyInstanceUID = "";
-		string _contextMenuSection = "";
-
-        /// <summary>
-        /// StudyInstanceUID from the currently selected row
-        /// </summary>
-		public string StudyInstanceUID { get { return _sStudyInstanceUID; } }
-        
-		/// <summary>
-		/// ContextMenu type that was clicked (for support of subsections)
-        /// </summary>
-		public string ContextMenuSection { get { return _contextMenuSection; } }
-
-		/// <summary>
-		/// The arguments are stored as given, so a null passed in here is returned by the
-		/// properties.
-		/// </summary>
-		public ContextMenuEventArgs(string StudyInstanceUID, string contextMenuSection)
-		{
-			this._sStudyInstanceUID = StudyInstanceUID;
-			this._contextMenuSection = contextMenuSection;
-		}
-			
-	}
 }

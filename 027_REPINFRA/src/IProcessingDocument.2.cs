@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Infra;
-using MINFRA;
 
 namespace REPINFRA
 {
@@ -10,7 +9,7 @@ namespace REPINFRA
 	/// A document that is used to analyze the content of the report.
 	/// </summary>
 	/// <remarks>It is a proxy via interop to the ProcessingDocument object.</remarks>
-    public interface IProcessingDocument : IDisposable
+    public interface IProcessingDocument : IProcessingDocumentBase, IDisposable
     {
 		/// <summary>
 		/// Convert the report content to a certain format.
@@ -52,13 +51,6 @@ namespace REPINFRA
 		/// <param name="location"><see cref="REPINFRA.TextLocationOption"/> Placement of the concat (start or end?)</param>
 		/// <returns>The joined text obtained by concatenating 2 texts</returns>
 		Infra.RawData AppendData(string format, Infra.RawData addendum, Infra.RawData mainText, TextLocationOption location);
-
-		/// <summary>
-        /// Replace all tags by its context. 
-        /// </summary>
-        /// <remarks>Will use the <see cref="REPINFRA.TagReplacerService"/>.</remarks>
-		/// <see cref="REPINFRA.DictationControlX.TagReplacerService"/>.
-        void ReplaceTags();
 
 		/// <summary>
 		/// Reset all the colors applied during the different steps of the TMR to the ones they had before processing.

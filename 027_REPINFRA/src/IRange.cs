@@ -65,6 +65,8 @@ namespace REPINFRA
 		/// </summary>
 		/// <param name="rasterLayout"><see cref="Infra.RasterLayout"/>RasterLayout instance</param>
 		void InsertRasterLayout(RasterLayout rasterLayout);
+		void InsertRasterLayout(RasterLayout rasterLayout, RawData masterTemplateData, string studyInstanceUID);
+		void InsertRtf(string rtf);
 
 		/// <summary>
 		/// Insert HTML as range

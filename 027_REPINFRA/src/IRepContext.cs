@@ -1,5 +1,4 @@
 using Infra;
-using WND;
 
 namespace REPINFRA
 {

@@ -9,8 +9,8 @@ namespace REPINFRA
 		/// <summary>
 		/// bAutoTextCreation marks serialization for creating autotext.
 		/// </summary>
-		bool SerializeTemplateContent(ITemplateBase template, Infra.IRange range, Infra.enSerializeFormat serializeFormat, bool bAutoTextCreation = false);
+		bool SerializeTemplateContent(ITemplateBase template, REPINFRA.IRange range, REPINFRA.enSerializeFormat serializeFormat, bool bAutoTextCreation = false);
 
-		Infra.enSerializeFormat SerializeFormat { get; }
+		REPINFRA.enSerializeFormat SerializeFormat { get; }
 	}
 }

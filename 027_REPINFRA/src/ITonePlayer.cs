@@ -1,8 +1,5 @@
 using System.Windows.Forms;
-using UTILINFRA;
 using UTL2Lib;
-using UTL2Lib.Applications;
-using UTL2Lib.Interop.Audio;
 
 namespace REPINFRA
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using MWF = Qualerex.Alliance.MoskUl.WF;
 
 namespace REPINFRA
 {

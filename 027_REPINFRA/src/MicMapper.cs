@@ -46,24 +46,21 @@ namespace REPINFRA
             m_ButtonIdTracker = new LevelTracker();
 
             int iLevel = (int)m_enLevel;
-            // Relies on UP_LEVEL values rising from user to default, so a higher starting level
+            // Relies on UP_LEVEL values falling from user to default, so a higher starting level
             // also reads every level after it.
             if (iLevel >= (int)UP_LEVEL.UP_USER)
             {
-                Load(System.IO.Path.Combine(
-                    String.Format("drarelix\\users\\{0}\\applications\\mediprime\\reports\\mic mapping", 
-                    m_sUserName), microphoneModel), UP_LEVEL.UP_USER);
+                Load(String.Format("drarelix\\users\\{0}\\applications\\mediprime\\reports\\mic mapping", 
+                    m_sUserName) + "\\" + microphoneModel, UP_LEVEL.UP_USER);
             }
             if (iLevel >= (int)UP_LEVEL.UP_GROUP)
             {
-                Load(System.IO.Path.Combine(
-                    String.Format("drarelix\\groups\\{0}\\applications\\mediprime\\reports\\mic mapping", 
-                    m_sGroupName), microphoneModel), UP_LEVEL.UP_GROUP);
+                Load(String.Format("drarelix\\groups\\{0}\\applications\\mediprime\\reports\\mic mapping", 
+                    m_sGroupName) + "\\" + microphoneModel, UP_LEVEL.UP_GROUP);
             }
             if (iLevel >= (int)UP_LEVEL.UP_DEFAULT)
             {
-                Load(System.IO.Path.Combine(
-                    @"drarelix\system\applications\mediprime\reports\mic mapping", microphoneModel), UP_LEVEL.UP_DEFAULT);
+                Load(@"drarelix\system\applications\mediprime\reports\mic mapping\" + microphoneModel, UP_LEVEL.UP_DEFAULT);
             }
 
             m_ButtonIdTracker = null;

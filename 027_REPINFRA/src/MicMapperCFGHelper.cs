@@ -26,11 +26,11 @@ namespace REPINFRA
                 // to "mic mapping".
                 switch (this.m_enLevel)
                 {
-                case UPLib.UP_LEVEL.EN_UP_SYSTEM:
+                case UPLib.UP_LEVEL.UP_DEFAULT:
                         return string.Format("drarelix\\system\\applications\\mediprime\\reports");
-                case UPLib.UP_LEVEL.EN_UP_GROUP:
+                case UPLib.UP_LEVEL.UP_GROUP:
                         return string.Format("drarelix\\groups\\{0}\\applications\\mediprime\\reports", m_sGroupName);
-                case UPLib.UP_LEVEL.EN_UP_USER:
+                case UPLib.UP_LEVEL.UP_USER:
                         return string.Format("drarelix\\users\\{0}\\applications\\mediprime\\reports", m_sUserName);
                 default:
                     return string.Empty;

@@ -16,6 +16,7 @@ namespace REPINFRA
         private String m_cmdId;
         private bool m_bHandled;
         private bool m_bBroadcast;
+        private CommandOrigin m_commandOrigin;
 
         public BaseEventArgs(String cmdId)
         {
@@ -29,6 +30,14 @@ namespace REPINFRA
             m_cmdId = cmdId;
             m_bHandled = false;
             m_bBroadcast = broadcast;
+        }
+
+        public BaseEventArgs(String cmdId, CommandOrigin commandOrigin)
+        {
+            m_cmdId = cmdId;
+            m_bHandled = false;
+            m_bBroadcast = false;
+            m_commandOrigin = commandOrigin;
         }
 
         /// <summary>
@@ -47,6 +56,7 @@ namespace REPINFRA
         /// </summary>
         public bool handled { get { return m_bHandled; } set { m_bHandled = value; } }
         public bool IsBroadcast { get { return m_bBroadcast; } }
+        public CommandOrigin commandOrigin { get { return m_commandOrigin; } }
     }
 
     public class ContextMenuEventArgs : EventArgs

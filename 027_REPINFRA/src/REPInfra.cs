@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using MINFRA;
 using WNDM;
-using WND;
 using Infra;
 using UPLib;
 using CFGLib;
@@ -155,7 +153,9 @@ namespace REPINFRA
 		TagName,
 		Select,
 		Dictation_Idle,
-		Correction_Idle
+		Correction_Idle,
+		ReadOnlyField,
+		AppendOptionName
 	}
 
 	public enum RecordingMode
@@ -317,7 +317,6 @@ namespace REPINFRA
    
     public delegate void PrintPreviewShortcutHandler();
 
-	public delegate void PropertySpecEventHandler(object sender, PropertySpecEventArgs e);
 	#endregion
 
 }

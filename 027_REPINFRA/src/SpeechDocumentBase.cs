@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 
-using Infra = Qualerex.Pacs.CS.CommonInfra;
 using LogMedia = Qualerex.Infra.LogMinfra.Replacement;
 
 namespace REPINFRA
@@ -244,7 +243,7 @@ namespace REPINFRA
             // moves back.
             try
             {
-                if (dir == enDirection.FORWARD)
+                if (dir == enDirection.Forward)
                     m_oDocument.NextField();
                 else
                     m_oDocument.PreviousField();
@@ -282,7 +281,7 @@ namespace REPINFRA
             {
                 // FORWARD moves to the end of the current field, and any other direction moves to
                 // its start.
-                if (dir == enDirection.FORWARD)
+                if (dir == enDirection.Forward)
                     m_oDocument.FieldEnd();
                 else
                     m_oDocument.FieldStart();
@@ -488,6 +487,11 @@ namespace REPINFRA
             return null;
         }
 
+        public virtual ISpeechField AddField(int pos)
+        {
+            return null;
+        }
+
         public virtual ISpeechField GetField(int fieldId)
         {
             return null;
@@ -540,6 +544,11 @@ namespace REPINFRA
 	    }
         
         public abstract void Close(bool force = false);
+
+        public void Close()
+        {
+            Close(false);
+        }
         public abstract void ExportTemplate();
         public abstract void PrepareForExport();
         public abstract void RegisterForAdaptation();

@@ -2,7 +2,6 @@ namespace REPINFRA
 {
     using System;
     using Infra;
-    using UPLib.OperationPhaseLogger;
 
     #region StructuredFieldEventArgs
     /// <summary>

@@ -2,8 +2,6 @@ namespace REPINFRA
 {
     using System;
     using System.Runtime.Serialization;
-    using UTL2Lib.FieldCodeUtilities;
-    using UTL2Lib.Phonetics;
 
     /// <summary>
     /// Represent a structured field option.

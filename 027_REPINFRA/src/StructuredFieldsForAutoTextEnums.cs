@@ -1,6 +1,5 @@
 using System.Xml.XPath;
 using System.Xml.Serialization;
-using UTILINFRA;
 
 namespace REPINFRA
 {

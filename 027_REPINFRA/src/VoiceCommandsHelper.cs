@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using UTILINFRA;
 using System.Runtime.Serialization.Formatters;
 
 namespace REPINFRA

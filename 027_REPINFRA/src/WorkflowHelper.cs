@@ -1,4 +1,3 @@
-using Workflow;
 using Infra;
 
 namespace REPINFRA

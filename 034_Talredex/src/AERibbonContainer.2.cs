@@ -257,7 +257,7 @@ namespace Talredex
             this.aeViewReportRibbonBar.LicenseKey = "DOTNETBAR-LICENSE-KEY-PLACEHOLDER";
             this.aeViewReportRibbonBar.Location = new System.Drawing.Point(606, 0);
             this.aeViewReportRibbonBar.Name = "aeViewReportRibbonBar";
-            this.aeViewReportRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewReportRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewReportRibbonBar.Size = new System.Drawing.Size(65, 89);
             this.aeViewReportRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.aeViewReportRibbonBar.TabIndex = 14;
@@ -272,11 +272,11 @@ namespace Talredex
             this.aeViewCreateReportWithoutStudySubItem.BeginGroup = true;
             this.aeViewCreateReportWithoutStudySubItem.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "ae.add.report.png");
             this.aeViewCreateReportWithoutStudySubItem.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.aeViewCreateReportWithoutStudySubItem.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewCreateReportWithoutStudySubItem.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewCreateReportWithoutStudySubItem.Name = "aeViewCreateReportWithoutStudySubItem";
-            this.aeViewCreateReportWithoutStudySubItem.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewCreateReportWithoutStudySubItem.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewCreateReportWithoutStudySubItem.SubItemsExpandWidth = 14;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeViewCreateReportWithoutStudySubItem, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_add_report_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_add_report_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_add_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeViewCreateReportWithoutStudySubItem, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_add_report_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_add_report_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_add_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.aeViewCreateReportWithoutStudySubItem.Tag = "ae.add.report";
             this.aeViewCreateReportWithoutStudySubItem.Text = LNGM.LanguageSupport.Instance.GetString("ae_add_report_text");
             // 
@@ -298,7 +298,7 @@ namespace Talredex
             this.aeViewCloseRibbonBar.LicenseKey = "DOTNETBAR-LICENSE-KEY-PLACEHOLDER";
             this.aeViewCloseRibbonBar.Location = new System.Drawing.Point(1309, 0);
             this.aeViewCloseRibbonBar.Name = "aeViewCloseRibbonBar";
-            this.aeViewCloseRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewCloseRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewCloseRibbonBar.Size = new System.Drawing.Size(65, 89);
             this.aeViewCloseRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.aeViewCloseRibbonBar.TabIndex = 11;
@@ -314,11 +314,11 @@ namespace Talredex
             this.ViewAECLose.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.ViewAECLose.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
             this.ViewAECLose.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
-            this.ViewAECLose.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.ViewAECLose.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ViewAECLose.Name = "ViewAECLose";
-            this.ViewAECLose.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.ViewAECLose.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ViewAECLose.SubItemsExpandWidth = 14;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.ViewAECLose, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_close_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_close_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_close_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.ViewAECLose, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_close_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_close_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_close_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.ViewAECLose.Tag = "ae.close";
             this.ViewAECLose.Text = LNGM.LanguageSupport.Instance.GetString("ae_close_text");
             // 
@@ -339,7 +339,7 @@ namespace Talredex
             this.aeViewHomeRibbonBar.LicenseKey = "DOTNETBAR-LICENSE-KEY-PLACEHOLDER";
             this.aeViewHomeRibbonBar.Location = new System.Drawing.Point(539, 0);
             this.aeViewHomeRibbonBar.Name = "aeViewHomeRibbonBar";
-            this.aeViewHomeRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewHomeRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewHomeRibbonBar.Size = new System.Drawing.Size(65, 89);
             this.aeViewHomeRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.aeViewHomeRibbonBar.TabIndex = 13;
@@ -353,11 +353,11 @@ namespace Talredex
             this.aeViewHome.AccessibleName = "ae_home";
             this.aeViewHome.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "ae.home.png");
             this.aeViewHome.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.aeViewHome.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewHome.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewHome.Name = "aeViewHome";
-            this.aeViewHome.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewHome.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewHome.SubItemsExpandWidth = 14;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeViewHome, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_home_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_home_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_home_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeViewHome, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_home_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_home_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_home_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.aeViewHome.Tag = "ae.home";
             this.aeViewHome.Text = LNGM.LanguageSupport.Instance.GetString("ae_home_text");
             // 
@@ -396,7 +396,7 @@ namespace Talredex
             this.aeViewBurnRibbonBar.LicenseKey = "DOTNETBAR-LICENSE-KEY-PLACEHOLDER";
             this.aeViewBurnRibbonBar.Location = new System.Drawing.Point(673, 0);
             this.aeViewBurnRibbonBar.Name = "aeViewBurnRibbonBar";
-            this.aeViewBurnRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewBurnRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewBurnRibbonBar.Size = new System.Drawing.Size(80, 89);
             this.aeViewBurnRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.aeViewBurnRibbonBar.TabIndex = 1;
@@ -410,15 +410,15 @@ namespace Talredex
             this.AELoadBar_Burn.AccessibleName = "ae_burn";
             this.AELoadBar_Burn.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "ae.burn.png");
             this.AELoadBar_Burn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.AELoadBar_Burn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.AELoadBar_Burn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.AELoadBar_Burn.Name = "AELoadBar_Burn";
-            this.AELoadBar_Burn.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.AELoadBar_Burn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.AELoadBar_Burn.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.aeBurn2,
             this.aeBurnSignificantSeries2,
             this.aeBurnerSelect2});
             this.AELoadBar_Burn.SubItemsExpandWidth = 14;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.AELoadBar_Burn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_burn_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_burn_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_burn_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.AELoadBar_Burn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_burn_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_burn_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_burn_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.AELoadBar_Burn.Tag = "ae.burn";
             this.AELoadBar_Burn.Text = LNGM.LanguageSupport.Instance.GetString("ae_burn_text");
             // 
@@ -426,11 +426,11 @@ namespace Talredex
             // 
             this.aeBurn2.AccessibleName = "ae_burn";
             this.aeBurn2.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "ae.burn.png");
-            this.aeBurn2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
-            this.aeBurn2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeBurn2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.aeBurn2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeBurn2.Name = "aeBurn2";
-            this.aeBurn2.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeBurn2, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_burn_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_burn_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_burn_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.aeBurn2.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeBurn2, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_burn_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_burn_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_burn_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.aeBurn2.Tag = "ae.burn";
             this.aeBurn2.Text = LNGM.LanguageSupport.Instance.GetString("ae_burn_text");
             // 
@@ -438,10 +438,10 @@ namespace Talredex
             // 
             this.aeBurnSignificantSeries2.AccessibleName = "ae_burn_significant_series";
             this.aeBurnSignificantSeries2.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "ae.burn.significant.series.png");
-            this.aeBurnSignificantSeries2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
-            this.aeBurnSignificantSeries2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeBurnSignificantSeries2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.aeBurnSignificantSeries2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeBurnSignificantSeries2.Name = "aeBurnSignificantSeries2";
-            this.aeBurnSignificantSeries2.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeBurnSignificantSeries2.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeBurnSignificantSeries2.Tag = "ae.burn.significant.series";
             this.aeBurnSignificantSeries2.Text = LNGM.LanguageSupport.Instance.GetString("ae_burn_significant_series_text");
             // 
@@ -449,10 +449,10 @@ namespace Talredex
             // 
             this.aeBurnerSelect2.AccessibleName = "ae_select_burner";
             this.aeBurnerSelect2.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "ae.select.burner.png");
-            this.aeBurnerSelect2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
-            this.aeBurnerSelect2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeBurnerSelect2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.aeBurnerSelect2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeBurnerSelect2.Name = "aeBurnerSelect2";
-            this.aeBurnerSelect2.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeBurnerSelect2.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeBurnerSelect2.Tag = "ae.select.burner";
             this.aeBurnerSelect2.Text = LNGM.LanguageSupport.Instance.GetString("ae_select_burner_text");
             // 
@@ -474,7 +474,7 @@ namespace Talredex
             this.AEViewAssignToRibbonBar.LicenseKey = "DOTNETBAR-LICENSE-KEY-PLACEHOLDER";
             this.AEViewAssignToRibbonBar.Location = new System.Drawing.Point(1209, 0);
             this.AEViewAssignToRibbonBar.Name = "AEViewAssignToRibbonBar";
-            this.AEViewAssignToRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.AEViewAssignToRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.AEViewAssignToRibbonBar.Size = new System.Drawing.Size(98, 89);
             this.AEViewAssignToRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.AEViewAssignToRibbonBar.TabIndex = 10;
@@ -488,11 +488,11 @@ namespace Talredex
             this.viewTabAssignTo.AccessibleName = "ae_assign_to_doctor";
             this.viewTabAssignTo.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "ae.assign.to.doctor.png");
             this.viewTabAssignTo.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.viewTabAssignTo.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.viewTabAssignTo.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.viewTabAssignTo.Name = "viewTabAssignTo";
-            this.viewTabAssignTo.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.viewTabAssignTo.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.viewTabAssignTo.SubItemsExpandWidth = 14;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.viewTabAssignTo, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_assign_to_doctor_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_assign_to_doctor_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_assign_to_doctor_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.viewTabAssignTo, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_assign_to_doctor_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_assign_to_doctor_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_assign_to_doctor_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.viewTabAssignTo.Tag = "ae.assign.to.doctor";
             this.viewTabAssignTo.Text = LNGM.LanguageSupport.Instance.GetString("ae_assign_to_doctor_text");
             // 
@@ -501,10 +501,10 @@ namespace Talredex
             this.wnD_MpItemContainer1.AccessibleName = "wnD_MpItemContainer1";
             this.wnD_MpItemContainer1.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer1.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-            this.wnD_MpItemContainer1.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer1.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer1.MpMultiLine = false;
             this.wnD_MpItemContainer1.Name = "wnD_MpItemContainer1";
-            this.wnD_MpItemContainer1.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.wnD_MpItemContainer1.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.wnD_MpItemContainer1.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.viewTabAlwaysAssignTo,
             this.wnD_MpMediumButtonItem4});
@@ -515,10 +515,10 @@ namespace Talredex
             this.viewTabAlwaysAssignTo.AccessibleName = "ae_always_assign_to";
             this.viewTabAlwaysAssignTo.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "ae.always.assign.to.png");
             this.viewTabAlwaysAssignTo.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.viewTabAlwaysAssignTo.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.viewTabAlwaysAssignTo.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.viewTabAlwaysAssignTo.Name = "viewTabAlwaysAssignTo";
-            this.viewTabAlwaysAssignTo.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.viewTabAlwaysAssignTo, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_always_assign_to_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_always_assign_to_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_always_assign_to_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.viewTabAlwaysAssignTo.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.viewTabAlwaysAssignTo, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_always_assign_to_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_always_assign_to_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_always_assign_to_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.viewTabAlwaysAssignTo.Tag = "ae.always.assign.to";
             this.viewTabAlwaysAssignTo.Text = LNGM.LanguageSupport.Instance.GetString("ae_always_assign_to_text");
             // 
@@ -528,10 +528,10 @@ namespace Talredex
             this.wnD_MpMediumButtonItem4.BeginGroup = true;
             this.wnD_MpMediumButtonItem4.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "ae.assign.to.me.png");
             this.wnD_MpMediumButtonItem4.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.wnD_MpMediumButtonItem4.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.wnD_MpMediumButtonItem4.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.wnD_MpMediumButtonItem4.Name = "wnD_MpMediumButtonItem4";
-            this.wnD_MpMediumButtonItem4.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpMediumButtonItem4, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_assign_to_me_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_assign_to_me_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_assign_to_me_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.wnD_MpMediumButtonItem4.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpMediumButtonItem4, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_assign_to_me_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_assign_to_me_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_assign_to_me_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.wnD_MpMediumButtonItem4.Tag = "ae.assign.to.me";
             this.wnD_MpMediumButtonItem4.Text = LNGM.LanguageSupport.Instance.GetString("ae_assign_to_me_text");
             this.wnD_MpMediumButtonItem4.Click += new System.EventHandler(this.wnD_MpMediumButtonItem4_Click);
@@ -563,7 +563,7 @@ namespace Talredex
             this.loadRibbonBar.LicenseKey = "DOTNETBAR-LICENSE-KEY-PLACEHOLDER";
             this.loadRibbonBar.Location = new System.Drawing.Point(3, 0);
             this.loadRibbonBar.Name = "loadRibbonBar";
-            this.loadRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.loadRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.loadRibbonBar.Size = new System.Drawing.Size(480, 88);
             this.loadRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.VS2005;
             this.loadRibbonBar.TabIndex = 0;
@@ -577,23 +577,23 @@ namespace Talredex
             this.aeViewEditReport.AccessibleName = "ae_edit_report";
             this.aeViewEditReport.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "ae.edit.report.png");
             this.aeViewEditReport.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.aeViewEditReport.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewEditReport.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewEditReport.Name = "aeViewEditReport";
-            this.aeViewEditReport.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewEditReport.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewEditReport.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.DictateReportSubItem});
             this.aeViewEditReport.SubItemsExpandWidth = 14;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeViewEditReport, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_edit_report_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_edit_report_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_edit_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeViewEditReport, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_edit_report_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_edit_report_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_edit_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.aeViewEditReport.Tag = "ae.edit.report";
             this.aeViewEditReport.Text = LNGM.LanguageSupport.Instance.GetString("ae_edit_report_text");
             // 
             // DictateReportSubItem
             // 
             this.DictateReportSubItem.AccessibleName = "ae_dictate_report_sub_item";
-            this.DictateReportSubItem.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
-            this.DictateReportSubItem.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.DictateReportSubItem.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.DictateReportSubItem.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.DictateReportSubItem.Name = "DictateReportSubItem";
-            this.DictateReportSubItem.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.DictateReportSubItem.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.DictateReportSubItem.Tag = "ae.dictate.report.sub.item";
             this.DictateReportSubItem.Text = LNGM.LanguageSupport.Instance.GetString("ae_dictate_report_sub_item_text");
             this.DictateReportSubItem.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "ae.dictate.report.sub.item.png");
@@ -603,13 +603,13 @@ namespace Talredex
             this.aeViewDictateReport.AccessibleName = "ae_dictate_report";
             this.aeViewDictateReport.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "ae.dictate.report.png");
             this.aeViewDictateReport.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.aeViewDictateReport.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewDictateReport.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewDictateReport.Name = "aeViewDictateReport";
-            this.aeViewDictateReport.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewDictateReport.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewDictateReport.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.EditReportSubItem});
             this.aeViewDictateReport.SubItemsExpandWidth = 14;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeViewDictateReport, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_dictate_report_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_dictate_report_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_dictate_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeViewDictateReport, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_dictate_report_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_dictate_report_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_dictate_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.aeViewDictateReport.Tag = "ae.dictate.report";
             this.aeViewDictateReport.Text = LNGM.LanguageSupport.Instance.GetString("ae_dictate_report_text");
             // 
@@ -617,11 +617,11 @@ namespace Talredex
             // 
             this.EditReportSubItem.AccessibleName = "ae_edit_report_sub_item";
             this.EditReportSubItem.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "ae.edit.report.sub.item.png");
-            this.EditReportSubItem.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
-            this.EditReportSubItem.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.EditReportSubItem.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.EditReportSubItem.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.EditReportSubItem.Name = "EditReportSubItem";
-            this.EditReportSubItem.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.EditReportSubItem, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_edit_report_sub_item_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_edit_report_sub_item_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_edit_report_sub_item_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.EditReportSubItem.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.EditReportSubItem, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_edit_report_sub_item_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_edit_report_sub_item_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_edit_report_sub_item_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.EditReportSubItem.Tag = "ae.edit.report.sub.item";
             this.EditReportSubItem.Text = LNGM.LanguageSupport.Instance.GetString("ae_edit_report_sub_item_text");
             // 
@@ -630,9 +630,9 @@ namespace Talredex
             this.aeLoadDropDown.AccessibleName = "ae_load_dropdownbase";
             this.aeLoadDropDown.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "ae.load.dropdownbase.png");
             this.aeLoadDropDown.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.aeLoadDropDown.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeLoadDropDown.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeLoadDropDown.Name = "aeLoadDropDown";
-            this.aeLoadDropDown.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeLoadDropDown.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeLoadDropDown.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.aeViewloadBtn,
             this.LoadKeyImagesSubItem,
@@ -655,10 +655,10 @@ namespace Talredex
             this.aeViewloadBtn.AccessibleName = "ae_load";
             this.aeViewloadBtn.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "ae.load.png");
             this.aeViewloadBtn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.aeViewloadBtn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.aeViewloadBtn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.aeViewloadBtn.Name = "aeViewloadBtn";
-            this.aeViewloadBtn.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeViewloadBtn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_load_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_load_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_load_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.aeViewloadBtn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.aeViewloadBtn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_load_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_load_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_load_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.aeViewloadBtn.Tag = "ae.load";
             this.aeViewloadBtn.Text = LNGM.LanguageSupport.Instance.GetString("ae_load_text");
             // 
@@ -667,10 +667,10 @@ namespace Talredex
             this.LoadKeyImagesSubItem.AccessibleName = "ae_load_key_images";
             this.LoadKeyImagesSubItem.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "ae.load.key.images.png");
             this.LoadKeyImagesSubItem.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.LoadKeyImagesSubItem.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
+            this.LoadKeyImagesSubItem.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.LoadKeyImagesSubItem.Name = "LoadKeyImagesSubItem";
-            this.LoadKeyImagesSubItem.Resolution = UPLib.MONITOR_RESOLUTION.WS_1600_X_1200;
-            this.m_userControlSuperTooltip.SetSuperTooltip(this.LoadKeyImagesSubItem, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_load_key_images_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_load_key_images_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_load_key_images_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Azure));
+            this.LoadKeyImagesSubItem.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+            this.m_userControlSuperTooltip.SetSuperTooltip(this.LoadKeyImagesSubItem, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("ae_load_key_images_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_load_key_images_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("ae_load_key_images_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.LoadKeyImagesSubItem.Tag = "ae.load.key.images";
             this.LoadKeyImagesSubItem.Text = LNGM.LanguageSupport.Instance.GetString("ae_load_key_images_text");
             // 

@@ -5,7 +5,7 @@ namespace Talredex
         private void InitializeComponentPart5()
         {
             this.ae_external_btn.Name = "ae_external_btn";
-            this.ae_external_btn.Resolution = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_external_btn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_external_btn.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.AEApplicationsMenuBtn});
             this.ae_external_btn.Tag = "ae.exp.integration.btn.menu";
@@ -20,10 +20,10 @@ namespace Talredex
             // ae_userLockWorkstationBtn
             // 
             this.ae_userLockWorkstationBtn.AccessibleName = "scn_user_lock_workstation";
-            this.ae_userLockWorkstationBtn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.SmallImages;
-            this.ae_userLockWorkstationBtn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_userLockWorkstationBtn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.ae_userLockWorkstationBtn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_userLockWorkstationBtn.Name = "ae_userLockWorkstationBtn";
-            this.ae_userLockWorkstationBtn.Resolution = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_userLockWorkstationBtn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.ae_userLockWorkstationBtn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_user_lock_workstation_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_user_lock_workstation_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_user_lock_workstation_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.ae_userLockWorkstationBtn.Tag = "scn.user.lock.workstation";
             this.ae_userLockWorkstationBtn.Text = LNGM.LanguageSupport.Instance.GetString("scn_user_lock_workstation_text");
@@ -34,10 +34,10 @@ namespace Talredex
             // 
             this.ae_app_settings_btn.AccessibleName = "scn_applicationsetting";
             this.ae_app_settings_btn.BeginGroup = true;
-            this.ae_app_settings_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.SmallImages;
-            this.ae_app_settings_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_app_settings_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.ae_app_settings_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_app_settings_btn.Name = "ae_app_settings_btn";
-            this.ae_app_settings_btn.Resolution = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_app_settings_btn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.ae_app_settings_btn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_applicationsetting_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_applicationsetting_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_applicationsetting_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.ae_app_settings_btn.Tag = "scn.applicationsetting";
             this.ae_app_settings_btn.Text = LNGM.LanguageSupport.Instance.GetString("scn_applicationsetting_text");
@@ -48,10 +48,10 @@ namespace Talredex
             // 
             this.ae_client_tools_btn.AccessibleName = "scn_clienttools_menu";
             this.ae_client_tools_btn.BeginGroup = true;
-            this.ae_client_tools_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.SmallImages;
-            this.ae_client_tools_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_client_tools_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.ae_client_tools_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_client_tools_btn.Name = "ae_client_tools_btn";
-            this.ae_client_tools_btn.Resolution = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_client_tools_btn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_client_tools_btn.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.ae_client_tools_dpRepair_btn,
             this.ae_client_tools_dictionaryMaintenace_btn,
@@ -64,10 +64,10 @@ namespace Talredex
             // ae_client_tools_dpRepair_btn
             // 
             this.ae_client_tools_dpRepair_btn.AccessibleName = "scn_clienttools_menu_dprepair";
-            this.ae_client_tools_dpRepair_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImages;
-            this.ae_client_tools_dpRepair_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_client_tools_dpRepair_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.ae_client_tools_dpRepair_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_client_tools_dpRepair_btn.Name = "ae_clienttools_menu_dprepair_btn";
-            this.ae_client_tools_dpRepair_btn.Resolution = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_client_tools_dpRepair_btn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_client_tools_dpRepair_btn.Tag = "scn.clienttools.menu.dprepair";
             this.ae_client_tools_dpRepair_btn.Text = LNGM.LanguageSupport.Instance.GetString("scn_clienttools_menu_dprepair_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.ae_client_tools_dpRepair_btn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_clienttools_menu_dprepair_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_clienttools_menu_dprepair_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_clienttools_menu_dprepair_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -75,10 +75,10 @@ namespace Talredex
             // ae_client_tools_dictionaryMaintenace_btn
             // 
             this.ae_client_tools_dictionaryMaintenace_btn.AccessibleName = "scn_clienttools_menu_dictionarymaintenance";
-            this.ae_client_tools_dictionaryMaintenace_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImages;
-            this.ae_client_tools_dictionaryMaintenace_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_client_tools_dictionaryMaintenace_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.ae_client_tools_dictionaryMaintenace_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_client_tools_dictionaryMaintenace_btn.Name = "ae_clienttools_menu_dictionarymaintenance_btn";
-            this.ae_client_tools_dictionaryMaintenace_btn.Resolution = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_client_tools_dictionaryMaintenace_btn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_client_tools_dictionaryMaintenace_btn.Tag = "scn.clienttools.menu.dictionarymaintenance";
             this.ae_client_tools_dictionaryMaintenace_btn.Text = LNGM.LanguageSupport.Instance.GetString("scn_clienttools_menu_dictionarymaintenance_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.ae_client_tools_dictionaryMaintenace_btn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_clienttools_menu_dictionarymaintenance_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_clienttools_menu_dictionarymaintenance_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_clienttools_menu_dictionarymaintenance_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -86,10 +86,10 @@ namespace Talredex
             // ae_client_tools_screenPrintCalibration_btn
             // 
             this.ae_client_tools_screenPrintCalibration_btn.AccessibleName = "scn_clienttools_menu_screenprintcalibration";
-            this.ae_client_tools_screenPrintCalibration_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImages;
-            this.ae_client_tools_screenPrintCalibration_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_client_tools_screenPrintCalibration_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.ae_client_tools_screenPrintCalibration_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_client_tools_screenPrintCalibration_btn.Name = "ae_clienttools_menu_screenprintcalibration_btn";
-            this.ae_client_tools_screenPrintCalibration_btn.Resolution = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_client_tools_screenPrintCalibration_btn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_client_tools_screenPrintCalibration_btn.Tag = "scn.clienttools.menu.screenprintcalibration";
             this.ae_client_tools_screenPrintCalibration_btn.Text = LNGM.LanguageSupport.Instance.GetString("scn_clienttools_menu_screenprintcalibration_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.ae_client_tools_screenPrintCalibration_btn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_clienttools_menu_screenprintcalibration_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_clienttools_menu_screenprintcalibration_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_clienttools_menu_screenprintcalibration_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -97,10 +97,10 @@ namespace Talredex
             // ae_client_tools_logLevelUtility_btn
 
             this.ae_client_tools_logLevelUtility_btn.AccessibleName = "scn_clienttools_menu_loglevelutility";
-            this.ae_client_tools_logLevelUtility_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImages;
-            this.ae_client_tools_logLevelUtility_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_client_tools_logLevelUtility_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.ae_client_tools_logLevelUtility_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_client_tools_logLevelUtility_btn.Name = "ae_clienttools_menu_loglevelutility_btn";
-            this.ae_client_tools_logLevelUtility_btn.Resolution = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_client_tools_logLevelUtility_btn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_client_tools_logLevelUtility_btn.Tag = "scn.clienttools.menu.loglevelutility";
             this.ae_client_tools_logLevelUtility_btn.Text = LNGM.LanguageSupport.Instance.GetString("scn_clienttools_menu_loglevelutility_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.ae_client_tools_logLevelUtility_btn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_clienttools_menu_loglevelutility_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_clienttools_menu_loglevelutility_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_clienttools_menu_loglevelutility_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -110,10 +110,10 @@ namespace Talredex
             this.ae_exit_btn.AccessibleName = "scn_exit";
             this.ae_exit_btn.BeginGroup = true;
             this.ae_exit_btn.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "scn.exit.png");
-            this.ae_exit_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.SmallImages;
-            this.ae_exit_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_exit_btn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.ae_exit_btn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_exit_btn.Name = "ae_exit_btn";
-            this.ae_exit_btn.Resolution = UPLib.MONITOR_RESOLUTION.EMNL_RESOLUTION_NORMAL;
+            this.ae_exit_btn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ae_exit_btn.Tag = "scn.exit";
             this.ae_exit_btn.Text = LNGM.LanguageSupport.Instance.GetString("scn_exit_text");
             // 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Qualerex.Pacs.cfgbrg;
 using System.ComponentModel;
 using UPLib;
 using SECMCOMLib;
@@ -246,9 +245,9 @@ namespace Talredex
 			// base.SetResolutionDependantProperties() runs just before. That base call must stay
 			// first.
 			AEPanelRibbonControl.CaptionFont = this.Font;
-			string wndpath = Qualerex.Pacs.cfgbrg.Wnd_UiServices.RIBBON_CONTAINER_WIDTH_PATH;
+			string wndpath = Wnd_UiServices.RIBBON_CONTAINER_WIDTH_PATH;
 
-			string wndheigthpath = Qualerex.Pacs.cfgbrg.Wnd_UiServices.RIBBON_CONTAINER_HEIGHT_PATH;
+			string wndheigthpath = Wnd_UiServices.RIBBON_CONTAINER_HEIGHT_PATH;
 			int size_width;
 			int size_height;
 			int size_caption_height;

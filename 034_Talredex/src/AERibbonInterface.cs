@@ -3,6 +3,7 @@ namespace Talredex
 	using System;
 	using System.Drawing;
 	using WNDM;
+	using DevComponents.DotNetBar;
 	
 	public class AERibbonInterface
 	{
@@ -185,9 +186,10 @@ namespace Talredex
 		}		
 		
 
-		public string GetText()
+		public string GetText(string toolId)
 		{
-			return null;
+			WNDM_ElementModel model = m_aeBarModel[toolId];
+			return model != null ? model.Text : null;
 		}				
 
 		public void SetTooltip(string toolId, string tooltip)
@@ -202,12 +204,18 @@ namespace Talredex
 
 		public string GetTooltip(string toolId)
 		{
-			return null;
+			WNDM_ElementModel model = m_aeBarModel[toolId];
+			return model != null ? model.Tooltip : null;
 		}
 		
 
 		public void SetImage(string toolId, System.Drawing.Image btnImage)
 		{
+			m_aeBarModel.SetImage(toolId, btnImage);
+			if(  ! m_inTransaction )
+			{
+				m_aeRibbonContainer.ElementsContainer.SyncUI();
+			}
 		}
 
 		/// <summary>
@@ -230,8 +238,13 @@ namespace Talredex
 				containerID = m_aeRibbonContainer.ElementsContainer.ElementsContainerID;
 			}
 			// The popup is shown through the shared UI services, keyed by container ID and tag.
-			// The optional listener receives the popup's callbacks.
-			Wnd_UiServices.Instance.ShowPopup(containerID, tag, popupParent);
+			// The optional listener hears when the popup that was opened closes.
+			Wnd_UiServices.Instance.ShowPopup(containerID, tag);
+			ButtonItem openedPopup = Wnd_UiServices.Instance.OpenedFloatingPopup;
+			if (popupParent != null && openedPopup != null)
+			{
+				openedPopup.PopupClose += delegate { popupParent.PopupClosed(); };
+			}
 		}
 
 		public bool IsPopupForToolID(WNDM.WNDM_IBarBuilder barBuilder, string tag)

@@ -1,8 +1,5 @@
 namespace Talredex
 {
-	using ICN;
-	using ICN.Fonts;
-	using ICN.Patches;
 	using UPLib;
 	using System;
 	using System.Windows.Forms;
@@ -13,7 +10,7 @@ namespace Talredex
 	using DevComponents.DotNetBar;
 	using ImageListContainer;
 	
-	public partial class FPRibbonContainer : TALREDEX_UserControl
+	public partial class FPRibbonContainer : WND_UserControl
 	{
 
 		private void InitializeComponentPart4()
@@ -22,11 +19,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem11
 			// 
 			this.talreDex_MpMediumButtonItem11.AccessibleName = "img_graphics_curveMeasurement_mode";
-			this.talreDex_MpMediumButtonItem11.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.curveMeasurement.mode.png");
+			this.talreDex_MpMediumButtonItem11.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.curveMeasurement.mode.png");
 			this.talreDex_MpMediumButtonItem11.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.talreDex_MpMediumButtonItem11.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem11.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem11.Name = "talreDex_MpMediumButtonItem11";
-			this.talreDex_MpMediumButtonItem11.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem11.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem11.Tag = "img.graphics.curveMeasurement.mode";
 			this.talreDex_MpMediumButtonItem11.Text = LanguageSupport.Instance.GetString("img_graphics_curveMeasurement_mode_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem11, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_graphics_curveMeasurement_mode_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_graphics_curveMeasurement_mode_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_graphics_curveMeasurement_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -37,10 +34,10 @@ namespace Talredex
 			this.talreDex_MpItemContainer15.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer15.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer15.BeginGroup = true;
-			this.talreDex_MpItemContainer15.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+			this.talreDex_MpItemContainer15.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer15.MpMultiLine = false;
 			this.talreDex_MpItemContainer15.Name = "talreDex_MpItemContainer15";
-			this.talreDex_MpItemContainer15.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpItemContainer15.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer15.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 									this.talreDex_MpMediumButtonItem12,
 									this.talreDex_MpMediumButtonItem13,
@@ -49,11 +46,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem12
 			// 
 			this.talreDex_MpMediumButtonItem12.AccessibleName = "img_graphics_cursorMeasurement_mode";
-			this.talreDex_MpMediumButtonItem12.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.cursorMeasurement.mode.png");
+			this.talreDex_MpMediumButtonItem12.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.cursorMeasurement.mode.png");
 			this.talreDex_MpMediumButtonItem12.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.talreDex_MpMediumButtonItem12.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem12.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem12.Name = "talreDex_MpMediumButtonItem12";
-			this.talreDex_MpMediumButtonItem12.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem12.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem12.Tag = "img.graphics.cursorMeasurement.mode";
 			this.talreDex_MpMediumButtonItem12.Text = LanguageSupport.Instance.GetString("img_graphics_cursorMeasurement_mode_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem12, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_graphics_cursorMeasurement_mode_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_graphics_cursorMeasurement_mode_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_graphics_cursorMeasurement_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -61,11 +58,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem13
 			// 
 			this.talreDex_MpMediumButtonItem13.AccessibleName = "img_graphics_angleMeasurement_mode";
-			this.talreDex_MpMediumButtonItem13.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.angleMeasurement.mode.png");
+			this.talreDex_MpMediumButtonItem13.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.angleMeasurement.mode.png");
 			this.talreDex_MpMediumButtonItem13.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.talreDex_MpMediumButtonItem13.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem13.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem13.Name = "talreDex_MpMediumButtonItem13";
-			this.talreDex_MpMediumButtonItem13.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem13.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem13.Tag = "img.graphics.angleMeasurement.mode";
 			this.talreDex_MpMediumButtonItem13.Text = LanguageSupport.Instance.GetString("img_graphics_angleMeasurement_mode_text");
 			this.talreDex_MpMediumButtonItem13.Click += new System.EventHandler(this.talreDex_MpMediumButtonItem13_Click);
@@ -74,11 +71,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem17
 			// 
 			this.talreDex_MpMediumButtonItem17.AccessibleName = "img_graphics_calibration";
-			this.talreDex_MpMediumButtonItem17.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.calibration.png");
+			this.talreDex_MpMediumButtonItem17.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.calibration.png");
 			this.talreDex_MpMediumButtonItem17.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.talreDex_MpMediumButtonItem17.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem17.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem17.Name = "talreDex_MpMediumButtonItem17";
-			this.talreDex_MpMediumButtonItem17.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem17.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem17.Tag = "img.graphics.calibration";
 			this.talreDex_MpMediumButtonItem17.Text = LanguageSupport.Instance.GetString("img_graphics_calibration_text");
 			this.talreDex_MpMediumButtonItem17.Click += new System.EventHandler(this.talreDex_MpMediumButtonItem17_Click);
@@ -86,9 +83,9 @@ namespace Talredex
 			// 
 			// talreDex_MpRibbonBar3
 			// 
-			this.talreDex_MpRibbonBar3.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-			this.talreDex_MpRibbonBar3.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-			this.talreDex_MpRibbonBar3.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+			this.talreDex_MpRibbonBar3.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+			this.talreDex_MpRibbonBar3.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+			this.talreDex_MpRibbonBar3.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
 			this.talreDex_MpRibbonBar3.AccessibleName = "bar_print";
 			this.talreDex_MpRibbonBar3.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.talreDex_MpRibbonBar3.AutoOverflowEnabled = false;
@@ -103,7 +100,7 @@ namespace Talredex
 			this.talreDex_MpRibbonBar3.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.talreDex_MpRibbonBar3.Location = new System.Drawing.Point(3, 0);
 			this.talreDex_MpRibbonBar3.Name = "talreDex_MpRibbonBar3";
-			this.talreDex_MpRibbonBar3.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpRibbonBar3.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpRibbonBar3.Size = new System.Drawing.Size(80, 89);
 			this.talreDex_MpRibbonBar3.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.talreDex_MpRibbonBar3.TabIndex = 11;
@@ -117,11 +114,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem13
 			// 
 			this.talreDex_MpLargeButtonItem13.AccessibleName = "image_film_print";
-			this.talreDex_MpLargeButtonItem13.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.print.png");
+			this.talreDex_MpLargeButtonItem13.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.print.png");
 			this.talreDex_MpLargeButtonItem13.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.talreDex_MpLargeButtonItem13.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem13.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem13.Name = "talreDex_MpLargeButtonItem13";
-			this.talreDex_MpLargeButtonItem13.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem13.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem13.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 									this.buttonItem21});
 			this.talreDex_MpLargeButtonItem13.SubItemsExpandWidth = 14;
@@ -160,9 +157,9 @@ namespace Talredex
 			// 
 			// talreDex_MpRibbonBar9
 			// 
-			this.talreDex_MpRibbonBar9.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-			this.talreDex_MpRibbonBar9.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-			this.talreDex_MpRibbonBar9.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+			this.talreDex_MpRibbonBar9.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+			this.talreDex_MpRibbonBar9.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+			this.talreDex_MpRibbonBar9.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
 			this.talreDex_MpRibbonBar9.AccessibleName = "bar_film_save";
 			this.talreDex_MpRibbonBar9.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.talreDex_MpRibbonBar9.AutoOverflowEnabled = false;
@@ -179,7 +176,7 @@ namespace Talredex
 			this.talreDex_MpRibbonBar9.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.talreDex_MpRibbonBar9.Location = new System.Drawing.Point(626, 0);
 			this.talreDex_MpRibbonBar9.Name = "talreDex_MpRibbonBar9";
-			this.talreDex_MpRibbonBar9.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpRibbonBar9.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpRibbonBar9.Size = new System.Drawing.Size(174, 89);
 			this.talreDex_MpRibbonBar9.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.talreDex_MpRibbonBar9.TabIndex = 12;
@@ -194,11 +191,11 @@ namespace Talredex
 			// imageKeyMark
 			// 
 			this.imageKeyMark.AccessibleName = "image_key_mark";
-			this.imageKeyMark.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.key.mark.png");
+			this.imageKeyMark.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.key.mark.png");
 			this.imageKeyMark.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.imageKeyMark.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.imageKeyMark.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageKeyMark.Name = "imageKeyMark";
-			this.imageKeyMark.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.imageKeyMark.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageKeyMark.SubItemsExpandWidth = 14;
 			this.imageKeyMark.Tag = "image.key.mark";
 			this.imageKeyMark.Text = LanguageSupport.Instance.GetString("image_key_mark_text");
@@ -208,11 +205,11 @@ namespace Talredex
 			// 
 			this.Save.AccessibleName = "exp_save";
 			this.Save.AutoExpandOnClick = true;
-			this.Save.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "exp.save.png");
+			this.Save.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "exp.save.png");
 			this.Save.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.Save.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.Save.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.Save.Name = "Save";
-			this.Save.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.Save.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.Save.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 									this.dummy});
 			this.Save.SubItemsExpandWidth = 14;
@@ -224,24 +221,26 @@ namespace Talredex
 			// 
 			this.dummy.Name = "dummy";
 			this.dummy.Text = "dummy";
+			// The placeholder points at the shared "exp.save" popup, as the viewer ribbon's does; untagged, it stopped InitFrom.
+			this.dummy.Tag = "#share#.exp.save";
 			// 
 			// talreDex_MpItemContainer19
 			// 
 			this.talreDex_MpItemContainer19.AccessibleName = "talreDex_MpItemContainer19";
 			this.talreDex_MpItemContainer19.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer19.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			this.talreDex_MpItemContainer19.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+			this.talreDex_MpItemContainer19.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer19.MpMultiLine = false;
 			this.talreDex_MpItemContainer19.Name = "talreDex_MpItemContainer19";
-			this.talreDex_MpItemContainer19.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpItemContainer19.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer19.Tag = "film.container.dynamic";
 			this.talreDex_MpItemContainer19.VerticalItemAlignment = DevComponents.DotNetBar.eVerticalItemsAlignment.Middle;
 			// 
 			// talreDex_MpRibbonBar25
 			// 
-			this.talreDex_MpRibbonBar25.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-			this.talreDex_MpRibbonBar25.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-			this.talreDex_MpRibbonBar25.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+			this.talreDex_MpRibbonBar25.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+			this.talreDex_MpRibbonBar25.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+			this.talreDex_MpRibbonBar25.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
 			this.talreDex_MpRibbonBar25.AccessibleName = "bar_key_images";
 			this.talreDex_MpRibbonBar25.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.talreDex_MpRibbonBar25.AutoOverflowEnabled = false;
@@ -257,7 +256,7 @@ namespace Talredex
 			this.talreDex_MpRibbonBar25.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.talreDex_MpRibbonBar25.Location = new System.Drawing.Point(509, 0);
 			this.talreDex_MpRibbonBar25.Name = "talreDex_MpRibbonBar25";
-			this.talreDex_MpRibbonBar25.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpRibbonBar25.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpRibbonBar25.Size = new System.Drawing.Size(117, 89);
 			this.talreDex_MpRibbonBar25.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.talreDex_MpRibbonBar25.TabIndex = 5;
@@ -272,11 +271,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem12
 			// 
 			this.talreDex_MpLargeButtonItem12.AccessibleName = "fp_save_all_changes";
-			this.talreDex_MpLargeButtonItem12.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "fp.save.all.changes.png");
+			this.talreDex_MpLargeButtonItem12.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "fp.save.all.changes.png");
 			this.talreDex_MpLargeButtonItem12.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.talreDex_MpLargeButtonItem12.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem12.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem12.Name = "talreDex_MpLargeButtonItem12";
-			this.talreDex_MpLargeButtonItem12.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem12.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem12.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 									this.talreDex_MpLargeButtonItem28,
 									this.talreDex_MpLargeButtonItem18,
@@ -289,11 +288,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem28
 			// 
 			this.talreDex_MpLargeButtonItem28.AccessibleName = "fp_save_all_changes";
-			this.talreDex_MpLargeButtonItem28.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "fp.save.all.changes.png");
+			this.talreDex_MpLargeButtonItem28.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "fp.save.all.changes.png");
 			this.talreDex_MpLargeButtonItem28.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.talreDex_MpLargeButtonItem28.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem28.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem28.Name = "talreDex_MpLargeButtonItem28";
-			this.talreDex_MpLargeButtonItem28.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem28.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem28.Tag = "fp.save.all.changes";
 			this.talreDex_MpLargeButtonItem28.Text = LanguageSupport.Instance.GetString("fp_save_all_changes_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpLargeButtonItem28, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("fp_save_all_changes_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("fp_save_all_changes_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("fp_save_all_changes_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -301,11 +300,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem18
 			// 
 			this.talreDex_MpLargeButtonItem18.AccessibleName = "fp_save_layout_changes";
-			this.talreDex_MpLargeButtonItem18.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "fp.save.layout.changes.png");
+			this.talreDex_MpLargeButtonItem18.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "fp.save.layout.changes.png");
 			this.talreDex_MpLargeButtonItem18.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.talreDex_MpLargeButtonItem18.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem18.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem18.Name = "talreDex_MpLargeButtonItem18";
-			this.talreDex_MpLargeButtonItem18.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem18.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem18.Tag = "fp.save.layout.changes";
 			this.talreDex_MpLargeButtonItem18.Text = LanguageSupport.Instance.GetString("fp_save_layout_changes_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpLargeButtonItem18, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("fp_save_layout_changes_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("fp_save_layout_changes_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("fp_save_layout_changes_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -313,11 +312,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem19
 			// 
 			this.talreDex_MpLargeButtonItem19.AccessibleName = "fp_update_keys_changes";
-			this.talreDex_MpLargeButtonItem19.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "fp.update.keys.changes.png");
+			this.talreDex_MpLargeButtonItem19.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "fp.update.keys.changes.png");
 			this.talreDex_MpLargeButtonItem19.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.talreDex_MpLargeButtonItem19.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem19.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem19.Name = "talreDex_MpLargeButtonItem19";
-			this.talreDex_MpLargeButtonItem19.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem19.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem19.Tag = "fp.update.keys.changes";
 			this.talreDex_MpLargeButtonItem19.Text = LanguageSupport.Instance.GetString("fp_update_keys_changes_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpLargeButtonItem19, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("fp_update_keys_changes_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("fp_update_keys_changes_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("fp_update_keys_changes_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -327,18 +326,18 @@ namespace Talredex
 			this.keyImagesButtonsContainer.AccessibleName = "keyImagesButtonsContainer";
 			this.keyImagesButtonsContainer.BackgroundStyle.Class = "";
 			this.keyImagesButtonsContainer.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			this.keyImagesButtonsContainer.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+			this.keyImagesButtonsContainer.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.keyImagesButtonsContainer.MpMultiLine = false;
 			this.keyImagesButtonsContainer.Name = "keyImagesButtonsContainer";
-			this.keyImagesButtonsContainer.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.keyImagesButtonsContainer.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.keyImagesButtonsContainer.Tag = "keyimages.container.dynamic";
 			this.keyImagesButtonsContainer.VerticalItemAlignment = DevComponents.DotNetBar.eVerticalItemsAlignment.Middle;
 			// 
 			// talreDex_MpRibbonBar4
 			// 
-			this.talreDex_MpRibbonBar4.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-			this.talreDex_MpRibbonBar4.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-			this.talreDex_MpRibbonBar4.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+			this.talreDex_MpRibbonBar4.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+			this.talreDex_MpRibbonBar4.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+			this.talreDex_MpRibbonBar4.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
 			this.talreDex_MpRibbonBar4.AccessibleName = "bar_film_pages";
 			this.talreDex_MpRibbonBar4.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.talreDex_MpRibbonBar4.AutoOverflowEnabled = false;
@@ -356,7 +355,7 @@ namespace Talredex
 			this.talreDex_MpRibbonBar4.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.talreDex_MpRibbonBar4.Location = new System.Drawing.Point(271, 0);
 			this.talreDex_MpRibbonBar4.Name = "talreDex_MpRibbonBar4";
-			this.talreDex_MpRibbonBar4.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpRibbonBar4.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpRibbonBar4.Size = new System.Drawing.Size(238, 89);
 			this.talreDex_MpRibbonBar4.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.talreDex_MpRibbonBar4.TabIndex = 7;
@@ -370,11 +369,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem14
 			// 
 			this.talreDex_MpLargeButtonItem14.AccessibleName = "image_film_insert_page";
-			this.talreDex_MpLargeButtonItem14.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.insert.page.png");
+			this.talreDex_MpLargeButtonItem14.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.insert.page.png");
 			this.talreDex_MpLargeButtonItem14.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.talreDex_MpLargeButtonItem14.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem14.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem14.Name = "talreDex_MpLargeButtonItem14";
-			this.talreDex_MpLargeButtonItem14.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem14.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem14.SubItemsExpandWidth = 14;
 			this.talreDex_MpLargeButtonItem14.Tag = "image.film.insert.page";
 			this.talreDex_MpLargeButtonItem14.Text = LanguageSupport.Instance.GetString("image_film_insert_page_text");
@@ -384,11 +383,11 @@ namespace Talredex
 			// 
 			this.talreDex_MpLargeButtonItem15.AccessibleName = "image_film_clear_selected";
 			this.talreDex_MpLargeButtonItem15.BeginGroup = true;
-			this.talreDex_MpLargeButtonItem15.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.clear.selected.png");
+			this.talreDex_MpLargeButtonItem15.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.clear.selected.png");
 			this.talreDex_MpLargeButtonItem15.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.talreDex_MpLargeButtonItem15.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem15.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem15.Name = "talreDex_MpLargeButtonItem15";
-			this.talreDex_MpLargeButtonItem15.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem15.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem15.SubItemsExpandWidth = 14;
 			this.talreDex_MpLargeButtonItem15.Tag = "image.film.clear.selected";
 			this.talreDex_MpLargeButtonItem15.Text = LanguageSupport.Instance.GetString("image_film_clear_selected_text");
@@ -397,11 +396,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem16
 			// 
 			this.talreDex_MpLargeButtonItem16.AccessibleName = "image_film_clear_page";
-			this.talreDex_MpLargeButtonItem16.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.clear.page.png");
+			this.talreDex_MpLargeButtonItem16.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.clear.page.png");
 			this.talreDex_MpLargeButtonItem16.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.talreDex_MpLargeButtonItem16.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem16.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem16.Name = "talreDex_MpLargeButtonItem16";
-			this.talreDex_MpLargeButtonItem16.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem16.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem16.SubItemsExpandWidth = 14;
 			this.talreDex_MpLargeButtonItem16.Tag = "image.film.clear.page";
 			this.talreDex_MpLargeButtonItem16.Text = LanguageSupport.Instance.GetString("image_film_clear_page_text");
@@ -410,11 +409,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem17
 			// 
 			this.talreDex_MpLargeButtonItem17.AccessibleName = "image_film_clear_all";
-			this.talreDex_MpLargeButtonItem17.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.clear.all.png");
+			this.talreDex_MpLargeButtonItem17.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.clear.all.png");
 			this.talreDex_MpLargeButtonItem17.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.talreDex_MpLargeButtonItem17.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem17.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem17.Name = "talreDex_MpLargeButtonItem17";
-			this.talreDex_MpLargeButtonItem17.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem17.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem17.SubItemsExpandWidth = 14;
 			this.talreDex_MpLargeButtonItem17.Tag = "image.film.clear.all";
 			this.talreDex_MpLargeButtonItem17.Text = LanguageSupport.Instance.GetString("image_film_clear_all_text");
@@ -422,9 +421,9 @@ namespace Talredex
 			// 
 			// talreDex_MpRibbonBar26
 			// 
-			this.talreDex_MpRibbonBar26.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-			this.talreDex_MpRibbonBar26.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-			this.talreDex_MpRibbonBar26.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+			this.talreDex_MpRibbonBar26.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+			this.talreDex_MpRibbonBar26.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+			this.talreDex_MpRibbonBar26.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
 			this.talreDex_MpRibbonBar26.AccessibleName = "bar_film";
 			this.talreDex_MpRibbonBar26.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.talreDex_MpRibbonBar26.AutoOverflowEnabled = false;
@@ -442,7 +441,7 @@ namespace Talredex
 			this.talreDex_MpRibbonBar26.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.talreDex_MpRibbonBar26.Location = new System.Drawing.Point(83, 0);
 			this.talreDex_MpRibbonBar26.Name = "talreDex_MpRibbonBar26";
-			this.talreDex_MpRibbonBar26.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpRibbonBar26.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpRibbonBar26.Size = new System.Drawing.Size(188, 89);
 			this.talreDex_MpRibbonBar26.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.talreDex_MpRibbonBar26.TabIndex = 6;
@@ -456,11 +455,11 @@ namespace Talredex
 			// trueSize
 			// 
 			this.trueSize.AccessibleName = "image_film_print_truesize";
-			this.trueSize.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.print.truesize.png");
+			this.trueSize.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.print.truesize.png");
 			this.trueSize.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.trueSize.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.trueSize.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.trueSize.Name = "trueSize";
-			this.trueSize.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.trueSize.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.trueSize.SubItemsExpandWidth = 14;
 			this.trueSize.Tag = "image.film.print.truesize";
 			this.trueSize.Text = LanguageSupport.Instance.GetString("image_film_print_truesize_text");
@@ -472,10 +471,10 @@ namespace Talredex
 			this.talreDex_MpItemContainer8.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer8.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer8.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-			this.talreDex_MpItemContainer8.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+			this.talreDex_MpItemContainer8.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer8.MpMultiLine = false;
 			this.talreDex_MpItemContainer8.Name = "talreDex_MpItemContainer8";
-			this.talreDex_MpItemContainer8.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpItemContainer8.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer8.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 									this.talreDex_MpItemContainer9,
 									this.talreDex_MpItemContainer10});
@@ -486,10 +485,10 @@ namespace Talredex
 			this.talreDex_MpItemContainer9.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer9.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer9.BeginGroup = true;
-			this.talreDex_MpItemContainer9.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+			this.talreDex_MpItemContainer9.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer9.MpMultiLine = false;
 			this.talreDex_MpItemContainer9.Name = "talreDex_MpItemContainer9";
-			this.talreDex_MpItemContainer9.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpItemContainer9.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer9.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 									this.talreDex_MpMediumButtonItem3});
 			this.talreDex_MpItemContainer9.Tag = "layout.fp.portrait";
@@ -497,11 +496,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem3
 			// 
 			this.talreDex_MpMediumButtonItem3.AccessibleName = "image_film_enlarge_font";
-			this.talreDex_MpMediumButtonItem3.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "image.film.enlarge.font.png");
+			this.talreDex_MpMediumButtonItem3.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "image.film.enlarge.font.png");
 			this.talreDex_MpMediumButtonItem3.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.talreDex_MpMediumButtonItem3.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem3.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem3.Name = "talreDex_MpMediumButtonItem3";
-			this.talreDex_MpMediumButtonItem3.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem3.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem3.Tag = "image.film.enlarge.font";
 			this.talreDex_MpMediumButtonItem3.Text = LanguageSupport.Instance.GetString("image_film_enlarge_font_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem3, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("image_film_enlarge_font_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("image_film_enlarge_font_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("image_film_enlarge_font_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -512,21 +511,21 @@ namespace Talredex
 			this.talreDex_MpItemContainer10.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer10.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer10.BeginGroup = true;
-			this.talreDex_MpItemContainer10.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+			this.talreDex_MpItemContainer10.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer10.MpMultiLine = false;
 			this.talreDex_MpItemContainer10.Name = "talreDex_MpItemContainer10";
-			this.talreDex_MpItemContainer10.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpItemContainer10.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer10.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 									this.talreDex_MpMediumButtonItem4});
 			// 
 			// talreDex_MpMediumButtonItem4
 			// 
 			this.talreDex_MpMediumButtonItem4.AccessibleName = "image_film_reduce_font";
-			this.talreDex_MpMediumButtonItem4.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "image.film.reduce.font.png");
+			this.talreDex_MpMediumButtonItem4.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "image.film.reduce.font.png");
 			this.talreDex_MpMediumButtonItem4.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.talreDex_MpMediumButtonItem4.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem4.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem4.Name = "talreDex_MpMediumButtonItem4";
-			this.talreDex_MpMediumButtonItem4.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem4.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem4.Tag = "image.film.reduce.font";
 			this.talreDex_MpMediumButtonItem4.Text = LanguageSupport.Instance.GetString("image_film_reduce_font_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem4, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("image_film_reduce_font_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("image_film_reduce_font_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("image_film_reduce_font_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -534,11 +533,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem130
 			// 
 			this.talreDex_MpLargeButtonItem130.AccessibleName = "image_film_optimize_layout";
-			this.talreDex_MpLargeButtonItem130.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.optimize.layout.png");
+			this.talreDex_MpLargeButtonItem130.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.optimize.layout.png");
 			this.talreDex_MpLargeButtonItem130.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.talreDex_MpLargeButtonItem130.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem130.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem130.Name = "talreDex_MpLargeButtonItem130";
-			this.talreDex_MpLargeButtonItem130.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpLargeButtonItem130.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem130.SubItemsExpandWidth = 14;
 			this.talreDex_MpLargeButtonItem130.Tag = "image.film.optimize.layout";
 			this.talreDex_MpLargeButtonItem130.Text = LanguageSupport.Instance.GetString("image_film_optimize_layout_text");
@@ -549,10 +548,10 @@ namespace Talredex
 			this.talreDex_MpItemContainer5.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer5.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer5.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-			this.talreDex_MpItemContainer5.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+			this.talreDex_MpItemContainer5.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer5.MpMultiLine = false;
 			this.talreDex_MpItemContainer5.Name = "talreDex_MpItemContainer5";
-			this.talreDex_MpItemContainer5.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpItemContainer5.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer5.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 									this.talreDex_MpItemContainer6,
 									this.talreDex_MpItemContainer7});
@@ -563,10 +562,10 @@ namespace Talredex
 			this.talreDex_MpItemContainer6.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer6.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer6.BeginGroup = true;
-			this.talreDex_MpItemContainer6.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+			this.talreDex_MpItemContainer6.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer6.MpMultiLine = false;
 			this.talreDex_MpItemContainer6.Name = "talreDex_MpItemContainer6";
-			this.talreDex_MpItemContainer6.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpItemContainer6.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer6.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 									this.talreDex_MpMediumButtonItem1});
 			this.talreDex_MpItemContainer6.Tag = "layout.fp.portrait";
@@ -574,11 +573,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem1
 			// 
 			this.talreDex_MpMediumButtonItem1.AccessibleName = "layout_fp_portrait";
-			this.talreDex_MpMediumButtonItem1.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "layout.fp.portrait.png");
+			this.talreDex_MpMediumButtonItem1.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "layout.fp.portrait.png");
 			this.talreDex_MpMediumButtonItem1.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.talreDex_MpMediumButtonItem1.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem1.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem1.Name = "talreDex_MpMediumButtonItem1";
-			this.talreDex_MpMediumButtonItem1.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem1.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem1.Tag = "layout.fp.portrait";
 			this.talreDex_MpMediumButtonItem1.Text = LanguageSupport.Instance.GetString("layout_fp_portrait_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem1, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("layout_fp_portrait_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("layout_fp_portrait_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("layout_fp_portrait_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -589,19 +588,19 @@ namespace Talredex
 			this.talreDex_MpItemContainer7.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer7.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer7.BeginGroup = true;
-			this.talreDex_MpItemContainer7.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+			this.talreDex_MpItemContainer7.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer7.MpMultiLine = false;
 			this.talreDex_MpItemContainer7.Name = "talreDex_MpItemContainer7";
-			this.talreDex_MpItemContainer7.Resolution = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpItemContainer7.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer7.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 									this.talreDex_MpMediumButtonItem2});
 			// 
 			// talreDex_MpMediumButtonItem2
 			// 
 			this.talreDex_MpMediumButtonItem2.AccessibleName = "layout_fp_landscape";
-			this.talreDex_MpMediumButtonItem2.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "layout.fp.landscape.png");
+			this.talreDex_MpMediumButtonItem2.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "layout.fp.landscape.png");
 			this.talreDex_MpMediumButtonItem2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.talreDex_MpMediumButtonItem2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.HIGH_1152x864;
+			this.talreDex_MpMediumButtonItem2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 		}
 	}
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using UpLib.Win32;
 using System.Drawing.Design;
 using System.Text;
 using System.CodeDom;
@@ -14,7 +13,6 @@ using System.ComponentModel.Design.Serialization;
 using UPLib;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Design;
-using UpLib;
 using LNGM;
 namespace Talredex
 {

@@ -31,7 +31,7 @@ namespace Talredex
         protected virtual void CreateSmallButton(Object sender, EventArgs e)
         {
             OnSubItemsChanging();
-            CreateMpButton(GetItemContainer(), DevComponents.DotNetBar.eButtonImageListSelection.Small);
+            CreateMpButton(GetItemContainer(), DevComponents.DotNetBar.eButtonImageListSelection.Default);
             OnSubItemsChanged();
         }
 
@@ -60,7 +60,7 @@ namespace Talredex
                         item = host.CreateComponent(typeof(WND_MpLargeButtonItem)) as WND_MpLargeButtonItem;
                     else if (buttonSize == eButtonImageListSelection.Medium)
                         item = host.CreateComponent(typeof(WND_MpMediumButtonItem)) as WND_MpMediumButtonItem;
-                    else if (buttonSize == eButtonImageListSelection.Small)
+                    else if (buttonSize == eButtonImageListSelection.Default)
                         item = host.CreateComponent(typeof(WND_MpSmallButtonItem)) as WND_MpSmallButtonItem;
 
                     // Only Supporting buttons

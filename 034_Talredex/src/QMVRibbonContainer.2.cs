@@ -257,7 +257,7 @@ namespace Talredex
             this.wnD_MpItemContainer20.AccessibleName = "wnD_MpItemContainer20";
             this.wnD_MpItemContainer20.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer20.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-            this.wnD_MpItemContainer20.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer20.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer20.MpMultiLine = false;
             this.wnD_MpItemContainer20.Name = "wnD_MpItemContainer20";
             this.wnD_MpItemContainer20.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -271,7 +271,7 @@ namespace Talredex
             this.wnD_MpItemContainer21.AccessibleName = "wnD_MpItemContainer21";
             this.wnD_MpItemContainer21.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer21.BeginGroup = true;
-            this.wnD_MpItemContainer21.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer21.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer21.MpMultiLine = false;
             this.wnD_MpItemContainer21.Name = "wnD_MpItemContainer21";
             this.wnD_MpItemContainer21.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -284,7 +284,7 @@ namespace Talredex
             // 
             this.imageFlipHorizontal.AccessibleName = "img_flp_horizontal";
             this.imageFlipHorizontal.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.flp.horizontal.png");
-            this.imageFlipHorizontal.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.imageFlipHorizontal.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.imageFlipHorizontal.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imageFlipHorizontal.Name = "imageFlipHorizontal";
             this.imageFlipHorizontal.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -296,7 +296,7 @@ namespace Talredex
             // 
             this.imageFlipVertical.AccessibleName = "img_flp_vertical";
             this.imageFlipVertical.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.flp.vertical.png");
-            this.imageFlipVertical.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.imageFlipVertical.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.imageFlipVertical.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imageFlipVertical.Name = "imageFlipVertical";
             this.imageFlipVertical.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -309,7 +309,7 @@ namespace Talredex
             this.wnD_MpItemContainer22.AccessibleName = "wnD_MpItemContainer22";
             this.wnD_MpItemContainer22.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer22.BeginGroup = true;
-            this.wnD_MpItemContainer22.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer22.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer22.MpMultiLine = false;
             this.wnD_MpItemContainer22.Name = "wnD_MpItemContainer22";
             this.wnD_MpItemContainer22.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -322,7 +322,7 @@ namespace Talredex
             // 
             this.imageRotateCounterClockwise.AccessibleName = "img_rotate_left";
             this.imageRotateCounterClockwise.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.rotate.left.png");
-            this.imageRotateCounterClockwise.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.imageRotateCounterClockwise.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.imageRotateCounterClockwise.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imageRotateCounterClockwise.Name = "imageRotateCounterClockwise";
             this.imageRotateCounterClockwise.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -334,7 +334,7 @@ namespace Talredex
             // 
             this.imageRotateClockwise.AccessibleName = "img_rotate_right";
             this.imageRotateClockwise.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.rotate.right.png");
-            this.imageRotateClockwise.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.imageRotateClockwise.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.imageRotateClockwise.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imageRotateClockwise.Name = "imageRotateClockwise";
             this.imageRotateClockwise.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -374,7 +374,7 @@ namespace Talredex
             this.biSelect.AccessibleName = "img_selection";
             this.biSelect.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
             this.biSelect.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.selection.png");
-            this.biSelect.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.biSelect.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.biSelect.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.biSelect.Name = "biSelect";
             this.biSelect.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -390,7 +390,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem7
             // 
             this.wnD_MpSmallButtonItem7.AccessibleName = "img_selection_image";
-            this.wnD_MpSmallButtonItem7.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem7.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem7.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem7.Name = "wnD_MpSmallButtonItem7";
             this.wnD_MpSmallButtonItem7.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -403,7 +403,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem8
             // 
             this.wnD_MpSmallButtonItem8.AccessibleName = "img_selection_group";
-            this.wnD_MpSmallButtonItem8.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem8.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem8.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem8.Name = "wnD_MpSmallButtonItem8";
             this.wnD_MpSmallButtonItem8.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -414,7 +414,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem9
             // 
             this.wnD_MpSmallButtonItem9.AccessibleName = "img_selection_all";
-            this.wnD_MpSmallButtonItem9.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem9.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem9.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem9.Name = "wnD_MpSmallButtonItem9";
             this.wnD_MpSmallButtonItem9.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -457,7 +457,7 @@ namespace Talredex
             // 
             this.imageWindowing.AccessibleName = "img_wlp_windowingmode_mode";
             this.imageWindowing.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.wlp.windowingmode.mode.png");
-            this.imageWindowing.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.imageWindowing.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.imageWindowing.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imageWindowing.Name = "imageWindowing";
             this.imageWindowing.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -497,7 +497,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem101
             // 
             this.wnD_MpSmallButtonItem101.AccessibleName = "img_tissue_highlight";
-            this.wnD_MpSmallButtonItem101.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem101.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem101.Name = "wnD_MpSmallButtonItem101";
             this.wnD_MpSmallButtonItem101.Tag = "#share#.img.tissue.highlight";
             this.wnD_MpSmallButtonItem101.Text = "Share";
@@ -539,7 +539,7 @@ namespace Talredex
             // grayscaleButton
             // 
             this.grayscaleButton.AccessibleName = "img_wlp_semidynamic_colormaps_grayscale";
-            this.grayscaleButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.grayscaleButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.grayscaleButton.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.grayscaleButton.Name = "grayscaleButton";
             this.grayscaleButton.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -550,7 +550,7 @@ namespace Talredex
             // dicomColorMap
             // 
             this.dicomColorMap.AccessibleName = "img_wlp_semidynamic_colormaps_dicom";
-            this.dicomColorMap.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.dicomColorMap.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.dicomColorMap.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.dicomColorMap.Name = "dicomColorMap";
             this.dicomColorMap.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -578,7 +578,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem55
             // 
             this.wnD_MpSmallButtonItem55.AccessibleName = "img_wlp_scale_minmax";
-            this.wnD_MpSmallButtonItem55.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem55.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem55.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem55.Name = "wnD_MpSmallButtonItem55";
             this.wnD_MpSmallButtonItem55.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -607,7 +607,7 @@ namespace Talredex
             // originalWindowing
             // 
             this.originalWindowing.AccessibleName = "img_wlp_origwindowing";
-            this.originalWindowing.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.originalWindowing.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.originalWindowing.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.originalWindowing.Name = "originalWindowing";
             this.originalWindowing.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -619,7 +619,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem3
             // 
             this.wnD_MpSmallButtonItem3.AccessibleName = "img_wlp_autowindowing";
-            this.wnD_MpSmallButtonItem3.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem3.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem3.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem3.Name = "wnD_MpSmallButtonItem3";
             this.wnD_MpSmallButtonItem3.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -633,7 +633,7 @@ namespace Talredex
             this.wnD_MpItemContainer2.AccessibleName = "wnD_MpItemContainer2";
             this.wnD_MpItemContainer2.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer2.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-            this.wnD_MpItemContainer2.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer2.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer2.MpMultiLine = false;
             this.wnD_MpItemContainer2.Name = "wnD_MpItemContainer2";
             this.wnD_MpItemContainer2.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -647,7 +647,7 @@ namespace Talredex
             this.wnD_MpItemContainer3.AccessibleName = "wnD_MpItemContainer3";
             this.wnD_MpItemContainer3.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer3.BeginGroup = true;
-            this.wnD_MpItemContainer3.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer3.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer3.MpMultiLine = false;
             this.wnD_MpItemContainer3.Name = "wnD_MpItemContainer3";
             this.wnD_MpItemContainer3.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -660,7 +660,7 @@ namespace Talredex
             this.wnD_MpMediumButtonItem7.AccessibleName = "img_wlp_autowindowing";
             this.wnD_MpMediumButtonItem7.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.wlp.autowindowing.png");
 
-            this.wnD_MpMediumButtonItem7.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem7.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem7.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem7.Name = "wnD_MpMediumButtonItem7";
             this.wnD_MpMediumButtonItem7.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -674,7 +674,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem8.AccessibleName = "img_wlp_roiwindowing_mode";
             this.wnD_MpMediumButtonItem8.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.wlp.roiwindowing.mode.png");
-            this.wnD_MpMediumButtonItem8.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem8.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem8.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem8.Name = "wnD_MpMediumButtonItem8";
             this.wnD_MpMediumButtonItem8.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -687,7 +687,7 @@ namespace Talredex
             this.wnD_MpItemContainer4.AccessibleName = "wnD_MpItemContainer4";
             this.wnD_MpItemContainer4.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer4.BeginGroup = true;
-            this.wnD_MpItemContainer4.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer4.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer4.MpMultiLine = false;
             this.wnD_MpItemContainer4.Name = "wnD_MpItemContainer4";
             this.wnD_MpItemContainer4.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -699,7 +699,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem61.AccessibleName = "img_wlp_inverse";
             this.wnD_MpMediumButtonItem61.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.wlp.inverse.png");
-            this.wnD_MpMediumButtonItem61.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem61.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem61.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem61.Name = "wnD_MpMediumButtonItem61";
             this.wnD_MpMediumButtonItem61.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -742,7 +742,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem2.AccessibleName = "img_general_pointer_mode";
             this.wnD_MpLargeButtonItem2.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.general.pointer.mode.png");
-            this.wnD_MpLargeButtonItem2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem2.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem2.Name = "wnD_MpLargeButtonItem2";
             this.wnD_MpLargeButtonItem2.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -756,7 +756,7 @@ namespace Talredex
             this.imageZoom.AccessibleName = "img_general_zoom_dropdownbase";
             this.imageZoom.CanCustomize = false;
             this.imageZoom.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.general.zoom.dropdownbase.png");
-            this.imageZoom.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.imageZoom.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.imageZoom.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imageZoom.Name = "imageZoom";
             this.imageZoom.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -796,7 +796,7 @@ namespace Talredex
             this.wnD_MpSmallButtonItem12.AccessibleName = "img_regular_zoom_dropdownitem_mode";
             this.wnD_MpSmallButtonItem12.CanCustomize = false;
             this.wnD_MpSmallButtonItem12.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "img.regular.zoom.dropdownitem.mode.png");
-            this.wnD_MpSmallButtonItem12.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem12.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem12.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem12.Name = "wnD_MpSmallButtonItem12";
             this.wnD_MpSmallButtonItem12.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -808,7 +808,7 @@ namespace Talredex
             // 
             this.imageZoomFromCursor.AccessibleName = "img_general_zoom_fromCursor_dropdownitem_mode";
             this.imageZoomFromCursor.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "img.general.zoom.fromCursor.dropdownitem.mode.png");
-            this.imageZoomFromCursor.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.imageZoomFromCursor.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imageZoomFromCursor.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imageZoomFromCursor.Name = "imageZoomFromCursor";
             this.imageZoomFromCursor.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -836,7 +836,7 @@ namespace Talredex
             // imageFitToWindow
             // 
             this.imageFitToWindow.AccessibleName = "img_general_zoom_fitToWindow";
-            this.imageFitToWindow.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.imageFitToWindow.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imageFitToWindow.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imageFitToWindow.Name = "imageFitToWindow";
             this.imageFitToWindow.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -847,7 +847,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem13
             // 
             this.wnD_MpSmallButtonItem13.AccessibleName = "img_general_zoom_truepixel";
-            this.wnD_MpSmallButtonItem13.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem13.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem13.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem13.Name = "wnD_MpSmallButtonItem13";
             this.wnD_MpSmallButtonItem13.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -859,7 +859,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem14
             // 
             this.wnD_MpSmallButtonItem14.AccessibleName = "img_general_zoom_truesize";
-            this.wnD_MpSmallButtonItem14.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem14.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem14.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem14.Name = "wnD_MpSmallButtonItem14";
             this.wnD_MpSmallButtonItem14.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -871,7 +871,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem15
             // 
             this.wnD_MpSmallButtonItem15.AccessibleName = "img_general_zoom_samesize";
-            this.wnD_MpSmallButtonItem15.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem15.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem15.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem15.Name = "wnD_MpSmallButtonItem15";
             this.wnD_MpSmallButtonItem15.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -884,7 +884,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem3.AccessibleName = "img_general_pan_mode";
             this.wnD_MpLargeButtonItem3.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.general.pan.mode.png");
-            this.wnD_MpLargeButtonItem3.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem3.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem3.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem3.Name = "wnD_MpLargeButtonItem3";
             this.wnD_MpLargeButtonItem3.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -898,7 +898,7 @@ namespace Talredex
             this.wnD_MpItemContainer11.AccessibleName = "wnD_MpItemContainer11";
             this.wnD_MpItemContainer11.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer11.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-            this.wnD_MpItemContainer11.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer11.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer11.MpMultiLine = false;
             this.wnD_MpItemContainer11.Name = "wnD_MpItemContainer11";
             this.wnD_MpItemContainer11.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -912,7 +912,7 @@ namespace Talredex
             this.wnD_MpItemContainer12.AccessibleName = "wnD_MpItemContainer12";
             this.wnD_MpItemContainer12.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer12.BeginGroup = true;
-            this.wnD_MpItemContainer12.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer12.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer12.MpMultiLine = false;
             this.wnD_MpItemContainer12.Name = "wnD_MpItemContainer12";
             this.wnD_MpItemContainer12.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -925,7 +925,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem5.AccessibleName = "img_general_magnify_mode";
             this.wnD_MpMediumButtonItem5.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.general.magnify.mode.png");
-            this.wnD_MpMediumButtonItem5.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem5.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem5.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem5.Name = "wnD_MpMediumButtonItem5";
             this.wnD_MpMediumButtonItem5.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -938,7 +938,7 @@ namespace Talredex
             this.wnD_MpMediumButtonItem6.AccessibleName = "img_general_enhance";
             this.wnD_MpMediumButtonItem6.AutoExpandOnClick = true;
             this.wnD_MpMediumButtonItem6.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.general.enhance.png");
-            this.wnD_MpMediumButtonItem6.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem6.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem6.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem6.Name = "wnD_MpMediumButtonItem6";
             this.wnD_MpMediumButtonItem6.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -955,7 +955,7 @@ namespace Talredex
             // imgGeneralEnhanceSofter
             // 
             this.imgGeneralEnhanceSofter.AccessibleName = "img_general_enhance_Softer";
-            this.imgGeneralEnhanceSofter.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.imgGeneralEnhanceSofter.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.imgGeneralEnhanceSofter.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imgGeneralEnhanceSofter.Name = "imgGeneralEnhanceSofter";
             this.imgGeneralEnhanceSofter.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -966,7 +966,7 @@ namespace Talredex
             // imgGeneralEnhanceSoft
             // 
             this.imgGeneralEnhanceSoft.AccessibleName = "img_general_enhance_Soft";
-            this.imgGeneralEnhanceSoft.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.imgGeneralEnhanceSoft.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.imgGeneralEnhanceSoft.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imgGeneralEnhanceSoft.Name = "imgGeneralEnhanceSoft";
             this.imgGeneralEnhanceSoft.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -977,7 +977,7 @@ namespace Talredex
             // imgGeneralEnhanceNormal
             // 
             this.imgGeneralEnhanceNormal.AccessibleName = "img_general_enhance_Normal";
-            this.imgGeneralEnhanceNormal.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.imgGeneralEnhanceNormal.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.imgGeneralEnhanceNormal.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imgGeneralEnhanceNormal.Name = "imgGeneralEnhanceNormal";
             this.imgGeneralEnhanceNormal.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -988,7 +988,7 @@ namespace Talredex
             // imgGeneralEnhanceSharp
             // 
             this.imgGeneralEnhanceSharp.AccessibleName = "img_general_enhance_Sharp";
-            this.imgGeneralEnhanceSharp.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.imgGeneralEnhanceSharp.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.imgGeneralEnhanceSharp.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imgGeneralEnhanceSharp.Name = "imgGeneralEnhanceSharp";
             this.imgGeneralEnhanceSharp.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -999,7 +999,7 @@ namespace Talredex
             // imgGeneralEnhanceSharper
             // 
             this.imgGeneralEnhanceSharper.AccessibleName = "img_general_enhance_Sharper";
-            this.imgGeneralEnhanceSharper.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.imgGeneralEnhanceSharper.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.imgGeneralEnhanceSharper.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imgGeneralEnhanceSharper.Name = "imgGeneralEnhanceSharper";
             this.imgGeneralEnhanceSharper.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1012,7 +1012,7 @@ namespace Talredex
             this.wnD_MpItemContainer13.AccessibleName = "wnD_MpItemContainer13";
             this.wnD_MpItemContainer13.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer13.BeginGroup = true;
-            this.wnD_MpItemContainer13.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer13.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer13.MpMultiLine = false;
             this.wnD_MpItemContainer13.Name = "wnD_MpItemContainer13";
             this.wnD_MpItemContainer13.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1026,7 +1026,7 @@ namespace Talredex
             this.imageShutter.AccessibleName = "img_general_shutter";
             this.imageShutter.BeginGroup = true;
             this.imageShutter.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.general.shutter.png");
-            this.imageShutter.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.imageShutter.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.imageShutter.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imageShutter.Name = "imageShutter";
             this.imageShutter.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1038,7 +1038,7 @@ namespace Talredex
             // 
             this.resetAll.AccessibleName = "img_general_reset_all";
             this.resetAll.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.general.reset.all.png");
-            this.resetAll.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.resetAll.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.resetAll.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.resetAll.Name = "resetAll";
             this.resetAll.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1077,7 +1077,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem27.AccessibleName = "img_graphics_hideGraphics";
             this.wnD_MpLargeButtonItem27.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.hideGraphics.png");
-            this.wnD_MpLargeButtonItem27.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem27.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem27.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem27.Name = "wnD_MpLargeButtonItem27";
             this.wnD_MpLargeButtonItem27.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1091,7 +1091,7 @@ namespace Talredex
             // hideSystemGraphics
             // 
             this.hideSystemGraphics.AccessibleName = "img_graphics_hideSystemGraphics";
-            this.hideSystemGraphics.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.hideSystemGraphics.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.hideSystemGraphics.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.hideSystemGraphics.Name = "hideSystemGraphics";
             this.hideSystemGraphics.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1105,7 +1105,7 @@ namespace Talredex
             this.wnD_MpItemContainer16.AccessibleName = "wnD_MpItemContainer16";
             this.wnD_MpItemContainer16.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer16.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-            this.wnD_MpItemContainer16.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer16.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer16.MpMultiLine = false;
             this.wnD_MpItemContainer16.Name = "wnD_MpItemContainer16";
             this.wnD_MpItemContainer16.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1119,7 +1119,7 @@ namespace Talredex
             this.wnD_MpItemContainer17.AccessibleName = "wnD_MpItemContainer17";
             this.wnD_MpItemContainer17.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer17.BeginGroup = true;
-            this.wnD_MpItemContainer17.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer17.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer17.MpMultiLine = false;
             this.wnD_MpItemContainer17.Name = "wnD_MpItemContainer17";
             this.wnD_MpItemContainer17.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1131,7 +1131,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem14.AccessibleName = "img_graphics_deleteAllGraphics";
             this.wnD_MpMediumButtonItem14.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.deleteAllGraphics.png");
-            this.wnD_MpMediumButtonItem14.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem14.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem14.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem14.Name = "wnD_MpMediumButtonItem14";
             this.wnD_MpMediumButtonItem14.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1143,7 +1143,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem15.AccessibleName = "img_graphics_hideAnnotations";
             this.wnD_MpMediumButtonItem15.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.hideAnnotations.png");
-            this.wnD_MpMediumButtonItem15.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem15.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem15.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem15.Name = "wnD_MpMediumButtonItem15";
             this.wnD_MpMediumButtonItem15.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1156,7 +1156,7 @@ namespace Talredex
             // hideLocationReferebces
             // 
             this.hideLocationReferebces.AccessibleName = "img_graphics_hideLocationReferences";
-            this.hideLocationReferebces.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.hideLocationReferebces.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.hideLocationReferebces.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.hideLocationReferebces.Name = "hideLocationReferebces";
             this.hideLocationReferebces.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1170,7 +1170,7 @@ namespace Talredex
             this.wnD_MpItemContainer18.AccessibleName = "wnD_MpItemContainer18";
             this.wnD_MpItemContainer18.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer18.BeginGroup = true;
-            this.wnD_MpItemContainer18.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer18.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer18.MpMultiLine = false;
             this.wnD_MpItemContainer18.Name = "wnD_MpItemContainer18";
             this.wnD_MpItemContainer18.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1182,7 +1182,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem16.AccessibleName = "img_graphics_properties";
             this.wnD_MpMediumButtonItem16.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.properties.png");
-            this.wnD_MpMediumButtonItem16.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem16.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem16.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem16.Name = "wnD_MpMediumButtonItem16";
             this.wnD_MpMediumButtonItem16.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1222,7 +1222,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem20.AccessibleName = "img_graphics_text_mode";
             this.wnD_MpLargeButtonItem20.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.text.mode.png");
-            this.wnD_MpLargeButtonItem20.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem20.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem20.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem20.Name = "wnD_MpLargeButtonItem20";
             this.wnD_MpLargeButtonItem20.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1235,7 +1235,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem21.AccessibleName = "img_graphics_templatesDropDown_dropdownbase";
             this.wnD_MpLargeButtonItem21.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.templatesDropDown.dropdownbase.png");
-            this.wnD_MpLargeButtonItem21.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem21.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem21.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem21.Name = "wnD_MpLargeButtonItem21";
             this.wnD_MpLargeButtonItem21.PopupWidth = 48;
@@ -1256,7 +1256,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem89.AccessibleName = "img_graphics_arrow_mode";
             this.wnD_MpLargeButtonItem89.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.arrow.mode.png");
-            this.wnD_MpLargeButtonItem89.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem89.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem89.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem89.Name = "wnD_MpLargeButtonItem89";
             this.wnD_MpLargeButtonItem89.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1269,7 +1269,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem22.AccessibleName = "img_graphics_ovalTemplateROI_dropdownitem_mode";
             this.wnD_MpLargeButtonItem22.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.ovalTemplateROI.dropdownitem.mode.png");
-            this.wnD_MpLargeButtonItem22.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem22.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem22.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem22.Name = "wnD_MpLargeButtonItem22";
             this.wnD_MpLargeButtonItem22.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1281,7 +1281,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem23.AccessibleName = "img_graphics_lineTemplate_dropdownitem_mode";
             this.wnD_MpLargeButtonItem23.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.lineTemplate.dropdownitem.mode.png");
-            this.wnD_MpLargeButtonItem23.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem23.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem23.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem23.Name = "wnD_MpLargeButtonItem23";
             this.wnD_MpLargeButtonItem23.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1293,7 +1293,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem24.AccessibleName = "img_graphics_squareTemplateROI_dropdownitem_mode";
             this.wnD_MpLargeButtonItem24.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.squareTemplateROI.dropdownitem.mode.png");
-            this.wnD_MpLargeButtonItem24.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem24.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem24.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem24.Name = "wnD_MpLargeButtonItem24";
             this.wnD_MpLargeButtonItem24.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1305,7 +1305,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem25.AccessibleName = "img_graphics_curveTemplate_dropdownitem_mode";
             this.wnD_MpLargeButtonItem25.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.curveTemplate.dropdownitem.mode.png");
-            this.wnD_MpLargeButtonItem25.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem25.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem25.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem25.Name = "wnD_MpLargeButtonItem25";
             this.wnD_MpLargeButtonItem25.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1317,7 +1317,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem26.AccessibleName = "img_graphics_freehandTemplateROI_dropdownitem_mode";
             this.wnD_MpLargeButtonItem26.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.freehandTemplateROI.dropdownitem.mode.png");
-            this.wnD_MpLargeButtonItem26.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem26.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem26.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem26.Name = "wnD_MpLargeButtonItem26";
             this.wnD_MpLargeButtonItem26.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1330,7 +1330,7 @@ namespace Talredex
             // 
             this.largeButtonClosedCurveTemplateROI.AccessibleName = "img_graphics_closedCurveTemplateROI_dropdownitem_mode";
             this.largeButtonClosedCurveTemplateROI.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.closedCurveTemplateROI.dropdownitem.mode.png");
-            this.largeButtonClosedCurveTemplateROI.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.largeButtonClosedCurveTemplateROI.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.largeButtonClosedCurveTemplateROI.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.largeButtonClosedCurveTemplateROI.Name = "wnD_MpLargeButtonClosedCurveTemplateROI";
             this.largeButtonClosedCurveTemplateROI.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1371,7 +1371,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem10.AccessibleName = "img_graphics_lineMeasurement_mode";
             this.wnD_MpLargeButtonItem10.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.lineMeasurement.mode.png");
-            this.wnD_MpLargeButtonItem10.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem10.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem10.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem10.Name = "wnD_MpLargeButtonItem10";
             this.wnD_MpLargeButtonItem10.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1384,7 +1384,7 @@ namespace Talredex
             // 
             this.wnD_MpLargeButtonItem11.AccessibleName = "img_graphics_ovalMeasurement_mode";
             this.wnD_MpLargeButtonItem11.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.ovalMeasurement.mode.png");
-            this.wnD_MpLargeButtonItem11.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.wnD_MpLargeButtonItem11.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.wnD_MpLargeButtonItem11.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpLargeButtonItem11.Name = "wnD_MpLargeButtonItem11";
             this.wnD_MpLargeButtonItem11.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1398,7 +1398,7 @@ namespace Talredex
             this.wnD_MpItemContainer1.AccessibleName = "wnD_MpItemContainer1";
             this.wnD_MpItemContainer1.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer1.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-            this.wnD_MpItemContainer1.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer1.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer1.MpMultiLine = false;
             this.wnD_MpItemContainer1.Name = "wnD_MpItemContainer1";
             this.wnD_MpItemContainer1.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1412,7 +1412,7 @@ namespace Talredex
             this.wnD_MpItemContainer14.AccessibleName = "wnD_MpItemContainer14";
             this.wnD_MpItemContainer14.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer14.BeginGroup = true;
-            this.wnD_MpItemContainer14.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer14.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer14.MpMultiLine = false;
             this.wnD_MpItemContainer14.Name = "wnD_MpItemContainer14";
             this.wnD_MpItemContainer14.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1426,7 +1426,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem9.AccessibleName = "img_graphics_squareMeasurement_mode";
             this.wnD_MpMediumButtonItem9.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.squareMeasurement.mode.png");
-            this.wnD_MpMediumButtonItem9.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem9.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem9.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem9.Name = "wnD_MpMediumButtonItem9";
             this.wnD_MpMediumButtonItem9.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1438,7 +1438,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem10.AccessibleName = "img_graphics_freehandMeasurement_mode";
             this.wnD_MpMediumButtonItem10.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.freehandMeasurement.mode.png");
-            this.wnD_MpMediumButtonItem10.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem10.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem10.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem10.Name = "wnD_MpMediumButtonItem10";
             this.wnD_MpMediumButtonItem10.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1450,7 +1450,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem11.AccessibleName = "img_graphics_curveMeasurement_mode";
             this.wnD_MpMediumButtonItem11.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.curveMeasurement.mode.png");
-            this.wnD_MpMediumButtonItem11.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem11.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem11.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem11.Name = "wnD_MpMediumButtonItem11";
             this.wnD_MpMediumButtonItem11.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1463,7 +1463,7 @@ namespace Talredex
             this.wnD_MpItemContainer15.AccessibleName = "wnD_MpItemContainer15";
             this.wnD_MpItemContainer15.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.wnD_MpItemContainer15.BeginGroup = true;
-            this.wnD_MpItemContainer15.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.wnD_MpItemContainer15.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.wnD_MpItemContainer15.MpMultiLine = false;
             this.wnD_MpItemContainer15.Name = "wnD_MpItemContainer15";
             this.wnD_MpItemContainer15.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1477,7 +1477,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem12.AccessibleName = "img_graphics_cursorMeasurement_mode";
             this.wnD_MpMediumButtonItem12.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.cursorMeasurement.mode.png");
-            this.wnD_MpMediumButtonItem12.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem12.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem12.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem12.Name = "wnD_MpMediumButtonItem12";
             this.wnD_MpMediumButtonItem12.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1489,7 +1489,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem13.AccessibleName = "img_graphics_angleMeasurement_mode";
             this.wnD_MpMediumButtonItem13.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.angleMeasurement.mode.png");
-            this.wnD_MpMediumButtonItem13.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem13.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem13.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem13.Name = "wnD_MpMediumButtonItem13";
             this.wnD_MpMediumButtonItem13.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1501,7 +1501,7 @@ namespace Talredex
             // 
             this.wnD_MpMediumButtonItem17.AccessibleName = "img_graphics_calibration";
             this.wnD_MpMediumButtonItem17.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.graphics.calibration.png");
-            this.wnD_MpMediumButtonItem17.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.wnD_MpMediumButtonItem17.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
             this.wnD_MpMediumButtonItem17.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpMediumButtonItem17.Name = "wnD_MpMediumButtonItem17";
             this.wnD_MpMediumButtonItem17.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1555,7 +1555,7 @@ namespace Talredex
             // 
             this.imageKeyMark.AccessibleName = "image_key_mark";
             this.imageKeyMark.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.key.mark.png");
-            this.imageKeyMark.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.imageKeyMark.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.imageKeyMark.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imageKeyMark.Name = "imageKeyMark";
             this.imageKeyMark.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1569,7 +1569,7 @@ namespace Talredex
             this.Save.AccessibleName = "exp_save";
             this.Save.AutoExpandOnClick = true;
             this.Save.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "exp.save.png");
-            this.Save.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeAdjust;
+            this.Save.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.Save.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.Save.Name = "Save";
             this.Save.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1587,7 +1587,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem39
             // 
             this.wnD_MpSmallButtonItem39.AccessibleName = "exp_save_active";
-            this.wnD_MpSmallButtonItem39.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem39.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem39.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem39.Name = "wnD_MpSmallButtonItem39";
             this.wnD_MpSmallButtonItem39.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1599,7 +1599,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem40
             // 
             this.wnD_MpSmallButtonItem40.AccessibleName = "exp_save_selection";
-            this.wnD_MpSmallButtonItem40.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem40.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem40.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem40.Name = "wnD_MpSmallButtonItem40";
             this.wnD_MpSmallButtonItem40.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1611,7 +1611,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem81
             // 
             this.wnD_MpSmallButtonItem81.AccessibleName = "exp_save_layout";
-            this.wnD_MpSmallButtonItem81.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem81.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem81.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem81.Name = "wnD_MpSmallButtonItem81";
             this.wnD_MpSmallButtonItem81.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1623,7 +1623,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem33
             // 
             this.wnD_MpSmallButtonItem33.AccessibleName = "exp_save_to";
-            this.wnD_MpSmallButtonItem33.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem33.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem33.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem33.Name = "wnD_MpSmallButtonItem33";
             this.wnD_MpSmallButtonItem33.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1635,7 +1635,7 @@ namespace Talredex
             // wnD_MpSmallButtonItem25
             // 
             this.wnD_MpSmallButtonItem25.AccessibleName = "exp_save_as";
-            this.wnD_MpSmallButtonItem25.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Small;
+            this.wnD_MpSmallButtonItem25.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.wnD_MpSmallButtonItem25.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.wnD_MpSmallButtonItem25.Name = "wnD_MpSmallButtonItem25";
             this.wnD_MpSmallButtonItem25.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -1675,7 +1675,7 @@ namespace Talredex
             // 
             this.keyImagesButtonsContainer.AccessibleName = "keyImagesButtonsContainer";
             this.keyImagesButtonsContainer.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.keyImagesButtonsContainer.MpButtonsSize = WND_MpItemContainer.eLogicButtonsSize.Small;
+            this.keyImagesButtonsContainer.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.keyImagesButtonsContainer.MpMultiLine = false;
             this.keyImagesButtonsContainer.Name = "keyImagesButtonsContainer";
             this.keyImagesButtonsContainer.Resolution = default(UPLib.MONITOR_RESOLUTION);

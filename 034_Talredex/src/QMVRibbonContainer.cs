@@ -204,7 +204,7 @@ namespace Talredex
                 // collapsed height as medium. Keep the branch so the two can be tuned apart by
                 // changing only the constants.
                 m_collapsedHeight = DEFAULT_COLLAPSED_HEIGHT_MEDIUM;
-                if (Resolution == UPLib.MONITOR_RESOLUTION._HIGH)
+                if (Resolution == UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH)
                 {
                     m_collapsedHeight = DEFAULT_COLLAPSED_HEIGHT_HIGH;
                 }

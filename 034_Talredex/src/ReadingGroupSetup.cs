@@ -2,8 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 using System.ComponentModel;
-using MINFRA;
-using ICN;
 using UILib;
 using Talredex;
 using CFGLib;

@@ -1,5 +1,4 @@
 using Talredex;
-using UILib.Controls;
 namespace Talredex
 {
     public partial class RibbonContainer: WND_UserControl
@@ -7,26 +6,26 @@ namespace Talredex
 		private void InitializeComponentPart29()
 		{
 		  System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(global::Talredex.RibbonContainer));
-            m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpMediumButtonItem45, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_dictate_dropdownbase_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_dropdownbase_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_dropdownbase_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
+            m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem45, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_dictate_dropdownbase_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_dropdownbase_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_dropdownbase_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.buttonItem54.AccessibleName = "scn_dictate_dropdownbase";
             this.buttonItem54.Name = "buttonItem54";
             this.buttonItem54.Tag = "#share#.scn.dictate.dropdownbase";
             this.buttonItem54.Text = "Shared";
-            this.wnD_MpMediumButtonItem92.AccessibleName = "scn_report";
-            this.wnD_MpMediumButtonItem92.BeginGroup = true;
-            this.wnD_MpMediumButtonItem92.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.report.png");
-            this.wnD_MpMediumButtonItem92.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.wnD_MpMediumButtonItem92.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-            this.wnD_MpMediumButtonItem92.Name = "wnD_MpMediumButtonItem92";
-            this.wnD_MpMediumButtonItem92.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-            this.wnD_MpMediumButtonItem92.Tag = "scn.report";
-            this.wnD_MpMediumButtonItem92.Text = LNGM.LanguageSupport.Instance.GetString("scn_report_text");
-            m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpMediumButtonItem92, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_report_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
+            this.talreDex_MpMediumButtonItem92.AccessibleName = "scn_report";
+            this.talreDex_MpMediumButtonItem92.BeginGroup = true;
+            this.talreDex_MpMediumButtonItem92.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.report.png");
+            this.talreDex_MpMediumButtonItem92.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.talreDex_MpMediumButtonItem92.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+            this.talreDex_MpMediumButtonItem92.Name = "talreDex_MpMediumButtonItem92";
+            this.talreDex_MpMediumButtonItem92.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+            this.talreDex_MpMediumButtonItem92.Tag = "scn.report";
+            this.talreDex_MpMediumButtonItem92.Text = LNGM.LanguageSupport.Instance.GetString("scn_report_text");
+            m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem92, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_report_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.pnLabel.AccessibleName = "scn_patient_name";
 			this.pnLabel.Height = Talredex.Wnd_UiServices.Instance.GetCfgIntValueAccordingToResolution(Resolution, Talredex.Wnd_UiServices.RIBBON_PN_LABEL_HEIGHT);
 			this.pnLabel.Name = "pnLabel";
 			this.pnLabel.PaddingLeft = 5;
-			this.pnLabel.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.pnLabel.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.pnLabel.Tag = "scn.patient.name";
 			this.pnLabel.Width = Talredex.Wnd_UiServices.Instance.GetCfgIntValueAccordingToResolution(Resolution, Talredex.Wnd_UiServices.RIBBON_PN_LABEL_WIDTH);
 			this.pnLabel.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, "scn.patient.name.png");
@@ -122,17 +121,17 @@ namespace Talredex
 			this.lesionsTab.Tag = "lesions.tab";
 			this.lesionsTab.Text = LNGM.LanguageSupport.Instance.GetString("lesions_tab_text");
 			this.lesionsTab.WndTabElement = null;
-			this.wnD_MpSmallButtonItem141.AccessibleName = "scn_layout_ddp_list_tabplace";
-			this.wnD_MpSmallButtonItem141.AutoExpandOnClick = true;
-			this.wnD_MpSmallButtonItem141.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem141.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItem141.Name = "wnD_MpSmallButtonItem141";
-			this.wnD_MpSmallButtonItem141.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItem141.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+			this.talreDex_MpSmallButtonItem141.AccessibleName = "scn_layout_ddp_list_tabplace";
+			this.talreDex_MpSmallButtonItem141.AutoExpandOnClick = true;
+			this.talreDex_MpSmallButtonItem141.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem141.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem141.Name = "talreDex_MpSmallButtonItem141";
+			this.talreDex_MpSmallButtonItem141.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem141.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 			this.buttonItem99});
-			this.wnD_MpSmallButtonItem141.Tag = "scn.layout.ddp.list.tabplace";
-			this.wnD_MpSmallButtonItem141.Text = LNGM.LanguageSupport.Instance.GetString("scn_layout_ddp_list_tabplace_text");
-            this.wnD_MpSmallButtonItem141.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "scn.layout.ddp.list.tabplace.png");
+			this.talreDex_MpSmallButtonItem141.Tag = "scn.layout.ddp.list.tabplace";
+			this.talreDex_MpSmallButtonItem141.Text = LNGM.LanguageSupport.Instance.GetString("scn_layout_ddp_list_tabplace_text");
+            this.talreDex_MpSmallButtonItem141.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "scn.layout.ddp.list.tabplace.png");
 			this.buttonItem99.AccessibleName = "scn_layout_ddp_list";
 			this.buttonItem99.Name = "buttonItem99";
 			this.buttonItem99.Tag = "#share#.scn.layout.ddp.list";
@@ -166,46 +165,46 @@ namespace Talredex
 			this.help.Icon = ((System.Drawing.Icon)(resources.GetObject("help.Icon")));
 			this.help.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
 			this.help.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
-			this.help.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.help.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.help.Name = "help";
-			this.help.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.help.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.help.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 			this.WND_MpSmallButtonOnLineHelp,
 			this.WND_MpSmallButtonItemQRC,
 			this.WND_MpSmallButtonItemVideoTutorials,
 			this.m_showSuperTooltip,
-			this.wnD_MpSmallButtonItem27,
-			this.wnD_MpSmallButtonItem24,
+			this.talreDex_MpSmallButtonItem27,
+			this.talreDex_MpSmallButtonItem24,
 			this.resetShortcuts,
 			this.generateSessionLog,
-			this.wnD_MpSmallButtonItemShowDicomTags,
+			this.talreDex_MpSmallButtonItemShowDicomTags,
 			this.buttonItem113});
 			this.help.Tag = "scnHelpTab&no.model";
 			this.help.Text = LNGM.LanguageSupport.Instance.GetString("scnHelpTab_text");
             this.help.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scnHelpTab.png");
 			this.WND_MpSmallButtonOnLineHelp.AccessibleName = "scn_help_online";
 			this.WND_MpSmallButtonOnLineHelp.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.WND_MpSmallButtonOnLineHelp.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.WND_MpSmallButtonOnLineHelp.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.WND_MpSmallButtonOnLineHelp.Name = "WND_MpSmallButtonOnLineHelp";
-			this.WND_MpSmallButtonOnLineHelp.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.WND_MpSmallButtonOnLineHelp.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.WND_MpSmallButtonOnLineHelp.Tag = "scn.help.online";
 			this.WND_MpSmallButtonOnLineHelp.Text = LNGM.LanguageSupport.Instance.GetString("scn_help_online_text");
             this.WND_MpSmallButtonOnLineHelp.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.help.online.png");
             m_userControlSuperTooltip.SetSuperTooltip(this.WND_MpSmallButtonOnLineHelp, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_help_online_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_help_online_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_help_online_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.WND_MpSmallButtonItemQRC.AccessibleName = "scn_help_qrc";
             this.WND_MpSmallButtonItemQRC.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.WND_MpSmallButtonItemQRC.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.WND_MpSmallButtonItemQRC.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.WND_MpSmallButtonItemQRC.Name = "WND_MpSmallButtonItemQRC";
-			this.WND_MpSmallButtonItemQRC.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.WND_MpSmallButtonItemQRC.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.WND_MpSmallButtonItemQRC.Tag = "scn.help.qrc";
 			this.WND_MpSmallButtonItemQRC.Text = LNGM.LanguageSupport.Instance.GetString("scn_help_qrc_text");
             this.WND_MpSmallButtonItemQRC.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "scn.help.qrc.png");
             m_userControlSuperTooltip.SetSuperTooltip(this.WND_MpSmallButtonItemQRC, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_help_qrc_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_help_qrc_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_help_qrc_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.WND_MpSmallButtonItemVideoTutorials.AccessibleName = "scn_help_video_tutorials";
 			this.WND_MpSmallButtonItemVideoTutorials.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.WND_MpSmallButtonItemVideoTutorials.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.WND_MpSmallButtonItemVideoTutorials.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.WND_MpSmallButtonItemVideoTutorials.Name = "WND_MpSmallButtonItemVideoTutorials";
-			this.WND_MpSmallButtonItemVideoTutorials.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.WND_MpSmallButtonItemVideoTutorials.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.WND_MpSmallButtonItemVideoTutorials.Tag = "scn.help.video.tutorials";
 			this.WND_MpSmallButtonItemVideoTutorials.Text = LNGM.LanguageSupport.Instance.GetString("scn_help_video_tutorials_text");
             this.WND_MpSmallButtonItemVideoTutorials.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.help.video.tutorials.png");
@@ -216,67 +215,67 @@ namespace Talredex
 			this.m_showSuperTooltip.AccessibleName = "scn_help_show_supertooltip";
 			this.m_showSuperTooltip.BeginGroup = true;
 			this.m_showSuperTooltip.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.m_showSuperTooltip.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.m_showSuperTooltip.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.m_showSuperTooltip.Name = "m_showSuperTooltip";
-			this.m_showSuperTooltip.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.m_showSuperTooltip.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.m_showSuperTooltip.Tag = "scn.help.show.supertooltip";
 			this.m_showSuperTooltip.Text = LNGM.LanguageSupport.Instance.GetString("scn_help_show_supertooltip_text");
             this.m_showSuperTooltip.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.help.show.supertooltip.png");
 			// 
-			// wnD_MpSmallButtonItem27
+			// talreDex_MpSmallButtonItem27
 			// 
-			this.wnD_MpSmallButtonItem27.AccessibleName = "scn_toggle_show_training";
-			this.wnD_MpSmallButtonItem27.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem27.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItem27.Name = "wnD_MpSmallButtonItem27";
-			this.wnD_MpSmallButtonItem27.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItem27.Tag = "scn.toggle.show.training";
-			this.wnD_MpSmallButtonItem27.Text = LNGM.LanguageSupport.Instance.GetString("scn_toggle_show_training_text");
-            this.wnD_MpSmallButtonItem27.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.toggle.show.training.png");
-            m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpSmallButtonItem27, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_toggle_show_training_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_toggle_show_training_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_toggle_show_training_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
-			this.wnD_MpSmallButtonItem24.AccessibleName = "scn_show_shortcut_list";
-			this.wnD_MpSmallButtonItem24.BeginGroup = true;
-			this.wnD_MpSmallButtonItem24.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem24.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItem24.Name = "wnD_MpSmallButtonItem24";
-			this.wnD_MpSmallButtonItem24.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItem24.Tag = "scn.show.shortcut.list";
-			this.wnD_MpSmallButtonItem24.Text = LNGM.LanguageSupport.Instance.GetString("scn_show_shortcut_list_text");
-            this.wnD_MpSmallButtonItem24.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.show.shortcut.list.png");
-            m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpSmallButtonItem24, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_show_shortcut_list_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_show_shortcut_list_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_show_shortcut_list_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
+			this.talreDex_MpSmallButtonItem27.AccessibleName = "scn_toggle_show_training";
+			this.talreDex_MpSmallButtonItem27.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem27.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem27.Name = "talreDex_MpSmallButtonItem27";
+			this.talreDex_MpSmallButtonItem27.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem27.Tag = "scn.toggle.show.training";
+			this.talreDex_MpSmallButtonItem27.Text = LNGM.LanguageSupport.Instance.GetString("scn_toggle_show_training_text");
+            this.talreDex_MpSmallButtonItem27.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.toggle.show.training.png");
+            m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpSmallButtonItem27, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_toggle_show_training_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_toggle_show_training_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_toggle_show_training_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
+			this.talreDex_MpSmallButtonItem24.AccessibleName = "scn_show_shortcut_list";
+			this.talreDex_MpSmallButtonItem24.BeginGroup = true;
+			this.talreDex_MpSmallButtonItem24.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem24.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem24.Name = "talreDex_MpSmallButtonItem24";
+			this.talreDex_MpSmallButtonItem24.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem24.Tag = "scn.show.shortcut.list";
+			this.talreDex_MpSmallButtonItem24.Text = LNGM.LanguageSupport.Instance.GetString("scn_show_shortcut_list_text");
+            this.talreDex_MpSmallButtonItem24.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.show.shortcut.list.png");
+            m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpSmallButtonItem24, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_show_shortcut_list_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_show_shortcut_list_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_show_shortcut_list_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.resetShortcuts.AccessibleName = "scn_reset_shortcuts";
 			this.resetShortcuts.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.resetShortcuts.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.resetShortcuts.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.resetShortcuts.Name = "resetShortcuts";
-			this.resetShortcuts.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.resetShortcuts.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.resetShortcuts.Tag = "scn.reset.shortcuts";
 			this.resetShortcuts.Text = LNGM.LanguageSupport.Instance.GetString("scn_reset_shortcuts_text");
             this.resetShortcuts.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.reset.shortcuts.png");
             this.generateSessionLog.AccessibleName = "scn_help_generate_session_log";
             this.generateSessionLog.BeginGroup = true;
             this.generateSessionLog.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.generateSessionLog.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.generateSessionLog.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.generateSessionLog.Name = "generateSessionLog";
-			this.generateSessionLog.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.generateSessionLog.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.generateSessionLog.Tag = "scn.help.generate.session.log";
 			this.generateSessionLog.Text = LNGM.LanguageSupport.Instance.GetString("scn_help_generate_session_log_text");
             this.generateSessionLog.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.help.generate.session.log.png");
             m_userControlSuperTooltip.SetSuperTooltip(this.generateSessionLog, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_help_generate_session_log_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_help_generate_session_log_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_help_generate_session_log_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
-			this.wnD_MpSmallButtonItemShowDicomTags.AccessibleName = "scn_help_show_dicom_tags";
-			this.wnD_MpSmallButtonItemShowDicomTags.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItemShowDicomTags.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItemShowDicomTags.Name = "wnD_MpSmallButtonItemShowDicomTags";
-			this.wnD_MpSmallButtonItemShowDicomTags.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItemShowDicomTags.Tag = "scn.help.show.dicom.tags";
-			this.wnD_MpSmallButtonItemShowDicomTags.Text = LNGM.LanguageSupport.Instance.GetString("scn_help_show_dicom_tags_text");
-            this.wnD_MpSmallButtonItemShowDicomTags.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.help.show.dicom.tags.png");
-            m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpSmallButtonItemShowDicomTags, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_help_show_dicom_tags_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_help_show_dicom_tags_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_help_show_dicom_tags_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
+			this.talreDex_MpSmallButtonItemShowDicomTags.AccessibleName = "scn_help_show_dicom_tags";
+			this.talreDex_MpSmallButtonItemShowDicomTags.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItemShowDicomTags.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItemShowDicomTags.Name = "talreDex_MpSmallButtonItemShowDicomTags";
+			this.talreDex_MpSmallButtonItemShowDicomTags.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItemShowDicomTags.Tag = "scn.help.show.dicom.tags";
+			this.talreDex_MpSmallButtonItemShowDicomTags.Text = LNGM.LanguageSupport.Instance.GetString("scn_help_show_dicom_tags_text");
+            this.talreDex_MpSmallButtonItemShowDicomTags.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.help.show.dicom.tags.png");
+            m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpSmallButtonItemShowDicomTags, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_help_show_dicom_tags_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_help_show_dicom_tags_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_help_show_dicom_tags_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.buttonItem113.AccessibleName = "scn_help_about";
 			this.buttonItem113.BeginGroup = true;
 			this.buttonItem113.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.buttonItem113.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.buttonItem113.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.buttonItem113.Name = "buttonItem113";
-			this.buttonItem113.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.buttonItem113.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.buttonItem113.Tag = "scn.help.about";
 			this.buttonItem113.Text = LNGM.LanguageSupport.Instance.GetString("scn_help_about_text");
             this.buttonItem113.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.help.about.png");
@@ -290,43 +289,43 @@ namespace Talredex
 			this.office2007StartButton1.ImagePaddingHorizontal = 2;
 			this.office2007StartButton1.ImagePaddingVertical = 2;
 			this.office2007StartButton1.Name = "office2007StartButton1";
-			this.office2007StartButton1.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.office2007StartButton1.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.office2007StartButton1.ShowSubItems = false;
 			this.office2007StartButton1.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-			this.wnD_MpMediumButtonItem177,
-			this.wnD_MpMediumButtonItem100,
+			this.talreDex_MpMediumButtonItem177,
+			this.talreDex_MpMediumButtonItem100,
 			this.sessionsMenuButton,
-			this.wnD_MpMediumButtonItem122,
-			this.wnD_MpMediumButtonItem134,
+			this.talreDex_MpMediumButtonItem122,
+			this.talreDex_MpMediumButtonItem134,
 			this.changeTabsMode,
-			this.wnD_MpMediumButtonItem136});
+			this.talreDex_MpMediumButtonItem136});
 			this.office2007StartButton1.Tag = "scn.menu";
 			this.office2007StartButton1.Text = LNGM.LanguageSupport.Instance.GetString("scn_menu_text");
             m_userControlSuperTooltip.SetSuperTooltip(this.office2007StartButton1, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_menu_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_menu_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_menu_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
-			this.wnD_MpMediumButtonItem177.AccessibleName = "scn_lossless";
-            this.wnD_MpMediumButtonItem177.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.lossless.png");
-            this.wnD_MpMediumButtonItem177.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.wnD_MpMediumButtonItem177.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpMediumButtonItem177.Name = "wnD_MpMediumButtonItem177";
-			this.wnD_MpMediumButtonItem177.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpMediumButtonItem177.Tag = "scn.lossless";
-			this.wnD_MpMediumButtonItem177.Text = LNGM.LanguageSupport.Instance.GetString("scn_lossless_text");
-            m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpMediumButtonItem177, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_lossless_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_lossless_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_lossless_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
-			this.wnD_MpMediumButtonItem100.AccessibleName = "exp_receive_studies";
-			this.wnD_MpMediumButtonItem100.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.wnD_MpMediumButtonItem100.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpMediumButtonItem100.Name = "wnD_MpMediumButtonItem100";
-			this.wnD_MpMediumButtonItem100.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpMediumButtonItem100.Tag = "exp.receive.studies";
-			this.wnD_MpMediumButtonItem100.Text = LNGM.LanguageSupport.Instance.GetString("exp_receive_studies_text");
-            this.wnD_MpMediumButtonItem100.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "exp.receive.studies.png");
-            m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpMediumButtonItem100, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("exp_receive_studies_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("exp_receive_studies_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("exp_receive_studies_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
+			this.talreDex_MpMediumButtonItem177.AccessibleName = "scn_lossless";
+            this.talreDex_MpMediumButtonItem177.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.lossless.png");
+            this.talreDex_MpMediumButtonItem177.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem177.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem177.Name = "talreDex_MpMediumButtonItem177";
+			this.talreDex_MpMediumButtonItem177.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem177.Tag = "scn.lossless";
+			this.talreDex_MpMediumButtonItem177.Text = LNGM.LanguageSupport.Instance.GetString("scn_lossless_text");
+            m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem177, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_lossless_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_lossless_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_lossless_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
+			this.talreDex_MpMediumButtonItem100.AccessibleName = "exp_receive_studies";
+			this.talreDex_MpMediumButtonItem100.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem100.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem100.Name = "talreDex_MpMediumButtonItem100";
+			this.talreDex_MpMediumButtonItem100.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem100.Tag = "exp.receive.studies";
+			this.talreDex_MpMediumButtonItem100.Text = LNGM.LanguageSupport.Instance.GetString("exp_receive_studies_text");
+            this.talreDex_MpMediumButtonItem100.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "exp.receive.studies.png");
+            m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem100, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("exp_receive_studies_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("exp_receive_studies_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("exp_receive_studies_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.sessionsMenuButton.AccessibleName = "scn_sessions_menu";
 			this.sessionsMenuButton.BeginGroup = true;
 			this.sessionsMenuButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.sessionsMenuButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.sessionsMenuButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.sessionsMenuButton.Name = "sessionsMenuButton";
-			this.sessionsMenuButton.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.sessionsMenuButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.sessionsMenuButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 			this.sessionsMenuSharedItem});
 			this.sessionsMenuButton.Tag = "scn.sessions.menu";
@@ -336,78 +335,78 @@ namespace Talredex
 			this.sessionsMenuSharedItem.Name = "sessionsMenuSharedItem";
 			this.sessionsMenuSharedItem.Tag = "#share#.scn.sessions.menu";
 			this.sessionsMenuSharedItem.Text = "Share";
-			this.wnD_MpMediumButtonItem122.AccessibleName = "exp_integration_btn_menu";
-			this.wnD_MpMediumButtonItem122.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.wnD_MpMediumButtonItem122.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpMediumButtonItem122.Name = "wnD_MpMediumButtonItem122";
-			this.wnD_MpMediumButtonItem122.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpMediumButtonItem122.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+			this.talreDex_MpMediumButtonItem122.AccessibleName = "exp_integration_btn_menu";
+			this.talreDex_MpMediumButtonItem122.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem122.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem122.Name = "talreDex_MpMediumButtonItem122";
+			this.talreDex_MpMediumButtonItem122.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem122.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 			this.buttonItem133});
-			this.wnD_MpMediumButtonItem122.Tag = "exp.integration.btn.menu";
-			this.wnD_MpMediumButtonItem122.Text = LNGM.LanguageSupport.Instance.GetString("exp_integration_btn_menu_text");
-            this.wnD_MpMediumButtonItem122.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "exp.integration.btn.menu.png");
+			this.talreDex_MpMediumButtonItem122.Tag = "exp.integration.btn.menu";
+			this.talreDex_MpMediumButtonItem122.Text = LNGM.LanguageSupport.Instance.GetString("exp_integration_btn_menu_text");
+            this.talreDex_MpMediumButtonItem122.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "exp.integration.btn.menu.png");
 			this.buttonItem133.AccessibleName = "exp_integration_btn";
 			this.buttonItem133.Name = "buttonItem133";
 			this.buttonItem133.Tag = "#share#.exp.integration.btn";
 			this.buttonItem133.Text = "Shared";
-			this.wnD_MpMediumButtonItem134.AccessibleName = "scn_applicationsetting";
-			this.wnD_MpMediumButtonItem134.BeginGroup = true;
-			this.wnD_MpMediumButtonItem134.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.wnD_MpMediumButtonItem134.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpMediumButtonItem134.Name = "wnD_MpMediumButtonItem134";
-			this.wnD_MpMediumButtonItem134.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpMediumButtonItem134.Tag = "scn.applicationsetting";
-			this.wnD_MpMediumButtonItem134.Text = LNGM.LanguageSupport.Instance.GetString("scn_applicationsetting_text");
-            this.wnD_MpMediumButtonItem134.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.applicationsetting.png");
-            m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpMediumButtonItem134, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_applicationsetting_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_applicationsetting_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_applicationsetting_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
+			this.talreDex_MpMediumButtonItem134.AccessibleName = "scn_applicationsetting";
+			this.talreDex_MpMediumButtonItem134.BeginGroup = true;
+			this.talreDex_MpMediumButtonItem134.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem134.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem134.Name = "talreDex_MpMediumButtonItem134";
+			this.talreDex_MpMediumButtonItem134.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem134.Tag = "scn.applicationsetting";
+			this.talreDex_MpMediumButtonItem134.Text = LNGM.LanguageSupport.Instance.GetString("scn_applicationsetting_text");
+            this.talreDex_MpMediumButtonItem134.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.applicationsetting.png");
+            m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem134, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_applicationsetting_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_applicationsetting_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_applicationsetting_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.changeTabsMode.AccessibleName = "change_tabs_state";
 			this.changeTabsMode.BeginGroup = true;
 			this.changeTabsMode.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.changeTabsMode.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.changeTabsMode.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.changeTabsMode.Name = "changeTabsMode";
-			this.changeTabsMode.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.changeTabsMode.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.changeTabsMode.Tag = "change.tabs.state";
 			this.changeTabsMode.Text = LNGM.LanguageSupport.Instance.GetString("change_tabs_state_text");
             this.changeTabsMode.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "change.tabs.state.png");
-			this.wnD_MpMediumButtonItem136.AccessibleName = "scn_exit";
-			this.wnD_MpMediumButtonItem136.BeginGroup = true;
-            this.wnD_MpMediumButtonItem136.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.exit.png");
-            this.wnD_MpMediumButtonItem136.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.wnD_MpMediumButtonItem136.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpMediumButtonItem136.Name = "wnD_MpMediumButtonItem136";
-			this.wnD_MpMediumButtonItem136.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpMediumButtonItem136.Tag = "scn.exit";
-			this.wnD_MpMediumButtonItem136.Text = LNGM.LanguageSupport.Instance.GetString("scn_exit_text");
+			this.talreDex_MpMediumButtonItem136.AccessibleName = "scn_exit";
+			this.talreDex_MpMediumButtonItem136.BeginGroup = true;
+            this.talreDex_MpMediumButtonItem136.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.exit.png");
+            this.talreDex_MpMediumButtonItem136.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem136.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem136.Name = "talreDex_MpMediumButtonItem136";
+			this.talreDex_MpMediumButtonItem136.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem136.Tag = "scn.exit";
+			this.talreDex_MpMediumButtonItem136.Text = LNGM.LanguageSupport.Instance.GetString("scn_exit_text");
             this.prevBtn.AccessibleName = "scn_application_prev";
             this.prevBtn.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.application.prev.png");
             this.prevBtn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.prevBtn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.prevBtn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.prevBtn.Name = "prevBtn";
-			this.prevBtn.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.prevBtn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.prevBtn.Tag = "scn.application.prev";
             this.prevBtn.Text = LNGM.LanguageSupport.Instance.GetString("scn_application_prev_text");
             m_userControlSuperTooltip.SetSuperTooltip(this.prevBtn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_application_prev_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_application_prev_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_application_prev_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.nextBtn.AccessibleName = "scn_application_next";
             this.nextBtn.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.application.next.png");
             this.nextBtn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.nextBtn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.nextBtn.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.nextBtn.Name = "nextBtn";
-			this.nextBtn.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.nextBtn.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.nextBtn.Tag = "scn.application.next";
             this.nextBtn.Text = LNGM.LanguageSupport.Instance.GetString("scn_application_next_text");
             m_userControlSuperTooltip.SetSuperTooltip(this.nextBtn, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_application_next_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_application_next_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_application_next_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.test.AccessibleName = "scn_application_list";
 			this.test.AutoExpandOnClick = true;
 			this.test.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.test.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.test.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.test.Name = "test";
-			this.test.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.test.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.test.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 			this.appListOpenPMAButton,
 			this.appListOpenReportingButton,
-			this.wnD_MpSmallButtonItem41,
+			this.talreDex_MpSmallButtonItem41,
 			this.appListNewApplicationButton,
-			this.wnD_MpSmallButtonItem35});
+			this.talreDex_MpSmallButtonItem35});
 			this.test.Tag = "scn.application.list";
 			this.test.Text = LNGM.LanguageSupport.Instance.GetString("scn_application_list_text");
             this.test.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.application.list.png");
@@ -415,38 +414,38 @@ namespace Talredex
 			this.appListOpenPMAButton.AccessibleName = "scn_pma";
 			this.appListOpenPMAButton.BeginGroup = true;
 			this.appListOpenPMAButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.appListOpenPMAButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.appListOpenPMAButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.appListOpenPMAButton.Name = "appListOpenPMAButton";
-			this.appListOpenPMAButton.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.appListOpenPMAButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.appListOpenPMAButton.Tag = "scn.pma";
 			this.appListOpenPMAButton.Text = LNGM.LanguageSupport.Instance.GetString("scn_pma_text");
             this.appListOpenPMAButton.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.pma.png");
             m_userControlSuperTooltip.SetSuperTooltip(this.appListOpenPMAButton, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_pma_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_pma_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_pma_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.appListOpenReportingButton.AccessibleName = "scn_report";
 			this.appListOpenReportingButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.appListOpenReportingButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.appListOpenReportingButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.appListOpenReportingButton.Name = "appListOpenReportingButton";
-			this.appListOpenReportingButton.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.appListOpenReportingButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.appListOpenReportingButton.Tag = "scn.report";
 			this.appListOpenReportingButton.Text = LNGM.LanguageSupport.Instance.GetString("scn_report_text");
             this.appListOpenReportingButton.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.report.png");
             m_userControlSuperTooltip.SetSuperTooltip(this.appListOpenReportingButton, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_report_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
-			this.wnD_MpSmallButtonItem41.AccessibleName = "scn_load";
-			this.wnD_MpSmallButtonItem41.BeginGroup = true;
-			this.wnD_MpSmallButtonItem41.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem41.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItem41.Name = "wnD_MpSmallButtonItem41";
-			this.wnD_MpSmallButtonItem41.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItem41.Tag = "scn.load";
-			this.wnD_MpSmallButtonItem41.Text = LNGM.LanguageSupport.Instance.GetString("scn_load_text");
-            this.wnD_MpSmallButtonItem41.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.load.png");
-            m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpSmallButtonItem41, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_load_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
+			this.talreDex_MpSmallButtonItem41.AccessibleName = "scn_load";
+			this.talreDex_MpSmallButtonItem41.BeginGroup = true;
+			this.talreDex_MpSmallButtonItem41.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem41.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem41.Name = "talreDex_MpSmallButtonItem41";
+			this.talreDex_MpSmallButtonItem41.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem41.Tag = "scn.load";
+			this.talreDex_MpSmallButtonItem41.Text = LNGM.LanguageSupport.Instance.GetString("scn_load_text");
+            this.talreDex_MpSmallButtonItem41.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "scn.load.png");
+            m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpSmallButtonItem41, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_load_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.appListNewApplicationButton.AccessibleName = "scn_application_new_app";
 			this.appListNewApplicationButton.BeginGroup = true;
 			this.appListNewApplicationButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.appListNewApplicationButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.appListNewApplicationButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.appListNewApplicationButton.Name = "appListNewApplicationButton";
-			this.appListNewApplicationButton.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.appListNewApplicationButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.appListNewApplicationButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 			this.appListNewAppShareButton});
 			this.appListNewApplicationButton.Tag = "scn.application.new.app";
@@ -455,17 +454,17 @@ namespace Talredex
 			this.appListNewAppShareButton.AccessibleName = "scn_application_new_app";
 			this.appListNewAppShareButton.Name = "appListNewAppShareButton";
 			this.appListNewAppShareButton.Tag = "#share#.scn.application.new.app";
-			this.wnD_MpSmallButtonItem35.AccessibleName = "gda_viewas";
-			this.wnD_MpSmallButtonItem35.BeginGroup = true;
-			this.wnD_MpSmallButtonItem35.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem35.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItem35.Name = "wnD_MpSmallButtonItem35";
-			this.wnD_MpSmallButtonItem35.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpSmallButtonItem35.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+			this.talreDex_MpSmallButtonItem35.AccessibleName = "gda_viewas";
+			this.talreDex_MpSmallButtonItem35.BeginGroup = true;
+			this.talreDex_MpSmallButtonItem35.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem35.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem35.Name = "talreDex_MpSmallButtonItem35";
+			this.talreDex_MpSmallButtonItem35.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem35.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 			this.buttonItem51});
-			this.wnD_MpSmallButtonItem35.Tag = "gda.viewas";
-			this.wnD_MpSmallButtonItem35.Text = LNGM.LanguageSupport.Instance.GetString("gda_viewas_text");
-            this.wnD_MpSmallButtonItem35.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "gda.viewas.png");
+			this.talreDex_MpSmallButtonItem35.Tag = "gda.viewas";
+			this.talreDex_MpSmallButtonItem35.Text = LNGM.LanguageSupport.Instance.GetString("gda_viewas_text");
+            this.talreDex_MpSmallButtonItem35.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, this.GraphicContextType, "gda.viewas.png");
 			this.buttonItem51.AccessibleName = "gda_viewas";
 			this.buttonItem51.Name = "buttonItem51";
 			this.buttonItem51.Tag = "#share#.gda.viewas";
@@ -473,22 +472,22 @@ namespace Talredex
             this.applicationsDynamicContainer.AccessibleName = "applicationsDynamicContainer";
             this.applicationsDynamicContainer.BackgroundStyle.Class = "";
             this.applicationsDynamicContainer.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.applicationsDynamicContainer.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Normal_Width;
+            this.applicationsDynamicContainer.MpButtonsSize = ImageListContainer.eLogicButtonsSize.LARGE;
             this.applicationsDynamicContainer.MpMultiLine = false;
             this.applicationsDynamicContainer.Name = "applicationsDynamicContainer";
-            this.applicationsDynamicContainer.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+            this.applicationsDynamicContainer.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.applicationsDynamicContainer.Tag = "scn.application.dynamic.@desktop@.@monitor@.container";
-			this.wnD_MpLargeButtonItem152.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.wnD_MpLargeButtonItem152.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpLargeButtonItem152.Name = "wnD_MpLargeButtonItem152";
-			this.wnD_MpLargeButtonItem152.Resolution = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
-			this.wnD_MpLargeButtonItem152.SubItemsExpandWidth = 14;
-			this.wnD_MpLargeButtonItem152.Text = LNGM.LanguageSupport.Instance.GetString("dummy");
-            this.wnD_MpLargeButtonItem152.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, ".png");
-            this.wnD_MpLargeButtonItem152.AccessibleName = "";
-			this.wnD_MpSmallButtonItem15.AccessibleName = "scn_mark_as_stat";
-			this.wnD_MpSmallButtonItem15.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem15.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNKNOWN_RESOLUTION;
+			this.talreDex_MpLargeButtonItem152.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			this.talreDex_MpLargeButtonItem152.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpLargeButtonItem152.Name = "talreDex_MpLargeButtonItem152";
+			this.talreDex_MpLargeButtonItem152.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpLargeButtonItem152.SubItemsExpandWidth = 14;
+			this.talreDex_MpLargeButtonItem152.Text = LNGM.LanguageSupport.Instance.GetString("dummy");
+            this.talreDex_MpLargeButtonItem152.ImageIndex = Talredex.Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, ".png");
+            this.talreDex_MpLargeButtonItem152.AccessibleName = "";
+			this.talreDex_MpSmallButtonItem15.AccessibleName = "scn_mark_as_stat";
+			this.talreDex_MpSmallButtonItem15.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem15.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 		}
     }
 }

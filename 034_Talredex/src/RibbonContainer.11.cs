@@ -1,17 +1,14 @@
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using RIB;
 using DevComponents.DotNetBar.Controls;
 using System.Collections.Generic;
 using LNGM;
-using MINFRA;
 using UPLib;
 using CFGLib;
-using Talredex.utility;
 
 namespace Talredex
 {
-	public partial class RibbonContainer : TALREDEX_UserControl
+	public partial class RibbonContainer : WND_UserControl
 	{
 		/// <summary>
 		/// Icon indexes follow this.Resolution; buttons tagged "&amp;no.text" get no Text.
@@ -35,7 +32,7 @@ namespace Talredex
 			this.talreDex_MpRibbonBar42.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.talreDex_MpRibbonBar42.Location = new System.Drawing.Point(487, 0);
 			this.talreDex_MpRibbonBar42.Name = "talreDex_MpRibbonBar42";
-			this.talreDex_MpRibbonBar42.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpRibbonBar42.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpRibbonBar42.Size = new System.Drawing.Size(145, 92);
 			this.talreDex_MpRibbonBar42.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.talreDex_MpRibbonBar42.TabIndex = 12;
@@ -49,11 +46,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem62
 			// 
 			this.talreDex_MpLargeButtonItem62.AccessibleName = "img_3dorient_swivel_mode";
-			this.talreDex_MpLargeButtonItem62.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.3dorient.swivel.mode.png");
-			this.talreDex_MpLargeButtonItem62.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImagesOnly;
-			this.talreDex_MpLargeButtonItem62.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpLargeButtonItem62.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.3dorient.swivel.mode.png");
+			this.talreDex_MpLargeButtonItem62.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			this.talreDex_MpLargeButtonItem62.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem62.Name = "talreDex_MpLargeButtonItem62";
-			this.talreDex_MpLargeButtonItem62.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpLargeButtonItem62.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem62.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem87});
 			this.talreDex_MpLargeButtonItem62.SubItemsExpandWidth = 14;
@@ -74,10 +71,10 @@ namespace Talredex
 			this.talreDex_MpItemContainer105.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer105.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer105.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-			this.talreDex_MpItemContainer105.MpButtonsSize = ImageListContainer.eLogicButtonsSize.ESmall;
+			this.talreDex_MpItemContainer105.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer105.MpMultiLine = false;
 			this.talreDex_MpItemContainer105.Name = "talreDex_MpItemContainer105";
-			this.talreDex_MpItemContainer105.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpItemContainer105.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer105.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpItemContainer106,
             this.talreDex_MpItemContainer107});
@@ -88,10 +85,10 @@ namespace Talredex
 			this.talreDex_MpItemContainer106.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer106.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer106.BeginGroup = true;
-			this.talreDex_MpItemContainer106.MpButtonsSize = ImageListContainer.eLogicButtonsSize.ESmall;
+			this.talreDex_MpItemContainer106.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer106.MpMultiLine = false;
 			this.talreDex_MpItemContainer106.Name = "talreDex_MpItemContainer106";
-			this.talreDex_MpItemContainer106.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpItemContainer106.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer106.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem62,
             this.talreDex_MpMediumButtonItem112});
@@ -99,11 +96,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem62
 			// 
 			this.talreDex_MpMediumButtonItem62.AccessibleName = "img_3dorient_roll_mode";
-			this.talreDex_MpMediumButtonItem62.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.3dorient.roll.mode.png");
-			this.talreDex_MpMediumButtonItem62.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.MediumImagesOnly;
-			this.talreDex_MpMediumButtonItem62.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpMediumButtonItem62.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.3dorient.roll.mode.png");
+			this.talreDex_MpMediumButtonItem62.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem62.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpMediumButtonItem62.Name = "talreDex_MpMediumButtonItem62";
-			this.talreDex_MpMediumButtonItem62.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpMediumButtonItem62.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem62.Tag = "img.3dorient.roll.mode";
 			this.talreDex_MpMediumButtonItem62.Text = LanguageSupport.Instance.GetString("img_3dorient_roll_mode_text");
 			m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem62, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_3dorient_roll_mode_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_roll_mode_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_roll_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -111,11 +108,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem112
 			// 
 			this.talreDex_MpMediumButtonItem112.AccessibleName = "img_3dorient_auto_roll";
-			this.talreDex_MpMediumButtonItem112.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.3dorient.auto.roll.png");
-			this.talreDex_MpMediumButtonItem112.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.MediumImagesOnly;
-			this.talreDex_MpMediumButtonItem112.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpMediumButtonItem112.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.3dorient.auto.roll.png");
+			this.talreDex_MpMediumButtonItem112.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem112.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpMediumButtonItem112.Name = "talreDex_MpMediumButtonItem112";
-			this.talreDex_MpMediumButtonItem112.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpMediumButtonItem112.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem112.Tag = "img.3dorient.auto.roll";
 			this.talreDex_MpMediumButtonItem112.Text = LanguageSupport.Instance.GetString("img_3dorient_auto_roll_text");
 			m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem112, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_3dorient_auto_roll_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_auto_roll_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_auto_roll_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -126,30 +123,30 @@ namespace Talredex
 			this.talreDex_MpItemContainer107.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer107.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer107.BeginGroup = true;
-			this.talreDex_MpItemContainer107.MpButtonsSize = ImageListContainer.eLogicButtonsSize.ESmall;
+			this.talreDex_MpItemContainer107.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer107.MpMultiLine = false;
 			this.talreDex_MpItemContainer107.Name = "talreDex_MpItemContainer107";
-			this.talreDex_MpItemContainer107.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpItemContainer107.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer107.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem113});
 			// 
 			// talreDex_MpMediumButtonItem113
 			// 
 			this.talreDex_MpMediumButtonItem113.AccessibleName = "img_3dorient_relate_mode";
-			this.talreDex_MpMediumButtonItem113.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.3dorient.relate.mode.png");
-			this.talreDex_MpMediumButtonItem113.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.MediumImagesOnly;
-			this.talreDex_MpMediumButtonItem113.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpMediumButtonItem113.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.3dorient.relate.mode.png");
+			this.talreDex_MpMediumButtonItem113.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem113.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpMediumButtonItem113.Name = "talreDex_MpMediumButtonItem113";
-			this.talreDex_MpMediumButtonItem113.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpMediumButtonItem113.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem113.Tag = "img.3dorient.relate.mode";
 			this.talreDex_MpMediumButtonItem113.Text = LanguageSupport.Instance.GetString("img_3dorient_relate_mode_text");
 			m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem113, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_3dorient_relate_mode_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_relate_mode_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_relate_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
 			// 
 			// imageBar
 			// 
-			this.imageBar.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-			this.imageBar.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-			this.imageBar.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+			this.imageBar.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+			this.imageBar.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+			this.imageBar.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
 			this.imageBar.AccessibleName = "bar_image";
 			this.imageBar.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.imageBar.AutoOverflowEnabled = false;
@@ -164,7 +161,7 @@ namespace Talredex
 			this.imageBar.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.imageBar.Location = new System.Drawing.Point(335, 0);
 			this.imageBar.Name = "imageBar";
-			this.imageBar.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.imageBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageBar.Size = new System.Drawing.Size(152, 92);
 			this.imageBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.imageBar.TabIndex = 8;
@@ -178,11 +175,11 @@ namespace Talredex
 			// mprZoom
 			// 
 			this.mprZoom.AccessibleName = "img_general_zoom_dropdownbase";
-			this.mprZoom.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.general.zoom.dropdownbase.png");
-			this.mprZoom.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImagesOnly;
-			this.mprZoom.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.mprZoom.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.general.zoom.dropdownbase.png");
+			this.mprZoom.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			this.mprZoom.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.mprZoom.Name = "mprZoom";
-			this.mprZoom.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.mprZoom.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.mprZoom.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem107});
 			this.mprZoom.SubItemsExpandWidth = 14;
@@ -200,11 +197,11 @@ namespace Talredex
 			// mprWindowing
 			// 
 			this.mprWindowing.AccessibleName = "img_wlp_windowingmode_mode";
-			this.mprWindowing.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.wlp.windowingmode.mode.png");
-			this.mprWindowing.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImagesOnly;
-			this.mprWindowing.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.mprWindowing.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.wlp.windowingmode.mode.png");
+			this.mprWindowing.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			this.mprWindowing.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.mprWindowing.Name = "mprWindowing";
-			this.mprWindowing.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.mprWindowing.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.mprWindowing.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem121});
 			this.mprWindowing.SubItemsExpandWidth = 14;
@@ -221,9 +218,9 @@ namespace Talredex
 			// 
 			// talreDex_MpRibbonBar2
 			// 
-			this.talreDex_MpRibbonBar2.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-			this.talreDex_MpRibbonBar2.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-			this.talreDex_MpRibbonBar2.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+			this.talreDex_MpRibbonBar2.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+			this.talreDex_MpRibbonBar2.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+			this.talreDex_MpRibbonBar2.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
 			this.talreDex_MpRibbonBar2.AccessibleName = "";
 			this.talreDex_MpRibbonBar2.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.talreDex_MpRibbonBar2.AutoOverflowEnabled = false;
@@ -236,7 +233,7 @@ namespace Talredex
 			this.talreDex_MpRibbonBar2.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.talreDex_MpRibbonBar2.Location = new System.Drawing.Point(294, 0);
 			this.talreDex_MpRibbonBar2.Name = "talreDex_MpRibbonBar2";
-			this.talreDex_MpRibbonBar2.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpRibbonBar2.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpRibbonBar2.Size = new System.Drawing.Size(41, 92);
 			this.talreDex_MpRibbonBar2.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.talreDex_MpRibbonBar2.TabIndex = 4;
@@ -249,9 +246,9 @@ namespace Talredex
 			// 
 			// talreDex_MpRibbonBar4
 			// 
-			this.talreDex_MpRibbonBar4.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-			this.talreDex_MpRibbonBar4.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-			this.talreDex_MpRibbonBar4.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+			this.talreDex_MpRibbonBar4.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+			this.talreDex_MpRibbonBar4.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+			this.talreDex_MpRibbonBar4.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
 			this.talreDex_MpRibbonBar4.AccessibleName = "scn_bar";
 			this.talreDex_MpRibbonBar4.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.talreDex_MpRibbonBar4.AutoOverflowEnabled = false;
@@ -271,7 +268,7 @@ namespace Talredex
 			this.talreDex_MpRibbonBar4.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.talreDex_MpRibbonBar4.Location = new System.Drawing.Point(3, 0);
 			this.talreDex_MpRibbonBar4.Name = "talreDex_MpRibbonBar4";
-			this.talreDex_MpRibbonBar4.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpRibbonBar4.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpRibbonBar4.Size = new System.Drawing.Size(291, 92);
 			this.talreDex_MpRibbonBar4.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.talreDex_MpRibbonBar4.TabIndex = 13;
@@ -285,12 +282,12 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem5
 			// 
 			this.talreDex_MpLargeButtonItem5.AccessibleName = "scn_confirm";
-			this.talreDex_MpLargeButtonItem5.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.confirm.png");
-			this.talreDex_MpLargeButtonItem5.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImagesOnly;
+			this.talreDex_MpLargeButtonItem5.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.confirm.png");
+			this.talreDex_MpLargeButtonItem5.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
 			this.talreDex_MpLargeButtonItem5.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.talreDex_MpLargeButtonItem5.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpLargeButtonItem5.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpLargeButtonItem5.Name = "talreDex_MpLargeButtonItem5";
-			this.talreDex_MpLargeButtonItem5.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpLargeButtonItem5.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem5.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem7});
 			this.talreDex_MpLargeButtonItem5.SubItemsExpandWidth = 14;
@@ -308,12 +305,12 @@ namespace Talredex
 			// 
 			this.talreDex_MpLargeButtonItem6.AccessibleName = "scn_dismiss";
 			this.talreDex_MpLargeButtonItem6.BeginGroup = true;
-			this.talreDex_MpLargeButtonItem6.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.dismiss.png");
-			this.talreDex_MpLargeButtonItem6.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImagesOnly;
+			this.talreDex_MpLargeButtonItem6.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.dismiss.png");
+			this.talreDex_MpLargeButtonItem6.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
 			this.talreDex_MpLargeButtonItem6.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.talreDex_MpLargeButtonItem6.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpLargeButtonItem6.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpLargeButtonItem6.Name = "talreDex_MpLargeButtonItem6";
-			this.talreDex_MpLargeButtonItem6.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpLargeButtonItem6.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem6.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem10});
 			this.talreDex_MpLargeButtonItem6.SubItemsExpandWidth = 14;
@@ -331,12 +328,12 @@ namespace Talredex
 			// 
 			this.talreDex_MpLargeButtonItem7.AccessibleName = "scn_pma";
 			this.talreDex_MpLargeButtonItem7.BeginGroup = true;
-			this.talreDex_MpLargeButtonItem7.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.pma.png");
-			this.talreDex_MpLargeButtonItem7.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImagesOnly;
+			this.talreDex_MpLargeButtonItem7.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.pma.png");
+			this.talreDex_MpLargeButtonItem7.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
 			this.talreDex_MpLargeButtonItem7.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.talreDex_MpLargeButtonItem7.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpLargeButtonItem7.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpLargeButtonItem7.Name = "talreDex_MpLargeButtonItem7";
-			this.talreDex_MpLargeButtonItem7.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpLargeButtonItem7.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem7.SubItemsExpandWidth = 14;
 			this.talreDex_MpLargeButtonItem7.Tag = "scn.pma&no.text";
 			m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpLargeButtonItem7, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("scn_pma_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("scn_pma_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("scn_pma_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -347,21 +344,21 @@ namespace Talredex
 			this.talreDex_MpItemContainer43.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer43.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer43.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-			this.talreDex_MpItemContainer43.MpButtonsSize = ImageListContainer.eLogicButtonsSize.ESmall;
+			this.talreDex_MpItemContainer43.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer43.MpMultiLine = false;
 			this.talreDex_MpItemContainer43.Name = "talreDex_MpItemContainer43";
-			this.talreDex_MpItemContainer43.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpItemContainer43.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer43.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem19, this.talreDex_MpMediumButtonItem9});
 			// 
 			// talreDex_MpMediumButtonItem19
 			// 
 			this.talreDex_MpMediumButtonItem19.AccessibleName = "scn_sticky_notes";
-			this.talreDex_MpMediumButtonItem19.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.sticky.notes.png");
-			this.talreDex_MpMediumButtonItem19.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.MediumImagesOnly;
-			this.talreDex_MpMediumButtonItem19.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpMediumButtonItem19.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.sticky.notes.png");
+			this.talreDex_MpMediumButtonItem19.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem19.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpMediumButtonItem19.Name = "talreDex_MpMediumButtonItem19";
-			this.talreDex_MpMediumButtonItem19.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpMediumButtonItem19.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem19.Tag = "scn.sticky.notes";
 			this.talreDex_MpMediumButtonItem19.Text = LanguageSupport.Instance.GetString("scn_sticky_notes_text");
 			m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem19, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("scn_sticky_notes_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("scn_sticky_notes_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("scn_sticky_notes_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -370,11 +367,11 @@ namespace Talredex
 			// 
 			this.talreDex_MpMediumButtonItem9.AccessibleName = "scn_load";
 			this.talreDex_MpMediumButtonItem9.BeginGroup = true;
-			this.talreDex_MpMediumButtonItem9.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.load.png");
-			this.talreDex_MpMediumButtonItem9.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.MediumImagesOnly;
-			this.talreDex_MpMediumButtonItem9.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpMediumButtonItem9.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.load.png");
+			this.talreDex_MpMediumButtonItem9.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem9.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpMediumButtonItem9.Name = "talreDex_MpMediumButtonItem9";
-			this.talreDex_MpMediumButtonItem9.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpMediumButtonItem9.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem9.Tag = "scn.load";
 			this.talreDex_MpMediumButtonItem9.Text = LanguageSupport.Instance.GetString("scn_load_text");
 			m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem9, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("scn_load_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -385,10 +382,10 @@ namespace Talredex
 			this.talreDex_MpItemContainer13.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer13.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			this.talreDex_MpItemContainer13.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-			this.talreDex_MpItemContainer13.MpButtonsSize = ImageListContainer.eLogicButtonsSize.ESmall;
+			this.talreDex_MpItemContainer13.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer13.MpMultiLine = false;
 			this.talreDex_MpItemContainer13.Name = "talreDex_MpItemContainer13";
-			this.talreDex_MpItemContainer13.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpItemContainer13.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer13.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpItemContainer14, this.talreDex_MpMediumButtonItem20});
 			// 
@@ -397,21 +394,21 @@ namespace Talredex
 			this.talreDex_MpItemContainer14.AccessibleName = "talreDex_MpItemContainer14";
 			this.talreDex_MpItemContainer14.BackgroundStyle.Class = "";
 			this.talreDex_MpItemContainer14.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			this.talreDex_MpItemContainer14.MpButtonsSize = ImageListContainer.eLogicButtonsSize.ESmall;
+			this.talreDex_MpItemContainer14.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			this.talreDex_MpItemContainer14.MpMultiLine = false;
 			this.talreDex_MpItemContainer14.Name = "talreDex_MpItemContainer14";
-			this.talreDex_MpItemContainer14.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpItemContainer14.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpItemContainer14.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem7, this.talreDex_MpMediumButtonItem8});
 			// 
 			// talreDex_MpMediumButtonItem7
 			// 
 			this.talreDex_MpMediumButtonItem7.AccessibleName = "scn_dictate_toggle";
-			this.talreDex_MpMediumButtonItem7.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.toggle.png");
-			this.talreDex_MpMediumButtonItem7.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.MediumImagesOnly;
-			this.talreDex_MpMediumButtonItem7.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpMediumButtonItem7.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.toggle.png");
+			this.talreDex_MpMediumButtonItem7.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem7.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpMediumButtonItem7.Name = "talreDex_MpMediumButtonItem7";
-			this.talreDex_MpMediumButtonItem7.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpMediumButtonItem7.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem7.Tag = "scn.dictate.toggle";
 			this.talreDex_MpMediumButtonItem7.Text = LanguageSupport.Instance.GetString("scn_dictate_toggle_text");
 			m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem7, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("scn_dictate_toggle_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_toggle_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_toggle_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -419,11 +416,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem8
 			// 
 			this.talreDex_MpMediumButtonItem8.AccessibleName = "scn_dictate_dropdownbase";
-			this.talreDex_MpMediumButtonItem8.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.dropdownbase.png");
-			this.talreDex_MpMediumButtonItem8.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.MediumImagesOnly;
-			this.talreDex_MpMediumButtonItem8.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpMediumButtonItem8.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.dropdownbase.png");
+			this.talreDex_MpMediumButtonItem8.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem8.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpMediumButtonItem8.Name = "talreDex_MpMediumButtonItem8";
-			this.talreDex_MpMediumButtonItem8.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpMediumButtonItem8.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem8.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem27});
 			this.talreDex_MpMediumButtonItem8.Tag = "scn.dictate.dropdownbase&no.text";
@@ -440,11 +437,11 @@ namespace Talredex
 			// 
 			this.talreDex_MpMediumButtonItem20.AccessibleName = "scn_report";
 			this.talreDex_MpMediumButtonItem20.BeginGroup = true;
-			this.talreDex_MpMediumButtonItem20.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.report.png");
-			this.talreDex_MpMediumButtonItem20.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.MediumImagesOnly;
-			this.talreDex_MpMediumButtonItem20.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpMediumButtonItem20.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.report.png");
+			this.talreDex_MpMediumButtonItem20.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem20.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpMediumButtonItem20.Name = "talreDex_MpMediumButtonItem20";
-			this.talreDex_MpMediumButtonItem20.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpMediumButtonItem20.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpMediumButtonItem20.Tag = "scn.report";
 			this.talreDex_MpMediumButtonItem20.Text = LanguageSupport.Instance.GetString("scn_report_text");
 			m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem20, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("scn_report_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -478,9 +475,9 @@ namespace Talredex
 			// 
 			// talreDex_MpRibbonBar67
 			// 
-			this.talreDex_MpRibbonBar67.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-			this.talreDex_MpRibbonBar67.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-			this.talreDex_MpRibbonBar67.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+			this.talreDex_MpRibbonBar67.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+			this.talreDex_MpRibbonBar67.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+			this.talreDex_MpRibbonBar67.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
 			this.talreDex_MpRibbonBar67.AccessibleName = "bar_selection";
 			this.talreDex_MpRibbonBar67.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.talreDex_MpRibbonBar67.AutoOverflowEnabled = false;
@@ -495,7 +492,7 @@ namespace Talredex
 			this.talreDex_MpRibbonBar67.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.talreDex_MpRibbonBar67.Location = new System.Drawing.Point(1090, 0);
 			this.talreDex_MpRibbonBar67.Name = "talreDex_MpRibbonBar67";
-			this.talreDex_MpRibbonBar67.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpRibbonBar67.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpRibbonBar67.Size = new System.Drawing.Size(81, 92);
 			this.talreDex_MpRibbonBar67.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.talreDex_MpRibbonBar67.TabIndex = 14;
@@ -511,11 +508,11 @@ namespace Talredex
 			this.talreDex_MpLargeButtonItem118.AccessibleName = "img_selection";
 			this.talreDex_MpLargeButtonItem118.AutoExpandOnClick = true;
 			this.talreDex_MpLargeButtonItem118.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-			this.talreDex_MpLargeButtonItem118.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.selection.png");
-			this.talreDex_MpLargeButtonItem118.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImagesOnly;
-			this.talreDex_MpLargeButtonItem118.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpLargeButtonItem118.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.selection.png");
+			this.talreDex_MpLargeButtonItem118.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			this.talreDex_MpLargeButtonItem118.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpLargeButtonItem118.Name = "talreDex_MpLargeButtonItem118";
-			this.talreDex_MpLargeButtonItem118.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpLargeButtonItem118.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem118.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem67});
 			this.talreDex_MpLargeButtonItem118.SubItemsExpandWidth = 14;
@@ -532,9 +529,9 @@ namespace Talredex
 			// 
 			// talreDex_MpRibbonBar66
 			// 
-			this.talreDex_MpRibbonBar66.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-			this.talreDex_MpRibbonBar66.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-			this.talreDex_MpRibbonBar66.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+			this.talreDex_MpRibbonBar66.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+			this.talreDex_MpRibbonBar66.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+			this.talreDex_MpRibbonBar66.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
 			this.talreDex_MpRibbonBar66.AccessibleName = "bar_save";
 			this.talreDex_MpRibbonBar66.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.talreDex_MpRibbonBar66.AutoOverflowEnabled = false;
@@ -549,7 +546,7 @@ namespace Talredex
 			this.talreDex_MpRibbonBar66.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.talreDex_MpRibbonBar66.Location = new System.Drawing.Point(1010, 0);
 			this.talreDex_MpRibbonBar66.Name = "talreDex_MpRibbonBar66";
-			this.talreDex_MpRibbonBar66.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpRibbonBar66.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpRibbonBar66.Size = new System.Drawing.Size(80, 92);
 			this.talreDex_MpRibbonBar66.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.talreDex_MpRibbonBar66.TabIndex = 13;
@@ -563,11 +560,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem115
 			// 
 			this.talreDex_MpLargeButtonItem115.AccessibleName = "exp_save";
-			this.talreDex_MpLargeButtonItem115.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "exp.save.png");
-			this.talreDex_MpLargeButtonItem115.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImagesOnly;
-			this.talreDex_MpLargeButtonItem115.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpLargeButtonItem115.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "exp.save.png");
+			this.talreDex_MpLargeButtonItem115.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			this.talreDex_MpLargeButtonItem115.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpLargeButtonItem115.Name = "talreDex_MpLargeButtonItem115";
-			this.talreDex_MpLargeButtonItem115.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpLargeButtonItem115.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem115.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem55});
 			this.talreDex_MpLargeButtonItem115.SubItemsExpandWidth = 14;
@@ -584,9 +581,9 @@ namespace Talredex
 			// 
 			// talreDex_MpRibbonBar64
 			// 
-			this.talreDex_MpRibbonBar64.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-			this.talreDex_MpRibbonBar64.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-			this.talreDex_MpRibbonBar64.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+			this.talreDex_MpRibbonBar64.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+			this.talreDex_MpRibbonBar64.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+			this.talreDex_MpRibbonBar64.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
 			this.talreDex_MpRibbonBar64.AccessibleName = "bar_reference";
 			this.talreDex_MpRibbonBar64.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
 			this.talreDex_MpRibbonBar64.AutoOverflowEnabled = false;
@@ -601,7 +598,7 @@ namespace Talredex
 			this.talreDex_MpRibbonBar64.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.talreDex_MpRibbonBar64.Location = new System.Drawing.Point(930, 0);
 			this.talreDex_MpRibbonBar64.Name = "talreDex_MpRibbonBar64";
-			this.talreDex_MpRibbonBar64.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpRibbonBar64.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpRibbonBar64.Size = new System.Drawing.Size(80, 92);
 			this.talreDex_MpRibbonBar64.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.talreDex_MpRibbonBar64.TabIndex = 12;
@@ -615,11 +612,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem114
 			// 
 			this.talreDex_MpLargeButtonItem114.AccessibleName = "img_3dorient_relate_mode";
-			this.talreDex_MpLargeButtonItem114.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.3dorient.relate.mode.png");
-			this.talreDex_MpLargeButtonItem114.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LargeImagesOnly;
-			this.talreDex_MpLargeButtonItem114.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY; 
+			this.talreDex_MpLargeButtonItem114.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.3dorient.relate.mode.png");
+			this.talreDex_MpLargeButtonItem114.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			this.talreDex_MpLargeButtonItem114.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; 
 			this.talreDex_MpLargeButtonItem114.Name = "talreDex_MpLargeButtonItem114";
-			this.talreDex_MpLargeButtonItem114.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_ANY;
+			this.talreDex_MpLargeButtonItem114.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.talreDex_MpLargeButtonItem114.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem43});
 			this.talreDex_MpLargeButtonItem114.SubItemsExpandWidth = 14;

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace Talredex
 {
-	public partial class RibbonContainer: TALREDEX_UserControl
+	public partial class RibbonContainer: WND_UserControl
 	{
         /// <summary>
         /// Bars are added rightmost first, because left docking puts later-added bars further left.
@@ -22,10 +22,10 @@ namespace Talredex
             this.talreDex_MpItemContainer36.BackgroundStyle.Class = "";
             this.talreDex_MpItemContainer36.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.talreDex_MpItemContainer36.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-            this.talreDex_MpItemContainer36.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+            this.talreDex_MpItemContainer36.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
             this.talreDex_MpItemContainer36.MpMultiLine = false;
             this.talreDex_MpItemContainer36.Name = "talreDex_MpItemContainer36";
-            this.talreDex_MpItemContainer36.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpItemContainer36.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpItemContainer36.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpItemContainer37,
             this.talreDex_MpMediumButtonItem80});
@@ -35,10 +35,10 @@ namespace Talredex
             this.talreDex_MpItemContainer37.AccessibleName = "talreDex_MpItemContainer37";
             this.talreDex_MpItemContainer37.BackgroundStyle.Class = "";
             this.talreDex_MpItemContainer37.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.talreDex_MpItemContainer37.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+            this.talreDex_MpItemContainer37.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
             this.talreDex_MpItemContainer37.MpMultiLine = false;
             this.talreDex_MpItemContainer37.Name = "talreDex_MpItemContainer37";
-            this.talreDex_MpItemContainer37.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpItemContainer37.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpItemContainer37.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem33,
             this.talreDex_MpMediumButtonItem34});
@@ -46,11 +46,11 @@ namespace Talredex
             // talreDex_MpMediumButtonItem33
             // 
             this.talreDex_MpMediumButtonItem33.AccessibleName = "scn_dictate_toggle";
-            this.talreDex_MpMediumButtonItem33.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.toggle.png");
+            this.talreDex_MpMediumButtonItem33.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.toggle.png");
             this.talreDex_MpMediumButtonItem33.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.talreDex_MpMediumButtonItem33.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpMediumButtonItem33.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem33.Name = "talreDex_MpMediumButtonItem33";
-            this.talreDex_MpMediumButtonItem33.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpMediumButtonItem33.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem33.Tag = "scn.dictate.toggle";
             this.talreDex_MpMediumButtonItem33.Text = LNGM.LanguageSupport.Instance.GetString("scn_dictate_toggle_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem33, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_dictate_toggle_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_toggle_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_toggle_supertooltip_body"), null,null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -58,11 +58,11 @@ namespace Talredex
             // talreDex_MpMediumButtonItem34
             // 
             this.talreDex_MpMediumButtonItem34.AccessibleName = "scn_dictate_dropdownbase";
-            this.talreDex_MpMediumButtonItem34.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.dropdownbase.png");
+            this.talreDex_MpMediumButtonItem34.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.dropdownbase.png");
             this.talreDex_MpMediumButtonItem34.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.talreDex_MpMediumButtonItem34.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpMediumButtonItem34.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem34.Name = "talreDex_MpMediumButtonItem34";
-            this.talreDex_MpMediumButtonItem34.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpMediumButtonItem34.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem34.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem50});
             this.talreDex_MpMediumButtonItem34.Tag = "scn.dictate.dropdownbase&no.text";
@@ -79,11 +79,11 @@ namespace Talredex
             // 
             this.talreDex_MpMediumButtonItem80.AccessibleName = "scn_report";
             this.talreDex_MpMediumButtonItem80.BeginGroup = true;
-            this.talreDex_MpMediumButtonItem80.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.report.png");
+            this.talreDex_MpMediumButtonItem80.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.report.png");
             this.talreDex_MpMediumButtonItem80.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.talreDex_MpMediumButtonItem80.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpMediumButtonItem80.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem80.Name = "talreDex_MpMediumButtonItem80";
-            this.talreDex_MpMediumButtonItem80.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpMediumButtonItem80.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem80.Tag = "scn.report";
             this.talreDex_MpMediumButtonItem80.Text = LNGM.LanguageSupport.Instance.GetString("scn_report_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem80, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_report_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_body"), null,null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -115,9 +115,9 @@ namespace Talredex
             // 
             // talreDex_MpRibbonBar36
             // 
-            this.talreDex_MpRibbonBar36.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-            this.talreDex_MpRibbonBar36.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-            this.talreDex_MpRibbonBar36.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+            this.talreDex_MpRibbonBar36.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+            this.talreDex_MpRibbonBar36.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+            this.talreDex_MpRibbonBar36.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
             this.talreDex_MpRibbonBar36.AccessibleName = "bar_segmentation";
             this.talreDex_MpRibbonBar36.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.talreDex_MpRibbonBar36.AutoOverflowEnabled = false;
@@ -132,7 +132,7 @@ namespace Talredex
             this.talreDex_MpRibbonBar36.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
             this.talreDex_MpRibbonBar36.Location = new System.Drawing.Point(1110, 0);
             this.talreDex_MpRibbonBar36.Name = "talreDex_MpRibbonBar36";
-            this.talreDex_MpRibbonBar36.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpRibbonBar36.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpRibbonBar36.Size = new System.Drawing.Size(65, 92);
             this.talreDex_MpRibbonBar36.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.talreDex_MpRibbonBar36.TabIndex = 10;
@@ -146,11 +146,11 @@ namespace Talredex
             // removeBobe
             // 
             this.removeBobe.AccessibleName = "img_3d_bone_remove_general";
-            this.removeBobe.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.3d.bone.remove.general.png");
+            this.removeBobe.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.3d.bone.remove.general.png");
             this.removeBobe.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.removeBobe.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.removeBobe.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.removeBobe.Name = "removeBobe";
-            this.removeBobe.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.removeBobe.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.removeBobe.SubItemsExpandWidth = 14;
             this.removeBobe.Tag = "img.3d.bone.remove.general";
             this.removeBobe.Text = LNGM.LanguageSupport.Instance.GetString("img_3d_bone_remove_general_text");
@@ -158,9 +158,9 @@ namespace Talredex
             // 
             // talreDex_MpRibbonBar35
             // 
-            this.talreDex_MpRibbonBar35.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-            this.talreDex_MpRibbonBar35.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-            this.talreDex_MpRibbonBar35.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+            this.talreDex_MpRibbonBar35.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+            this.talreDex_MpRibbonBar35.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+            this.talreDex_MpRibbonBar35.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
             this.talreDex_MpRibbonBar35.AccessibleName = "bar_finalize";
             this.talreDex_MpRibbonBar35.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.talreDex_MpRibbonBar35.AutoOverflowEnabled = false;
@@ -176,7 +176,7 @@ namespace Talredex
             this.talreDex_MpRibbonBar35.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
             this.talreDex_MpRibbonBar35.Location = new System.Drawing.Point(988, 0);
             this.talreDex_MpRibbonBar35.Name = "talreDex_MpRibbonBar35";
-            this.talreDex_MpRibbonBar35.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpRibbonBar35.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpRibbonBar35.Size = new System.Drawing.Size(122, 92);
             this.talreDex_MpRibbonBar35.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.talreDex_MpRibbonBar35.TabIndex = 9;
@@ -190,11 +190,11 @@ namespace Talredex
             // accept
             // 
             this.accept.AccessibleName = "img_tissue_accept";
-            this.accept.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.accept.png");
+            this.accept.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.accept.png");
             this.accept.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.accept.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.accept.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.accept.Name = "accept";
-            this.accept.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.accept.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.accept.SubItemsExpandWidth = 14;
             this.accept.Tag = "img.tissue.accept";
             this.accept.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_accept_text");
@@ -203,11 +203,11 @@ namespace Talredex
             // talreDex_MpLargeButtonItem46
             // 
             this.talreDex_MpLargeButtonItem46.AccessibleName = "img_tissue_discard";
-            this.talreDex_MpLargeButtonItem46.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.discard.png");
+            this.talreDex_MpLargeButtonItem46.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.discard.png");
             this.talreDex_MpLargeButtonItem46.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.talreDex_MpLargeButtonItem46.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpLargeButtonItem46.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpLargeButtonItem46.Name = "talreDex_MpLargeButtonItem46";
-            this.talreDex_MpLargeButtonItem46.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpLargeButtonItem46.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpLargeButtonItem46.SubItemsExpandWidth = 14;
             this.talreDex_MpLargeButtonItem46.Tag = "img.tissue.discard";
             this.talreDex_MpLargeButtonItem46.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_discard_text");
@@ -215,9 +215,9 @@ namespace Talredex
             // 
             // talreDex_MpRibbonBar34
             // 
-            this.talreDex_MpRibbonBar34.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-            this.talreDex_MpRibbonBar34.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-            this.talreDex_MpRibbonBar34.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+            this.talreDex_MpRibbonBar34.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+            this.talreDex_MpRibbonBar34.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+            this.talreDex_MpRibbonBar34.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
             this.talreDex_MpRibbonBar34.AccessibleName = "bar_accumulate";
             this.talreDex_MpRibbonBar34.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.talreDex_MpRibbonBar34.AutoOverflowEnabled = false;
@@ -234,7 +234,7 @@ namespace Talredex
             this.talreDex_MpRibbonBar34.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
             this.talreDex_MpRibbonBar34.Location = new System.Drawing.Point(794, 0);
             this.talreDex_MpRibbonBar34.Name = "talreDex_MpRibbonBar34";
-            this.talreDex_MpRibbonBar34.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpRibbonBar34.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpRibbonBar34.Size = new System.Drawing.Size(194, 92);
             this.talreDex_MpRibbonBar34.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.talreDex_MpRibbonBar34.TabIndex = 8;
@@ -248,11 +248,11 @@ namespace Talredex
             // add
             // 
             this.add.AccessibleName = "img_tissue_accumulate_add";
-            this.add.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.accumulate.add.png");
+            this.add.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.accumulate.add.png");
             this.add.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.add.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.add.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.add.Name = "add";
-            this.add.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.add.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.add.SubItemsExpandWidth = 14;
             this.add.Tag = "img.tissue.accumulate.add";
             this.add.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_accumulate_add_text");
@@ -261,11 +261,11 @@ namespace Talredex
             // remove
             // 
             this.remove.AccessibleName = "img_tissue_accumulate_remove";
-            this.remove.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.accumulate.remove.png");
+            this.remove.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.accumulate.remove.png");
             this.remove.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.remove.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.remove.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.remove.Name = "remove";
-            this.remove.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.remove.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.remove.SubItemsExpandWidth = 14;
             this.remove.Tag = "img.tissue.accumulate.remove";
             this.remove.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_accumulate_remove_text");
@@ -275,11 +275,11 @@ namespace Talredex
             // 
             this.talreDex_MpLargeButtonItem135.AccessibleName = "img_tissue_reset";
             this.talreDex_MpLargeButtonItem135.AutoExpandOnClick = true;
-            this.talreDex_MpLargeButtonItem135.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.reset.png");
+            this.talreDex_MpLargeButtonItem135.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.reset.png");
             this.talreDex_MpLargeButtonItem135.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.talreDex_MpLargeButtonItem135.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpLargeButtonItem135.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpLargeButtonItem135.Name = "talreDex_MpLargeButtonItem135";
-            this.talreDex_MpLargeButtonItem135.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpLargeButtonItem135.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpLargeButtonItem135.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpSmallButtonItem66,
             this.talreDex_MpSmallButtonItem65});
@@ -291,29 +291,29 @@ namespace Talredex
             // 
             this.talreDex_MpSmallButtonItem66.AccessibleName = "img_tissue_reset_undo_last_accumulated";
             this.talreDex_MpSmallButtonItem66.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.talreDex_MpSmallButtonItem66.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpSmallButtonItem66.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpSmallButtonItem66.Name = "talreDex_MpSmallButtonItem66";
-            this.talreDex_MpSmallButtonItem66.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpSmallButtonItem66.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpSmallButtonItem66.Tag = "img.tissue.reset.undo.last.accumulated";
             this.talreDex_MpSmallButtonItem66.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_reset_undo_last_accumulated_text");
-            this.talreDex_MpSmallButtonItem66.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.reset.undo.last.accumulated.png");
+            this.talreDex_MpSmallButtonItem66.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.reset.undo.last.accumulated.png");
             // 
             // talreDex_MpSmallButtonItem65
             // 
             this.talreDex_MpSmallButtonItem65.AccessibleName = "img_tissue_reset_accumulated";
             this.talreDex_MpSmallButtonItem65.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.talreDex_MpSmallButtonItem65.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpSmallButtonItem65.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpSmallButtonItem65.Name = "talreDex_MpSmallButtonItem65";
-            this.talreDex_MpSmallButtonItem65.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpSmallButtonItem65.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpSmallButtonItem65.Tag = "img.tissue.reset.accumulated";
             this.talreDex_MpSmallButtonItem65.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_reset_accumulated_text");
-            this.talreDex_MpSmallButtonItem65.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.reset.accumulated.png");
+            this.talreDex_MpSmallButtonItem65.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.reset.accumulated.png");
             // 
             // talreDex_MpRibbonBar33
             // 
-            this.talreDex_MpRibbonBar33.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-            this.talreDex_MpRibbonBar33.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-            this.talreDex_MpRibbonBar33.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+            this.talreDex_MpRibbonBar33.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+            this.talreDex_MpRibbonBar33.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+            this.talreDex_MpRibbonBar33.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
             this.talreDex_MpRibbonBar33.AccessibleName = "bar_roi";
             this.talreDex_MpRibbonBar33.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.talreDex_MpRibbonBar33.AutoOverflowEnabled = false;
@@ -329,7 +329,7 @@ namespace Talredex
             this.talreDex_MpRibbonBar33.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
             this.talreDex_MpRibbonBar33.Location = new System.Drawing.Point(642, 0);
             this.talreDex_MpRibbonBar33.Name = "talreDex_MpRibbonBar33";
-            this.talreDex_MpRibbonBar33.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpRibbonBar33.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpRibbonBar33.Size = new System.Drawing.Size(152, 92);
             this.talreDex_MpRibbonBar33.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.talreDex_MpRibbonBar33.TabIndex = 7;
@@ -343,12 +343,12 @@ namespace Talredex
             // ROI
             // 
             this.ROI.AccessibleName = "img_tissue_roi_dropdownbase";
-            this.ROI.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.roi.dropdownbase.png");
+            this.ROI.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.roi.dropdownbase.png");
             this.ROI.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.ROI.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
-            this.ROI.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.ROI.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ROI.Name = "ROI";
-            this.ROI.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.ROI.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ROI.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.freehandROI,
             this.ovalROI,
@@ -361,11 +361,11 @@ namespace Talredex
             // freehandROI
             // 
             this.freehandROI.AccessibleName = "img_tissue_freehand_roi_mode";
-            this.freehandROI.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.freehand.roi.mode.png");
+            this.freehandROI.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.freehand.roi.mode.png");
             this.freehandROI.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.freehandROI.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.freehandROI.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.freehandROI.Name = "freehandROI";
-            this.freehandROI.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.freehandROI.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.freehandROI.Tag = "img.tissue.freehand.roi.mode";
             this.freehandROI.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_freehand_roi_mode_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.freehandROI, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_tissue_freehand_roi_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_freehand_roi_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_freehand_roi_mode_supertooltip_body"), null,null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -373,11 +373,11 @@ namespace Talredex
             // ovalROI
             // 
             this.ovalROI.AccessibleName = "img_tissue_oval_roi_mode";
-            this.ovalROI.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.oval.roi.mode.png");
+            this.ovalROI.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.oval.roi.mode.png");
             this.ovalROI.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.ovalROI.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.ovalROI.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ovalROI.Name = "ovalROI";
-            this.ovalROI.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.ovalROI.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ovalROI.Tag = "img.tissue.oval.roi.mode";
             this.ovalROI.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_oval_roi_mode_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.ovalROI, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_tissue_oval_roi_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_oval_roi_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_oval_roi_mode_supertooltip_body"), null,null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -385,11 +385,11 @@ namespace Talredex
             // squareRoi
             // 
             this.squareRoi.AccessibleName = "img_tissue_square_roi_mode";
-            this.squareRoi.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.square.roi.mode.png");
+            this.squareRoi.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.square.roi.mode.png");
             this.squareRoi.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.squareRoi.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.squareRoi.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.squareRoi.Name = "squareRoi";
-            this.squareRoi.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.squareRoi.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.squareRoi.Tag = "img.tissue.square.roi.mode";
             this.squareRoi.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_square_roi_mode_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.squareRoi, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_tissue_square_roi_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_square_roi_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_square_roi_mode_supertooltip_body"), null,null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -397,12 +397,12 @@ namespace Talredex
             // freehandContour
             // 
             this.freehandContour.AccessibleName = "img_tissue_contour_dropdownbase";
-            this.freehandContour.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.contour.dropdownbase.png");
+            this.freehandContour.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.contour.dropdownbase.png");
             this.freehandContour.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.freehandContour.ItemAlignment = DevComponents.DotNetBar.eItemAlignment.Far;
-            this.freehandContour.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.freehandContour.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.freehandContour.Name = "freehandContour";
-            this.freehandContour.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.freehandContour.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.freehandContour.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpSmallButtonItem62,
             this.ovalContour,
@@ -415,11 +415,11 @@ namespace Talredex
             // talreDex_MpSmallButtonItem62
             // 
             this.talreDex_MpSmallButtonItem62.AccessibleName = "img_tissue_freehand_contour_mode";
-            this.talreDex_MpSmallButtonItem62.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.freehand.contour.mode.png");
+            this.talreDex_MpSmallButtonItem62.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.freehand.contour.mode.png");
             this.talreDex_MpSmallButtonItem62.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.talreDex_MpSmallButtonItem62.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpSmallButtonItem62.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpSmallButtonItem62.Name = "talreDex_MpSmallButtonItem62";
-            this.talreDex_MpSmallButtonItem62.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpSmallButtonItem62.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpSmallButtonItem62.Tag = "img.tissue.freehand.contour.mode";
             this.talreDex_MpSmallButtonItem62.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_freehand_contour_mode_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpSmallButtonItem62, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_tissue_freehand_contour_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_freehand_contour_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_freehand_contour_mode_supertooltip_body"), null,null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -427,11 +427,11 @@ namespace Talredex
             // ovalContour
             // 
             this.ovalContour.AccessibleName = "img_tissue_oval_contour_mode";
-            this.ovalContour.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.oval.contour.mode.png");
+            this.ovalContour.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.oval.contour.mode.png");
             this.ovalContour.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.ovalContour.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.ovalContour.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ovalContour.Name = "ovalContour";
-            this.ovalContour.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.ovalContour.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.ovalContour.Tag = "img.tissue.oval.contour.mode";
             this.ovalContour.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_oval_contour_mode_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.ovalContour, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_tissue_oval_contour_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_oval_contour_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_oval_contour_mode_supertooltip_body"), null,null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -439,20 +439,20 @@ namespace Talredex
             // squareContour
             // 
             this.squareContour.AccessibleName = "img_tissue_square_contour_mode";
-            this.squareContour.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.square.contour.mode.png");
+            this.squareContour.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.square.contour.mode.png");
             this.squareContour.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.squareContour.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.squareContour.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.squareContour.Name = "squareContour";
-            this.squareContour.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.squareContour.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.squareContour.Tag = "img.tissue.square.contour.mode";
             this.squareContour.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_square_contour_mode_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.squareContour, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_tissue_square_contour_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_square_contour_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_square_contour_mode_supertooltip_body"), null,null, DevComponents.DotNetBar.eTooltipColor.Lemon));
             // 
             // talreDex_MpRibbonBar32
             // 
-            this.talreDex_MpRibbonBar32.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-            this.talreDex_MpRibbonBar32.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-            this.talreDex_MpRibbonBar32.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+            this.talreDex_MpRibbonBar32.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+            this.talreDex_MpRibbonBar32.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+            this.talreDex_MpRibbonBar32.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
             this.talreDex_MpRibbonBar32.AccessibleName = "bar_expand";
             this.talreDex_MpRibbonBar32.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.talreDex_MpRibbonBar32.AutoOverflowEnabled = false;
@@ -467,7 +467,7 @@ namespace Talredex
             this.talreDex_MpRibbonBar32.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
             this.talreDex_MpRibbonBar32.Location = new System.Drawing.Point(601, 0);
             this.talreDex_MpRibbonBar32.Name = "talreDex_MpRibbonBar32";
-            this.talreDex_MpRibbonBar32.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpRibbonBar32.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpRibbonBar32.Size = new System.Drawing.Size(41, 92);
             this.talreDex_MpRibbonBar32.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.talreDex_MpRibbonBar32.TabIndex = 6;
@@ -484,10 +484,10 @@ namespace Talredex
             this.talreDex_MpItemContainer49.BackgroundStyle.Class = "";
             this.talreDex_MpItemContainer49.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.talreDex_MpItemContainer49.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-            this.talreDex_MpItemContainer49.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+            this.talreDex_MpItemContainer49.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
             this.talreDex_MpItemContainer49.MpMultiLine = false;
             this.talreDex_MpItemContainer49.Name = "talreDex_MpItemContainer49";
-            this.talreDex_MpItemContainer49.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpItemContainer49.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpItemContainer49.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.expand,
             this.collapse});
@@ -495,11 +495,11 @@ namespace Talredex
             // expand
             // 
             this.expand.AccessibleName = "img_tissue_expand";
-            this.expand.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.tissue.expand.png");
+            this.expand.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.tissue.expand.png");
             this.expand.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.expand.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.expand.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.expand.Name = "expand";
-            this.expand.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.expand.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.expand.Tag = "img.tissue.expand";
             this.expand.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_expand_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.expand, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_tissue_expand_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_expand_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_expand_supertooltip_body"), null,null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -507,20 +507,20 @@ namespace Talredex
             // collapse
             // 
             this.collapse.AccessibleName = "img_tissue_collapse";
-            this.collapse.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.tissue.collapse.png");
+            this.collapse.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.tissue.collapse.png");
             this.collapse.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.collapse.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.collapse.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.collapse.Name = "collapse";
-            this.collapse.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.collapse.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.collapse.Tag = "img.tissue.collapse";
             this.collapse.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_collapse_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.collapse, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_tissue_collapse_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_collapse_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_collapse_supertooltip_body"), null,null, DevComponents.DotNetBar.eTooltipColor.Lemon));
             // 
             // talreDex_MpRibbonBar31
             // 
-            this.talreDex_MpRibbonBar31.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-            this.talreDex_MpRibbonBar31.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-            this.talreDex_MpRibbonBar31.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+            this.talreDex_MpRibbonBar31.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+            this.talreDex_MpRibbonBar31.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+            this.talreDex_MpRibbonBar31.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
             this.talreDex_MpRibbonBar31.AccessibleName = "bar_connectivity";
             this.talreDex_MpRibbonBar31.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.talreDex_MpRibbonBar31.AutoOverflowEnabled = false;
@@ -538,7 +538,7 @@ namespace Talredex
             this.talreDex_MpRibbonBar31.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
             this.talreDex_MpRibbonBar31.Location = new System.Drawing.Point(335, 0);
             this.talreDex_MpRibbonBar31.Name = "talreDex_MpRibbonBar31";
-            this.talreDex_MpRibbonBar31.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.talreDex_MpRibbonBar31.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpRibbonBar31.Size = new System.Drawing.Size(266, 92);
             this.talreDex_MpRibbonBar31.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.talreDex_MpRibbonBar31.TabIndex = 5;
@@ -552,11 +552,11 @@ namespace Talredex
             // seedPoint
             // 
             this.seedPoint.AccessibleName = "img_tissue_seed_point_mode";
-            this.seedPoint.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.seed.point.mode.png");
+            this.seedPoint.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.seed.point.mode.png");
             this.seedPoint.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.seedPoint.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.seedPoint.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.seedPoint.Name = "seedPoint";
-            this.seedPoint.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.seedPoint.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.seedPoint.SubItemsExpandWidth = 14;
             this.seedPoint.Tag = "img.tissue.seed.point.mode";
             this.seedPoint.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_seed_point_mode_text");
@@ -565,11 +565,11 @@ namespace Talredex
             // outsidePoint
             // 
             this.outsidePoint.AccessibleName = "img_tissue_outside_point_mode";
-            this.outsidePoint.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.outside.point.mode.png");
+            this.outsidePoint.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.outside.point.mode.png");
             this.outsidePoint.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.outsidePoint.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.outsidePoint.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.outsidePoint.Name = "outsidePoint";
-            this.outsidePoint.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.outsidePoint.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.outsidePoint.SubItemsExpandWidth = 14;
             this.outsidePoint.Tag = "img.tissue.outside.point.mode";
             this.outsidePoint.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_outside_point_mode_text");
@@ -578,11 +578,11 @@ namespace Talredex
             // balloon
             // 
             this.balloon.AccessibleName = "img_tissue_balloon_mode";
-            this.balloon.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.balloon.mode.png");
+            this.balloon.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.tissue.balloon.mode.png");
             this.balloon.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.balloon.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.VGA;
+            this.balloon.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.balloon.Name = "balloon";
-            this.balloon.Resolution = UPLib.MONITOR_RESOLUTION.VGA;
+            this.balloon.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.balloon.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpSmallButtonItem60,
             this.talreDex_MpSmallButtonItem99});

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using AWINLib;
 using CFGLib;
-using ICN;
 using LNGM;
 using UILib;
 using UPLib;
@@ -20,7 +19,7 @@ using ZedGraph;
 
 namespace Talredex
 {
-	public partial class RibbonContainer : TALREDEX_UserControl
+	public partial class RibbonContainer : WND_UserControl
 	{
 		/// <summary>
 		/// Bars dock left in reverse add order, so the first added, bar 13 at x=1113, sits
@@ -51,9 +50,9 @@ namespace Talredex
 			// 
 			// talreDex_MpRibbonBar13
 			// 
-			talreDex_MpRibbonBar13.ImagesLarge     = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-			talreDex_MpRibbonBar13.ImagesMedium    = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-			talreDex_MpRibbonBar13.Images          = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+			talreDex_MpRibbonBar13.ImagesLarge     = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+			talreDex_MpRibbonBar13.ImagesMedium    = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+			talreDex_MpRibbonBar13.Images          = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
 			talreDex_MpRibbonBar13.AccessibleName = "bar_vessel_reporting"; 
 			talreDex_MpRibbonBar13.AccessibleRole = AccessibleRole.Grouping;
 			talreDex_MpRibbonBar13.AutoOverflowEnabled = false;
@@ -67,7 +66,7 @@ namespace Talredex
 			talreDex_MpRibbonBar13.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			talreDex_MpRibbonBar13.Location = new Point(1113, 0);
 			talreDex_MpRibbonBar13.Name = "talreDex_MpRibbonBar13";
-			talreDex_MpRibbonBar13.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpRibbonBar13.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpRibbonBar13.Size = new Size(111, 92);
 			talreDex_MpRibbonBar13.Style = eDotNetBarStyle.Office2007;
 			talreDex_MpRibbonBar13.TabIndex = 7;
@@ -85,20 +84,20 @@ namespace Talredex
 			talreDex_MpItemContainer34.BackgroundStyle.CornerType = eCornerType.Square;
 			talreDex_MpItemContainer34.BeginGroup = true;
 			talreDex_MpItemContainer34.LayoutOrientation = eOrientation.Vertical;
-			talreDex_MpItemContainer34.MpButtonsSize = ImageListContainer.eLogicButtonsSize._22x22;
+			talreDex_MpItemContainer34.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			talreDex_MpItemContainer34.MpMultiLine = false;
 			talreDex_MpItemContainer34.Name = "talreDex_MpItemContainer34";
-			talreDex_MpItemContainer34.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpItemContainer34.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpItemContainer34.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] { talreDex_MpMediumButtonItem29, talreDex_MpMediumButtonItem30_generated_1 });
 			// 
 			// talreDex_MpMediumButtonItem29
 			// 
 			talreDex_MpMediumButtonItem29.AccessibleName = "img_vessel_reporting_bookmark";
-			talreDex_MpMediumButtonItem29.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.reporting.bookmark.png");
-			talreDex_MpMediumButtonItem29.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem29.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem29.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.reporting.bookmark.png");
+			talreDex_MpMediumButtonItem29.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem29.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem29.Name = "talreDex_MpMediumButtonItem29";
-			talreDex_MpMediumButtonItem29.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem29.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem29.Tag = "img.vessel.reporting.bookmark";
 			talreDex_MpMediumButtonItem29.Text = LanguageSupport.Instance.GetString("img_vessel_reporting_bookmark_text");
 			m_userControlSuperTooltip.SetSuperTooltip(talreDex_MpMediumButtonItem29, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_reporting_bookmark_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_reporting_bookmark_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_reporting_bookmark_supertooltip_body"), null, null, eTooltipColor.Gray));
@@ -106,11 +105,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem30_generated_1
 			// 
 			talreDex_MpMediumButtonItem30_generated_1.AccessibleName = "img_vessel_reporting_stenosisANDaneurysm";
-			talreDex_MpMediumButtonItem30_generated_1.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.reporting.stenosisANDaneurysm.png");
-			talreDex_MpMediumButtonItem30_generated_1.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem30_generated_1.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem30_generated_1.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.reporting.stenosisANDaneurysm.png");
+			talreDex_MpMediumButtonItem30_generated_1.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem30_generated_1.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem30_generated_1.Name = "talreDex_MpMediumButtonItem30_generated_1";
-			talreDex_MpMediumButtonItem30_generated_1.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem30_generated_1.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem30_generated_1.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] { itemContainer2 });
 			talreDex_MpMediumButtonItem30_generated_1.Tag = "img.vessel.reporting.stenosisANDaneurysm";
 			talreDex_MpMediumButtonItem30_generated_1.Text = LanguageSupport.Instance.GetString("img_vessel_reporting_stenosisANDaneurysm_text");
@@ -127,11 +126,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem21
 			// 
 			talreDex_MpLargeButtonItem21.AccessibleName = "img_vessel_reporting_generate";
-			talreDex_MpLargeButtonItem21.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.reporting.generate.png");
-			talreDex_MpLargeButtonItem21.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._32x32;
-			talreDex_MpLargeButtonItem21.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpLargeButtonItem21.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.reporting.generate.png");
+			talreDex_MpLargeButtonItem21.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			talreDex_MpLargeButtonItem21.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpLargeButtonItem21.Name = "talreDex_MpLargeButtonItem21";
-			talreDex_MpLargeButtonItem21.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpLargeButtonItem21.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpLargeButtonItem21.SubItemsExpandWidth = 14;
 			talreDex_MpLargeButtonItem21.Tag = "img.vessel.reporting.generate";
 			talreDex_MpLargeButtonItem21.Text = LanguageSupport.Instance.GetString("img_vessel_reporting_generate_text");
@@ -139,9 +138,9 @@ namespace Talredex
 			// 
 			// talreDex_MpRibbonBar15
 			// 
-			talreDex_MpRibbonBar15.ImagesLarge     = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-			talreDex_MpRibbonBar15.ImagesMedium    = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-			talreDex_MpRibbonBar15.Images          = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+			talreDex_MpRibbonBar15.ImagesLarge     = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+			talreDex_MpRibbonBar15.ImagesMedium    = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+			talreDex_MpRibbonBar15.Images          = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
 			talreDex_MpRibbonBar15.AccessibleName = "bar_vessel_visualization"; 
 			talreDex_MpRibbonBar15.AccessibleRole = AccessibleRole.Grouping;
 			talreDex_MpRibbonBar15.AutoOverflowEnabled = false;
@@ -155,7 +154,7 @@ namespace Talredex
 			talreDex_MpRibbonBar15.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			talreDex_MpRibbonBar15.Location = new Point(958, 0);
 			talreDex_MpRibbonBar15.Name = "talreDex_MpRibbonBar15";
-			talreDex_MpRibbonBar15.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpRibbonBar15.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpRibbonBar15.Size = new Size(155, 92);
 			talreDex_MpRibbonBar15.Style = eDotNetBarStyle.Office2007;
 			talreDex_MpRibbonBar15.TabIndex = 17;
@@ -169,11 +168,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem119
 			// 
 			talreDex_MpLargeButtonItem119.AccessibleName = "img_vessel_graphics_hide";
-			talreDex_MpLargeButtonItem119.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.graphics.hide.png");
-			talreDex_MpLargeButtonItem119.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._32x32;
-			talreDex_MpLargeButtonItem119.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpLargeButtonItem119.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.graphics.hide.png");
+			talreDex_MpLargeButtonItem119.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			talreDex_MpLargeButtonItem119.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpLargeButtonItem119.Name = "talreDex_MpLargeButtonItem119";
-			talreDex_MpLargeButtonItem119.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpLargeButtonItem119.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpLargeButtonItem119.SubItemsExpandWidth = 14;
 			talreDex_MpLargeButtonItem119.Tag = "img.vessel.graphics.hide";
 			talreDex_MpLargeButtonItem119.Text = LanguageSupport.Instance.GetString("img_vessel_graphics_hide_text");
@@ -182,11 +181,11 @@ namespace Talredex
 			// hideTissueOverlay
 			// 
 			hideTissueOverlay.AccessibleName = "img_vessel_tissue_overlays_hide";
-			hideTissueOverlay.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.tissue.overlays.hide.png");
-			hideTissueOverlay.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._32x32;
-			hideTissueOverlay.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			hideTissueOverlay.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.tissue.overlays.hide.png");
+			hideTissueOverlay.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			hideTissueOverlay.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			hideTissueOverlay.Name = "hideTissueOverlay";
-			hideTissueOverlay.Resolution = MONITOR_RESOLUTION._800x600;
+			hideTissueOverlay.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			hideTissueOverlay.SubItemsExpandWidth = 14;
 			hideTissueOverlay.Tag = "img.vessel.tissue.overlays.hide";
 			hideTissueOverlay.Text = LanguageSupport.Instance.GetString("img_vessel_tissue_overlays_hide_text");
@@ -199,20 +198,20 @@ namespace Talredex
 			talreDex_MpItemContainer17.BackgroundStyle.CornerType = eCornerType.Square;
 			talreDex_MpItemContainer17.BeginGroup = true;
 			talreDex_MpItemContainer17.LayoutOrientation = eOrientation.Vertical;
-			talreDex_MpItemContainer17.MpButtonsSize = ImageListContainer.eLogicButtonsSize._22x22;
+			talreDex_MpItemContainer17.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			talreDex_MpItemContainer17.MpMultiLine = false;
 			talreDex_MpItemContainer17.Name = "talreDex_MpItemContainer17";
-			talreDex_MpItemContainer17.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpItemContainer17.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpItemContainer17.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] { talreDex_MpMediumButtonItem6, talreDex_MpMediumButtonItem15 });
 			// 
 			// talreDex_MpMediumButtonItem6
 			// 
 			talreDex_MpMediumButtonItem6.AccessibleName = "img_vessel_definition_hideauto";
-			talreDex_MpMediumButtonItem6.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.definition.hideauto.png");
-			talreDex_MpMediumButtonItem6.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem6.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem6.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.definition.hideauto.png");
+			talreDex_MpMediumButtonItem6.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem6.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem6.Name = "talreDex_MpMediumButtonItem6";
-			talreDex_MpMediumButtonItem6.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem6.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem6.Tag = "img.vessel.definition.hideauto";
 			talreDex_MpMediumButtonItem6.Text = LanguageSupport.Instance.GetString("img_vessel_definition_hideauto_text");
 			m_userControlSuperTooltip.SetSuperTooltip(talreDex_MpMediumButtonItem6, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_definition_hideauto_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_definition_hideauto_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_definition_hideauto_supertooltip_body"), null, null, eTooltipColor.Gray));
@@ -221,20 +220,20 @@ namespace Talredex
 			// 
 			talreDex_MpMediumButtonItem15.AccessibleName = "img_vessel_hide_data";
 			talreDex_MpMediumButtonItem15.BeginGroup = true;
-			talreDex_MpMediumButtonItem15.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.hide.data.png");
-			talreDex_MpMediumButtonItem15.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem15.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem15.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.hide.data.png");
+			talreDex_MpMediumButtonItem15.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem15.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem15.Name = "talreDex_MpMediumButtonItem15";
-			talreDex_MpMediumButtonItem15.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem15.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem15.Tag = "img.vessel.hide.data";
 			talreDex_MpMediumButtonItem15.Text = LanguageSupport.Instance.GetString("img_vessel_hide_data_text");
 			m_userControlSuperTooltip.SetSuperTooltip(talreDex_MpMediumButtonItem15, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_hide_data_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_hide_data_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_hide_data_supertooltip_body"), null, null, eTooltipColor.Gray));
 			// 
 			// talreDex_MpRibbonBar12
 			// 
-			talreDex_MpRibbonBar12.ImagesLarge     = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-			talreDex_MpRibbonBar12.ImagesMedium    = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-			talreDex_MpRibbonBar12.Images          = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+			talreDex_MpRibbonBar12.ImagesLarge     = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+			talreDex_MpRibbonBar12.ImagesMedium    = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+			talreDex_MpRibbonBar12.Images          = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
 			talreDex_MpRibbonBar12.AccessibleName = "bar_vessel_correction"; 
 			talreDex_MpRibbonBar12.AccessibleRole = AccessibleRole.Grouping;
 			talreDex_MpRibbonBar12.AutoOverflowEnabled = false;
@@ -248,7 +247,7 @@ namespace Talredex
 			talreDex_MpRibbonBar12.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			talreDex_MpRibbonBar12.Location = new Point(670, 0);
 			talreDex_MpRibbonBar12.Name = "talreDex_MpRibbonBar12";
-			talreDex_MpRibbonBar12.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpRibbonBar12.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpRibbonBar12.Size = new Size(288, 92);
 			talreDex_MpRibbonBar12.Style = eDotNetBarStyle.Office2007;
 			talreDex_MpRibbonBar12.TabIndex = 6;
@@ -262,11 +261,11 @@ namespace Talredex
 			// talreDex_MpLargeButtonItem23
 			// 
 			talreDex_MpLargeButtonItem23.AccessibleName = "img_vessel_correction_extend_mode";
-			talreDex_MpLargeButtonItem23.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.correction.extend.mode.png");
-			talreDex_MpLargeButtonItem23.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._32x32;
-			talreDex_MpLargeButtonItem23.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpLargeButtonItem23.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.correction.extend.mode.png");
+			talreDex_MpLargeButtonItem23.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			talreDex_MpLargeButtonItem23.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpLargeButtonItem23.Name = "talreDex_MpLargeButtonItem23";
-			talreDex_MpLargeButtonItem23.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpLargeButtonItem23.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpLargeButtonItem23.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] { talreDex_MpMediumButtonItem149, talreDex_MpMediumButtonItem25 });
 			talreDex_MpLargeButtonItem23.SubItemsExpandWidth = 14;
 			talreDex_MpLargeButtonItem23.Tag = "img.vessel.correction.extend.mode";
@@ -276,11 +275,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem149
 			// 
 			talreDex_MpMediumButtonItem149.AccessibleName = "img_vessel_correction_extend_mode";
-			talreDex_MpMediumButtonItem149.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.extend.mode.png");
-			talreDex_MpMediumButtonItem149.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem149.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem149.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.extend.mode.png");
+			talreDex_MpMediumButtonItem149.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem149.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem149.Name = "talreDex_MpMediumButtonItem149";
-			talreDex_MpMediumButtonItem149.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem149.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem149.Tag = "img.vessel.correction.extend.mode";
 			talreDex_MpMediumButtonItem149.Text = LanguageSupport.Instance.GetString("img_vessel_correction_extend_mode_text");
 			m_userControlSuperTooltip.SetSuperTooltip(talreDex_MpMediumButtonItem149, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_correction_extend_mode_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_extend_mode_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_extend_mode_supertooltip_body"), null, null, eTooltipColor.Gray));
@@ -289,11 +288,11 @@ namespace Talredex
 			// 
 			talreDex_MpMediumButtonItem25.AccessibleName = "img_vessel_correction_extend_undo";
 			talreDex_MpMediumButtonItem25.BeginGroup = true;
-			talreDex_MpMediumButtonItem25.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.extend.undo.png");
-			talreDex_MpMediumButtonItem25.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem25.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem25.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.extend.undo.png");
+			talreDex_MpMediumButtonItem25.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem25.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem25.Name = "talreDex_MpMediumButtonItem25";
-			talreDex_MpMediumButtonItem25.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem25.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem25.Tag = "img.vessel.correction.extend.undo";
 			talreDex_MpMediumButtonItem25.Text = LanguageSupport.Instance.GetString("img_vessel_correction_extend_undo_text");
 			m_userControlSuperTooltip.SetSuperTooltip(talreDex_MpMediumButtonItem25, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_correction_extend_undo_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_extend_undo_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_extend_undo_supertooltip_body"), null, null, eTooltipColor.Gray));
@@ -301,11 +300,11 @@ namespace Talredex
 			// vesselCorrection
 			// 
 			vesselCorrection.AccessibleName = "img_vessel_correction_fix_mode";
-			vesselCorrection.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.correction.fix.mode.png");
-			vesselCorrection.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._32x32;
-			vesselCorrection.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			vesselCorrection.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.correction.fix.mode.png");
+			vesselCorrection.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			vesselCorrection.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			vesselCorrection.Name = "vesselCorrection";
-			vesselCorrection.Resolution = MONITOR_RESOLUTION._800x600;
+			vesselCorrection.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			vesselCorrection.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] { talreDex_MpMediumButtonItem150, talreDex_MpMediumButtonItem95, talreDex_MpMediumButtonItem135 });
 			vesselCorrection.SubItemsExpandWidth = 14;
 			vesselCorrection.Tag = "img.vessel.correction.fix.mode";
@@ -315,11 +314,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem150
 			// 
 			talreDex_MpMediumButtonItem150.AccessibleName = "img_vessel_correction_fix_mode";
-			talreDex_MpMediumButtonItem150.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.fix.mode.png");
-			talreDex_MpMediumButtonItem150.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem150.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem150.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.fix.mode.png");
+			talreDex_MpMediumButtonItem150.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem150.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem150.Name = "talreDex_MpMediumButtonItem150";
-			talreDex_MpMediumButtonItem150.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem150.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem150.Tag = "img.vessel.correction.fix.mode";
 			talreDex_MpMediumButtonItem150.Text = LanguageSupport.Instance.GetString("img_vessel_correction_fix_mode_text");
 			m_userControlSuperTooltip.SetSuperTooltip(talreDex_MpMediumButtonItem150, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_correction_fix_mode_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_fix_mode_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_fix_mode_supertooltip_body"), null, null, eTooltipColor.Gray));
@@ -328,11 +327,11 @@ namespace Talredex
 			// 
 			talreDex_MpMediumButtonItem95.AccessibleName = "img_vessel_correction_recalculate";
 			talreDex_MpMediumButtonItem95.BeginGroup = true;
-			talreDex_MpMediumButtonItem95.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.recalculate.png");
-			talreDex_MpMediumButtonItem95.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem95.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem95.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.recalculate.png");
+			talreDex_MpMediumButtonItem95.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem95.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem95.Name = "talreDex_MpMediumButtonItem95";
-			talreDex_MpMediumButtonItem95.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem95.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem95.Tag = "img.vessel.correction.recalculate";
 			talreDex_MpMediumButtonItem95.Text = LanguageSupport.Instance.GetString("img_vessel_correction_recalculate_text");
 			m_userControlSuperTooltip.SetSuperTooltip(talreDex_MpMediumButtonItem95, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_correction_recalculate_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_recalculate_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_recalculate_supertooltip_body"), null, null, eTooltipColor.Gray));
@@ -340,11 +339,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem135
 			// 
 			talreDex_MpMediumButtonItem135.AccessibleName = "img_vessel_correction_reset";
-			talreDex_MpMediumButtonItem135.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.reset.png");
-			talreDex_MpMediumButtonItem135.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem135.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem135.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.reset.png");
+			talreDex_MpMediumButtonItem135.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem135.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem135.Name = "talreDex_MpMediumButtonItem135";
-			talreDex_MpMediumButtonItem135.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem135.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem135.Tag = "img.vessel.correction.reset";
 			talreDex_MpMediumButtonItem135.Text = LanguageSupport.Instance.GetString("img_vessel_correction_reset_text");
 			m_userControlSuperTooltip.SetSuperTooltip(talreDex_MpMediumButtonItem135, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_correction_reset_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_reset_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_reset_supertooltip_body"), null, null, eTooltipColor.Gray));
@@ -352,11 +351,11 @@ namespace Talredex
 			// vesselReset
 			// 
 			vesselReset.AccessibleName = "img_vessel_correction_truncate";
-			vesselReset.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.correction.truncate.png");
-			vesselReset.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._32x32;
-			vesselReset.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			vesselReset.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.correction.truncate.png");
+			vesselReset.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			vesselReset.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			vesselReset.Name = "vesselReset";
-			vesselReset.Resolution = MONITOR_RESOLUTION._800x600;
+			vesselReset.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			vesselReset.SubItemsExpandWidth = 14;
 			vesselReset.Tag = "img.vessel.correction.truncate";
 			vesselReset.Text = LanguageSupport.Instance.GetString("img_vessel_correction_truncate_text");
@@ -369,20 +368,20 @@ namespace Talredex
 			talreDex_MpItemContainer44.BackgroundStyle.CornerType = eCornerType.Square;
 			talreDex_MpItemContainer44.BeginGroup = true;
 			talreDex_MpItemContainer44.LayoutOrientation = eOrientation.Vertical;
-			talreDex_MpItemContainer44.MpButtonsSize = ImageListContainer.eLogicButtonsSize._22x22;
+			talreDex_MpItemContainer44.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			talreDex_MpItemContainer44.MpMultiLine = false;
 			talreDex_MpItemContainer44.Name = "talreDex_MpItemContainer44";
-			talreDex_MpItemContainer44.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpItemContainer44.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpItemContainer44.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] { branchActive, talreDex_MpMediumButtonItem27 });
 			// 
 			// branchActive
 			// 
 			branchActive.AccessibleName = "img_vessel_correction_branch_active";
-			branchActive.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.branch.active.png");
-			branchActive.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			branchActive.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			branchActive.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.branch.active.png");
+			branchActive.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			branchActive.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			branchActive.Name = "branchActive";
-			branchActive.Resolution = MONITOR_RESOLUTION._800x600;
+			branchActive.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			branchActive.Tag = "img.vessel.correction.branch.active";
 			branchActive.Text = LanguageSupport.Instance.GetString("img_vessel_correction_branch_active_text");
 			m_userControlSuperTooltip.SetSuperTooltip(branchActive, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_correction_branch_active_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_branch_active_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_branch_active_supertooltip_body"), null, null, eTooltipColor.Gray));
@@ -390,11 +389,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem27
 			// 
 			talreDex_MpMediumButtonItem27.AccessibleName = "img_vessel_correction_segment_recalculate";
-			talreDex_MpMediumButtonItem27.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.segment.recalculate.png");
-			talreDex_MpMediumButtonItem27.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem27.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem27.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.segment.recalculate.png");
+			talreDex_MpMediumButtonItem27.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem27.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem27.Name = "talreDex_MpMediumButtonItem27";
-			talreDex_MpMediumButtonItem27.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem27.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem27.Tag = "img.vessel.correction.segment.recalculate";
 			talreDex_MpMediumButtonItem27.Text = LanguageSupport.Instance.GetString("img_vessel_correction_segment_recalculate_text");
 			m_userControlSuperTooltip.SetSuperTooltip(talreDex_MpMediumButtonItem27, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_correction_segment_recalculate_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_segment_recalculate_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_segment_recalculate_supertooltip_body"), null, null, eTooltipColor.Gray));
@@ -406,10 +405,10 @@ namespace Talredex
 			talreDex_MpItemContainer33.BackgroundStyle.CornerType = eCornerType.Square;
 			talreDex_MpItemContainer33.BeginGroup = true;
 			talreDex_MpItemContainer33.LayoutOrientation = eOrientation.Vertical;
-			talreDex_MpItemContainer33.MpButtonsSize = ImageListContainer.eLogicButtonsSize._22x22;
+			talreDex_MpItemContainer33.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
 			talreDex_MpItemContainer33.MpMultiLine = false;
 			talreDex_MpItemContainer33.Name = "talreDex_MpItemContainer33";
-			talreDex_MpItemContainer33.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpItemContainer33.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpItemContainer33.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] { renameActive, talreDex_MpMediumButtonItem28 });
 			// 
 			// renameActive
@@ -417,11 +416,11 @@ namespace Talredex
 			renameActive.AccessibleName = "img_vessel_correction_rename_active";
 			renameActive.AutoExpandOnClick = true;
 			renameActive.BeginGroup = true;
-			renameActive.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.rename.active.png");
-			renameActive.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			renameActive.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			renameActive.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.rename.active.png");
+			renameActive.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			renameActive.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			renameActive.Name = "renameActive";
-			renameActive.Resolution = MONITOR_RESOLUTION._800x600;
+			renameActive.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			renameActive.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] { talreDex_MpSmallButtonItem59 });
 			renameActive.Tag = "img.vessel.correction.rename.active";
 			renameActive.Text = LanguageSupport.Instance.GetString("img_vessel_correction_rename_active_text");
@@ -430,23 +429,23 @@ namespace Talredex
 			// talreDex_MpSmallButtonItem59
 			// 
 			talreDex_MpSmallButtonItem59.AccessibleName = "#share#_img_vessel_correction_rename_active";
-			talreDex_MpSmallButtonItem59.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._16x16;
-			talreDex_MpSmallButtonItem59.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpSmallButtonItem59.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			talreDex_MpSmallButtonItem59.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpSmallButtonItem59.Name = "talreDex_MpSmallButtonItem59";
-			talreDex_MpSmallButtonItem59.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpSmallButtonItem59.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpSmallButtonItem59.Tag = "#share#.img.vessel.correction.rename.active";
-			talreDex_MpSmallButtonItem59.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "#share#.img.vessel.correction.rename.active.png");
+			talreDex_MpSmallButtonItem59.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "#share#.img.vessel.correction.rename.active.png");
 			talreDex_MpSmallButtonItem59.Text = LanguageSupport.Instance.GetString("#share#_img_vessel_correction_rename_active_text");
 			// 
 			// talreDex_MpMediumButtonItem28
 			// 
 			talreDex_MpMediumButtonItem28.AccessibleName = "img_vessel_correction_delete_active";
 			talreDex_MpMediumButtonItem28.BeginGroup = true;
-			talreDex_MpMediumButtonItem28.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.delete.active.png");
-			talreDex_MpMediumButtonItem28.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem28.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem28.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.delete.active.png");
+			talreDex_MpMediumButtonItem28.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem28.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem28.Name = "talreDex_MpMediumButtonItem28";
-			talreDex_MpMediumButtonItem28.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem28.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem28.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] { talreDex_MpMediumButtonItem151, talreDex_MpMediumButtonItem26 });
 			talreDex_MpMediumButtonItem28.Tag = "img.vessel.correction.delete.active";
 			talreDex_MpMediumButtonItem28.Text = LanguageSupport.Instance.GetString("img_vessel_correction_delete_active_text");
@@ -455,11 +454,11 @@ namespace Talredex
 			// talreDex_MpMediumButtonItem151
 			// 
 			talreDex_MpMediumButtonItem151.AccessibleName = "img_vessel_correction_delete_active";
-			talreDex_MpMediumButtonItem151.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.delete.active.png");
-			talreDex_MpMediumButtonItem151.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem151.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem151.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.delete.active.png");
+			talreDex_MpMediumButtonItem151.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem151.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem151.Name = "talreDex_MpMediumButtonItem151";
-			talreDex_MpMediumButtonItem151.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem151.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem151.Tag = "img.vessel.correction.delete.active";
 			talreDex_MpMediumButtonItem151.Text = LanguageSupport.Instance.GetString("img_vessel_correction_delete_active_text");
 			m_userControlSuperTooltip.SetSuperTooltip(talreDex_MpMediumButtonItem151, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_correction_delete_active_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_delete_active_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_delete_active_supertooltip_body"), null, null, eTooltipColor.Gray));
@@ -468,20 +467,20 @@ namespace Talredex
 			// 
 			talreDex_MpMediumButtonItem26.AccessibleName = "img_vessel_correction_delete_all";
 			talreDex_MpMediumButtonItem26.BeginGroup = true;
-			talreDex_MpMediumButtonItem26.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.delete.all.png");
-			talreDex_MpMediumButtonItem26.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._22x22;
-			talreDex_MpMediumButtonItem26.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem26.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.vessel.correction.delete.all.png");
+			talreDex_MpMediumButtonItem26.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			talreDex_MpMediumButtonItem26.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem26.Name = "talreDex_MpMediumButtonItem26";
-			talreDex_MpMediumButtonItem26.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpMediumButtonItem26.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpMediumButtonItem26.Tag = "img.vessel.correction.delete.all";
 			talreDex_MpMediumButtonItem26.Text = LanguageSupport.Instance.GetString("img_vessel_correction_delete_all_text");
 			m_userControlSuperTooltip.SetSuperTooltip(talreDex_MpMediumButtonItem26, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_vessel_correction_delete_all_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_delete_all_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_vessel_correction_delete_all_supertooltip_body"), null, null, eTooltipColor.Gray));
 			// 
 			// talreDex_MpRibbonBar11
 			// 
-			talreDex_MpRibbonBar11.ImagesLarge     = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-			talreDex_MpRibbonBar11.ImagesMedium    = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-			talreDex_MpRibbonBar11.Images          = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+			talreDex_MpRibbonBar11.ImagesLarge     = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+			talreDex_MpRibbonBar11.ImagesMedium    = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+			talreDex_MpRibbonBar11.Images          = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
 			talreDex_MpRibbonBar11.AccessibleName = "bar_vessel_definition"; 
 			talreDex_MpRibbonBar11.AccessibleRole = AccessibleRole.Grouping;
 			talreDex_MpRibbonBar11.AutoOverflowEnabled = false;
@@ -495,7 +494,7 @@ namespace Talredex
 			talreDex_MpRibbonBar11.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			talreDex_MpRibbonBar11.Location = new Point(461, 0);
 			talreDex_MpRibbonBar11.Name = "talreDex_MpRibbonBar11";
-			talreDex_MpRibbonBar11.Resolution = MONITOR_RESOLUTION._800x600;
+			talreDex_MpRibbonBar11.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			talreDex_MpRibbonBar11.Size = new Size(209, 92);
 			talreDex_MpRibbonBar11.Style = eDotNetBarStyle.Office2007;
 			talreDex_MpRibbonBar11.TabIndex = 5;
@@ -510,11 +509,11 @@ namespace Talredex
 			// 
 			VtVvesselNew.AccessibleName = "img_vessel_definition_new";
 			VtVvesselNew.AutoExpandOnClick = true;
-			VtVvesselNew.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.definition.new.png");
-			VtVvesselNew.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection._32x32;
-			VtVvesselNew.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION._800x600;
+			VtVvesselNew.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.vessel.definition.new.png");
+			VtVvesselNew.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			VtVvesselNew.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			VtVvesselNew.Name = "VtVvesselNew";
-			VtVvesselNew.Resolution = MONITOR_RESOLUTION._800x600;
+			VtVvesselNew.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			VtVvesselNew.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] { labelItem54 });
 			VtVvesselNew.SubItemsExpandWidth = 14;
 			VtVvesselNew.Tag = "img.vessel.definition.new";
@@ -532,11 +531,11 @@ namespace Talredex
 			labelItem54.PaddingBottom = 1;
 			labelItem54.PaddingLeft = 10;
 			labelItem54.PaddingTop = 1;
-			labelItem54.Resolution = MONITOR_RESOLUTION._800x600;
+			labelItem54.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			labelItem54.SingleLineColor = Color.FromArgb(197, 197, 197);
 			labelItem54.Tag = "img.vessel.protocol.label";
 			labelItem54.Text = LanguageSupport.Instance.GetString("img_vessel_protocol_label_text");
-			labelItem54.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(Resolution, "img.vessel.protocol.label.png");
+			labelItem54.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, "img.vessel.protocol.label.png");
 			// 
 			// vesselSelect
 			// 

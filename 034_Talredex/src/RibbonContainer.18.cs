@@ -23,41 +23,23 @@ using DevExpress.XtraVerticalGrid.Rows;
 
 using DevExpress.XtraPrinting;
 
-using BasedLib;
-using UserInterface;
 using UPLib;
 using WNDM;
-using XmlHelp;
-using VariousLib;
-using SoapLib;
 using UILib;
-using WEBLib;
 
-using enums = TALREDEX.MP4_Constants.enums;
-using sess_comm = TALREDEX.MP4_Constants.session_commands;
-using info = TALREDEX.MP4_Constants.informations;
-using iCtrl = TALREDEX.MP4_Constants.imageCtrl;
-using miscCmd = TALREDEX.MP4_Constants.miscCommands;
-using mp4Sess = TALREDEX.MP4_Constants.mp4Session;
-using miscMode = TALREDEX.MP4_Constants.miscModes;
 
-using enumCtrl = TALREDEX.MP4_Constants.enumCtrl;
-using be = TALREDEX.MP4_Constants.bodyEllements_t;
-using LH = TALREDEX.MP4_Constants.librariesAndHosting;
-using cmds = TALREDEX.MP4_Constants.rejectCommands;
 
 using talredexPoint = System.Windows.Point;
 
 using AWINLib;
 using DevExpress.XtraGrid.Columns;
-using ICN;
 using DevComponents.DotNetBar.Rendering;
 #endregion
 
 
 namespace Talredex
 {
-	public partial class RibbonContainer : TALREDEX_UserControl
+	public partial class RibbonContainer : WND_UserControl
 	{
     /// <summary>
     /// The fixed x positions abut the widths edge to edge: 3+291=294, 294+41=335, 335+54=389,
@@ -68,11 +50,11 @@ namespace Talredex
     {
       ((DevComponents.DotNetBar.BaseItem)talreDex_MpMediumButtonItem130).Tag = "image.film.all";
       ((DevComponents.DotNetBar.BaseItem)talreDex_MpMediumButtonItem130).Text = LNGM.LanguageSupport.Instance.GetString("image_film_all_text");
-      talreDex_MpMediumButtonItem130.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "image.film.all.png");
+      talreDex_MpMediumButtonItem130.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "image.film.all.png");
       this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)talreDex_MpMediumButtonItem130, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("image_film_all_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("image_film_all_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("image_film_all_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
-      this.autoprintFormatsBar.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-      this.autoprintFormatsBar.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-      this.autoprintFormatsBar.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+      this.autoprintFormatsBar.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+      this.autoprintFormatsBar.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+      this.autoprintFormatsBar.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
       this.autoprintFormatsBar.AccessibleName = "bar_autoprint";
       this.autoprintFormatsBar.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
       this.autoprintFormatsBar.AutoOverflowEnabled = false;
@@ -90,7 +72,7 @@ namespace Talredex
       this.autoprintFormatsBar.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
       this.autoprintFormatsBar.Location = new System.Drawing.Point(743, 0);
       this.autoprintFormatsBar.Name = "autoprintFormatsBar";
-      this.autoprintFormatsBar.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.autoprintFormatsBar.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.autoprintFormatsBar.Size = new System.Drawing.Size(242, 92);
       this.autoprintFormatsBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
       this.autoprintFormatsBar.TabIndex = 9;
@@ -101,44 +83,44 @@ namespace Talredex
       this.autoprintFormatsBar.TitleStyleMouseOver.Class = "";
       this.autoprintFormatsBar.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
       this.talreDex_MpLargeButtonItem126.AccessibleName = "image_film_autoprint_stop";
-      this.talreDex_MpLargeButtonItem126.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.autoprint.stop.png");
+      this.talreDex_MpLargeButtonItem126.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.autoprint.stop.png");
       this.talreDex_MpLargeButtonItem126.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-      this.talreDex_MpLargeButtonItem126.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem126.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem126.Name = "talreDex_MpLargeButtonItem126";
-      this.talreDex_MpLargeButtonItem126.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem126.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem126.SubItemsExpandWidth = 14;
       this.talreDex_MpLargeButtonItem126.Tag = "image.film.autoprint.stop";
       this.talreDex_MpLargeButtonItem126.Text = LNGM.LanguageSupport.Instance.GetString("image_film_autoprint_stop_text");
       this.talreDex_MpLargeButtonItem128.AccessibleName = "image_film_autoprint_continue";
-      this.talreDex_MpLargeButtonItem128.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.autoprint.continue.png");
+      this.talreDex_MpLargeButtonItem128.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.autoprint.continue.png");
       this.talreDex_MpLargeButtonItem128.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-      this.talreDex_MpLargeButtonItem128.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem128.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem128.Name = "talreDex_MpLargeButtonItem128";
-      this.talreDex_MpLargeButtonItem128.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem128.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem128.SubItemsExpandWidth = 14;
       this.talreDex_MpLargeButtonItem128.Tag = "image.film.autoprint.continue";
       this.talreDex_MpLargeButtonItem128.Text = LNGM.LanguageSupport.Instance.GetString("image_film_autoprint_continue_text");
       this.talreDex_MpLargeButtonItem129.AccessibleName = "image_film_autoprint_queue";
-      this.talreDex_MpLargeButtonItem129.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.autoprint.queue.png");
+      this.talreDex_MpLargeButtonItem129.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.autoprint.queue.png");
       this.talreDex_MpLargeButtonItem129.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-      this.talreDex_MpLargeButtonItem129.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem129.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem129.Name = "talreDex_MpLargeButtonItem129";
-      this.talreDex_MpLargeButtonItem129.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem129.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem129.SubItemsExpandWidth = 14;
       this.talreDex_MpLargeButtonItem129.Tag = "image.film.autoprint.queue";
       this.talreDex_MpLargeButtonItem129.Text = LNGM.LanguageSupport.Instance.GetString("image_film_autoprint_queue_text");
       this.autoprintFormatsButton.AccessibleName = "image_film_autoprint_formats";
       this.autoprintFormatsButton.AutoExpandOnClick = true;
       this.autoprintFormatsButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-      this.autoprintFormatsButton.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.autoprintFormatsButton.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.autoprintFormatsButton.Name = "autoprintFormatsButton";
-      this.autoprintFormatsButton.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.autoprintFormatsButton.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.autoprintFormatsButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.autoprintFormatsLabel});
       this.autoprintFormatsButton.SubItemsExpandWidth = 14;
       this.autoprintFormatsButton.Tag = "image.film.autoprint.formats";
       this.autoprintFormatsButton.Text = LNGM.LanguageSupport.Instance.GetString("image_film_autoprint_formats_text");
-      this.autoprintFormatsButton.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.autoprint.formats.png");
+      this.autoprintFormatsButton.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "image.film.autoprint.formats.png");
       this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)autoprintFormatsButton, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("image_film_autoprint_formats_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("image_film_autoprint_formats_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("image_film_autoprint_formats_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
       this.autoprintFormatsLabel.AccessibleName = "image_film_autoprint_formats_label";
       this.autoprintFormatsLabel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(221)))), ((int)(((byte)(231)))), ((int)(((byte)(238)))));
@@ -149,14 +131,14 @@ namespace Talredex
       this.autoprintFormatsLabel.PaddingBottom = 1;
       this.autoprintFormatsLabel.PaddingLeft = 10;
       this.autoprintFormatsLabel.PaddingTop = 1;
-      this.autoprintFormatsLabel.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.autoprintFormatsLabel.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.autoprintFormatsLabel.SingleLineColor = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(197)))), ((int)(((byte)(197)))));
       this.autoprintFormatsLabel.Tag = "image.film.autoprint.formats.label";
       this.autoprintFormatsLabel.Text = LNGM.LanguageSupport.Instance.GetString("image_film_autoprint_formats_label_text");
-      this.autoprintFormatsLabel.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(Resolution, "image.film.autoprint.formats.label.png");
-      this.talreDex_MpRibbonBar71.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-      this.talreDex_MpRibbonBar71.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-      this.talreDex_MpRibbonBar71.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+      this.autoprintFormatsLabel.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, "image.film.autoprint.formats.label.png");
+      this.talreDex_MpRibbonBar71.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+      this.talreDex_MpRibbonBar71.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+      this.talreDex_MpRibbonBar71.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
       this.talreDex_MpRibbonBar71.AccessibleName = "bar_layout_refering";
       this.talreDex_MpRibbonBar71.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
       this.talreDex_MpRibbonBar71.AutoOverflowEnabled = false;
@@ -171,7 +153,7 @@ namespace Talredex
       this.talreDex_MpRibbonBar71.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
       this.talreDex_MpRibbonBar71.Location = new System.Drawing.Point(678, 0);
       this.talreDex_MpRibbonBar71.Name = "talreDex_MpRibbonBar71";
-      this.talreDex_MpRibbonBar71.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpRibbonBar71.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpRibbonBar71.Size = new System.Drawing.Size(65, 92);
       this.talreDex_MpRibbonBar71.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
       this.talreDex_MpRibbonBar71.TabIndex = 20;
@@ -182,18 +164,18 @@ namespace Talredex
       this.talreDex_MpRibbonBar71.TitleStyleMouseOver.Class = "";
       this.talreDex_MpRibbonBar71.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
       this.talreDex_MpLargeButtonItem146.AccessibleName = "layout_viewer_custom_matrix";
-      this.talreDex_MpLargeButtonItem146.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "layout.viewer.custom.matrix.png");
+      this.talreDex_MpLargeButtonItem146.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "layout.viewer.custom.matrix.png");
       this.talreDex_MpLargeButtonItem146.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-      this.talreDex_MpLargeButtonItem146.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem146.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem146.Name = "talreDex_MpLargeButtonItem146";
-      this.talreDex_MpLargeButtonItem146.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem146.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem146.SubItemsExpandWidth = 14;
       this.talreDex_MpLargeButtonItem146.Tag = "layout.viewer.custom.matrix";
       this.talreDex_MpLargeButtonItem146.Text = LNGM.LanguageSupport.Instance.GetString("layout_viewer_custom_matrix_text");
       this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)talreDex_MpLargeButtonItem146, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("layout_viewer_custom_matrix_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("layout_viewer_custom_matrix_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("layout_viewer_custom_matrix_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
-      this.talreDex_MpRibbonBar69.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-      this.talreDex_MpRibbonBar69.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-      this.talreDex_MpRibbonBar69.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+      this.talreDex_MpRibbonBar69.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+      this.talreDex_MpRibbonBar69.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+      this.talreDex_MpRibbonBar69.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
       this.talreDex_MpRibbonBar69.AccessibleName = "bar_graphics_orthopedic_measurements";
       this.talreDex_MpRibbonBar69.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
       this.talreDex_MpRibbonBar69.AutoOverflowEnabled = false;
@@ -209,7 +191,7 @@ namespace Talredex
       this.talreDex_MpRibbonBar69.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
       this.talreDex_MpRibbonBar69.Location = new System.Drawing.Point(526, 0);
       this.talreDex_MpRibbonBar69.Name = "talreDex_MpRibbonBar69";
-      this.talreDex_MpRibbonBar69.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpRibbonBar69.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpRibbonBar69.Size = new System.Drawing.Size(152, 92);
       this.talreDex_MpRibbonBar69.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
       this.talreDex_MpRibbonBar69.TabIndex = 12;
@@ -220,11 +202,11 @@ namespace Talredex
       this.talreDex_MpRibbonBar69.TitleStyleMouseOver.Class = "";
       this.talreDex_MpRibbonBar69.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
       this.talreDex_MpLargeButtonItem132.AccessibleName = "img_graphics_cobbAngle_mode";
-      this.talreDex_MpLargeButtonItem132.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.cobbAngle.mode.png");
+      this.talreDex_MpLargeButtonItem132.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.cobbAngle.mode.png");
       this.talreDex_MpLargeButtonItem132.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-      this.talreDex_MpLargeButtonItem132.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem132.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem132.Name = "talreDex_MpLargeButtonItem132";
-      this.talreDex_MpLargeButtonItem132.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem132.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem132.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem70});
       this.talreDex_MpLargeButtonItem132.SubItemsExpandWidth = 14;
@@ -236,11 +218,11 @@ namespace Talredex
       this.buttonItem70.Tag = "#share#.img.graphics.cobbAngle.mode";
       this.buttonItem70.Text = "Shared";
       this.talreDex_MpLargeButtonItem136.AccessibleName = "img_graphics_orthopedic_dropdownbase";
-      this.talreDex_MpLargeButtonItem136.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.orthopedic.dropdownbase.png");
+      this.talreDex_MpLargeButtonItem136.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.orthopedic.dropdownbase.png");
       this.talreDex_MpLargeButtonItem136.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-      this.talreDex_MpLargeButtonItem136.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem136.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem136.Name = "talreDex_MpLargeButtonItem136";
-      this.talreDex_MpLargeButtonItem136.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem136.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem136.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem75});
       this.talreDex_MpLargeButtonItem136.SubItemsExpandWidth = 14;
@@ -251,9 +233,9 @@ namespace Talredex
       this.buttonItem75.Name = "buttonItem75";
       this.buttonItem75.Tag = "#share#.img.graphics.orthopedic.dropdownbase";
       this.buttonItem75.Text = "Shared";
-      this.talreDex_MpRibbonBar70.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-      this.talreDex_MpRibbonBar70.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-      this.talreDex_MpRibbonBar70.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+      this.talreDex_MpRibbonBar70.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+      this.talreDex_MpRibbonBar70.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+      this.talreDex_MpRibbonBar70.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
       this.talreDex_MpRibbonBar70.AccessibleName = "bar_markers";
       this.talreDex_MpRibbonBar70.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
       this.talreDex_MpRibbonBar70.AutoOverflowEnabled = false;
@@ -269,7 +251,7 @@ namespace Talredex
       this.talreDex_MpRibbonBar70.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
       this.talreDex_MpRibbonBar70.Location = new System.Drawing.Point(389, 0);
       this.talreDex_MpRibbonBar70.Name = "talreDex_MpRibbonBar70";
-      this.talreDex_MpRibbonBar70.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpRibbonBar70.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpRibbonBar70.Size = new System.Drawing.Size(137, 92);
       this.talreDex_MpRibbonBar70.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
       this.talreDex_MpRibbonBar70.TabIndex = 19;
@@ -280,22 +262,22 @@ namespace Talredex
       this.talreDex_MpRibbonBar70.TitleStyleMouseOver.Class = "";
       this.talreDex_MpRibbonBar70.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
       this.talreDex_MpLargeButtonItem130.AccessibleName = "img_graphics_lineMeasurement_mode";
-      this.talreDex_MpLargeButtonItem130.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.lineMeasurement.mode.png");
+      this.talreDex_MpLargeButtonItem130.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.lineMeasurement.mode.png");
       this.talreDex_MpLargeButtonItem130.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-      this.talreDex_MpLargeButtonItem130.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem130.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem130.Name = "talreDex_MpLargeButtonItem130";
-      this.talreDex_MpLargeButtonItem130.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem130.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem130.SubItemsExpandWidth = 14;
       this.talreDex_MpLargeButtonItem130.Tag = "img.graphics.lineMeasurement.mode";
       this.talreDex_MpLargeButtonItem130.Text = LNGM.LanguageSupport.Instance.GetString("img_graphics_lineMeasurement_mode_text");
       this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)talreDex_MpLargeButtonItem130, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_graphics_lineMeasurement_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_graphics_lineMeasurement_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_graphics_lineMeasurement_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
       this.talreDex_MpLargeButtonItem131.AccessibleName = "img_graphics_templatesDropDown_dropdownbase";
-      this.talreDex_MpLargeButtonItem131.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.templatesDropDown.dropdownbase.png");
+      this.talreDex_MpLargeButtonItem131.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.graphics.templatesDropDown.dropdownbase.png");
       this.talreDex_MpLargeButtonItem131.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-      this.talreDex_MpLargeButtonItem131.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem131.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem131.Name = "talreDex_MpLargeButtonItem131";
       this.talreDex_MpLargeButtonItem131.PopupWidth = 48;
-      this.talreDex_MpLargeButtonItem131.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem131.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem131.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem72});
       this.talreDex_MpLargeButtonItem131.SubItemsExpandWidth = 14;
@@ -305,9 +287,9 @@ namespace Talredex
       this.buttonItem72.Name = "buttonItem72";
       this.buttonItem72.Tag = "#share#.img.graphics.templatesDropDown.dropdownbase";
       this.buttonItem72.Text = "Shared";
-      this.talreDex_MpRibbonBar55.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-      this.talreDex_MpRibbonBar55.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-      this.talreDex_MpRibbonBar55.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+      this.talreDex_MpRibbonBar55.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+      this.talreDex_MpRibbonBar55.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+      this.talreDex_MpRibbonBar55.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
       this.talreDex_MpRibbonBar55.AccessibleName = "bar_volr_image";
       this.talreDex_MpRibbonBar55.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
       this.talreDex_MpRibbonBar55.AutoOverflowEnabled = false;
@@ -322,7 +304,7 @@ namespace Talredex
       this.talreDex_MpRibbonBar55.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
       this.talreDex_MpRibbonBar55.Location = new System.Drawing.Point(335, 0);
       this.talreDex_MpRibbonBar55.Name = "talreDex_MpRibbonBar55";
-      this.talreDex_MpRibbonBar55.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpRibbonBar55.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpRibbonBar55.Size = new System.Drawing.Size(54, 92);
       this.talreDex_MpRibbonBar55.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
       this.talreDex_MpRibbonBar55.TabIndex = 18;
@@ -336,10 +318,10 @@ namespace Talredex
       this.talreDex_MpItemContainer68.BackgroundStyle.Class = "";
       this.talreDex_MpItemContainer68.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
       this.talreDex_MpItemContainer68.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-      this.talreDex_MpItemContainer68.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+      this.talreDex_MpItemContainer68.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
       this.talreDex_MpItemContainer68.MpMultiLine = false;
       this.talreDex_MpItemContainer68.Name = "talreDex_MpItemContainer68";
-      this.talreDex_MpItemContainer68.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpItemContainer68.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpItemContainer68.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpItemContainer70,
             this.talreDex_MpItemContainer73});
@@ -347,18 +329,18 @@ namespace Talredex
       this.talreDex_MpItemContainer70.BackgroundStyle.Class = "";
       this.talreDex_MpItemContainer70.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
       this.talreDex_MpItemContainer70.BeginGroup = true;
-      this.talreDex_MpItemContainer70.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+      this.talreDex_MpItemContainer70.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
       this.talreDex_MpItemContainer70.MpMultiLine = false;
       this.talreDex_MpItemContainer70.Name = "talreDex_MpItemContainer70";
-      this.talreDex_MpItemContainer70.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpItemContainer70.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpItemContainer70.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem124});
       this.talreDex_MpMediumButtonItem124.AccessibleName = "img_general_zoom_dropdownbase";
-      this.talreDex_MpMediumButtonItem124.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.general.zoom.dropdownbase.png");
+      this.talreDex_MpMediumButtonItem124.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.general.zoom.dropdownbase.png");
       this.talreDex_MpMediumButtonItem124.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-      this.talreDex_MpMediumButtonItem124.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem124.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem124.Name = "talreDex_MpMediumButtonItem124";
-      this.talreDex_MpMediumButtonItem124.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem124.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem124.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem68});
       this.talreDex_MpMediumButtonItem124.Tag = "img.general.zoom.dropdownbase";
@@ -372,19 +354,19 @@ namespace Talredex
       this.talreDex_MpItemContainer73.BackgroundStyle.Class = "";
       this.talreDex_MpItemContainer73.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
       this.talreDex_MpItemContainer73.BeginGroup = true;
-      this.talreDex_MpItemContainer73.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+      this.talreDex_MpItemContainer73.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
       this.talreDex_MpItemContainer73.MpMultiLine = false;
       this.talreDex_MpItemContainer73.Name = "talreDex_MpItemContainer73";
-      this.talreDex_MpItemContainer73.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpItemContainer73.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpItemContainer73.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem125});
       this.talreDex_MpMediumButtonItem125.AccessibleName = "img_general_pointer_mode";
       this.talreDex_MpMediumButtonItem125.BeginGroup = true;
-      this.talreDex_MpMediumButtonItem125.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.general.pointer.mode.png");
+      this.talreDex_MpMediumButtonItem125.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.general.pointer.mode.png");
       this.talreDex_MpMediumButtonItem125.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-      this.talreDex_MpMediumButtonItem125.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem125.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem125.Name = "talreDex_MpMediumButtonItem125";
-      this.talreDex_MpMediumButtonItem125.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem125.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem125.Tag = "img.general.pointer.mode";
       this.talreDex_MpMediumButtonItem125.Text = LNGM.LanguageSupport.Instance.GetString("img_general_pointer_mode_text");
       this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)talreDex_MpMediumButtonItem125, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_general_pointer_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_general_pointer_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_general_pointer_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -408,9 +390,9 @@ namespace Talredex
       this.ribbonBar7.TitleStyleMouseOver.Class = "";
       this.ribbonBar7.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
       this.ribbonBar7.TitleVisible = false;
-      this.talreDex_MpRibbonBar24.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-      this.talreDex_MpRibbonBar24.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
-      this.talreDex_MpRibbonBar24.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
+      this.talreDex_MpRibbonBar24.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+      this.talreDex_MpRibbonBar24.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
+      this.talreDex_MpRibbonBar24.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
       this.talreDex_MpRibbonBar24.AccessibleName = "scn_bar";
       this.talreDex_MpRibbonBar24.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
       this.talreDex_MpRibbonBar24.AutoOverflowEnabled = false;
@@ -430,7 +412,7 @@ namespace Talredex
       this.talreDex_MpRibbonBar24.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
       this.talreDex_MpRibbonBar24.Location = new System.Drawing.Point(3, 0);
       this.talreDex_MpRibbonBar24.Name = "talreDex_MpRibbonBar24";
-      this.talreDex_MpRibbonBar24.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpRibbonBar24.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpRibbonBar24.Size = new System.Drawing.Size(291, 92);
       this.talreDex_MpRibbonBar24.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
       this.talreDex_MpRibbonBar24.TabIndex = 11;
@@ -441,12 +423,12 @@ namespace Talredex
       this.talreDex_MpRibbonBar24.TitleStyleMouseOver.Class = "";
       this.talreDex_MpRibbonBar24.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
       this.talreDex_MpLargeButtonItem39.AccessibleName = "scn_confirm";
-      this.talreDex_MpLargeButtonItem39.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.confirm.png");
+      this.talreDex_MpLargeButtonItem39.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.confirm.png");
       this.talreDex_MpLargeButtonItem39.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
       this.talreDex_MpLargeButtonItem39.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-      this.talreDex_MpLargeButtonItem39.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem39.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem39.Name = "talreDex_MpLargeButtonItem39";
-      this.talreDex_MpLargeButtonItem39.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem39.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem39.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem52});
       this.talreDex_MpLargeButtonItem39.SubItemsExpandWidth = 14;
@@ -458,12 +440,12 @@ namespace Talredex
       this.buttonItem52.Text = "share";
       this.talreDex_MpLargeButtonItem40.AccessibleName = "scn_dismiss";
       this.talreDex_MpLargeButtonItem40.BeginGroup = true;
-      this.talreDex_MpLargeButtonItem40.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.dismiss.png");
+      this.talreDex_MpLargeButtonItem40.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.dismiss.png");
       this.talreDex_MpLargeButtonItem40.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
       this.talreDex_MpLargeButtonItem40.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-      this.talreDex_MpLargeButtonItem40.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem40.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem40.Name = "talreDex_MpLargeButtonItem40";
-      this.talreDex_MpLargeButtonItem40.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem40.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem40.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem53});
       this.talreDex_MpLargeButtonItem40.SubItemsExpandWidth = 14;
@@ -475,12 +457,12 @@ namespace Talredex
       this.buttonItem53.Text = "share";
       this.talreDex_MpLargeButtonItem41.AccessibleName = "scn_pma";
       this.talreDex_MpLargeButtonItem41.BeginGroup = true;
-      this.talreDex_MpLargeButtonItem41.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.pma.png");
+      this.talreDex_MpLargeButtonItem41.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.pma.png");
       this.talreDex_MpLargeButtonItem41.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
       this.talreDex_MpLargeButtonItem41.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-      this.talreDex_MpLargeButtonItem41.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem41.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem41.Name = "talreDex_MpLargeButtonItem41";
-      this.talreDex_MpLargeButtonItem41.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpLargeButtonItem41.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpLargeButtonItem41.SubItemsExpandWidth = 14;
       this.talreDex_MpLargeButtonItem41.Tag = "scn.pma&no.text";
       this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)talreDex_MpLargeButtonItem41, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_pma_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_pma_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_pma_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -488,29 +470,29 @@ namespace Talredex
       this.talreDex_MpItemContainer93.BackgroundStyle.Class = "";
       this.talreDex_MpItemContainer93.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
       this.talreDex_MpItemContainer93.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-      this.talreDex_MpItemContainer93.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+      this.talreDex_MpItemContainer93.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
       this.talreDex_MpItemContainer93.MpMultiLine = false;
       this.talreDex_MpItemContainer93.Name = "talreDex_MpItemContainer93";
-      this.talreDex_MpItemContainer93.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpItemContainer93.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpItemContainer93.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem47,
             this.talreDex_MpMediumButtonItem46});
       this.talreDex_MpMediumButtonItem47.AccessibleName = "scn_sticky_notes";
-      this.talreDex_MpMediumButtonItem47.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.sticky.notes.png");
+      this.talreDex_MpMediumButtonItem47.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.sticky.notes.png");
       this.talreDex_MpMediumButtonItem47.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-      this.talreDex_MpMediumButtonItem47.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem47.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem47.Name = "talreDex_MpMediumButtonItem47";
-      this.talreDex_MpMediumButtonItem47.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem47.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem47.Tag = "scn.sticky.notes";
       this.talreDex_MpMediumButtonItem47.Text = LNGM.LanguageSupport.Instance.GetString("scn_sticky_notes_text");
       this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)talreDex_MpMediumButtonItem47, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_sticky_notes_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_sticky_notes_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_sticky_notes_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
       this.talreDex_MpMediumButtonItem46.AccessibleName = "scn_load";
       this.talreDex_MpMediumButtonItem46.BeginGroup = true;
-      this.talreDex_MpMediumButtonItem46.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.load.png");
+      this.talreDex_MpMediumButtonItem46.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.load.png");
       this.talreDex_MpMediumButtonItem46.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-      this.talreDex_MpMediumButtonItem46.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem46.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem46.Name = "talreDex_MpMediumButtonItem46";
-      this.talreDex_MpMediumButtonItem46.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem46.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem46.Tag = "scn.load";
       this.talreDex_MpMediumButtonItem46.Text = LNGM.LanguageSupport.Instance.GetString("scn_load_text");
       this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)talreDex_MpMediumButtonItem46, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_load_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -518,38 +500,38 @@ namespace Talredex
       this.talreDex_MpItemContainer45.BackgroundStyle.Class = "";
       this.talreDex_MpItemContainer45.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
       this.talreDex_MpItemContainer45.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-      this.talreDex_MpItemContainer45.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+      this.talreDex_MpItemContainer45.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
       this.talreDex_MpItemContainer45.MpMultiLine = false;
       this.talreDex_MpItemContainer45.Name = "talreDex_MpItemContainer45";
-      this.talreDex_MpItemContainer45.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpItemContainer45.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpItemContainer45.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpItemContainer46,
             this.talreDex_MpMediumButtonItem92});
       this.talreDex_MpItemContainer46.AccessibleName = "talreDex_MpItemContainer46";
       this.talreDex_MpItemContainer46.BackgroundStyle.Class = "";
       this.talreDex_MpItemContainer46.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-      this.talreDex_MpItemContainer46.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+      this.talreDex_MpItemContainer46.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
       this.talreDex_MpItemContainer46.MpMultiLine = false;
       this.talreDex_MpItemContainer46.Name = "talreDex_MpItemContainer46";
-      this.talreDex_MpItemContainer46.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpItemContainer46.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpItemContainer46.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem36,
             this.talreDex_MpMediumButtonItem45});
       this.talreDex_MpMediumButtonItem36.AccessibleName = "scn_dictate_toggle";
-      this.talreDex_MpMediumButtonItem36.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.dictate.toggle.png");
+      this.talreDex_MpMediumButtonItem36.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.dictate.toggle.png");
       this.talreDex_MpMediumButtonItem36.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-      this.talreDex_MpMediumButtonItem36.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem36.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem36.Name = "talreDex_MpMediumButtonItem36";
-      this.talreDex_MpMediumButtonItem36.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem36.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem36.Tag = "scn.dictate.toggle";
       this.talreDex_MpMediumButtonItem36.Text = LNGM.LanguageSupport.Instance.GetString("scn_dictate_toggle_text");
       this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)talreDex_MpMediumButtonItem36, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_dictate_toggle_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_toggle_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_toggle_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
       this.talreDex_MpMediumButtonItem45.AccessibleName = "scn_dictate_dropdownbase";
-      this.talreDex_MpMediumButtonItem45.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.dictate.dropdownbase.png");
+      this.talreDex_MpMediumButtonItem45.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.dictate.dropdownbase.png");
       this.talreDex_MpMediumButtonItem45.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-      this.talreDex_MpMediumButtonItem45.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem45.LastMonitorResolutionOfPopupAppearance = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem45.Name = "talreDex_MpMediumButtonItem45";
-      this.talreDex_MpMediumButtonItem45.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.R_1280x1024));
+      this.talreDex_MpMediumButtonItem45.Resolution = ((UPLib.MONITOR_RESOLUTION)(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW));
       this.talreDex_MpMediumButtonItem45.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem54});
       this.talreDex_MpMediumButtonItem45.Tag = "scn.dictate.dropdownbase&no.text";

@@ -80,7 +80,7 @@ namespace Talredex
                 // The collapsed height is 27 at every resolution, including LOW_RES.
                 m_collapsedHeight = 27;
 
-                if (Resolution == MONITOR_RESOLUTION.LOW_RES)
+                if (Resolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW)
                     m_collapsedHeight = 27;
             }
 

@@ -1,7 +1,7 @@
 namespace Talredex
 {
 	public partial class RibbonContainer
-	    : TALREDEX_UserControl
+	    : WND_UserControl
 	{
         /// <summary>
         /// Button image indices and bar image lists both come from Resolution; change them
@@ -12,9 +12,9 @@ namespace Talredex
             // 
             // talreDex_MpRibbonBar48
             // 
-            talreDex_MpRibbonBar48.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
-            talreDex_MpRibbonBar48.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-            talreDex_MpRibbonBar48.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
+            talreDex_MpRibbonBar48.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
+            talreDex_MpRibbonBar48.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+            talreDex_MpRibbonBar48.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
             talreDex_MpRibbonBar48.AccessibleName = "reporting_bar_playback";
             talreDex_MpRibbonBar48.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.talreDex_MpRibbonBar48.AutoOverflowEnabled = false;
@@ -38,7 +38,7 @@ namespace Talredex
             this.talreDex_MpRibbonBar48.LicenseKey = "DOTNETBAR-LICENSE-KEY";
             this.talreDex_MpRibbonBar48.Location = new System.Drawing.Point(339, 0);
             this.talreDex_MpRibbonBar48.Name = "talreDex_MpRibbonBar48";
-            this.talreDex_MpRibbonBar48.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpRibbonBar48.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpRibbonBar48.Size = new System.Drawing.Size(183, 92);
             this.talreDex_MpRibbonBar48.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.talreDex_MpRibbonBar48.TabIndex = 12;
@@ -67,7 +67,7 @@ namespace Talredex
             this.talreDex_MpItemContainer64.MpButtonsSize = ImageListContainer.eLogicButtonsSize.LARGE;
             this.talreDex_MpItemContainer64.MpMultiLine = false;
             this.talreDex_MpItemContainer64.Name = "talreDex_MpItemContainer64";
-            this.talreDex_MpItemContainer64.Resolution = UPLib.MONITOR_RESOLUTION._WIDESCREEN;
+            this.talreDex_MpItemContainer64.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             // 
             // 
             // 
@@ -87,7 +87,7 @@ namespace Talredex
             this.talreDex_MpItemContainer65.MpButtonsSize = ImageListContainer.eLogicButtonsSize.LARGE;
             this.talreDex_MpItemContainer65.MpMultiLine = false;
             this.talreDex_MpItemContainer65.Name = "talreDex_MpItemContainer65";
-            this.talreDex_MpItemContainer65.Resolution = UPLib.MONITOR_RESOLUTION._WIDESCREEN;
+            this.talreDex_MpItemContainer65.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             // 
             // 
             // 
@@ -101,11 +101,11 @@ namespace Talredex
             // recordButton
             // 
             recordButton.AccessibleName = "reporting_record";
-            recordButton.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "reporting.record.png");
-            this.recordButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE;
-            this.recordButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            recordButton.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "reporting.record.png");
+            this.recordButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.recordButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.recordButton.Name = "recordButton";
-            this.recordButton.Resolution = UPLib.MONITOR_RESOLUTION._WIDESCREEN;
+            this.recordButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.recordButton.Tag = "reporting.record";
             this.recordButton.Text = LNGM.LanguageSupport.Instance.GetString("reporting_record_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.recordButton, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("reporting_record_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_record_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_record_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -113,11 +113,11 @@ namespace Talredex
             // stopButton
             // 
             stopButton.AccessibleName = "reporting_stop";
-            stopButton.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "reporting.stop.png");
-            this.stopButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE;
-            this.stopButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            stopButton.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "reporting.stop.png");
+            this.stopButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.stopButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.stopButton.Name = "stopButton";
-            this.stopButton.Resolution = UPLib.MONITOR_RESOLUTION._WIDESCREEN;
+            this.stopButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.stopButton.Tag = "reporting.stop";
             this.stopButton.Text = LNGM.LanguageSupport.Instance.GetString("reporting_stop_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.stopButton, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("reporting_stop_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_stop_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_stop_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -125,11 +125,11 @@ namespace Talredex
             // playButton
             // 
             playButton.AccessibleName = "reporting_play";
-            playButton.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "reporting.play.png");
-            this.playButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE;
-            this.playButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            playButton.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "reporting.play.png");
+            this.playButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.playButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.playButton.Name = "playButton";
-            this.playButton.Resolution = UPLib.MONITOR_RESOLUTION._WIDESCREEN;
+            this.playButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.playButton.Tag = "reporting.play";
             this.playButton.Text = LNGM.LanguageSupport.Instance.GetString("reporting_play_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.playButton, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("reporting_play_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_play_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_play_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -137,11 +137,11 @@ namespace Talredex
             // rewindButton
             // 
             rewindButton.AccessibleName = "reporting_rewind";
-            rewindButton.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "reporting.rewind.png");
-            this.rewindButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE;
-            this.rewindButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            rewindButton.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "reporting.rewind.png");
+            this.rewindButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.rewindButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.rewindButton.Name = "rewindButton";
-            this.rewindButton.Resolution = UPLib.MONITOR_RESOLUTION._WIDESCREEN;
+            this.rewindButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.rewindButton.Tag = "reporting.rewind";
             this.rewindButton.Text = LNGM.LanguageSupport.Instance.GetString("reporting_rewind_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.rewindButton, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("reporting_rewind_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_rewind_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_rewind_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -149,11 +149,11 @@ namespace Talredex
             // forwardButton
             // 
             forwardButton.AccessibleName = "reporting_forward";
-            forwardButton.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "reporting.forward.png");
-            this.forwardButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE;
-            this.forwardButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            forwardButton.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "reporting.forward.png");
+            this.forwardButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.forwardButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.forwardButton.Name = "forwardButton";
-            this.forwardButton.Resolution = UPLib.MONITOR_RESOLUTION._WIDESCREEN;
+            this.forwardButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.forwardButton.Tag = "reporting.forward";
             this.forwardButton.Text = LNGM.LanguageSupport.Instance.GetString("reporting_forward_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.forwardButton, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("reporting_forward_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_forward_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_forward_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -169,7 +169,7 @@ namespace Talredex
             this.talreDex_MpItemContainer66.MpButtonsSize = ImageListContainer.eLogicButtonsSize.LARGE;
             this.talreDex_MpItemContainer66.MpMultiLine = false;
             this.talreDex_MpItemContainer66.Name = "talreDex_MpItemContainer66";
-            this.talreDex_MpItemContainer66.Resolution = UPLib.MONITOR_RESOLUTION._WIDESCREEN;
+            this.talreDex_MpItemContainer66.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             // 
             // 
             // 
@@ -199,7 +199,7 @@ namespace Talredex
             this.talreDex_MpItemContainer67.MpMultiLine = false;
             this.talreDex_MpItemContainer67.Name = "talreDex_MpItemContainer67";
             this.talreDex_MpItemContainer67.ResizeItemsToFit = false;
-            this.talreDex_MpItemContainer67.Resolution = UPLib.MONITOR_RESOLUTION._WIDESCREEN;
+            this.talreDex_MpItemContainer67.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             // 
             // 
             // 
@@ -260,9 +260,9 @@ namespace Talredex
             // 
             // talreDex_MpRibbonBar9
             // 
-            talreDex_MpRibbonBar9.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
-            talreDex_MpRibbonBar9.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-            talreDex_MpRibbonBar9.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
+            talreDex_MpRibbonBar9.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
+            talreDex_MpRibbonBar9.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+            talreDex_MpRibbonBar9.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
             talreDex_MpRibbonBar9.AccessibleName = "scn_bar";
             talreDex_MpRibbonBar9.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.talreDex_MpRibbonBar9.AutoOverflowEnabled = false;
@@ -291,7 +291,7 @@ namespace Talredex
             this.talreDex_MpRibbonBar9.LicenseKey = "DOTNETBAR-LICENSE-KEY";
             this.talreDex_MpRibbonBar9.Location = new System.Drawing.Point(3, 0);
             this.talreDex_MpRibbonBar9.Name = "talreDex_MpRibbonBar9";
-            this.talreDex_MpRibbonBar9.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpRibbonBar9.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpRibbonBar9.Size = new System.Drawing.Size(295, 92);
             this.talreDex_MpRibbonBar9.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.talreDex_MpRibbonBar9.TabIndex = 17;
@@ -311,12 +311,12 @@ namespace Talredex
             // talreDex_MpLargeButtonItem15
             // 
             talreDex_MpLargeButtonItem15.AccessibleName = "scn_confirm";
-            talreDex_MpLargeButtonItem15.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.confirm.png");
-            this.talreDex_MpLargeButtonItem15.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE1;
+            talreDex_MpLargeButtonItem15.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.confirm.png");
+            this.talreDex_MpLargeButtonItem15.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.talreDex_MpLargeButtonItem15.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-            this.talreDex_MpLargeButtonItem15.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpLargeButtonItem15.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpLargeButtonItem15.Name = "talreDex_MpLargeButtonItem15";
-            this.talreDex_MpLargeButtonItem15.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpLargeButtonItem15.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             // 
             // 
             // 
@@ -337,12 +337,12 @@ namespace Talredex
             // 
             talreDex_MpLargeButtonItem16.AccessibleName = "scn_dismiss";
             this.talreDex_MpLargeButtonItem16.BeginGroup = true;
-            talreDex_MpLargeButtonItem16.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.dismiss.png");
-            this.talreDex_MpLargeButtonItem16.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE1;
+            talreDex_MpLargeButtonItem16.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.dismiss.png");
+            this.talreDex_MpLargeButtonItem16.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.talreDex_MpLargeButtonItem16.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-            this.talreDex_MpLargeButtonItem16.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpLargeButtonItem16.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpLargeButtonItem16.Name = "talreDex_MpLargeButtonItem16";
-            this.talreDex_MpLargeButtonItem16.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpLargeButtonItem16.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             // 
             // 
             // 
@@ -363,12 +363,12 @@ namespace Talredex
             // 
             talreDex_MpLargeButtonItem17.AccessibleName = "scn_pma";
             this.talreDex_MpLargeButtonItem17.BeginGroup = true;
-            talreDex_MpLargeButtonItem17.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.pma.png");
-            this.talreDex_MpLargeButtonItem17.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE1;
+            talreDex_MpLargeButtonItem17.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "scn.pma.png");
+            this.talreDex_MpLargeButtonItem17.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
             this.talreDex_MpLargeButtonItem17.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-            this.talreDex_MpLargeButtonItem17.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpLargeButtonItem17.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpLargeButtonItem17.Name = "talreDex_MpLargeButtonItem17";
-            this.talreDex_MpLargeButtonItem17.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpLargeButtonItem17.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpLargeButtonItem17.SubItemsExpandWidth = 14;
             this.talreDex_MpLargeButtonItem17.Tag = "scn.pma&no.text";
             this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpLargeButtonItem17, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_pma_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_pma_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_pma_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -385,7 +385,7 @@ namespace Talredex
             this.talreDex_MpItemContainer123.MpButtonsSize = ImageListContainer.eLogicButtonsSize.LARGE;
             this.talreDex_MpItemContainer123.MpMultiLine = false;
             this.talreDex_MpItemContainer123.Name = "talreDex_MpItemContainer123";
-            this.talreDex_MpItemContainer123.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpItemContainer123.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             // 
             // 
             // 
@@ -396,11 +396,11 @@ namespace Talredex
             // talreDex_MpMediumButtonItem146
             // 
             talreDex_MpMediumButtonItem146.AccessibleName = "scn_sticky_notes";
-            talreDex_MpMediumButtonItem146.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.sticky.notes.png");
-            this.talreDex_MpMediumButtonItem146.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE;
-            this.talreDex_MpMediumButtonItem146.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            talreDex_MpMediumButtonItem146.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.sticky.notes.png");
+            this.talreDex_MpMediumButtonItem146.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.talreDex_MpMediumButtonItem146.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem146.Name = "talreDex_MpMediumButtonItem146";
-            this.talreDex_MpMediumButtonItem146.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpMediumButtonItem146.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem146.Tag = "scn.sticky.notes";
             this.talreDex_MpMediumButtonItem146.Text = LNGM.LanguageSupport.Instance.GetString("scn_sticky_notes_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem146, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_sticky_notes_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_sticky_notes_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_sticky_notes_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -409,11 +409,11 @@ namespace Talredex
             // 
             talreDex_MpMediumButtonItem86.AccessibleName = "scn_load";
             this.talreDex_MpMediumButtonItem86.BeginGroup = true;
-            talreDex_MpMediumButtonItem86.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.load.png");
-            this.talreDex_MpMediumButtonItem86.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE;
-            this.talreDex_MpMediumButtonItem86.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            talreDex_MpMediumButtonItem86.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.load.png");
+            this.talreDex_MpMediumButtonItem86.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.talreDex_MpMediumButtonItem86.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem86.Name = "talreDex_MpMediumButtonItem86";
-            this.talreDex_MpMediumButtonItem86.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpMediumButtonItem86.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem86.Tag = "scn.load";
             this.talreDex_MpMediumButtonItem86.Text = LNGM.LanguageSupport.Instance.GetString("scn_load_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem86, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_load_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -430,7 +430,7 @@ namespace Talredex
             this.talreDex_MpItemContainer71.MpButtonsSize = ImageListContainer.eLogicButtonsSize.LARGE;
             this.talreDex_MpItemContainer71.MpMultiLine = false;
             this.talreDex_MpItemContainer71.Name = "talreDex_MpItemContainer71";
-            this.talreDex_MpItemContainer71.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpItemContainer71.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             // 
             // 
             // 
@@ -449,7 +449,7 @@ namespace Talredex
             this.talreDex_MpItemContainer72.MpButtonsSize = ImageListContainer.eLogicButtonsSize.LARGE;
             this.talreDex_MpItemContainer72.MpMultiLine = false;
             this.talreDex_MpItemContainer72.Name = "talreDex_MpItemContainer72";
-            this.talreDex_MpItemContainer72.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpItemContainer72.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             // 
             // 
             // 
@@ -460,11 +460,11 @@ namespace Talredex
             // talreDex_MpMediumButtonItem84
             // 
             talreDex_MpMediumButtonItem84.AccessibleName = "scn_dictate_toggle";
-            talreDex_MpMediumButtonItem84.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.dictate.toggle.png");
-            this.talreDex_MpMediumButtonItem84.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE;
-            this.talreDex_MpMediumButtonItem84.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            talreDex_MpMediumButtonItem84.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.dictate.toggle.png");
+            this.talreDex_MpMediumButtonItem84.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.talreDex_MpMediumButtonItem84.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem84.Name = "talreDex_MpMediumButtonItem84";
-            this.talreDex_MpMediumButtonItem84.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpMediumButtonItem84.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem84.Tag = "scn.dictate.toggle";
             this.talreDex_MpMediumButtonItem84.Text = LNGM.LanguageSupport.Instance.GetString("scn_dictate_toggle_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem84, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_dictate_toggle_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_toggle_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_toggle_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -472,11 +472,11 @@ namespace Talredex
             // talreDex_MpMediumButtonItem85
             // 
             talreDex_MpMediumButtonItem85.AccessibleName = "scn_dictate_dropdownbase";
-            talreDex_MpMediumButtonItem85.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.dictate.dropdownbase.png");
-            this.talreDex_MpMediumButtonItem85.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE;
-            this.talreDex_MpMediumButtonItem85.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            talreDex_MpMediumButtonItem85.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.dictate.dropdownbase.png");
+            this.talreDex_MpMediumButtonItem85.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.talreDex_MpMediumButtonItem85.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem85.Name = "talreDex_MpMediumButtonItem85";
-            this.talreDex_MpMediumButtonItem85.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpMediumButtonItem85.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             // 
             // 
             // 
@@ -496,11 +496,11 @@ namespace Talredex
             // 
             talreDex_MpMediumButtonItem147.AccessibleName = "scn_report";
             this.talreDex_MpMediumButtonItem147.BeginGroup = true;
-            talreDex_MpMediumButtonItem147.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.report.png");
-            this.talreDex_MpMediumButtonItem147.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE;
-            this.talreDex_MpMediumButtonItem147.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            talreDex_MpMediumButtonItem147.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "scn.report.png");
+            this.talreDex_MpMediumButtonItem147.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.talreDex_MpMediumButtonItem147.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem147.Name = "talreDex_MpMediumButtonItem147";
-            this.talreDex_MpMediumButtonItem147.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpMediumButtonItem147.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem147.Tag = "scn.report";
             this.talreDex_MpMediumButtonItem147.Text = LNGM.LanguageSupport.Instance.GetString("scn_report_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem147, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_report_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
@@ -508,42 +508,42 @@ namespace Talredex
             // talreDex_MpSmallButtonItem90
             // 
             talreDex_MpSmallButtonItem90.AccessibleName = "reporting_save";
-            this.talreDex_MpSmallButtonItem90.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.SMALL;
-            this.talreDex_MpSmallButtonItem90.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpSmallButtonItem90.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.talreDex_MpSmallButtonItem90.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpSmallButtonItem90.Name = "talreDex_MpSmallButtonItem90";
-            this.talreDex_MpSmallButtonItem90.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpSmallButtonItem90.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpSmallButtonItem90.Tag = "reporting.save";
             this.talreDex_MpSmallButtonItem90.Text = LNGM.LanguageSupport.Instance.GetString("reporting_save_text");
-            talreDex_MpSmallButtonItem90.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "reporting.save.png");
+            talreDex_MpSmallButtonItem90.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "reporting.save.png");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpSmallButtonItem90, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("reporting_save_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_save_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("reporting_save_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
             // 
             // talreDex_MpSmallButtonItem91
             // 
             talreDex_MpSmallButtonItem91.AccessibleName = "scn_close";
-            this.talreDex_MpSmallButtonItem91.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.SMALL;
-            this.talreDex_MpSmallButtonItem91.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpSmallButtonItem91.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.talreDex_MpSmallButtonItem91.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpSmallButtonItem91.Name = "talreDex_MpSmallButtonItem91";
-            this.talreDex_MpSmallButtonItem91.Resolution = UPLib.MONITOR_RESOLUTION._WIDESCREEN;
+            this.talreDex_MpSmallButtonItem91.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.talreDex_MpSmallButtonItem91.Tag = "scn.close";
             this.talreDex_MpSmallButtonItem91.Text = LNGM.LanguageSupport.Instance.GetString("scn_close_text");
-            talreDex_MpSmallButtonItem91.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "scn.close.png");
+            talreDex_MpSmallButtonItem91.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "scn.close.png");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpSmallButtonItem91, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("scn_close_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_close_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("scn_close_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Yellow));
             // 
             // talreDex_MpSmallButtonItem93
             // 
             talreDex_MpSmallButtonItem93.AccessibleName = "scn_close_end";
-            this.talreDex_MpSmallButtonItem93.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.SMALL;
-            this.talreDex_MpSmallButtonItem93.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpSmallButtonItem93.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+            this.talreDex_MpSmallButtonItem93.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpSmallButtonItem93.Name = "talreDex_MpSmallButtonItem93";
-            this.talreDex_MpSmallButtonItem93.Resolution = UPLib.MONITOR_RESOLUTION._WIDESCREEN;
+            this.talreDex_MpSmallButtonItem93.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.talreDex_MpSmallButtonItem93.Tag = "scn.close.end";
             this.talreDex_MpSmallButtonItem93.Text = LNGM.LanguageSupport.Instance.GetString("scn_close_end_text");
-            talreDex_MpSmallButtonItem93.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "scn.close.end.png");
+            talreDex_MpSmallButtonItem93.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "scn.close.end.png");
             // 
             // panelRibbonControl
             // 
-            panelRibbonControl.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
-            panelRibbonControl.ImagesLarge = Talredex_UiServices.Instance.GetSemiLargeImageList(Resolution);
+            panelRibbonControl.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
+            panelRibbonControl.ImagesLarge = Wnd_UiServices.Instance.GetSemiLargeImageList(Resolution);
             panelRibbonControl.AccessibleName = "ribbon_control";
             this.panelRibbonControl.AutoExpand = false;
             // 
@@ -661,9 +661,9 @@ namespace Talredex
             // 
             // talreDex_MpRibbonBar77
             // 
-            talreDex_MpRibbonBar77.Images = Talredex_UiServices.Instance.GetSmallImageList(Resolution);
-            talreDex_MpRibbonBar77.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(Resolution);
-            talreDex_MpRibbonBar77.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(Resolution);
+            talreDex_MpRibbonBar77.Images = Wnd_UiServices.Instance.GetSmallImageList(Resolution);
+            talreDex_MpRibbonBar77.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(Resolution);
+            talreDex_MpRibbonBar77.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(Resolution);
             talreDex_MpRibbonBar77.AccessibleName = "bar_bookmarks";
             talreDex_MpRibbonBar77.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.talreDex_MpRibbonBar77.AutoOverflowEnabled = false;
@@ -689,7 +689,7 @@ namespace Talredex
             this.talreDex_MpRibbonBar77.LicenseKey = "DOTNETBAR-LICENSE-KEY";
             this.talreDex_MpRibbonBar77.Location = new System.Drawing.Point(1071, 0);
             this.talreDex_MpRibbonBar77.Name = "talreDex_MpRibbonBar77";
-            this.talreDex_MpRibbonBar77.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpRibbonBar77.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpRibbonBar77.Size = new System.Drawing.Size(160, 92);
             this.talreDex_MpRibbonBar77.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
             this.talreDex_MpRibbonBar77.TabIndex = 11;
@@ -710,11 +710,11 @@ namespace Talredex
             // imgFollowupAssociation
             // 
             imgFollowupAssociation.AccessibleName = "img_followup_association";
-            imgFollowupAssociation.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.followup.association.png");
-            this.imgFollowupAssociation.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE1;
-            this.imgFollowupAssociation.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            imgFollowupAssociation.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.followup.association.png");
+            this.imgFollowupAssociation.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.imgFollowupAssociation.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgFollowupAssociation.Name = "imgFollowupAssociation";
-            this.imgFollowupAssociation.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.imgFollowupAssociation.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgFollowupAssociation.SubItemsExpandWidth = 14;
             this.imgFollowupAssociation.Tag = "img.followup.association";
             this.imgFollowupAssociation.Text = LNGM.LanguageSupport.Instance.GetString("img_followup_association_text");
@@ -723,11 +723,11 @@ namespace Talredex
             // bookmarksListToggle
             // 
             bookmarksListToggle.AccessibleName = "img_bookmarks_list_toggle";
-            bookmarksListToggle.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(Resolution, "img.bookmarks.list.toggle.png");
-            this.bookmarksListToggle.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE1;
-            this.bookmarksListToggle.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            bookmarksListToggle.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(Resolution, "img.bookmarks.list.toggle.png");
+            this.bookmarksListToggle.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+            this.bookmarksListToggle.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.bookmarksListToggle.Name = "bookmarksListToggle";
-            this.bookmarksListToggle.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.bookmarksListToggle.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.bookmarksListToggle.SubItemsExpandWidth = 14;
             this.bookmarksListToggle.Tag = "img.bookmarks.list.toggle";
             this.bookmarksListToggle.Text = LNGM.LanguageSupport.Instance.GetString("img_bookmarks_list_toggle_text");
@@ -745,7 +745,7 @@ namespace Talredex
             this.talreDex_MpItemContainer95.MpButtonsSize = ImageListContainer.eLogicButtonsSize.LARGE;
             this.talreDex_MpItemContainer95.MpMultiLine = false;
             this.talreDex_MpItemContainer95.Name = "talreDex_MpItemContainer95";
-            this.talreDex_MpItemContainer95.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpItemContainer95.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             // 
             // 
             // 
@@ -765,7 +765,7 @@ namespace Talredex
             this.talreDex_MpItemContainer96.MpButtonsSize = ImageListContainer.eLogicButtonsSize.LARGE;
             this.talreDex_MpItemContainer96.MpMultiLine = false;
             this.talreDex_MpItemContainer96.Name = "talreDex_MpItemContainer96";
-            this.talreDex_MpItemContainer96.Resolution = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            this.talreDex_MpItemContainer96.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             // 
             // 
             // 
@@ -775,9 +775,9 @@ namespace Talredex
             // talreDex_MpMediumButtonItem143
             // 
             talreDex_MpMediumButtonItem143.AccessibleName = "img_bookmarks_get_prev";
-            talreDex_MpMediumButtonItem143.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(Resolution, "img.bookmarks.get.prev.png");
-            this.talreDex_MpMediumButtonItem143.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.LARGE;
-            this.talreDex_MpMediumButtonItem143.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION._1280_1024_OR_LESS;
+            talreDex_MpMediumButtonItem143.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "img.bookmarks.get.prev.png");
+            this.talreDex_MpMediumButtonItem143.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.talreDex_MpMediumButtonItem143.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.talreDex_MpMediumButtonItem143.Name = "talreDex_MpMediumButtonItem143";
         }
     }

@@ -5,10 +5,8 @@ using System.Windows.Forms;
 
 using LNGM;
 
-using ICN;
 
 
-using Talredex.IC;
 
 using ImageListContainer;
 using System.Web;
@@ -16,7 +14,7 @@ using System.Security.Permissions;
 
 namespace Talredex
 {
-    public partial class RibbonContainer : TALREDEX_UserControl
+    public partial class RibbonContainer : WND_UserControl
     {
 
 
@@ -29,9 +27,9 @@ namespace Talredex
               // talreDex_MpMediumButtonItem99
               // 
               this.talreDex_MpMediumButtonItem99.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-              this.talreDex_MpMediumButtonItem99.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem99.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem99.Name = "talreDex_MpMediumButtonItem99";
-              this.talreDex_MpMediumButtonItem99.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem99.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem99.Tag = "img.bookmarks.get.prev";
               this.talreDex_MpMediumButtonItem99.Text = LanguageSupport.Instance.GetString("img_bookmarks_get_prev_text");
               this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem99, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_bookmarks_get_prev_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_bookmarks_get_prev_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_bookmarks_get_prev_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -42,30 +40,30 @@ namespace Talredex
               this.talreDex_MpItemContainer109.BackgroundStyle.Class = "";
               this.talreDex_MpItemContainer109.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
               this.talreDex_MpItemContainer109.BeginGroup = true;
-              this.talreDex_MpItemContainer109.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+              this.talreDex_MpItemContainer109.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
               this.talreDex_MpItemContainer109.MpMultiLine = false;
               this.talreDex_MpItemContainer109.Name = "talreDex_MpItemContainer109";
-              this.talreDex_MpItemContainer109.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpItemContainer109.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpItemContainer109.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem158});
               // 
               // talreDex_MpMediumButtonItem158
               // 
               this.talreDex_MpMediumButtonItem158.AccessibleName = "img_bookmarks_get_next";
-              this.talreDex_MpMediumButtonItem158.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.bookmarks.get.next.png");
+              this.talreDex_MpMediumButtonItem158.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.bookmarks.get.next.png");
               this.talreDex_MpMediumButtonItem158.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-              this.talreDex_MpMediumButtonItem158.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem158.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem158.Name = "talreDex_MpMediumButtonItem158";
-              this.talreDex_MpMediumButtonItem158.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem158.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem158.Tag = "img.bookmarks.get.next";
               this.talreDex_MpMediumButtonItem158.Text = LanguageSupport.Instance.GetString("img_bookmarks_get_next_text");
               this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem158, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_bookmarks_get_next_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_bookmarks_get_next_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_bookmarks_get_next_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
               // 
               // talreDex_MpRibbonBar73
               // 
-              this.talreDex_MpRibbonBar73.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-              this.talreDex_MpRibbonBar73.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-              this.talreDex_MpRibbonBar73.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+              this.talreDex_MpRibbonBar73.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+              this.talreDex_MpRibbonBar73.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+              this.talreDex_MpRibbonBar73.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
               this.talreDex_MpRibbonBar73.AccessibleName = "lesions_correction";
               this.talreDex_MpRibbonBar73.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
               this.talreDex_MpRibbonBar73.AutoOverflowEnabled = false;
@@ -82,7 +80,7 @@ namespace Talredex
               this.talreDex_MpRibbonBar73.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
               this.talreDex_MpRibbonBar73.Location = new System.Drawing.Point(752, 0);
               this.talreDex_MpRibbonBar73.Name = "talreDex_MpRibbonBar73";
-              this.talreDex_MpRibbonBar73.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpRibbonBar73.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpRibbonBar73.Size = new System.Drawing.Size(179, 92);
               this.talreDex_MpRibbonBar73.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
               this.talreDex_MpRibbonBar73.TabIndex = 24;
@@ -96,11 +94,11 @@ namespace Talredex
               // talreDex_MpLargeButtonItem141
               // 
               this.talreDex_MpLargeButtonItem141.AccessibleName = "lesions_contours_correct";
-              this.talreDex_MpLargeButtonItem141.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.contours.correct.png");
+              this.talreDex_MpLargeButtonItem141.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.contours.correct.png");
               this.talreDex_MpLargeButtonItem141.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-              this.talreDex_MpLargeButtonItem141.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem141.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem141.Name = "talreDex_MpLargeButtonItem141";
-              this.talreDex_MpLargeButtonItem141.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem141.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem141.SubItemsExpandWidth = 14;
               this.talreDex_MpLargeButtonItem141.Tag = "lesions.contours.correct";
               this.talreDex_MpLargeButtonItem141.Text = LanguageSupport.Instance.GetString("lesions_contours_correct_text");
@@ -109,11 +107,11 @@ namespace Talredex
               // talreDex_MpLargeButtonItem143
               // 
               this.talreDex_MpLargeButtonItem143.AccessibleName = "lesions_combine_mode";
-              this.talreDex_MpLargeButtonItem143.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.combine.mode.png");
+              this.talreDex_MpLargeButtonItem143.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.combine.mode.png");
               this.talreDex_MpLargeButtonItem143.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-              this.talreDex_MpLargeButtonItem143.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem143.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem143.Name = "talreDex_MpLargeButtonItem143";
-              this.talreDex_MpLargeButtonItem143.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem143.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem143.SubItemsExpandWidth = 14;
               this.talreDex_MpLargeButtonItem143.Tag = "lesions.combine.mode";
               this.talreDex_MpLargeButtonItem143.Text = LanguageSupport.Instance.GetString("lesions_combine_mode_text");
@@ -122,20 +120,20 @@ namespace Talredex
               // talreDex_MpLargeButtonItem209
               // 
               this.talreDex_MpLargeButtonItem209.AccessibleName = "img_3d_tissue_clip";
-              this.talreDex_MpLargeButtonItem209.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.3d.tissue.clip.png");
+              this.talreDex_MpLargeButtonItem209.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.3d.tissue.clip.png");
               this.talreDex_MpLargeButtonItem209.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-              this.talreDex_MpLargeButtonItem209.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem209.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem209.Name = "talreDex_MpLargeButtonItem209";
-              this.talreDex_MpLargeButtonItem209.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem209.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem209.Tag = "img.3d.tissue.clip";
               this.talreDex_MpLargeButtonItem209.Text = LanguageSupport.Instance.GetString("img_3d_tissue_clip_text");
               this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpLargeButtonItem209, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_3d_tissue_clip_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_3d_tissue_clip_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_3d_tissue_clip_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
               // 
               // talreDex_MpRibbonBar76
               // 
-              this.talreDex_MpRibbonBar76.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-              this.talreDex_MpRibbonBar76.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-              this.talreDex_MpRibbonBar76.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+              this.talreDex_MpRibbonBar76.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+              this.talreDex_MpRibbonBar76.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+              this.talreDex_MpRibbonBar76.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
               this.talreDex_MpRibbonBar76.AccessibleName = "bar_tracking";
               this.talreDex_MpRibbonBar76.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
               this.talreDex_MpRibbonBar76.AutoOverflowEnabled = false;
@@ -151,7 +149,7 @@ namespace Talredex
               this.talreDex_MpRibbonBar76.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
               this.talreDex_MpRibbonBar76.Location = new System.Drawing.Point(629, 0);
               this.talreDex_MpRibbonBar76.Name = "talreDex_MpRibbonBar76";
-              this.talreDex_MpRibbonBar76.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpRibbonBar76.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpRibbonBar76.Size = new System.Drawing.Size(123, 92);
               this.talreDex_MpRibbonBar76.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
               this.talreDex_MpRibbonBar76.TabIndex = 23;
@@ -165,11 +163,11 @@ namespace Talredex
               // talreDex_MpLargeButtonItem158
               // 
               this.talreDex_MpLargeButtonItem158.AccessibleName = "lesions_auto_lesion_followup_mode";
-              this.talreDex_MpLargeButtonItem158.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.auto_lesion_followup.mode.png");
+              this.talreDex_MpLargeButtonItem158.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.auto_lesion_followup.mode.png");
               this.talreDex_MpLargeButtonItem158.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-              this.talreDex_MpLargeButtonItem158.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem158.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem158.Name = "talreDex_MpLargeButtonItem158";
-              this.talreDex_MpLargeButtonItem158.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem158.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem158.SubItemsExpandWidth = 14;
               this.talreDex_MpLargeButtonItem158.Tag = "lesions.auto_lesion_followup.mode";
               this.talreDex_MpLargeButtonItem158.Text = LanguageSupport.Instance.GetString("lesions_auto_lesion_followup_mode_text");
@@ -178,11 +176,11 @@ namespace Talredex
               // talreDex_MpLargeButtonItem159
               // 
               this.talreDex_MpLargeButtonItem159.AccessibleName = "lesions_stop_auto_lesion_followup";
-              this.talreDex_MpLargeButtonItem159.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.stop_auto_lesion_followup.png");
+              this.talreDex_MpLargeButtonItem159.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.stop_auto_lesion_followup.png");
               this.talreDex_MpLargeButtonItem159.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-              this.talreDex_MpLargeButtonItem159.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem159.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem159.Name = "talreDex_MpLargeButtonItem159";
-              this.talreDex_MpLargeButtonItem159.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem159.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem159.SubItemsExpandWidth = 14;
               this.talreDex_MpLargeButtonItem159.Tag = "lesions.stop_auto_lesion_followup";
               this.talreDex_MpLargeButtonItem159.Text = LanguageSupport.Instance.GetString("lesions_stop_auto_lesion_followup_text");
@@ -190,9 +188,9 @@ namespace Talredex
               // 
               // talreDex_MpRibbonBar74_generated_3
               // 
-              this.talreDex_MpRibbonBar74_generated_3.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-              this.talreDex_MpRibbonBar74_generated_3.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-              this.talreDex_MpRibbonBar74_generated_3.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+              this.talreDex_MpRibbonBar74_generated_3.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+              this.talreDex_MpRibbonBar74_generated_3.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+              this.talreDex_MpRibbonBar74_generated_3.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
               this.talreDex_MpRibbonBar74_generated_3.AccessibleName = "lesions_segmentation";
               this.talreDex_MpRibbonBar74_generated_3.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
               this.talreDex_MpRibbonBar74_generated_3.AutoOverflowEnabled = false;
@@ -211,7 +209,7 @@ namespace Talredex
               this.talreDex_MpRibbonBar74_generated_3.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
               this.talreDex_MpRibbonBar74_generated_3.Location = new System.Drawing.Point(335, 0);
               this.talreDex_MpRibbonBar74_generated_3.Name = "talreDex_MpRibbonBar74_generated_3";
-              this.talreDex_MpRibbonBar74_generated_3.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpRibbonBar74_generated_3.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpRibbonBar74_generated_3.Size = new System.Drawing.Size(294, 92);
               this.talreDex_MpRibbonBar74_generated_3.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
               this.talreDex_MpRibbonBar74_generated_3.TabIndex = 18;
@@ -225,11 +223,11 @@ namespace Talredex
               // lesionLung
               // 
               this.lesionLung.AccessibleName = "lesions_lung";
-              this.lesionLung.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.lung.png");
+              this.lesionLung.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.lung.png");
               this.lesionLung.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-              this.lesionLung.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.lesionLung.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.lesionLung.Name = "lesionLung";
-              this.lesionLung.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.lesionLung.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.lesionLung.SubItemsExpandWidth = 14;
               this.lesionLung.Tag = "lesions.lung";
               this.lesionLung.Text = LanguageSupport.Instance.GetString("lesions_lung_text");
@@ -238,11 +236,11 @@ namespace Talredex
               // lesionLiver
               // 
               this.lesionLiver.AccessibleName = "lesions_liver";
-              this.lesionLiver.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.liver.png");
+              this.lesionLiver.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.liver.png");
               this.lesionLiver.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-              this.lesionLiver.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.lesionLiver.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.lesionLiver.Name = "lesionLiver";
-              this.lesionLiver.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.lesionLiver.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.lesionLiver.SubItemsExpandWidth = 14;
               this.lesionLiver.Tag = "lesions.liver";
               this.lesionLiver.Text = LanguageSupport.Instance.GetString("lesions_liver_text");
@@ -251,11 +249,11 @@ namespace Talredex
               // lesionBrain
               // 
               this.lesionBrain.AccessibleName = "lesions_brain";
-              this.lesionBrain.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.brain.png");
+              this.lesionBrain.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.brain.png");
               this.lesionBrain.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-              this.lesionBrain.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.lesionBrain.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.lesionBrain.Name = "lesionBrain";
-              this.lesionBrain.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.lesionBrain.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.lesionBrain.SubItemsExpandWidth = 14;
               this.lesionBrain.Tag = "lesions.brain";
               this.lesionBrain.Text = LanguageSupport.Instance.GetString("lesions_brain_text");
@@ -264,11 +262,11 @@ namespace Talredex
               // talreDex_MpLargeButtonItem144
               // 
               this.talreDex_MpLargeButtonItem144.AccessibleName = "lesions_draw_recist_diameters_mode";
-              this.talreDex_MpLargeButtonItem144.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.draw_recist_diameters.mode.png");
+              this.talreDex_MpLargeButtonItem144.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.draw_recist_diameters.mode.png");
               this.talreDex_MpLargeButtonItem144.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-              this.talreDex_MpLargeButtonItem144.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem144.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem144.Name = "talreDex_MpLargeButtonItem144";
-              this.talreDex_MpLargeButtonItem144.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem144.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem144.SubItemsExpandWidth = 14;
               this.talreDex_MpLargeButtonItem144.Tag = "lesions.draw_recist_diameters.mode";
               this.talreDex_MpLargeButtonItem144.Text = LanguageSupport.Instance.GetString("lesions_draw_recist_diameters_mode_text");
@@ -277,11 +275,11 @@ namespace Talredex
               // talreDex_MpLargeButtonItem207
               // 
               this.talreDex_MpLargeButtonItem207.AccessibleName = "lesions_contour_definition";
-              this.talreDex_MpLargeButtonItem207.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.contour_definition.png");
+              this.talreDex_MpLargeButtonItem207.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "lesions.contour_definition.png");
               this.talreDex_MpLargeButtonItem207.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-              this.talreDex_MpLargeButtonItem207.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem207.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem207.Name = "talreDex_MpLargeButtonItem207";
-              this.talreDex_MpLargeButtonItem207.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem207.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem207.SubItemsExpandWidth = 14;
               this.talreDex_MpLargeButtonItem207.Tag = "lesions.contour_definition";
               this.talreDex_MpLargeButtonItem207.Text = LanguageSupport.Instance.GetString("lesions_contour_definition_text");
@@ -312,9 +310,9 @@ namespace Talredex
               // 
               // talreDex_MpRibbonBar95
               // 
-              this.talreDex_MpRibbonBar95.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-              this.talreDex_MpRibbonBar95.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-              this.talreDex_MpRibbonBar95.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+              this.talreDex_MpRibbonBar95.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+              this.talreDex_MpRibbonBar95.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+              this.talreDex_MpRibbonBar95.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
               this.talreDex_MpRibbonBar95.AccessibleName = "scn_bar";
               this.talreDex_MpRibbonBar95.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
               this.talreDex_MpRibbonBar95.AutoOverflowEnabled = false;
@@ -334,7 +332,7 @@ namespace Talredex
               this.talreDex_MpRibbonBar95.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
               this.talreDex_MpRibbonBar95.Location = new System.Drawing.Point(3, 0);
               this.talreDex_MpRibbonBar95.Name = "talreDex_MpRibbonBar95";
-              this.talreDex_MpRibbonBar95.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpRibbonBar95.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpRibbonBar95.Size = new System.Drawing.Size(291, 92);
               this.talreDex_MpRibbonBar95.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
               this.talreDex_MpRibbonBar95.TabIndex = 13;
@@ -348,12 +346,12 @@ namespace Talredex
               // talreDex_MpLargeButtonItem300
               // 
               this.talreDex_MpLargeButtonItem300.AccessibleName = "scn_confirm";
-              this.talreDex_MpLargeButtonItem300.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.confirm.png");
+              this.talreDex_MpLargeButtonItem300.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.confirm.png");
               this.talreDex_MpLargeButtonItem300.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
               this.talreDex_MpLargeButtonItem300.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-              this.talreDex_MpLargeButtonItem300.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem300.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem300.Name = "talreDex_MpLargeButtonItem300";
-              this.talreDex_MpLargeButtonItem300.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem300.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem300.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem301});
               this.talreDex_MpLargeButtonItem300.SubItemsExpandWidth = 14;
@@ -371,12 +369,12 @@ namespace Talredex
               // 
               this.talreDex_MpLargeButtonItem302.AccessibleName = "scn_dismiss";
               this.talreDex_MpLargeButtonItem302.BeginGroup = true;
-              this.talreDex_MpLargeButtonItem302.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.dismiss.png");
+              this.talreDex_MpLargeButtonItem302.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.dismiss.png");
               this.talreDex_MpLargeButtonItem302.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
               this.talreDex_MpLargeButtonItem302.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-              this.talreDex_MpLargeButtonItem302.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem302.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem302.Name = "talreDex_MpLargeButtonItem302";
-              this.talreDex_MpLargeButtonItem302.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem302.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem302.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem303});
               this.talreDex_MpLargeButtonItem302.SubItemsExpandWidth = 14;
@@ -394,12 +392,12 @@ namespace Talredex
               // 
               this.talreDex_MpLargeButtonItem304.AccessibleName = "scn_pma";
               this.talreDex_MpLargeButtonItem304.BeginGroup = true;
-              this.talreDex_MpLargeButtonItem304.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.pma.png");
+              this.talreDex_MpLargeButtonItem304.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "scn.pma.png");
               this.talreDex_MpLargeButtonItem304.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
               this.talreDex_MpLargeButtonItem304.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-              this.talreDex_MpLargeButtonItem304.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem304.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem304.Name = "talreDex_MpLargeButtonItem304";
-              this.talreDex_MpLargeButtonItem304.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpLargeButtonItem304.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpLargeButtonItem304.SubItemsExpandWidth = 14;
               this.talreDex_MpLargeButtonItem304.Tag = "scn.pma&no.text";
               this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpLargeButtonItem304, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("scn_pma_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("scn_pma_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("scn_pma_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -410,10 +408,10 @@ namespace Talredex
               this.talreDex_MpItemContainer305.BackgroundStyle.Class = "";
               this.talreDex_MpItemContainer305.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
               this.talreDex_MpItemContainer305.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-              this.talreDex_MpItemContainer305.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+              this.talreDex_MpItemContainer305.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
               this.talreDex_MpItemContainer305.MpMultiLine = false;
               this.talreDex_MpItemContainer305.Name = "talreDex_MpItemContainer305";
-              this.talreDex_MpItemContainer305.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpItemContainer305.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpItemContainer305.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem306,
             this.talreDex_MpMediumButtonItem307});
@@ -421,11 +419,11 @@ namespace Talredex
               // talreDex_MpMediumButtonItem306
               // 
               this.talreDex_MpMediumButtonItem306.AccessibleName = "scn_sticky_notes";
-              this.talreDex_MpMediumButtonItem306.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.sticky.notes.png");
+              this.talreDex_MpMediumButtonItem306.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.sticky.notes.png");
               this.talreDex_MpMediumButtonItem306.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-              this.talreDex_MpMediumButtonItem306.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem306.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem306.Name = "talreDex_MpMediumButtonItem306";
-              this.talreDex_MpMediumButtonItem306.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem306.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem306.Tag = "scn.sticky.notes";
               this.talreDex_MpMediumButtonItem306.Text = LanguageSupport.Instance.GetString("scn_sticky_notes_text");
               this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem306, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("scn_sticky_notes_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("scn_sticky_notes_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("scn_sticky_notes_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -434,11 +432,11 @@ namespace Talredex
               // 
               this.talreDex_MpMediumButtonItem307.AccessibleName = "scn_load";
               this.talreDex_MpMediumButtonItem307.BeginGroup = true;
-              this.talreDex_MpMediumButtonItem307.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.load.png");
+              this.talreDex_MpMediumButtonItem307.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.load.png");
               this.talreDex_MpMediumButtonItem307.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-              this.talreDex_MpMediumButtonItem307.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem307.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem307.Name = "talreDex_MpMediumButtonItem307";
-              this.talreDex_MpMediumButtonItem307.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem307.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem307.Tag = "scn.load";
               this.talreDex_MpMediumButtonItem307.Text = LanguageSupport.Instance.GetString("scn_load_text");
               this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem307, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("scn_load_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("scn_load_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -449,10 +447,10 @@ namespace Talredex
               this.talreDex_MpItemContainer308.BackgroundStyle.Class = "";
               this.talreDex_MpItemContainer308.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
               this.talreDex_MpItemContainer308.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-              this.talreDex_MpItemContainer308.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+              this.talreDex_MpItemContainer308.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
               this.talreDex_MpItemContainer308.MpMultiLine = false;
               this.talreDex_MpItemContainer308.Name = "talreDex_MpItemContainer308";
-              this.talreDex_MpItemContainer308.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpItemContainer308.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpItemContainer308.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpItemContainer309,
             this.talreDex_MpMediumButtonItem310});
@@ -462,10 +460,10 @@ namespace Talredex
               this.talreDex_MpItemContainer309.AccessibleName = "talreDex_MpItemContainer309";
               this.talreDex_MpItemContainer309.BackgroundStyle.Class = "";
               this.talreDex_MpItemContainer309.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-              this.talreDex_MpItemContainer309.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
+              this.talreDex_MpItemContainer309.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
               this.talreDex_MpItemContainer309.MpMultiLine = false;
               this.talreDex_MpItemContainer309.Name = "talreDex_MpItemContainer309";
-              this.talreDex_MpItemContainer309.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpItemContainer309.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpItemContainer309.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.talreDex_MpMediumButtonItem311,
             this.talreDex_MpMediumButtonItem312});
@@ -473,11 +471,11 @@ namespace Talredex
               // talreDex_MpMediumButtonItem311
               // 
               this.talreDex_MpMediumButtonItem311.AccessibleName = "scn_dictate_toggle";
-              this.talreDex_MpMediumButtonItem311.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.toggle.png");
+              this.talreDex_MpMediumButtonItem311.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.toggle.png");
               this.talreDex_MpMediumButtonItem311.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-              this.talreDex_MpMediumButtonItem311.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem311.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem311.Name = "talreDex_MpMediumButtonItem311";
-              this.talreDex_MpMediumButtonItem311.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem311.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem311.Tag = "scn.dictate.toggle";
               this.talreDex_MpMediumButtonItem311.Text = LanguageSupport.Instance.GetString("scn_dictate_toggle_text");
               this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem311, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("scn_dictate_toggle_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_toggle_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("scn_dictate_toggle_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -485,11 +483,11 @@ namespace Talredex
               // talreDex_MpMediumButtonItem312
               // 
               this.talreDex_MpMediumButtonItem312.AccessibleName = "scn_dictate_dropdownbase";
-              this.talreDex_MpMediumButtonItem312.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.dropdownbase.png");
+              this.talreDex_MpMediumButtonItem312.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.dictate.dropdownbase.png");
               this.talreDex_MpMediumButtonItem312.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-              this.talreDex_MpMediumButtonItem312.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem312.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem312.Name = "talreDex_MpMediumButtonItem312";
-              this.talreDex_MpMediumButtonItem312.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem312.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem312.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem313});
               this.talreDex_MpMediumButtonItem312.Tag = "scn.dictate.dropdownbase&no.text";
@@ -506,11 +504,11 @@ namespace Talredex
               // 
               this.talreDex_MpMediumButtonItem310.AccessibleName = "scn_report";
               this.talreDex_MpMediumButtonItem310.BeginGroup = true;
-              this.talreDex_MpMediumButtonItem310.ImageIndex = Talredex_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.report.png");
+              this.talreDex_MpMediumButtonItem310.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "scn.report.png");
               this.talreDex_MpMediumButtonItem310.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-              this.talreDex_MpMediumButtonItem310.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem310.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem310.Name = "talreDex_MpMediumButtonItem310";
-              this.talreDex_MpMediumButtonItem310.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.talreDex_MpMediumButtonItem310.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.talreDex_MpMediumButtonItem310.Tag = "scn.report";
               this.talreDex_MpMediumButtonItem310.Text = LanguageSupport.Instance.GetString("scn_report_text");
               this.m_userControlSuperTooltip.SetSuperTooltip(this.talreDex_MpMediumButtonItem310, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("scn_report_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("scn_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
@@ -542,9 +540,9 @@ namespace Talredex
               // 
               // imageGroupSelectionBar
               // 
-              this.imageGroupSelectionBar.ImagesLarge = Talredex_UiServices.Instance.GetLargeImageList(this.Resolution);
-              this.imageGroupSelectionBar.ImagesMedium = Talredex_UiServices.Instance.GetMediumImageList(this.Resolution);
-              this.imageGroupSelectionBar.Images = Talredex_UiServices.Instance.GetSmallImageList(this.Resolution);
+              this.imageGroupSelectionBar.ImagesLarge = Wnd_UiServices.Instance.GetLargeImageList(this.Resolution);
+              this.imageGroupSelectionBar.ImagesMedium = Wnd_UiServices.Instance.GetMediumImageList(this.Resolution);
+              this.imageGroupSelectionBar.Images = Wnd_UiServices.Instance.GetSmallImageList(this.Resolution);
               this.imageGroupSelectionBar.AccessibleName = "bar_selection";
               this.imageGroupSelectionBar.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
               this.imageGroupSelectionBar.AutoOverflowEnabled = false;
@@ -559,7 +557,7 @@ namespace Talredex
               this.imageGroupSelectionBar.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
               this.imageGroupSelectionBar.Location = new System.Drawing.Point(1071, 0);
               this.imageGroupSelectionBar.Name = "imageGroupSelectionBar";
-              this.imageGroupSelectionBar.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.imageGroupSelectionBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.imageGroupSelectionBar.Size = new System.Drawing.Size(81, 92);
               this.imageGroupSelectionBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
               this.imageGroupSelectionBar.TabIndex = 8;
@@ -575,11 +573,11 @@ namespace Talredex
               this.biSelect.AccessibleName = "img_selection";
               this.biSelect.AutoExpandOnClick = true;
               this.biSelect.ButtonStyle = DevComponents.DotNetBar.eButtonStyle.ImageAndText;
-              this.biSelect.ImageIndex = Talredex_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.selection.png");
+              this.biSelect.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.selection.png");
               this.biSelect.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-              this.biSelect.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.biSelect.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.biSelect.Name = "biSelect";
-              this.biSelect.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.biSelect.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.biSelect.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem109,
             this.buttonItem110,
@@ -593,12 +591,12 @@ namespace Talredex
               // 
               this.buttonItem109.AccessibleName = "img_selection_image";
               this.buttonItem109.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-              this.buttonItem109.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.buttonItem109.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.buttonItem109.Name = "buttonItem109";
-              this.buttonItem109.Resolution = UPLib.MONITOR_RESOLUTION.UNSPECIFIED;
+              this.buttonItem109.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
               this.buttonItem109.Tag = "img.selection.image";
               this.buttonItem109.Text = LanguageSupport.Instance.GetString("img_selection_image_text");
-              this.buttonItem109.ImageIndex = Talredex_UiServices.Instance.GetSmallImageIndex(this.Resolution, GraphicContextType, "img.selection.image.png");
+              this.buttonItem109.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, GraphicContextType, "img.selection.image.png");
           }
 
     }

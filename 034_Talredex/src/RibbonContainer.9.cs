@@ -4,25 +4,10 @@ using System.Drawing ;
 using System.Data ;
 using System.Windows.Forms ;
 using DevComponents.DotNetBar ;
-using DevComponents.DotNetBar.Tabstrip ;
-using Wnd.Events.EventArguments ;
-using DevComponents.DotNetBar.SuperGrid ;
 using System.ComponentModel.Design;
 using System.Collections.Generic;
 using LNGM;
-using wnd_local_resources;
-using WndExceptions;
-using Wnd.WindowingToolsHelpers;
-using Wnd.Events.GroupViewerEvents;
-using Wnd.Events.LinkToolsEvents;
-using Wnd.Events.LinkToolsEvents.Crossref;
-using Wnd.Events.LinkToolsEvents.WindowingPresets;
-using Wnd.Events.LinkToolsEvents.WindowingPresets.NativeVRPresets;
-using Wnd.Events.LinkToolsEvents.LutPresets;
-using Wnd.Events.LinkToolsEvents.LutPresets.NativeLutPresets;
-using Wnd.Events.MprEvents;
 using UILib;
-using Wnd.ViewModes._3dTools.SwivelView;
 
 namespace Talredex
 {
@@ -36,24 +21,24 @@ namespace Talredex
 		/// </summary>
 		private void InitializeComponentPart9()
 		{
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.buttonItem109, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_selection_image_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_selection_image_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_selection_image_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.buttonItem109, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_selection_image_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_selection_image_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_selection_image_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.buttonItem110.AccessibleName = "img_selection_group";
 			this.buttonItem110.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.buttonItem110.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.buttonItem110.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.buttonItem110.Name = "buttonItem110";
-			this.buttonItem110.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.buttonItem110.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.buttonItem110.Tag = "img.selection.group";
 			this.buttonItem110.Text = LNGM.LanguageSupport.Instance.GetString("img_selection_group_text");
 			this.buttonItem110.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.selection.group.png");
 			this.buttonItem111.AccessibleName = "img_selection_all";
 			this.buttonItem111.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.buttonItem111.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.buttonItem111.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.buttonItem111.Name = "buttonItem111";
-			this.buttonItem111.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.buttonItem111.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.buttonItem111.Tag = "img.selection.all";
 			this.buttonItem111.Text = LNGM.LanguageSupport.Instance.GetString("img_selection_all_text");
 			this.buttonItem111.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.selection.all.png");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.buttonItem111, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_selection_all_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_selection_all_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_selection_all_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.buttonItem111, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_selection_all_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_selection_all_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_selection_all_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
 			// imageflipBar
 			// 
@@ -70,11 +55,11 @@ namespace Talredex
 			this.imageflipBar.ContainerControlProcessDialogKey = true;
 			this.imageflipBar.Dock = System.Windows.Forms.DockStyle.Left;
 			this.imageflipBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.wnD_MpItemContainer7});
+            this.talreDex_MpItemContainer7});
 			this.imageflipBar.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.imageflipBar.Location = new System.Drawing.Point(998, 0);
 			this.imageflipBar.Name = "imageflipBar";
-			this.imageflipBar.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageflipBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageflipBar.Size = new System.Drawing.Size(73, 92);
 			this.imageflipBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.imageflipBar.TabIndex = 7;
@@ -85,31 +70,31 @@ namespace Talredex
 			this.imageflipBar.TitleStyleMouseOver.Class = "";
 			this.imageflipBar.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			// 
-			// wnD_MpItemContainer7
+			// talreDex_MpItemContainer7
 			// 
-			this.wnD_MpItemContainer7.AccessibleName = "wnD_MpItemContainer7";
-			this.wnD_MpItemContainer7.BackgroundStyle.Class = "";
-			this.wnD_MpItemContainer7.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			this.wnD_MpItemContainer7.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-			this.wnD_MpItemContainer7.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
-			this.wnD_MpItemContainer7.MpMultiLine = false;
-			this.wnD_MpItemContainer7.Name = "wnD_MpItemContainer7";
-			this.wnD_MpItemContainer7.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpItemContainer7.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.wnD_MpItemContainer8,
-            this.wnD_MpItemContainer9});
+			this.talreDex_MpItemContainer7.AccessibleName = "talreDex_MpItemContainer7";
+			this.talreDex_MpItemContainer7.BackgroundStyle.Class = "";
+			this.talreDex_MpItemContainer7.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+			this.talreDex_MpItemContainer7.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
+			this.talreDex_MpItemContainer7.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
+			this.talreDex_MpItemContainer7.MpMultiLine = false;
+			this.talreDex_MpItemContainer7.Name = "talreDex_MpItemContainer7";
+			this.talreDex_MpItemContainer7.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpItemContainer7.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.talreDex_MpItemContainer8,
+            this.talreDex_MpItemContainer9});
 			// 
-			// wnD_MpItemContainer8
+			// talreDex_MpItemContainer8
 			// 
-			this.wnD_MpItemContainer8.AccessibleName = "wnD_MpItemContainer8";
-			this.wnD_MpItemContainer8.BackgroundStyle.Class = "";
-			this.wnD_MpItemContainer8.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			this.wnD_MpItemContainer8.BeginGroup = true;
-			this.wnD_MpItemContainer8.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
-			this.wnD_MpItemContainer8.MpMultiLine = false;
-			this.wnD_MpItemContainer8.Name = "wnD_MpItemContainer8";
-			this.wnD_MpItemContainer8.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpItemContainer8.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+			this.talreDex_MpItemContainer8.AccessibleName = "talreDex_MpItemContainer8";
+			this.talreDex_MpItemContainer8.BackgroundStyle.Class = "";
+			this.talreDex_MpItemContainer8.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+			this.talreDex_MpItemContainer8.BeginGroup = true;
+			this.talreDex_MpItemContainer8.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
+			this.talreDex_MpItemContainer8.MpMultiLine = false;
+			this.talreDex_MpItemContainer8.Name = "talreDex_MpItemContainer8";
+			this.talreDex_MpItemContainer8.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpItemContainer8.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.imageFlipHorizontal,
             this.imageFlipVertical});
 			// 
@@ -118,36 +103,36 @@ namespace Talredex
 			this.imageFlipHorizontal.AccessibleName = "img_flp_horizontal";
 			this.imageFlipHorizontal.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.flp.horizontal.png");
 			this.imageFlipHorizontal.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.imageFlipHorizontal.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageFlipHorizontal.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageFlipHorizontal.Name = "imageFlipHorizontal";
-			this.imageFlipHorizontal.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageFlipHorizontal.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageFlipHorizontal.Tag = "img.flp.horizontal";
 			this.imageFlipHorizontal.Text = LNGM.LanguageSupport.Instance.GetString("img_flp_horizontal_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageFlipHorizontal, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_flp_horizontal_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_flp_horizontal_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_flp_horizontal_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageFlipHorizontal, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_flp_horizontal_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_flp_horizontal_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_flp_horizontal_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
 			// imageFlipVertical
 			// 
 			this.imageFlipVertical.AccessibleName = "img_flp_vertical";
 			this.imageFlipVertical.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.flp.vertical.png");
 			this.imageFlipVertical.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.imageFlipVertical.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageFlipVertical.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageFlipVertical.Name = "imageFlipVertical";
-			this.imageFlipVertical.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageFlipVertical.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageFlipVertical.Tag = "img.flp.vertical";
 			this.imageFlipVertical.Text = LNGM.LanguageSupport.Instance.GetString("img_flp_vertical_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageFlipVertical, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_flp_vertical_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_flp_vertical_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_flp_vertical_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageFlipVertical, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_flp_vertical_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_flp_vertical_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_flp_vertical_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
-			// wnD_MpItemContainer9
+			// talreDex_MpItemContainer9
 			// 
-			this.wnD_MpItemContainer9.AccessibleName = "wnD_MpItemContainer9";
-			this.wnD_MpItemContainer9.BackgroundStyle.Class = "";
-			this.wnD_MpItemContainer9.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			this.wnD_MpItemContainer9.BeginGroup = true;
-			this.wnD_MpItemContainer9.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
-			this.wnD_MpItemContainer9.MpMultiLine = false;
-			this.wnD_MpItemContainer9.Name = "wnD_MpItemContainer9";
-			this.wnD_MpItemContainer9.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpItemContainer9.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+			this.talreDex_MpItemContainer9.AccessibleName = "talreDex_MpItemContainer9";
+			this.talreDex_MpItemContainer9.BackgroundStyle.Class = "";
+			this.talreDex_MpItemContainer9.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+			this.talreDex_MpItemContainer9.BeginGroup = true;
+			this.talreDex_MpItemContainer9.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
+			this.talreDex_MpItemContainer9.MpMultiLine = false;
+			this.talreDex_MpItemContainer9.Name = "talreDex_MpItemContainer9";
+			this.talreDex_MpItemContainer9.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpItemContainer9.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.imageRotateCounterClockwise,
             this.imageRotateClockwise});
 			// 
@@ -156,24 +141,24 @@ namespace Talredex
 			this.imageRotateCounterClockwise.AccessibleName = "img_rotate_left";
 			this.imageRotateCounterClockwise.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.rotate.left.png");
 			this.imageRotateCounterClockwise.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.imageRotateCounterClockwise.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageRotateCounterClockwise.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageRotateCounterClockwise.Name = "imageRotateCounterClockwise";
-			this.imageRotateCounterClockwise.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageRotateCounterClockwise.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageRotateCounterClockwise.Tag = "img.rotate.left";
 			this.imageRotateCounterClockwise.Text = LNGM.LanguageSupport.Instance.GetString("img_rotate_left_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageRotateCounterClockwise, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_rotate_left_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_rotate_left_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_rotate_left_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageRotateCounterClockwise, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_rotate_left_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_rotate_left_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_rotate_left_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
 			// imageRotateClockwise
 			// 
 			this.imageRotateClockwise.AccessibleName = "img_rotate_right";
 			this.imageRotateClockwise.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.rotate.right.png");
 			this.imageRotateClockwise.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.imageRotateClockwise.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageRotateClockwise.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageRotateClockwise.Name = "imageRotateClockwise";
-			this.imageRotateClockwise.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageRotateClockwise.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageRotateClockwise.Tag = "img.rotate.right";
 			this.imageRotateClockwise.Text = LNGM.LanguageSupport.Instance.GetString("img_rotate_right_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageRotateClockwise, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_rotate_right_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_rotate_right_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_rotate_right_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageRotateClockwise, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_rotate_right_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_rotate_right_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_rotate_right_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
 			// linkToolsSelectionBar
 			// 
@@ -190,11 +175,11 @@ namespace Talredex
 			this.linkToolsSelectionBar.ContainerControlProcessDialogKey = true;
 			this.linkToolsSelectionBar.Dock = System.Windows.Forms.DockStyle.Left;
 			this.linkToolsSelectionBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.wnD_MpLargeButtonItem110});
+            this.talreDex_MpLargeButtonItem110});
 			this.linkToolsSelectionBar.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.linkToolsSelectionBar.Location = new System.Drawing.Point(918, 0);
 			this.linkToolsSelectionBar.Name = "linkToolsSelectionBar";
-			this.linkToolsSelectionBar.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.linkToolsSelectionBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.linkToolsSelectionBar.Size = new System.Drawing.Size(80, 92);
 			this.linkToolsSelectionBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.linkToolsSelectionBar.TabIndex = 9;
@@ -205,45 +190,45 @@ namespace Talredex
 			this.linkToolsSelectionBar.TitleStyleMouseOver.Class = "";
 			this.linkToolsSelectionBar.TitleStyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
 			// 
-			// wnD_MpLargeButtonItem110
+			// talreDex_MpLargeButtonItem110
 			// 
-			this.wnD_MpLargeButtonItem110.AccessibleName = "img_3dorient_relate_mode";
-			this.wnD_MpLargeButtonItem110.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.3dorient.relate.mode.png");
-			this.wnD_MpLargeButtonItem110.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.wnD_MpLargeButtonItem110.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpLargeButtonItem110.Name = "wnD_MpLargeButtonItem110";
-			this.wnD_MpLargeButtonItem110.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpLargeButtonItem110.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.wnD_MpSmallButtonItem48,
-            this.wnD_MpSmallButtonItem92});
-			this.wnD_MpLargeButtonItem110.SubItemsExpandWidth = 14;
-			this.wnD_MpLargeButtonItem110.Tag = "img.3dorient.relate.mode";
-			this.wnD_MpLargeButtonItem110.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_relate_mode_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.wnD_MpLargeButtonItem110, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_relate_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_relate_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_relate_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.talreDex_MpLargeButtonItem110.AccessibleName = "img_3dorient_relate_mode";
+			this.talreDex_MpLargeButtonItem110.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.3dorient.relate.mode.png");
+			this.talreDex_MpLargeButtonItem110.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			this.talreDex_MpLargeButtonItem110.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpLargeButtonItem110.Name = "talreDex_MpLargeButtonItem110";
+			this.talreDex_MpLargeButtonItem110.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpLargeButtonItem110.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.talreDex_MpSmallButtonItem48,
+            this.talreDex_MpSmallButtonItem92});
+			this.talreDex_MpLargeButtonItem110.SubItemsExpandWidth = 14;
+			this.talreDex_MpLargeButtonItem110.Tag = "img.3dorient.relate.mode";
+			this.talreDex_MpLargeButtonItem110.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_relate_mode_text");
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.talreDex_MpLargeButtonItem110, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_relate_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_relate_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_relate_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
-			// wnD_MpSmallButtonItem48
+			// talreDex_MpSmallButtonItem48
 			// 
-			this.wnD_MpSmallButtonItem48.AccessibleName = "img_3dorient_relate_mode";
-			this.wnD_MpSmallButtonItem48.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.relate.mode.png");
-			this.wnD_MpSmallButtonItem48.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem48.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem48.Name = "wnD_MpSmallButtonItem48";
-			this.wnD_MpSmallButtonItem48.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem48.Tag = "img.3dorient.relate.mode";
-			this.wnD_MpSmallButtonItem48.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_relate_mode_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.wnD_MpSmallButtonItem48, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_relate_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_relate_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_relate_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.talreDex_MpSmallButtonItem48.AccessibleName = "img_3dorient_relate_mode";
+			this.talreDex_MpSmallButtonItem48.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.relate.mode.png");
+			this.talreDex_MpSmallButtonItem48.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem48.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem48.Name = "talreDex_MpSmallButtonItem48";
+			this.talreDex_MpSmallButtonItem48.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem48.Tag = "img.3dorient.relate.mode";
+			this.talreDex_MpSmallButtonItem48.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_relate_mode_text");
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.talreDex_MpSmallButtonItem48, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_relate_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_relate_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_relate_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
-			// wnD_MpSmallButtonItem92
+			// talreDex_MpSmallButtonItem92
 			// 
-			this.wnD_MpSmallButtonItem92.AccessibleName = "img_3dorient_relate_remove";
-			this.wnD_MpSmallButtonItem92.BeginGroup = true;
-			this.wnD_MpSmallButtonItem92.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem92.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem92.Name = "wnD_MpSmallButtonItem92";
-			this.wnD_MpSmallButtonItem92.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem92.Tag = "img.3dorient.relate.remove";
-			this.wnD_MpSmallButtonItem92.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_relate_remove_text");
-			this.wnD_MpSmallButtonItem92.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.relate.remove.png");
+			this.talreDex_MpSmallButtonItem92.AccessibleName = "img_3dorient_relate_remove";
+			this.talreDex_MpSmallButtonItem92.BeginGroup = true;
+			this.talreDex_MpSmallButtonItem92.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem92.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem92.Name = "talreDex_MpSmallButtonItem92";
+			this.talreDex_MpSmallButtonItem92.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem92.Tag = "img.3dorient.relate.remove";
+			this.talreDex_MpSmallButtonItem92.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_relate_remove_text");
+			this.talreDex_MpSmallButtonItem92.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.relate.remove.png");
 			// 
 			// imageVolumeBar
 			// 
@@ -261,12 +246,12 @@ namespace Talredex
 			this.imageVolumeBar.Dock = System.Windows.Forms.DockStyle.Left;
 			this.imageVolumeBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.imageSwivel,
-            this.wnD_MpItemContainer6,
-            this.wnD_MpLargeButtonItem78});
+            this.talreDex_MpItemContainer6,
+            this.talreDex_MpLargeButtonItem78});
 			this.imageVolumeBar.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.imageVolumeBar.Location = new System.Drawing.Point(733, 0);
 			this.imageVolumeBar.Name = "imageVolumeBar";
-			this.imageVolumeBar.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageVolumeBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageVolumeBar.Size = new System.Drawing.Size(185, 92);
 			this.imageVolumeBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.imageVolumeBar.TabIndex = 6;
@@ -282,11 +267,11 @@ namespace Talredex
 			this.imageSwivel.AccessibleName = "img_3dorient_swivel_mode";
 			this.imageSwivel.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.3dorient.swivel.mode.png");
 			this.imageSwivel.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.imageSwivel.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageSwivel.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageSwivel.Name = "imageSwivel";
-			this.imageSwivel.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageSwivel.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageSwivel.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.wnD_MpSmallButtonItem46,
+            this.talreDex_MpSmallButtonItem46,
             this.resetLabel3,
             this.inferiorButton,
             this.superiorButton,
@@ -295,25 +280,25 @@ namespace Talredex
             this.leftButton,
             this.rightButton,
             this.flipViewButton,
-            this.wnD_MpSmallButtonItem3,
-            this.wnD_MpSmallButtonItem4,
-            this.wnD_MpSmallButtonItem5});
+            this.talreDex_MpSmallButtonItem3,
+            this.talreDex_MpSmallButtonItem4,
+            this.talreDex_MpSmallButtonItem5});
 			this.imageSwivel.SubItemsExpandWidth = 14;
 			this.imageSwivel.Tag = "img.3dorient.swivel.mode";
 			this.imageSwivel.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_swivel_mode_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageSwivel, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_swivel_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_swivel_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_swivel_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageSwivel, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_swivel_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_swivel_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_swivel_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
-			// wnD_MpSmallButtonItem46
+			// talreDex_MpSmallButtonItem46
 			// 
-			this.wnD_MpSmallButtonItem46.AccessibleName = "img_3dorient_swivel_mode";
-			this.wnD_MpSmallButtonItem46.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.swivel.mode.png");
-			this.wnD_MpSmallButtonItem46.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem46.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem46.Name = "wnD_MpSmallButtonItem46";
-			this.wnD_MpSmallButtonItem46.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem46.Tag = "img.3dorient.swivel.mode";
-			this.wnD_MpSmallButtonItem46.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_swivel_mode_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.wnD_MpSmallButtonItem46, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_swivel_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_swivel_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_swivel_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.talreDex_MpSmallButtonItem46.AccessibleName = "img_3dorient_swivel_mode";
+			this.talreDex_MpSmallButtonItem46.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.swivel.mode.png");
+			this.talreDex_MpSmallButtonItem46.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem46.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem46.Name = "talreDex_MpSmallButtonItem46";
+			this.talreDex_MpSmallButtonItem46.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem46.Tag = "img.3dorient.swivel.mode";
+			this.talreDex_MpSmallButtonItem46.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_swivel_mode_text");
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.talreDex_MpSmallButtonItem46, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_swivel_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_swivel_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_swivel_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
 			// resetLabel3
 			// 
@@ -326,7 +311,7 @@ namespace Talredex
 			this.resetLabel3.PaddingBottom = 1;
 			this.resetLabel3.PaddingLeft = 10;
 			this.resetLabel3.PaddingTop = 1;
-			this.resetLabel3.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.resetLabel3.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.resetLabel3.SingleLineColor = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(197)))), ((int)(((byte)(197)))));
 			this.resetLabel3.Tag = "img.reset.label";
 			this.resetLabel3.Text = LNGM.LanguageSupport.Instance.GetString("img_reset_label_text");
@@ -336,9 +321,9 @@ namespace Talredex
 			// 
 			this.inferiorButton.AccessibleName = "img_3dorient_reset_inferior";
 			this.inferiorButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.inferiorButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.inferiorButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.inferiorButton.Name = "inferiorButton";
-			this.inferiorButton.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.inferiorButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.inferiorButton.Tag = "img.3dorient.reset.inferior";
 			this.inferiorButton.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_inferior_text");
 			this.inferiorButton.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.inferior.png");
@@ -347,9 +332,9 @@ namespace Talredex
 			// 
 			this.superiorButton.AccessibleName = "img_3dorient_reset_superior";
 			this.superiorButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.superiorButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.superiorButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.superiorButton.Name = "superiorButton";
-			this.superiorButton.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.superiorButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.superiorButton.Tag = "img.3dorient.reset.superior";
 			this.superiorButton.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_superior_text");
 			this.superiorButton.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.superior.png");
@@ -358,9 +343,9 @@ namespace Talredex
 			// 
 			this.anteriorButton.AccessibleName = "img_3dorient_reset_anterior";
 			this.anteriorButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.anteriorButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.anteriorButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.anteriorButton.Name = "anteriorButton";
-			this.anteriorButton.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.anteriorButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.anteriorButton.Tag = "img.3dorient.reset.anterior";
 			this.anteriorButton.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_anterior_text");
 			this.anteriorButton.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.anterior.png");
@@ -369,9 +354,9 @@ namespace Talredex
 			// 
 			this.posteriorButton.AccessibleName = "img_3dorient_reset_posterior";
 			this.posteriorButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.posteriorButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.posteriorButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.posteriorButton.Name = "posteriorButton";
-			this.posteriorButton.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.posteriorButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.posteriorButton.Tag = "img.3dorient.reset.posterior";
 			this.posteriorButton.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_posterior_text");
 			this.posteriorButton.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.posterior.png");
@@ -380,9 +365,9 @@ namespace Talredex
 			// 
 			this.leftButton.AccessibleName = "img_3dorient_reset_left";
 			this.leftButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.leftButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.leftButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.leftButton.Name = "leftButton";
-			this.leftButton.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.leftButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.leftButton.Tag = "img.3dorient.reset.left";
 			this.leftButton.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_left_text");
 			this.leftButton.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.left.png");
@@ -391,9 +376,9 @@ namespace Talredex
 			// 
 			this.rightButton.AccessibleName = "img_3dorient_reset_right";
 			this.rightButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.rightButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.rightButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.rightButton.Name = "rightButton";
-			this.rightButton.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.rightButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.rightButton.Tag = "img.3dorient.reset.right";
 			this.rightButton.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_right_text");
 			this.rightButton.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.right.png");
@@ -403,71 +388,71 @@ namespace Talredex
 			this.flipViewButton.AccessibleName = "img_3dorient_reset_flipview";
 			this.flipViewButton.BeginGroup = true;
 			this.flipViewButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.flipViewButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.flipViewButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.flipViewButton.Name = "flipViewButton";
-			this.flipViewButton.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.flipViewButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.flipViewButton.Tag = "img.3dorient.reset.flipview";
 			this.flipViewButton.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_flipview_text");
 			this.flipViewButton.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.flipview.png");
 			// 
-			// wnD_MpSmallButtonItem3
+			// talreDex_MpSmallButtonItem3
 			// 
-			this.wnD_MpSmallButtonItem3.AccessibleName = "img_3dorient_reset_axial";
-			this.wnD_MpSmallButtonItem3.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem3.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem3.Name = "wnD_MpSmallButtonItem3";
-			this.wnD_MpSmallButtonItem3.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem3.Tag = "img.3dorient.reset.axial";
-			this.wnD_MpSmallButtonItem3.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_axial_text");
-			this.wnD_MpSmallButtonItem3.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.axial.png");
+			this.talreDex_MpSmallButtonItem3.AccessibleName = "img_3dorient_reset_axial";
+			this.talreDex_MpSmallButtonItem3.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem3.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem3.Name = "talreDex_MpSmallButtonItem3";
+			this.talreDex_MpSmallButtonItem3.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem3.Tag = "img.3dorient.reset.axial";
+			this.talreDex_MpSmallButtonItem3.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_axial_text");
+			this.talreDex_MpSmallButtonItem3.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.axial.png");
 			// 
-			// wnD_MpSmallButtonItem4
+			// talreDex_MpSmallButtonItem4
 			// 
-			this.wnD_MpSmallButtonItem4.AccessibleName = "img_3dorient_reset_coronal";
-			this.wnD_MpSmallButtonItem4.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem4.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem4.Name = "wnD_MpSmallButtonItem4";
-			this.wnD_MpSmallButtonItem4.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem4.Tag = "img.3dorient.reset.coronal";
-			this.wnD_MpSmallButtonItem4.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_coronal_text");
-			this.wnD_MpSmallButtonItem4.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.coronal.png");
+			this.talreDex_MpSmallButtonItem4.AccessibleName = "img_3dorient_reset_coronal";
+			this.talreDex_MpSmallButtonItem4.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem4.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem4.Name = "talreDex_MpSmallButtonItem4";
+			this.talreDex_MpSmallButtonItem4.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem4.Tag = "img.3dorient.reset.coronal";
+			this.talreDex_MpSmallButtonItem4.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_coronal_text");
+			this.talreDex_MpSmallButtonItem4.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.coronal.png");
 			// 
-			// wnD_MpSmallButtonItem5
+			// talreDex_MpSmallButtonItem5
 			// 
-			this.wnD_MpSmallButtonItem5.AccessibleName = "img_3dorient_reset_sagittal";
-			this.wnD_MpSmallButtonItem5.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem5.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem5.Name = "wnD_MpSmallButtonItem5";
-			this.wnD_MpSmallButtonItem5.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem5.Tag = "img.3dorient.reset.sagittal";
-			this.wnD_MpSmallButtonItem5.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_sagittal_text");
-			this.wnD_MpSmallButtonItem5.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.sagittal.png");
+			this.talreDex_MpSmallButtonItem5.AccessibleName = "img_3dorient_reset_sagittal";
+			this.talreDex_MpSmallButtonItem5.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem5.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem5.Name = "talreDex_MpSmallButtonItem5";
+			this.talreDex_MpSmallButtonItem5.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem5.Tag = "img.3dorient.reset.sagittal";
+			this.talreDex_MpSmallButtonItem5.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_reset_sagittal_text");
+			this.talreDex_MpSmallButtonItem5.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.3dorient.reset.sagittal.png");
 			// 
-			// wnD_MpItemContainer6
+			// talreDex_MpItemContainer6
 			// 
-			this.wnD_MpItemContainer6.AccessibleName = "wnD_MpItemContainer6";
-			this.wnD_MpItemContainer6.BackgroundStyle.Class = "";
-			this.wnD_MpItemContainer6.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			this.wnD_MpItemContainer6.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
-			this.wnD_MpItemContainer6.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
-			this.wnD_MpItemContainer6.MpMultiLine = false;
-			this.wnD_MpItemContainer6.Name = "wnD_MpItemContainer6";
-			this.wnD_MpItemContainer6.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpItemContainer6.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.wnD_MpItemContainer56,
-            this.wnD_MpItemContainer104});
+			this.talreDex_MpItemContainer6.AccessibleName = "talreDex_MpItemContainer6";
+			this.talreDex_MpItemContainer6.BackgroundStyle.Class = "";
+			this.talreDex_MpItemContainer6.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+			this.talreDex_MpItemContainer6.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
+			this.talreDex_MpItemContainer6.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
+			this.talreDex_MpItemContainer6.MpMultiLine = false;
+			this.talreDex_MpItemContainer6.Name = "talreDex_MpItemContainer6";
+			this.talreDex_MpItemContainer6.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpItemContainer6.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.talreDex_MpItemContainer56,
+            this.talreDex_MpItemContainer104});
 			// 
-			// wnD_MpItemContainer56
+			// talreDex_MpItemContainer56
 			// 
-			this.wnD_MpItemContainer56.AccessibleName = "wnD_MpItemContainer56";
-			this.wnD_MpItemContainer56.BackgroundStyle.Class = "";
-			this.wnD_MpItemContainer56.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			this.wnD_MpItemContainer56.BeginGroup = true;
-			this.wnD_MpItemContainer56.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
-			this.wnD_MpItemContainer56.MpMultiLine = false;
-			this.wnD_MpItemContainer56.Name = "wnD_MpItemContainer56";
-			this.wnD_MpItemContainer56.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpItemContainer56.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+			this.talreDex_MpItemContainer56.AccessibleName = "talreDex_MpItemContainer56";
+			this.talreDex_MpItemContainer56.BackgroundStyle.Class = "";
+			this.talreDex_MpItemContainer56.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+			this.talreDex_MpItemContainer56.BeginGroup = true;
+			this.talreDex_MpItemContainer56.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
+			this.talreDex_MpItemContainer56.MpMultiLine = false;
+			this.talreDex_MpItemContainer56.Name = "talreDex_MpItemContainer56";
+			this.talreDex_MpItemContainer56.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpItemContainer56.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.imageRoll});
 			// 
 			// imageRoll
@@ -475,52 +460,52 @@ namespace Talredex
 			this.imageRoll.AccessibleName = "img_3dorient_roll_mode";
 			this.imageRoll.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.3dorient.roll.mode.png");
 			this.imageRoll.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.imageRoll.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageRoll.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageRoll.Name = "imageRoll";
-			this.imageRoll.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageRoll.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageRoll.Tag = "img.3dorient.roll.mode";
 			this.imageRoll.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_roll_mode_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageRoll, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_roll_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_roll_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_roll_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageRoll, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_roll_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_roll_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_roll_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
-			// wnD_MpItemContainer104
+			// talreDex_MpItemContainer104
 			// 
-			this.wnD_MpItemContainer104.AccessibleName = "wnD_MpItemContainer104";
-			this.wnD_MpItemContainer104.BackgroundStyle.Class = "";
-			this.wnD_MpItemContainer104.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-			this.wnD_MpItemContainer104.BeginGroup = true;
-			this.wnD_MpItemContainer104.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Medium;
-			this.wnD_MpItemContainer104.MpMultiLine = false;
-			this.wnD_MpItemContainer104.Name = "wnD_MpItemContainer104";
-			this.wnD_MpItemContainer104.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpItemContainer104.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.wnD_MpMediumButtonItem137});
+			this.talreDex_MpItemContainer104.AccessibleName = "talreDex_MpItemContainer104";
+			this.talreDex_MpItemContainer104.BackgroundStyle.Class = "";
+			this.talreDex_MpItemContainer104.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+			this.talreDex_MpItemContainer104.BeginGroup = true;
+			this.talreDex_MpItemContainer104.MpButtonsSize = ImageListContainer.eLogicButtonsSize.MEDIUM;
+			this.talreDex_MpItemContainer104.MpMultiLine = false;
+			this.talreDex_MpItemContainer104.Name = "talreDex_MpItemContainer104";
+			this.talreDex_MpItemContainer104.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpItemContainer104.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.talreDex_MpMediumButtonItem137});
 			// 
-			// wnD_MpMediumButtonItem137
+			// talreDex_MpMediumButtonItem137
 			// 
-			this.wnD_MpMediumButtonItem137.AccessibleName = "img_3dorient_auto_roll";
-			this.wnD_MpMediumButtonItem137.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.3dorient.auto.roll.png");
-			this.wnD_MpMediumButtonItem137.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-			this.wnD_MpMediumButtonItem137.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpMediumButtonItem137.Name = "wnD_MpMediumButtonItem137";
-			this.wnD_MpMediumButtonItem137.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpMediumButtonItem137.Tag = "img.3dorient.auto.roll";
-			this.wnD_MpMediumButtonItem137.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_auto_roll_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.wnD_MpMediumButtonItem137, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_auto_roll_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_auto_roll_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_auto_roll_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.talreDex_MpMediumButtonItem137.AccessibleName = "img_3dorient_auto_roll";
+			this.talreDex_MpMediumButtonItem137.ImageIndex = Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "img.3dorient.auto.roll.png");
+			this.talreDex_MpMediumButtonItem137.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+			this.talreDex_MpMediumButtonItem137.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem137.Name = "talreDex_MpMediumButtonItem137";
+			this.talreDex_MpMediumButtonItem137.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpMediumButtonItem137.Tag = "img.3dorient.auto.roll";
+			this.talreDex_MpMediumButtonItem137.Text = LNGM.LanguageSupport.Instance.GetString("img_3dorient_auto_roll_text");
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.talreDex_MpMediumButtonItem137, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_3dorient_auto_roll_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_auto_roll_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_3dorient_auto_roll_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
-			// wnD_MpLargeButtonItem78
+			// talreDex_MpLargeButtonItem78
 			// 
-			this.wnD_MpLargeButtonItem78.AccessibleName = "gda_mpr_changeImage";
-			this.wnD_MpLargeButtonItem78.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "gda.mpr.changeImage.png");
-			this.wnD_MpLargeButtonItem78.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.wnD_MpLargeButtonItem78.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpLargeButtonItem78.Name = "wnD_MpLargeButtonItem78";
-			this.wnD_MpLargeButtonItem78.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpLargeButtonItem78.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+			this.talreDex_MpLargeButtonItem78.AccessibleName = "gda_mpr_changeImage";
+			this.talreDex_MpLargeButtonItem78.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "gda.mpr.changeImage.png");
+			this.talreDex_MpLargeButtonItem78.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
+			this.talreDex_MpLargeButtonItem78.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpLargeButtonItem78.Name = "talreDex_MpLargeButtonItem78";
+			this.talreDex_MpLargeButtonItem78.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpLargeButtonItem78.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.buttonItem61});
-			this.wnD_MpLargeButtonItem78.SubItemsExpandWidth = 14;
-			this.wnD_MpLargeButtonItem78.Tag = "gda.mpr.changeImage&expand.onclick.only.bymodel";
-			this.wnD_MpLargeButtonItem78.Text = LNGM.LanguageSupport.Instance.GetString("gda_mpr_changeImage_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.wnD_MpLargeButtonItem78, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("gda_mpr_changeImage_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("gda_mpr_changeImage_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("gda_mpr_changeImage_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.talreDex_MpLargeButtonItem78.SubItemsExpandWidth = 14;
+			this.talreDex_MpLargeButtonItem78.Tag = "gda.mpr.changeImage&expand.onclick.only.bymodel";
+			this.talreDex_MpLargeButtonItem78.Text = LNGM.LanguageSupport.Instance.GetString("gda_mpr_changeImage_text");
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.talreDex_MpLargeButtonItem78, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("gda_mpr_changeImage_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("gda_mpr_changeImage_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("gda_mpr_changeImage_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
 			// buttonItem61
 			// 
@@ -547,11 +532,11 @@ namespace Talredex
 			this.imageWindowingBar.Dock = System.Windows.Forms.DockStyle.Left;
 			this.imageWindowingBar.Items.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.imageWindowing,
-            this.wnD_MpItemContainer5});
+            this.talreDex_MpItemContainer5});
 			this.imageWindowingBar.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
 			this.imageWindowingBar.Location = new System.Drawing.Point(607, 0);
 			this.imageWindowingBar.Name = "imageWindowingBar";
-			this.imageWindowingBar.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageWindowingBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageWindowingBar.Size = new System.Drawing.Size(126, 92);
 			this.imageWindowingBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
 			this.imageWindowingBar.TabIndex = 5;
@@ -567,39 +552,39 @@ namespace Talredex
 			this.imageWindowing.AccessibleName = "img_wlp_windowingmode_mode";
 			this.imageWindowing.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "img.wlp.windowingmode.mode.png");
 			this.imageWindowing.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-			this.imageWindowing.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageWindowing.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageWindowing.Name = "imageWindowing";
-			this.imageWindowing.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.imageWindowing.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.imageWindowing.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.wnD_MpSmallButtonItem45,
+            this.talreDex_MpSmallButtonItem45,
             this.presetLabel,
-            this.wnD_MpSmallButtonItem100,
+            this.talreDex_MpSmallButtonItem100,
             this.voiLutLabel,
             this.colorMapsLabel,
             this.grayscaleButton,
             this.dicomColorMap,
-            this.wnD_MpLabelItem10,
-            this.wnD_MpSmallButtonItem55,
+            this.talreDex_MpLabelItem10,
+            this.talreDex_MpSmallButtonItem55,
             this.resetLabel2,
             this.originalWindowing,
-            this.wnD_MpSmallButtonItem7,
+            this.talreDex_MpSmallButtonItem7,
             this.roiWindowingModeButton});
 			this.imageWindowing.SubItemsExpandWidth = 14;
 			this.imageWindowing.Tag = "img.wlp.windowingmode.mode";
 			this.imageWindowing.Text = LNGM.LanguageSupport.Instance.GetString("img_wlp_windowingmode_mode_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageWindowing, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_wlp_windowingmode_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_wlp_windowingmode_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_wlp_windowingmode_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.imageWindowing, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_wlp_windowingmode_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_wlp_windowingmode_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_wlp_windowingmode_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
-			// wnD_MpSmallButtonItem45
+			// talreDex_MpSmallButtonItem45
 			// 
-			this.wnD_MpSmallButtonItem45.AccessibleName = "img_wlp_windowingmode_mode";
-			this.wnD_MpSmallButtonItem45.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.wlp.windowingmode.mode.png");
-			this.wnD_MpSmallButtonItem45.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem45.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem45.Name = "wnD_MpSmallButtonItem45";
-			this.wnD_MpSmallButtonItem45.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem45.Tag = "img.wlp.windowingmode.mode";
-			this.wnD_MpSmallButtonItem45.Text = LNGM.LanguageSupport.Instance.GetString("img_wlp_windowingmode_mode_text");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.wnD_MpSmallButtonItem45, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_wlp_windowingmode_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_wlp_windowingmode_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_wlp_windowingmode_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.talreDex_MpSmallButtonItem45.AccessibleName = "img_wlp_windowingmode_mode";
+			this.talreDex_MpSmallButtonItem45.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.wlp.windowingmode.mode.png");
+			this.talreDex_MpSmallButtonItem45.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem45.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem45.Name = "talreDex_MpSmallButtonItem45";
+			this.talreDex_MpSmallButtonItem45.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem45.Tag = "img.wlp.windowingmode.mode";
+			this.talreDex_MpSmallButtonItem45.Text = LNGM.LanguageSupport.Instance.GetString("img_wlp_windowingmode_mode_text");
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.talreDex_MpSmallButtonItem45, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_wlp_windowingmode_mode_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_wlp_windowingmode_mode_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_wlp_windowingmode_mode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
 			// presetLabel
 			// 
@@ -612,34 +597,34 @@ namespace Talredex
 			this.presetLabel.PaddingBottom = 1;
 			this.presetLabel.PaddingLeft = 10;
 			this.presetLabel.PaddingTop = 1;
-			this.presetLabel.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.presetLabel.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.presetLabel.SingleLineColor = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(197)))), ((int)(((byte)(197)))));
 			this.presetLabel.Tag = "img.wlp.preset.label";
 			this.presetLabel.Text = LNGM.LanguageSupport.Instance.GetString("img_wlp_preset_label_text");
 			this.presetLabel.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, "img.wlp.preset.label.png");
 			// 
-			// wnD_MpSmallButtonItem100
+			// talreDex_MpSmallButtonItem100
 			// 
-			this.wnD_MpSmallButtonItem100.AccessibleName = "img_tissue_highlight";
-			this.wnD_MpSmallButtonItem100.BeginGroup = true;
-			this.wnD_MpSmallButtonItem100.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem100.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem100.Name = "wnD_MpSmallButtonItem100";
-			this.wnD_MpSmallButtonItem100.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
-			this.wnD_MpSmallButtonItem100.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
-            this.wnD_MpSmallButtonItem101});
-			this.wnD_MpSmallButtonItem100.Tag = "img.tissue.highlight";
-			this.wnD_MpSmallButtonItem100.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_highlight_text");
-			this.wnD_MpSmallButtonItem100.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.highlight.png");
-			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.wnD_MpSmallButtonItem100, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_tissue_highlight_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_highlight_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_highlight_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.XP));
+			this.talreDex_MpSmallButtonItem100.AccessibleName = "img_tissue_highlight";
+			this.talreDex_MpSmallButtonItem100.BeginGroup = true;
+			this.talreDex_MpSmallButtonItem100.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem100.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem100.Name = "talreDex_MpSmallButtonItem100";
+			this.talreDex_MpSmallButtonItem100.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.talreDex_MpSmallButtonItem100.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
+            this.talreDex_MpSmallButtonItem101});
+			this.talreDex_MpSmallButtonItem100.Tag = "img.tissue.highlight";
+			this.talreDex_MpSmallButtonItem100.Text = LNGM.LanguageSupport.Instance.GetString("img_tissue_highlight_text");
+			this.talreDex_MpSmallButtonItem100.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "img.tissue.highlight.png");
+			this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)this.talreDex_MpSmallButtonItem100, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("img_tissue_highlight_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_highlight_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("img_tissue_highlight_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			// 
-			// wnD_MpSmallButtonItem101
+			// talreDex_MpSmallButtonItem101
 			// 
-			this.wnD_MpSmallButtonItem101.AccessibleName = "img_tissue_highlight";
-			this.wnD_MpSmallButtonItem101.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.wnD_MpSmallButtonItem101.Name = "wnD_MpSmallButtonItem101";
-			this.wnD_MpSmallButtonItem101.Tag = "#share#.img.tissue.highlight";
-			this.wnD_MpSmallButtonItem101.Text = "Share";
+			this.talreDex_MpSmallButtonItem101.AccessibleName = "img_tissue_highlight";
+			this.talreDex_MpSmallButtonItem101.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
+			this.talreDex_MpSmallButtonItem101.Name = "talreDex_MpSmallButtonItem101";
+			this.talreDex_MpSmallButtonItem101.Tag = "#share#.img.tissue.highlight";
+			this.talreDex_MpSmallButtonItem101.Text = "Share";
 			// 
 			// voiLutLabel
 			// 
@@ -652,7 +637,7 @@ namespace Talredex
 			this.voiLutLabel.PaddingBottom = 1;
 			this.voiLutLabel.PaddingLeft = 10;
 			this.voiLutLabel.PaddingTop = 1;
-			this.voiLutLabel.Resolution = UPLib.MONITOR_RESOLUTION.SMALL;
+			this.voiLutLabel.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 		}
 		#endregion component
 	}

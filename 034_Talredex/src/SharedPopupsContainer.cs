@@ -10,7 +10,7 @@ namespace Talredex
     /// This control contains all the ribbons with the shared popups.
     /// (All the popus that should be able to be reused in more than one place)
     /// </summary>
-    public partial class SharedPopupsContainer : TALREDEX_UserControl
+    public partial class SharedPopupsContainer : WND_UserControl
     {
         /// <summary>
         /// Holds the components created by the designer. It stays null when none were created,
@@ -46,262 +46,262 @@ namespace Talredex
         private DevComponents.DotNetBar.ButtonItem buttonItem13;
         private DevComponents.DotNetBar.ButtonItem buttonItem1;
         private DevComponents.DotNetBar.QatCustomizeItem qatCustomizeItem1;
-        private TALREDEX_MpItemContainer imagePopupMytabContainer;
-        private TALREDEX_MpSmallButtonItem tissueDefinition;
-        private TALREDEX_MpSmallButtonItem imgEnhance;
+        private WND_MpItemContainer imagePopupMytabContainer;
+        private WND_MpSmallButtonItem tissueDefinition;
+        private WND_MpSmallButtonItem imgEnhance;
         private DevComponents.DotNetBar.ButtonItem imgEnhanceShare;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem139;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem139;
         private DevComponents.DotNetBar.ButtonItem buttonItem97;
-        private TALREDEX_MpSmallButtonItem mprExportSeries;
+        private WND_MpSmallButtonItem mprExportSeries;
         private DevComponents.DotNetBar.ButtonItem buttonItem124;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem76;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem76;
         private DevComponents.DotNetBar.ButtonItem buttonItem125;
-        private TALREDEX_MpSmallButtonItem copyImage;
-        private TALREDEX_MpSmallButtonItem imgPma;
-        private TALREDEX_MpSmallButtonItem buttonItem78;
+        private WND_MpSmallButtonItem copyImage;
+        private WND_MpSmallButtonItem imgPma;
+        private WND_MpSmallButtonItem buttonItem78;
         private DevComponents.DotNetBar.ButtonItem Share;
-        private TALREDEX_MpSmallButtonItem changeImag;
+        private WND_MpSmallButtonItem changeImag;
         private DevComponents.DotNetBar.ButtonItem changeImgShare;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem6;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem6;
         private DevComponents.DotNetBar.ButtonItem buttonItem55;
-        private TALREDEX_MpSmallButtonItem groupLayout;
-        private TALREDEX_MpSmallButtonItem unlink;
-        private TALREDEX_MpSmallButtonItem fullScreen;
-        private TALREDEX_MpSmallButtonItem editStudyData;
-        private TALREDEX_MpSmallButtonItem showPriors;
+        private WND_MpSmallButtonItem groupLayout;
+        private WND_MpSmallButtonItem unlink;
+        private WND_MpSmallButtonItem fullScreen;
+        private WND_MpSmallButtonItem editStudyData;
+        private WND_MpSmallButtonItem showPriors;
         private DevComponents.DotNetBar.ButtonItem popupPanoramicOffset;
-        private TALREDEX_MpLabelItem panoramicOffsetLabel;
-        private TALREDEX_MpSmallButtonItem panoramicOffset0DegsButton;
-        private TALREDEX_MpSmallButtonItem panoramicOffset90DegsButton;
+        private WND_MpLabelItem panoramicOffsetLabel;
+        private WND_MpSmallButtonItem panoramicOffset0DegsButton;
+        private WND_MpSmallButtonItem panoramicOffset90DegsButton;
         private DevComponents.DotNetBar.ButtonItem removeFromMyTabPopup;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem19;
-        private TALREDEX_MpSmallButtonItem removeFromMyTab;
-        private TALREDEX_MpSmallButtonItem moveLeft;
-        private TALREDEX_MpSmallButtonItem moveRight;
-        private TALREDEX_MpLabelItem myTabResetLabelR;
-        private TALREDEX_MpSmallButtonItem resetMyTabR;
+        private WND_MpLabelItem talreDex_MpLabelItem19;
+        private WND_MpSmallButtonItem removeFromMyTab;
+        private WND_MpSmallButtonItem moveLeft;
+        private WND_MpSmallButtonItem moveRight;
+        private WND_MpLabelItem myTabResetLabelR;
+        private WND_MpSmallButtonItem resetMyTabR;
         private DevComponents.DotNetBar.ButtonItem imageMyTabRemove;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem20;
-        private TALREDEX_MpSmallButtonItem removeFromImageMyTab;
-        private TALREDEX_MpSmallButtonItem imgMoveLeft;
-        private TALREDEX_MpSmallButtonItem imgMoveRight;
-        private TALREDEX_MpLabelItem imgMyTabResetLabel;
-        private TALREDEX_MpSmallButtonItem resetImgMyTab;
+        private WND_MpLabelItem talreDex_MpLabelItem20;
+        private WND_MpSmallButtonItem removeFromImageMyTab;
+        private WND_MpSmallButtonItem imgMoveLeft;
+        private WND_MpSmallButtonItem imgMoveRight;
+        private WND_MpLabelItem imgMyTabResetLabel;
+        private WND_MpSmallButtonItem resetImgMyTab;
         private DevComponents.DotNetBar.ButtonItem defaultTab;
-        private TALREDEX_MpSmallButtonItem setAsDefautTab;
-        private TALREDEX_MpSmallButtonItem cleanDefaultTab;
+        private WND_MpSmallButtonItem setAsDefautTab;
+        private WND_MpSmallButtonItem cleanDefaultTab;
         private DevComponents.DotNetBar.ButtonItem popupGDADrop;
-        private TALREDEX_MpSmallButtonItem gdaDropLinkGroupsButton;
-        private TALREDEX_MpSmallButtonItem gdaDropViewasButton;
+        private WND_MpSmallButtonItem gdaDropLinkGroupsButton;
+        private WND_MpSmallButtonItem gdaDropViewasButton;
         private DevComponents.DotNetBar.ButtonItem gdaDropViewasShareButton;
-        private TALREDEX_MpSmallButtonItem gdaDropCompareButton;
-        private TALREDEX_MpSmallButtonItem gdaDropCopyButton;
-        private TALREDEX_MpSmallButtonItem gdaDropMoveButton;
+        private WND_MpSmallButtonItem gdaDropCompareButton;
+        private WND_MpSmallButtonItem gdaDropCopyButton;
+        private WND_MpSmallButtonItem gdaDropMoveButton;
         private DevComponents.DotNetBar.ButtonItem popupReferenceBoxReset;
-        private TALREDEX_MpLabelItem refboxResetLabel;
+        private WND_MpLabelItem refboxResetLabel;
         private DevComponents.DotNetBar.ButtonItem addToMyTabPopup;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem18;
-        private TALREDEX_MpSmallButtonItem addToMyTab;
-        private TALREDEX_MpSmallButtonItem addToImageMyTab;
-        private TALREDEX_MpSmallButtonItem assisnShortcut;
+        private WND_MpLabelItem talreDex_MpLabelItem18;
+        private WND_MpSmallButtonItem addToMyTab;
+        private WND_MpSmallButtonItem addToImageMyTab;
+        private WND_MpSmallButtonItem assisnShortcut;
         private DevComponents.DotNetBar.ButtonItem buttonItem14;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem1;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem1;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem2;
+        private WND_MpLabelItem talreDex_MpLabelItem1;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem1;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem2;
         private DevComponents.DotNetBar.ButtonItem talreDex_MpLargeButtonItem76;
-        private TALREDEX_MpLabelItem talreDex_MpSmallButtonItem41;
+        private WND_MpLabelItem talreDex_MpSmallButtonItem41;
         private DevComponents.DotNetBar.ButtonItem buttonItem15;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem2;
-        private TALREDEX_MpSmallButtonItem buttonItem117;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem32;
+        private WND_MpLabelItem talreDex_MpLabelItem2;
+        private WND_MpSmallButtonItem buttonItem117;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem32;
         private DevComponents.DotNetBar.ButtonItem buttonItem16;
         private DevComponents.DotNetBar.ButtonItem imgGeneralZoomReset;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem3;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem3;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem15;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem4;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem20;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem16;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem21;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem22;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem23;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem24;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonViewerZoomSync;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem93;
+        private WND_MpLabelItem talreDex_MpLabelItem3;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem3;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem15;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem4;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem20;
+        private WND_MpLabelItem talreDex_MpLabelItem16;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem21;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem22;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem23;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem24;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonViewerZoomSync;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem93;
         private DevComponents.DotNetBar.ButtonItem talreDex_MpLargeButtonItem88;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem26;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem27;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem28;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem29;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem26;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem27;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem28;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem29;
         private DevComponents.DotNetBar.ButtonItem buttonItem96;
-        private TALREDEX_MpLargeButtonItem cine;
-        private TALREDEX_MpItemContainer cineContainer;
-        private TALREDEX_MpMediumButtonItem cinePreview;
-        private TALREDEX_MpMediumButtonItem stepBkwd;
-        private TALREDEX_MpMediumButtonItem stepFwd;
-        private TALREDEX_MpMediumButtonItem cineFwd;
-        private TALREDEX_MpMediumButtonItem cineBkwd;
-        private TALREDEX_MpMediumButtonItem fwdBkwd;
-        private TALREDEX_MpMediumButtonItem cineFps;
-        private TALREDEX_MpMediumButtonItem cineReset;
-        private TALREDEX_MpMediumButtonItem cineSetStates;
-        private TALREDEX_MpMediumButtonItem cinePhase;
-        private TALREDEX_MpMediumButtonItem cineStop;
-        private TALREDEX_MpMediumButtonItem cineSave;
-        private TALREDEX_MpLargeButtonItem talreDex_MpLargeButtonItem112;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem4;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem46;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem45;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem48;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem49;
-        private TALREDEX_MpLargeButtonItem talreDex_MpLargeButtonItem102;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem39;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem40;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem65;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem146;
+        private WND_MpLargeButtonItem cine;
+        private WND_MpItemContainer cineContainer;
+        private WND_MpMediumButtonItem cinePreview;
+        private WND_MpMediumButtonItem stepBkwd;
+        private WND_MpMediumButtonItem stepFwd;
+        private WND_MpMediumButtonItem cineFwd;
+        private WND_MpMediumButtonItem cineBkwd;
+        private WND_MpMediumButtonItem fwdBkwd;
+        private WND_MpMediumButtonItem cineFps;
+        private WND_MpMediumButtonItem cineReset;
+        private WND_MpMediumButtonItem cineSetStates;
+        private WND_MpMediumButtonItem cinePhase;
+        private WND_MpMediumButtonItem cineStop;
+        private WND_MpMediumButtonItem cineSave;
+        private WND_MpLargeButtonItem talreDex_MpLargeButtonItem112;
+        private WND_MpLabelItem talreDex_MpLabelItem4;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem46;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem45;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem48;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem49;
+        private WND_MpLargeButtonItem talreDex_MpLargeButtonItem102;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem39;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem40;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem65;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem146;
         private DevComponents.DotNetBar.ButtonItem buttonItem41;
-        private TALREDEX_MpLargeButtonItem talreDex_MpLargeButtonItem113;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem5;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem50;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem51;
+        private WND_MpLargeButtonItem talreDex_MpLargeButtonItem113;
+        private WND_MpLabelItem talreDex_MpLabelItem5;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem50;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem51;
         private DevComponents.DotNetBar.ButtonItem talreDex_MpLargeButtonItem114;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem9;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem52;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem53;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem54;
+        private WND_MpLabelItem talreDex_MpLabelItem9;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem52;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem53;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem54;
         private RibbonBar ribbonBar2;
         private DevComponents.DotNetBar.ButtonItem buttonItem104;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem6;
-        private TALREDEX_MpSmallButtonItem reverseSortBtn;
+        private WND_MpLabelItem talreDex_MpLabelItem6;
+        private WND_MpSmallButtonItem reverseSortBtn;
         private DevComponents.DotNetBar.ButtonItem HighlightShare;
-        private TALREDEX_MpSmallButtonItem ToggleHighlight;
+        private WND_MpSmallButtonItem ToggleHighlight;
         private DevComponents.DotNetBar.ButtonItem zoomSyncShare;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem94;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem95;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem96;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem94;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem95;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem96;
         private DevComponents.DotNetBar.ButtonItem talreDex_MpSmallButtonItem79;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem85;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem86;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem85;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem86;
         private DevComponents.DotNetBar.ButtonItem talreDex_MpSmallButtonItem66;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem67;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem68;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem84;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem67;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem68;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem84;
         private DevComponents.DotNetBar.ButtonItem talreDex_MpSmallButtonItem80;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem81;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem82;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem83;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem81;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem82;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem83;
         private DevComponents.DotNetBar.ButtonItem talreDex_MpLargeButtonItem115;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem110;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem112;
-        private TALREDEX_MpLargeButtonItem talreDex_MpLargeButtonItem118;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem69;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem70;
-        private TALREDEX_MpLargeButtonItem talreDex_MpLargeButtonItem117;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem64;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem110;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem112;
+        private WND_MpLargeButtonItem talreDex_MpLargeButtonItem118;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem69;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem70;
+        private WND_MpLargeButtonItem talreDex_MpLargeButtonItem117;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem64;
         private DevComponents.DotNetBar.ButtonItem talreDex_MpLargeButtonItem116;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem12;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem56;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem57;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem58;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem59;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem60;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem11;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem61;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem62;
+        private WND_MpLabelItem talreDex_MpLabelItem12;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem56;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem57;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem58;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem59;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem60;
+        private WND_MpLabelItem talreDex_MpLabelItem11;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem61;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem62;
         private LabelItem labelItem1;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem63;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem63;
         private RibbonPanel ribbonPanel3;
         private RibbonTabItem ribbonTabItem5;
         private RibbonPanel ribbonPanel4;
         private RibbonTabItem ribbonTabItem6;
-        private TALREDEX_MpLargeButtonItem imagePopup;
+        private WND_MpLargeButtonItem imagePopup;
         private RibbonBar ribbonBar3;
         private DevComponents.DotNetBar.ButtonItem popupImageMenu;
-        private TALREDEX_MpItemContainer fpImagePopupDynamicContainer;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem5;
+        private WND_MpItemContainer fpImagePopupDynamicContainer;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem5;
         private DevComponents.DotNetBar.ButtonItem buttonItem17;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem7;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem8;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem7;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem8;
         private DevComponents.DotNetBar.ButtonItem talreDex_MpLargeButtonItem122;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem116;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem117;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem118;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem31;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem119;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem120;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem121;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem122;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem123;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem124;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem125;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem126;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem127;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem128;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem129;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem130;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem116;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem117;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem118;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem31;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem119;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem120;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem121;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem122;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem123;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem124;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem125;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem126;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem127;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem128;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem129;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem130;
         private DevComponents.DotNetBar.ButtonItem buttonItem74;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem131;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem132;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem133;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem134;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem135;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem136;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem131;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem132;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem133;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem134;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem135;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem136;
         private DevComponents.DotNetBar.ButtonItem buttonItem25;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem137;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem138;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem90;
-        private TALREDEX_MpSmallButtonItem load;
-        private TALREDEX_MpSmallButtonItem PMUI_SeriesPopup;
-        private TALREDEX_MpSmallButtonItem PMUIStudyListPopup;
-        private TALREDEX_MpSmallButtonItem Query;
-        private TALREDEX_MpSmallButtonItem LoadStudy;
-        private TALREDEX_MpSmallButtonItem LoadKeyImage;
-        private TALREDEX_MpSmallButtonItem LoadSignSeries;
-        private TALREDEX_MpSmallButtonItem PMUIStudyListHeaderPopup;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem137;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem138;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem90;
+        private WND_MpSmallButtonItem load;
+        private WND_MpSmallButtonItem PMUI_SeriesPopup;
+        private WND_MpSmallButtonItem PMUIStudyListPopup;
+        private WND_MpSmallButtonItem Query;
+        private WND_MpSmallButtonItem LoadStudy;
+        private WND_MpSmallButtonItem LoadKeyImage;
+        private WND_MpSmallButtonItem LoadSignSeries;
+        private WND_MpSmallButtonItem PMUIStudyListHeaderPopup;
         private ButtonItem layoutGenericMyLayoutsPopup;
-        private TALREDEX_MpSmallButtonItem resetMyLayoutsButton;
-        private TALREDEX_MpItemContainer talreDex_MpItemContainer1;
+        private WND_MpSmallButtonItem resetMyLayoutsButton;
+        private WND_MpItemContainer talreDex_MpItemContainer1;
         private ButtonItem gdaOtherPanelDropPopup;
-        private TALREDEX_MpSmallButtonItem gdaOtherPanelViewAs;
-        private TALREDEX_MpSmallButtonItem displayStudyONMOnitor;
-        private TALREDEX_MpSmallButtonItem displayStudyOnAllMonitors;
-        private TALREDEX_MpSmallButtonItem displayStudyByDP;
-        private TALREDEX_MpSmallButtonItem replaceStudyHere;
-        private TALREDEX_MpSmallButtonItem gdaOtherPanelDropViewasShared;
+        private WND_MpSmallButtonItem gdaOtherPanelViewAs;
+        private WND_MpSmallButtonItem displayStudyONMOnitor;
+        private WND_MpSmallButtonItem displayStudyOnAllMonitors;
+        private WND_MpSmallButtonItem displayStudyByDP;
+        private WND_MpSmallButtonItem replaceStudyHere;
+        private WND_MpSmallButtonItem gdaOtherPanelDropViewasShared;
         private DevComponents.DotNetBar.ButtonItem buttonItem20;
-        private TALREDEX_MpMediumButtonItem talreDex_MpMediumButtonItem126;
-        private TALREDEX_MpMediumButtonItem talreDex_MpMediumButtonItem127;
-        private TALREDEX_MpMediumButtonItem talreDex_MpMediumButtonItem128;
-        private TALREDEX_MpMediumButtonItem talreDex_MpMediumButtonItem129;
-        private TALREDEX_MpMediumButtonItem talreDex_MpMediumButtonItem130;
-        private TALREDEX_MpMediumButtonItem talreDex_MpMediumButtonItem131;
-        private TALREDEX_MpMediumButtonItem talreDex_MpMediumButtonItem99;
-        private TALREDEX_MpSmallButtonItem unmarkKey;
-        private TALREDEX_MpSmallButtonItem buttonItem19;
+        private WND_MpMediumButtonItem talreDex_MpMediumButtonItem126;
+        private WND_MpMediumButtonItem talreDex_MpMediumButtonItem127;
+        private WND_MpMediumButtonItem talreDex_MpMediumButtonItem128;
+        private WND_MpMediumButtonItem talreDex_MpMediumButtonItem129;
+        private WND_MpMediumButtonItem talreDex_MpMediumButtonItem130;
+        private WND_MpMediumButtonItem talreDex_MpMediumButtonItem131;
+        private WND_MpMediumButtonItem talreDex_MpMediumButtonItem99;
+        private WND_MpSmallButtonItem unmarkKey;
+        private WND_MpSmallButtonItem buttonItem19;
         private ButtonItem buttonItem21;
         private ButtonItem buttonItem22;
-        private TALREDEX_MpLabelItem talreDex_MpLabelItem7;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem9;
+        private WND_MpLabelItem talreDex_MpLabelItem7;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem9;
         private ButtonItem buttonItem28;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem11;
-        private TALREDEX_MpLabelItem DragStudyPopUpDisplayLabbel;
-        private TALREDEX_MpLabelItem DragStudyPopUpReplaceLabbel;
-        private TALREDEX_MpSmallButtonItem drugsStudyPopup;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem11;
+        private WND_MpLabelItem DragStudyPopUpDisplayLabbel;
+        private WND_MpLabelItem DragStudyPopUpReplaceLabbel;
+        private WND_MpSmallButtonItem drugsStudyPopup;
         private ButtonItem buttonItem30;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem10;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem12;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem14;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem16;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem17;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem18;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem19;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem25;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem30;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem13;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem33;
-        private TALREDEX_MpSmallButtonItem LoadAndSwitchDP;
-        private TALREDEX_MpSmallButtonItem replaceStudySwitchDP;
-        private TALREDEX_MpSmallButtonItem talreDex_MpSmallButtonItem37;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem10;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem12;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem14;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem16;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem17;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem18;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem19;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem25;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem30;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem13;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem33;
+        private WND_MpSmallButtonItem LoadAndSwitchDP;
+        private WND_MpSmallButtonItem replaceStudySwitchDP;
+        private WND_MpSmallButtonItem talreDex_MpSmallButtonItem37;
 
         /// <summary>
         /// Maps each shared-popup tag to the items that make up that popup. Keys use the default
@@ -340,9 +340,9 @@ namespace Talredex
         /// instance is returned on every call, so each caller gets its own container and none is
         /// reused.
         /// </summary>
-        public override TALREDEX_ElementsContainer CreateElementsContainer()
+        public override WND_ElementsContainer CreateElementsContainer()
         {
-            TALREDEX_ElementsContainer c = new TALREDEX_SharedPopupElementsContainer();
+            WND_ElementsContainer c = new WND_SharedPopupElementsContainer();
             return c;
         }
 
@@ -431,6 +431,79 @@ namespace Talredex
         {
 
         }
+#region Component Designer generated code
+
+        /// <summary>
+        /// The ribbon that holds the shared popups: four tabs with their panels, three of them with
+        /// a bar. The designer layout of the popup items is not in the sources, so the bars start
+        /// empty and Init registers no popup until buttons are put on them.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.m_ribbonControl = new RibbonControl();
+            this.ribbonPanel1 = new RibbonPanel();
+            this.ribbonPanel2 = new RibbonPanel();
+            this.ribbonPanel3 = new RibbonPanel();
+            this.ribbonPanel4 = new RibbonPanel();
+            this.ribbonBar1 = new RibbonBar();
+            this.ribbonBar2 = new RibbonBar();
+            this.ribbonBar3 = new RibbonBar();
+            this.ribbonTabItem1 = new RibbonTabItem();
+            this.ribbonTabItem2 = new RibbonTabItem();
+            this.ribbonTabItem3 = new RibbonTabItem();
+            this.ribbonTabItem4 = new RibbonTabItem();
+            this.m_ribbonControl.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // m_ribbonControl
+            // 
+            this.m_ribbonControl.Controls.Add(this.ribbonPanel1);
+            this.m_ribbonControl.Controls.Add(this.ribbonPanel2);
+            this.m_ribbonControl.Controls.Add(this.ribbonPanel3);
+            this.m_ribbonControl.Controls.Add(this.ribbonPanel4);
+            this.m_ribbonControl.Dock = System.Windows.Forms.DockStyle.Top;
+            this.m_ribbonControl.Items.AddRange(new BaseItem[] {
+            this.ribbonTabItem1,
+            this.ribbonTabItem2,
+            this.ribbonTabItem3,
+            this.ribbonTabItem4});
+            this.m_ribbonControl.Name = "m_ribbonControl";
+            // 
+            // ribbon panels and bars
+            // 
+            this.ribbonPanel1.Controls.Add(this.ribbonBar1);
+            this.ribbonPanel1.Name = "ribbonPanel1";
+            this.ribbonPanel2.Controls.Add(this.ribbonBar2);
+            this.ribbonPanel2.Name = "ribbonPanel2";
+            this.ribbonPanel3.Controls.Add(this.ribbonBar3);
+            this.ribbonPanel3.Name = "ribbonPanel3";
+            this.ribbonPanel4.Name = "ribbonPanel4";
+            this.ribbonBar1.Name = "ribbonBar1";
+            this.ribbonBar2.Name = "ribbonBar2";
+            this.ribbonBar3.Name = "ribbonBar3";
+            // 
+            // ribbon tabs
+            // 
+            this.ribbonTabItem1.Name = "ribbonTabItem1";
+            this.ribbonTabItem1.Panel = this.ribbonPanel1;
+            this.ribbonTabItem2.Name = "ribbonTabItem2";
+            this.ribbonTabItem2.Panel = this.ribbonPanel2;
+            this.ribbonTabItem3.Name = "ribbonTabItem3";
+            this.ribbonTabItem3.Panel = this.ribbonPanel3;
+            this.ribbonTabItem4.Name = "ribbonTabItem4";
+            this.ribbonTabItem4.Panel = this.ribbonPanel4;
+            // 
+            // SharedPopupsContainer
+            // 
+            this.Controls.Add(this.m_ribbonControl);
+            this.Name = "SharedPopupsContainer";
+            this.m_ribbonControl.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
 #region Dispose
 
         /// <summary>

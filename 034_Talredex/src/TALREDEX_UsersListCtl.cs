@@ -8,14 +8,13 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 
 using UPLib;
-using ICN;
 
 namespace Talredex
 {
 	/// <summary>
 	/// Summary description for TALREDEX_UsersListCtl.
 	/// </summary>
-	public class TALREDEX_UsersListCtl : TALREDEX_BaseUserControl
+	public class TALREDEX_UsersListCtl : WND_BaseUserControl
 	{
 		/// <summary>
 		/// This sentinel means no row has been focused yet since binding.
@@ -71,7 +70,7 @@ namespace Talredex
 
 		private AppearanceOptions m_pAppearanceOptions;
 		private UsersReadingGroupsBindingList m_pDataSource;
-        private TALREDEX_AssignToAdvancedFrm m_pAdvancedDialog;
+        private WND_AssignToAdvancedFrm m_pAdvancedDialog;
 		private USER_LIST_ORIGIN m_eUserListOrigin;
 
 
@@ -100,7 +99,7 @@ namespace Talredex
 
 			// One dialog instance lives as long as the control, so its settings carry over between
 			// ShowSetup calls until ClearAll.
-			m_pAdvancedDialog = new TALREDEX_AssignToAdvancedFrm();
+			m_pAdvancedDialog = new WND_AssignToAdvancedFrm();
 
 			this.btnClear.Click += new System.EventHandler(this.btnClear_Click); 
 			this.btnChangeUserList.Click += new System.EventHandler(this.btnChangeUser_Click);
@@ -126,7 +125,7 @@ namespace Talredex
 		public override void UIFactorChanged(float nFontSize, string sName, MONITOR_RESOLUTION eRes, double nFactor, double nOldFactor, int nMonitor)
 		{
 			int nFixedSize = 36;
-			if (eRes == MONITOR_RESOLUTION.MONITOR_RES_HIGH)
+			if (eRes == MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH)
 			{
 				nFixedSize = 64;
 			}
@@ -136,9 +135,9 @@ namespace Talredex
 			btnChangeUserList.ImageFixedSize = new Size( nFixedSize, nFixedSize );
 			popupRG.Font = new Font(sName, nFontSize);
 			
-			Talredex_UiServices.Instance.SetMedium2ButtonImages(btnClear, eRes);
-			Talredex_UiServices.Instance.SetMedium2ButtonImages(btnCreateRG, eRes);
-			Talredex_UiServices.Instance.SetMedium2ButtonImages(btnChangeUserList, eRes);
+			Wnd_UiServices.Instance.SetMedium2ButtonImages(btnClear, eRes);
+			Wnd_UiServices.Instance.SetMedium2ButtonImages(btnCreateRG, eRes);
+			Wnd_UiServices.Instance.SetMedium2ButtonImages(btnChangeUserList, eRes);
 
 			gridUsers.ApplyFont(m_pMyAppearanceProperties.CurrFont);
 			gridSelected.ApplyFont(m_pMyAppearanceProperties.CurrFont);
@@ -704,7 +703,7 @@ namespace Talredex
 			}
 		}
 
-		public TALREDEX_IAssignToInterface AssignToInterface
+		public WND_IAssignToInterface AssignToInterface
 		{
 			set 
 			{
@@ -925,7 +924,7 @@ namespace Talredex
 		/// The sort lock is released in finally, so a missing DisplayedName column still ends the
 		/// sort update.
 		/// </summary>
-		private void sort_data(TALREDEX_BaseGridView pGrid)
+		private void sort_data(WND_BaseGridView pGrid)
 		{
 			pGrid.BeginSort();
 			try
@@ -1463,7 +1462,7 @@ namespace Talredex
 			chkNotAssigned = new System.Windows.Forms.CheckBox();
 			pnlSelectionGrid = new System.Windows.Forms.Panel();
 			gridControl2 = new DevExpress.XtraGrid.GridControl();
-			gridSelected = new TALREDEX_BaseGridView();
+			gridSelected = new WND_BaseGridView();
 			gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
 			chkAssign2 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
 			gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -1477,7 +1476,7 @@ namespace Talredex
 			lblSelectionBoxTitle = new System.Windows.Forms.Label();
 			panel3 = new System.Windows.Forms.Panel();
 			gridControl1 = new DevExpress.XtraGrid.GridControl();
-			gridUsers = new TALREDEX_BaseGridView();
+			gridUsers = new WND_BaseGridView();
 			SelectedCol = new DevExpress.XtraGrid.Columns.GridColumn();
 			chkAssign = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
 			AddToRG = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -2005,7 +2004,7 @@ namespace Talredex
 		private System.Windows.Forms.CheckBox chkNotAssigned;
 		private System.Windows.Forms.Panel pnlSelectionGrid;
 		public DevExpress.XtraGrid.GridControl gridControl2;
-		public TALREDEX_BaseGridView gridSelected;
+		public WND_BaseGridView gridSelected;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit chkAssign2;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
@@ -2019,7 +2018,7 @@ namespace Talredex
 		private System.Windows.Forms.Label lblSelectionBoxTitle;
 		private System.Windows.Forms.Panel panel3;
 		public DevExpress.XtraGrid.GridControl gridControl1;
-		public TALREDEX_BaseGridView gridUsers;
+		public WND_BaseGridView gridUsers;
 		private DevExpress.XtraGrid.Columns.GridColumn SelectedCol;
 		private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit chkAssign;
 		private DevExpress.XtraGrid.Columns.GridColumn AddToRG;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Basic.Wrappers;
 using DevComponents.DotNetBar;
 using LNGM;
-using MINFRA;
 using UILib;
 using UPLib;
 using Talredex;

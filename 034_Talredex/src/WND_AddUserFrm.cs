@@ -6,9 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
-using MINFRA;
 
-using ICN;
 
 namespace Talredex
 {
@@ -20,7 +18,7 @@ namespace Talredex
 	{
         #region m_Data
         private UsersReadingGroupsBindingList m_pCollection;
-		public	WND_UsersListCtl				m_pListControl;
+		public	TALREDEX_UsersListCtl				m_pListControl;
 		private bool							m_bOK;
 		#endregion
 
@@ -31,7 +29,7 @@ namespace Talredex
             			
 			base.InitUI();
 		
-			m_pListControl = new WND_UsersListCtl();
+			m_pListControl = new TALREDEX_UsersListCtl();
 						
 			AutoScaleMode = AutoScaleMode.Font;
 			
@@ -62,7 +60,7 @@ namespace Talredex
 
 			// Each change of the user list refreshes the caption and re-applies the grid filter,
 			// keeping the placeholder rows hidden.
-			m_pListControl.UserListChanged += new WND_UsersListCtl.UserListChangedHandler(m_pListControl_UserListChanged);
+			m_pListControl.UserListChanged += new TALREDEX_UsersListCtl.UserListChangedHandler(m_pListControl_UserListChanged);
 
 			btnOK.Click								+= new EventHandler(btnOK_Click);
 			btnCancel.Click							+= new EventHandler(btnCancel_Click);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
 using DevComponents.DotNetBar;
-using MINFRA;
 
 namespace Talredex
 {

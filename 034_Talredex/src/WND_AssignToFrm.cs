@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using Infra;
-using Iridium;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 
@@ -29,7 +28,7 @@ namespace Talredex
         private ASSIGN_TO_MODES m_eDialogMode;           
         private WND_ReadingGroupSetupFrm m_pReadingGroupSetupForm;
         private UsersReadingGroupsBindingList m_pDataSource = new UsersReadingGroupsBindingList();
-        private WND_UsersListCtl m_pAssignToUserControl;         
+        private TALREDEX_UsersListCtl m_pAssignToUserControl;         
         private long m_lDialogResult;                   
         private WND_IAssignToInterface m_pAssignToInterface;    
         private bool m_bReadingGroupSupportted;
@@ -71,12 +70,12 @@ namespace Talredex
             InitUI();
 
             m_eDialogMode = ASSIGN_TO_MODES.WND_ASSIGN_TO_NOT_INITIALIZE;
-            m_pAssignToUserControl = new WND_UsersListCtl();
-            m_pAssignToUserControl.GridDoubleClicked += new WND_UsersListCtl.GridDoubleClickHandler(m_pGridControl_GridDoubleClicked);
-            m_pAssignToUserControl.MenuClicked += new WND_UsersListCtl.MenuClickHandler(m_pGridControl_MenuClicked);
-            m_pAssignToUserControl.DeleteKeyPressed += new WND_UsersListCtl.DeleteKeyPressedHandler(m_pGridControl_DeleteKeyPressed);
-            m_pAssignToUserControl.UserListChanged += new WND_UsersListCtl.UserListChangedHandler(m_pAssignToUserControl_UserListChanged);
-            m_pAssignToUserControl.GroupFilterChanged += new WND_UsersListCtl.GroupFilterChangedHandler(m_pAssignToUserControl_GroupFilterChanged);
+            m_pAssignToUserControl = new TALREDEX_UsersListCtl();
+            m_pAssignToUserControl.GridDoubleClicked += new TALREDEX_UsersListCtl.GridDoubleClickHandler(m_pGridControl_GridDoubleClicked);
+            m_pAssignToUserControl.MenuClicked += new TALREDEX_UsersListCtl.MenuClickHandler(m_pGridControl_MenuClicked);
+            m_pAssignToUserControl.DeleteKeyPressed += new TALREDEX_UsersListCtl.DeleteKeyPressedHandler(m_pGridControl_DeleteKeyPressed);
+            m_pAssignToUserControl.UserListChanged += new TALREDEX_UsersListCtl.UserListChangedHandler(m_pAssignToUserControl_UserListChanged);
+            m_pAssignToUserControl.GroupFilterChanged += new TALREDEX_UsersListCtl.GroupFilterChangedHandler(m_pAssignToUserControl_GroupFilterChanged);
 
             // One setup form is created and owned for the dialog's lifetime. It is reinitialised
             // through Init before each create or modify.
@@ -285,7 +284,7 @@ namespace Talredex
             pAppOptions.bEnableMultiVM = Convert.ToBoolean(lAllowValueMultiplicity);            
             pAppOptions.bShowCreateRG = Convert.ToBoolean(lReadingGroupSupportted);
             
-            Log.Debug(PackageID.WND_ASSIGN_TO, "ReadingGroupSupportted=" + pAppOptions.bShowCreateRG.ToString());
+            Log.Debug(PackageID.WND, "ReadingGroupSupportted=" + pAppOptions.bShowCreateRG.ToString());
             
             m_pAssignToUserControl.Init(pAppOptions);            
         }

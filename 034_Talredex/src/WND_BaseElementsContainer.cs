@@ -75,7 +75,7 @@ namespace Talredex
         //
         internal System.Windows.Forms.Control[] containers = null;
 
-        protected UPLib.GRAPHIC_CONTEXT_TYPE m_eGCType = GRAPHIC_CONTEXT_TYPE.GRAPHIC_CONTEXT_TYPE_RESETH;
+        protected UPLib.GRAPHIC_CONTEXT_TYPE m_eGCType = GRAPHIC_CONTEXT_TYPE.GCT_COLOR;
 
         bool m_bNeed2UpdateTabModels;  // CAE-210469 - if modified then have to update models
 
@@ -749,7 +749,7 @@ namespace Talredex
 
         private void set_color_table(ButtonItem buttonItem)
         {
-            if (GraphicContextType == UPLib.GRAPHIC_CONTEXT_TYPE.GRAPHIC_CONTEXT_TYPE_RESETH_1280)
+            if (GraphicContextType == UPLib.GRAPHIC_CONTEXT_TYPE.GCT_GRAYSCALE)
             {
                 buttonItem.ColorTable = eButtonColor.Office2007WithBackground;
             }
@@ -2418,7 +2418,7 @@ namespace Talredex
                 }
             }
 // CAE-200337
-            Infra.PackageID id = Infra.PackageID.PKG_ID_WND_USER_INPUT;
+            Infra.PackageID id = Infra.PackageID.WND;
             Infra.Log.Info(id, String.Format("*** FeatureLog ***, {0}, {1}, {2}, {3}, {4}\n",
                 toolID, m_auditType, m_auditShortcut, m_auditLocation, monitorID));
             // CAE-200337 - also added the same into SL to be able to compare how many times was clicked each button on each monitor

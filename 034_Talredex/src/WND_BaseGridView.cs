@@ -28,6 +28,12 @@ namespace Talredex
 		/// Sizes both the per-resolution font table and the sort-slot table in InitColumns.
 		/// </summary>
 		public const int NUM_OF_RESOLUTIONS = 3;
+
+		/// <summary>
+		/// Shows the filter buttons of the column headers (read by WND_BaseGridViewInfo when the view
+		/// info is created).
+		/// </summary>
+		public bool ShowFilterButton { get; set; }
 		/// <summary>
 		/// A column position of NO_POSITION marks a column hidden through the column chooser.
 		/// </summary>
@@ -284,7 +290,7 @@ namespace Talredex
 			// On a null or empty list the grid is left untouched.
 			if (aColumns == null || aColumns.Count == 0)
 			{
-				Log.Error(PackageID.GID_WND, "Invalid array of columns\n");
+				Log.Error(PackageID.WND, "Invalid array of columns\n");
 				return;
 			}
 
@@ -532,7 +538,7 @@ namespace Talredex
 			// With no colour table the current colours are kept.
 			if (m_hashColors == null || m_hashColors.Count == 0) 
 			{
-				Log.Debug(PackageID.GID_WND, "Can not apply colors on the grid. Structure is null\n");
+				Log.Debug(PackageID.WND, "Can not apply colors on the grid. Structure is null\n");
 				return;
 			}
 
@@ -801,7 +807,7 @@ namespace Talredex
 			barBuilder.CreateDynamicButton(m_BarModel, 
 				                           m_sApplicationName+".studylistheaderpopup.fieldchooser", 
 				                           LanguageSupport.Instance.GetGeneralString("IDS_WND_FIELD_CHOOSER"), 
-				                           bEnab, false);
+				                           bEnab, false, -1, false, false, null, null);
 			
 			if (col.Fixed != DevExpress.XtraGrid.Columns.FixedStyle.None || VisibleColumns.Count == 1)
 			{
@@ -814,7 +820,7 @@ namespace Talredex
 			barBuilder.CreateDynamicButton(m_BarModel, 
 				                           m_sApplicationName+".studylistheaderpopup.removecolumn", 
 				                           LanguageSupport.Instance.GetGeneralString("IDS_WND_REMOVE_COLUMN"), 
-				                           bEnab, false);
+				                           bEnab, false, -1, false, false, null, null);
 
 			if (col != null) 
 			{
@@ -831,7 +837,7 @@ namespace Talredex
 			barBuilder.CreateDynamicButton(m_BarModel, 
 				                           m_sApplicationName+".studylistheaderpopup.clearfilter", 
 				                           LanguageSupport.Instance.GetGeneralString("IDS_WND_CLEAR_FILTER"), 
-				                           bEnab, false);
+				                           bEnab, false, -1, false, false, null, null);
 			// The hit info is used once. A popup not opened through RaiseHeaderPopUp gets no
 			// buttons from this view.
 			m_hitInfo = null;

@@ -9,7 +9,7 @@ namespace Talredex
     {
         protected internal BaseItem barItem;
         protected MONITOR_RESOLUTION m_resolution;
-        protected GRAPHIC_CONTEXT_TYPE m_eGCType = GRAPHIC_CONTEXT_TYPE.GRAPHIC_CONTEXT_RIS;
+        protected GRAPHIC_CONTEXT_TYPE m_eGCType = GRAPHIC_CONTEXT_TYPE.GCT_COLOR;
 
         protected WND_BaseItemElement(string origToolID, BaseItem item) : base(origToolID)
         {

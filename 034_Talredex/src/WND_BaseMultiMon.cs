@@ -57,6 +57,42 @@ namespace Talredex
                 Wnd_Win32NativeServices.SetWindowLong(Handle,  /* WindowLong.GWL_HWNDPARENT*/ -8, nNewHWND);
            }
         }
+        private System.Drawing.Size m_designedClientSize = System.Drawing.Size.Empty;
+
+        /// <summary>
+        /// Which corner or side of the form the multi-monitor location gives: with Bottom|Right the
+        /// location is the form's bottom-right corner; None centres the form on it.
+        /// </summary>
+        public AnchorStyles AnchoredPosition { get; set; } = AnchorStyles.Top | AnchorStyles.Left;
+
+        /// <summary>
+        /// Sizes the form to its designed client size times the factor (1.0 gives the designed size).
+        /// </summary>
+        public void ResizeByFactor(double nFactor)
+        {
+            if (m_designedClientSize.IsEmpty)
+                m_designedClientSize = ClientSize;
+            if (nFactor <= 0 || double.IsInfinity(nFactor) || double.IsNaN(nFactor))
+                return;
+            ClientSize = new System.Drawing.Size((int)(m_designedClientSize.Width * nFactor), (int)(m_designedClientSize.Height * nFactor));
+        }
+
+        /// <summary>
+        /// Places the form on the given monitor, clipping area and position; the form's multi-monitor
+        /// helper is created here when the constructor made none.
+        /// </summary>
+        public void SetFormPosition(UILib.UI_SpecialMonitors eMonitor, AWINLib.AWIN_ClippingType eClippingType, UILib.UI_Position ePosition)
+        {
+            if (m_WndMultiMon == null)
+            {
+                m_WndMultiMon = new WND_MultiMon(this, true);
+                m_WndMultiMon.ResolutionChanged += new WND_MultiMon.ResolutionChangedHandler(m_WndMultiMon_ResolutionChanged);
+            }
+            m_WndMultiMon.Monitor = eMonitor;
+            m_WndMultiMon.ClippingType = eClippingType;
+            m_WndMultiMon.UIPosition = ePosition;
+        }
+
         public override void Uninitialize()
         {
            if( m_WndMultiMon != null)

@@ -3,10 +3,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using MINFRA;
 using UILib;
 using UPLib;
-using ICNX;
 
 namespace Talredex
 {
@@ -65,7 +63,7 @@ namespace Talredex
 		public virtual void AddListener     (WND_AppearanceProperties pProperties)
 		{
 			m_pMyAppearanceProperties=pProperties;
-			pProperties.AddListener((WND_IAppearanceListener)this);
+			pProperties.AddListener(this);
 		}
 		
 		/// <summary>
@@ -75,7 +73,7 @@ namespace Talredex
 		public virtual void RemoveListener  (WND_AppearanceProperties pProperties)
 		{
 			m_pMyAppearanceProperties=null;
-			pProperties.ForceRemoveListener((WND_IAppearanceListener)this);
+			pProperties.ForceRemoveListener(this);
 		}
 		
 		public virtual void InitUI()
@@ -92,7 +90,7 @@ namespace Talredex
 		/// </summary>
 		public virtual void Uninitialize(){
 			if (m_pMyAppearanceProperties != null)
-				m_pMyAppearanceProperties.ForceRemoveListener((WND_IAppearanceListener)this);
+				m_pMyAppearanceProperties.ForceRemoveListener(this);
 		}
         public virtual WND_AppearanceProperties     MyAppearanceProperties
 		{

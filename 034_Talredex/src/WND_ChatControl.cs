@@ -34,7 +34,7 @@ namespace Talredex
 		public Wnd_ChatControl(string sURL) 
             : base(sURL)
 		{
-            Log.Info(PackageID.Wnd, "Chat control create. URL = " + sURL);
+            Log.Info(PackageID.WND, "Chat control create. URL = " + sURL);
 			InitializeComponent();
             this.Text = LanguageSupport.Instance.GetString("chat_control_title");
 
@@ -43,7 +43,7 @@ namespace Talredex
 
         public override void HideDialog()
         {
-            Log.Info(PackageID.Wnd, "Hide dialog");
+            Log.Info(PackageID.WND, "Hide dialog");
 
             base.HideDialog();
             InformChatVisibility(false);
@@ -51,7 +51,7 @@ namespace Talredex
         
         public override void PostMessageFromWeb(string eventType, string data)
         {
-            Log.Info(PackageID.Wnd, "PostMessageFromWeb: event type = " + eventType + ", data = " + data);
+            Log.Info(PackageID.WND, "PostMessageFromWeb: event type = " + eventType + ", data = " + data);
 
             if (eventType == "raiseAlertEvent")
             {
@@ -115,7 +115,7 @@ namespace Talredex
 		
 		public override void ShowDialog(int x, int y)
 		{
-            Log.Info(PackageID.Wnd, "Show dialog: x = " + x + ", y = " + y);
+            Log.Info(PackageID.WND, "Show dialog: x = " + x + ", y = " + y);
 
 			base.ShowDialog(x, y);
 			InformChatVisibility(true);
@@ -123,7 +123,7 @@ namespace Talredex
 
         public override void ShowDialog()
         {
-            Log.Info(PackageID.Wnd, "Show dialog() entered");
+            Log.Info(PackageID.WND, "Show dialog() entered");
 
             base.ShowDialog();
             InformChatVisibility(true);
@@ -131,7 +131,7 @@ namespace Talredex
 
         public void ShowOrHideDialog(int x, int y)
 		{
-            Log.Info(PackageID.Wnd, "ShowOrHideDialog() entered");
+            Log.Info(PackageID.WND, "ShowOrHideDialog() entered");
 
             // Records whether the window will be visible after the toggle, so LockChat and
             // UnlockChat know whether to hide it or bring it back.
@@ -148,7 +148,7 @@ namespace Talredex
 
 		private void On_Deactivate(object sender, EventArgs e)
 		{
-			Log.Info(PackageID.Wnd, "On_Deactivate() entered");
+			Log.Info(PackageID.WND, "On_Deactivate() entered");
 
             // Losing focus is reported to the page as hidden, even though the window stays on
             // screen.
@@ -157,7 +157,7 @@ namespace Talredex
 
 		private void On_Activate(object sender, System.EventArgs e)
 		{
-			Log.Info(PackageID.Wnd, "On_Activate() entered");
+			Log.Info(PackageID.WND, "On_Activate() entered");
 			
 			InformChatVisibility(true);
 		}
@@ -171,7 +171,7 @@ namespace Talredex
 			// value such as a quoted string, and dLinkParams must serialize to an object.
 			string messageData = "{\"url\":" + data + "," + linkDetails.Substring(1);
 
-			Log.Info(PackageID.Wnd, "ScreenShareReady: sending json url and study details to chat. json = " + messageData);
+			Log.Info(PackageID.WND, "ScreenShareReady: sending json url and study details to chat. json = " + messageData);
 
 			InformScreenShareReady(messageData);
 		}
@@ -185,7 +185,7 @@ namespace Talredex
 				sMessage = "true";
 			}
 
-            Log.Info(PackageID.Wnd, "InformChatVisibility: visibility = " + sMessage);
+            Log.Info(PackageID.WND, "InformChatVisibility: visibility = " + sMessage);
 
 			// The page receives the text "true" or "false", not a JSON boolean.
 			SendMsgToWebContainer("ChatVisibility", sMessage, "externalMessage", true);
@@ -193,7 +193,7 @@ namespace Talredex
 
         public void InformScreenShareReady(string data)
         {
-            Log.Info(PackageID.Wnd, "InformScreenShareReady. data = " + data);
+            Log.Info(PackageID.WND, "InformScreenShareReady. data = " + data);
 
             SendMsgToWebContainer("ScreenShareReady", data, "externalMessage", true);
         }
@@ -202,7 +202,7 @@ namespace Talredex
         {
             string linkDetails = JsonParserHelper.SerializeJson(dLinkParams);
 
-            Log.Debug(PackageID.Wnd, "SendLink: sending json link to chat. link = " + linkDetails);
+            Log.Debug(PackageID.WND, "SendLink: sending json link to chat. link = " + linkDetails);
 
             SendMsgToWebContainer("linkReviewSendDetails", linkDetails, "externalMessage", true);
         }
@@ -218,7 +218,7 @@ namespace Talredex
 
             string shareAndLinkDetails = JsonParserHelper.SerializeJson(properties);
 
-            Log.Info(PackageID.Wnd, "InformLinkAndScreenShareProperties: sending json link to chat. link = " + shareAndLinkDetails);
+            Log.Info(PackageID.WND, "InformLinkAndScreenShareProperties: sending json link to chat. link = " + shareAndLinkDetails);
 
             SendMsgToWebContainer("SetChatShareProperties", shareAndLinkDetails, "externalMessage", true);
         }

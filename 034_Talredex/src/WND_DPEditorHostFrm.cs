@@ -4,7 +4,6 @@ namespace Talredex
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using UTLApp;
     using Qualerex.Infra.Log;
     using Basic.Wrappers;
     using FullViewer.Logging.Abstractions;
@@ -127,7 +126,7 @@ namespace Talredex
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WND_DPEditorHostFrm));
             this.backgroundWorker1 = new System.ComponentModel.BackgroundWorker();
             var forceWebType = ForceWebType.WEBVIEW2;
-            this.browserComponent = BrowserComponentCreator.Create( new LoggerInfra( PkgID._4050000), forceWebType);
+            this.browserComponent = BrowserComponentCreator.Create( new LoggerInfra( PkgID.WND), forceWebType);
 
             this.browserComponent.SetColorsToWebControl(WND_AppearanceObj.Instance.getColorByModule(WND_AppearanceObj.COLOR_MAP_MODULE.MP_COLOR_MAP, "background_color"), WND_AppearanceObj.Instance.getColorByModule(WND_AppearanceObj.COLOR_MAP_MODULE.MP_COLOR_MAP, "label_forecolor"));
 

@@ -2,7 +2,6 @@ using DevComponents.DotNetBar;
 using System;
 using System.Collections.Generic;
 using Talredex;
-using UILib.Services;
 using WNDM;
 using System.Windows.Forms;
 

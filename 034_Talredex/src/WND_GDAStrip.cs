@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.Editors;
-using DevComponents.Tree;
 using UPLib;
 using UILib;
 using LNGM;
@@ -233,9 +232,9 @@ namespace Talredex
 			this.wnD_MpSmallButtonItem1.AccessibleName = "gda_strip_group_clear";
 			this.wnD_MpSmallButtonItem1.Tag = "gda.strip.group.clear&no.model";
 			this.wnD_MpSmallButtonItem1.ForeColor = System.Drawing.Color.White;
-			this.wnD_MpSmallButtonItem1.Resolution = MONITOR_RESOLUTION.WR_1600;
+			this.wnD_MpSmallButtonItem1.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.wnD_MpSmallButtonItem1.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "gda.strip.group.clear.png");
-			this.wnD_MpSmallButtonItem1.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.wnD_MpSmallButtonItem1.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.wnD_MpSmallButtonItem1.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.NotSet;
 			// 
 			// pin
@@ -246,9 +245,9 @@ namespace Talredex
 			this.pin.AccessibleName = "gdastrip_pin";
 			this.pin.Tag = "gdastrip.pin";
             this.pin.ImagePaddingHorizontal = 0;
-			this.pin.Resolution = MONITOR_RESOLUTION.WR_1600;
+			this.pin.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.pin.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.NotSet;
-			this.pin.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.pin.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			// 
 			// layout
 			// 
@@ -268,8 +267,8 @@ namespace Talredex
 			this.layout.Text = LanguageSupport.Instance.GetString("gda_strip_layout_text");
 			this.layout.AccessibleName = "gda_strip_layout";
 			this.layout.Tag = "gda.strip.layout&no.model";
-			this.layout.Resolution = MONITOR_RESOLUTION.WR_1600;
-			this.layout.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.layout.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.layout.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.layout.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.NotSet;			
 			// 
 			// buttonItem1
@@ -279,8 +278,8 @@ namespace Talredex
 			this.buttonItem1.Text = LanguageSupport.Instance.GetString("layout_viewer_gda_11_text");
 			this.buttonItem1.AccessibleName = "layout_viewer_gda_11";
 			this.buttonItem1.Tag = "layout.viewer.gda.11";
-			this.buttonItem1.Resolution = MONITOR_RESOLUTION.WR_1600;
-			this.buttonItem1.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.buttonItem1.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.buttonItem1.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.buttonItem1.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
 			// 
 			// buttonItem2
@@ -291,8 +290,8 @@ namespace Talredex
 			this.buttonItem2.Text = LanguageSupport.Instance.GetString("layout_viewer_gda_12_text");
 			this.buttonItem2.AccessibleName = "layout_viewer_gda_12";
 			this.buttonItem2.Tag = "layout.viewer.gda.12";
-			this.buttonItem2.Resolution = MONITOR_RESOLUTION.WR_1600;
-			this.buttonItem2.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.buttonItem2.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.buttonItem2.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.buttonItem2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
 			// 
 			// buttonItem3
@@ -302,8 +301,8 @@ namespace Talredex
 			this.buttonItem3.Text = LanguageSupport.Instance.GetString("layout_viewer_gda_22_text");
 			this.buttonItem3.AccessibleName = "layout_viewer_gda_22";
 			this.buttonItem3.Tag = "layout.viewer.gda.22";
-			this.buttonItem3.Resolution = MONITOR_RESOLUTION.WR_1600;
-			this.buttonItem3.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.buttonItem3.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.buttonItem3.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.buttonItem3.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;			
 			// 
 			// buttonItem4
@@ -313,8 +312,8 @@ namespace Talredex
 			this.buttonItem4.Text = LanguageSupport.Instance.GetString("layout_viewer_gda_23_text");
 			this.buttonItem4.AccessibleName = "layout_viewer_gda_23";
 			this.buttonItem4.Tag = "layout.viewer.gda.23";
-			this.buttonItem4.Resolution = MONITOR_RESOLUTION.WR_1600;
-			this.buttonItem4.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.buttonItem4.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.buttonItem4.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.buttonItem4.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
 			// 
 			// buttonItem5
@@ -324,8 +323,8 @@ namespace Talredex
 			this.buttonItem5.Text = LanguageSupport.Instance.GetString("layout_viewer_gda_custom_text");
 			this.buttonItem5.AccessibleName = "layout_viewer_gda_custom";
 			this.buttonItem5.Tag = "layout.viewer.gda.custom";
-			this.buttonItem5.Resolution = MONITOR_RESOLUTION.WR_1600;
-			this.buttonItem5.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.buttonItem5.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.buttonItem5.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.buttonItem5.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
 
 			// 
@@ -339,8 +338,8 @@ namespace Talredex
 			this.studies.Text = LanguageSupport.Instance.GetString("gda_strip_rw_study_text");
 			this.studies.AccessibleName = "gda_strip_rw_study";
 			this.studies.Tag = "gda.strip.rw.study";
-			this.studies.Resolution = MONITOR_RESOLUTION.WR_1600;
-			this.studies.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.studies.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.studies.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.studies.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.NotSet;
 			// 
 			// labelItem2
@@ -358,7 +357,7 @@ namespace Talredex
 			this.labelItem2.Text = LanguageSupport.Instance.GetString("gda_strip_group_study_list_text");
 			this.labelItem2.AccessibleName = "gda_strip_group_study_list";
 			this.labelItem2.Tag = "gda.strip.group.study.list";
-			this.labelItem2.Resolution = MONITOR_RESOLUTION.WR_1600;
+			this.labelItem2.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			// 
 			// series
 			// 
@@ -370,8 +369,8 @@ namespace Talredex
 			this.series.Text = LanguageSupport.Instance.GetString("gda_strip_rw_series_text");
 			this.series.AccessibleName = "gda_strip_rw_series";
 			this.series.Tag = "gda.strip.rw.series";
-			this.series.Resolution = MONITOR_RESOLUTION.WR_1600;
-			this.series.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.series.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.series.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.series.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.NotSet;
 			// 
 			// labelItem1
@@ -389,7 +388,7 @@ namespace Talredex
 			this.labelItem1.Text = LanguageSupport.Instance.GetString("gda_strip_group_series_list_label_text");
 			this.labelItem1.AccessibleName = "gda_strip_group_series_list_label";
 			this.labelItem1.Tag = "gda.strip.group.series.list.label";
-			this.labelItem1.Resolution = MONITOR_RESOLUTION.WR_1600;
+			this.labelItem1.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			// 
 			// sort
 			// 
@@ -403,8 +402,8 @@ namespace Talredex
 			this.sort.Text = LanguageSupport.Instance.GetString("gda_strip_group_sort_text");
 			this.sort.AccessibleName = "gda_strip_group_sort";
 			this.sort.Tag = "gda.strip.group.sort";
-			this.sort.Resolution = MONITOR_RESOLUTION.WR_1600;
-			this.sort.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.sort.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.sort.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.sort.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.NotSet;
 			// 
 			// labelItem3
@@ -422,7 +421,7 @@ namespace Talredex
 			this.labelItem3.Text = LanguageSupport.Instance.GetString("gda_strip_group_sort_list_text");
 			this.labelItem3.AccessibleName = "gda_strip_group_sort_list";
 			this.labelItem3.Tag = "gda.strip.group.sort.list";
-			this.labelItem3.Resolution = MONITOR_RESOLUTION.WR_1600;
+			this.labelItem3.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			// 
 			// reverseSortBtn
 			// 
@@ -433,8 +432,8 @@ namespace Talredex
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.reverseSortBtn, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("gda_strip_group_sort_reverse_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("gda_strip_group_sort_reverse_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("gda_strip_group_sort_reverse_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.reverseSortBtn.AccessibleName = "gda_strip_group_sort_reverse";
 			this.reverseSortBtn.Tag = "gda.strip.group.sort.reverse";
-			this.reverseSortBtn.Resolution = MONITOR_RESOLUTION.WR_1600;
-			this.reverseSortBtn.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.reverseSortBtn.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.reverseSortBtn.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.reverseSortBtn.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.NotSet;
 			// 
 			// tileModeToggleButton
@@ -446,8 +445,8 @@ namespace Talredex
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.tileModeToggleButton, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("layout_viewer_tileMode_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("layout_viewer_tileMode_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("layout_viewer_tileMode_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
 			this.tileModeToggleButton.AccessibleName = "layout_viewer_tileMode";
 			this.tileModeToggleButton.Tag = "layout.viewer.tileMode";
-			this.tileModeToggleButton.Resolution = MONITOR_RESOLUTION.WR_1600;
-			this.tileModeToggleButton.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.WR_1600;
+			this.tileModeToggleButton.Resolution = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
+			this.tileModeToggleButton.LastMonitorResolutionOfPopupAppearance = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.tileModeToggleButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.NotSet;
 			// 
 			// WND_GDAStrip

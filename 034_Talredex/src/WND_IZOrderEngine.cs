@@ -3,7 +3,6 @@ namespace Talredex
     using System.Windows.Forms;
     using System.Collections.Generic;
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.Layout;
     using DevComponents.Editors;
 
 	/// <summary>

@@ -68,9 +68,9 @@ namespace Talredex
             }
 
             // Set the size of the control.
-            Size sizeButton = Wnd_UiServices.Instance.GetResolutionDepandantButtonSize( Resolution, ImageListContainer.eLogicButtonsSize.HUGE );
-            // DET always uses 20x20 buttons, whatever the service returns.
-            if( Resolution == MONITOR_RESOLUTION.DET )
+            Size sizeButton = Wnd_UiServices.Instance.GetResolutionDepandantButtonSize( Resolution, ImageListContainer.eLogicButtonsSize.SMALL );
+            // The low resolution always uses 20x20 buttons, whatever the service returns.
+            if( Resolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW )
             {
                 sizeButton = new Size( 20, 20 );
             }
@@ -125,8 +125,8 @@ namespace Talredex
             {
                 if( m_nMaxWidth < 0 )
                 {
-                    Size sizeButton = Wnd_UiServices.Instance.GetResolutionDepandantButtonSize( Resolution, ImageListContainer.eLogicButtonsSize.HUGE );
-                    if( Resolution == MONITOR_RESOLUTION.DET )
+                    Size sizeButton = Wnd_UiServices.Instance.GetResolutionDepandantButtonSize( Resolution, ImageListContainer.eLogicButtonsSize.SMALL );
+                    if( Resolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW )
                     {
                         sizeButton = new Size( 20, 20 );
                     }
@@ -164,8 +164,8 @@ namespace Talredex
             }
 
             // Fetch the button size
-            Size sizeButton = Wnd_UiServices.Instance.GetResolutionDepandantButtonSize( Resolution, ImageListContainer.eLogicButtonsSize.HUGE );
-            if( Resolution == MONITOR_RESOLUTION.DET )
+            Size sizeButton = Wnd_UiServices.Instance.GetResolutionDepandantButtonSize( Resolution, ImageListContainer.eLogicButtonsSize.SMALL );
+            if( Resolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW )
             {
                 sizeButton = new Size( 20, 20 );
             }

@@ -3,8 +3,6 @@ namespace Talredex
 	using System;
 	using System.Windows.Forms;
 	using LNGM;
-	using ICN;
-	using MINFRA;
 	using UPLib;
 	using CFGLib;
 	using DevComponents.DotNetBar;

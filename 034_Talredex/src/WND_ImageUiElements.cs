@@ -4,13 +4,8 @@ namespace Talredex
 	using DevComponents.DotNetBar;
 	using DevComponents.DotNetBar.Design;
 	using DevComponents.DotNetBar.Controls;
-	using DevComponents.DotNetBar.Layout;
 	using DevComponents.Editors;
-	using DevComponents.Instrumentation;
-	using DevComponents.AdvTree;
 	using LNGM;
-	using MINFRA;
-	using ICN;
 	using UPLib;
 	using CFGLib;
 	using WNDM;

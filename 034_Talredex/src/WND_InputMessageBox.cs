@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using LNGM;
 
-using MINFRA;
 namespace Talredex
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using MINFRA;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
@@ -39,7 +38,7 @@ namespace Talredex
         {
             AnchoredPosition = anchor;
             m_WndMultiMon.Location = new Point(x, y);
-            SetFormPosition((UILib.UI_SpecialMonitors)9994, AWINLib.AWIN_ClippingType.AWIN_DPUI_SHAREDLAYOUT_CLIPPINGTYPE_WORKING, UILib.UI_Position.upPositionTopRightNoClip);
+            SetFormPosition((UILib.UI_SpecialMonitors)9994, AWINLib.AWIN_ClippingType.AWIN_LAYOUT_AREA, UILib.UI_Position.UI_POSITION_TOP_RIGHT);
             
             return ShowDialog(owner);
         }

@@ -1,12 +1,10 @@
 namespace Talredex
 {
-	using MINFRA;
 	using System;
 	using System.Drawing;
 	using System.Windows.Forms;
 	using DevComponents.DotNetBar;
 	using LNGM;
-	using ICN;
 	using UPLib;
 	using WNDM;
 

@@ -108,11 +108,11 @@ namespace Talredex
 			if (m_aConfigLayout[(int)eResolution]==null || m_aConfigLayout[(int)eResolution].m_pcfgLayouts == null)
 			{
 				string sResKeyName;
-				if (eResolution == MONITOR_RESOLUTION.NORMAL_UNDER_5MP)
+				if (eResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW)
 				{
 					sResKeyName = "normal";
 				}
-				else if (eResolution == MONITOR_RESOLUTION.HIGH_5MP_TO_QSXGA)
+				else if (eResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH)
 				{
 					sResKeyName = "high";
 				}
@@ -151,18 +151,18 @@ namespace Talredex
 				// No configuration was found for the requested resolution - fall back to another one
 				if (m_aConfigLayout[(int)eResolution] == null )
 				{
-					if (eResolution == MONITOR_RESOLUTION.HIGH_5MP_TO_QSXGA)
+					if (eResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH)
 					{
 						// The fallback result is stored under the requested slot as well, so the
 						// next call for this resolution finds it in the cache.
-						m_aConfigLayout[(int)eResolution] = ReadLayoutForConfig(MONITOR_RESOLUTION.MEDIUM_MPS,sPath);
+						m_aConfigLayout[(int)eResolution] = ReadLayoutForConfig(MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM,sPath);
 					}
-					else if (eResolution == MONITOR_RESOLUTION.MEDIUM_MPS)
+					else if (eResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM)
 					{
-						m_aConfigLayout[(int)eResolution] = ReadLayoutForConfig(MONITOR_RESOLUTION.NORMAL_UNDER_5MP,sPath);
+						m_aConfigLayout[(int)eResolution] = ReadLayoutForConfig(MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW,sPath);
 					}
 					// Error situation.we didnt find layouts for any resolution
-					else if (eResolution == MONITOR_RESOLUTION.NORMAL_UNDER_5MP)
+					else if (eResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW)
 					{
 						Log.Error((Infra.PackageID)4050000, "NO PMUI layout declare for resolution NORMAL_UNDER_5MP\n");
 						// Error situation - no particular resolution subtree found
@@ -820,7 +820,7 @@ namespace Talredex
 					m_aConfigLayout[(int)eResolution].m_sConfigPath +  @"\" +
 					"form_layouts",
 					m_pcfgLayouts[nLayoutIndex],
-					UP_LEVEL.UP_SITE_LEVEL);
+					UP_LEVEL.UP_SITE);
 				CFG_ITree pldUser = (CFG_ITree)m_pUP;
 				pldUser.set_Value(m_sRootPath+"\\current_layout", sCurrentLayout);
 				m_pcfgLayouts[nLayoutIndex].set_IntValue("form_top", nCurFormTop);

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using DevComponents.Editors;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Compatibility;
 using DevComponents.DotNetBar.Design;
 
 namespace Talredex
@@ -97,7 +96,7 @@ namespace Talredex
             this.layoutPresetsContainer.BackgroundStyle.BackColor = System.Drawing.Color.Transparent;
             this.layoutPresetsContainer.LayoutOrientation = DevComponents.DotNetBar.eOrientation.Vertical;
             this.layoutPresetsContainer.Name = "layoutPresetsContainer";
-            this.layoutPresetsContainer.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_HD;
+            this.layoutPresetsContainer.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             // 
             // WND_LayoutPreset
             // 

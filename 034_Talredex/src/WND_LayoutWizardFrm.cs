@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using WNDM;
-using ICN;
 using UILib;
 using CFGLib;
 using LNGM;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MINFRA;
 using UILib;
 using CFGLib;
 using UPLib;

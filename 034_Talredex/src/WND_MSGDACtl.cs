@@ -286,7 +286,7 @@ namespace Talredex
                     graph.DrawImage(m_bmpImage, new System.Drawing.Rectangle(new System.Drawing.Point(x, y), new System.Drawing.Size(iconsize, iconsize)));
                 }else
 				{
-                    Infra.Log.Error(Common.LogPackages.WND, "Problem to draw bitmap to mini monitors\n");
+                    Infra.Log.Error(Infra.PackageID.WND, "Problem to draw bitmap to mini monitors\n");
 				}
 			}
         }
@@ -298,7 +298,7 @@ namespace Talredex
             if (!pGDAModel.ValidLayout)
             {
                 e.Effect = System.Windows.Forms.DragDropEffects.None;
-                Infra.Log.Error(Common.LogPackages.WND, "WND_MSGDACtl_DragOver: monitor containing GDA node has invalid layout, aborting drag operation");
+                Infra.Log.Error(Infra.PackageID.WND, "WND_MSGDACtl_DragOver: monitor containing GDA node has invalid layout, aborting drag operation");
                 return;
             }
 
@@ -354,7 +354,7 @@ namespace Talredex
 
             if (!pGDAModel.ValidLayout)
             {
-                Infra.Log.Error(Common.LogPackages.WND, "StartDragDrop: monitor containing GDA node has invalid layout, aborting d&d");
+                Infra.Log.Error(Infra.PackageID.WND, "StartDragDrop: monitor containing GDA node has invalid layout, aborting d&d");
                 return;
             }
 
@@ -376,7 +376,7 @@ namespace Talredex
 
             if (!pGDAModel.ValidLayout)
             {
-                Infra.Log.Error(Common.LogPackages.WND, "WND_MSGDACtl_DragDrop: target monitor containing the receiving GDA node has invalid layout");
+                Infra.Log.Error(Infra.PackageID.WND, "WND_MSGDACtl_DragDrop: target monitor containing the receiving GDA node has invalid layout");
                 return;
             }
 

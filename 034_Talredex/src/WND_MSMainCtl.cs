@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using WNDM;
-using common = Common;
 using System.Drawing;
 
 namespace Talredex

@@ -6,7 +6,6 @@ using DevComponents.DotNetBar.Controls;
 using UPLib;
 using LNGM;
 using System.Drawing;
-using ICN;
 
 namespace Talredex
 {
@@ -97,7 +96,7 @@ namespace Talredex
         	m_btnExit.Click += new EventHandler(m_btnExit_Click);
         	m_btnExit.SizeMode = PictureBoxSizeMode.AutoSize;
 
-        	if(m_oMyAppearanceProperties.CurrMonitorType == GRAPHIC_CONTEXT_TYPE.GC_VGA)
+        	if(m_oMyAppearanceProperties.CurrMonitorType == GRAPHIC_CONTEXT_TYPE.GCT_GRAYSCALE)
         	{
         		m_bDoFade = false;
         	}
@@ -616,7 +615,7 @@ namespace Talredex
 
 			switch (eNewType)
 			{
-				case UPLib.GRAPHIC_CONTEXT_TYPE.GC_VGA:
+				case UPLib.GRAPHIC_CONTEXT_TYPE.GCT_GRAYSCALE:
 					m_bDoFade = false;
 					timerFade.Enabled = false;
 					timerDisplay.Enabled = true;

@@ -8,7 +8,6 @@ using System.Drawing.Design;
 using System.Reflection;
 
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.Compatibility;
 using DevComponents.DotNetBar.Design;
 
 using UPLib;
@@ -23,7 +22,7 @@ namespace Talredex
     [DesignerSerializer(typeof(MpItemContainerCodeDomSerializer), typeof(CodeDomSerializer))]
     public class WND_MpItemContainer : ItemContainer
     {
-        private ImageListContainer.eLogicButtonsSize m_eButtonsSize = ImageListContainer.eLogicButtonsSize.size_48;
+        private ImageListContainer.eLogicButtonsSize m_eButtonsSize = ImageListContainer.eLogicButtonsSize.LARGE;
         private bool m_bMultiLines = false;
         private WND_MpCoreBaseItemPrperties m_mpCoreBaseItemProperties = new WND_MpCoreBaseItemPrperties();
         protected MONITOR_RESOLUTION m_resolution;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using UpLib.Win32;
 using System.Drawing.Design;
 using System.ComponentModel.Design;
 using System.ComponentModel;
@@ -9,7 +8,6 @@ using System.ComponentModel.Design.Serialization;
 using UPLib;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Design;
-using UpLib;
 using LNGM;
 namespace Talredex
 {

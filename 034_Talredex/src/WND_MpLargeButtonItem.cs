@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using UpLib.Win32;
 using System.Drawing.Design;
 using System.ComponentModel.Design;
 using System.ComponentModel;

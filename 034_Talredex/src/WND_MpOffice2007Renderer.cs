@@ -48,12 +48,12 @@ namespace Talredex
 
          if (cnt != null)
          {
-            if (((WND_UserControl)cnt).Resolution == MONITOR_RESOLUTION.Small)
+            if (((WND_UserControl)cnt).Resolution == UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW)
             {
                bIsResolutionChange = true;
             }
          }
-         else if (WND_BaseElementsContainer.m_bInShowPopup && Wnd_UiServices.Instance.FloatingPopupResolution == MONITOR_RESOLUTION.Small)
+         else if (WND_BaseElementsContainer.m_bInShowPopup && Wnd_UiServices.Instance.FloatingPopupResolution == UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW)
          {
             bIsResolutionChange = true;
          }

@@ -4,7 +4,6 @@ namespace Talredex
     using System.ComponentModel.Design;
     using System.Windows.Forms;
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.Ribbon;
     using System.ComponentModel.Design.Serialization;
 
 

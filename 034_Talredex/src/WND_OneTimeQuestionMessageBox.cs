@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using MINFRA;
 using System.Drawing;
 using DevComponents.DotNetBar.Controls;
 using LNGM;

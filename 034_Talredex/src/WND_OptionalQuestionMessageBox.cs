@@ -1,17 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using UTL;
-using UTLApp;
 using UILib;
 using UPLib;
 using AWINLib;
-using KeyCode;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
-using MINFRA;
-using Managed.Helpers;
 
 
 namespace Talredex

@@ -15,7 +15,7 @@ namespace Talredex
 	/// </summary>
 	public class WND_ReadingGroupSetupFrm : WND_BaseForm
 	{
-        private WND_UsersListCtl m_pListControl;
+        private TALREDEX_UsersListCtl m_pListControl;
         private UsersReadingGroupsBindingList m_pCollection;
         private UsersReadingGroupsBindingList m_pAllUSers;
         private UserReadingGroupRecord m_pCurrReadingGroup;
@@ -42,7 +42,7 @@ namespace Talredex
 			InitializeComponent();
             InitUI();
             
-            m_pListControl = new WND_UsersListCtl();
+            m_pListControl = new TALREDEX_UsersListCtl();
 
             AppearanceOptions Options = new AppearanceOptions();
             Options.bAssignToColumn = false;
@@ -55,7 +55,7 @@ namespace Talredex
             Options.bShowNotAssigned = false;
 
             m_pListControl.Init(Options);
-            m_pListControl.DeleteKeyPressed += new Talredex.WND_UsersListCtl.DeleteKeyPressedHandler(m_pListControl_DeleteKeyPressed);
+            m_pListControl.DeleteKeyPressed += new Talredex.TALREDEX_UsersListCtl.DeleteKeyPressedHandler(m_pListControl_DeleteKeyPressed);
 
             panel1.Controls.Add(m_pListControl);
             m_pListControl.Visible = true;
@@ -83,7 +83,7 @@ namespace Talredex
         protected override void UIFactorChanged(float nFontSize, string sName, UPLib.MONITOR_RESOLUTION eNewRes, double nCurrFactor, double nOldFactor, int nMonitor)
         {
             int nSize = 36;
-            if (eNewRes == UPLib.MONITOR_RESOLUTION.HIGH_RESOLUTION)
+            if (eNewRes == UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH)
                 nSize = 64;
 
             this.btnAdd.ImageFixedSize = new System.Drawing.Size(nSize, nSize);

@@ -61,7 +61,7 @@ namespace Talredex
 		public string ShowRenameDialog(out bool bIsLegalName)
 		{
 			SetFormPosition(UI_SpecialMonitors.UI_DATAITEM_PRESENTATION_MONITOR,
-									AWIN_ClippingType.AWIN_CLIPPING_TYPE_LAYOUT,
+									AWIN_ClippingType.AWIN_LAYOUT_AREA,
 									UI_Position.UI_POSITION_CENTER);
 			ShowDialog();
 			bIsLegalName = m_bIslegalName;

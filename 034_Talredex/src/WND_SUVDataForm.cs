@@ -140,7 +140,7 @@ namespace Talredex
 
         public bool ShowDialog(out float fWeight, out float fHeight, out float fDose, out int iGender, out uint iInjectionTimeSec, out int iWeightUnits, out int iHeightUnits, out int iDoseUnits)
         {
-            this.SetFormPosition(UILib.UI_SpecialMonitors.SPECIAL_MONITOR_SUV_DIALOG, AWINLib.AWIN_ClippingType.AT_dlgBox, UILib.UI_Position.POS_AT_RIGHT);
+            this.SetFormPosition(UILib.UI_SpecialMonitors.UI_SPECIAL_MONITOR_DIALOG, AWINLib.AWIN_ClippingType.AWIN_DIALOG_BOX, UILib.UI_Position.UI_POSITION_TOP_RIGHT);
 
             // Blocks until OK, Cancel or the window close. Closing without a button leaves
             // m_bFormResult at its default of false, so it counts as a cancel.

@@ -205,8 +205,8 @@ namespace Talredex
             cbUnits.SelectedIndex = selectedIndexInUI;
             AnchoredPosition = anchor;
             m_WndMultiMon.Location = new Point(posX, posY);
-            SetFormPosition(UI_SpecialMonitors.UI_SM_APPLICATION_MONITOR, AWIN_ClippingType.AWIN_CT_NONE,
-                UI_Position.UI_POS_TOP_RIGHT);
+            SetFormPosition(UI_SpecialMonitors.UI_SPECIAL_MONITOR_PRIMARY, AWIN_ClippingType.AWIN_NO_CLIP,
+                UI_Position.UI_POSITION_TOP_RIGHT);
             Show();
         }
 

@@ -12,10 +12,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using ICN;
 using Infra;
 using LNGM;
-using MINFRA;
 using UILib;
 using UPLib;
 using WNDM;
@@ -65,8 +63,8 @@ namespace Talredex
 			m_wnD_UsersListCtl.ColumnView.ActiveFilter.Add(((GridView)m_wnD_UsersListCtl.gridUsers).Columns["GroupName"],	new ColumnFilterInfo(sFilter, ""));
 			
 			
-			m_wnD_UsersListCtl.UserListChanged			+=	new WND_UsersListCtl.UserListChangedHandler(m_wnD_UsersListCtl_UserListChanged); 
-			m_wnD_UsersListCtl.GroupFilterChanged		+=	new WND_UsersListCtl.GroupFilterChangedHandler(this.m_wnD_UsersListCtl_GroupFilterChanged);
+			m_wnD_UsersListCtl.UserListChanged			+=	new TALREDEX_UsersListCtl.UserListChangedHandler(m_wnD_UsersListCtl_UserListChanged); 
+			m_wnD_UsersListCtl.GroupFilterChanged		+=	new TALREDEX_UsersListCtl.GroupFilterChangedHandler(this.m_wnD_UsersListCtl_GroupFilterChanged);
 
 		
 			btnOK.Click		+= new EventHandler(btnOK_Click);
@@ -148,7 +146,7 @@ namespace Talredex
 		#endregion
 		#endregion
 
-		#region WND_UsersListCtl events
+		#region TALREDEX_UsersListCtl events
 		private void m_wnD_UsersListCtl_GroupFilterChanged(ArrayList aGroups)
 		{
 			this.m_wnD_UsersListCtl.ActivateFilter();
@@ -201,7 +199,7 @@ namespace Talredex
 		/// Required method for Designer support - do not modify
 		/// the contents of this method with the code editor.
 		/// </summary>
-		private WND_UsersListCtl m_wnD_UsersListCtl;
+		private TALREDEX_UsersListCtl m_wnD_UsersListCtl;
 		/// <summary>
 		/// Starts at Cancel, so on a first showing, closing the dialog without either button
 		/// reports Cancel.
@@ -213,7 +211,7 @@ namespace Talredex
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WND_SelectUserFrm));
 			this.btnOK = new DevComponents.DotNetBar.ButtonX();
 			this.btnCancel = new DevComponents.DotNetBar.ButtonX();
-			this.m_wnD_UsersListCtl = new WND_UsersListCtl();
+			this.m_wnD_UsersListCtl = new TALREDEX_UsersListCtl();
 			this.SuspendLayout();
 			// 
 			// btnOK

@@ -5,8 +5,6 @@ using System.Windows.Forms.Layout;
 using DevComponents.DotNetBar;
 using LNGM;
 using UPLib;
-using Wnd.FrmBase;
-using WND;
 
 namespace Talredex
 {

@@ -41,7 +41,7 @@ namespace Talredex
 			// When ModelGuard exists, it decides visibility from the model flag and "basic.only";
 			// otherwise the base rule applies.
 			if ( ModelGuard != null )
-				barItem.Visible = ModelGuard.GetVisible ( ToolID , toolModel.Visible , GetCoreProperty ( "basic.only" ) );
+				barItem.Visible = ModelGuard.GetVisible ( new object[] { ToolID , toolModel.Visible , GetCoreProperty ( "basic.only" ) } );
 			else
 				base.GetVisibleFromModel ();
 		}

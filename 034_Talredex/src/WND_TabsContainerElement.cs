@@ -3,7 +3,6 @@ using System.Resources;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
-using ICN;
 using CFGLib;
 using WNDM;
 using LNGM;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
-using ICN;
 using WNDM;
 
 namespace Talredex

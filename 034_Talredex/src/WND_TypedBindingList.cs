@@ -71,7 +71,7 @@ namespace Talredex
         /// <param name="component"></param>
         public override void ResetValue(object component)
         {
-            Infra.Log.Error(Infra.PackageID.WND_PACKAGE_ID, "WND_BasePropertyDescriptor.ResetValue() should not be invoked");
+            Infra.Log.Error(Infra.PackageID.WND, "WND_BasePropertyDescriptor.ResetValue() should not be invoked");
         }
 
         public override bool ShouldSerializeValue(object component)

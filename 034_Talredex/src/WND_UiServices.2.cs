@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
 using Qualerex.Infra.LogMinfra.Replacement;
-using Infra;
 using System.IO;
 using System.Windows.Forms.Design;
 
@@ -40,24 +39,24 @@ namespace Talredex
                 // whatever the format.
                 if (date.Equals(DateTime.MinValue))
                 {
-                    str = TextFormatUtilWrapper.GetUnknown();
+                    str = Infra.TextFormatUtilWrapper.GetUnknown();
                     return str;
                 }
 
                 switch (format)
                 {
                     case "d":
-                        str = TextFormatUtilWrapper.GetDateDisplayValue(date, false, false, true);//Comination->(false, true),(true, false) or(false, false)
+                        str = Infra.TextFormatUtilWrapper.GetDateDisplayValue(date, false, false, true);//Comination->(false, true),(true, false) or(false, false)
                         break;
                     case "D":
-                        str = TextFormatUtilWrapper.GetDateDisplayValue(date, true, false, true);
+                        str = Infra.TextFormatUtilWrapper.GetDateDisplayValue(date, true, false, true);
                         break;
                     case "G":
-                        str = TextFormatUtilWrapper.GetDateTimeDisplayValue(date, false, true, false, true);
+                        str = Infra.TextFormatUtilWrapper.GetDateTimeDisplayValue(date, false, true, false, true);
                         break;
                     // Formats other than "d", "D" and "G" fall back to the same output as "d".
                     default:
-                        str = TextFormatUtilWrapper.GetDateDisplayValue(date, false, false, true);
+                        str = Infra.TextFormatUtilWrapper.GetDateDisplayValue(date, false, false, true);
                         break;
                 }
                 return str;
@@ -125,7 +124,7 @@ namespace Talredex
 
 			try
 			{
-                Log.Debug(PackageID.Application, "Reading registry key " + InternetExplorerRootKey, "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 89, "GetIEEmulationVersion");
+                Log.Debug(PackageID.WND, "Reading registry key " + InternetExplorerRootKey, "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 89, "GetIEEmulationVersion");
 				
 				var rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(InternetExplorerRootKey);
 				if (rk != null)
@@ -136,27 +135,27 @@ namespace Talredex
 					if (zoomVersion != null)
 					{
 						var zoomVersionString = zoomVersion.ToString();
-                        Log.Debug(PackageID.Application, string.Format("IE Version from registry key {0}: <{1}>", InternetExplorerRootKey, zoomVersionString), "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 102, "GetIEEmulationVersion");
+                        Log.Debug(PackageID.WND, string.Format("IE Version from registry key {0}: <{1}>", InternetExplorerRootKey, zoomVersionString), "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 102, "GetIEEmulationVersion");
 
 						browserEmulationVersion = Convert(zoomVersionString);
 					}
 					else
 					{
-                        Log.Error(PackageID.Application, "Couldn't find the version of the latest IE installed.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 108, "GetIEEmulationVersion");
+                        Log.Error(PackageID.WND, "Couldn't find the version of the latest IE installed.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 108, "GetIEEmulationVersion");
 					}
 				}
 				else
 				{
-                    Log.Error(PackageID.Application, "Registry key " + InternetExplorerRootKey + " doesn't exist.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 113, "GetIEEmulationVersion");
+                    Log.Error(PackageID.WND, "Registry key " + InternetExplorerRootKey + " doesn't exist.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 113, "GetIEEmulationVersion");
 				}
 			}
 			catch (System.Security.SecurityException)
 			{
-                Log.Error(PackageID.Application, "The user does not have the permissions required to read from the registry key.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 118, "GetIEEmulationVersion");
+                Log.Error(PackageID.WND, "The user does not have the permissions required to read from the registry key.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 118, "GetIEEmulationVersion");
 			}
 			catch (UnauthorizedAccessException)
 			{
-                Log.Error(PackageID.Application, "The user does not have the necessary registry rights.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 122, "GetIEEmulationVersion");
+                Log.Error(PackageID.WND, "The user does not have the necessary registry rights.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 122, "GetIEEmulationVersion");
 			}
 			return browserEmulationVersion;
 		}
@@ -247,14 +246,14 @@ namespace Talredex
 			bool result = false;
 			try
 			{
-                Log.Debug(PackageID.Application, "Reading Registry key " + BrowserEmulationKey, "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 187, "SetBrowserEmulationVersion");
+                Log.Debug(PackageID.WND, "Reading Registry key " + BrowserEmulationKey, "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 187, "SetBrowserEmulationVersion");
 				
 				// This opens under the current user for writing, so no elevated rights are needed.
 				// The key is created below when it is absent.
 				var rk = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(BrowserEmulationKey, true);
 				if (rk == null)
 				{
-                    Log.Debug(PackageID.Application, "Key not found, creating it.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 193, "SetBrowserEmulationVersion");
+                    Log.Debug(PackageID.WND, "Key not found, creating it.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 193, "SetBrowserEmulationVersion");
 					rk = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(BrowserEmulationKey);
 				}
 
@@ -265,14 +264,14 @@ namespace Talredex
 					var exeName = System.IO.Path.GetFileName(Environment.GetCommandLineArgs()[0]);
 					if (browserEmulationVersion != BrowserEmulationVersion.Default)
 					{
-                        Log.Debug(PackageID.Application, "Setting browser emulation version of " + exeName + " to " + browserEmulationVersion.ToString(), "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 205, "SetBrowserEmulationVersion");
+                        Log.Debug(PackageID.WND, "Setting browser emulation version of " + exeName + " to " + browserEmulationVersion.ToString(), "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 205, "SetBrowserEmulationVersion");
 						// The enum's numeric value is stored as the DWORD. Changing any enum
 						// number changes what gets written.
 						rk.SetValue(exeName, (int)browserEmulationVersion, Microsoft.Win32.RegistryValueKind.DWord);
 					}
 					else
 					{
-                        Log.Error(PackageID.Application, "Invalid IE version, removing the existing value.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 211, "SetBrowserEmulationVersion");
+                        Log.Error(PackageID.WND, "Invalid IE version, removing the existing value.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 211, "SetBrowserEmulationVersion");
 						// Default removes the entry instead of writing 0. Passing false means an
 						// already-missing value does not throw.
 						rk.DeleteValue(exeName, false);
@@ -284,16 +283,16 @@ namespace Talredex
 
 				if (rk == null)
 				{
-                    Log.Error(PackageID.Application, "Key couldn't be created!", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 220, "SetBrowserEmulationVersion");
+                    Log.Error(PackageID.WND, "Key couldn't be created!", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 220, "SetBrowserEmulationVersion");
 				}
 			}
 			catch (System.Security.SecurityException)
 			{
-                Log.Error(PackageID.Application, "The user does not have the permissions required to read from the registry key.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 225, "SetBrowserEmulationVersion");
+                Log.Error(PackageID.WND, "The user does not have the permissions required to read from the registry key.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 225, "SetBrowserEmulationVersion");
 			}
 			catch (UnauthorizedAccessException)
 			{
-                Log.Error(PackageID.Application, "The user does not have the necessary registry rights.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 229, "SetBrowserEmulationVersion");
+                Log.Error(PackageID.WND, "The user does not have the necessary registry rights.", "V:\\mp\\mp\\src\\wnd\\WND_UiServices.cs", 229, "SetBrowserEmulationVersion");
 			}
 
 			return result;

@@ -45,7 +45,7 @@ namespace Talredex
 		}
 
         public WND_UserControl(MONITOR_RESOLUTION eRes)
-            : this(eRes, GRAPHIC_CONTEXT_TYPE.GC_MDI)
+            : this(eRes, GRAPHIC_CONTEXT_TYPE.GCT_PANEL)
         {
         }
 

@@ -709,12 +709,12 @@ namespace Talredex
                 catch(Exception ex)
                 {
                     UI_IUI myUI = new UI_UIClass();
-                    Log.Error(PackageID.NDOCVWEX_WND_CTRL_PKG, string.Concat("Shortcut list printing failed: ",ex.Message));
+                    Log.Error(PackageID.WND, string.Concat("Shortcut list printing failed: ",ex.Message));
                     string strMsg  = LanguageSupport.Instance.GetString("shortcut_list_print_error_text");
-                    int iRes = (int)AlertDlgRes.OK;
-                    myUI.MessageBox(string.Empty, (int)AlertDlgResponse.MssgBox_OK,
-                        strMsg, (int)AlertDlgIcon.MssgBox_Error,
-                        (SEVERITY_LEVEL_TYPE)AlertDlgSeverity.MssgBox_Major, ref iRes);
+                    int iRes = (int)DialogResult.OK;
+                    myUI.MessageBox(string.Empty, (int)MSG_TYPES.MSGT_OK,
+                        strMsg, (int)MSG_ICONS.MSGI_ERROR,
+                        SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iRes);
                 }
             }
 

@@ -117,7 +117,7 @@ namespace Talredex
             m_WndMultiMon.PositionWindowInEveryShow = false;
             // The main monitor, clipping and top-right anchor are applied after the location is
             // stored, so the final position depends on this call.
-            SetFormPosition(UI_SpecialMonitors.SPEC_MON_MAIN, AWIN_ClippingType.CLIPPING_TYPE_CLIP, UI_Position.LOCATION_TOP_RIGHT);
+            SetFormPosition(UI_SpecialMonitors.UI_SPECIAL_MONITOR_PRIMARY, AWIN_ClippingType.AWIN_WHOLE_SCREEN, UI_Position.UI_POSITION_TOP_RIGHT);
 
             this.Show();
             this.BringToFront();

@@ -58,7 +58,7 @@ namespace Talredex
 			// 0, it stays zero and the configuration is read again on the next construction.
 			if(g_nBaseFontSize == 0)
 			{
-				Log.Debug(CODE_PACKAGES.UDI_DEBUG_MODULE_WND, "WND reads from CFG\n");
+				Log.Debug(Infra.PackageID.WND, "WND reads from CFG\n");
 				CFGLib.CFG_ITree pTreeFonts = m_pUP.get_SubTreeOnlyWithValues("appearance\\font");
 				UPLib.UP_IHWManager pHWManager = new UP_HWManagerClass();
 				String sHWPath = pHWManager.get_HWConfigPathFallback(pTreeFonts, "",  0, UP_MONITOR_FALLBACK_TYPE.UP_MFB_TYPE_MTHENR);
@@ -106,34 +106,34 @@ namespace Talredex
 				}
 				else
 				{
-					Log.Debug(CODE_PACKAGES.UDI_DEBUG_MODULE_WND, "Failed to get appearance font configuration. Setting font size and factor to default\n");
+					Log.Debug(Infra.PackageID.WND, "Failed to get appearance font configuration. Setting font size and factor to default\n");
 					g_nFontSize     = 10;
 					g_nBaseFontSize    = 10;
 				}
 					
 				// Zero font for Normal
-				if(g_pFont[(int)MONITOR_RESOLUTION.NORMAL] == null || g_pFont[(int)MONITOR_RESOLUTION.NORMAL].Size == 0)
+				if(g_pFont[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW] == null || g_pFont[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW].Size == 0)
 				{
-					Log.Error(CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "No Normal CFG font size");
-					g_pFont[(int)MONITOR_RESOLUTION.NORMAL] = new SysFont(m_sFontName, (float)10);
+					Log.Error(Infra.PackageID.WND, "No Normal CFG font size");
+					g_pFont[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW] = new SysFont(m_sFontName, (float)10);
 				}
 				
 				
 				// Zero font for Medium
-				if(g_pFont[(int)MONITOR_RESOLUTION.MEDIUM] == null || g_pFont[(int)MONITOR_RESOLUTION.MEDIUM].Size == 0)
+				if(g_pFont[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM] == null || g_pFont[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM].Size == 0)
 				{
 					// Copies Normal's size, so the Normal check must run first. This fallback
 					// fixes only g_pFont, and g_anDLGFontSize keeps its own value.
-					Log.Error(CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "No Medium CFG font size. Take normal font for the medium");
-					g_pFont[(int)MONITOR_RESOLUTION.MEDIUM] = new SysFont(m_sFontName, (float)g_pFont[(int)MONITOR_RESOLUTION.NORMAL].Size);
+					Log.Error(Infra.PackageID.WND, "No Medium CFG font size. Take normal font for the medium");
+					g_pFont[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM] = new SysFont(m_sFontName, (float)g_pFont[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW].Size);
 				}
 				
 				// Zero font for HIGH_5MP
-				if(g_pFont[(int)MONITOR_RESOLUTION.HIGH] == null || g_pFont[(int)MONITOR_RESOLUTION.HIGH].Size == 0)
+				if(g_pFont[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH] == null || g_pFont[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH].Size == 0)
 				{
 					// Falls back to Medium, which may itself have come from Normal.
-					Log.Error(CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "No HIGH_5MP CFG font size");
-					g_pFont[(int)MONITOR_RESOLUTION.HIGH] = new SysFont(m_sFontName, (float)g_pFont[(int)MONITOR_RESOLUTION.MEDIUM].Size);
+					Log.Error(Infra.PackageID.WND, "No HIGH_5MP CFG font size");
+					g_pFont[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH] = new SysFont(m_sFontName, (float)g_pFont[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM].Size);
 				}
 			}
 			// The background colour is read on every construction, unlike the fonts.
@@ -143,6 +143,22 @@ namespace Talredex
 		public int GetElementColor(string sProperty)
 		{
 			return m_pUP.get_ElementColor(sProperty);
+		}
+
+		/// <summary>
+		/// Colour maps the element colours are read from.
+		/// </summary>
+		public enum COLOR_MAP_MODULE
+		{
+			MP_COLOR_MAP = 0
+		}
+
+		/// <summary>
+		/// The named element colour of a colour map.
+		/// </summary>
+		public SysColor getColorByModule(COLOR_MAP_MODULE eModule, string sProperty)
+		{
+			return RGBtoARGB(GetElementColor(sProperty));
 		}
 		
 		/// <summary>
@@ -215,16 +231,16 @@ namespace Talredex
 			switch (sRes.ToLower())
 			{
 				case "normal":
-					return MONITOR_RESOLUTION.NORMAL;
+					return MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 					
 				case "high":
-					return MONITOR_RESOLUTION.HIGH;
+					return MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
 				
 				case "medium":
-					return MONITOR_RESOLUTION.MEDIUM;	
+					return MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;	
 			}
 
-			return MONITOR_RESOLUTION.NORMAL;
+			return MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 		}
 	}
 }

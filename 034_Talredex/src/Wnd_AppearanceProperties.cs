@@ -22,7 +22,7 @@ namespace Talredex
 		protected static UI_IUI m_pUI			= new UI_UIClass();
 		private MONITOR_RESOLUTION m_eCurrMonitorResolution;
 		private System.Drawing.Color m_clrBack		    = System.Drawing.Color.FromArgb(201, 211, 224);
-		private GRAPHIC_CONTEXT_TYPE m_nCurrMonitorType = GRAPHIC_CONTEXT_TYPE.NORMAL;
+		private GRAPHIC_CONTEXT_TYPE m_nCurrMonitorType = GRAPHIC_CONTEXT_TYPE.GCT_COLOR;
 		private int m_nCurrMonitor;
 		private double m_nOldFactor;
 
@@ -75,12 +75,12 @@ namespace Talredex
 				if(!m_dictScaleListeners.ContainsKey(pWindow))
 				{
 					m_dictScaleListeners.Add(pWindow, true);
-					Log.Debug(CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "Add listener " + pWindow.Name + " number of listeners= " + m_dictScaleListeners.Count);
+					Log.Debug(Infra.PackageID.WND, "Add listener " + pWindow.Name + " number of listeners= " + m_dictScaleListeners.Count);
 					pWindow.VisibleChanged += new EventHandler(m_pForm_VisibleChanged);
 				}
 				else
 				{
-					Log.Debug(CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "Control already exists in appearance object");
+					Log.Debug(Infra.PackageID.WND, "Control already exists in appearance object");
 				}
 			}
 		}
@@ -93,7 +93,7 @@ namespace Talredex
 				// method.
 				pWindow.VisibleChanged -= new EventHandler(m_pForm_VisibleChanged);
 				m_dictScaleListeners.Remove(pWindow);
-				Log.Debug(CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "Remove listener " + pWindow.Name + 
+				Log.Debug(Infra.PackageID.WND, "Remove listener " + pWindow.Name + 
 					" number of listeners= " + m_dictScaleListeners.Count);
 			}
 		}
@@ -153,7 +153,7 @@ namespace Talredex
 				// just in case
 				if (nLongitude == -1)
 				{
-					Log.Error(CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "Failed to get UserControl coordinates" + pWindow.Name);
+					Log.Error(Infra.PackageID.WND, "Failed to get UserControl coordinates" + pWindow.Name);
 					nLongitude = pWindow.Location.X + pWindow.DisplayRectangle.Width / 2;
 				}
 			}
@@ -196,11 +196,11 @@ namespace Talredex
 				bScaleChanged != false ||
 				eRes != m_eCurrMonitorResolution)
 			{
-				Log.Debug(CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "Factor Changed!!! for " + pWindow.Name);
+				Log.Debug(Infra.PackageID.WND, "Factor Changed!!! for " + pWindow.Name);
                 
 				if (eRes != m_eCurrMonitorResolution)
 				{
-					Log.Debug(CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "mark all to trigger ui factor change");
+					Log.Debug(Infra.PackageID.WND, "mark all to trigger ui factor change");
 					// All listeners share this object's resolution, so each one is flagged to
 					// rescale on its next visible check.
 					mark_all_listeners(true);
@@ -237,7 +237,7 @@ namespace Talredex
 			// Each control gets its own Font instance. Only the name and size are copied, not the
 			// style.
 			ctl.Font = new SysFont(pProperites.m_pCurrFont.Name, pProperites.m_pCurrFont.Size);
-			Log.Debug(Infra.CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "Set font to " + ctl.Name);
+			Log.Debug(Infra.PackageID.WND, "Set font to " + ctl.Name);
 			
 			foreach (Control c in ctl.Controls)
 			{
@@ -249,7 +249,7 @@ namespace Talredex
 						((WND_IUseAppearancesProperties)c).ApplyAppearancesProperties)
 					{
 						c.Font = new SysFont(pProperites.m_pCurrFont.Name, pProperites.m_pCurrFont.Size);
-						Log.Debug(Infra.CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "2Set font to " + c.Name);
+						Log.Debug(Infra.PackageID.WND, "2Set font to " + c.Name);
 						if(c.Controls.Count > 0)
 						{
 							set_properties(c, pProperites);
@@ -261,9 +261,9 @@ namespace Talredex
 
 		private void ui_factor_changed(System.Windows.Forms.Control pWindow, float nNewFontSize, string sFontName, MONITOR_RESOLUTION eNewRes, double nNewFactor, double nCurrFactor, int nMonitor)
 		{
-			Log.Debug(Infra.CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "=====>Start ui_factor_changed " + pWindow.Name);
+			Log.Debug(Infra.PackageID.WND, "=====>Start ui_factor_changed " + pWindow.Name);
 			set_properties(pWindow, this);
-			Log.Debug(Infra.CODE_PACKAGES.UDI_DEBUG_MODULE_UI, "=====>End  ui_factor_changed " + pWindow.Name);
+			Log.Debug(Infra.PackageID.WND, "=====>End  ui_factor_changed " + pWindow.Name);
 		}
 
 		#region Properties

@@ -705,7 +705,7 @@ namespace Talredex
 		{
 			if (m_currentInsertLocation == null)
 			{
-				Infra.Log.Error(Infra.Log.UI_WND_BAD_ORDER_OF_CALLS,
+				Infra.Log.Error(Infra.PackageID.WND,
 					"Trying to create dynamic sub menu without setting the current insert location first");
 				return;
 			}
@@ -714,7 +714,7 @@ namespace Talredex
 			// check and reaches the location.
 			if (count < 1 || buttonInx >= count)
 			{
-				Infra.Log.Error(Infra.Log.UI_WND_BAD_ORDER_OF_CALLS,
+				Infra.Log.Error(Infra.PackageID.WND,
 					"Trying to add dynamic sub menu to element that dosn't exist in the current insert location");
 				return;
 			}

@@ -70,7 +70,7 @@ namespace Talredex
         {
             base.AnchoredPosition = anchor;
             m_WndMultiMon.Location = new Point(x, y);
-            this.SetFormPosition(UI_SpecialMonitors.SMON_Frames, AWIN_ClippingType.AWIN_FULLSCREEN_AREA, UI_Position.UI_IN_THE_MIDDLE);
+            this.SetFormPosition(UI_SpecialMonitors.UI_SPECIAL_MONITOR_LAYOUT, AWIN_ClippingType.AWIN_FULLSCREEN_AREA, UI_Position.UI_POSITION_CENTER);
 
             this.TopMost = true;
             return base.ShowDialog(owner);

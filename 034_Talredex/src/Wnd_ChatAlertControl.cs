@@ -28,20 +28,20 @@ namespace Talredex
 
         public override void ShowDialog()
         {
-            Log.Info(PackageID.Wnd, "Show dialog() entered");
+            Log.Info(PackageID.WND, "Show dialog() entered");
             this.TopMost = true;
             AnchoredPosition = AnchorStyles.None;
             // Positioning is not redone on each Show, so the window keeps the bottom-right
             // placement computed here.
             m_WndMultiMon.PositionWindowInEveryShow = false;
-            SetFormPosition(UI_SpecialMonitors.SMON_Layout, AWIN_ClippingType.AWIN_LAYOUT_AREA, UI_Position.UI_BOTTOM_RIGHT);
+            SetFormPosition(UI_SpecialMonitors.UI_SPECIAL_MONITOR_LAYOUT, AWIN_ClippingType.AWIN_LAYOUT_AREA, UI_Position.UI_POSITION_BOTTOM_RIGHT);
             // Modeless Show, not a modal dialog, despite the method name.
             this.Show();
         }
 
         public override void PostMessageFromWeb(string eventType, string data)
         {
-            Log.Info(PackageID.Wnd, "PostMessageFromWeb: event type = " + eventType + ", data = " + data);
+            Log.Info(PackageID.WND, "PostMessageFromWeb: event type = " + eventType + ", data = " + data);
 
             // Every event type except "alertClosed" is logged and ignored.
             if (eventType == "alertClosed" && this.AlertClosed != null)

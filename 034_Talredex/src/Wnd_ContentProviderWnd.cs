@@ -637,7 +637,7 @@ namespace Talredex
         {
             // A mouse activation outside an open selector closes it. This acts as click-away
             // dismissal, and the message still goes on to the base handler.
-            if (m.Msg == WMWindowsMessageConstants.WM_MOUSEACTIVATE)
+            if (m.Msg == Wnd_Win32NativeServices.WM_MOUSEACTIVATE)
             {
                 if (m_tableSelector != null)
                 {

@@ -1,23 +1,17 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using UTL;
-using UTLApp;
 using UILib;
 using UPLib;
 using AWINLib;
-using KeyCode;
 using Microsoft.Win32;
 using System.Security.Permissions;
 using System.Security;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
-using MINFRA;
-using Utilities;
 using System.Diagnostics;
 using FullViewer.Logging.Abstractions;
 using FullViewer.Logging.Implementations;
-using Managed.Helpers.Security.Licensing;
 using Qualerex.Infra.LogMinfra.Replacement;
 
 namespace Talredex
@@ -221,7 +215,7 @@ namespace Talredex
         /// </summary>
         private void set_buttons()
         {
-            Log.Info(PackageID.RIS,  String.Format("Setting message box buttons. m_iNumberOfCustomButtons = {0} , m_oMessageBoxButtons = {1} .\n", m_iNumberOfButtons.ToString(), m_oMessageBoxButtons.ToString())
+            Log.Info(PackageID.WND,  String.Format("Setting message box buttons. m_iNumberOfCustomButtons = {0} , m_oMessageBoxButtons = {1} .\n", m_iNumberOfButtons.ToString(), m_oMessageBoxButtons.ToString())
 );
 
             if (m_bIsCustomButtons)
@@ -361,7 +355,7 @@ namespace Talredex
                 int iLabelRequiredHeightDiff = (int)Math.Ceiling(graphics.MeasureString(labelText.Text, labelText.Font, labelText.ClientSize.Width).Height) - labelText.Size.Height;
                 if (iLabelRequiredHeightDiff > 0)
                 {
-                    Log.Info(PackageID.RIS,  String.Format("Changing the MessageBox size to fit the long text. iLabelRequiredHeightDiff = {0} .\n", iLabelRequiredHeightDiff.ToString()) );
+                    Log.Info(PackageID.WND,  String.Format("Changing the MessageBox size to fit the long text. iLabelRequiredHeightDiff = {0} .\n", iLabelRequiredHeightDiff.ToString()) );
                     float fHeightFactor = 1;
                     int r = tableLayoutPanel1.GetRow(labelText);
                     // A percent row receives only its share of any extra height, so the growth is
@@ -494,7 +488,7 @@ namespace Talredex
                         break;
                 }
             }
-            Log.Info(PackageID.RIS,  String.Format("First button was pressed. m_oMessageBoxResult = {0} .\n", m_oMessageBoxResult.ToString()) );
+            Log.Info(PackageID.WND,  String.Format("First button was pressed. m_oMessageBoxResult = {0} .\n", m_oMessageBoxResult.ToString()) );
             Close();
         }
 
@@ -521,7 +515,7 @@ namespace Talredex
                         break;
                 }
             }
-            Log.Info(PackageID.RIS,  String.Format("Second button was pressed. m_oMessageBoxResult = {0} .\n", m_oMessageBoxResult.ToString()) );
+            Log.Info(PackageID.WND,  String.Format("Second button was pressed. m_oMessageBoxResult = {0} .\n", m_oMessageBoxResult.ToString()) );
             Close();
         }
 
@@ -543,7 +537,7 @@ namespace Talredex
                         break;
                 }
             }
-            Log.Info(PackageID.RIS,  String.Format("Third button was pressed. m_oMessageBoxResult = {0} .\n", m_oMessageBoxResult.ToString()) );
+            Log.Info(PackageID.WND,  String.Format("Third button was pressed. m_oMessageBoxResult = {0} .\n", m_oMessageBoxResult.ToString()) );
             Close();
         }
         #endregion

@@ -50,7 +50,7 @@ namespace Talredex
 
             // The white-on-black context gets its own trigger icon; every other context type uses
             // the regular one.
-            if (eGCType == (int)GRAPHIC_CONTEXT_TYPE.GC_WHITE_ON_BLACK)
+            if (eGCType == (int)GRAPHIC_CONTEXT_TYPE.GCT_GRAYSCALE)
             {
                 GDATrigger.ImageIndex = Wnd_UiServices.Instance.GetHorizontalImageIndex(
                      (MONITOR_RESOLUTION)eRes,
@@ -164,7 +164,7 @@ namespace Talredex
 		{
             Size btnSize = Wnd_UiServices.Instance.GetResolutionDepandantButtonSize(
                 (MONITOR_RESOLUTION)eRes,
-                ImageListContainer.eLogicButtonsSize.btnModel);
+                ImageListContainer.eLogicButtonsSize.HORIZONTAL);
 
             // A zero width or height means no size was found for this resolution, so the panel
             // keeps its current size.

@@ -772,7 +772,9 @@ namespace Talredex
             this.ClientSize = new System.Drawing.Size(806, 452);
             this.Controls.Add(this.m_ContentView);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            // The frame's own icon art is absent: a copy of the application icon stands in, so that
+            // Dispose releases only the frame's own icon.
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon"))) ?? new System.Drawing.Icon(System.Drawing.SystemIcons.Application, 16, 16);
             this.KeyPreview = true;
             this.Name = "Wnd_MDIFrameWnd";
             this.Text = "Lanvirio Vue PACS";

@@ -19,7 +19,7 @@ namespace Talredex
         public WND_MpStatusBar()
             : base()
         {
-            this.Images = Wnd_UiServices.Instance.GetSmallImageList(UPLib.MONITOR_RESOLUTION.SINGLE_MON_1280);
+            this.Images = Wnd_UiServices.Instance.GetSmallImageList(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW);
         }
 
         #region Dispose

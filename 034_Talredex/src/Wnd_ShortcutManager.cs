@@ -296,7 +296,7 @@ namespace Talredex
 		}
 		public bool PreFilterMessage(ref Message m)
 		{
-			if ((m.Msg == (int)Wnd_Wm.WM_KEYDOWN) || (m.Msg == (int)Wnd_Wm.WM_SYSKEYDOWN))
+			if ((m.Msg == (int)Wnd_Win32NativeServices.WM_KEYDOWN) || (m.Msg == (int)Wnd_Win32NativeServices.WM_SYSKEYDOWN))
 			{
 
 				// Only messages whose window is not a WinForms control are handled here; keys

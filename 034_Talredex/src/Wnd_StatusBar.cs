@@ -139,10 +139,10 @@ namespace Talredex
 			// 
 			this.tpbConatiner.BackgroundStyle.Class = "";
 			this.tpbConatiner.BackgroundStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.tpbConatiner.MpButtonsSize = ImageListContainer.eLogicButtonsSize.Small;
+            this.tpbConatiner.MpButtonsSize = ImageListContainer.eLogicButtonsSize.SMALL;
             this.tpbConatiner.MpMultiLine = false;
 			this.tpbConatiner.Name = "tpbConatiner";
-            this.tpbConatiner.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_1024_768;
+            this.tpbConatiner.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.tpbConatiner.Tag = "taskpb.factory";
 			// 
 			// statusLabel
@@ -166,7 +166,7 @@ namespace Talredex
 			// 
             this.recordIndicatorLabel.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, "status.record.indicator.png");
 			this.recordIndicatorLabel.Name = "recordIndicatorLabel";
-            this.recordIndicatorLabel.Resolution = UPLib.MONITOR_RESOLUTION.RESOLUTION_1024_768;
+            this.recordIndicatorLabel.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.recordIndicatorLabel.Tag = "status.record.indicator";
 			this.recordIndicatorLabel.Text = LanguageSupport.Instance.GetString("status_record_indicator_text");
 			this.recordIndicatorLabel.AccessibleName = "status_record_indicator";

@@ -7,8 +7,6 @@ using System.Windows.Forms;
 
 
 using CFGLib;
-using MINFRA;
-using principle;
 
 namespace Talredex
 {

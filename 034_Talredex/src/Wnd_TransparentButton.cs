@@ -2,7 +2,6 @@ using System;
 using DevComponents.DotNetBar;
 using System.Windows.Forms;
 using System.Drawing;
-using ICN;
 
 namespace Talredex
 {

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using CFGLib;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Rendering;
-using Infra = Infra_4_1;
-using WNDM = Wnd.Model_3_1;
 using System.Diagnostics;
 namespace Talredex
 {
@@ -245,7 +243,7 @@ namespace Talredex
                 newPopupBtn.SubItems.AddRange(baseItemArray);
             }
 
-            Infra.Log.Debug(Infra.PackageID.WND_PACKAGE, "ShowPopup was called to popup named " + tag);
+            Infra.Log.Debug(Infra.PackageID.WND, "ShowPopup was called to popup named " + tag);
 
             if (eleContainer != null)
             {
@@ -496,20 +494,25 @@ namespace Talredex
                 GetMessagesNotToShow();
             }
 
+            if (!m_bInitializedAlertBools)
+            {
+                InitAlertBools();
+            }
+
             Boolean bShow = true;
 
-            if(pType == WND_ALERT_MSG_TYPE.ALERT_TYPE_TRAINING && m_bShowTrainingAlerts == false)
+            if(pType == WND_ALERT_MSG_TYPE.WND_AM_TRAINING && m_bShowTrainingAlerts == false)
             {
                 bShow = false;
             }
 
             // The list stores lowercased IDs, so the lookup lowercases pMsgID as well.
-            if (bShow == true && pType == WND_ALERT_MSG_TYPE.ALERT_TYPE_TRAINING && m_lstMsgNoShow.Contains(pMsgID.ToLower()))
+            if (bShow == true && pType == WND_ALERT_MSG_TYPE.WND_AM_TRAINING && m_lstMsgNoShow.Contains(pMsgID.ToLower()))
             {
                 bShow = false;
             }
 
-            if (pType == WND_ALERT_MSG_TYPE.ALERT_TYPE_TRAINING && pMsgID == String.Empty)
+            if (pType == WND_ALERT_MSG_TYPE.WND_AM_TRAINING && pMsgID == String.Empty)
             {
                 bShow = false;
             }
@@ -527,7 +530,7 @@ namespace Talredex
 
             // A training alert is shown once per session: it goes on the no-show list in memory
             // only, without writing to the configuration.
-            if (pType == WND_ALERT_MSG_TYPE.ALERT_TYPE_TRAINING)
+            if (pType == WND_ALERT_MSG_TYPE.WND_AM_TRAINING)
             {
                 AddMessageNotToShow(pMsgID, false);
             }
@@ -564,7 +567,7 @@ namespace Talredex
         /// </summary>
         private void InitAlertBools()
         {
-            CFG_ITree alertTree =  m_pUP.get_PathSubTreeOnlyWithValuesByLevel(UPLib.UP_LEVEL.UP_LEV_GROUP, ALERTS_CFG_PATH, null, 0);
+            CFG_ITree alertTree =  m_pUP.get_PathSubTreeOnlyWithValuesByLevel(UPLib.UP_LEVEL.UP_GROUP, ALERTS_CFG_PATH, null, 0);
 
             if (alertTree != null)
             {
@@ -601,7 +604,7 @@ namespace Talredex
         {
             m_lstMsgNoShow = new List<string>();
 
-            CFG_ITree AlertsTree = m_pUP.get_PathSubTreeOnlyWithValuesByLevel(UPLib.UP_LEVEL.UP_LEV_GROUP, ALERTS_CFG_PATH, null, 0);
+            CFG_ITree AlertsTree = m_pUP.get_PathSubTreeOnlyWithValuesByLevel(UPLib.UP_LEVEL.UP_GROUP, ALERTS_CFG_PATH, null, 0);
 
             if (AlertsTree != null)
             {
@@ -663,21 +666,21 @@ namespace Talredex
             if (bWriteToCfg == true)
             {
                 // add elements to the CFG
-                CFG_ITree alertTree =  m_pUP.get_PathSubTreeOnlyWithValuesByLevel(UPLib.UP_LEVEL.UP_LEV_GROUP, ALERTS_CFG_PATH, null, 0);
+                CFG_ITree alertTree =  m_pUP.get_PathSubTreeOnlyWithValuesByLevel(UPLib.UP_LEVEL.UP_GROUP, ALERTS_CFG_PATH, null, 0);
 
                 // If the group level has no "alerts" subtree yet, an empty one is created under
                 // the root and then read back.
                 if (alertTree == null)
                 {
-                    alertTree = m_pUP.get_PathSubTreeOnlyWithValuesByLevel(UPLib.UP_LEVEL.UP_LEV_GROUP, "", null, 0);
+                    alertTree = m_pUP.get_PathSubTreeOnlyWithValuesByLevel(UPLib.UP_LEVEL.UP_GROUP, "", null, 0);
                     CFG_SubTree alertTreeSubtree = new CFG_SubTree();
                     alertTreeSubtree = new CFG_SubTree();
                     alertTreeSubtree.InitEmptyTree();
                     alertTreeSubtree.RenameKey("", ALERTS_CFG_PATH);
 
-                    m_pUP.AddOrReplaceSubTree("", alertTreeSubtree, UPLib.UP_LEVEL.UP_LEV_GROUP);
+                    m_pUP.AddOrReplaceSubTree("", alertTreeSubtree, UPLib.UP_LEVEL.UP_GROUP);
 
-                    alertTree = m_pUP.get_PathSubTreeOnlyWithValuesByLevel(UPLib.UP_LEVEL.UP_LEV_GROUP, ALERTS_CFG_PATH, null, 0);
+                    alertTree = m_pUP.get_PathSubTreeOnlyWithValuesByLevel(UPLib.UP_LEVEL.UP_GROUP, ALERTS_CFG_PATH, null, 0);
 
                 }
 
@@ -689,20 +692,19 @@ namespace Talredex
                 curSubTree.RenameKey("", sMsgID.ToLower());
                 curSubTree.set_Value(ALERT_SHOW_VALUE_NAME, "false");
 
-                m_pUP.AddOrReplaceSubTree(ALERTS_CFG_PATH, curSubTree, UPLib.UP_LEVEL.UP_LEV_GROUP);
+                m_pUP.AddOrReplaceSubTree(ALERTS_CFG_PATH, curSubTree, UPLib.UP_LEVEL.UP_GROUP);
 
             
             }
         }
 
         /// <summary>
-        /// The ID is not lowercased here, unlike in the rest of the list handling, so a mixed-case
-        /// ID is not found. When the list has not been loaded yet, every message counts as
-        /// displayable.
+        /// The ID is lowercased, as the list stores it. When the list has not been loaded yet, every
+        /// message counts as displayable.
         /// </summary>
         public Boolean CanMessageBeDisaplyed(string sMsgId)
         {
-            return (m_lstMsgNoShow == null || m_lstMsgNoShow.Contains(sMsgId) == false);
+            return (m_lstMsgNoShow == null || m_lstMsgNoShow.Contains(sMsgId.ToLower()) == false);
         }
         /// <summary>
         /// Returns the screen largest free recatangle
@@ -771,6 +773,23 @@ namespace Talredex
             }
 
             return mousePos;
+        }
+
+        /// <summary>
+        /// Brings every visible top-level window of the application (one per desktop) to the front.
+        /// </summary>
+        public void BringAllDesktopsToFront()
+        {
+            List<Form> forms = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f.Visible && f.TopLevel && f.Owner == null)
+                    forms.Add(f);
+            }
+            foreach (Form f in forms)
+            {
+                f.BringToFront();
+            }
         }
 
         /// <summary>

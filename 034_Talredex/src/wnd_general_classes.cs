@@ -8,7 +8,6 @@ using UPLib;
 using CFGLib;
 using WNDM; // for enums
 using Infra;
-using MINFRA;
 using DevExpress.XtraEditors;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
@@ -179,7 +178,7 @@ namespace Talredex
             else
             {
                 // An unknown range is logged and dropped, so it never appears as a group.
-                Log.Error(PackageID.PID_WND, "Unknown Date Grouping: " + DateGrouping.m_sBaseRange + ".\n");
+                Log.Error(PackageID.WND, "Unknown Date Grouping: " + DateGrouping.m_sBaseRange + ".\n");
                 bAdd = false;
             }
             if (bAdd)
@@ -207,7 +206,7 @@ namespace Talredex
                 columnRec.sOrigin = pField.get_Value("Field Origin");
                 if (columnRec.sOrigin == "")
                 {
-                    Log.Error(PackageID.PID_WND, "Invalid origin - field " + sQueryField + " is not define\n");
+                    Log.Error(PackageID.WND, "Invalid origin - field " + sQueryField + " is not define\n");
                     continue;
                 }
                 columnRec.sCaption = pField.get_Value("Name");
@@ -299,17 +298,17 @@ namespace Talredex
 			// Medium is filled first so high can take it.
 			if (m_aFontsSize[0] == 0)
 			{
-				Log.Error(PackageID.PID_WND, "No Normal CFG font size");
+				Log.Error(PackageID.WND, "No Normal CFG font size");
 				m_aFontsSize[0] = 10;
 			}
 			if (m_aFontsSize[2] == 0)
 			{
-				Log.Error(PackageID.PID_WND, "No Medium CFG font size. Take normal font for the medium");
+				Log.Error(PackageID.WND, "No Medium CFG font size. Take normal font for the medium");
 				m_aFontsSize[2] = m_aFontsSize[0];
 			}
 			if (m_aFontsSize[1] == 0)
 			{
-				Log.Error(PackageID.PID_WND, "No HIGH_5MP CFG font size");
+				Log.Error(PackageID.WND, "No HIGH_5MP CFG font size");
 				m_aFontsSize[1] = m_aFontsSize[2];
 			}
 		}
@@ -325,7 +324,7 @@ namespace Talredex
 			CFG_ITree pDefaultColumnsTree = m_pCFG.get_SubTree(m_sDefaultSettingsPath);
 			if (pDefaultColumnsTree == null)
 			{
-				Log.Error(PackageID.PID_WND, "failed to restore defualt settings. CFG tree not found\n");
+				Log.Error(PackageID.WND, "failed to restore defualt settings. CFG tree not found\n");
 				return;
 			}
 			InitColumns(pDefaultColumnsTree, m_sPath);
@@ -339,13 +338,13 @@ namespace Talredex
 		{
 			if (pColumnsTree == null)
 			{
-				Log.Error(PackageID.PID_WND, "CFG tree is null\n");
+				Log.Error(PackageID.WND, "CFG tree is null\n");
 				return;
 			}
 			m_sPath = sPath;
 			m_cfgCurrentColumns = pColumnsTree;
 			int nNumOfColumns = m_cfgCurrentColumns.get_SubTreeNum("");
-			Log.Debug(PackageID.PID_WND, "Num of columns=" + nNumOfColumns.ToString() + " " + sPath);
+			Log.Debug(PackageID.WND, "Num of columns=" + nNumOfColumns.ToString() + " " + sPath);
 			m_aColumns = new System.Collections.ArrayList();
 			InitUPManager();
 			InitAllFieldsCFGTree(m_pUP);
@@ -357,7 +356,7 @@ namespace Talredex
 				CFG_ITree	pField =  m_cfgAllFields == null ? null : m_cfgAllFields.get_SubTree(sQueryField);
 				if (pField == null)
 				{
-					Log.Debug(PackageID.PID_WND, "Failed to get field from the ae pool fields (field=" + sQueryField + ")\n");
+					Log.Debug(PackageID.WND, "Failed to get field from the ae pool fields (field=" + sQueryField + ")\n");
 					continue;
 				}
 				columnRec.sCaption = pField.get_Value("Name");
@@ -369,7 +368,7 @@ namespace Talredex
 				columnRec.sOrigin = pField.get_Value("Field Origin");
 				if (columnRec.sOrigin == "")
 				{
-					Log.Error(PackageID.PID_WND, "Invalid origin - field " + sQueryField + " is not define\n");
+					Log.Error(PackageID.WND, "Invalid origin - field " + sQueryField + " is not define\n");
 					continue;
 				}
 				columnRec.eSortOrder	= SortOrderFromStringToEnum(pColumn.get_Value("Sort order"));
@@ -418,7 +417,7 @@ namespace Talredex
 		{
 			if (m_cfgAllFields == null)
 			{
-				Log.Debug(PackageID.PID_WND, "Reading all fields\n");
+				Log.Debug(PackageID.WND, "Reading all fields\n");
 				m_cfgAllFields = pUP.get_SubTreeOnlyWithValues(m_sAllFieldsPath);
 			}
 		}

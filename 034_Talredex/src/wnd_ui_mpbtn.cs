@@ -1,7 +1,6 @@
 using System;
 using DevComponents.DotNetBar;
 using UPLib;
-using ICN;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
