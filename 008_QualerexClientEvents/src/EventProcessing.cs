@@ -38,8 +38,8 @@ namespace Qualerex.Client.Events
         }
         private static void SetNodeData(QualerexEvent _event)
         {
-            _event.Add(FieldType.NODE_NAME, NodeName)
-                  .Add(FieldType.NODE_SITE_ID, NodeSiteId);
+            _event.Add(FieldType.NodeName, NodeName)
+                  .Add(FieldType.NodeSiteId, NodeSiteId);
         }
 
         private static void AddDefaultTypeConverters()
@@ -93,68 +93,68 @@ namespace Qualerex.Client.Events
 
             QualerexEvent.Processors.Add(_event =>
             {
-                var identity = _event.Get(IdentifierType.USER_ID) as string;
-                // "grp|usr" becomes GROUP_ID "grp" and USER_ID "usr"; text after a second '|' is
+                var identity = _event.Get(IdentifierType.UserId) as string;
+                // "grp|usr" becomes GroupId "grp" and UserId "usr"; text after a second '|' is
                 // dropped.
                 if (!string.IsNullOrWhiteSpace(identity) && identity.Contains('|'))
                 {
                     var split = identity.Split('|');
-                    _event.Add(IdentifierType.GROUP_ID, split[0]);
-                    _event.Add(IdentifierType.USER_ID, split[1]);
+                    _event.Add(IdentifierType.GroupId, split[0]);
+                    _event.Add(IdentifierType.UserId, split[1]);
 
-                    Logger.Debug("Split {0}: '{2}' into: {1}: '{3}' and {0}: '{4}'", IdentifierType.USER_ID, IdentifierType.GROUP_ID, identity, _event.Get(IdentifierType.GROUP_ID), _event.Get(IdentifierType.USER_ID));
+                    Logger.Debug(PkgID.ANALYTICS)("Split {0}: '{2}' into: {1}: '{3}' and {0}: '{4}'", IdentifierType.UserId, IdentifierType.GroupId, identity, _event.Get(IdentifierType.GroupId), _event.Get(IdentifierType.UserId));
                 }
             });
 
             QualerexEvent.Processors.Add(_event =>
             {
-                var userAccession = _event.Get(IdentifierType.USER_ACCESSION_NUMBER) as string;
-                // "123@ward" becomes USER_ACCESSION_NUMBER "123" and ORDERER "ward".
+                var userAccession = _event.Get(IdentifierType.AccessionNumber) as string;
+                // "123@ward" becomes AccessionNumber "123" and Orderer "ward".
                 if (!string.IsNullOrWhiteSpace(userAccession) && userAccession.Contains('@'))
                 {
                     var split = userAccession.Split('@');
-                    _event.Add(IdentifierType.USER_ACCESSION_NUMBER, split[0]);
-                    _event.Add(IdentifierType.ORDERER, split[1]);
+                    _event.Add(IdentifierType.AccessionNumber, split[0]);
+                    _event.Add(IdentifierType.Orderer, split[1]);
 
-                    Logger.Debug("Split {0}: '{2}' into: {0}: '{3}' and {1}: '{4}'", IdentifierType.USER_ACCESSION_NUMBER, IdentifierType.ORDERER, userAccession, _event.Get(IdentifierType.USER_ACCESSION_NUMBER), _event.Get(IdentifierType.ORDERER));
+                    Logger.Debug(PkgID.ANALYTICS)("Split {0}: '{2}' into: {0}: '{3}' and {1}: '{4}'", IdentifierType.AccessionNumber, IdentifierType.Orderer, userAccession, _event.Get(IdentifierType.AccessionNumber), _event.Get(IdentifierType.Orderer));
                 }
             });
 
             QualerexEvent.Processors.Add(_event =>
             {
-                var pid = _event.Get(IdentifierType.PATIENT_ID) as string;
-                // An explicit PATIENT_ID takes precedence; the ADT value is only read when
-                // PATIENT_ID is empty.
+                var pid = _event.Get(IdentifierType.PatientId) as string;
+                // An explicit PatientId takes precedence; the ADT value is only read when
+                // PatientId is empty.
                 if (!string.IsNullOrEmpty(pid))
-                    _event.PatientAdditionalPIDDetails(pid, _event.Get(IdentifierType.PATIENT_ISSUER_OF_ID) as string);
+                    _event.PatientAdditionalPIDDetails(pid, _event.Get(IdentifierType.PatientIssuer) as string);
                 else
                 {
-                    var adtPid = _event.Get(IdentifierType.ADT_PATIENT_ID) as IEnumerable<string>;
+                    var adtPid = _event.Get(IdentifierType.AdtPatientId) as IEnumerable<string>;
                     if (adtPid != null && adtPid.Count() > 0)
                     {
                         // Only the first ADT value is used: for "P1^^^ISS" the ID is "P1" and the
                         // issuer is field 3, "ISS"; with fewer than four fields no issuer is set.
                         var split = adtPid.First().Split(new[] { "^" }, StringSplitOptions.None);
-                        _event.Add(IdentifierType.PATIENT_ID, split[0]);
+                        _event.Add(IdentifierType.PatientId, split[0]);
 
                         if (split.Length >= 4)
-                            _event.Add(IdentifierType.PATIENT_ISSUER_OF_ID, split[3]);
+                            _event.Add(IdentifierType.PatientIssuer, split[3]);
                     }
                 }
             });
             QualerexEvent.Processors.Add(_event =>
             {
-                var studyIUIDs = _event.Get(IdentifierType.STUDY_IUID) as IEnumerable<string>;
-                var seriesIUIDs = _event.Get(IdentifierType.SERIES_IUID) as IEnumerable<string>;
+                var studyIUIDs = _event.Get(IdentifierType.StudyInstanceUid) as IEnumerable<string>;
+                var seriesIUIDs = _event.Get(IdentifierType.SeriesInstanceUid) as IEnumerable<string>;
                 if ((studyIUIDs != null && studyIUIDs.Count() > 0) || (seriesIUIDs != null && seriesIUIDs.Count() > 0))
                 {
-                    // The set merges study and series UIDs into IUID with duplicates removed.
+                    // The set merges study and series UIDs into Iuid with duplicates removed.
                     var iuidsSet = new HashSet<string>();
                     if (studyIUIDs != null)
                         iuidsSet.AddRange(studyIUIDs);
                     if (seriesIUIDs != null)
                         iuidsSet.AddRange(seriesIUIDs);
-                    _event.Add(IdentifierType.IUID, iuidsSet);
+                    _event.Add(IdentifierType.Iuid, iuidsSet);
                 }
             });
         }

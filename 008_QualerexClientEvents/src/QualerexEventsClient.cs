@@ -38,12 +38,11 @@ namespace Qualerex.Client.Events
         /// </summary>
         private static Dictionary<string, bool> EventsActivationStatus = new Dictionary<string, bool>();
 
-        [DllImport("AssemblyResolver.dll", EntryPoint = "RegisterAssemblyResolverCS")]
-        public static extern void RegisterAssemblyResolverCS();
+        public static void RegisterAssemblyResolverCS() { BusinessHelpers.RegisterAssemblyResolverCS(); }
 
 
         /// <summary>
-        /// The native resolver is registered before any other member runs, since the client types
+        /// The resolver is registered before any other member runs, since the client types
         /// below may need assemblies it resolves.
         /// </summary>
         static QualerexEventsClient()
@@ -79,16 +78,16 @@ namespace Qualerex.Client.Events
         {
             ClientType clientType;
             if (!string.IsNullOrWhiteSpace(clientTypeString) && Enum.TryParse(clientTypeString, true, out clientType))
-                Logger.Info("Received events client type string: '{0}', initializing client: '{1}'", clientTypeString, clientType);
+                Logger.Info(PkgID.ANALYTICS)("Received events client type string: '{0}', initializing client: '{1}'", clientTypeString, clientType);
             else if (string.IsNullOrWhiteSpace(clientTypeString))
             {
                 clientType = defaultClientType;
-                Logger.Notice("events client type is empty, initializing default client: '{0}'", clientType);
+                Logger.Notice(PkgID.ANALYTICS)("events client type is empty, initializing default client: '{0}'", clientType);
             }
             else
             {
                 clientType = defaultClientType;
-                Logger.Notice("Unknown events client type string: '{0}', initializing default client: '{1}'", clientTypeString, clientType);
+                Logger.Notice(PkgID.ANALYTICS)("Unknown events client type string: '{0}', initializing default client: '{1}'", clientTypeString, clientType);
             }
 
             Init(applicationName, clientType);
@@ -101,13 +100,13 @@ namespace Qualerex.Client.Events
         /// </summary>
         private static void Init(string applicationName, ClientType clientType)
         {
-            if (InitializationStatus == InitializationStatus.None)
+            if (InitializationStatus == InitializationStatus.Uninitialized)
             {
                 lock (initLock)
                 {
-                    if (InitializationStatus == InitializationStatus.None)
+                    if (InitializationStatus == InitializationStatus.Uninitialized)
                     {
-                        Logger.Debug("Initializing Events Client...");
+                        Logger.Debug(PkgID.ANALYTICS)("Initializing Events Client...");
 
                         // An empty name marks the status Failure before throwing, so later calls
                         // only log a warning and never retry.
@@ -126,7 +125,7 @@ namespace Qualerex.Client.Events
                         catch (Exception ex)
                         {
                             InitializationStatus = InitializationStatus.Failure;
-                            Logger.Error("Synonyms resolver initialization failed: {0}", StringHelpers.GetSummary(ex));
+                            Logger.Error(PkgID.ANALYTICS)("Synonyms resolver initialization failed: {0}", StringHelpers.GetSummary(ex));
                             return;
                         }
 
@@ -137,7 +136,7 @@ namespace Qualerex.Client.Events
                         catch (Exception ex)
                         {
                             InitializationStatus = InitializationStatus.Failure;
-                            Logger.Error("Events client creation failed: {0}", StringHelpers.GetSummary(ex));
+                            Logger.Error(PkgID.ANALYTICS)("Events client creation failed: {0}", StringHelpers.GetSummary(ex));
                             return;
                         }
                         if (Client != null)
@@ -154,7 +153,7 @@ namespace Qualerex.Client.Events
                             catch (Exception ex)
                             {
                                 InitializationStatus = InitializationStatus.Failure;
-                                Logger.Error("Event processing initialization failed: {0}", StringHelpers.GetSummary(ex));
+                                Logger.Error(PkgID.ANALYTICS)("Event processing initialization failed: {0}", StringHelpers.GetSummary(ex));
                                 return;
                             }
 
@@ -165,7 +164,7 @@ namespace Qualerex.Client.Events
                             catch (Exception ex)
                             {
                                 InitializationStatus = InitializationStatus.Failure;
-                                Logger.Error("Event activactions initialization failed: {0}", StringHelpers.GetSummary(ex));
+                                Logger.Error(PkgID.ANALYTICS)("Event activactions initialization failed: {0}", StringHelpers.GetSummary(ex));
                                 return;
                             }
 
@@ -178,23 +177,23 @@ namespace Qualerex.Client.Events
                             // never reads a half-loaded activation map.
                             InitializationStatus = InitializationStatus.Success;
 
-                            Logger.Info("Qualerex events client initialized");
+                            Logger.Info(PkgID.ANALYTICS)("Qualerex events client initialized");
                         }
                     }
                     else if (InitializationStatus == InitializationStatus.Success)
-                        Logger.Notice("Already initialized events {0} client {1}", Type, clientType == Type.Value ? "" : ", multiple client types currently not supported");
+                        Logger.Notice(PkgID.ANALYTICS)("Already initialized events {0} client {1}", Type, clientType == Type.Value ? "" : ", multiple client types currently not supported");
                     else
-                        Logger.Warning("Initialization previously failed!");
+                        Logger.Warning(PkgID.ANALYTICS)("Initialization previously failed!");
                 }
             }
             else if (InitializationStatus == InitializationStatus.Success)
-                Logger.Notice("Already initialized events {0} client {1}", Type, clientType == Type.Value ? "" : ", multiple client types currently not supported");
+                Logger.Notice(PkgID.ANALYTICS)("Already initialized events {0} client {1}", Type, clientType == Type.Value ? "" : ", multiple client types currently not supported");
             else
-                Logger.Warning("Initialization previously failed!");
+                Logger.Warning(PkgID.ANALYTICS)("Initialization previously failed!");
         }
         private static void CreateClient(string applicationName, ClientType clientType)
         {
-            Logger.Debug("Initializing events client type: " + clientType);
+            Logger.Debug(PkgID.ANALYTICS)("Initializing events client type: " + clientType);
 
             switch (clientType)
             {
@@ -240,7 +239,7 @@ namespace Qualerex.Client.Events
         /// </summary>
         public static bool IsEventActive(EventName name)
         {
-            if (InitializationStatus == InitializationStatus.None)
+            if (InitializationStatus == InitializationStatus.Uninitialized)
                 Init();
 
             if (InitializationStatus == InitializationStatus.Success)
@@ -251,10 +250,10 @@ namespace Qualerex.Client.Events
                 if (EventsActivationStatus.TryGetValue(eventName, out isActive))
                     return isActive;
 
-                Logger.Warning("Could not find event '{0}' in the events activations dictionary generated from the cfg - the event will not be sent!", eventName);
+                Logger.Warning(PkgID.ANALYTICS)("Could not find event '{0}' in the events activations dictionary generated from the cfg - the event will not be sent!", eventName);
             }
             else
-                Logger.Notice("Events client intialization status is {0}! cannot send event.", InitializationStatus);
+                Logger.Notice(PkgID.ANALYTICS)("Events client intialization status is {0}! cannot send event.", InitializationStatus);
 
             return false;
         }
@@ -268,12 +267,12 @@ namespace Qualerex.Client.Events
 
             if (IsEventActive(_event.Name))
             {
-                Logger.Debug("Event: '{0}' is active - sending event...", _event.Name);
+                Logger.Debug(PkgID.ANALYTICS)("Event: '{0}' is active - sending event...", _event.Name);
 
                 Stopwatch sw = null;
                 // The stopwatch is created only when debug logging is on for this package, so
                 // timing costs nothing otherwise.
-                if (Logger.IsLevelActive(FrameworkPkgID.GENERIC_EVENTS_INFRA, LogLevel.DEBUG))
+                if (Logger.IsLevelActive(PkgID.ANALYTICS, LogLevel.Debug))
                 {
                     sw = new Stopwatch();
                     sw.Start();
@@ -283,7 +282,7 @@ namespace Qualerex.Client.Events
                 if (_event.Validate())
                 {
                     if (QualerexEvent.Application != ApplicationName)
-                        Logger.Warning("Application name conflict: initialized with {0}, using {1}", ApplicationName, QualerexEvent.Application);
+                        Logger.Warning(PkgID.ANALYTICS)("Application name conflict: initialized with {0}, using {1}", ApplicationName, QualerexEvent.Application);
 
                     try
                     {
@@ -295,18 +294,18 @@ namespace Qualerex.Client.Events
                     }
                     catch (Exception ex)
                     {
-                        Logger.Error("{0} event sending by {1} client failed: {2}", _event.Name, Type, StringHelpers.GetSummary(ex));
+                        Logger.Error(PkgID.ANALYTICS)("{0} event sending by {1} client failed: {2}", _event.Name, Type, StringHelpers.GetSummary(ex));
                     }
                 }
 
                 if (sw != null)
                 {
                     sw.Stop();
-                    Logger.Debug("{0} event {1} to {2} client, took {3} ms, content = {4}", _event.Name, sent ? "sent" : "failed to send", Type, DateTimeHelpers.HighResTotalMilliseconds(sw), message);
+                    Logger.Debug(PkgID.ANALYTICS)("{0} event {1} to {2} client, took {3} ms, content = {4}", _event.Name, sent ? "sent" : "failed to send", Type, DateTimeHelpers.HighResTotalMilliseconds(sw), message);
                 }
             }
             else
-                Logger.Debug("Event: '{0}' is not active or events client is uninitialized - doing nothing.", _event.Name);
+                Logger.Debug(PkgID.ANALYTICS)("Event: '{0}' is not active or events client is uninitialized - doing nothing.", _event.Name);
 
             return sent;
         }
@@ -321,13 +320,13 @@ namespace Qualerex.Client.Events
         /// </summary>
         public static void DomainUnload(object sender, EventArgs e)
         {
-            Logger.Debug("~IN");
+            Logger.Debug(PkgID.ANALYTICS)("~IN");
 
             // Also runs for ProcessExit after DomainUnload; the IsInitialized check makes the
             // second call a no-op because Client is already null.
             if (IsInitialized)
             {
-                Logger.Info("Flush and dispose client");
+                Logger.Info(PkgID.ANALYTICS)("Flush and dispose client");
 
                 // flush
                 try
@@ -336,7 +335,7 @@ namespace Qualerex.Client.Events
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("Failed to flush {0} client: {1}", Type, StringHelpers.GetSummary(ex));
+                    Logger.Error(PkgID.ANALYTICS)("Failed to flush {0} client: {1}", Type, StringHelpers.GetSummary(ex));
                 }
 
                 // dispose
@@ -346,14 +345,14 @@ namespace Qualerex.Client.Events
                 }
                 catch (Exception ex)
                 {
-                    Logger.Error("Failed to dispose {0} client: {1}", Type, StringHelpers.GetSummary(ex));
+                    Logger.Error(PkgID.ANALYTICS)("Failed to dispose {0} client: {1}", Type, StringHelpers.GetSummary(ex));
                 }
 
                 // remove client instance
                 Client = null;
             }
 
-            Logger.Debug("~OUT");
+            Logger.Debug(PkgID.ANALYTICS)("~OUT");
         }
 
         #endregion

@@ -66,7 +66,7 @@ namespace Qualerex.Client.Events
                 }
             });
 
-            Logger.Debug().Invoke($"Launched Transmitter initiation");
+            Logger.Debug(PkgID.ANALYTICS).Invoke($"Launched Transmitter initiation");
 
 
             // Create pipes for events to be sent from Cpp. 
@@ -89,7 +89,7 @@ namespace Qualerex.Client.Events
             if(availablePipeNames.TryDequeue(out availablePipeName))
             {
                 var beforeConnectionMsg = isInConstructor? $"C# client: opening pipe {availablePipeName} for Cpp Events Client" : $"C# client: opening new pipe {availablePipeName} for other optional Cpp Clients";
-                Logger.Debug().Invoke(beforeConnectionMsg);
+                Logger.Debug(PkgID.ANALYTICS).Invoke(beforeConnectionMsg);
 
                 try
                 {
@@ -99,14 +99,14 @@ namespace Qualerex.Client.Events
                 }
                 catch(Exception e)
                 {
-                    Logger.Error().Invoke($"C# Client: problem connecting to events pipe number {availablePipeName}: {e}. Events from Cpp Client won't be sent through this pipe");
+                    Logger.Error(PkgID.ANALYTICS).Invoke($"C# Client: problem connecting to events pipe number {availablePipeName}: {e}. Events from Cpp Client won't be sent through this pipe");
                 }
             }
             else
             {
                 var errMsg = $"Reached max number of named pipes. ";
                 errMsg += isInConstructor ? "This is not supposed to happen, as there should only be one C# RemoteKafka Client running at the same time!" : "If another Cpp RemoteKafka Client tries to connect, it won't succeed unless another pipe will become available again.";
-                Logger.Error().Invoke(errMsg); 
+                Logger.Error(PkgID.ANALYTICS).Invoke(errMsg); 
             }
         }
 
@@ -118,7 +118,7 @@ namespace Qualerex.Client.Events
             cppEventsPipesInUse.TryAdd(pipe, true);
 
             pipe.WaitForConnection();
-            Logger.Info().Invoke($"C# Client: Cpp {cppEventsPipeName} is connected");
+            Logger.Info(PkgID.ANALYTICS).Invoke($"C# Client: Cpp {cppEventsPipeName} is connected");
 
             // A new listener starts only after this pipe connects, so at most one pipe waits for a
             // connection at a time; each connected client frees the next name from the pool.
@@ -157,15 +157,15 @@ namespace Qualerex.Client.Events
                                 sendString += line + '\n';
                             }
                         }
-                        Logger.Notice().Invoke($"Cpp Client is no longer connected to events pipe. C# Client will close the pipe as well.");
+                        Logger.Notice(PkgID.ANALYTICS).Invoke($"Cpp Client is no longer connected to events pipe. C# Client will close the pipe as well.");
                     }
                     catch (Exception e)
                     {
-                        Logger.Warning().Invoke($"Exception trying to read from events pipe: {e}. C# events pipe is closed.");
+                        Logger.Warning(PkgID.ANALYTICS).Invoke($"Exception trying to read from events pipe: {e}. C# events pipe is closed.");
                     }
                 }
             }
-            Logger.Debug().Invoke($"C# client: disposing pipe {cppEventsPipeName}.");
+            Logger.Debug(PkgID.ANALYTICS).Invoke($"C# client: disposing pipe {cppEventsPipeName}.");
             // Close the pipe
             try
             {
@@ -204,7 +204,7 @@ namespace Qualerex.Client.Events
                 else if (!this.initCompletionSource.Task.IsCompleted)
                 {
                     this.Client.Enqueue(message);
-                    Logger.Notice().Invoke($"An event has been sent while Transmitter is still trying to connect. If transmitter fails, it won't be sent.");
+                    Logger.Notice(PkgID.ANALYTICS).Invoke($"An event has been sent while Transmitter is still trying to connect. If transmitter fails, it won't be sent.");
                     return false;
                 }
                 else
@@ -216,7 +216,7 @@ namespace Qualerex.Client.Events
                     {
                         // It's not OK to throw here, in case the pipe will connect as well, and an exception will be thrown there as well.
                         // Will only log error once.
-                        Logger.Error().Invoke($"Data Grid Transmitter's initiation failed, reason: {this.initCompletionSource.Task.Result}. Events won't be sent.");
+                        Logger.Error(PkgID.ANALYTICS).Invoke($"Data Grid Transmitter's initiation failed, reason: {this.initCompletionSource.Task.Result}. Events won't be sent.");
                         this.firstSendWhenFailed = false;
                         this.Client = null;
                     }
@@ -237,7 +237,7 @@ namespace Qualerex.Client.Events
             if (!isDisposed)
             {
                 isDisposed = true;
-                Logger.Debug().Invoke($"C# Client disposing events pipe");
+                Logger.Debug(PkgID.ANALYTICS).Invoke($"C# Client disposing events pipe");
                 // Closes every pipe still open or waiting, which ends their blocked reads and
                 // waits in the reader threads.
                 foreach(var item in this.cppEventsPipesInUse)
@@ -245,7 +245,7 @@ namespace Qualerex.Client.Events
                     item.Key.Dispose();
                     nDisposed++;
                 }
-                Logger.Info().Invoke($"C# Client: {nDisposed} events pipe were disposed.");
+                Logger.Info(PkgID.ANALYTICS).Invoke($"C# Client: {nDisposed} events pipe were disposed.");
                 this.transmitterManager.Dispose();
                 this.QueueWaitHandle.Dispose();
                 this.Client = null;

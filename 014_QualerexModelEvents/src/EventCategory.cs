@@ -1,10 +1,8 @@
 using Qualerex.Common.Utils.CFG;
 using Qualerex.Common.Utils;
 using Qualerex.Common.Utils.Helpers;
-using Qualerex.Common.Infrastructure.Security;
 using System.Runtime.Serialization.Formatters.Binary;
 using Qualerex.Infra.Log;
-using Qualerex.Common.Utils.SystemName;
 using System.Net.NetworkInformation;
 
 namespace Qualerex.Model.Events

@@ -136,7 +136,7 @@ namespace Qualerex.Model.Events
                         }
                         catch (Exception e)
                         {
-                            Logger.CreateMessage(PkgID.EVENTS_FRM).Warning("Exception in {0} type converter: {1}", convertedobject.GetType(), e.GetSummary());
+                            Logger.CreateMessage(PkgID.ANALYTICS).Warning("Exception in {0} type converter: {1}", convertedobject.GetType(), e.GetSummary());
                             // A failing converter drops that entry from the output instead of
                             // failing the whole export.
                             return null;

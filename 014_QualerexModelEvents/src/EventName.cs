@@ -2,10 +2,8 @@ using System.Linq;
 using Qualerex.Common.Utils.CFG;
 using Qualerex.Common.Utils;
 using Qualerex.Common.Utils.Helpers;
-using Qualerex.Common.Infrastructure.Security;
 using System.Runtime.Serialization.Formatters.Binary;
 using Qualerex.Infra.Log;
-using Qualerex.Common.Utils.SystemName;
 using System.Net.NetworkInformation;
 
 namespace Qualerex.Model.Events

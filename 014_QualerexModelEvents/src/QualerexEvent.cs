@@ -305,7 +305,7 @@ namespace Qualerex.Model.Events
                 }
                 catch (Exception e)
                 {
-                    Logger.CreateMessage(PkgID.C_INFRA_MODEL_EVENTS)
+                    Logger.CreateMessage(PkgID.ANALYTICS)
                         .Warning("Exception in event processor: {0}", e.GetSummary(false));
                 }
             }
@@ -330,7 +330,7 @@ namespace Qualerex.Model.Events
                 if (Identifiers.Entries.Where(entry => Enum.IsDefined(typeof(IdentifierType), entry.Key) &&
                     entry.Value != null).Count() == 0)
                 {
-                    Logger.CreateMessage(PkgID.C_INFRA_MODEL_EVENTS)
+                    Logger.CreateMessage(PkgID.ANALYTICS)
                         .Error(Name.ToString() + " has no identifiers: " + Identifiers.ToJson());
                     return false;
                 }
@@ -361,7 +361,7 @@ namespace Qualerex.Model.Events
                 var threadId = System.Threading.Thread.CurrentThread.ManagedThreadId;
                 if (s_threadToEventContextIdMap.ContainsKey(threadId))
                 {
-                    Logger.CreateMessage(PkgID.C_INFRA_MODEL_EVENTS)
+                    Logger.CreateMessage(PkgID.ANALYTICS)
                         .Warning("Previous event series not ended");
                 }
 
@@ -388,7 +388,7 @@ namespace Qualerex.Model.Events
                 var threadId = System.Threading.Thread.CurrentThread.ManagedThreadId;
                 if (!s_threadToEventContextIdMap.ContainsKey(threadId))
                 {
-                    Logger.CreateMessage(PkgID.C_INFRA_MODEL_EVENTS)
+                    Logger.CreateMessage(PkgID.ANALYTICS)
                         .Warning("Event series not started");
                 }
 

@@ -1899,7 +1899,7 @@ namespace Qualerex.Model.Events
             }
             else if (string.IsNullOrEmpty(signed_by) != (sign_timestamp == null))
             {
-                Logger.CreateMessage(PkgID.C_INFRA_MODEL_EVENTS)
+                Logger.CreateMessage(PkgID.ANALYTICS)
                     .Warning(
                         "fields {0}, {1} were not added to the event as one of the values is null (method: {2}, signed_by null: {3}, sign_timestamp null: {4})",
                         nameof(signed_by), nameof(sign_timestamp), func.Method.Name, signed_by == null, sign_timestamp == null);
@@ -2383,7 +2383,7 @@ namespace Qualerex.Model.Events
                         mainModality = "X-Ray";
                     }
                 }
-                Logger.CreateMessage(PkgID.C_INFRA_MODEL_EVENTS)
+                Logger.CreateMessage(PkgID.ANALYTICS)
                     .Debug("Main Modality for event with Id '{0}' and Modalities '{1}' is '{2}'", 
                     Fields.Get(FieldType.EventId), String.Join(", ", modalities), mainModality);
                 Add(FieldType.MainModality, mainModality);
@@ -2412,7 +2412,7 @@ namespace Qualerex.Model.Events
                     var seconds = time.Value.Second;
                     var dt = new DateTime(year, month, day, hour, minutes, seconds, DateTimeKind.Unspecified);
                     dateTimeOffset = new DateTimeOffset(dt, new TimeSpan(hoursOffset.Value, 0, 0));
-                    Logger.CreateMessage(PkgID.C_INFRA_MODEL_EVENTS)
+                    Logger.CreateMessage(PkgID.ANALYTICS)
                     .Debug("time '{0}' with time zone '{1}' was converted to '{2}'", time.Value, hoursOffset.Value, dateTimeOffset.Value);
                 }
                 else

@@ -42,7 +42,7 @@ namespace Qualerex.Model.Events
             var keys = Enum.GetValues(type).Cast<Enum>().Select(e => e.ToString().ToLower()).ToList();
             // Looks up configured synonyms by the lower-case enum name; each value is a
             // comma-separated list.
-            var synonyms = Configuration.Instance.GetLocalValues<string>(@"applications\events\synonyms", keys);
+            var synonyms = Configuration.Instance.GetLocalValues<string>(@"applications\events\synonyms", keys, null);
 
             foreach (Enum enumValue in Enum.GetValues(type))
             {
@@ -121,7 +121,7 @@ namespace Qualerex.Model.Events
                 lock (NonStandardKeys)
                     if (!NonStandardKeys.Contains(key))
                     {
-                        Logger.CreateMessage(PkgID.EVENTS_FRM).Warning("{0} is not a standard event key nor synonym", key);
+                        Logger.CreateMessage(PkgID.ANALYTICS).Warning("{0} is not a standard event key nor synonym", key);
                         NonStandardKeys.Add(key);
                     }
             // An unknown key is returned unchanged.

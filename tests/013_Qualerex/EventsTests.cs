@@ -4,8 +4,9 @@ using Qualerex.Infra.Tmr;
 using Qualerex.Infra.Tmr.Events;
 using Xunit;
 
-namespace Tests.Qualerex
+namespace Tests.QualerexTmr
 {
+    [Collection("CFG store")]
     public class EventsTests
     {
         [Fact]

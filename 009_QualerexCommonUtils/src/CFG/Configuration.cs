@@ -13,8 +13,7 @@ namespace Qualerex.Common.Utils.CFG
     /// </summary>
     public class Configuration
     {
-        [DllImport("AssemblyResolver.dll")]
-        public static extern void RegisterAssemblyResolverCS();
+        public static void RegisterAssemblyResolverCS() { AssemblyResolver.Register(); }
 
         private const int INIT_TIMEOUT = 30000;
 
@@ -71,12 +70,12 @@ namespace Qualerex.Common.Utils.CFG
                     CfgRepository = null;
                     throw new Exception("CFG DB is empty, inaccessible or corrupted.");
                 }
-                Logger.CreateMessage(PkgID.CGENERAL_PKG).Info("CFG interface initialized");
+                Logger.CreateMessage(PkgID.GENERAL).Info("CFG interface initialized");
                 return true;
             }
             catch (Exception ex)
             {
-                Logger.CreateMessage(PkgID.CGENERAL_PKG).Error("Failed to init CFG: " + ex.GetSummary(false));
+                Logger.CreateMessage(PkgID.GENERAL).Error("Failed to init CFG: " + ex.GetSummary(false));
             }
             return false;
         }

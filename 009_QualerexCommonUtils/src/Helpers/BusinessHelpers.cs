@@ -7,12 +7,10 @@ namespace Qualerex.Common.Utils.Helpers
 {
     public static class BusinessHelpers
     {
-        [DllImport("AssemblyResolver.dll")]
-        public static extern void RegisterAssemblyResolverCS();
+        public static void RegisterAssemblyResolverCS() { AssemblyResolver.Register(); }
 
         /// <summary>
-        /// The native resolver is registered once, before any member of this class is first used.
-        /// If the DLL is missing, the type initializer fails.
+        /// The resolver is registered once, before any member of this class is first used.
         /// </summary>
         static BusinessHelpers()
         {
@@ -82,17 +80,17 @@ namespace Qualerex.Common.Utils.Helpers
         {
             switch (level)
             {
-                case (int)Infra.Log.SeverityLevel.debug: logger.Debug(message, formatArgs); break;
-                case (int)Infra.Log.SeverityLevel.info: logger.Info(message, formatArgs); break;
-                case (int)Infra.Log.SeverityLevel.notice: logger.Notice(message, formatArgs); break;
-                case (int)Infra.Log.SeverityLevel.warning: logger.Warning(message, formatArgs); break;
-                case (int)Infra.Log.SeverityLevel.error: logger.Error(message, formatArgs); break;
-                case (int)Infra.Log.SeverityLevel.critical: logger.Critical(message, formatArgs); break;
-                case (int)Infra.Log.SeverityLevel.severe: logger.Severe(message, formatArgs); break;
+                case (int)Infra.Log.LogLevel.Debug: logger.Debug(message, formatArgs); break;
+                case (int)Infra.Log.LogLevel.Info: logger.Info(message, formatArgs); break;
+                case (int)Infra.Log.LogLevel.Notice: logger.Notice(message, formatArgs); break;
+                case (int)Infra.Log.LogLevel.Warning: logger.Warning(message, formatArgs); break;
+                case (int)Infra.Log.LogLevel.Error: logger.Error(message, formatArgs); break;
+                case (int)Infra.Log.LogLevel.Critical: logger.Critical(message, formatArgs); break;
+                case (int)Infra.Log.LogLevel.Severe: logger.Severe(message, formatArgs); break;
                 default: 
                     // Unknown levels above debug are logged as debug. Levels below debug are
                     // logged as severe.
-                    if (level > (int)Infra.Log.SeverityLevel.debug)
+                    if (level > (int)Infra.Log.LogLevel.Debug)
                     {
                         logger.Debug(message, formatArgs); break;
                     }

@@ -124,15 +124,13 @@ namespace Qualerex.Common.Utils.Helpers
             }
         }
 
-        [DllImport(@"AssemblyResolver")]
-        public static extern void RegisterAssemblyResolverCS();
+        public static void RegisterAssemblyResolverCS() { AssemblyResolver.Register(); }
 
         private static Dictionary<string, DataContractJsonSerializer> Serializers =
             new Dictionary<string, DataContractJsonSerializer>();
 
         /// <summary>
-        /// Runs once before first use of any member; if the native AssemblyResolver library cannot
-        /// be loaded, the type initializer fails and every later call to this class throws.
+        /// Runs once before first use of any member and registers the assembly resolver.
         /// </summary>
         static DataHelpers()
         {
@@ -270,7 +268,7 @@ namespace Qualerex.Common.Utils.Helpers
             return AsStream(ToJson(obj));
         }
 
-        public static string ToJson(object obj)
+        public static string ToJson(this object obj)
         {
             JavaScriptSerializer ser = new JavaScriptSerializer();
             return ser.Serialize(obj);
@@ -333,7 +331,7 @@ namespace Qualerex.Common.Utils.Helpers
         /// Structural equality: null equals null, and collections are compared by content rather
         /// than by reference.
         /// </summary>
-        public static bool EqualOrNull(object o1, object o2)
+        public static bool EqualOrNull(this object o1, object o2)
         {
             if (o1 == null && o2 == null)
             {

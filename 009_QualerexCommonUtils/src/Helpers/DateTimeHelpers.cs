@@ -27,8 +27,7 @@ namespace Qualerex.Common.Utils.Helpers
         public const string FMT_ISO8601_MS = "yyyy-MM-dd'T'HH:mm:ss.FFF"; // 2012-11-19T19:57:06.031
         public const string FMT_ISO8601_MS_TZ = "yyyy-MM-dd'T'HH:mm:ss.FFFK"; // 2012-11-19T19:57:06.031+02:00
         /// <summary>
-        /// This is a composite format for String.Format, not a date pattern; DateTimeParser passes
-        /// it to ParseExact, where the braces and digits do not form a valid pattern.
+        /// This is a composite format for String.Format, not a date pattern.
         /// </summary>
         public const string FMT_YEARMONTHDAY = "{0:D4}-{1:D2}-{2:D2}"; // this format is for building a string N-N-N from three scalars.
 
@@ -69,9 +68,7 @@ namespace Qualerex.Common.Utils.Helpers
                                 // select automatically the ISO date only format with two '-' characters:
                                 if (datetimeString.IndexOf('-') > 0)
                                 {
-                                    // This parse fails, so dashed dates always land in the catch
-                                    // and are parsed with culture-dependent TryParse.
-                                    datetimeValue = DateTime.ParseExact(datetimeString, FMT_YEARMONTHDAY, CultureInfo.InvariantCulture);
+                                    datetimeValue = DateTime.ParseExact(datetimeString, FMT_DATE, CultureInfo.InvariantCulture);
                                 }
                                 else
                                 {

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using Qualerex.Infra.Logger;
 using System.Text.RegularExpressions;
 using System.Collections;
 using System.CodeDom;

@@ -25,18 +25,18 @@ namespace Qualerex.Common.Utils.Monitoring
         /// <param name="counters"> Collection of texts and types. </param>
         public BasePerformanceCountersManager(string instanceName, string category, string categoryDescription, PerformanceCounterCategoryType categoryType, SingleCounterData[] counters, bool rebuildCategory, bool runExe = false)
         {
-            Logger.CreateMessage(PkgID.PKF_TIMER).Info("~In: starting performance manager");
+            Logger.CreateMessage(PkgID.PERFMON).Info("~In: starting performance manager");
             _counters = new Dictionary<string, PerformanceCounter>();
             if (runExe)
             {
-                Logger.CreateMessage(PkgID.PKF_TIMER).Info("runExe mode started");
+                Logger.CreateMessage(PkgID.PERFMON).Info("runExe mode started");
                 // In runExe mode the category is created by a remote helper command through a
                 // local tunnel token. If there is no token, the constructor returns with no
                 // counters, and later updates do nothing.
                 var serverRespToken = MUtil_RoutingTable.GetLocalTnlToken();
                 if (serverRespToken == null)
                 {
-                    Logger.CreateMessage(PkgID.PKF_TIMER).Error("token is null, break");
+                    Logger.CreateMessage(PkgID.PERFMON).Error("token is null, break");
                     return;
                 }
                 MUtil_TnlToken.SetTokenNetworkProps(serverRespToken);
@@ -54,24 +54,24 @@ namespace Qualerex.Common.Utils.Monitoring
                     string msgClient = "", msgServer = "";
                     var arguments = " " + QuoteArgument(instanceName) + " " + QuoteArgument(category) + " " + QuoteArgument(categoryDescription) + " " +
                                     QuoteArgument(categoryType.ToString()) + " " + QuoteArgument(path) + " " + QuoteArgument(rebuildCategory.ToString());
-                    Logger.CreateMessage(PkgID.PKF_TIMER).Debug("before running cmdline with SVFT: " + EXECMD + arguments);
+                    Logger.CreateMessage(PkgID.PERFMON).Debug("before running cmdline with SVFT: " + EXECMD + arguments);
                     try
                     {
                         client.RunCommandLine(EXECMD, arguments, null, ref rc, ref msgClient, ref msgServer);
                         if (rc != 0)
                         {
-                            Logger.CreateMessage(PkgID.PKF_TIMER).Error("failed to create perfmon category with status: " + rc);
-                            Logger.CreateMessage(PkgID.PKF_TIMER).Error("cmdline response: " + msgClient + ", error response: " + msgServer);
+                            Logger.CreateMessage(PkgID.PERFMON).Error("failed to create perfmon category with status: " + rc);
+                            Logger.CreateMessage(PkgID.PERFMON).Error("cmdline response: " + msgClient + ", error response: " + msgServer);
                             // A nonzero status aborts construction. The finally block still
                             // deletes the temp file.
                             throw new ApplicationException(string.Format("Category creation exe command failed: category = {0}, instance = {1}.", category, instanceName));
                         }
-                        Logger.CreateMessage(PkgID.PKF_TIMER).Info("succeeded to create perfmon category");
+                        Logger.CreateMessage(PkgID.PERFMON).Info("succeeded to create perfmon category");
                     }
                     finally
                     {
                         File.Delete(path);
-                        Logger.CreateMessage(PkgID.PKF_TIMER).Debug("deleted temp file from path: " + path);
+                        Logger.CreateMessage(PkgID.PERFMON).Debug("deleted temp file from path: " + path);
                     }
                 }
             }
@@ -138,7 +138,7 @@ namespace Qualerex.Common.Utils.Monitoring
 
         private void writeCountersToFile(string filePath, SingleCounterData[] counters)
         {
-            Logger.CreateMessage(PkgID.PKF_TIMER).Debug("~In writeCountersToFile - writing counters to path: " + filePath);
+            Logger.CreateMessage(PkgID.PERFMON).Debug("~In writeCountersToFile - writing counters to path: " + filePath);
             using (StreamWriter streamWriter = new StreamWriter(filePath))
             {
                 foreach (SingleCounterData counter in counters)
