@@ -16,11 +16,12 @@ namespace Talredex
 
     /// <summary>
     /// What the assign-to dialog assigns: selected studies, a study session, all sessions or a filter.
+    /// The four modes index the dialog's per-mode arrays; "not initialized" is outside them.
     /// </summary>
     public enum ASSIGN_TO_MODES
     {
-        WND_ASSIGN_TO_NOT_INITIALIZE = 0,
-        WND_ASSIGN_TO_STUDIES,
+        WND_ASSIGN_TO_NOT_INITIALIZE = -1,
+        WND_ASSIGN_TO_STUDIES = 0,
         WND_ASSIGN_TO_STUDY_SESSION,
         WND_ASSIGN_TO_ALL_SESSIONS,
         WND_ASSIGN_TO_FILTER_MODE

@@ -702,14 +702,16 @@ namespace Talredex
 			// 
 			// imageList2
 			// 
-			this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList2.ImageStream")));
+			// The image stream art is absent: blank placeholders, one per key below.
+			for (int i = 0; i < 2; i++) this.imageList2.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.imageList2.TransparentColor = System.Drawing.Color.Magenta;
 			this.imageList2.Images.SetKeyName(0, "");
 			this.imageList2.Images.SetKeyName(1, "");
 			// 
 			// imageList1
 			// 
-			this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+			// The image stream art is absent: blank placeholders, one per key below.
+			for (int i = 0; i < 6; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(16, 16));
 			this.imageList1.TransparentColor = System.Drawing.Color.Magenta;
 			this.imageList1.Images.SetKeyName(0, "");
 			this.imageList1.Images.SetKeyName(1, "");

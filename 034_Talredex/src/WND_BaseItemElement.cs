@@ -103,6 +103,15 @@ namespace Talredex
                 }
                 SetDirty(false);
             }
+            else
+            {
+                // Unblocked and the other modes: a dirty item syncs once, as above.
+                if (IsDirty)
+                {
+                    InternalSync();
+                }
+                SetDirty(false);
+            }
          }
 
         public GRAPHIC_CONTEXT_TYPE GraphicContextType

@@ -356,10 +356,14 @@ namespace DevComponents.DotNetBar
             get { return m_Control; }
             set
             {
-                Control parent = m_View != null ? m_View.Parent : null;
+                Control old = m_View;
                 m_Control = value;
-                if (parent != null) { m_View = null; parent.PerformLayout(); }
-                if (parent != null && Parent != null) Parent.OnSubItemsChanged();
+                m_View = null;
+                if (old != null && old.Parent != null)
+                {
+                    old.Parent.Controls.Remove(old);
+                    if (Parent != null) Parent.OnSubItemsChanged();
+                }
             }
         }
         public bool AllowItemResize { get; set; } = true;

@@ -209,7 +209,16 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        protected override void OnClick(EventArgs e) { base.OnClick(e); Expanded = !Expanded; }
+        private Point m_DownAt;
+
+        protected override void OnMouseDown(MouseEventArgs e) { m_DownAt = e.Location; base.OnMouseDown(e); }
+
+        /// <summary>A click without dragging expands or collapses the control.</summary>
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (e.Button == MouseButtons.Left && Math.Abs(e.X - m_DownAt.X) < 3 && Math.Abs(e.Y - m_DownAt.Y) < 3) Expanded = !Expanded;
+        }
     }
 
     /// <summary>A form of the Office 2007 look.</summary>

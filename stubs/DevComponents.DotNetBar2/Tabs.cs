@@ -49,7 +49,13 @@ namespace DevComponents.DotNetBar
         public Control AttachedControl
         {
             get { return m_AttachedControl; }
-            set { m_AttachedControl = value; TabControlPanel p = value as TabControlPanel; if (p != null) p.TabItem = this; }
+            set
+            {
+                m_AttachedControl = value;
+                TabControlPanel p = value as TabControlPanel;
+                if (p != null) p.TabItem = this;
+                if (m_Strip != null) m_Strip.OnTabsChanged();
+            }
         }
         public bool IsSelected { get { return m_Strip != null && m_Strip.SelectedTab == this; } }
         public TabStrip Parent { get { return m_Strip; } }

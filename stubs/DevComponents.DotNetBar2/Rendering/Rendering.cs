@@ -1,5 +1,5 @@
-// Stand-in for DevComponents DotNetBar (DevComponents.DotNetBar.Rendering: GlobalManager, BaseRenderer, Office2007Renderer
-// and their event arguments), written from the callers. Item views call the global renderer after painting themselves.
+// Stand-in for DevComponents DotNetBar (DevComponents.DotNetBar.Rendering: GlobalManager, BaseRenderer, Office2007Renderer),
+// written from the callers. Item views call the global renderer after painting themselves.
 using System;
 using System.Drawing;
 
@@ -20,29 +20,5 @@ namespace DevComponents.DotNetBar.Rendering
 
     public class Office2007Renderer : BaseRenderer
     {
-    }
-}
-
-namespace DevComponents.DotNetBar
-{
-    public class ButtonItemRendererEventArgs : EventArgs
-    {
-        public ButtonItemRendererEventArgs(Graphics g, ButtonItem item) { Graphics = g; ButtonItem = item; }
-        public Graphics Graphics { get; private set; }
-        public ButtonItem ButtonItem { get; private set; }
-    }
-
-    public class SystemCaptionItemRendererEventArgs : EventArgs
-    {
-        public SystemCaptionItemRendererEventArgs(Graphics g, SystemCaptionItem item) { Graphics = g; SystemCaptionItem = item; }
-        public Graphics Graphics { get; private set; }
-        public SystemCaptionItem SystemCaptionItem { get; private set; }
-    }
-
-    /// <summary>The minimize, restore/maximize and close buttons of a form caption.</summary>
-    public class SystemCaptionItem : BaseItem
-    {
-        public bool RestoreMaximizeVisible { get; set; } = true;
-        public bool CloseVisible { get; set; } = true;
     }
 }
