@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ATL;
 using PMUI;
+using SCN;
 
 internal partial class Module1
 {

@@ -26,7 +26,8 @@ public class PMUI_Listener
     }
     unsafe public void ProduceCommand(REPINFRA.BaseEventArgs args)
     {
-        SCN_CmdWrapper* pCmd = ((SCN_CmdWrapper*)Module1.@new(8u));
+        // The wrapper holds a 4-byte field and then the root pointer at full width.
+        SCN_CmdWrapper* pCmd = ((SCN_CmdWrapper*)Module1.@new((uint)(4 + IntPtr.Size)));
         SCN_CmdWrapper* result;
         try
         {
@@ -38,15 +39,14 @@ public class PMUI_Listener
             Module1.delete((void*)pCmd);
             throw;
         }
-        // The GCHandle value is kept in a 4-byte int, which holds it whole only in a 32-bit
-        // process.
-        NativeHandle* pGCHandle = ((NativeHandle*)Module1.@new(4u));
+        // The GCHandle value is kept at full pointer width.
+        NativeHandle* pGCHandle = ((NativeHandle*)Module1.@new((uint)IntPtr.Size));
         NativeHandle* result2;
         try
         {
             if (pGCHandle != null)
             {
-                *(int*)pGCHandle = (int)((IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null)).ToPointer();
+                *(IntPtr*)pGCHandle = (IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
             }
             result2 = pGCHandle;
         }
@@ -56,7 +56,7 @@ public class PMUI_Listener
             throw;
         }
         *(NativeHandle**)((byte*)result + 4) = result2;
-        IntPtr ptr = new IntPtr(*(int*)result2);
+        IntPtr ptr = *(IntPtr*)result2;
         System.Runtime.InteropServices.GCHandle gcHandleWND_PM_Target_SEARCH_TARGET_DATA = (System.Runtime.InteropServices.GCHandle)ptr;
         // The handle roots args, so the native command can reach it until the handle is freed.
         gcHandleWND_PM_Target_SEARCH_TARGET_DATA.Target = args;

@@ -23,7 +23,7 @@ public class UserInfoWrapperListener
         // not keep the pointer after the call returns.
         using (Infra.NonManagedString nativetoolID = new Infra.NonManagedString(e.ToolID))
         {
-            Module1.imw(m_pUserInfoHandler, nativetoolID.op_Implicit(), e.MonitorID);
+            Module1.imw(m_pUserInfoHandler, nativetoolID, e.MonitorID);
         }
         GC.KeepAlive(this);
     }

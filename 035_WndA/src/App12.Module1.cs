@@ -1,3 +1,4 @@
+namespace WndA {
 internal partial class Module1 {
     internal unsafe static void DestructBaseCmdNoCom(ACMD_BaseCmdNoCOM* e) {
         gra((ACMD_BaseCmd*)e);
@@ -1141,4 +1142,5 @@ internal partial class Module1 {
         }
         return e;
     }
+}
 }

@@ -1,3 +1,4 @@
+namespace WndA {
 internal partial class Module1 {
     /// <summary>
     /// The mode is a 32-bit int stored at byte offset 60 of the command.
@@ -171,11 +172,11 @@ internal partial class Module1 {
         Talredex.Wnd_UiServices.Instance.CloseMessageAlert();
     }
 
-    internal static unsafe void ShowMessageAlert(WNDA_ALERT_MSG_TYPE pType, int pMsgID, char* pMsgTitle, char* pMsgText, int pShowTime) {
+    internal static unsafe void ShowMessageAlert(Talredex.WND_ALERT_MSG_TYPE pType, int pMsgID, char* pMsgTitle, char* pMsgText, int pShowTime) {
         Talredex.Wnd_UiServices.Instance.ShowMessageAlert(pType, pMsgID, new string(pMsgTitle), new string(pMsgText), pShowTime);
     }
 
-    internal static unsafe void ShowMessageAlert(WNDA_ALERT_MSG_TYPE pType, char* pMsgID, char* pMsgTitle, char* pMsgText, int pShowTime) {
+    internal static unsafe void ShowMessageAlert(Talredex.WND_ALERT_MSG_TYPE pType, char* pMsgID, char* pMsgTitle, char* pMsgText, int pShowTime) {
         Talredex.Wnd_UiServices.Instance.ShowMessageAlert(pType, new string(pMsgID), new string(pMsgTitle), new string(pMsgText), pShowTime);
     }
 
@@ -250,4 +251,5 @@ internal partial class Module1 {
     internal static unsafe void SetEventType(WndA_UserEvent* userEvent, WndA_UserEvent._WndA_UserEventType type) {
         *(int*)((nint)userEvent + 64) = (int)type;
     }
+}
 }

@@ -7,6 +7,7 @@ using ATL;
 using Talredex;
 using WNDM;
 
+namespace WndA {
 internal partial class Module1
 {
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -17,13 +18,13 @@ internal partial class Module1
 
 	internal static unsafe uint dtu(WndA_BaseWnd* e, uint nIDEvent, uint nElapse)
 	{
-		return (uint)SetTimer(*(int*)((nint)e + 156), nIDEvent, nElapse, null);
+		return (uint)SetTimer((HWND__*)*(int*)((nint)e + 156), nIDEvent, nElapse, null);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool dtv(WndA_BaseWnd* e, uint nIDEvent)
 	{
-		return KillTimer(*(int*)((nint)e + 156), nIDEvent) != 0;
+		return KillTimer((HWND__*)*(int*)((nint)e + 156), nIDEvent) != 0;
 	}
 
 	internal unsafe static WndA_BaseWnd* dtw(HWND__* wnd)
@@ -668,7 +669,7 @@ internal partial class Module1
 		*(int*)e = ptr;
 		if (ptr != 0)
 		{
-			gqr(ptr + 4);
+			gqr((mw*)(ptr + 4));
 		}
 		return e;
 	}
@@ -1137,4 +1138,5 @@ internal partial class Module1
 		*(int*)((nint)e + 4) = *(int*)((nint)e + 4) + 1;
 		return (uint)(*(int*)((nint)e + 4));
 	}
+}
 }

@@ -15,7 +15,9 @@ namespace UPLib
         MONITOR_RESOLUTION_UNDEFINED = -1,
         MONITOR_RESOLUTION_LOW = 0,
         MONITOR_RESOLUTION_MEDIUM = 1,
-        MONITOR_RESOLUTION_HIGH = 2
+        MONITOR_RESOLUTION_HIGH = 2,
+        /// <summary>The legacy portrait class (ePortrait in a caller); no monitor reports it.</summary>
+        MONITOR_RESOLUTION_PORTRAIT = 3
     }
 
     /// <summary>Kind of display a window draws on.

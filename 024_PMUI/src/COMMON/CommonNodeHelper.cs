@@ -243,7 +243,7 @@ namespace COMMON
                         }
                         catch (System.FormatException)
                         {
-                            Log.Error(PackageID.PMUI_PACKAGE, "Failed to convert time to date time string");
+                            Log.Error(PackageID.PMUI, "Failed to convert time to date time string");
                         }
                         sDate1 = sDate1 + " " + sTime1;
                     }

@@ -167,7 +167,7 @@ namespace COMMON
 			//control for nlistsource
 			if (m_pCurrentDataSource == null)
 			{
-				Infra.Log.Debug(Infra.PackageID.IMG_PLGNS_MODEL, "init current model\n");
+				Infra.Log.Debug(Infra.PackageID.PMUI, "init current model\n");
 				// The model is built on first use. If that fails, no cell value is produced.
 				if (init_current_model() == false)
 					return false;
@@ -176,7 +176,7 @@ namespace COMMON
 			// The index must be in 0 to Count-1. For example, with Count 5, index 5 is rejected.
 			if ((m_pCurrentDataSource == null) || (nListSource >= m_pCurrentDataSource.Count) || (nListSource < 0))
 			{
-				Infra.Log.Debug(Infra.PackageID.IMG_PLGNS_MODEL, "index out of range\n");
+				Infra.Log.Debug(Infra.PackageID.PMUI, "index out of range\n");
 				return false;
 			}
 

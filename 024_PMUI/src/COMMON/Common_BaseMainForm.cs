@@ -21,7 +21,7 @@ namespace COMMON
 		static extern int LockWindowUpdate(IntPtr hWndLock);
 
 		/// <summary>
-		/// Indexed by VIEW_TYPE. It must hold VIEW_TYPE.Count views before Init, ToggleLayout or
+		/// Indexed by VIEW_TYPE. It must hold VIEW_TYPE.Num_Views_Types views before Init, ToggleLayout or
 		/// the layout methods run, because they all index it from 0 to Count-1.
 		/// </summary>
 		protected Common_BaseView[] m_pViews;
@@ -61,7 +61,7 @@ namespace COMMON
 			// null.
 			m_pLayoutManager = new WND_LayoutManager();
 			// Each view gets this form as its owner and starts hidden before base.Init runs.
-			for(int i=0;i<(int)COMMON.VIEW_TYPE.Count;i++)
+			for(int i=0;i<(int)COMMON.VIEW_TYPE.Num_Views_Types;i++)
 			{
 				m_pViews[i].MainForm = this;
 				m_pViews[i].Visible = false;
@@ -73,7 +73,7 @@ namespace COMMON
         protected virtual void init_form_layout(WND_UserControl Bar, string sPath)
         {
             System.Collections.ArrayList viewsArray = new System.Collections.ArrayList();
-            for (int vIndex = 0; vIndex < (int)COMMON.VIEW_TYPE.Count; vIndex++)
+            for (int vIndex = 0; vIndex < (int)COMMON.VIEW_TYPE.Num_Views_Types; vIndex++)
             {
                 viewsArray.Add(m_pViews[vIndex]);
             }
@@ -85,7 +85,7 @@ namespace COMMON
         protected virtual void change_form_layout(UPLib.MONITOR_RESOLUTION eResolution, string sPath)
         {
             System.Collections.ArrayList viewsArray = new System.Collections.ArrayList();
-            for (int vIndex = 0; vIndex < (int)COMMON.VIEW_TYPE.Count; vIndex++)
+            for (int vIndex = 0; vIndex < (int)COMMON.VIEW_TYPE.Num_Views_Types; vIndex++)
             {
                 viewsArray.Add(m_pViews[vIndex]);
             }
@@ -101,7 +101,7 @@ namespace COMMON
 			int nLeft =  0;
 			int nTop = 0;
 
-			Infra.Log.Debug(Infra.PackageID.ePMUI_MASTER,
+			Infra.Log.Debug(Infra.PackageID.PMUI,
 				" got position for the main window Top=" + nTop.ToString() + " and Left=" + nLeft.ToString() + "\n");
 
 		}
@@ -122,7 +122,7 @@ namespace COMMON
 			CFGLib.CFG_ITree pLayout = m_pUP.get_SubTreeOnlyWithValues(sPath + "\\toggle_layouts");
 			if(pLayout == null) 
 			{
-				Infra.Log.Error(Infra.PackageID.ePMUI_MASTER, "toggle layout tree is null\n");
+				Infra.Log.Error(Infra.PackageID.PMUI, "toggle layout tree is null\n");
 				return;
 			}
 			// Only "layout1" and "layout2" are read. An empty value leaves that slot unchanged, so
@@ -146,7 +146,7 @@ namespace COMMON
 			}
 			else
 			{
-				Infra.Log.Debug(Infra.PackageID.ePMUI_MASTER, "Failed to get series view mode tree\n");
+				Infra.Log.Debug(Infra.PackageID.PMUI, "Failed to get series view mode tree\n");
 			}
 			// Any configured value other than Thumbnails gives the Text view.
 			if(nDefaultViewMode == (int)VIEW_TYPE.Thumbnails)
@@ -386,7 +386,7 @@ namespace COMMON
             m_pLayoutManager.SaveLayout(m_pLayoutManager.CurrentLayout, false, m_pLayoutManager.CurrentLayout,
                 m_pLayoutManager.CurrentResolution);
             // Every view is hidden before the layout changes.
-            for (int vIndex = 0; vIndex < (int)COMMON.VIEW_TYPE.Count; vIndex++)
+            for (int vIndex = 0; vIndex < (int)COMMON.VIEW_TYPE.Num_Views_Types; vIndex++)
             {
                 this.m_pViews[vIndex].Visible = false;
             }

@@ -255,7 +255,7 @@ namespace COMMON
 			// A negative model id is logged and the object is not added.
 			if(o.nModelID < 0)
 			{
-				Infra.Log.Error(Infra.PackageID.ePMUI_MASTER,"invalid model id\n");
+				Infra.Log.Error(Infra.PackageID.PMUI,"invalid model id\n");
 				return;
 			}
 			Hashtable pTable = m_aSelections[(int)eType];

@@ -51,7 +51,7 @@ namespace COMMON
 
         protected Common_BaseView[] m_pViews;
 
-        protected Common_NodeHelper[] m_pNodeHelper = new Common_NodeHelper[(int)TAB_TYPE.TAB_NUM];
+        protected Common_NodeHelper[] m_pNodeHelper = new Common_NodeHelper[(int)VIEW_TYPE.Num_Views_Types];
 
         private string m_sOrgIconSize;
 
@@ -62,26 +62,26 @@ namespace COMMON
          */
         public virtual void Init()
         {
-            Log.Debug(PackageID.PACKAGE_ID_CLIENT_COMMON, "Start init common manager\n");
+            Log.Debug(PackageID.PMUI, "Start init common manager\n");
 
             // The selection manager is initialized first because the node helpers and views are
             // handed it below and may use it in their own Init.
             m_pSelectionManager.Init();
 
-            Log.Debug(PackageID.PACKAGE_ID_CLIENT_COMMON, "Before creating all views\n");
+            Log.Debug(PackageID.PMUI, "Before creating all views\n");
             DateTime pStartDT = System.DateTime.Now;
             create_views();
             // TimeSpan.Milliseconds is only the milliseconds component (0-999), not the total, so
             // a creation taking 1.25 s logs 250.
-            Log.Debug(PackageID.PACKAGE_ID_CLIENT_COMMON, "=====>Creation of views= " + System.Convert.ToString((System.DateTime.Now - pStartDT).Milliseconds) + "\n");
-            Log.Debug(PackageID.PACKAGE_ID_CLIENT_COMMON, "After creating all views\n");
+            Log.Debug(PackageID.PMUI, "=====>Creation of views= " + System.Convert.ToString((System.DateTime.Now - pStartDT).Milliseconds) + "\n");
+            Log.Debug(PackageID.PMUI, "After creating all views\n");
 
             // The views array must exist here, so create_views has to fill m_pViews before the
             // main form gets it; the base create_views leaves it unset.
             m_pMainForm.Views = m_pViews;
             m_pMainForm.Init();
             
-            for (int nV = 0; nV < (int)TAB_TYPE.TAB_NUM; nV++)
+            for (int nV = 0; nV < (int)VIEW_TYPE.Num_Views_Types; nV++)
             {
                 // Node helper slots may stay null, so each is checked; the views below are not
                 // checked and every slot up to TAB_NUM must hold a view.
@@ -91,7 +91,7 @@ namespace COMMON
 
 			// All views get listener, UI, selection manager, config helper and node helpers before
 			// any view's Init runs in the next loop, so Init can rely on every view being wired.
-			for (int nV = 0; nV < (int)TAB_TYPE.TAB_NUM; nV++)
+			for (int nV = 0; nV < (int)VIEW_TYPE.Num_Views_Types; nV++)
 			{
 				m_pViews[nV].AddListener(m_pMainForm.MyAppearanceProperties);
 				m_pViews[nV].InitUI();
@@ -100,10 +100,10 @@ namespace COMMON
 				m_pViews[nV].NodeHelpers = m_pNodeHelper;
             }
 
-			for (int nV = 0; nV < (int)TAB_TYPE.TAB_NUM; nV++)
+			for (int nV = 0; nV < (int)VIEW_TYPE.Num_Views_Types; nV++)
 				m_pViews[nV].Init();
 
-            Log.Debug(PackageID.PACKAGE_ID_CLIENT_COMMON, "Finish init common manager\n");
+            Log.Debug(PackageID.PMUI, "Finish init common manager\n");
         }
 
         /**
@@ -118,7 +118,7 @@ namespace COMMON
             m_pMainForm.SaveAllLayouts(true, m_pMainForm.LayoutInNormalView());
 
             //call uninit on each view to enable the views to clean up as well.
-            for (int nV = 0; nV < (int)TAB_TYPE.TAB_NUM; nV++)
+            for (int nV = 0; nV < (int)VIEW_TYPE.Num_Views_Types; nV++)
                 m_pViews[nV].Uninitialize();
 
             //main form clean-up follows view cleaning so that the views
@@ -156,7 +156,7 @@ namespace COMMON
         protected virtual void save_icon_size(string sPath)
         {
             UP_ITree pUP = new UP_ManagerClass();
-            PMUI.PMUI_SeriesGroupMainView pSGView = (PMUI.PMUI_SeriesGroupMainView)m_pViews[(int)TAB_TYPE.SERIES];
+            PMUI.PMUI_SeriesGroupMainView pSGView = (PMUI.PMUI_SeriesGroupMainView)m_pViews[(int)VIEW_TYPE.Thumbnails];
             ICON_SIZE eSize = m_pMainForm.GetIconSize();
             string sValue = pUP.get_Value(sPath);
             // The icon size is written back only if the stored value still matches the one read at
@@ -191,7 +191,7 @@ namespace COMMON
                     change_icon_size(ICON_SIZE.LARGE_ICON);
             }
             else
-				Log.Error(PackageID.PACKAGE_ID_CLIENT_COMMON, "Can't init icon size sPath=" + sPath+" doesn't exist" + "\n");
+				Log.Error(PackageID.PMUI, "Can't init icon size sPath=" + sPath+" doesn't exist" + "\n");
 		}
 
         protected virtual bool validate_study_sel(object source, ArrayList pList)
@@ -213,7 +213,7 @@ namespace COMMON
             if(nStudyModelID >= m_pModel[m_pSelectionManager.CurrentPatient].Count ||
                nStudyModelID < 0)
             {
-                Log.Error(PackageID.PACKAGE_ID_CLIENT_COMMON, " study selection is invalid - index out of range" + "\n");
+                Log.Error(PackageID.PMUI, " study selection is invalid - index out of range" + "\n");
                 // An out-of-range study index blocks the study UI in addition to rejecting the
                 // selection; the earlier failures return false without blocking.
                 m_pMainForm.BlockStudyUI(true);     
@@ -394,7 +394,7 @@ namespace COMMON
             // The casts assume the concrete PMUI main form and series group view types; any other
             // type makes them throw.
             PMUI.PMUI_MainForm pMain = (PMUI.PMUI_MainForm)m_pMainForm;
-            PMUI.PMUI_SeriesGroupMainView pSGView = (PMUI.PMUI_SeriesGroupMainView)m_pViews[(int)TAB_TYPE.SERIES];
+            PMUI.PMUI_SeriesGroupMainView pSGView = (PMUI.PMUI_SeriesGroupMainView)m_pViews[(int)VIEW_TYPE.Thumbnails];
 
             if(pSGView != null)
                 pSGView.IconSize = eSize;
@@ -403,7 +403,7 @@ namespace COMMON
 
         protected virtual void register_events()
         {
-            for(int nV=0;nV < (int)TAB_TYPE.TAB_NUM;nV++)
+            for(int nV=0;nV < (int)VIEW_TYPE.Num_Views_Types;nV++)
                 register_view_events(m_pViews[nV]);
 
             m_pMainForm.WindowClosing += new Common_BaseMainForm.WindowClosingHandler(OnWindowClosing);
@@ -414,7 +414,7 @@ namespace COMMON
          */
         protected virtual void unregister_events()
         {
-            for (int nV = 0; nV < (int)TAB_TYPE.TAB_NUM; nV++)
+            for (int nV = 0; nV < (int)VIEW_TYPE.Num_Views_Types; nV++)
                 unregister_view_events(m_pViews[nV]);
             m_pMainForm.WindowClosing -= new Common_BaseMainForm.WindowClosingHandler(OnWindowClosing);
         }
@@ -461,17 +461,17 @@ namespace COMMON
             { 
 				// Node helpers get the model before the views, and m_pModel is set last, so during
 				// the view assignments the field still holds the previous model.
-				for (int nV=0;nV<(int)TAB_TYPE.TAB_NUM;nV++)
+				for (int nV=0;nV<(int)VIEW_TYPE.Num_Views_Types;nV++)
 				{
 					if (m_pNodeHelper[nV] != null)
 						m_pNodeHelper[nV].Model = value;
 				}
-				Log.Debug(PackageID.PACKAGE_ID_CLIENT_COMMON, " setting Model manager" + "\n");
-			    for(int nV=0;nV<(int)TAB_TYPE.TAB_NUM;nV++)
+				Log.Debug(PackageID.PMUI, " setting Model manager" + "\n");
+			    for(int nV=0;nV<(int)VIEW_TYPE.Num_Views_Types;nV++)
 					m_pViews[nV].Node = value;
 
 				m_pModel = value;
-				Log.Debug(PackageID.PACKAGE_ID_CLIENT_COMMON, " finish setting Model manager" + "\n");
+				Log.Debug(PackageID.PMUI, " finish setting Model manager" + "\n");
 			}
         }
        
@@ -583,7 +583,7 @@ namespace COMMON
             // given either way.
             if (!m_pMainForm.Visible)
             {
-                Log.Debug(PackageID.PACKAGE_ID_CLIENT_COMMON, "Before showing pmui" + "\n");
+                Log.Debug(PackageID.PMUI, "Before showing pmui" + "\n");
                 m_pMainForm.OpenForm(bLoadFromConfiguration);
             }
             m_pMainForm.Focus();
@@ -596,7 +596,7 @@ namespace COMMON
         {
             if (m_pMainForm.Visible)
             {
-                Log.Debug(PackageID.PACKAGE_ID_CLIENT_COMMON, "Before hiding pmui" + "\n");
+                Log.Debug(PackageID.PMUI, "Before hiding pmui" + "\n");
                 m_pMainForm.CloseForm();
             }
         }
@@ -629,8 +629,8 @@ namespace COMMON
                 {
                     continue;
                 }
-                string sGrpId = pCurrNode.GetField("GROUP_ID");
-                string sType = pCurrNode.GetField("GROUP_TYPE");
+                string sGrpId = pCurrNode.GetField("GROUP_ID", -1);
+                string sType = pCurrNode.GetField("GROUP_TYPE", -1);
                 // skip all and tissue groups
                 if (sType == "PM_GROUP_ALL" || sType == "PM_GROUP_TISSUE")
                     continue;
@@ -642,7 +642,7 @@ namespace COMMON
                 }
                 else
                 {
-                    Log.Debug(PackageID.PACKAGE_ID_CLIENT_COMMON, "Invalid group id" + "\n");
+                    Log.Debug(PackageID.PMUI, "Invalid group id" + "\n");
                 }
             }
             return alResult;
@@ -676,8 +676,8 @@ namespace COMMON
 				{
 					int nS = (int)alSelModelIDs[nJ];
 					PM_BaseNodeBindingWrapper pCurrNode = m_pModel[m_pSelectionManager.CurrentPatient][pSeleObj.nModelID][nS];
-					string sGrpId = pCurrNode.GetField("GROUP_ID");
-					string sType = pCurrNode.GetField("GROUP_TYPE");
+					string sGrpId = pCurrNode.GetField("GROUP_ID", -1);
+					string sType = pCurrNode.GetField("GROUP_TYPE", -1);
 					// Same filter as GetAllCandidateGroupsForPrinting, but limited to the selected
 					// groups.
 					if (pCurrNode.NodeType == XNODELib.XNODE_NodeType.XNODE_NT_SERIES_GROUP && (sType != "PM_GROUP_ALL" && sType != "PM_GROUP_TISSUE") && Wnd_UiServices.Instance.IsNumeric(sGrpId))
@@ -701,7 +701,7 @@ namespace COMMON
 				{
 					int nS = (int)alSelModelIDs[nJ];
 					PM_BaseNodeBindingWrapper pCurrNode = m_pModel[m_pSelectionManager.CurrentPatient][pSeleObj.nModelID][nS];
-					string sGrpId = pCurrNode.GetField("GROUP_ID");
+					string sGrpId = pCurrNode.GetField("GROUP_ID", -1);
 					// Unlike the printing variant, node type and group type are not filtered here;
 					// any selected node with a numeric id is included.
 					if (Wnd_UiServices.Instance.IsNumeric(sGrpId))
@@ -715,8 +715,8 @@ namespace COMMON
 
         public virtual void HandleCommand(string cmdId)
         {
-            PMUI.PMUI_SeriesGroupMainView pSGView = (PMUI.PMUI_SeriesGroupMainView)m_pViews[(int)TAB_TYPE.SERIES];
-            PMUI.PMUI_StudiesListView pSLView = (PMUI.PMUI_StudiesListView)m_pViews[(int)TAB_TYPE.STUDIES];
+            PMUI.PMUI_SeriesGroupMainView pSGView = (PMUI.PMUI_SeriesGroupMainView)m_pViews[(int)VIEW_TYPE.Thumbnails];
+            PMUI.PMUI_StudiesListView pSLView = (PMUI.PMUI_StudiesListView)m_pViews[(int)VIEW_TYPE.StudiesList];
             PMUI.PMUI_MainForm pMain = (PMUI.PMUI_MainForm)m_pMainForm;
             
             // Any command beginning with "pmui.filter" goes to the studies view, which receives
@@ -729,13 +729,13 @@ namespace COMMON
             else if (cmdId == "pmui.layout")
                 m_pMainForm.ToggleLayout();
             else if (cmdId == "pmui.report.view")
-                m_pMainForm.ChangeView(VIEW_TYPE.Report, m_pViews[(int)TAB_TYPE.REPORT]);
+                m_pMainForm.ChangeView(VIEW_TYPE.Report, m_pViews[(int)VIEW_TYPE.Report]);
             else if (cmdId == "pmui.strip")
                 ChangeToStripPMUI();
             else if (cmdId == "pmui.thumbnails.view")
-                m_pMainForm.ChangeView(VIEW_TYPE.Thumbnails, m_pViews[(int)TAB_TYPE.SERIES]);
+                m_pMainForm.ChangeView(VIEW_TYPE.Thumbnails, m_pViews[(int)VIEW_TYPE.Thumbnails]);
             else if (cmdId == "pmui.text.view")
-                m_pMainForm.ChangeView(VIEW_TYPE.Text, m_pViews[(int)TAB_TYPE.SERIES]);
+                m_pMainForm.ChangeView(VIEW_TYPE.Text, m_pViews[(int)VIEW_TYPE.Thumbnails]);
             else if (cmdId == "pmui.expand.all")
             {
                 if(pSGView != null)
@@ -824,7 +824,7 @@ namespace COMMON
         public virtual XNODELib.XNODE_INode get_SelectedStudy()
         {
             int nIndex = get_selected(m_pSelectionManager.CurrentPatient, SELECTION_TYPE.STUDY_SEL);
-            Log.Debug(PackageID.PACKAGE_ID_CLIENT_COMMON, "Selected study id=" + nIndex.ToString());
+            Log.Debug(PackageID.PMUI, "Selected study id=" + nIndex.ToString());
 			return m_pModel[m_pSelectionManager.CurrentPatient][nIndex].XNode;
         }
 
@@ -869,7 +869,7 @@ namespace COMMON
                     PM_BaseNodeBindingWrapper pCurrNode = m_pModel[m_pSelectionManager.CurrentPatient][pSeleObj.nModelID][nV];
                     if (pCurrNode.NodeType == XNODELib.XNODE_NodeType.XNODE_NT_SERIES)
                     {
-                        string sVal = pCurrNode.GetField("SERIES_INSTANCE_UID");
+                        string sVal = pCurrNode.GetField("SERIES_INSTANCE_UID", -1);
                         alResult.Add(sVal);
                     }
                 }
@@ -890,7 +890,7 @@ namespace COMMON
 					PM_BaseNodeBindingWrapper pCurrNode = m_pModel[m_pSelectionManager.CurrentPatient][pSeleObj.nModelID][nV];
 					if (pCurrNode.NodeType == XNODELib.XNODE_NodeType.XNODE_NT_SERIES)
 					{
-						string sValue = pCurrNode.GetField("GROUP_TYPE");
+						string sValue = pCurrNode.GetField("GROUP_TYPE", -1);
 						// The all-in-one check for series looks for "PM_SERIES_ALL" on series
 						// nodes, while the group check looks for "PM_GROUP_ALL" on group nodes.
 						if (sValue == "PM_SERIES_ALL")
@@ -916,7 +916,7 @@ namespace COMMON
 					PM_BaseNodeBindingWrapper pCurrNode = m_pModel[m_pSelectionManager.CurrentPatient][pSeleObj.nModelID][nV];
 					if (pCurrNode.NodeType == XNODELib.XNODE_NodeType.XNODE_NT_SERIES_GROUP)
 					{
-						string sValue = pCurrNode.GetField("GROUP_TYPE");
+						string sValue = pCurrNode.GetField("GROUP_TYPE", -1);
 						if (sValue == "PM_GROUP_ALL")
 						{
 							return true;
@@ -929,7 +929,7 @@ namespace COMMON
 
         public virtual void CompleteLoadStudy()
         {
-            PMUI.PMUI_SeriesGroupMainView pSGView = (PMUI.PMUI_SeriesGroupMainView)m_pViews[(int)TAB_TYPE.SERIES];
+            PMUI.PMUI_SeriesGroupMainView pSGView = (PMUI.PMUI_SeriesGroupMainView)m_pViews[(int)VIEW_TYPE.Thumbnails];
             pSGView.CompleteLoadStudy();
         }
 
@@ -945,7 +945,7 @@ namespace COMMON
                 // The main form is updated before the views, and only when sel_change allows it;
                 // the base sel_change always does.
                 m_pMainForm.SelectChanged(args.Source, args.List, args.Type);
-                for (int nV = 0; nV < (int)TAB_TYPE.TAB_NUM; nV++)
+                for (int nV = 0; nV < (int)VIEW_TYPE.Num_Views_Types; nV++)
                 {
                     m_pViews[nV].SelectChanged(args.Source, args.List, args.Type);
                 }

@@ -26,7 +26,8 @@ namespace COMMON
 		PATIENT_SEL,
 		STUDY_SEL,
 		SERIES_GROUP_SEL,
-		IMAGE_SEL
+		IMAGE_SEL,
+		Count
 	}
 
 	public enum SORTING_ORDER
@@ -62,11 +63,18 @@ namespace COMMON
 		NO_VIEW
 	}
 
+	/// <summary>
+	/// The views (StudiesList .. Report) index the manager's view array, in the order of VIEWS;
+	/// Thumbnails, Text and Report are also the series/report modes of the main form.
+	/// </summary>
 	public enum VIEW_TYPE
 	{
+		StudiesList,
 		Thumbnails,
-		Text,
-		Report
+		Minimonitors,
+		Report,
+		Num_Views_Types,
+		Text
 	}
 
 	public delegate void	WindowClosingHandler();

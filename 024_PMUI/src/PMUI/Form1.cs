@@ -79,7 +79,7 @@ namespace PMUI
 			this.pmuI_ReportView1.Name = "pmuI_ReportView1";
 			this.pmuI_ReportView1.Size = new System.Drawing.Size(138, 669);
 			this.pmuI_ReportView1.TabIndex = 1;
-			this.pmuI_ReportView1.ViewID = COMMON.VIEW_ID.REPORT;
+			this.pmuI_ReportView1.ViewID = (int)COMMON.VIEW_TYPE.Report;
 			// 
 			// toolStrip1
 			// 

@@ -68,7 +68,7 @@ namespace PMUI
 				m_sAnnonString = value; 
 				// The string is pushed to every non-null node helper, one per view id below
 				// VIEWS_TOTAL_COUNT. m_pNodeHelpers must have at least that many entries.
-				for (int i = 0; i < (int)COMMON.VIEW_ID.VIEWS_TOTAL_COUNT; i++)
+				for (int i = 0; i < (int)COMMON.VIEW_TYPE.Num_Views_Types; i++)
 				{
 					if (m_pNodeHelpers[i] != null)
 						m_pNodeHelpers[i].AnonymousString = m_sAnnonString;

@@ -29,7 +29,7 @@ namespace PMUI
             // If nothing was read, the table gets a single "default" entry holding sDefaultVal.
             if(pHash.Count == 0) // no reference found
             {
-                Infra.Log.Error(Infra.PackageID.ePMUI_MASTER,"no tag definition\n");
+                Infra.Log.Error(Infra.PackageID.PMUI,"no tag definition\n");
                 pHash.Add("default", sDefaultVal);
             }
         }
@@ -102,7 +102,7 @@ namespace PMUI
 
             if (m_hashProperties.Count == 0)
             {
-                Infra.Log.Debug(Infra.PackageID.ePMUI_MASTER, "Reading unit properites from CFG\n");
+                Infra.Log.Debug(Infra.PackageID.PMUI, "Reading unit properites from CFG\n");
                 UPLib.UP_IManager up = new UPLib.UP_ManagerClass();
                 UPLib.UP_HWManagerClass hwm = new UPLib.UP_HWManagerClass();
                 CFGLib.CFG_ITree pUnitSerGroup = up.get_SubTreeOnlyWithValues("pmaui\\series_group_unit\\properties");
@@ -129,14 +129,14 @@ namespace PMUI
                     }
                 }
                 // Legacy support
-                UNIT_PROPERTIES[] portraitProperties = (UNIT_PROPERTIES[])m_hashProperties[UPLib.MONITOR_RESOLUTION.ePortrait];
+                UNIT_PROPERTIES[] portraitProperties = (UNIT_PROPERTIES[])m_hashProperties[UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_PORTRAIT];
                 // When portrait is not configured, it shares the eDefault array instance.
                 if(portraitProperties == null)
                 {
-                    UNIT_PROPERTIES[] normalProperties = (UNIT_PROPERTIES[])m_hashProperties[UPLib.MONITOR_RESOLUTION.eDefault];
+                    UNIT_PROPERTIES[] normalProperties = (UNIT_PROPERTIES[])m_hashProperties[UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW];
                     if(normalProperties != null)
                     {
-                        m_hashProperties[UPLib.MONITOR_RESOLUTION.ePortrait] = normalProperties;
+                        m_hashProperties[UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_PORTRAIT] = normalProperties;
                     }
                 }
             }

@@ -120,7 +120,7 @@ namespace PMUI
             // maximized), not on every resize step.
             if (m_LastWindowState != this.WindowState)
             {
-                PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_ID.VIEW_ID_SERIES] as PMUI_SeriesGroupMainView;
+                PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_TYPE.Thumbnails] as PMUI_SeriesGroupMainView;
                 view.RecalcLayout();
                 m_LastWindowState = this.WindowState;
             }
@@ -132,7 +132,7 @@ namespace PMUI
             // -1 so it runs once per strip exit.
             if (this.Visible && m_nRecalclayout == 1)
             {
-                PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_ID.VIEW_ID_SERIES] as PMUI_SeriesGroupMainView;
+                PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_TYPE.Thumbnails] as PMUI_SeriesGroupMainView;
                 view.RecalcLayout();
                 m_nRecalclayout = -1;
             }
@@ -154,7 +154,7 @@ namespace PMUI
             this.InitializeComponent();
             // Only the milliseconds component of the elapsed time is logged, so a duration over
             // one second wraps.
-            Log.Debug(PackageID.PACKAGE_ID_REPORT, "=====>Load of PMUI Main view = " + Convert.ToString((DateTime.Now - Start).Milliseconds) + "\n");
+            Log.Debug(PackageID.PMUI, "=====>Load of PMUI Main view = " + Convert.ToString((DateTime.Now - Start).Milliseconds) + "\n");
 
             m_sPath = "pmaui";
             this.Text = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_PMA_PMA_TITLE");
@@ -165,7 +165,7 @@ namespace PMUI
         {
             switch ((uint)m.Msg)
             {
-                case Globals.WM_SYSCOMMAND:
+                case 0x0112: // WM_SYSCOMMAND
                     // WParam of WM_SYSCOMMAND carries the command in its upper bits; the low four
                     // bits are used by the system, so they are masked off before comparing with
                     // SC_MAXIMIZE.
@@ -173,7 +173,7 @@ namespace PMUI
                     // Maximize is intercepted: instead of maximizing, the "pmui.strip" button is
                     // raised to listeners and the message is swallowed, so the base window
                     // procedure never sees it.
-                    if (flags == WinDef.SC_MAXIMIZE)
+                    if (flags == 0xF030) // SC_MAXIMIZE
                     {
                         ButtonClicked("pmui.strip");
                         return;
@@ -185,11 +185,11 @@ namespace PMUI
 
         protected override void UpdateCurrentViewType()
         {
-            if (this.m_pViews[(int)VIEW_ID.VIEW_ID_REPORT].Visible)
+            if (this.m_pViews[(int)VIEW_TYPE.Report].Visible)
                 this.m_eCurrentViewType = VIEW_TYPE.Report;
             else
             {
-                PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_ID.VIEW_ID_SERIES] as PMUI_SeriesGroupMainView;
+                PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_TYPE.Thumbnails] as PMUI_SeriesGroupMainView;
                 this.m_eCurrentViewType = view.ViewMode;
             }
         }
@@ -199,18 +199,18 @@ namespace PMUI
             DateTime Start = DateTime.Now;
             // The organizer tree must be loaded before base.Init and before SetBarModel, which
             // reads the filter settings from it.
-            this.m_pOrganizerTree = WND_BaseForm.m_pUP.get_SubTreeOnlyWithValues(Utils.GetRegSubTree("organizer"));
+            this.m_pOrganizerTree = WND_BaseForm.m_pUP.get_SubTreeOnlyWithValues("organizer");
             this.init_series_view_mode("organizer\\properties");
 
             base.Init();
 
-            PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_ID.VIEW_ID_SERIES] as PMUI_SeriesGroupMainView;
+            PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_TYPE.Thumbnails] as PMUI_SeriesGroupMainView;
             // The series view takes the configured mode unless it is Report, which the series view
             // does not hold.
             if (this.m_eCurrentViewType != VIEW_TYPE.Report)
                 view.ViewMode = this.m_eCurrentViewType;
 
-            Log.Debug(PackageID.PACKAGE_ID_REPORT, "=====>Init of PMUI main form= " + Convert.ToString((DateTime.Now - Start).Milliseconds));
+            Log.Debug(PackageID.PMUI, "=====>Init of PMUI main form= " + Convert.ToString((DateTime.Now - Start).Milliseconds));
 
             CFG_ITree pTree = WND_BaseForm.m_pUP.get_SubTreeOnlyWithValues("study_replacement\\pipes\\default\\refresh_study_replacement");
             // Refresh is allowed only when this configuration subtree exists and has values; its
@@ -290,13 +290,13 @@ namespace PMUI
         public override void UpdateView()
         {
             if (m_BarModel.GetChecked("pmui.report.view"))
-                this.ChangeView(VIEW_TYPE.Report, this.m_pViews[(int)VIEW_ID.VIEW_ID_REPORT]);
+                this.ChangeView(VIEW_TYPE.Report, this.m_pViews[(int)VIEW_TYPE.Report]);
             else
             {
                 if (m_BarModel.GetChecked("pmui.thumbnails.view"))
-                    this.ChangeView(VIEW_TYPE.Thumbnails, this.m_pViews[(int)VIEW_ID.VIEW_ID_SERIES]);
+                    this.ChangeView(VIEW_TYPE.Thumbnails, this.m_pViews[(int)VIEW_TYPE.Thumbnails]);
                 else
-                    this.ChangeView(VIEW_TYPE.Text, this.m_pViews[(int)VIEW_ID.VIEW_ID_SERIES]);
+                    this.ChangeView(VIEW_TYPE.Text, this.m_pViews[(int)VIEW_TYPE.Thumbnails]);
             }
         }
 
@@ -368,7 +368,7 @@ namespace PMUI
 
         void ExpandableSplitter_ExpandedChanged(object sender, EventArgs e)
         {
-            PMUI_SeriesGroupMainView pView = this.m_pViews[(int)VIEW_ID.VIEW_ID_SERIES] as PMUI_SeriesGroupMainView;
+            PMUI_SeriesGroupMainView pView = this.m_pViews[(int)VIEW_TYPE.Thumbnails] as PMUI_SeriesGroupMainView;
             pView.RecalcLayout();
         }
 
@@ -379,9 +379,9 @@ namespace PMUI
 
         public override void CloseSession()
         {
-            Log.Debug(PackageID.PACKAGE_ID_REPORT, "Start close session - save form layout\n");
+            Log.Debug(PackageID.PMUI, "Start close session - save form layout\n");
             base.CloseSession();
-            Log.Debug(PackageID.PACKAGE_ID_REPORT, " End of close session\n");
+            Log.Debug(PackageID.PMUI, " End of close session\n");
         }
 
         public void StartSession(long lResetFilter, long lAllowStickNotes)
@@ -675,7 +675,7 @@ namespace PMUI
             if (m_pViews[1].Parent is PanelEx)
                 pnl = (PanelEx)m_pViews[1].Parent;
             if (pnl == null)
-                pnl = (PanelEx)m_pViews[(int)VIEW_ID.VIEW_ID_REPORT].Parent;
+                pnl = (PanelEx)m_pViews[(int)VIEW_TYPE.Report].Parent;
 
             // The view being replaced is the series view unless the report view is current;
             // m_eCurrentViewType must still hold the old type at this point.
@@ -688,7 +688,7 @@ namespace PMUI
                 EnableSeriesViewButtons(true);
             else
                 EnableSeriesViewButtons(false);
-            PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_ID.VIEW_ID_SERIES] as PMUI_SeriesGroupMainView;
+            PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_TYPE.Thumbnails] as PMUI_SeriesGroupMainView;
 
             // The report type is never written to the series view's mode, so it keeps its last
             // text or thumbnail mode for when the report view is left.
@@ -834,7 +834,7 @@ namespace PMUI
         public override void ToggleLayout()
         {
             base.ToggleLayout();
-            PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_ID.VIEW_ID_SERIES] as PMUI_SeriesGroupMainView;
+            PMUI_SeriesGroupMainView view = this.m_pViews[(int)VIEW_TYPE.Thumbnails] as PMUI_SeriesGroupMainView;
             view.RecalcLayout();
         }
     }

@@ -9,17 +9,13 @@ using CFGLib;
 using UILib;
 using Talredex;
 using Infra;
-using LM2;
 using COMMON;
 using PM;
+#if WNDA
 using WNDA;
+#endif
 
 namespace PMUI {
-    public delegate void ClickHandler(WNDM_UiEventArgs e);
-    public delegate void ShowStripViewHandler();
-    public delegate void DetachStripViewsHandler();
-    public delegate void HideSeriesGroupViewHandler(int nMonitorID);
-    public delegate void ShowSeriesGroupViewHandler(int nMonitorID);
 
     /// <summary>
     /// Coordinates the patient-manager views (list, thumbnails, monitor sketches, report),
@@ -61,9 +57,9 @@ namespace PMUI {
 
             m_pSelectionManager = new PMUI_SelectionManager();
             m_pCFGHelper = new PMUI_CFGHelper();
-            m_pNodeHelper[(int)SELECTION_TYPE.STUDY_SEL] = new PMUI_StudyNodeHelper();
+            m_pNodeHelper[(int)NODES_HELPER_TYPE.STUDY_NODE] = new PMUI_StudyNodeHelper();
             // Slot 2 holds the series helper; slot STUDY_SEL holds the study helper.
-            m_pNodeHelper[2] = new PMUI_SeriesNodeHelper();
+            m_pNodeHelper[(int)NODES_HELPER_TYPE.SERIES_NODE] = new PMUI_SeriesNodeHelper();
         }
 
         public LM2_MSModelRoot MonitorSkecthesModel {
@@ -240,6 +236,7 @@ namespace PMUI {
                     SetFocus(sl, e);
                 }
             } else {
+#if WNDA // WNDA.WndA_Utils (035_WndA) is not in the build yet
                 Wnd_BaseWnd pWndFromCursor = WndA_Utils.WndAFromCursor();
                 if (pWndFromCursor != null) {
                     // The event is re-raised on another control, so a new args object carries the
@@ -256,6 +253,7 @@ namespace PMUI {
                         pView.RaiseMouseWheel(pNewArgs);
                     }
                 }
+#endif
             }
         }
 
@@ -404,11 +402,15 @@ namespace PMUI {
         private void update_ui_according_to_selection(int nIndex) {
             m_pMainForm.BlockUI(false);
             PMUI_MainForm mainForm = (PMUI_MainForm)m_pMainForm;
-            mainForm.UpdateUIAccordingToSelection(nIndex, (PMUI_StudyNodeHelper)m_pNodeHelper[(int)SELECTION_TYPE.STUDY_SEL], m_pModel[m_pSelectionManager.CurrentPatient][nIndex]);
+            mainForm.UpdateUIAccordingToSelection(nIndex, (PMUI_StudyNodeHelper)m_pNodeHelper[(int)NODES_HELPER_TYPE.STUDY_NODE], m_pModel[m_pSelectionManager.CurrentPatient][nIndex]);
         }
 
         public bool IsInFront() {
+#if WNDA // WNDA.WndA_Utils (035_WndA) is not in the build yet
             return (m_pMainForm.Visible && WndA_Utils.IsInFront( (Form)m_pMainForm ));
+#else
+            return m_pMainForm.Visible;
+#endif
         }
 
         public System.Drawing.Rectangle GetPMUIBounds() {
@@ -453,7 +455,7 @@ namespace PMUI {
 
             if (eAction != STUDY_ACTION_TYPE.NO_ACTION) {
 
-                PMUI_StudyNodeHelper sHelper = (PMUI_StudyNodeHelper)m_pNodeHelper[(int)SELECTION_TYPE.STUDY_SEL];
+                PMUI_StudyNodeHelper sHelper = (PMUI_StudyNodeHelper)m_pNodeHelper[(int)NODES_HELPER_TYPE.STUDY_NODE];
                 // If the study has non-DICOM content loaded, any action other than a right-button
                 // press loads it directly and skips explore.
                 if (sHelper != null &&
@@ -704,7 +706,7 @@ namespace PMUI {
             if (m_pStripViewManager == null) {
                 m_pStripViewManager = new PMUI_StStripManager();
                 m_pStripViewManager.BigPMAAppearanceProperties = ((WND_BaseForm)m_pMainForm).MyAppearanceProperties;
-                m_pStripViewManager.NodeHelper = (PMUI_StudyNodeHelper)m_pNodeHelper[(int)SELECTION_TYPE.STUDY_SEL];
+                m_pStripViewManager.NodeHelper = (PMUI_StudyNodeHelper)m_pNodeHelper[(int)NODES_HELPER_TYPE.STUDY_NODE];
                 m_pStripViewManager.CFGHelper = (PMUI_CFGHelper)m_pCFGHelper;
                 m_pStripViewManager.ExploreStudy += new PMUI_StStripManager.ExploreStudyHandler(m_pStripViewManager_ExploreStudy);
                 m_pStripViewManager.LoadStudy += new PMUI_StStripManager.LoadStudyHandler(m_pStripViewManager_LoadStudy);
@@ -778,7 +780,7 @@ namespace PMUI {
             // IndexOf gives a negative value when the node is not in the current patient's model,
             // and that case is logged.
             int nIndex = m_pModel[ m_pSelectionManager.CurrentPatient ].IndexOf( node );
-            PMUI_StudyNodeHelper hStudyHelper = (PMUI_StudyNodeHelper) m_pNodeHelper[ (int)COMMON.SELECTION_TYPE.STUDY_SEL ];
+            PMUI_StudyNodeHelper hStudyHelper = (PMUI_StudyNodeHelper) m_pNodeHelper[(int)NODES_HELPER_TYPE.STUDY_NODE];
             // Studies without non-DICOM content load through the thumbnails view; the rest go
             // through the strip load path.
             if (!hStudyHelper.HasNonDicomLoaded(node)) {

@@ -63,7 +63,7 @@ namespace PMUI
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-			m_eViewID = COMMON.VIEW_ID.MINI_MONI;
+			m_eViewID = (int)COMMON.VIEW_TYPE.Minimonitors;
 			this.AutoScroll = true;
 
 			//init size
@@ -92,15 +92,15 @@ namespace PMUI
 			ctlMS.AddListener(pProperties);
 		}
 
-		LM2.LM2_MSModelRoot m_pModel;
-		public LM2.LM2_MSModelRoot MonitorSkecthesModel
+		LM2_MSModelRoot m_pModel;
+		public LM2_MSModelRoot MonitorSkecthesModel
 		{
 			set
 			{
 				// A null or childless model clears the view instead of being shown.
 				if ((value == null) || (value.NumOfChilds == 0))
 				{
-					Infra.Log.Error(Infra.PackageID.IMG_PLGNS_MODEL, "MonitorSkecthesModel model is null or has no children, we clear our current model");
+					Infra.Log.Error(Infra.PackageID.PMUI, "MonitorSkecthesModel model is null or has no children, we clear our current model");
 					ClearAll();
 					return;
 				}
@@ -126,7 +126,7 @@ namespace PMUI
 		/// Example with two children of 2 and 1 columns: 500/2*3 = 750 by 180, or 1200 by 288 when
 		/// the factor is above 1. With one child of 3 columns: 500*3/2 = 750.
 		/// </summary>
-		private void set_mini_monitors_size(int nFactor, LM2.LM2_MSModelRoot pModel)
+		private void set_mini_monitors_size(int nFactor, LM2_MSModelRoot pModel)
 		{
 			// AutoScroll is off while the size changes and is turned back on at the end.
 			this.AutoScroll = false;

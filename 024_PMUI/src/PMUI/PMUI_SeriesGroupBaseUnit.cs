@@ -344,8 +344,8 @@ namespace PMUI
             // Switching this unit from a single-series node to a multiple-series node rebuilds the
             // buttons for the new node first.
             if (m_pNode != null && 
-				m_pNode.NodeType == XNODE_NodeType.XNODE_ISINGLESERIES_NODE &&
-				pNode.NodeType == XNODE_NodeType.XNODE_IMULTIPLESERIES_NODE)
+				m_pNode.NodeType == XNODE_NodeType.XNODE_NT_SERIES_GROUP &&
+				pNode.NodeType == XNODE_NodeType.XNODE_NT_MULTI_SERIES_GROUP)
 			{
 				m_pNode = pNode;
                 init_buttons();
@@ -366,14 +366,14 @@ namespace PMUI
 		{
 			PerfLog.Log("PMUI", 1, "PMUI Icon Unit ===> m_pNode.GetBitmap");
 
-			int iHandle = 0;
+			IntPtr iHandle = IntPtr.Zero;
 
 			iHandle = m_pNode.GenerateBitmap();
 
 			PerfLog.Log("PMUI", -1, "PMUI Icon Unit ===> m_pNode.GetBitmap");
 
 			// A zero handle means no bitmap was produced; callers must handle a null return.
-			if(iHandle == 0)
+			if(iHandle == IntPtr.Zero)
 			{
 				if(IsItAGroup)
 				{
@@ -386,11 +386,11 @@ namespace PMUI
 				return null;
 			}
 
-			Bitmap bmp = System.Drawing.Image.FromHbitmap(new IntPtr(iHandle));
+			Bitmap bmp = System.Drawing.Image.FromHbitmap(iHandle);
             // FromHbitmap copies the pixels into a managed Bitmap, so the GDI handle from
             // GenerateBitmap can be deleted right away; skipping DeleteObject leaks one GDI object
             // per icon request.
-            Wnd_Win32NativeServices.DeleteObject(new IntPtr(iHandle));
+            Wnd_Win32NativeServices.DeleteObject(iHandle);
 			return bmp;
 		}
 
@@ -424,7 +424,7 @@ namespace PMUI
                 
 				size.Height += 3;
 				int maxwidth = 600;
-				if (m_pMyAppearanceProperties.CurrMonitorResolution != MONITOR_RESOLUTION.MONITOR_LOW) 
+				if (m_pMyAppearanceProperties.CurrMonitorResolution != MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW) 
 				{
 					// Tooltip width limit is 600 px on low-resolution monitors and 800 px on all
 					// others.
@@ -688,21 +688,21 @@ namespace PMUI
 			else if(IsAllInOneSeries == true){
 				return tempStr;
 			}
-			if(m_pNode.NodeType == XNODE_NodeType.XNODE_ISINGLESERIES_NODE)
+			if(m_pNode.NodeType == XNODE_NodeType.XNODE_NT_SERIES_GROUP)
 			{   		
 				if(bIncludePR == false){
 					
 					// Which count is used depends on the node type and on whether PR images are
 					// included.
-					tempStr = m_pNodeHelpers[2].GetFormattedValue("NUMBER_OF_IMAGES_IN_A_GROUP", m_pNode).ToString();
+					tempStr = m_pNodeHelpers[(int)COMMON.NODES_HELPER_TYPE.SERIES_NODE].GetFormattedValue("NUMBER_OF_IMAGES_IN_A_GROUP", m_pNode).ToString();
 				}
 				else{
-					tempStr = m_pNodeHelpers[2].GetFormattedValue("NUMBER_OF_IMAGES_IN_A_GROUP_INCL_PR", m_pNode).ToString();
+					tempStr = m_pNodeHelpers[(int)COMMON.NODES_HELPER_TYPE.SERIES_NODE].GetFormattedValue("NUMBER_OF_IMAGES_IN_A_GROUP_INCL_PR", m_pNode).ToString();
 				}
 
 			}
 			else{
-				tempStr = m_pNodeHelpers[2].GetFormattedValue("NUMBER_OF_SERIES_RELATED_IMAGES", m_pNode).ToString();
+				tempStr = m_pNodeHelpers[(int)COMMON.NODES_HELPER_TYPE.SERIES_NODE].GetFormattedValue("NUMBER_OF_SERIES_RELATED_IMAGES", m_pNode).ToString();
 			}
 
 			return tempStr;
@@ -779,7 +779,7 @@ namespace PMUI
 			{
                 if (m_pNode != null)
                 {
-                    if (m_pNode.NodeType == XNODE_NodeType.XNODE_ISINGLESERIES_NODE)
+                    if (m_pNode.NodeType == XNODE_NodeType.XNODE_NT_SERIES_GROUP)
                     {
                         return true;
                     }
@@ -1047,7 +1047,7 @@ namespace PMUI
 			// The tooltip text is re-read from the node before every display. Grid view shows text
 			// only, and other views also show the icon.
 			update_tooltip();
-			if(m_eViewMode == VIEW_TYPE.GRID_VIEW)
+			if(m_eViewMode == VIEW_TYPE.Text)
 			{
 				create_tooltip(m_pToolTipFont,null);
 			}
@@ -1076,7 +1076,7 @@ namespace PMUI
 			// Keys are considered non visible series...
 
 			if ((pSerie != null) &&
-				(m_pNode.NodeType == XNODE_NodeType.XNODE_IMULTIPLESERIES_NODE) &&
+				(m_pNode.NodeType == XNODE_NodeType.XNODE_NT_MULTI_SERIES_GROUP) &&
 				(pSerie.IconOrigin == XNODE_IconOrigin.XNODE_ICON_ORIGIN_SMALL_TEXT_ONLY))
 			{
 				return true;

@@ -108,7 +108,7 @@ namespace PMUI
             // before the base class sees it.
             if (sMod != "PR" && sMod != "SR")
             {
-                sMod = m_pNodeHelpers[2].ClearPRSRInModalityStr(sMod);
+                sMod = m_pNodeHelpers[(int)COMMON.NODES_HELPER_TYPE.SERIES_NODE].ClearPRSRInModalityStr(sMod);
             }
 
             // Must run before IsKeyGroup is read, because the base class sets up the node that
@@ -146,7 +146,7 @@ namespace PMUI
                                              double nOldFactor,
                                              int nMonitor)
         {
-            Infra.Log.Debug(Infra.PackageID.Pmui, "Start UIFactorChanged");
+            Infra.Log.Debug(Infra.PackageID.PMUI, "Start UIFactorChanged");
 
             //Destroys the superToolTips
             m_pSuperToolTipInfo = null;
@@ -164,7 +164,7 @@ namespace PMUI
             base.Width = arrUnitProps[(int)m_eIconSize].nIconSize + 8;
             base.Height = arrUnitProps[(int)m_eIconSize].nIconSize + 8;
 
-            Infra.Log.Debug(Infra.PackageID.Pmui, "Finish UIFactorChanged");
+            Infra.Log.Debug(Infra.PackageID.PMUI, "Finish UIFactorChanged");
         }
 
         //======================================================
@@ -262,7 +262,7 @@ namespace PMUI
                     }
 
                     string strTag;
-                    string strMod = m_pNodeHelpers[2].ClearPRSRInModalityStr(m_sModality);
+                    string strMod = m_pNodeHelpers[(int)COMMON.NODES_HELPER_TYPE.SERIES_NODE].ClearPRSRInModalityStr(m_sModality);
 
                     // Configuration keys are looked up in lower case. Modalities with no entry use
                     // the "default" entry.
@@ -407,7 +407,7 @@ namespace PMUI
                 }
             }
         
-            Infra.Log.Debug(Infra.PackageID.Pmui, "Load Completed\n");
+            Infra.Log.Debug(Infra.PackageID.PMUI, "Load Completed\n");
 
 			base.Invalidate(false);
 
@@ -427,7 +427,7 @@ namespace PMUI
                 { 
                     // Only custom icons are fetched again. Other origins keep their cached scaled
                     // bitmaps.
-                    if (xisNode.IconOrigin == XNODELib.XNODE_IconOrigin.XICON_ORIG_CUSTOM_ICON)
+                    if (xisNode.IconOrigin == XNODELib.XNODE_IconOrigin.XNODE_ICON_ORIGIN_CUSTOM_ICON)
                     {
                         Bitmap bmpTmp = get_group_icon_as_bitmap();
                         if (bmpTmp != null)

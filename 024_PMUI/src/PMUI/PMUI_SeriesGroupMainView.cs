@@ -91,7 +91,7 @@ namespace PMUI
 		public PMUI_SeriesGroupMainView() : base()
 		{
 			InitializeComponent();
-            m_eViewID = COMMON.VIEW_ID.SERIES_GRP_VIEW;			
+            m_eViewID = (int)COMMON.VIEW_TYPE.Thumbnails;			
 		}
 
 		public override void Init()
@@ -404,7 +404,7 @@ namespace PMUI
         {
             set
             {
-                Infra.Log.Debug(Infra.PackageID.PMUI_PKG, "Start change icon size");
+                Infra.Log.Debug(Infra.PackageID.PMUI, "Start change icon size");
                 Cursor.Current = Cursors.WaitCursor;
                 tbl.AutoScroll = false;
                 // LockWindowUpdate can lock only one window at a time and is released by passing
@@ -435,7 +435,7 @@ namespace PMUI
                     scroll_to_control(pSelCtl);
                 }
                 Cursor.Current = Cursors.Default;
-                Infra.Log.Debug(Infra.PackageID.PMUI_PKG, "End change icon size");
+                Infra.Log.Debug(Infra.PackageID.PMUI, "End change icon size");
             }
         }
 
@@ -524,7 +524,7 @@ namespace PMUI
 		
 		public override void ClearAll()
 		{
-            Log.Debug(PackageID.PMUI_PKG, "Start Clear View. Number of study controls=" + tbl.Controls.Count.ToString());
+            Log.Debug(PackageID.PMUI, "Start Clear View. Number of study controls=" + tbl.Controls.Count.ToString());
 			tbl.SuspendLayout();
 
             // Each pass takes the last study control. Disposing a control removes it from its
@@ -557,7 +557,7 @@ namespace PMUI
 			base.ClearAll();
 			// The pending scroll target could refer to a control that was just disposed.
 			m_pControlToScroll = null;
-			Log.Debug(PackageID.PMUI_PKG, "End Clear View");
+			Log.Debug(PackageID.PMUI, "End Clear View");
 		}
 
 		public override void OnPatientChanged(int nIndex)
@@ -571,7 +571,7 @@ namespace PMUI
 
 		public override void OnLoadingstarted(int nPTIndex, int nIndex)
 		{
-            Log.Debug(PackageID.PMUI_PKG, "Got loading started for uid=" + nIndex.ToString() + "\n");
+            Log.Debug(PackageID.PMUI, "Got loading started for uid=" + nIndex.ToString() + "\n");
 			add_study_control(nPTIndex, nIndex);
             base.OnLoadingstarted(nPTIndex, nIndex);
 		}
@@ -634,7 +634,7 @@ namespace PMUI
 			}
 			else
 			{
-				Log.Debug(PackageID.PMUI_PKG, "OnStudyHeaderClicked -select with no action to do \n");
+				Log.Debug(PackageID.PMUI, "OnStudyHeaderClicked -select with no action to do \n");
 				select_study_and_notify(nModelId, COMMON.STUDY_ACTION_TYPE.NO_ACTION);
 			}
 		}
@@ -672,7 +672,7 @@ namespace PMUI
 						pObject.nModelID = (pCtl.Node.IndexOf(pSelUnit.Node));
 						m_pSelectionManager.AddSelection(pCtl.Name, pObject, COMMON.SELECTION_TYPE.SERIES_GROUP_SEL, false);
 						ArrayList ids = m_pSelectionManager.GetSelectedModelIds(pCtl.Name, COMMON.SELECTION_TYPE.SERIES_GROUP_SEL);
-						Log.Debug(PackageID.PMUI_PKG, "OnSeriesGroupClicked -select with no action to do \n");
+						Log.Debug(PackageID.PMUI, "OnSeriesGroupClicked -select with no action to do \n");
 						RaiseSelectionChanged(this, ids, COMMON.SELECTION_TYPE.SERIES_GROUP_SEL, COMMON.STUDY_ACTION_TYPE.NO_ACTION);
 						return;
 					}
@@ -697,7 +697,7 @@ namespace PMUI
 						remove_all_selected();
 						pCtl.DoSelect();
 						ArrayList uids = m_pSelectionManager.GetSelectedModelIds(m_pSelectionManager.CurrentPatient, COMMON.SELECTION_TYPE.STUDY_SEL);
-						Log.Debug(PackageID.PMUI_PKG, "2OnSeriesGroupClicked -select with no action to do ");
+						Log.Debug(PackageID.PMUI, "2OnSeriesGroupClicked -select with no action to do ");
 						RaiseSelectionChanged(this, uids, COMMON.SELECTION_TYPE.STUDY_SEL, COMMON.STUDY_ACTION_TYPE.NO_ACTION);
 					}
 				}
@@ -706,7 +706,7 @@ namespace PMUI
 				pObject2.nModelID = pCtl.Node.IndexOf(pSelUnit.Node);
 				m_pSelectionManager.AddSelection(pCtl.Name, pObject2, COMMON.SELECTION_TYPE.SERIES_GROUP_SEL, true);
 				ArrayList ids2 = m_pSelectionManager.GetSelectedModelIds(pCtl.Name, COMMON.SELECTION_TYPE.SERIES_GROUP_SEL);
-				Log.Debug(PackageID.PMUI_PKG, "3OnSeriesGroupClicked -select with no action to do ");
+				Log.Debug(PackageID.PMUI, "3OnSeriesGroupClicked -select with no action to do ");
 				RaiseSelectionChanged(this, ids2, COMMON.SELECTION_TYPE.SERIES_GROUP_SEL, COMMON.STUDY_ACTION_TYPE.NO_ACTION);
 			}
 		}
@@ -729,10 +729,10 @@ namespace PMUI
 		/// </summary>
 		public override void OnAllContextChanged(ArrayList value)
 		{
-            Log.Debug(PackageID.PMUI_PKG, " series view - start  OnAllContextChanged\n");
+            Log.Debug(PackageID.PMUI, " series view - start  OnAllContextChanged\n");
             if (!init_current_model())
             {
-                Log.Debug(PackageID.PMUI_PKG, " series view -OnAllContextChanged finish (model initialization failed)\n");
+                Log.Debug(PackageID.PMUI, " series view -OnAllContextChanged finish (model initialization failed)\n");
                 return;
             }
 
@@ -778,17 +778,17 @@ namespace PMUI
 
 			tbl.ResumeLayout();
 			Wnd_Win32NativeServices.LockWindowUpdate (IntPtr.Zero);
-            Log.Debug(PackageID.PMUI_PKG, " series view - finish OnAllContextChanged\n");
+            Log.Debug(PackageID.PMUI, " series view - finish OnAllContextChanged\n");
 		}
 
 		public override PM_BaseNodeBindingWrapper Node
 		{
 			set
 			{
-                Log.Debug(PackageID.PMUI_PKG, " series view - set model \n");
+                Log.Debug(PackageID.PMUI, " series view - set model \n");
 				m_pNode = value;
 				init_current_model();
-                Log.Debug(PackageID.PMUI_PKG, " series view  - set model \n");
+                Log.Debug(PackageID.PMUI, " series view  - set model \n");
 			}
 
 			get
@@ -807,10 +807,10 @@ namespace PMUI
             {
                 return false;
 			}
-            Log.Debug(PackageID.PMUI_PKG, " series view setting current patient \n");
+            Log.Debug(PackageID.PMUI, " series view setting current patient \n");
 			m_pNode[m_pSelectionManager.CurrentPatient].ListChanged += new ListChangedEventHandler(OnListChanged);
 			m_pNode[m_pSelectionManager.CurrentPatient].LoadCompleted += new PM_BaseNodeBindingWrapper.LoadCompletedHandler(OnStudyDataChanged);
-            Log.Debug(PackageID.PMUI_PKG, " series view finish setting current patient \n");
+            Log.Debug(PackageID.PMUI, " series view finish setting current patient \n");
 			return true;
 		}
 
@@ -826,7 +826,7 @@ namespace PMUI
 			if (m_pSelectionManager.CurrentPatient != nPTIndex)
 				return false; 
 
-			PMUI_StudyNodeHelper pHelper = (PMUI_StudyNodeHelper)(m_pNodeHelpers[(int)COMMON.HELPER_TYPES.STUDY_HELPER]);
+			PMUI_StudyNodeHelper pHelper = (PMUI_StudyNodeHelper)(m_pNodeHelpers[(int)COMMON.NODES_HELPER_TYPE.STUDY_NODE]);
 			if ((pHelper != null) && (pHelper.HasNonDicomLoaded(Node[nPTIndex][uid])))
 			{
 				return false;
@@ -836,7 +836,7 @@ namespace PMUI
 			{
 				return false;
 			}
-            Log.Debug(PackageID.PMUI_PKG, "adding study control\n");
+            Log.Debug(PackageID.PMUI, "adding study control\n");
 			string unique = m_pSelectionManager.GetUniqueKey(nPTIndex.ToString(), uid.ToString());
 			Control[] foundControl = tbl.Controls.Find(unique, true);
 			// The control Name is the selection manager's unique key, and Find, OnStudyDataChanged
@@ -847,7 +847,7 @@ namespace PMUI
 			}
 			if ((uid < 0) || (uid >=  m_pNode[nPTIndex].Count))
 			{
-                Log.Error(PackageID.PMUI_PKG, " can not add study - model id out of range!\n");
+                Log.Error(PackageID.PMUI, " can not add study - model id out of range!\n");
 				return false;
 			}
 
@@ -856,7 +856,7 @@ namespace PMUI
 			SuspendLayout();
 			PM_BaseNodeBindingWrapper node = m_pNode[nPTIndex][uid];
             PMUI_StudyContentCtl studyControl = new PMUI_StudyContentCtl(node, m_pNode[nPTIndex], m_pMyAppearanceProperties.CurrMonitorResolution);
-            Log.Debug(PackageID.PMUI_PKG, "init study control\n");
+            Log.Debug(PackageID.PMUI, "init study control\n");
 			studyControl.Visible = false;
 			studyControl.AddListener(m_pMyAppearanceProperties);
 			studyControl.InitUI();
@@ -880,17 +880,17 @@ namespace PMUI
 
 			studyControl.IconCreationFinished += new IconCreationFinishedHandler(sc_IconCreationFinished);
  			studyControl.IconSize = m_eIconSize;
-			Log.Debug(PackageID.PMUI_PKG, "Select control");
+			Log.Debug(PackageID.PMUI, "Select control");
 			int patientUid = nPTIndex;
 			studyControl.Selected = m_pSelectionManager.IsSelected(patientUid, unique, COMMON.SELECTION_TYPE.STUDY_SEL);
-			Log.Debug(PackageID.PMUI_PKG, "End Select control");
+			Log.Debug(PackageID.PMUI, "End Select control");
 			studyControl.Dock = System.Windows.Forms.DockStyle.Top;
-			Log.Debug(PackageID.PMUI_PKG, "after Dock");
+			Log.Debug(PackageID.PMUI, "after Dock");
 			studyControl.Name = unique;
-			string sDateTime = m_pNodeHelpers[(int)COMMON.HELPER_TYPES.STUDY_HELPER].GetFormattedValue("STUDY_DATE_AND_TIME", node).ToString();
-			Log.Debug(PackageID.PMUI_PKG, "after sDateTime");
+			string sDateTime = m_pNodeHelpers[(int)COMMON.NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("STUDY_DATE_AND_TIME", node).ToString();
+			Log.Debug(PackageID.PMUI, "after sDateTime");
 			int position = get_study_pos(sDateTime);
-			Log.Debug(PackageID.PMUI_PKG, "after get_study_pos");
+			Log.Debug(PackageID.PMUI, "after get_study_pos");
 
 			studyControl.Visible = true;
 			tbl.Controls.Add(studyControl);
@@ -907,8 +907,8 @@ namespace PMUI
             {
                 select_study_and_notify(uid, COMMON.STUDY_ACTION_TYPE.NO_ACTION);
             }
-            Log.Debug(PackageID.PMUI_PKG, "Finish adding study control num of images");
-            Log.Debug(PackageID.PMUI_PKG, "=====>adding study control = " + Convert.ToString((DateTime.Now - dt).Milliseconds) + "\n");
+            Log.Debug(PackageID.PMUI, "Finish adding study control num of images");
+            Log.Debug(PackageID.PMUI, "=====>adding study control = " + Convert.ToString((DateTime.Now - dt).Milliseconds) + "\n");
 			return true;
 		}
 
@@ -935,13 +935,13 @@ namespace PMUI
 		{
 			this.ResumeLayout();
 			tbl.ResumeLayout();
-			Log.Debug(PackageID.PMUI_PKG, "Got explore ended");
+			Log.Debug(PackageID.PMUI, "Got explore ended");
 			Control pCtl = (Control)sender;
 			if ((m_pControlToScroll != null) && (m_pControlToScroll == pCtl))
 			{
 				scroll_to_control(m_pControlToScroll);
 			}
-			Log.Debug(PackageID.PMUI_PKG, "Finish explore ended");
+			Log.Debug(PackageID.PMUI, "Finish explore ended");
 		}
 
 		private void scroll_to_control(Control pCtl)
@@ -963,7 +963,7 @@ namespace PMUI
 		{
 			if (sStudyDate.Equals(""))
 			{
-				Log.Error(PackageID.PMUI_PKG, "No Study date. Insert in the end");
+				Log.Error(PackageID.PMUI, "No Study date. Insert in the end");
 				return tbl.Controls.Count;
 			}
 			// Convert.ToDateTime throws FormatException on text it cannot parse. Existing studies
@@ -1147,7 +1147,7 @@ namespace PMUI
             }
             else
             {
-                Log.Error(PackageID.PMUI_PKG, "Failed to add study control\n");
+                Log.Error(PackageID.PMUI, "Failed to add study control\n");
             }
         }
 
@@ -1163,7 +1163,7 @@ namespace PMUI
             }
             else
             {
-                Log.Error(PackageID.PMUI_PKG, "Failed to add study control\n");
+                Log.Error(PackageID.PMUI, "Failed to add study control\n");
             }
         }
 

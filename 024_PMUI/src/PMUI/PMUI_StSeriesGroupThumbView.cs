@@ -194,12 +194,12 @@ namespace PMUI
         private void set_box_rectangle(UPLib.MONITOR_RESOLUTION eRes)
         {
             int boxWidth;
-            if (eRes == UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_2K)
+            if (eRes == UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH)
             {
                 // Convert.ToInt32 rounds to nearest even, so 286.5 gives 286 and 248.3 gives 248.
                 boxWidth = Convert.ToInt32(286.5);
             }
-            else if (eRes == UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_QHD)
+            else if (eRes == UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM)
             {
                 boxWidth = Convert.ToInt32(248.3);
             }

@@ -1,16 +1,9 @@
 using System;
 using System.Windows.Forms;
 using UILib;
-using XNODE;
 using Talredex;
 using PM;
-using AuxWinLib;
-using SecMComLib;
-using WndA;
-using WndM;
-using CONNECT;
 using DevComponents.DotNetBar.Controls;
-using OLEDB;
 using COMMON;
 using ICN;
 

@@ -8,7 +8,6 @@ using DevComponents.DotNetBar;
 using PM;
 using COMMON;
 using CFGLib;
-using LM2;
 using MINFRA;
 using Talredex;
 using UILib;
@@ -224,7 +223,7 @@ namespace PMUI
             m_nTickOutside = 0;
             if (timer_OutsideStrip.Enabled)
             {
-                Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "STOP TIMER timer_OutsideStrip");
+                Log.Debug(PackageID.PMUI, "STOP TIMER timer_OutsideStrip");
                 stop_timer(this.timer_OutsideStrip);
             }
         }
@@ -244,10 +243,10 @@ namespace PMUI
                 if (m_nTickOutside == TICK_COUNT_OUTSIDE_VIEW)
                 {
                     m_nTickOutside = 0;
-                    Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "STOP TIMER timer_OutsideStrip");
+                    Log.Debug(PackageID.PMUI, "STOP TIMER timer_OutsideStrip");
                     stop_timer(this.timer_OutsideStrip);
 
-                    Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "HIDE SERIES VIEW. Tick=" + TICK_COUNT_OUTSIDE_VIEW);
+                    Log.Debug(PackageID.PMUI, "HIDE SERIES VIEW. Tick=" + TICK_COUNT_OUTSIDE_VIEW);
                     if (m_pSeriesGroupView.Visible)
                     {
                         HideSeriesGroupView(this);
@@ -255,7 +254,7 @@ namespace PMUI
                 }
                 else
                 {
-                    Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "Tick count=" + m_nTickOutside);
+                    Log.Debug(PackageID.PMUI, "Tick count=" + m_nTickOutside);
                     m_nTickOutside++;
                 }
             }
@@ -274,7 +273,7 @@ namespace PMUI
             int nInterval = m_nWavingTime / 4;
             if (!timer_OutsideStrip.Enabled)
             {
-                Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "ACTIVATE timer outside strip");
+                Log.Debug(PackageID.PMUI, "ACTIVATE timer outside strip");
                 activate_timer(this.timer_OutsideStrip, nInterval);
             }
         }
@@ -332,12 +331,12 @@ namespace PMUI
 
 			float size = m_pMyAppearanceProperties.CurrFont.Size;
 			float nSelectedSize = m_pMyAppearanceProperties.CurrFont.Size;
-			if( m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.HIGH )
+			if( m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH )
 			{
 				size = 14;
 				nSelectedSize = 18;
 			}
-			if( m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.LOW )
+			if( m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW )
 			{
 				size = STUDY_COLOR_WIDTH;
 				nSelectedSize = 12;
@@ -391,12 +390,12 @@ namespace PMUI
 				}
 			}
 
-			if(m_pMyAppearanceProperties.CurrMonitorResolution==MONITOR_RESOLUTION.HIGH)
+			if(m_pMyAppearanceProperties.CurrMonitorResolution==MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH)
 			{
 					Height=VIEW_HEIGHT*Convert.ToInt32(nFactor);
 					tabControl2.FixedTabSize=new Size(120*Convert.ToInt32(nFactor),VIEW_HEIGHT*Convert.ToInt32(nFactor)-5);
 			}
-			else if (m_pMyAppearanceProperties.CurrMonitorResolution==MONITOR_RESOLUTION.LOW)
+			else if (m_pMyAppearanceProperties.CurrMonitorResolution==MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW)
 			{
 					Height=50;
 					tabControl2.FixedTabSize=new Size( 170, VIEW_HEIGHT );
@@ -425,48 +424,50 @@ namespace PMUI
             {
                 if (Wnd_UiServices.Instance.MouseOnWnd(this) || Wnd_UiServices.Instance.MouseOnWnd(sender))
                 {
-                    Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "do_scroll - setting focus");
+                    Log.Debug(PackageID.PMUI, "do_scroll - setting focus");
                     m_pSeriesGroupView.SetFocus();
                 }
                 else
                 {
-                    Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "do_scroll - getting mouse position");
+                    Log.Debug(PackageID.PMUI, "do_scroll - getting mouse position");
+#if WNDA // WNDA.WndA_Utils (035_WndA) is not in the build yet
                     Wnd_BaseWnd pCursorWnd = WNDA.WndA_Utils.WndAFromCursor();
                     if (pCursorWnd != null)
                     {
-                        Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "do_scroll - pCursorWnd isnot null");
+                        Log.Debug(PackageID.PMUI, "do_scroll - pCursorWnd isnot null");
                         MouseEventArgs m = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
-                        Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "do_scroll - after mouse args");
+                        Log.Debug(PackageID.PMUI, "do_scroll - after mouse args");
                         Wnd_BaseWndImpl pCursorWndImpl = (Wnd_BaseWndImpl)pCursorWnd.ContentView;
-                        Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "do_scroll - after getting the content view");
+                        Log.Debug(PackageID.PMUI, "do_scroll - after getting the content view");
                         HideSeriesGroupView(this);
-                        Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "do_scroll - hidding the series group");
+                        Log.Debug(PackageID.PMUI, "do_scroll - hidding the series group");
                         if (!pCursorWndImpl.Focused)
                         {
-                            Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "do_scroll - pCursorWndImpl.Focused is false");
+                            Log.Debug(PackageID.PMUI, "do_scroll - pCursorWndImpl.Focused is false");
                             m_pSeriesGroupView.ScrollDelta(e.Delta);
                             pCursorWndImpl.Focus();
                             pCursorWndImpl.RaiseMouseWheel(m);
                         }
                         else
                         {
-                            Log.Error(PMUI_PackageID.STUDIESSTRIPVIEW, "Application already focused");
+                            Log.Error(PackageID.PMUI, "Application already focused");
                         }
                     }
                     else
                     {
-                        Log.Error(PMUI_PackageID.STUDIESSTRIPVIEW, "pCursorWnd is null");
+                        Log.Error(PackageID.PMUI, "pCursorWnd is null");
                     }
+#endif
                 }
             }
             catch (NullReferenceException ex)
             {
-                Log.Error(PMUI_PackageID.STUDIESSTRIPVIEW, "do_scroll - NullReferenceException caught while do scroll - " + ex.Message);
+                Log.Error(PackageID.PMUI, "do_scroll - NullReferenceException caught while do scroll - " + ex.Message);
                 HideSeriesGroupView(this);
             }
             catch (System.Exception ex)
             {
-                Log.Error(PMUI_PackageID.STUDIESSTRIPVIEW, "do_scroll - general exception caught while do scroll - " + ex.Message);
+                Log.Error(PackageID.PMUI, "do_scroll - general exception caught while do scroll - " + ex.Message);
             }
 		}
 
@@ -547,18 +548,18 @@ namespace PMUI
 		{
 			try
 			{
-				Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "ti_mouseEnter");
+				Log.Debug(PackageID.PMUI, "ti_mouseEnter");
 				MouseEventArgs _e = (MouseEventArgs)e;
 				if( _e.Button != MouseButtons.None )
 					return;
 
-				Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "ti_mouseEnter - button exist");
+				Log.Debug(PackageID.PMUI, "ti_mouseEnter - button exist");
 				TabItem ti = (TabItem)sender;
 				int nItemData = Convert.ToInt32( ti.ItemData );
 				if( nItemData < 0 )
 					return;
 
-				Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "ti_mouseEnter - item data > 0");
+				Log.Debug(PackageID.PMUI, "ti_mouseEnter - item data > 0");
 				Point pt = Cursor.Position;
 				System.Drawing.Rectangle rect = this.tabControl2.TabStrip.GetSystemBoxRectangle();
 				// The navigation box of the strip shares the tab row; pointing at it hides the
@@ -574,7 +575,7 @@ namespace PMUI
 					}
 				}
 
-				Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "ti_mouseEnter - rect is not the navigation box");
+				Log.Debug(PackageID.PMUI, "ti_mouseEnter - rect is not the navigation box");
 
 				// item is already the selected tab and the series group view is visible
 				if( m_pSeriesGroupView.Visible && ti == tabControl2.SelectedTab )
@@ -583,11 +584,11 @@ namespace PMUI
 					return;
 				}
 
-				Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "ti_mouseEnter - wasn't displayed yet");
+				Log.Debug(PackageID.PMUI, "ti_mouseEnter - wasn't displayed yet");
 
 				if( ti != tabControl2.SelectedTab )
 				{
-					Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "ti_mouseEnter - selection changed");
+					Log.Debug(PackageID.PMUI, "ti_mouseEnter - selection changed");
 					// A study that already has a series group view is shown after the shorter
 					// auto-show delay; otherwise it is explored after the auto-explore delay.
 					if( m_pStudiesDictionary.HasStudySeriesGroupView( m_pNode[ nItemData ] ) )
@@ -597,14 +598,14 @@ namespace PMUI
 					}
 					else
 					{
-						Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "ti_mouseEnter - selection changed do explore");
+						Log.Debug(PackageID.PMUI, "ti_mouseEnter - selection changed do explore");
 						tabMouseOver = ti;
 						activate_timer( timer_AutoExplore, m_nAutoExploreTime );
 					}
 				}
 				else
 				{
-					Log.Debug(PMUI_PackageID.STUDIESSTRIPVIEW, "ti_mouseEnter - showing the selected study");
+					Log.Debug(PackageID.PMUI, "ti_mouseEnter - showing the selected study");
 					tabMouseOver = ti;
 					activate_timer( timer_AutoShow, m_nAutoShowTime );
 				}
@@ -612,12 +613,12 @@ namespace PMUI
 			}
 			catch(ArgumentOutOfRangeException ex)
 			{
-				Log.Error( PMUI_PackageID.STUDIESSTRIPVIEW, "ti_MouseEnter - ArgumentOutOfRangeException caught - " + ex.Message );
+				Log.Error( PackageID.PMUI, "ti_MouseEnter - ArgumentOutOfRangeException caught - " + ex.Message );
 					
 			}
 			catch(Exception ex)
 			{
-				Log.Error( PMUI_PackageID.STUDIESSTRIPVIEW, "ti_MouseEnter - exception caught - "+ex.Message );
+				Log.Error( PackageID.PMUI, "ti_MouseEnter - exception caught - "+ex.Message );
 			}
 		}
 
@@ -635,7 +636,7 @@ namespace PMUI
 
 		public void ClearAll()
 		{
-			Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>Clear All\n");
+			Log.Debug( PackageID.PMUI, "===>Clear All\n");
 			m_pSeriesGroupView.ClearAll();
 			tabControl2.Tabs.Clear();
 			Node = null;
@@ -685,7 +686,7 @@ namespace PMUI
 				m_pNode = value;
 				if( m_pNode != null )
 				{
-					Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>Register to list change\n");
+					Log.Debug( PackageID.PMUI, "===>Register to list change\n");
 					m_pNode.ListChanged += new  System.ComponentModel.ListChangedEventHandler(m_pNode_ListChanged);
 				}
 			}
@@ -715,23 +716,23 @@ namespace PMUI
 
 		private void m_pNode_ListChanged(object sender, ListChangedEventArgs e)
 		{
-			Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>Got list changed\n");
+			Log.Debug( PackageID.PMUI, "===>Got list changed\n");
 			if( e.ListChangedType == ListChangedType.ItemAdded )
 			{
-				Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>item added\n");
+				Log.Debug( PackageID.PMUI, "===>item added\n");
 				bool bFound = false;
 				for( int i = 0 ; !bFound && i < tabControl2.Tabs.Count ; i++ )
 				{
 					TabItem tabItem = tabControl2.Tabs[i];
 					if( Convert.ToInt32( tabItem.ItemData ) == e.NewIndex )
 					{
-						Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===> found. do not Add study tab\n");
+						Log.Debug( PackageID.PMUI, "===> found. do not Add study tab\n");
 						bFound = true;
 					}
 				}
 				if( !bFound )
 				{
-					Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>Not found. Add study tab\n");
+					Log.Debug( PackageID.PMUI, "===>Not found. Add study tab\n");
 					PM_BaseNodeBindingWrapper chi = m_pNode[e.NewIndex];
 
 					// Shift existing tab indexes before adding the new tab, so the new tab's own
@@ -747,14 +748,14 @@ namespace PMUI
 			}
 			else if( e.ListChangedType == ListChangedType.ItemDeleted )
 			{
-				Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>Strip View. Item Deleted. Shift indexs\n");
+				Log.Debug( PackageID.PMUI, "===>Strip View. Item Deleted. Shift indexs\n");
 				bool bFound = false;
 				int nTabIndex = -1;
 				for( int i = 0 ; !bFound && i < tabControl2.Tabs.Count ; i++ )
 				{
 					if( Convert.ToInt32( tabControl2.Tabs[i].ItemData ) == e.NewIndex )
 					{
-						Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===> found. do not Add study tab\n");
+						Log.Debug( PackageID.PMUI, "===> found. do not Add study tab\n");
 						bFound = true;
 						int n = Convert.ToInt32( tabControl2.Tabs[i].ItemData );
 						nTabIndex = i;
@@ -808,23 +809,23 @@ namespace PMUI
 		/// </summary>
 		public void StartSession(int nSelected, PM_BaseNodeBindingWrapper node)
 		{
-			Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>StartSession\n");
+			Log.Debug( PackageID.PMUI, "===>StartSession\n");
 
 			if( node == null )
 			{
-				Log.Error( PMUI_PackageID.STUDIESSTRIPVIEW, "===>StartSession. Node is NULL!!\n");
+				Log.Error( PackageID.PMUI, "===>StartSession. Node is NULL!!\n");
 				return;
 			}
 
 			if( node != m_pNode )
 			{
-				Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>StartSession. clear all\n");
+				Log.Debug( PackageID.PMUI, "===>StartSession. clear all\n");
 				ClearAll();
 				
 				Node = node;
 
 				// we do not know it the last selected exists so return -1 if it doesn't
-				Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>call fill_study_tabs_list\n");
+				Log.Debug( PackageID.PMUI, "===>call fill_study_tabs_list\n");
 				TabItem tiSelected = fill_study_tabs_list( nSelected );
 				if (tabControl2.Tabs.Count > 0)
 				{
@@ -849,7 +850,7 @@ namespace PMUI
 			{
 				if( Convert.ToInt32( tabControl2.Tabs[i].ItemData ) == nSelected )
 				{
-					Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>select_study i="+i);
+					Log.Debug( PackageID.PMUI, "===>select_study i="+i);
 					tabControl2.SelectedTabIndex = i;
 					this.ensure_tab_visible(tabControl2.SelectedTab);
 					m_pStudiesDictionary.Selected = Convert.ToInt32( tabControl2.SelectedTab.ItemData );
@@ -887,10 +888,10 @@ namespace PMUI
 		/// </summary>
 		private TabItem add_study_tab(PM_BaseNodeBindingWrapper pChild)
 		{
-			if (pChild.XNode.Type == XNODELib.XNODE_NodeType.XNODE_NodeType_ORDER &&
+			if (pChild.XNode.Type == XNODELib.XNODE_NodeType.XNODE_NT_ORDER &&
 				m_lShowOrdersWithNoStudy == 0)
 			{
-				Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "Will not display orders with no study");
+				Log.Debug( PackageID.PMUI, "Will not display orders with no study");
 				return null;
 			}
 
@@ -910,7 +911,7 @@ namespace PMUI
 
 
 			string sTitle;
-			if (pChild.XNode.Type != XNODELib.XNODE_NodeType.XNODE_NodeType_ORDER)
+			if (pChild.XNode.Type != XNODELib.XNODE_NodeType.XNODE_NT_ORDER)
 				sTitle = s1 + " " + sModalities + "\n" + s2;
 			else
 				sTitle = s1 + " " + sModalities + "\n" + LanguageSupport.Instance.GetGeneralString("IDS_PMA_NO_STUDY");
@@ -919,7 +920,7 @@ namespace PMUI
 			// Get this node's position among the existing tabs by its study date and time
 			string studyDateAndTime = (string)m_pNodeHelper.GetFormattedValue("STUDY_DATE_AND_TIME", pChild);
 			int nPos = get_position( studyDateAndTime );
-			Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>create tab. pos="+nPos.ToString()+" Title="+sTitle);
+			Log.Debug( PackageID.PMUI, "===>create tab. pos="+nPos.ToString()+" Title="+sTitle);
 			TabItem ti = tabControl2.CreateTab( sTitle, nPos );
 			if (bHasReport)
 				set_tab_image(ti);
@@ -939,7 +940,7 @@ namespace PMUI
 			System.Drawing.Image image = null;
 			if( m_pMyAppearanceProperties != null )
 			{
-				if( m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.HIGH )
+				if( m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH )
 				{
 					image = new Bitmap( global::PMUI.Properties.Resources.reports_normal_24x24.ToBitmap(), new Size(48,48));
 				}
@@ -979,11 +980,11 @@ namespace PMUI
 				}
 			}
 
-			Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===> in fill_study_tabs_list\n");
+			Log.Debug( PackageID.PMUI, "===> in fill_study_tabs_list\n");
 			TabItem tiSelected = null;
 			foreach(PM_BaseNodeBindingWrapper chi in m_pNode)
 			{
-				Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>call add_study_tab\n");
+				Log.Debug( PackageID.PMUI, "===>call add_study_tab\n");
 				TabItem ti = add_study_tab(chi);
 				if( ti != null )
 				{
@@ -994,7 +995,7 @@ namespace PMUI
 				}
 			}
 
-			Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "===>end fill_study_tabs_list\n");
+			Log.Debug( PackageID.PMUI, "===>end fill_study_tabs_list\n");
 			return tiSelected;
 		}
 
@@ -1049,7 +1050,7 @@ namespace PMUI
 					HideSeriesGroupView(this);
 
 					// is study is loaded
-					if( !m_pNodeHelper.HasNonDicomLoaded(m_pNode[ nItemData ]) && m_pNode[ nItemData ].NodeType != XNODE_NodeType.XNODE_NodeType_ORDER )
+					if( !m_pNodeHelper.HasNonDicomLoaded(m_pNode[ nItemData ]) && m_pNode[ nItemData ].NodeType != XNODE_NodeType.XNODE_NT_ORDER )
 					{
 						StripSelectionChangedEventArgs args = new StripSelectionChangedEventArgs( 
 							m_pNode[ nItemData ], STUDY_ACTION_TYPE.NO_ACTION, -1, false );
@@ -1073,7 +1074,7 @@ namespace PMUI
 			if( nItemData >= 0 )
 			{
 				string sInstanceUID = m_pNodeHelper.GetFormattedValue("STUDY_INSTANCE_UID", m_pNode[ nItemData ] ).ToString();
-				Log.Debug( PMUI_PackageID.STUDIESSTRIPVIEW, "StartDragAndDrop study uid=" + sInstanceUID + "\n");
+				Log.Debug( PackageID.PMUI, "StartDragAndDrop study uid=" + sInstanceUID + "\n");
 				dtObj.SetText(sInstanceUID);
 
 				string sControlID = "MPStudyFormat";
@@ -1174,7 +1175,7 @@ namespace PMUI
 			int nItemData = get_selected_tab_item_data();
 			if( nItemData >= 0 )
 			{
-				if( !m_pNodeHelper.HasNonDicomLoaded( m_pNode[nItemData] ) && m_pNode[nItemData].NodeType != XNODE_NodeType.XNODE_NodeType_ORDER )
+				if( !m_pNodeHelper.HasNonDicomLoaded( m_pNode[nItemData] ) && m_pNode[nItemData].NodeType != XNODE_NodeType.XNODE_NT_ORDER )
 				{
 					if( !m_pSeriesGroupView.Visible )
 						HideSeriesGroupView(this);
@@ -1183,7 +1184,7 @@ namespace PMUI
 				else
 				{
 					HideSeriesGroupView(this);
-					if( m_pNode[nItemData].NodeType == XNODE_NodeType.XNODE_NodeType_ORDER )
+					if( m_pNode[nItemData].NodeType == XNODE_NodeType.XNODE_NT_ORDER )
 					{
 						produce_order_event();
 					}
@@ -1217,7 +1218,7 @@ namespace PMUI
 			int nItemData = get_selected_tab_item_data();
 			if( nItemData >= 0 )
 			{
-				if( !m_pNodeHelper.HasNonDicomLoaded( m_pNode[nItemData] ) && m_pNode[nItemData].NodeType != XNODE_NodeType.XNODE_NodeType_ORDER )
+				if( !m_pNodeHelper.HasNonDicomLoaded( m_pNode[nItemData] ) && m_pNode[nItemData].NodeType != XNODE_NodeType.XNODE_NT_ORDER )
 				{
                     if (!m_pSeriesGroupView.Visible)
 						HideSeriesGroupView(this);
@@ -1226,7 +1227,7 @@ namespace PMUI
 				else
 				{
 					HideSeriesGroupView(this);
-					if( m_pNode[nItemData].NodeType == XNODE_NodeType.XNODE_NodeType_ORDER )
+					if( m_pNode[nItemData].NodeType == XNODE_NodeType.XNODE_NT_ORDER )
 					{
 						produce_order_event();
 					}
@@ -1310,7 +1311,7 @@ namespace PMUI
 				return;
 
 			// if already loaded or order -> do not auto explore
-			if( m_pNodeHelper.HasNonDicomLoaded( m_pNode[nItemData] ) || m_pNode[nItemData].NodeType == XNODE_NodeType.XNODE_NodeType_ORDER )
+			if( m_pNodeHelper.HasNonDicomLoaded( m_pNode[nItemData] ) || m_pNode[nItemData].NodeType == XNODE_NodeType.XNODE_NT_ORDER )
 			{
 				HideSeriesGroupView(this);
 				return;
@@ -1364,7 +1365,7 @@ namespace PMUI
 				return;
 
 			// if already loaded -> do not auto explore
-			if( m_pNodeHelper.HasNonDicomLoaded( m_pNode[nItemData] ) || m_pNode[nItemData].NodeType == XNODE_NodeType.XNODE_NodeType_ORDER )
+			if( m_pNodeHelper.HasNonDicomLoaded( m_pNode[nItemData] ) || m_pNode[nItemData].NodeType == XNODE_NodeType.XNODE_NT_ORDER )
 			{
 				HideSeriesGroupView(this);
 				return;

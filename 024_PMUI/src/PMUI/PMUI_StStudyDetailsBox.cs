@@ -140,7 +140,7 @@ namespace PMUI
             pmui_StudyItemPanel.Left             = 7;
             // This height and Top are provisional; set_panel_item_size, called at the end of Init
             // and of UIFactorChanged, moves the strip to the bottom of the box.
-            pmui_StudyItemPanel.Height           = Talredex.Wnd_UiServices.Instance.GetResolutionDepandantButtonSize(eRes, ImageListContainer.eLogicButtonsSize.Medium).Height + 6;
+            pmui_StudyItemPanel.Height           = Talredex.Wnd_UiServices.Instance.GetResolutionDepandantButtonSize(eRes, ImageListContainer.eLogicButtonsSize.MEDIUM).Height + 6;
             pmui_StudyItemPanel.Top              = lblAva.Top + lblAva.Height;
             pmui_StudyItemPanel.Width            = Width;
             // The panel is dropped with Uninitialize and Controls.Remove; this handler is never
@@ -263,8 +263,8 @@ namespace PMUI
             float           nFontSize = m_pMyAppearanceProperties.CurrFont.Size;
             // XGA and WXGA override the appearance font size with fixed sizes of 14 and 12; other
             // resolutions keep the current size.
-            if (m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.XGA) {nFontSize = 14;}
-            else if (m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.WXGA) {nFontSize = 12;}
+            if (m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW) {nFontSize = 14;}
+            else if (m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM) {nFontSize = 12;}
 
             // Cached fonts are replaced only when the size changes; the labels share these
             // instances, so they are disposed only after being replaced.
@@ -286,7 +286,7 @@ namespace PMUI
         {
             // SXGA and WXGA share one layout; every other resolution uses the larger 5MP spacing
             // and threshold.
-            if (m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.SXGA || m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.WXGA)
+            if (m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH || m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM)
             {
                 // Boxes shorter than the threshold drop the availability line, leaving room for
                 // the button strip.
@@ -343,15 +343,15 @@ namespace PMUI
             if (pmui_StudyItemPanel != null)
             {
                 pmui_StudyItemPanel.Left             = 7;
-                MONITOR_RESOLUTION eRes              = MONITOR_RESOLUTION.WXGA;
+                MONITOR_RESOLUTION eRes              = MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
                 // The strip uses XGA button sizes only on XGA; every other resolution falls back
                 // to WXGA sizing.
-                if (m_pMyAppearanceProperties != null && m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.XGA) { eRes = MONITOR_RESOLUTION.XGA; }
-                pmui_StudyItemPanel.Height           = Talredex.Wnd_UiServices.Instance.GetResolutionDepandantButtonSize(eRes, ImageListContainer.eLogicButtonsSize.Medium).Height + 6;
+                if (m_pMyAppearanceProperties != null && m_pMyAppearanceProperties.CurrMonitorResolution == MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW) { eRes = MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW; }
+                pmui_StudyItemPanel.Height           = Talredex.Wnd_UiServices.Instance.GetResolutionDepandantButtonSize(eRes, ImageListContainer.eLogicButtonsSize.MEDIUM).Height + 6;
                 // Bottom-aligned: Top = display height minus button height minus 6, matching the
                 // panel height of button + 6. For example, a 181 px box with 30 px buttons gives
                 // Height 36 and Top 145.
-                pmui_StudyItemPanel.Top              = this.DisplayRectangle.Height - Talredex.Wnd_UiServices.Instance.GetResolutionDepandantButtonSize(eRes, ImageListContainer.eLogicButtonsSize.Medium).Height - 6;
+                pmui_StudyItemPanel.Top              = this.DisplayRectangle.Height - Talredex.Wnd_UiServices.Instance.GetResolutionDepandantButtonSize(eRes, ImageListContainer.eLogicButtonsSize.MEDIUM).Height - 6;
                 pmui_StudyItemPanel.Width            = Width;
             }
         }

@@ -90,9 +90,9 @@ namespace PMUI
             this.btnReport.AccessibleName                       = "pmui_report";
             this.btnReport.ImageIndex                           = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "pmui.report.png");
             this.btnReport.ImageListSizeSelection               = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.btnReport.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SXGA;
+            this.btnReport.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.btnReport.Name                                 = "btnReport";
-            this.btnReport.Resolution                           = UPLib.MONITOR_RESOLUTION.WXGA;
+            this.btnReport.Resolution                           = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnReport, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_report_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_report_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
             this.btnReport.Tag                                  = "pmui.report";
             this.btnReport.Text                                 = LanguageSupport.Instance.GetString("pmui_report_text");
@@ -102,9 +102,9 @@ namespace PMUI
             this.btnOrder.AccessibleName                        = "pmui_order";
             this.btnOrder.ImageIndex                            = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "pmui.order.png");
             this.btnOrder.ImageListSizeSelection                = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.btnOrder.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SXGA;
+            this.btnOrder.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.btnOrder.Name                                  = "btnOrder";
-            this.btnOrder.Resolution                            = UPLib.MONITOR_RESOLUTION.WXGA;
+            this.btnOrder.Resolution                            = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnOrder, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_order_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_order_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_order_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
             this.btnOrder.Tag                                   = "pmui.order";
             this.btnOrder.Text                                  = LanguageSupport.Instance.GetString("pmui_order_text");
@@ -114,9 +114,9 @@ namespace PMUI
             this.btnSticky.AccessibleName                       = "pmui_sticky_notes";
             this.btnSticky.ImageIndex                           = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "pmui.sticky.notes.png");
             this.btnSticky.ImageListSizeSelection               = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.btnSticky.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SXGA;
+            this.btnSticky.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.btnSticky.Name                                 = "btnSticky";
-            this.btnSticky.Resolution                           = UPLib.MONITOR_RESOLUTION.WXGA;
+            this.btnSticky.Resolution                           = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnSticky, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_sticky_notes_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_sticky_notes_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_sticky_notes_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
             this.btnSticky.Tag                                  = "pmui.sticky.notes";
             this.btnSticky.Text                                 = LanguageSupport.Instance.GetString("pmui_sticky_notes_text");
@@ -125,9 +125,9 @@ namespace PMUI
             // 
             this.btnRefresh.AccessibleName                       = "pmui_study_refresh";
             this.btnRefresh.ImageListSizeSelection               = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.btnRefresh.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.SXGA;
+            this.btnRefresh.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.btnRefresh.Name                                 = "btnRefresh";
-            this.btnRefresh.Resolution                           = UPLib.MONITOR_RESOLUTION.SXGA;
+            this.btnRefresh.Resolution                           = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.btnRefresh.Tag                                  = "pmui.study.refresh";
             this.btnRefresh.Text                                 = LanguageSupport.Instance.GetString("pmui_study_refresh_text");
             this.btnRefresh.ImageIndex                           = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "pmui.study.refresh.png");

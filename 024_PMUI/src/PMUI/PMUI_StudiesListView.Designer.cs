@@ -282,6 +282,8 @@ namespace PMUI
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            if (this.imageList1.Images.Count == 0) // the art is absent: blank placeholders
+                for (int i = 0; i < 4; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(24, 24));
             this.imageList1.TransparentColor = System.Drawing.Color.Magenta;
             this.imageList1.Images.SetKeyName(0, "reports-normal-24x24.ico");
             this.imageList1.Images.SetKeyName(1, "order-normal-24x24.ico");

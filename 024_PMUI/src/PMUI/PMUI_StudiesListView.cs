@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using CFGLib;
 using COMMON;
-using CommonGUI;
 using DevComponents.DotNetBar;
 using DevExpress.Data;
 using DevExpress.Data.Filtering;
@@ -21,21 +20,16 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Infra;
-using Infra.MESSAGING;
-using INFRA;
-using Infra.Util;
-using LM2;
 using LNGM;
 using PM;
 using PMUI.Properties;
 using UILib;
 using UPLib;
-using utils;
 using Talredex;
-using WND;
 using WNDM;
 using WLLib;
 
+using UTL2Lib;
 using XNODELib;
 
 namespace PMUI
@@ -116,7 +110,7 @@ namespace PMUI
       // Tab 0 is bound to patient 0.
       tabPrimary.Tag = 0;
       UP_ManagerClass UPManager = new UP_ManagerClass();
-      UPManager.GetSubTreeOnlyWithValues("organizer");
+      UPManager.get_SubTreeOnlyWithValues("organizer");
       
       gridView1.ApplicationName = "pmui";
       gridView1.OptionsView.EnableAppearanceEvenRow = true;
@@ -124,15 +118,15 @@ namespace PMUI
 
       gridView1.DefaultSettingsPath = "imaginet\\system\\applications\\mediprime\\pmaui\\node types\\study\\field types";
 
-      CFG_ITree pTree = UPManager.GetSubTreeOnlyWithValues("pmaui\\node types\\study\\field types");
+      CFG_ITree pTree = UPManager.get_SubTreeOnlyWithValues("pmaui\\node types\\study\\field types");
       base.init_columns(pTree, "pmaui\\node types\\study");
 
-      CFG_ITree pStudieTree = UPManager.GetSubTreeOnlyWithValues("pmaui\\study_list");
+      CFG_ITree pStudieTree = UPManager.get_SubTreeOnlyWithValues("pmaui\\study_list");
       // Grouping by date is on by default, including when the study_list subtree is missing.
       int nGroupByDate = 1;
 	  if (pStudieTree != null)
 	  {
-        nGroupByDate = pStudieTree.GetDefaultIntValue("properties\\group_by_date", 1);
+        nGroupByDate = pStudieTree.get_DefaultIntValue("properties\\group_by_date", 1);
 	  }
       if (nGroupByDate == 1)
       {
@@ -145,7 +139,7 @@ namespace PMUI
 
       gridView1.ReadFontsFromCFG("pmaui\\appearance\\font");
       gridView1.ReadColorsFromCFG("ae\\appearance\\colors");
-      gridView1.ApplyColors(MONITOR_TYPE.GRAY);
+      gridView1.ApplyColors(MONITOR_TYPE.PALLETTE_TYPE);
 
       base.Init();
     }
@@ -537,8 +531,8 @@ namespace PMUI
       PM_BaseNodeBindingWrapper pNode = (PM_BaseNodeBindingWrapper)((GridView)sender).GetRow(hitInfo.RowHandle);
       if (pNode != null)
       {
-        string sStudyInstanceUID = (m_pNodeHelpers[(int)NODE_CATEGORIES.STUDIES].GetFormattedValue("STUDY_INSTANCE_UID", pNode)).ToString();
-        Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "StartDragAndDrop from study list, study uid=" + sStudyInstanceUID + "\n");
+        string sStudyInstanceUID = (m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("STUDY_INSTANCE_UID", pNode)).ToString();
+        Log.Debug(PackageID.PMUI, "StartDragAndDrop from study list, study uid=" + sStudyInstanceUID + "\n");
         // An empty UID means no drag is started at all.
         if (!string.IsNullOrEmpty(sStudyInstanceUID))
         {
@@ -570,7 +564,7 @@ namespace PMUI
 
     public override void Uninitialize()
     {
-      Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "Save columns settings to CFG\n");
+      Log.Debug(PackageID.PMUI, "Save columns settings to CFG\n");
       // Column settings are saved before the base class tears down the view.
       gridView1.SaveColumns();
       base.Uninitialize();
@@ -581,12 +575,12 @@ namespace PMUI
 	  get { return m_pNode; }
 	  set 
       {
-        Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, " studies list - set model \n");
+        Log.Debug(PackageID.PMUI, " studies list - set model \n");
         m_pNode = value;
         m_pCurrentDataSource = null;
 
         init_current_model();
-        Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "studies list - finish set model \n");
+        Log.Debug(PackageID.PMUI, "studies list - finish set model \n");
       }
 	}
 
@@ -613,28 +607,28 @@ namespace PMUI
         }
         if (m_pNodeHelpers != null)
         {
-          m_pCurrentNodeHelper = m_pNodeHelpers[(int)NODE_CATEGORIES.STUDIES];
+          m_pCurrentNodeHelper = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE];
         }
 
-        Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, " study list setting current patient \n");
+        Log.Debug(PackageID.PMUI, " study list setting current patient \n");
         m_pCurrentDataSource = m_pNode[m_pSelectionManager.CurrentPatient];
 
         gridStudies.ForceInitialize();
 
-        Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, " activate filter \n");
+        Log.Debug(PackageID.PMUI, " activate filter \n");
 
         FilterChanged(m_sActiveFilter); //we do filter here because this function activate grid autofilter and i will fail if set together with custom
-        Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, " finish activate filter curr patient = " + m_pSelectionManager.CurrentPatient.ToString() + "\n");
+        Log.Debug(PackageID.PMUI, " finish activate filter curr patient = " + m_pSelectionManager.CurrentPatient.ToString() + "\n");
         gridStudies.DataSource = m_pNode[m_pSelectionManager.CurrentPatient];
 
-        Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, " setting top index2 \n");
+        Log.Debug(PackageID.PMUI, " setting top index2 \n");
         gridView1.TopRowIndex = 0;
 
-        Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, " RefreshDataSource \n");
+        Log.Debug(PackageID.PMUI, " RefreshDataSource \n");
         gridView1.ClearSelection();
         gridStudies.RefreshDataSource();
         gridStudies.Refresh();
-        Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, " finish init_current_model \n");
+        Log.Debug(PackageID.PMUI, " finish init_current_model \n");
 
         PerfLog.Log("PMUI", (int)PerfLog.Action.End, "PMUI Study List View ===>init_current_model");
         return true;
@@ -683,13 +677,13 @@ namespace PMUI
     public override void MonitorTypeChanged(int nNewMonitor, int nOldMonitor, UPLib.GRAPHIC_CONTEXT_TYPE eNewType)
     {
       // Monochrome monitors get the gray palette, and every other type gets the color one.
-      if (eNewType == UPLib.GRAPHIC_CONTEXT_TYPE.GRAPHIC_CONTEXT_MONOCHROME2)
+      if (eNewType == UPLib.GRAPHIC_CONTEXT_TYPE.GCT_GRAYSCALE)
       {
-        gridView1.ApplyColors(MONITOR_TYPE.GRAY);        
+        gridView1.ApplyColors(MONITOR_TYPE.PALLETTE_TYPE);        
       }
       else
       {
-        gridView1.ApplyColors(MONITOR_TYPE.COLOR);
+        gridView1.ApplyColors(MONITOR_TYPE.RGB_TYPE);
       }
     }
 
@@ -703,7 +697,7 @@ namespace PMUI
       unregister_events();
       reset_grid_data_source();
 
-      Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "Close session\n");
+      Log.Debug(PackageID.PMUI, "Close session\n");
       ColumnView.ClearSelection();
       // Tabs are removed from the highest index down so that lower indices stay valid. Tab 0
       // (tabPrimary) is kept and reused by the next session.
@@ -711,7 +705,7 @@ namespace PMUI
       {
         tabControl1.Tabs.RemoveAt(i);
       }
-      Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "End of close session\n");
+      Log.Debug(PackageID.PMUI, "End of close session\n");
 			base.ClearAll();
       m_bInCloseSession = false;
     }
@@ -725,7 +719,7 @@ namespace PMUI
       }
       base.StartSession(lResetFilter);
 
-      Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "Start Session\n");
+      Log.Debug(PackageID.PMUI, "Start Session\n");
 
 			if (m_pNode == null|| m_pNode.Count == 0)
 			{
@@ -742,7 +736,7 @@ namespace PMUI
 				set_tab_properties(i);
 			}
 			      
-      Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "End of Start Session\n");
+      Log.Debug(PackageID.PMUI, "End of Start Session\n");
       PerfLog.Log("PMUI", (int)PerfLog.Action.End, "PMUI Study List View ===>StartSession");
 		}
 
@@ -773,7 +767,7 @@ namespace PMUI
 
 		public override void OnAddStudyToExistingPatient(int nPtIndex)
 		{
-			Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "Select existing Patient\n");
+			Log.Debug(PackageID.PMUI, "Select existing Patient\n");
 			for (int i = 0; i < tabControl1.Tabs.Count; i++)
       {
 				// Tags are compared as strings, so a boxed int tag matches the index value.
@@ -787,7 +781,7 @@ namespace PMUI
 
 		public override void OnAttachNewPatient(int nPtIndex)
 		{
-			Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "add new patient to the list\n");
+			Log.Debug(PackageID.PMUI, "add new patient to the list\n");
 			if (m_pNode == null || m_pNode.Count == 0)
 			{
 				return;
@@ -867,14 +861,14 @@ namespace PMUI
 						}
 						else
 						{
-							Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "gridView1_SelectionChanged -select with no action to do \n");
+							Log.Debug(PackageID.PMUI, "gridView1_SelectionChanged -select with no action to do \n");
 							RaiseSelectionChanged(this, pList, SELECTION_TYPE.STUDY_SEL, STUDY_ACTION_TYPE.NO_ACTION);
 						}
 					}
 					else
 					{
 						m_bDoSelectionWithNoAction = false;
-						Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "2gridView1_SelectionChanged -select with no action to do \n");
+						Log.Debug(PackageID.PMUI, "2gridView1_SelectionChanged -select with no action to do \n");
 						RaiseSelectionChanged(this, pList, SELECTION_TYPE.STUDY_SEL, STUDY_ACTION_TYPE.NO_ACTION);
 					}
 				}
@@ -906,7 +900,7 @@ namespace PMUI
 
 		private void grid_ColumnFilterChanged(object sender, EventArgs e)
 		{
-			Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "got ColumnFilterChanged\n");
+			Log.Debug(PackageID.PMUI, "got ColumnFilterChanged\n");
 			
 			//filter by modality was clear
             if (ColumnView.FilterPanelText == "" && m_sActiveFilter != "")
@@ -917,7 +911,7 @@ namespace PMUI
 			ArrayList pVisibleRows = grid.GetVisibleRows();
 
 			RaiseAllContextChanged(this, pVisibleRows);
-			Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "Finish ColumnFilterChanged\n");
+			Log.Debug(PackageID.PMUI, "Finish ColumnFilterChanged\n");
 		}
 
 		private void gridView1_CustomRowFilter(object sender, DevExpress.XtraGrid.Views.Base.RowFilterEventArgs e)
@@ -936,7 +930,7 @@ namespace PMUI
 				PM_BaseNodeBindingWrapper pNode = (PM_BaseNodeBindingWrapper)m_pNode[m_pSelectionManager.CurrentPatient][e.ListSourceRow];
 			   if (pNode != null)
 			   {
-           if (pNode.NodeType == XNODE_NodeType.XNODE_ORDER_STUDY) //line with no study
+           if (pNode.NodeType == XNODE_NodeType.XNODE_NT_ORDER) //line with no study
 			    {
 				  e.Visible = false;
 				  e.Handled = true;
@@ -977,7 +971,7 @@ namespace PMUI
 			{
 				return;
 			}
-			Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "got tab changed event - switch patient\n");
+			Log.Debug(PackageID.PMUI, "got tab changed event - switch patient\n");
 			// Tab tags hold boxed ints, set in Init for tab 0 and in set_tab_properties for the
 			// rest. A tag of any other type makes this cast throw.
 			int nPTIndex = (int)e.NewTab.Tag;
@@ -1019,7 +1013,7 @@ namespace PMUI
 			if (sTag == "MODALITIES_IN_STUDY")
 			{
 				object obj = m_pCurrentNodeHelper.GetFormattedValue(sTag, pNode);
-				if (pNode.NodeType == XNODE_NodeType.XNODE_ORDER_STUDY)
+				if (pNode.NodeType == XNODE_NodeType.XNODE_NT_ORDER)
 				{
 					return obj + LanguageSupport.Instance.GetGeneralString("IDS_PMA_NO_STUDY");
 				}
@@ -1031,21 +1025,21 @@ namespace PMUI
 		{
 			if (m_pCurrentDataSource == null)
 			{
-				Log.Error((PackageID)MESSAGES.MP_DEFAULT, " FilterChanged - no current patient\n");
+				Log.Error(PackageID.PMUI, " FilterChanged - no current patient\n");
 				return;
 			}
 			m_sActiveFilter = sFilter;
-			Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "filter changed to:" + sFilter + "\n");
+			Log.Debug(PackageID.PMUI, "filter changed to:" + sFilter + "\n");
 
 			PM_BaseNodeBindingWrapper pNode = m_pCurrentDataSource.GetPrimaryStudy();
 
 			if (pNode == null)
 			{
-				Log.Error((PackageID)MESSAGES.MP_DEFAULT, " no primary study\n");
+				Log.Error(PackageID.PMUI, " no primary study\n");
 				return;
 			}
 
-			Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "Active filter:" + sFilter + "\n");
+			Log.Debug(PackageID.PMUI, "Active filter:" + sFilter + "\n");
 			((IList)ColumnView.ActiveFilter).Clear();
 
 			// Single quotes are doubled for the criteria string literal, so O'Brien becomes
@@ -1092,7 +1086,7 @@ namespace PMUI
 				ColumnView.ActiveFilter.Add(gridView1.Columns["STUDY_DESCRIPTION"], new ColumnFilterInfo("[STUDY_DESCRIPTION] Like '%" + sStudyDescription + "%'", ""));
 			}
 
-			Log.Debug((PackageID)INFRA.MESSAGES.MP_DEFAULT, "end of applying new filter\n");
+			Log.Debug(PackageID.PMUI, "end of applying new filter\n");
 		}
 
 		private void explore_study()

@@ -106,7 +106,7 @@ namespace PMUI
         /// </summary>
         private void Init_ItemPanel(MONITOR_RESOLUTION eRes)
         {
-            Log.Debug(PackageID.UI_STUDY_VIEW, "Study Init_ItemPanel");
+            Log.Debug(PackageID.PMUI, "Study Init_ItemPanel");
             PerfLog.Log("PMUI", 1, "Study Init_ItemPanel");
             if (null != pmui_StudyItemPanel)
             {
@@ -133,7 +133,7 @@ namespace PMUI
                 m_bSelected = false;
                 Selected = true;
             }
-            Log.Debug(PackageID.UI_STUDY_VIEW, "2 Study Init_ItemPanel\n");
+            Log.Debug(PackageID.PMUI, "2 Study Init_ItemPanel\n");
             pmui_StudyItemPanel.ElementsContainer.Click += new BarClickHandler(ElementsContainer_Click);
             pmui_StudyItemPanel.ItemPanel.Click += new EventHandler(ItemPanel_Click);
             pmui_StudyItemPanel.ItemPanel.MouseDown += new MouseEventHandler(ItemPanel_MouseDown);
@@ -142,7 +142,7 @@ namespace PMUI
             pmui_StudyItemPanel.ItemPanel.MouseLeave += new EventHandler(ItemPanel_MouseLeave);
             pmui_StudyItemPanel.ItemPanel.DoubleClick += new EventHandler(panel_DoubleClick);
           
-            Log.Debug(PackageID.UI_STUDY_VIEW, "End Study Init_ItemPanel\n");
+            Log.Debug(PackageID.PMUI, "End Study Init_ItemPanel\n");
             PerfLog.Log("PMUI", -1, "Study Init_ItemPanel");
         }
         private void ElementsContainer_Click(object sender, EventArgs e)
@@ -218,14 +218,14 @@ namespace PMUI
         /// </summary>
         public override void UIFactorChanged(float nFontSize, string sName, MONITOR_RESOLUTION eRes, double nFactor, double nOldFactor, int nMonitor)
         {
-            Log.Debug(PackageID.UI_STUDY_VIEW, "UIFactorChanged\n");
+            Log.Debug(PackageID.PMUI, "UIFactorChanged\n");
             Init_ItemPanel(eRes);
             
             //bug fix 3701651 - the states is not stored, so if the study is in loading status and in collapse mode, we should keep it collapsed.
             bool bLoading = false;
             if(null != m_pNode)
             {
-                PMUI_StudyNodeHelper helperStudy = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)XNODE_NodeType.STUDY];
+                PMUI_StudyNodeHelper helperStudy = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE];
                 string sStatus = helperStudy.GetFormattedValue("LOADING_STATUS", m_pNode).ToString();
                 if (!sStatus.Equals(""))
                 {
@@ -237,7 +237,7 @@ namespace PMUI
    			// on the font.
    			this.flowIconsPanel.Top = this.pmui_StudyItemPanel.ItemPanel.Height + HEADER_BOTTOM_MARGIN;
 
-            Log.Debug(PackageID.UI_STUDY_VIEW, "end UIFactorChanged\n");
+            Log.Debug(PackageID.PMUI, "end UIFactorChanged\n");
         }
         /// <summary>
         /// The font sizes and the modality/sorting tag tables are static and read from config only
@@ -247,7 +247,7 @@ namespace PMUI
         public override void Init()
         {
             PerfLog.Log("PMUI", 1, "PMUI Study Init");
-            Log.Debug(PackageID.UI_STUDY_VIEW, " start init\n");
+            Log.Debug(PackageID.PMUI, " start init\n");
             if (m_aTopTitleFontSize == null)
             {
                 m_aTopTitleFontSize = m_pCFGHelper.GetPropertyFontSize("pmaui\\appearance\\font", "study_header_top_title");
@@ -256,7 +256,7 @@ namespace PMUI
             {
                 m_aBottomTitleFontSize = m_pCFGHelper.GetPropertyFontSize("pmaui\\appearance\\font", "study_header_bottom_title");
             }
-            IXMLDOMNodeList pStudyReplacementReferenceData = m_pCFGHelper.GetSubTreeOnlyWithValues("study_replacement\\pipes\\default\\refresh_study_replacement");
+            CFGLib.CFG_ITree pStudyReplacementReferenceData = m_pCFGHelper.GetSubTreeOnlyWithValues("study_replacement\\pipes\\default\\refresh_study_replacement");
             if (pStudyReplacementReferenceData != null)
             {
                 m_bAllowStudyRefresh = true;
@@ -264,7 +264,7 @@ namespace PMUI
             
             if ((m_pCFGHelper != null) && (m_hashModalitySortingTags.Count == 0))
             {
-                Log.Debug(PackageID.UI_STUDY_VIEW, "read modaliTY sorting tag\n");
+                Log.Debug(PackageID.PMUI, "read modaliTY sorting tag\n");
                 PMUI_CFGHelper helper = (PMUI_CFGHelper)m_pCFGHelper;
                 helper.ReadSortingTags("pmaui\\sorting_tags", ref m_hashModalitySortingTags, "SERIES_NUMBER");
             }
@@ -278,18 +278,18 @@ namespace PMUI
                 }
                 else
                 {
-                    Log.Error(PackageID.UI_STUDY_VIEW, "failed to get model index\n");
+                    Log.Error(PackageID.PMUI, "failed to get model index\n");
                 }
             }
             if ((m_pCFGHelper != null) && (m_hashModalityTag.Count == 0))
             {
-                Log.Debug(PackageID.UI_STUDY_VIEW, " read modality tag\n");
+                Log.Debug(PackageID.PMUI, " read modality tag\n");
                 PMUI_CFGHelper helper = (PMUI_CFGHelper)m_pCFGHelper;
                 helper.ReadModalityTag("pmaui\\study_header", ref m_hashModalityTag, "ACCESSION_NUMBER");
             }
             if (m_pNode != null)
             {
-                string acc = m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue("ACCESSION_NUMBER", m_pNode).ToString();
+                string acc = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("ACCESSION_NUMBER", m_pNode).ToString();
                 AccessibleName = acc;
                 init_buttons();
                 update_headers();
@@ -300,7 +300,7 @@ namespace PMUI
                 m_pNode.Invalidate += new PM_BaseNodeBindingWrapper.InvalidateHandler(OnInvalidate);
                 m_pNode.InvalidateIcon += new PM_BaseNodeBindingWrapper.InvalidateIconHandler(OnInvalidateIcon);
                 m_pNode.IconCreationFinished += new PM_BaseNodeBindingWrapper.IconCreationFinishedHandler(OnIconCreationFinished);
-                PMUI_StudyNodeHelper helper = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)XNODE_NodeType.STUDY];
+                PMUI_StudyNodeHelper helper = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE];
                 bool bHasDoc = helper.HasNonDicomLoaded(m_pNode);
                 // Studies with non-DICOM documents have no collapse or expand buttons.
                 if ( bHasDoc )
@@ -311,7 +311,7 @@ namespace PMUI
                 get_and_draw_childs();
             }
             PerfLog.Log("PMUI", -1, "PMUI Study Init");
-            Log.Debug(PackageID.UI_STUDY_VIEW, "Finish init\n");
+            Log.Debug(PackageID.PMUI, "Finish init\n");
         }
         /// <summary>
         /// The top line shows modality and body part, and the bottom line shows date, image count,
@@ -325,15 +325,15 @@ namespace PMUI
             {
                 string sTitleTop = "";
                 string sTitleBottom = "";
-                m_sModality = m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue("MODALITIES_IN_STUDY", m_pNode).ToString();
-                string sBody = m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue("BODY_PART_EXAMINED", m_pNode).ToString();
-                string sDate = m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue("STUDY_DATE_AND_TIME_NO_SEC", m_pNode).ToString();
-                string sImages = m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue("NUMBER_OF_STUDY_RELATED_IMAGES", m_pNode).ToString();
-                string sAvailability = m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue("EVVINEX_STUDY_AVAILABILITY", m_pNode).ToString();
-                string sStatus = m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue("EVVINEX_STUDY_STATUS", m_pNode).ToString();
+                m_sModality = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("MODALITIES_IN_STUDY", m_pNode).ToString();
+                string sBody = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("BODY_PART_EXAMINED", m_pNode).ToString();
+                string sDate = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("STUDY_DATE_AND_TIME_NO_SEC", m_pNode).ToString();
+                string sImages = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("NUMBER_OF_STUDY_RELATED_IMAGES", m_pNode).ToString();
+                string sAvailability = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("EVVINEX_STUDY_AVAILABILITY", m_pNode).ToString();
+                string sStatus = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("EVVINEX_STUDY_STATUS", m_pNode).ToString();
 
 
-                PMUI_StudyNodeHelper helperStudy = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)XNODE_NodeType.STUDY];
+                PMUI_StudyNodeHelper helperStudy = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE];
                 bool bHasDoc = helperStudy.HasNonDicomLoaded(m_pNode);
                 
                 // Example: "ONLINE" becomes "Online".
@@ -368,11 +368,11 @@ namespace PMUI
                     (sBottomTag.ToUpper() != "STUDY_DATE_AND_TIME_NO_SEC") &&
                     (sBottomTag.ToUpper() != "EVVINEX_STUDY_BODY_PART"))
                 {
-                    string sBody2 = m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue(sBottomTag.ToUpper(), m_pNode).ToString();
+                    string sBody2 = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue(sBottomTag.ToUpper(), m_pNode).ToString();
                     sTitleBottom = sTitleBottom + ", " + sBody2.ToLower();
                 }
                 // An empty study replaces both lines with a "no study" text and the date.
-                if (m_pNode.NodeType == XNODE_NodeType.EMPTY_STUDY)
+                if (m_pNode.NodeType == XNODE_NodeType.XNODE_NT_STUDY_DUMMY)
                 {
                     sTitleTop = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_PMA_NO_STUDY");
                     sTitleBottom = sDate;
@@ -417,7 +417,7 @@ namespace PMUI
                 m_StudyBarModel.SetVisible("pmui.expand", true);
                 m_StudyBarModel.SetVisible("pmui.collapse", false);
             }
-            if (m_pNode.NodeType == XNODE_NodeType.EMPTY_STUDY)
+            if (m_pNode.NodeType == XNODE_NodeType.XNODE_NT_STUDY_DUMMY)
             {
                 m_StudyBarModel.SetEnabled("pmui.load", false);
                 m_StudyBarModel.SetEnabled("pmui.sticky.notes", false);
@@ -445,7 +445,7 @@ namespace PMUI
             {
                 m_StudyBarModel.SetEnabled("pmui.sticky.notes", false);
             }
-            PMUI_StudyNodeHelper helperStudy = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)XNODE_NodeType.STUDY];
+            PMUI_StudyNodeHelper helperStudy = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE];
             if (!m_bHasReportPermission || helperStudy.IsAnonymousSession(m_pNode))
             {
                 m_StudyBarModel.SetEnabled("pmui.report", false);
@@ -468,12 +468,12 @@ namespace PMUI
         {
             PerfLog.Log("PMUI", 1, "PMUI Study data changed");
             bool bEmptyStudy = false;
-            if (m_pNode.NodeType == XNODE_NodeType.EMPTY_STUDY)
+            if (m_pNode.NodeType == XNODE_NodeType.XNODE_NT_STUDY_DUMMY)
             {
                 bEmptyStudy = true;
             }
-            PMUI_StudyNodeHelper helperStudy = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)XNODE_NodeType.STUDY];
-            string sLoadingStatus = m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue("LOADING_STATUS", m_pNode).ToString();
+            PMUI_StudyNodeHelper helperStudy = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE];
+            string sLoadingStatus = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("LOADING_STATUS", m_pNode).ToString();
             m_StudyBarModel.SetEnabled("pmui.order", (helperStudy.HasOrder(m_pNode) && m_bHasReportPermission && !helperStudy.IsAnonymousSession(m_pNode)));
             m_StudyBarModel.SetEnabled("pmui.report", (helperStudy.HasReport(m_pNode) && m_bHasReportPermission && !helperStudy.IsAnonymousSession(m_pNode)));
 
@@ -569,7 +569,7 @@ namespace PMUI
         /// </summary>
         private string get_name(PM_BaseNodeBindingWrapper pChild)
         {
-            if (pChild.NodeType == XNODE_NodeType.GROUP)
+            if (pChild.NodeType == XNODE_NodeType.XNODE_NT_SERIES_GROUP)
             {
                 return "group" + pChild.GetField("GROUP_ID", 0);
             }
@@ -586,7 +586,7 @@ namespace PMUI
         {
             get
             {
-                string sStatus = m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue("LOADING_STATUS", m_pNode).ToString();
+                string sStatus = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("LOADING_STATUS", m_pNode).ToString();
 
 
                 if ((sStatus.ToLower() == "loading") ||
@@ -619,7 +619,7 @@ namespace PMUI
             }
             else
             {
-                Log.Error(PackageID.UI_STUDY_VIEW, "OnSeriesLoad Failed to get model index\n");
+                Log.Error(PackageID.PMUI, "OnSeriesLoad Failed to get model index\n");
             }   
         }
         private void OnGroupDisplay()
@@ -640,7 +640,7 @@ namespace PMUI
             }
             else
             {
-                Log.Error(PackageID.UI_STUDY_VIEW, "OnGroupDisplay Failed to get model index\n");
+                Log.Error(PackageID.PMUI, "OnGroupDisplay Failed to get model index\n");
             }
         }
         /// <summary>
@@ -666,7 +666,7 @@ namespace PMUI
                 }
                 else
                 {
-                    Log.Error(PackageID.UI_STUDY_VIEW, "failed to get study model index\n");
+                    Log.Error(PackageID.PMUI, "failed to get study model index\n");
                 }
             }
         }
@@ -700,7 +700,7 @@ namespace PMUI
             Visible = false;
             flowIconsPanel.Visible = false;
             flowIconsPanel.SuspendLayout();
-            Log.Debug(PackageID.UI_STUDY_VIEW, "before clear");
+            Log.Debug(PackageID.PMUI, "before clear");
             foreach (PMUI_SeriesGroupBaseUnit pChild in this.flowIconsPanel.Controls)
             {
                 pChild._SeriesLoad -= new PMUI_SeriesGroupBaseUnit._SeriesLoadHandler(OnSeriesLoad);
@@ -720,7 +720,7 @@ namespace PMUI
             }
             flowIconsPanel.Controls.Clear();
 
-            Log.Debug(PackageID.UI_STUDY_VIEW, "after clear");
+            Log.Debug(PackageID.PMUI, "after clear");
 
             flowIconsPanel.ResumeLayout();
             base.ClearAll();
@@ -743,7 +743,7 @@ namespace PMUI
         {
             set
             {
-                Log.Debug(PackageID.UI_STUDY_VIEW, "IconSize changed");
+                Log.Debug(PackageID.PMUI, "IconSize changed");
                 if (m_eIconSize != value)
                 {
                     m_eIconSize = value;
@@ -819,7 +819,7 @@ namespace PMUI
             PM_BaseNodeBindingWrapper pChild = (PM_BaseNodeBindingWrapper)m_pNode[nUID];
 
             PMUI_SeriesGroupBaseUnit ctl = null;
-            if (pChild.XNode.Type != XNODELib.XNODE_NodeType.SERIES)
+            if (pChild.XNode.Type != XNODELib.XNODE_NodeType.XNODE_NT_SERIES)
             {
                 ctl = find_matching_series(nUID);
                 if (ctl != null)
@@ -836,7 +836,7 @@ namespace PMUI
                         sel.nModelID = nUID;
                         m_pSelectionManager.AddSelection(Name, sel, COMMON.SELECTION_TYPE.SERIES_GROUP_SEL, false);
                     }
-                    Log.Debug(PackageID.UI_STUDY_VIEW, "MERGE = " + ctl.Name+ " and group id="+sGroupName);
+                    Log.Debug(PackageID.PMUI, "MERGE = " + ctl.Name+ " and group id="+sGroupName);
                     ctl.Name = sGroupName;
                     ctl.Node = (PM_BaseNodeBindingWrapper)m_pNode[nUID];
                     ctl.DataChanged();
@@ -861,7 +861,7 @@ namespace PMUI
                 return;
             }
             PM_BaseNodeBindingWrapper pMod = (PM_BaseNodeBindingWrapper)m_pNode[nUID];
-            if ((pMod.NodeType == XNODE_NodeType.GROUP) && (merge_nodes(nUID)))
+            if ((pMod.NodeType == XNODE_NodeType.XNODE_NT_SERIES_GROUP) && (merge_nodes(nUID)))
             {
                 ctl = find_control(nUID);
                 int index = get_group_series_pos(ctl);
@@ -880,7 +880,7 @@ namespace PMUI
                 }
                 return;
             }
-            if (m_eViewMode == VIEW_TYPE.ICONS)
+            if (m_eViewMode == VIEW_TYPE.Thumbnails)
             {
                 ctl = new PMUI_SeriesGroupIconUnit();
             }
@@ -903,7 +903,7 @@ namespace PMUI
             ctl.BarModel = BarModel;
             // On a monochrome monitor the refreshed frame is drawn differently, since colour alone
             // would not show there.
-            ctl.ChangeRefreshedFrameType = WND_BaseUserControl.m_pUI.get_MonitorType(m_pMyAppearanceProperties.CurrMonitor) == GRAPHIC_CONTEXT_TYPE.CONTEXT_MONOCHROME2;
+            ctl.ChangeRefreshedFrameType = WND_BaseUserControl.m_pUI.get_MonitorType(m_pMyAppearanceProperties.CurrMonitor) == GRAPHIC_CONTEXT_TYPE.GCT_GRAYSCALE;
             if (pMod != null)
             {
                 ctl.Name = get_name(pMod);
@@ -929,7 +929,7 @@ namespace PMUI
         {
 			if ((this.flowIconsPanel.Controls.Count == 0) || (nPos == this.flowIconsPanel.Controls.Count))
 			{
-				Log.Debug(PackageID.UI_STUDY_VIEW, "Insertting node in the end\n");
+				Log.Debug(PackageID.PMUI, "Insertting node in the end\n");
 
                 PerfLog.Log("PMUI", 1, "PMUI study ===>FlowPanel add to the end ");
 				flowIconsPanel.SuspendLayout();
@@ -1090,7 +1090,7 @@ namespace PMUI
 					break;
 				}
 			}
-			Log.Debug(PackageID.UI_STUDY_VIEW, "Series Number= " + sSeriesIndex + " Position=" + nPos.ToString());
+			Log.Debug(PackageID.PMUI, "Series Number= " + sSeriesIndex + " Position=" + nPos.ToString());
 			return nPos;
         }
         /// <summary>
@@ -1203,7 +1203,7 @@ namespace PMUI
                 }
             }
             string sSeriesIndex = pCtl.Node.GetField(sSortTag, -1);
-            Log.Debug(PackageID.UI_STUDY_VIEW, "Series = " + sSeriesIndex + " Position=" + nPos.ToString() + " - sorting by tag: " + sSortTag);
+            Log.Debug(PackageID.PMUI, "Series = " + sSeriesIndex + " Position=" + nPos.ToString() + " - sorting by tag: " + sSortTag);
             return nPos;
         }
 		/// <summary>
@@ -1221,19 +1221,19 @@ namespace PMUI
 				m_bSelected = value;
 				if (m_bSelected)
 				{
-					Log.Debug(PackageID.UI_STUDY_VIEW, "apply color");
+					Log.Debug(PackageID.PMUI, "apply color");
                     apply_colors(Color.FromArgb(49, 106, 197),
                                  Color.FromArgb(49, 106, 197),
                                  Color.White);
-					Log.Debug(PackageID.UI_STUDY_VIEW, "end apply color");
+					Log.Debug(PackageID.PMUI, "end apply color");
 				}
 				else
 				{
-					Log.Debug(PackageID.UI_STUDY_VIEW, "apply un select color");
+					Log.Debug(PackageID.PMUI, "apply un select color");
                     apply_colors(Color.FromArgb(229, 229, 229),
                                  Color.FromArgb(229, 229, 229),
                                  Color.FromArgb(75, 75, 75));
-					Log.Debug(PackageID.UI_STUDY_VIEW, "apply un select color");
+					Log.Debug(PackageID.PMUI, "apply un select color");
 					foreach (PMUI_SeriesGroupBaseUnit ctl in this.flowIconsPanel.Controls)
 					{
 						ctl.Selected = Selected;
@@ -1336,10 +1336,10 @@ namespace PMUI
 		private void StartDragAndDrop()
 		{
 			DataObject d = new DataObject();
-			string sID = m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue("STUDY_INSTANCE_UID", m_pNode).ToString();
+			string sID = m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("STUDY_INSTANCE_UID", m_pNode).ToString();
 			if (!sID.Equals(""))
 			{
-				Log.Debug(PackageID.UI_STUDY_VIEW, "StartDragAndDrop study uid=" + sID + "\n");
+				Log.Debug(PackageID.PMUI, "StartDragAndDrop study uid=" + sID + "\n");
 				d.SetText(sID);
 				string sType = "MPStudyFormat";
 				d.SetData(sType.GetType(), sType);
@@ -1462,7 +1462,7 @@ namespace PMUI
         {
             flowIconsPanel.Visible = true;
             
-            Log.Debug(PackageID.UI_STUDY_VIEW, "Query Ended.Number of series " + m_pSeriesList.Count.ToString());
+            Log.Debug(PackageID.PMUI, "Query Ended.Number of series " + m_pSeriesList.Count.ToString());
 
             flowIconsPanel.ResumeLayout();
             
@@ -1487,7 +1487,7 @@ namespace PMUI
             {
                 add_series_or_group(nIndex);
 
-                Log.Debug(PackageID.UI_STUDY_VIEW, "got Load complete and group not found\n");
+                Log.Debug(PackageID.PMUI, "got Load complete and group not found\n");
             }
             else
             {
@@ -1506,16 +1506,16 @@ namespace PMUI
             if (e.ListChangedType == ListChangedType.ItemAdded)
             {
                 PM_BaseNodeBindingWrapper pMod = (PM_BaseNodeBindingWrapper)m_pNode[e.NewIndex];
-                if (pMod.NodeType == XNODE_NodeType.SERIES)
+                if (pMod.NodeType == XNODE_NodeType.XNODE_NT_SERIES)
                 {
                     if (Convert.ToBoolean(m_pNode.IsPrimary()) == false)
                     {
-                        Log.Debug(PackageID.UI_STUDY_VIEW, "insert series");
+                        Log.Debug(PackageID.PMUI, "insert series");
                         m_pSeriesList.Add(e.NewIndex);
                         if (m_pSeriesList.Count == 1)
                         {
 
-                            Log.Debug(PackageID.UI_STUDY_VIEW, "First series arrived");
+                            Log.Debug(PackageID.PMUI, "First series arrived");
                             flowIconsPanel.Visible = false;
 
                             flowIconsPanel.SuspendLayout();
@@ -1530,7 +1530,7 @@ namespace PMUI
                 }
                 else
                 {
-                    Log.Debug(PackageID.UI_STUDY_VIEW, "insert group");
+                    Log.Debug(PackageID.PMUI, "insert group");
                 }
 
 
@@ -1547,7 +1547,7 @@ namespace PMUI
 				}
 				else
 				{
-                    Log.Debug(PackageID.UI_STUDY_VIEW, "data changed");
+                    Log.Debug(PackageID.PMUI, "data changed");
 					Wnd_Win32NativeServices.LockWindowUpdate(this.Handle);
 					ctl.DataChanged();
 					Wnd_Win32NativeServices.LockWindowUpdate(IntPtr.Zero);
@@ -1667,7 +1667,7 @@ namespace PMUI
 		{
 			get
 			{
-				return m_pNodeHelpers[(int)XNODE_NodeType.STUDY].GetFormattedValue("STUDY_DATE_AND_TIME", m_pNode).ToString();
+				return m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE].GetFormattedValue("STUDY_DATE_AND_TIME", m_pNode).ToString();
 			}
 		}
 		private void flowIconsPanel_Click(object sender, EventArgs e)
@@ -1680,7 +1680,7 @@ namespace PMUI
      /// </summary>
      private void panel_DoubleClick(object sender, EventArgs e)
         {
-            PMUI_StudyNodeHelper helperStudy = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)XNODE_NodeType.STUDY];
+            PMUI_StudyNodeHelper helperStudy = (PMUI_StudyNodeHelper)m_pNodeHelpers[(int)NODES_HELPER_TYPE.STUDY_NODE];
             string sLoadingStatus = helperStudy.GetFormattedValue("LOADING_STATUS", m_pNode).ToString();
 			string sStudyInstanceUID = m_pNode.GetField("STUDY_INSTANCE_UID", -1);
             if ((sLoadingStatus.ToLower() == "loading completed") && (m_pSessionContext.ShouldNavigateLinkedStudy(sStudyInstanceUID) != 1))

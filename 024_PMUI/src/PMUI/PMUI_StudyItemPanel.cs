@@ -88,7 +88,7 @@ namespace PMUI
         void calculate_right_itempanel()
         {
             // width of one button
-            int w = Talredex.Wnd_UiServices.Instance.GetResolutionDepandantButtonSize(m_eResolution, ImageListContainer.eLogicButtonsSize.MEDIUM_IMAGE).Width;
+            int w = Talredex.Wnd_UiServices.Instance.GetResolutionDepandantButtonSize(m_eResolution, ImageListContainer.eLogicButtonsSize.MEDIUM).Width;
 
             // each on-visible button is of one w width
             this.pmui_RightButtonsItemPanel.Width = 7; // 2 for spacing, 2 for margin , 2 for shadow and 1 for border line
@@ -415,9 +415,9 @@ namespace PMUI
             this.btnLoaded.AccessibleName = "pmui_load";
             this.btnLoaded.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "pmui.load.png");
             this.btnLoaded.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.btnLoaded.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_SMALL;
+            this.btnLoaded.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnLoaded.Name = "btnLoaded";
-            this.btnLoaded.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LARGE;
+            this.btnLoaded.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.btnLoaded.Stretch = true;
             this.btnLoaded.Tag = "pmui.load";
             this.btnLoaded.Text = LNGM.LanguageSupport.Instance.GetString("pmui_load_text");
@@ -433,9 +433,9 @@ namespace PMUI
             this.btnReport.AccessibleName = "pmui_report";
             this.btnReport.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "pmui.report.png");
             this.btnReport.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.btnReport.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_SMALL;
+            this.btnReport.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnReport.Name = "btnReport";
-            this.btnReport.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LARGE;
+            this.btnReport.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.btnReport.Tag = "pmui.report";
             this.btnReport.Text = LNGM.LanguageSupport.Instance.GetString("pmui_report_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnReport,
@@ -450,9 +450,9 @@ namespace PMUI
             this.btnOrder.AccessibleName = "pmui_order";
             this.btnOrder.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "pmui.order.png");
             this.btnOrder.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.btnOrder.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_SMALL;
+            this.btnOrder.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnOrder.Name = "btnOrder";
-            this.btnOrder.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LARGE;
+            this.btnOrder.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.btnOrder.Tag = "pmui.order";
             this.btnOrder.Text = LNGM.LanguageSupport.Instance.GetString("pmui_order_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnOrder,
@@ -467,9 +467,9 @@ namespace PMUI
             this.btnSticky.AccessibleName = "pmui_sticky_notes";
             this.btnSticky.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution, "pmui.sticky.notes.png");
             this.btnSticky.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.btnSticky.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_SMALL;
+            this.btnSticky.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnSticky.Name = "btnSticky";
-            this.btnSticky.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LARGE;
+            this.btnSticky.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.btnSticky.Tag = "pmui.sticky.notes";
             this.btnSticky.Text = LNGM.LanguageSupport.Instance.GetString("pmui_sticky_notes_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnSticky,
@@ -484,9 +484,9 @@ namespace PMUI
             this.btnExpand.AccessibleName = "pmui_expand";
             this.btnExpand.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, GraphicContextType, "pmui.expand.png");
             this.btnExpand.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnExpand.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_SMALL;
+            this.btnExpand.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnExpand.Name = "btnExpand";
-            this.btnExpand.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LARGE;
+            this.btnExpand.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.btnExpand.Tag = "pmui.expand";
             this.btnExpand.Text = LNGM.LanguageSupport.Instance.GetString("pmui_expand_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnExpand,
@@ -501,9 +501,9 @@ namespace PMUI
             this.btnCollapse.AccessibleName = "pmui_collapse";
             this.btnCollapse.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, GraphicContextType, "pmui.collapse.png");
             this.btnCollapse.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnCollapse.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_SMALL;
+            this.btnCollapse.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnCollapse.Name = "btnCollapse";
-            this.btnCollapse.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LARGE;
+            this.btnCollapse.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.btnCollapse.Tag = "pmui.collapse";
             this.btnCollapse.Text = LNGM.LanguageSupport.Instance.GetString("pmui_collapse_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnCollapse,
@@ -517,7 +517,7 @@ namespace PMUI
             // 
             this.lblWhenStripped.AccessibleName = "pmui_stripped_desc";
             this.lblWhenStripped.Name = "lblWhenStripped";
-            this.lblWhenStripped.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_SMALL;
+            this.lblWhenStripped.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.lblWhenStripped.Tag = "pmui.stripped.desc";
             this.lblWhenStripped.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, "pmui.stripped.desc.png");
             this.lblWhenStripped.Text = LNGM.LanguageSupport.Instance.GetString("pmui_stripped_desc_text");
@@ -538,7 +538,7 @@ namespace PMUI
             this.lblDescMajor.CanCustomize = false;
             this.lblDescMajor.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.lblDescMajor.Name = "lblDescMajor";
-            this.lblDescMajor.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_SMALL;
+            this.lblDescMajor.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.lblDescMajor.Tag = "pmui.major.desc";
             this.lblDescMajor.Width = 280;
             this.lblDescMajor.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, "pmui.major.desc.png");
@@ -558,7 +558,7 @@ namespace PMUI
             this.lblDescMinor.AccessibleName = "pmui_minor_desc";
             this.lblDescMinor.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(177)));
             this.lblDescMinor.Name = "lblDescMinor";
-            this.lblDescMinor.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_SMALL;
+            this.lblDescMinor.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.lblDescMinor.Tag = "pmui.minor.desc";
             this.lblDescMinor.Width = 200;
             this.lblDescMinor.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, "pmui.minor.desc.png");

@@ -1,20 +1,57 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
+using Infra;
+using PM;
+using Talredex;
+using WNDM;
+using XNODELib;
 
 namespace PMUI
 {
 	static class Program
 	{
 		/// <summary>
-		/// The main entry point for the application.
+		/// The main entry point for the application: the Patient Manager over the patient data file
+		/// given on the command line (default sample/patients.xml), set going in the order the
+		/// viewer host does it.
 		/// </summary>
 		[STAThread]
-		static void Main()
+		static void Main(string[] args)
 		{
 			// Both settings must be applied before the first window is created.
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			Application.Run(new PMUI_MainForm());
+
+			TempFileManager.Instance.Init(Path.Combine(Path.GetTempPath(), "PMUI"));
+			string sPath = args.Length > 0 ? args[0] : Path.Combine("sample", "patients.xml");
+			// The viewer's scene bar model, whose shared popups the grids' header menus use.
+			WNDM_AggregateBarModel pSceneModel = new WNDM_AggregateBarModel("scene");
+			Wnd_UiServices.Instance.InitSharedPopups(pSceneModel);
+
+			PMUI_Manager pManager = new PMUI_Manager();
+			pManager.Init();
+			// SetBarModel must follow Init: the filters are read from the organizer tree Init loads.
+			pManager.SetBarModel(new WNDM_DefaultBarModel("pmui"), pSceneModel);
+			LM2_MSModelRoot pMonitors = new LM2_MSModelRoot();
+			pMonitors.Init(1, 1, 0);
+			pManager.MonitorSkecthesModel = pMonitors;
+
+			PM_BaseNodeBindingWrapper pModel = new PM_BaseNodeBindingWrapper(XNODE_ModelTree.Load(sPath));
+			pModel.Explore();
+			// The viewer hands over its patients with their studies known; a study's series are
+			// fetched when the Patient Manager explores it.
+			foreach (PM_BaseNodeBindingWrapper pPatient in pModel)
+				pPatient.Explore();
+			pManager.ModelManager = pModel;
+			// The host's listener (029_SCN PMUI_Listener) subscribes to the manager's events here.
+
+			pManager.SetAnonymousSession("", false);
+			pManager.StartSession(1, 1);
+			pManager.OpenForm(true);
+			// The close button only raises WindowClosing; the host then ends the session.
+			pManager.WindowClosing += delegate { pManager.CloseSession(); Application.Exit(); };
+			Application.Run();
 		}
 	}
 }

@@ -224,9 +224,9 @@ namespace PMUI
             this.lblGlobalPriors.HotTrackingStyle = DevComponents.DotNetBar.eHotTrackingStyle.Color;
             this.lblGlobalPriors.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.global.prior.png");
             this.lblGlobalPriors.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.lblGlobalPriors.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.lblGlobalPriors.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.lblGlobalPriors.Name = "lblGlobalPriors";
-            this.lblGlobalPriors.Resolution = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.lblGlobalPriors.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.lblGlobalPriors.Tag = "pmui.global.prior";
             this.lblGlobalPriors.Visible = false;
             this.lblGlobalPriors.Text = LanguageSupport.Instance.GetString("pmui_global_prior_text");
@@ -235,7 +235,7 @@ namespace PMUI
             // 
             this.lblFilter.AccessibleName = "pmui_filter_label";
             this.lblFilter.Name = "lblFilter";
-            this.lblFilter.Resolution = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.lblFilter.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.lblFilter.Tag = "pmui.filter.label&no.model";
             this.lblFilter.Text = LanguageSupport.Instance.GetString("pmui_filter_label_text");
             this.lblFilter.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, "pmui.filter.label.png");
@@ -247,7 +247,7 @@ namespace PMUI
             this.cbFilter.DropDownHeight = 120;
             this.cbFilter.ItemHeight = 13;
             this.cbFilter.Name = "cbFilter";
-            this.cbFilter.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.cbFilter.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.cbFilter.Stretch = true;
             this.cbFilter.Tag = "pmui.filter";
             this.cbFilter.Tooltip = LanguageSupport.Instance.GetString("pmui_filter_tooltip");
@@ -259,9 +259,9 @@ namespace PMUI
             this.btnLoad.BeginGroup = true;
             this.btnLoad.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.load.png");
             this.btnLoad.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnLoad.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnLoad.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnLoad.Name = "btnLoad";
-            this.btnLoad.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnLoad.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnLoad.Tag = "pmui.load";
             this.btnLoad.Text = LanguageSupport.Instance.GetString("pmui_load_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnLoad, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_load_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_load_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_load_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -271,9 +271,9 @@ namespace PMUI
             this.btnReport.AccessibleName = "pmui_report";
             this.btnReport.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.report.png");
             this.btnReport.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnReport.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnReport.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnReport.Name = "btnReport";
-            this.btnReport.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnReport.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnReport, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_report_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_report_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_report_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnReport.Tag = "pmui.report";
             this.btnReport.Text = LanguageSupport.Instance.GetString("pmui_report_text");
@@ -283,9 +283,9 @@ namespace PMUI
             this.btnOrder.AccessibleName = "pmui_order";
             this.btnOrder.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.order.png");
             this.btnOrder.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnOrder.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnOrder.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnOrder.Name = "btnOrder";
-            this.btnOrder.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnOrder.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnOrder, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_order_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_order_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_order_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnOrder.Tag = "pmui.order";
             this.btnOrder.Text = LanguageSupport.Instance.GetString("pmui_order_text");
@@ -295,9 +295,9 @@ namespace PMUI
             this.btnStickyNotes.AccessibleName = "pmui_sticky_notes";
             this.btnStickyNotes.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.sticky.notes.png");
             this.btnStickyNotes.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnStickyNotes.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnStickyNotes.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnStickyNotes.Name = "btnStickyNotes";
-            this.btnStickyNotes.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnStickyNotes.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnStickyNotes, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_sticky_notes_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_sticky_notes_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_sticky_notes_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnStickyNotes.Tag = "pmui.sticky.notes";
             this.btnStickyNotes.Text = LanguageSupport.Instance.GetString("pmui_sticky_notes_text");
@@ -307,9 +307,9 @@ namespace PMUI
             this.btnPrint.AccessibleName = "pmui_print";
             this.btnPrint.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.print.png");
             this.btnPrint.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnPrint.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnPrint.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnPrint.Name = "btnPrint";
-            this.btnPrint.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnPrint.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnPrint.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.btnPrintGroup,
             this.btnPrintGroupImmed,
@@ -324,9 +324,9 @@ namespace PMUI
             // 
             this.btnPrintGroup.AccessibleName = "pmui_print_group";
             this.btnPrintGroup.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnPrintGroup.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnPrintGroup.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnPrintGroup.Name = "btnPrintGroup";
-            this.btnPrintGroup.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnPrintGroup.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnPrintGroup.Tag = "pmui.print.group";
             this.btnPrintGroup.Text = LanguageSupport.Instance.GetString("pmui_print_group_text");
             this.btnPrintGroup.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "pmui.print.group.png");
@@ -335,9 +335,9 @@ namespace PMUI
             // 
             this.btnPrintGroupImmed.AccessibleName = "pmui_print_group_immediately";
             this.btnPrintGroupImmed.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnPrintGroupImmed.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnPrintGroupImmed.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnPrintGroupImmed.Name = "btnPrintGroupImmed";
-            this.btnPrintGroupImmed.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnPrintGroupImmed.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnPrintGroupImmed.Tag = "pmui.print.group.immediately";
             this.btnPrintGroupImmed.Text = LanguageSupport.Instance.GetString("pmui_print_group_immediately_text");
             this.btnPrintGroupImmed.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "pmui.print.group.immediately.png");
@@ -346,9 +346,9 @@ namespace PMUI
             // 
             this.btnPrintStudy.AccessibleName = "pmui_print_study";
             this.btnPrintStudy.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnPrintStudy.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnPrintStudy.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnPrintStudy.Name = "btnPrintStudy";
-            this.btnPrintStudy.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnPrintStudy.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnPrintStudy.Tag = "pmui.print.study";
             this.btnPrintStudy.Text = LanguageSupport.Instance.GetString("pmui_print_study_text");
             this.btnPrintStudy.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "pmui.print.study.png");
@@ -357,9 +357,9 @@ namespace PMUI
             // 
             this.btnPrintStudyImmed.AccessibleName = "pmui_print_study_immediately";
             this.btnPrintStudyImmed.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnPrintStudyImmed.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnPrintStudyImmed.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnPrintStudyImmed.Name = "btnPrintStudyImmed";
-            this.btnPrintStudyImmed.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnPrintStudyImmed.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnPrintStudyImmed.Tag = "pmui.print.study.immediately";
             this.btnPrintStudyImmed.Text = LanguageSupport.Instance.GetString("pmui_print_study_immediately_text");
             this.btnPrintStudyImmed.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "pmui.print.study.immediately.png");
@@ -371,9 +371,9 @@ namespace PMUI
             this.btnView.BeginGroup = true;
             this.btnView.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.viewtypes.png");
             this.btnView.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnView.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnView.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnView.Name = "btnView";
-            this.btnView.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnView.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnView.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.LabelViewTypes,
             this.btnThumbnails,
@@ -393,7 +393,7 @@ namespace PMUI
             this.LabelViewTypes.PaddingBottom = 1;
             this.LabelViewTypes.PaddingLeft = 10;
             this.LabelViewTypes.PaddingTop = 1;
-            this.LabelViewTypes.Resolution = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.LabelViewTypes.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.LabelViewTypes.SingleLineColor = System.Drawing.Color.FromArgb(197, 197, 197);
             this.LabelViewTypes.Tag = "pmui.label.view.types&no.model";
             this.LabelViewTypes.Text = LanguageSupport.Instance.GetString("pmui_label_view_types_text");
@@ -404,9 +404,9 @@ namespace PMUI
             this.btnThumbnails.AccessibleName = "pmui_thumbnails_view";
             this.btnThumbnails.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "pmui.thumbnails.view.png");
             this.btnThumbnails.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnThumbnails.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnThumbnails.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnThumbnails.Name = "btnThumbnails";
-            this.btnThumbnails.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnThumbnails.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnThumbnails, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_thumbnails_view_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_thumbnails_view_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_thumbnails_view_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnThumbnails.Tag = "pmui.thumbnails.view";
             this.btnThumbnails.Text = LanguageSupport.Instance.GetString("pmui_thumbnails_view_text");
@@ -416,9 +416,9 @@ namespace PMUI
             this.btnTextView.AccessibleName = "pmui_text_view";
             this.btnTextView.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "pmui.text.view.png");
             this.btnTextView.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnTextView.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnTextView.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnTextView.Name = "btnTextView";
-            this.btnTextView.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnTextView.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnTextView, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_text_view_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_text_view_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_text_view_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnTextView.Tag = "pmui.text.view";
             this.btnTextView.Text = LanguageSupport.Instance.GetString("pmui_text_view_text");
@@ -428,9 +428,9 @@ namespace PMUI
             this.btnReportView.AccessibleName = "pmui_report_view";
             this.btnReportView.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(Resolution, GraphicContextType, "pmui.report.view.png");
             this.btnReportView.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnReportView.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnReportView.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnReportView.Name = "btnReportView";
-            this.btnReportView.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnReportView.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnReportView.Tag = "pmui.report.view";
             this.btnReportView.Text = LanguageSupport.Instance.GetString("pmui_report_view_text");
             // 
@@ -440,9 +440,9 @@ namespace PMUI
             this.btnIconSize.AutoExpandOnClick = true;
             this.btnIconSize.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.icon.size.png");
             this.btnIconSize.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnIconSize.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnIconSize.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnIconSize.Name = "btnIconSize";
-            this.btnIconSize.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnIconSize.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnIconSize.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.wnD_MpLabelItem1,
             this.btnSmallIcon,
@@ -463,7 +463,7 @@ namespace PMUI
             this.wnD_MpLabelItem1.PaddingBottom = 1;
             this.wnD_MpLabelItem1.PaddingLeft = 10;
             this.wnD_MpLabelItem1.PaddingTop = 1;
-            this.wnD_MpLabelItem1.Resolution = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.wnD_MpLabelItem1.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpLabelItem1.SingleLineColor = System.Drawing.Color.FromArgb(197, 197, 197);
             this.wnD_MpLabelItem1.Tag = "pmui.label.icon.size&no.model";
             this.wnD_MpLabelItem1.Text = LanguageSupport.Instance.GetString("pmui_label_icon_size_text");
@@ -473,9 +473,9 @@ namespace PMUI
             // 
             this.btnSmallIcon.AccessibleName = "pmui_icon_small";
             this.btnSmallIcon.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnSmallIcon.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnSmallIcon.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnSmallIcon.Name = "btnSmallIcon";
-            this.btnSmallIcon.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnSmallIcon.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnSmallIcon, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_icon_small_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_icon_small_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_icon_small_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnSmallIcon.Tag = "pmui.icon.small";
             this.btnSmallIcon.Text = LanguageSupport.Instance.GetString("pmui_icon_small_text");
@@ -485,9 +485,9 @@ namespace PMUI
             // 
             this.btnStandard.AccessibleName = "pmui_icon_standard";
             this.btnStandard.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnStandard.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnStandard.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnStandard.Name = "btnStandard";
-            this.btnStandard.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnStandard.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnStandard, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_icon_standard_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_icon_standard_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_icon_standard_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnStandard.Tag = "pmui.icon.standard";
             this.btnStandard.Text = LanguageSupport.Instance.GetString("pmui_icon_standard_text");
@@ -497,9 +497,9 @@ namespace PMUI
             // 
             this.btnLarge.AccessibleName = "pmui_icon_large";
             this.btnLarge.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.btnLarge.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnLarge.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnLarge.Name = "btnLarge";
-            this.btnLarge.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnLarge.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnLarge, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_icon_large_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_icon_large_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_icon_large_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnLarge.Tag = "pmui.icon.large";
             this.btnLarge.Text = LanguageSupport.Instance.GetString("pmui_icon_large_text");
@@ -510,9 +510,9 @@ namespace PMUI
             this.btnLoadedOnly.AccessibleName = "pmui_show_loaded_only";
             this.btnLoadedOnly.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.show.loaded.only.png");
             this.btnLoadedOnly.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnLoadedOnly.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnLoadedOnly.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnLoadedOnly.Name = "btnLoadedOnly";
-            this.btnLoadedOnly.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnLoadedOnly.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnLoadedOnly, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_show_loaded_only_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_show_loaded_only_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_show_loaded_only_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnLoadedOnly.Tag = "pmui.show.loaded.only";
             this.btnLoadedOnly.Text = LanguageSupport.Instance.GetString("pmui_show_loaded_only_text");
@@ -522,9 +522,9 @@ namespace PMUI
             this.btnexpand.AccessibleName = "pmui_expand_all";
             this.btnexpand.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.expand.all.png");
             this.btnexpand.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnexpand.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnexpand.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnexpand.Name = "btnexpand";
-            this.btnexpand.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnexpand.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnexpand, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_expand_all_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_expand_all_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_expand_all_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnexpand.Tag = "pmui.expand.all";
             this.btnexpand.Text = LanguageSupport.Instance.GetString("pmui_expand_all_text");
@@ -534,9 +534,9 @@ namespace PMUI
             this.btnCollapse.AccessibleName = "pmui_collapse_all";
             this.btnCollapse.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.collapse.all.png");
             this.btnCollapse.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnCollapse.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnCollapse.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnCollapse.Name = "btnCollapse";
-            this.btnCollapse.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnCollapse.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnCollapse, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_collapse_all_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_collapse_all_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_collapse_all_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnCollapse.Tag = "pmui.collapse.all";
             this.btnCollapse.Text = LanguageSupport.Instance.GetString("pmui_collapse_all_text");
@@ -547,9 +547,9 @@ namespace PMUI
             this.btnLayout.BeginGroup = true;
             this.btnLayout.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.layout.png");
             this.btnLayout.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnLayout.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnLayout.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnLayout.Name = "btnLayout";
-            this.btnLayout.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnLayout.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnLayout, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_layout_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_layout_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_layout_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnLayout.Tag = "pmui.layout";
             this.btnLayout.Text = LanguageSupport.Instance.GetString("pmui_layout_text");
@@ -559,9 +559,9 @@ namespace PMUI
             this.btnStripMode.AccessibleName = "pmui_strip";
             this.btnStripMode.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.strip.png");
             this.btnStripMode.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnStripMode.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnStripMode.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnStripMode.Name = "btnStripMode";
-            this.btnStripMode.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnStripMode.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.btnStripMode.Tag = "pmui.strip";
             this.btnStripMode.Text = LanguageSupport.Instance.GetString("pmui_strip_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnStripMode, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_strip_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_strip_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_strip_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -572,9 +572,9 @@ namespace PMUI
             this.btnShowImages.BeginGroup = true;
             this.btnShowImages.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSemiLargeImageIndex(Resolution, "pmui.showapplication.png");
             this.btnShowImages.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.btnShowImages.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.btnShowImages.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.btnShowImages.Name = "btnShowImages";
-            this.btnShowImages.Resolution = UPLib.MONITOR_RESOLUTION.MR_NORMAL;
+            this.btnShowImages.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.btnShowImages, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_showapplication_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_showapplication_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_showapplication_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.btnShowImages.Tag = "pmui.showapplication";
             this.btnShowImages.Text = LanguageSupport.Instance.GetString("pmui_showapplication_text");
@@ -585,9 +585,9 @@ namespace PMUI
             this.pmui_study_refresh.AccessibleName = "pmui_study_refresh";
             this.pmui_study_refresh.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(Resolution, "pmui.study.refresh.png");
             this.pmui_study_refresh.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
-            this.pmui_study_refresh.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.pmui_study_refresh.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.pmui_study_refresh.Name = "pmui_study_refresh";
-            this.pmui_study_refresh.Resolution = UPLib.MONITOR_RESOLUTION.MR_UNDEFINED;
+            this.pmui_study_refresh.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.pmui_study_refresh.Tag = "pmui.study.refresh";
             this.pmui_study_refresh.Text = LanguageSupport.Instance.GetString("pmui_study_refresh_text");
             this.m_userControlSuperTooltip.SetSuperTooltip(this.pmui_study_refresh, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("pmui_study_refresh_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("pmui_study_refresh_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("pmui_study_refresh_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));

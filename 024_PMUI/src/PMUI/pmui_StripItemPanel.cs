@@ -4,12 +4,8 @@ using System.Windows.Forms;
 using PM;
 using UPLib;
 using SECMCOMLib;
-using XNODE;
-using UTL;
 using UILib;
 using Talredex;
-using WLL;
-using WndA;
 using ICN;
 
 namespace PMUI
@@ -138,9 +134,9 @@ namespace PMUI
 			this.btnRestoreView.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "pmui.restore.view.png");
 			this.btnRestoreView.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
 			this.btnRestoreView.ImagePaddingVertical = 4;
-			this.btnRestoreView.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_960;
+			this.btnRestoreView.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
 			this.btnRestoreView.Name = "btnRestoreView";
-			this.btnRestoreView.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_768;
+			this.btnRestoreView.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.btnRestoreView.Tag = "pmui.restore.view";
 			this.btnRestoreView.Text = LNGM.LanguageSupport.Instance.GetString("pmui_restore_view_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.btnRestoreView, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("pmui_restore_view_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("pmui_restore_view_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("pmui_restore_view_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -152,9 +148,9 @@ namespace PMUI
 			this.btnIconSize.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
 			this.btnIconSize.ImagePaddingVertical = 4;
 			this.btnIconSize.ImagePosition = DevComponents.DotNetBar.eImagePosition.Top;
-			this.btnIconSize.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_960;
+			this.btnIconSize.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
 			this.btnIconSize.Name = "btnIconSize";
-			this.btnIconSize.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_768;
+			this.btnIconSize.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.btnIconSize.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
 																						  this.wnD_MpLabelItem1,
 																						  this.btnSmallIcon,
@@ -175,7 +171,7 @@ namespace PMUI
 			this.wnD_MpLabelItem1.PaddingBottom = 1;
 			this.wnD_MpLabelItem1.PaddingLeft = 10;
 			this.wnD_MpLabelItem1.PaddingTop = 1;
-			this.wnD_MpLabelItem1.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_960;
+			this.wnD_MpLabelItem1.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
 			this.wnD_MpLabelItem1.SingleLineColor = Color.FromArgb(((System.Byte)(197)),((System.Byte)(197)),((System.Byte)(197)));
 			this.wnD_MpLabelItem1.Tag = "pmui.label.icon.size";
 			this.wnD_MpLabelItem1.Text = LNGM.LanguageSupport.Instance.GetString("pmui_label_icon_size_text");
@@ -185,9 +181,9 @@ namespace PMUI
 			// btnSmallIcon
 			// 
 			this.btnSmallIcon.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.btnSmallIcon.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_960;
+			this.btnSmallIcon.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
 			this.btnSmallIcon.Name = "btnSmallIcon";
-			this.btnSmallIcon.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_768;
+			this.btnSmallIcon.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.btnSmallIcon.Tag = "pmui.icon.small";
 			this.btnSmallIcon.Text = LNGM.LanguageSupport.Instance.GetString("pmui_icon_small_text");
 			this.btnSmallIcon.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution,this.GraphicContextType,"pmui.icon.small.png");
@@ -197,9 +193,9 @@ namespace PMUI
 			// btnStandard
 			// 
 			this.btnStandard.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.btnStandard.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_960;
+			this.btnStandard.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
 			this.btnStandard.Name = "btnStandard";
-			this.btnStandard.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_768;
+			this.btnStandard.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.btnStandard.Tag = "pmui.icon.standard";
 			this.btnStandard.Text = LNGM.LanguageSupport.Instance.GetString("pmui_icon_standard_text");
 			this.btnStandard.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution,this.GraphicContextType,"pmui.icon.standard.png");
@@ -209,9 +205,9 @@ namespace PMUI
 			// btnLarge
 			// 
 			this.btnLarge.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-			this.btnLarge.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_960;
+			this.btnLarge.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
 			this.btnLarge.Name = "btnLarge";
-			this.btnLarge.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_768;
+			this.btnLarge.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.btnLarge.Tag = "pmui.icon.large";
 			this.btnLarge.Text = LNGM.LanguageSupport.Instance.GetString("pmui_icon_large_text");
 			this.btnLarge.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution,this.GraphicContextType,"pmui.icon.large.png");
@@ -223,9 +219,9 @@ namespace PMUI
 			this.btnNextStudy.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution,"pmui.nextstudy.png");
 			this.btnNextStudy.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
 			this.btnNextStudy.ImagePaddingVertical = 4;
-			this.btnNextStudy.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_960;
+			this.btnNextStudy.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
 			this.btnNextStudy.Name = "btnNextStudy";
-			this.btnNextStudy.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_768;
+			this.btnNextStudy.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.btnNextStudy.Tag = "pmui.nextstudy";
 			this.btnNextStudy.Text = LNGM.LanguageSupport.Instance.GetString("pmui_nextstudy_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.btnNextStudy, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("pmui_nextstudy_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("pmui_nextstudy_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("pmui_nextstudy_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -236,9 +232,9 @@ namespace PMUI
 			this.BtnPrevStudy.ImageIndex = Talredex.Wnd_UiServices.Instance.GetMediumImageIndex(this.Resolution,"pmui.prevstudy.png");
 			this.BtnPrevStudy.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
 			this.BtnPrevStudy.ImagePaddingVertical = 4;
-			this.BtnPrevStudy.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_960;
+			this.BtnPrevStudy.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
 			this.BtnPrevStudy.Name = "BtnPrevStudy";
-			this.BtnPrevStudy.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_768;
+			this.BtnPrevStudy.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.BtnPrevStudy.Tag = "pmui.prevstudy";
 			this.BtnPrevStudy.Text = LNGM.LanguageSupport.Instance.GetString("pmui_prevstudy_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.BtnPrevStudy, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("pmui_prevstudy_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("pmui_prevstudy_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("pmui_prevstudy_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -249,9 +245,9 @@ namespace PMUI
 			this.btnCollapse.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution,this.GraphicContextType,"pmui.collapse.all.png");
 			this.btnCollapse.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
 			this.btnCollapse.ImagePaddingVertical = 4;
-			this.btnCollapse.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_960;
+			this.btnCollapse.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
 			this.btnCollapse.Name = "btnCollapse";
-			this.btnCollapse.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_768;
+			this.btnCollapse.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.btnCollapse.Tag = "pmui.collapse.all";
 			this.btnCollapse.Text = LNGM.LanguageSupport.Instance.GetString("pmui_collapse_all_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.btnCollapse, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("pmui_collapse_all_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("pmui_collapse_all_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("pmui_collapse_all_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
@@ -262,9 +258,9 @@ namespace PMUI
 			this.btnAdjustHeight2.ImageIndex = Talredex.Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution,this.GraphicContextType,"pmui.adjustheight.png");
 			this.btnAdjustHeight2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
 			this.btnAdjustHeight2.ImagePaddingVertical = 4;
-			this.btnAdjustHeight2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_960;
+			this.btnAdjustHeight2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
 			this.btnAdjustHeight2.Name = "btnAdjustHeight2";
-			this.btnAdjustHeight2.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_1024_768;
+			this.btnAdjustHeight2.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
 			this.btnAdjustHeight2.Tag = "pmui.adjustheight";
 			this.btnAdjustHeight2.Text = LNGM.LanguageSupport.Instance.GetString("pmui_adjustheight_text");
 			this.m_userControlSuperTooltip.SetSuperTooltip(this.btnAdjustHeight2, new DevComponents.DotNetBar.SuperTooltipInfo(LNGM.LanguageSupport.Instance.GetString("pmui_adjustheight_tooltip"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("pmui_adjustheight_supertooltip_footer"), LNGM.LanguageSupport.Instance.GetSuperTooltipString("pmui_adjustheight_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));

@@ -1,10 +1,7 @@
 using System;
-using XnodeCGT;
 using PMUI;
 using PM;
 using MINFRA;
-using LM2;
-using WND;
 using WNDM;
 using SCN;
 

@@ -21,7 +21,7 @@ namespace WndA
             }
             // An out-of-range index raises a structured exception. The null return is reached only
             // if that raise returns.
-            RaiseException(3221225612u, 1u, 0u, 0);
+            RaiseException(3221225612u, 1u, 0u, null);
             return null;
         }
 
@@ -32,7 +32,7 @@ namespace WndA
             {
                 return (char**)(nIndex * 4 + *(int*)((byte*)e + 4));
             }
-            RaiseException(3221225612u, 1u, 0u, 0);
+            RaiseException(3221225612u, 1u, 0u, null);
             return null;
         }
 
@@ -990,6 +990,7 @@ namespace WndA
             {
                 ((Wnd_MDIFrameWnd)(object)control).WndMessage += baseWndEventHandle.OnMessage;
             }
+#if WND_PANELWND // Talredex's Wnd_PanelWnd and Wnd_FPPanelWnd are not in the build yet (issue 11)
             if (typeof(Wnd_PanelWnd).IsInstanceOfType(eae(owner)))
             {
                 Wnd_PanelWnd wnd_PanelWnd = (Wnd_PanelWnd)(object)eae(owner);
@@ -1151,6 +1152,7 @@ namespace WndA
                 ((WND_UserControl)wnd_FPPanelWnd.LeftLayoutPreset).ElementsContainer.Click += new BarClickHandler(baseWndEventHandle.OnClick);
                 ((WND_UserControl)wnd_FPPanelWnd.RightLayoutPreset).ElementsContainer.Click += new BarClickHandler(baseWndEventHandle.OnClick);
             }
+#endif
             if (typeof(Wnd_PanelFrameWnd).IsInstanceOfType(eae(owner)))
             {
                 ((Wnd_PanelFrameWnd)(object)eae(owner)).MouseActivate += new MouseActivateHandler(baseWndEventHandle.OnMouseActivate);

@@ -1,0 +1,133 @@
+using System;
+using PMUI;
+using Talredex;
+
+namespace SCN
+{
+    /// <summary>
+    /// The native viewer's side of the SCN bridge. The viewer (absent) created the listeners,
+    /// subscribed them to the managed windows and handled their calls; this class does that in
+    /// its place: Attach subscribes the listeners, and every call they make reaches the events
+    /// below, where the viewer's work happens (a Patient Manager Report command opens the report
+    /// editor through OpenReportEditor).
+    /// </summary>
+    public static class SCN_Viewer
+    {
+        /// <summary>Patient Manager toolbar clicks that the PMA manager does not run itself.</summary>
+        public static event Action<WNDM.WNDM_UiEventArgs> Click;
+
+        /// <summary>Commands of the Patient Manager (report, order, selection, ...).</summary>
+        public static event Action<REPINFRA.BaseEventArgs> Command;
+
+        /// <summary>The other notifications of the listeners, by name ("pma.window_closing", "chat.alert_closed", ...).</summary>
+        public static event Action<string, int> Notified;
+
+        /// <summary>A shortcut key pressed the button it is bound to (SCN_ButtonPressImitation).</summary>
+        public static event Action<int, bool, bool, bool> ButtonPress;
+
+        /// <summary>A web message of the DP editor host form (SCN_DPEEventsProxy).</summary>
+        public static event Action<DPEEventArgs> DPEditorMessage;
+
+        /// <summary>
+        /// Hand-off to 033_REPMAIN: opens the report editor for a report command of the Patient
+        /// Manager. The program's start sets it once the report editor is in the build.
+        /// </summary>
+        public static Action<REPINFRA.BaseEventArgs> OpenReportEditor;
+
+        private static PMUI_Listener s_pmuiListener;
+        private static SCN_ShortcutListener s_shortcutListener;
+
+        /// <summary>
+        /// Creates the Patient Manager's listener and the shortcut listener and subscribes them,
+        /// as the native viewer did on start. A second call returns the first listener.
+        /// </summary>
+        public static unsafe PMUI_Listener Attach(PMUI_Manager manager)
+        {
+            if (s_pmuiListener != null)
+            {
+                return s_pmuiListener;
+            }
+            PMUI_Listener listener = new PMUI_Listener();
+            manager.Click += listener.Click;
+            manager.ProduceCommand += listener.ProduceCommand;
+            manager.WindowClosing += listener.WindowClosing;
+            manager.ShowStripView += listener.ShowStripView;
+            manager.DetachStripViews += listener.DetachStripViews;
+            manager.HideSeriesGroupView += listener.HideSeriesGroupView;
+            manager.ShowSeriesGroupView += listener.ShowSeriesGroupView;
+            s_pmuiListener = listener;
+            AttachShortcuts();
+            return listener;
+        }
+
+        /// <summary>
+        /// Subscribes the shortcut listener to the shortcut manager once: a shortcut key then
+        /// presses its button in the viewer (ButtonPress).
+        /// </summary>
+        public static unsafe void AttachShortcuts()
+        {
+            if (s_shortcutListener != null)
+            {
+                return;
+            }
+            // The press imitation lives as long as the program, as the viewer's did.
+            s_shortcutListener = new SCN_ShortcutListener((SCN_ButtonPressImitation*)Module1.@new(4u));
+            Wnd_ShortcutManager.Instance.ShortcutEvent += new ShortcutEventDelegate(s_shortcutListener.ShortcutEventListener);
+        }
+
+        internal static void PmaClick(string toolID, int monitorID, string userData, int keyboardStatus, int buttonStatus)
+        {
+            Action<WNDM.WNDM_UiEventArgs> handler = Click;
+            if (handler != null)
+            {
+                WNDM.WNDM_UiEventArgs e = new WNDM.WNDM_UiEventArgs();
+                e.ToolID = toolID;
+                e.MonitorID = monitorID;
+                e.UserData = userData;
+                e.KeyboardStatus = keyboardStatus;
+                e.ButtonStatus = buttonStatus;
+                handler(e);
+            }
+        }
+
+        internal static void PmaCommand(REPINFRA.BaseEventArgs args)
+        {
+            if (args is ReportEventArgs && OpenReportEditor != null)
+            {
+                OpenReportEditor(args);
+            }
+            Action<REPINFRA.BaseEventArgs> handler = Command;
+            if (handler != null)
+            {
+                handler(args);
+            }
+        }
+
+        internal static void Notify(string name, int value)
+        {
+            Action<string, int> handler = Notified;
+            if (handler != null)
+            {
+                handler(name, value);
+            }
+        }
+
+        internal static void RaiseDPEditorMessage(DPEEventArgs dea)
+        {
+            Action<DPEEventArgs> handler = DPEditorMessage;
+            if (handler != null)
+            {
+                handler(dea);
+            }
+        }
+
+        internal static void RaiseButtonPress(int keyCode, bool bShiftPressed, bool bCtrlPressed, bool bAltPressed)
+        {
+            Action<int, bool, bool, bool> handler = ButtonPress;
+            if (handler != null)
+            {
+                handler(keyCode, bShiftPressed, bCtrlPressed, bAltPressed);
+            }
+        }
+    }
+}
