@@ -12,10 +12,10 @@ namespace Tests.SCN
         [Fact]
         public void PatientManagerReportCommand_ReachesTheViewerThroughPMUIListener()
         {
-            REPINFRA.BaseEventArgs opened = null, seen = null;
+            global::REPINFRA.BaseEventArgs opened = null, seen = null;
             WNDM_UiEventArgs clicked = null;
             SCN_Viewer.OpenReportEditor = a => opened = a;
-            System.Action<REPINFRA.BaseEventArgs> onCommand = a => seen = a;
+            System.Action<global::REPINFRA.BaseEventArgs> onCommand = a => seen = a;
             System.Action<WNDM_UiEventArgs> onClick = e => clicked = e;
             SCN_Viewer.Command += onCommand;
             SCN_Viewer.Click += onClick;
