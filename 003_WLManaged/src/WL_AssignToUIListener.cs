@@ -51,13 +51,13 @@ namespace WLManaged {
 
         [return: MarshalAs(UnmanagedType.U1)]
         public virtual unsafe bool CreateReadingGroup(USER_LIST_ORIGIN eOrigin, UserReadingGroupRecord pRecord) {
-            // Four-byte native cell that holds the record's GCHandle as an Int32. If the
+            // Pointer-sized native cell that holds the record's GCHandle. If the
             // allocation returns null, no handle is made and the null cell is still passed on.
-            bs* pMRecord = (bs*)Module1.@new(4u);
+            bs* pMRecord = (bs*)Module1.@new((uint)IntPtr.Size);
             try {
                 if(pMRecord != null) {
                     IntPtr hMRecord = (IntPtr)GCHandle.Alloc(pRecord);
-                    *(int*)pMRecord = hMRecord.ToInt32();
+                    *(IntPtr*)pMRecord = hMRecord;
                 }
             } catch {
                 // Frees the cell only if setting it up throws. When setup succeeds, the cell is
@@ -103,11 +103,11 @@ namespace WLManaged {
 
         [return: MarshalAs(UnmanagedType.U1)]
         public virtual unsafe bool GetReadingGroupUsers(USER_LIST_ORIGIN eOrigin, ReadingGroupDetails pRecord) {
-            br* pMRecord = (br*)Module1.@new(4u);
+            br* pMRecord = (br*)Module1.@new((uint)IntPtr.Size);
             try {
                 if(pMRecord != null) {
                     IntPtr hMRecord = (IntPtr)GCHandle.Alloc(pRecord);
-                    *(int*)pMRecord = hMRecord.ToInt32();
+                    *(IntPtr*)pMRecord = hMRecord;
                 }
             } catch {
                 Module1.delete(pMRecord);
@@ -122,22 +122,22 @@ namespace WLManaged {
             // The default-selection cell is built first, then the list cell. Both must exist
             // before the single native call. Each handle wraps the object the ref argument points
             // to at this moment.
-            bq* pMDefaultSelectedGroups = (bq*)Module1.@new(4u);
+            bq* pMDefaultSelectedGroups = (bq*)Module1.@new((uint)IntPtr.Size);
             try {
                 if(pMDefaultSelectedGroups != null) {
                     IntPtr hMDefaultSelectedGroups = (IntPtr)GCHandle.Alloc(pDefaultSelectedGroups);
-                    *(int*)pMDefaultSelectedGroups = hMDefaultSelectedGroups.ToInt32();
+                    *(IntPtr*)pMDefaultSelectedGroups = hMDefaultSelectedGroups;
                 }
             } catch {
                 Module1.delete(pMDefaultSelectedGroups);
                 throw;
             }
 
-            bq* pMList = (bq*)Module1.@new(4u);
+            bq* pMList = (bq*)Module1.@new((uint)IntPtr.Size);
             try {
                 if(pMList != null) {
                     IntPtr hMList = (IntPtr)GCHandle.Alloc(pList);
-                    *(int*)pMList = hMList.ToInt32();
+                    *(IntPtr*)pMList = hMList;
                 }
             } catch {
                 Module1.delete(pMList);
@@ -149,9 +149,9 @@ namespace WLManaged {
         public virtual unsafe UsersReadingGroupsBindingList LoadUserList(USER_LIST_ORIGIN eOrigin,
             long lChangeAESource) {
             void* p = Module1.qp(m_pWLAssignToManager, (int)eOrigin, (int)lChangeAESource);
-            // The returned pointer must address an Int32 holding a GCHandle. A target of another
+            // The returned pointer must address a cell holding a GCHandle. A target of another
             // type makes the cast throw InvalidCastException.
-            IntPtr h = new IntPtr(System.Runtime.InteropServices.Marshal.ReadInt32((IntPtr)p));
+            IntPtr h = System.Runtime.InteropServices.Marshal.ReadIntPtr((IntPtr)p);
             return (UsersReadingGroupsBindingList)((GCHandle)h).Target;
         }
 
@@ -172,7 +172,7 @@ namespace WLManaged {
 
         public virtual unsafe UsersReadingGroupsBindingList GetLocalUsersList() {
             void* p = Module1.rn(m_pWLAssignToManager);
-            IntPtr h = new IntPtr(System.Runtime.InteropServices.Marshal.ReadInt32((IntPtr)p));
+            IntPtr h = System.Runtime.InteropServices.Marshal.ReadIntPtr((IntPtr)p);
             return (UsersReadingGroupsBindingList)((GCHandle)h).Target;
         }
     }

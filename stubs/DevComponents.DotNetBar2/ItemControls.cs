@@ -324,7 +324,7 @@ namespace DevComponents.DotNetBar
         public bool CaptionVisible { get; set; }
         public Font CaptionFont { get; set; }
         public bool KeyTipsEnabled { get; set; }
-        public SubItemsCollection QuickToolbarItems { get { return Items; } }
+        public SubItemsCollection QuickToolbarItems { get; } = new SubItemsCollection(null);
         public GenericItemContainer StripContainerItem { get { return m_Container; } }
         public int TabGroupHeight { get; set; }
     }
@@ -406,7 +406,7 @@ namespace DevComponents.DotNetBar
             {
                 RibbonPanel p = c as RibbonPanel;
                 if (p == null) continue;
-                p.Visible = m_Expanded && sel != null && p.RibbonTabItem == sel;
+                p.Visible = m_Expanded && sel != null && sel.Panel == p;
             }
         }
     }
