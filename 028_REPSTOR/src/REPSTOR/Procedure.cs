@@ -83,13 +83,13 @@ namespace REPSTOR
         /// <param name="msg"></param>
         public unsafe Procedure(IOD_MsgWrapper msg, ReportStorageConfiguration cfg, OwnerFlag owner)
         {
-            if (owner == OwnerFlag.OWN_MSG)
+            if (owner == OwnerFlag.OWNER)
             {
-                // With OWN_MSG the procedure keeps its own wrapper, created with CF_INCREF, around
+                // With OWNER the procedure keeps its own wrapper, created with COPY, around
                 // the caller's native message instead of reusing the caller's wrapper object.
                 m_IODMsg = new IOD_MsgWrapper(msg.GetMsg(), 
-                                              CopyFlag.CF_INCREF, 
-                                              OwnerFlag.OWN_MSG);
+                                              CopyFlag.COPY, 
+                                              OwnerFlag.OWNER);
             }
             else
             {
@@ -177,7 +177,7 @@ namespace REPSTOR
             if (!IOD_MsgWrapper.Serialize(m_SaveToken, Path.Combine(path, "save_token"), false)) return false;
 
             // also serialize Procedure attributes (not contained in IOD_Msg)
-            if (!SerializationHelper.Serialize(this, Path.Combine(path, "procedure"), SerializationMethod.SM_BINARY)) return false;
+            if (!SerializationHelper.Serialize(this, Path.Combine(path, "procedure"), SerializationMethod.BINARY)) return false;
 
             return true;
         }
@@ -208,7 +208,7 @@ namespace REPSTOR
             IOD_MsgWrapper msg = null;
             IOD_MsgWrapper a_save_token = null;
             // procedure attributes not stored in IOD_Msg
-            obj = SerializationHelper.Deserialize(Path.Combine(path, "procedure"), SerializationMethod.SM_BINARY);
+            obj = SerializationHelper.Deserialize(Path.Combine(path, "procedure"), SerializationMethod.BINARY);
             // Any missing part makes the whole load return null. A partly built procedure is
             // dropped.
             if (obj == null)
@@ -283,7 +283,7 @@ namespace REPSTOR
         {
             get
             {
-                string status = m_IODMsg.GetTag("EVVINEX_STUDY_STATUS");
+                string status = m_IODMsg.GetTag("TAMAR_STUDY_STATUS");
                 return status;
             }
         }
@@ -292,7 +292,7 @@ namespace REPSTOR
         {
             get
             {
-                string initBy = get_display_name_by_user_tag("EVVINEX_REPORT_DRAFT_BY");
+                string initBy = get_display_name_by_user_tag("TAMAR_REPORT_DRAFT_BY");
                 return initBy;
             }
         }
@@ -301,7 +301,7 @@ namespace REPSTOR
         {
             get
             {
-                string signedBy = get_display_name_by_user_tag("EVVINEX_REPORT_TRANSCRIBED_BY");
+                string signedBy = get_display_name_by_user_tag("TAMAR_REPORT_TRANSCRIBED_BY");
                 return signedBy;
             }
         }
@@ -310,7 +310,7 @@ namespace REPSTOR
         {
             get
             {
-                string signedBy = get_display_name_by_user_tag("EVVINEX_REPORT_SIGNED_BY");
+                string signedBy = get_display_name_by_user_tag("TAMAR_REPORT_SIGNED_BY");
                 return signedBy;
             }
         }
@@ -319,7 +319,7 @@ namespace REPSTOR
         {
             get
             {
-                string signedBy = get_display_name_by_user_tag("EVVINEX_REPORT_PRELIMINARY_SIGNED_BY");
+                string signedBy = get_display_name_by_user_tag("TAMAR_REPORT_PRELIMINARY_SIGNED_BY");
                 return signedBy;
             }
         }
@@ -328,7 +328,7 @@ namespace REPSTOR
         {
             get
             {
-                string signedBy = get_display_name_by_user_tag("EVVINEX_REPORT_ADDENDUM_BY");
+                string signedBy = get_display_name_by_user_tag("TAMAR_REPORT_ADDENDUM_BY");
                 return signedBy;
             }
         }
@@ -348,7 +348,7 @@ namespace REPSTOR
             {
                 bool ret = false;
                 string hasReport = null;
-                hasReport = m_IODMsg.GetTag("EVVINEX_STUDY_HAS_REPORT");
+                hasReport = m_IODMsg.GetTag("TAMAR_STUDY_HAS_REPORT");
                 // A case-insensitive compare. A null tag compares less than "Y", so it gives
                 // false.
                 if (0 == String.Compare(hasReport, "Y", true))
@@ -363,7 +363,7 @@ namespace REPSTOR
         {
             get
             {
-                string code = m_IODMsg.GetTag("EVVINEX_PROCEDURE_CODE");
+                string code = m_IODMsg.GetTag("TAMAR_PROCEDURE_CODE");
                 return code;
             }
         }
@@ -372,7 +372,7 @@ namespace REPSTOR
         {
             get
             {
-                string text = m_IODMsg.GetTag("EVVINEX_PROCEDURE_TEXT");
+                string text = m_IODMsg.GetTag("TAMAR_PROCEDURE_TEXT");
                 return text;
             }
         }
@@ -381,7 +381,7 @@ namespace REPSTOR
         {
             get
             {
-                string reason = m_IODMsg.GetTag("EVVINEX_STUDY_REASON");
+                string reason = m_IODMsg.GetTag("TAMAR_STUDY_REASON");
                 return reason;
             }
         }
@@ -428,7 +428,7 @@ namespace REPSTOR
         {
             get
             {
-                string isLinkedStudy = m_IODMsg.GetTag("EVVINEX_IS_LINKED_STUDY");
+                string isLinkedStudy = m_IODMsg.GetTag("TAMAR_IS_LINKED_STUDY");
                 return isLinkedStudy;
             }
         }
@@ -437,7 +437,7 @@ namespace REPSTOR
         {
             get
             {
-                string workItemID = m_IODMsg.GetTag("EVVINEX_WORKITEM_ID");
+                string workItemID = m_IODMsg.GetTag("TAMAR_WORKITEM_ID");
                 return workItemID;
             }
         }

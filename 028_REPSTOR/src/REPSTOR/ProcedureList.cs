@@ -151,7 +151,7 @@ namespace REPSTOR
         /// A duplicate study UID rejects the item; a duplicate accession rejects it only when the
         /// item has no UID; a duplicate study time still inserts but skips the date index.
         /// </summary>
-        public override void InsertItem(int index, Procedure new_item)
+        protected override void InsertItem(int index, Procedure new_item)
         {
             string accession = null;
             string uid = null;
@@ -167,7 +167,7 @@ namespace REPSTOR
             {
                 if (find_studyUID(uid) != NOT_FOUND)
                 {
-                    Log.Notice(PackageID.SFRM_LogMessagePackage, string.Format("Duplicate procedure STUDY UID={0}", uid));
+                    Log.Notice(PackageID.REPSTOR, string.Format("Duplicate procedure STUDY UID={0}", uid));
                     return;
                 }
                 else
@@ -184,7 +184,7 @@ namespace REPSTOR
                 // overwritten to point at this item.
                 if (!has_uid && find_accession(accession) != NOT_FOUND)
                 {
-                    Log.Notice(PackageID.SFRM_LogMessagePackage, string.Format("Duplicate procedure ACCESSION={0}", accession));
+                    Log.Notice(PackageID.REPSTOR, string.Format("Duplicate procedure ACCESSION={0}", accession));
                     return;
                 }
                 has_accession = true;
@@ -193,13 +193,13 @@ namespace REPSTOR
             dateTime = new_item.StudyTime;
             if (find_dateTime(dateTime) != NOT_FOUND)
             {
-                Log.Notice(PackageID.SFRM_LogMessagePackage, string.Format("Duplicate procedure DateTime={0}", dateTime));
+                Log.Notice(PackageID.REPSTOR, string.Format("Duplicate procedure DateTime={0}", dateTime));
             }
             else
                 has_datetime = true;
 
             // adding procedure to the storage
-            Log.Debug(PackageID.SFRM_LogMessagePackage, string.Format("InsertItem adding procedure ACC({0}) UID({1}) DT({2})", accession, uid, dateTime.ToString()));
+            Log.Debug(PackageID.REPSTOR, string.Format("InsertItem adding procedure ACC({0}) UID({1}) DT({2})", accession, uid, dateTime.ToString()));
 
             // The item is added to the list before the maps are updated, so all map entries carry
             // the index passed in here.
@@ -256,14 +256,14 @@ namespace REPSTOR
         {
             // Indexer assignment replaces an existing key instead of throwing.
             m_MapAccessions[accessionNumber] = new ProcedureItem(procedure, index);
-            Log.Debug(PackageID.SFRM_LogMessagePackage, string.Format("add_accession {0} index {1}", accessionNumber, index));
+            Log.Debug(PackageID.REPSTOR, string.Format("add_accession {0} index {1}", accessionNumber, index));
             return;
         }
 
         private void add_studyUID(string studyInstanceUID, Procedure procedure, int index)
         {
             m_MapUIDs[studyInstanceUID] = new ProcedureItem(procedure, index);
-            Log.Debug(PackageID.SFRM_LogMessagePackage, string.Format("add_studyUID {0} index {1}", studyInstanceUID, index));
+            Log.Debug(PackageID.REPSTOR, string.Format("add_studyUID {0} index {1}", studyInstanceUID, index));
             return;
         }
 
@@ -293,7 +293,7 @@ namespace REPSTOR
         /// <summary>
         /// Sealed so subclasses extend cleanup through Dispose(bool) only.
         /// </summary>
-        public sealed override void Dispose()
+        public void Dispose()
         {
             Dispose(true);
             GC.SuppressFinalize(this);
@@ -323,6 +323,15 @@ namespace REPSTOR
             /// </summary>
             public override void SetValue(object component, object value)
             {
+            }
+
+            /// <summary>
+            /// The value of the column's query field, read as a tag of the procedure's message.
+            /// </summary>
+            public override object GetValue(object component)
+            {
+                Procedure procedure = component as Procedure;
+                return procedure == null ? null : procedure.IODMsg.GetTag(m_columnData.sQueryField);
             }
         }
     }

@@ -66,12 +66,12 @@ namespace REPSTOR
         {
             get
             {
-                string rv = GetTag("EVVINEX_REPORT_CRN_TEXT");
+                string rv = GetTag("TAMAR_REPORT_CRN_TEXT");
                 return rv;
             }
             set
             {
-                SetTag("EVVINEX_REPORT_CRN_TEXT", value);
+                SetTag("TAMAR_REPORT_CRN_TEXT", value);
             }
         }
 
@@ -90,7 +90,7 @@ namespace REPSTOR
             {
                 string containsReport = null;
 
-                containsReport = GetTag("EVVINEX_STUDY_HAS_REPORT");
+                containsReport = GetTag("TAMAR_STUDY_HAS_REPORT");
                 // Only "y" in any case counts. A missing tag or any other value gives false.
                 if (containsReport != null && containsReport.Equals("y", StringComparison.OrdinalIgnoreCase))
                 {
@@ -121,7 +121,7 @@ namespace REPSTOR
             get
             {
                 string isLinkedStudy = null;
-                isLinkedStudy = GetTag("EVVINEX_IS_LINKED_STUDY");
+                isLinkedStudy = GetTag("TAMAR_IS_LINKED_STUDY");
                 if (isLinkedStudy != null && isLinkedStudy.Equals("y", StringComparison.OrdinalIgnoreCase))
                 {
                     return true;
@@ -163,20 +163,20 @@ namespace REPSTOR
                 // physician.
                 if (IsDictationReport)
                 {
-                    physicians = GetTag("EVVINEX_REPORT_VERSION_COMPOSED_BY");
+                    physicians = GetTag("TAMAR_REPORT_VERSION_COMPOSED_BY");
                 }
                 else
                 {
-                    firstTag = GetTag("EVVINEX_SIGNING_PHYSICIAN_FIRST_NAME");
-                    lastTag = GetTag("EVVINEX_SIGNING_PHYSICIAN_LAST_NAME");
+                    firstTag = GetTag("TAMAR_SIGNING_PHYSICIAN_FIRST_NAME");
+                    lastTag = GetTag("TAMAR_SIGNING_PHYSICIAN_LAST_NAME");
                     physicians = GetFullName(firstTag, lastTag);
 
                     // Falls back to the reading physician only when the signing name comes out
                     // null or empty.
                     if (string.IsNullOrEmpty(physicians))
                     {
-                        firstTag = GetTag("EVVINEX_READING_PHYSICIAN_FIRST_NAME");
-                        lastTag = GetTag("EVVINEX_READING_PHYSICIAN_LAST_NAME");
+                        firstTag = GetTag("TAMAR_READING_PHYSICIAN_FIRST_NAME");
+                        lastTag = GetTag("TAMAR_READING_PHYSICIAN_LAST_NAME");
                         physicians = GetFullName(firstTag, lastTag);
                     }
                 }

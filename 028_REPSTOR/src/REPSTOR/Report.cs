@@ -2,6 +2,7 @@ using System;
 using UPLib;
 using Qualerex.Infra.Log;
 using Infra;
+using Talredex;
 
 namespace REPSTOR
 {
@@ -171,7 +172,7 @@ namespace REPSTOR
     {
         public SignReportParam(string userId, string status, string statusType,
             bool bIsAddendum, bool bSignDigitally, bool bIsRegeneratedReport, bool bIsGracePeriod, int gracePeriod,
-            IOD_MsgWrapper resultMsg, TransitionID transitionId, bool transitionRequiresUpdateTags, RoleType userRoleType, string pendingIndicator,
+            IOD_MsgWrapper resultMsg, TransitionID transitionId, bool transitionRequiresUpdateTags, UserRoleType userRoleType, string pendingIndicator,
             bool bIsSetVoiceUsed, string voiceRecTag, string voiceRecVal, string firstRecTimeTag, bool enableVoiceRecUsed, bool enableFirstRecTime) 
             : base(userId, status, statusType, resultMsg, transitionId, 
             transitionRequiresUpdateTags, pendingIndicator, bIsSetVoiceUsed, voiceRecTag, 
@@ -220,7 +221,7 @@ namespace REPSTOR
                 return m_gracePeriod;
             }
         }
-        public RoleType UserRoleType
+        public UserRoleType UserRoleType
         {
             get
             {
@@ -233,7 +234,7 @@ namespace REPSTOR
         private bool m_bIsRegeneratedReport;
         private bool m_bIsGracePeriod;
         private int m_gracePeriod;
-        private RoleType m_userRoleType;
+        private UserRoleType m_userRoleType;
     };
 
     /// <summary>

@@ -1,4 +1,3 @@
-using LNG;
 using UPLib;
 using REPINFRA;
 
@@ -11,6 +10,11 @@ namespace REPTMPL
     public class ApprovedMasterTemplateContainer : REPTMPL.MasterTemplateContainerBase, IApprovedMasterTemplateContainer
     {
         private IApprovedMasterTemplate m_defaultApprovedMasterTemplate = null;
+
+        public IApprovedMasterTemplate DefaultApprovedMasterTemplate
+        {
+            get { return m_defaultApprovedMasterTemplate; }
+        }
 
         /// <summary>
         /// Every item the container builds is an ApprovedMasterTemplate for the current user,
@@ -41,7 +45,7 @@ namespace REPTMPL
             // Only a user-scoped approved master becomes the default and is loaded at once; when
             // several qualify, the last one added wins.
             if (new_item.type == TemplateType.APPROVED_MASTER &&
-                 new_item.scope == TemplateScope.USER)
+                 new_item.scope == TemplateScope.User)
             {
                 IApprovedMasterTemplate obj = (IApprovedMasterTemplate)new_item;
                 m_defaultApprovedMasterTemplate = obj;

@@ -1,6 +1,5 @@
 using REPINFRA;
 using REPSTOR;
-using LNG;
 using UPLib;
 
 namespace REPTMPL
@@ -12,6 +11,11 @@ namespace REPTMPL
     public class FinalMasterTemplateContainer : REPTMPL.MasterTemplateContainerBase, IFinalMasterTemplateContainer
     {
         private IFinalMasterTemplate m_defaultFinalMasterTemplate = null;
+
+        public IFinalMasterTemplate DefaultFinalMasterTemplate
+        {
+            get { return m_defaultFinalMasterTemplate; }
+        }
 
         /// <summary>
         /// Every item the container builds is a FinalMasterTemplate for the current user, whatever
@@ -42,7 +46,7 @@ namespace REPTMPL
             // Only a user-scoped final master becomes the default and is loaded at once; when
             // several qualify, the last one added wins.
             if (new_item.type == TemplateType.FINAL_MASTER &&
-                 new_item.scope == TemplateScope.USER)
+                 new_item.scope == TemplateScope.User)
             {
                 IFinalMasterTemplate obj = (IFinalMasterTemplate)new_item;
                 m_defaultFinalMasterTemplate = obj;

@@ -12,6 +12,11 @@ namespace REPTMPL
         /// </summary>
         private IPreliminaryMasterTemplate m_defaultPreliminaryMasterTemplate = null;
 
+        public IPreliminaryMasterTemplate DefaultPreliminaryMasterTemplate
+        {
+            get { return m_defaultPreliminaryMasterTemplate; }
+        }
+
         /// <summary>
         /// Default constructor
         /// </summary>
@@ -54,8 +59,8 @@ namespace REPTMPL
             // The base class handles the item before it can become the default.
             base.handle_new_item(new_item);
 
-            if (new_item.type == TemplateType.TMPL_TYPE_PRELIMINARY_MASTER 
-                && new_item.scope == TemplateScope.TMPL_SCOPE_DEFAULT)
+            if (new_item.type == TemplateType.Preliminary 
+                && new_item.scope == TemplateScope.Default)
             {
                 // Items of this type and scope must implement IPreliminaryMasterTemplate,
                 // otherwise the as-cast gives null and LoadNow throws NullReferenceException.

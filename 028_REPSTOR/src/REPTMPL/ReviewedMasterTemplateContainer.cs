@@ -1,4 +1,3 @@
-using LNG;
 using UPLib;
 using REPINFRA;
 
@@ -11,6 +10,11 @@ namespace REPTMPL
     public class ReviewedMasterTemplateContainer : REPTMPL.MasterTemplateContainerBase, IReviewedMasterTemplateContainer
     {
         private IReviewedMasterTemplate m_defaultReviewedMasterTemplate = null;
+
+        public IReviewedMasterTemplate DefaultReviewedMasterTemplate
+        {
+            get { return m_defaultReviewedMasterTemplate; }
+        }
 
         /// <summary>
         /// Every item the container builds is a ReviewedMasterTemplate for the current user,
@@ -41,7 +45,7 @@ namespace REPTMPL
             // Only a user-scoped reviewed master becomes the default and is loaded at once; when
             // several qualify, the last one added wins.
             if (new_item.type == TemplateType.REVIEWED_MASTER &&
-                 new_item.scope == TemplateScope.USER)
+                 new_item.scope == TemplateScope.User)
             {
                 IReviewedMasterTemplate obj = (IReviewedMasterTemplate)new_item;
                 m_defaultReviewedMasterTemplate = obj;

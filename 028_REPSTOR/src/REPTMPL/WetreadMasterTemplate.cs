@@ -1,6 +1,5 @@
 using REPINFRA;
 using UPLib;
-using LNG;
 
 namespace REPTMPL
 {

@@ -1,4 +1,3 @@
-using LNG;
 using UPLib;
 using REPINFRA;
 
@@ -11,6 +10,11 @@ namespace REPTMPL
     public class WetreadMasterTemplateContainer : REPTMPL.MasterTemplateContainerBase, IWetreadMasterTemplateContainer
     {
         private IWetreadMasterTemplate m_defaultWetreadMasterTemplate = null;
+
+        public IWetreadMasterTemplate DefaultWetreadMasterTemplate
+        {
+            get { return m_defaultWetreadMasterTemplate; }
+        }
 
         /// <summary>
         /// Every item the container builds is a WetreadMasterTemplate for the current user,
@@ -41,7 +45,7 @@ namespace REPTMPL
             // Only a user-scoped wet read master becomes the default and is loaded at once; when
             // several qualify, the last one added wins.
             if (new_item.type == TemplateType.WETREAD_MASTER &&
-                 new_item.scope == TemplateScope.USER)
+                 new_item.scope == TemplateScope.User)
             {
                 IWetreadMasterTemplate obj = (IWetreadMasterTemplate)new_item;
                 m_defaultWetreadMasterTemplate = obj;

@@ -139,11 +139,11 @@ namespace SECM_Bridge
 
 		public unsafe bool Encrypt(byte* inBuff, uint inBuffSize, byte* outBuff, uint* outBuffSize, string EncryptedByHost)
 		{
-			return false;
+			return copy_out(crypt(true, EncryptedByHost, copy_in(inBuff, inBuffSize), (int)inBuffSize), outBuff, outBuffSize);
 		}
 		public unsafe bool Decrypt(string DecryptByHost, byte* inBuff, uint inBuffSize, byte* outBuff, uint* outBuffSize)
 		{
-			return false;
+			return copy_out(crypt(false, DecryptByHost, copy_in(inBuff, inBuffSize), (int)inBuffSize), outBuff, outBuffSize);
 		}
 
 		/// <summary>
@@ -318,7 +318,7 @@ namespace SECM_Bridge
 			m_bDisposed = false;
 			m_bReleaseOnDispose = releaseOnDispose;
 
-			using (NonManagedStr tokenBuf = new NonManagedStr(userToken))
+			using (Infra.NonManagedString tokenBuf = new Infra.NonManagedString(userToken))
 			{
 				sbyte* token = tokenBuf;
 				// The lookup tables are set up only after the interface exists, and the permission
