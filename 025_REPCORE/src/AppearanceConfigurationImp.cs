@@ -1,5 +1,4 @@
 using System;
-using Qualerex.pacs.common.utl;
 using Infra;
 using REPINFRA;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using LOG = Qualerex.Infra.Log.Logger;
 using ERR = Qualerex.Infra.Log.Logger;
-using WarnLevel = Qualerex.Infra.Log.WarningLevel;
 using PkgID = Qualerex.Infra.Log.PkgID;
 
 namespace REPCORE

@@ -9,7 +9,6 @@ using Infra;
 using WLLib;
 using System.Threading;
 using REPSTOR;
-using Qualerex.Infra.Logger;
 
 namespace REPCORE
 {
@@ -455,9 +454,9 @@ namespace REPCORE
         /// Medilink report that has no token yet takes it from the image, and falls back to the
         /// session context if that fails. Every other case takes the token from the report itself.
         /// </summary>
-        public static Status SetReportSaveToken(Report report, Procedure procedure, IOD_MsgWrapper context, EditorMode initMode = EditorMode.NEW_REPORT, bool isLoadedFromFile = false)
+        public static Status SetReportSaveToken(Report report, Procedure procedure, IOD_MsgWrapper context, EditorMode initMode = EditorMode.CreateNewReport, bool isLoadedFromFile = false)
         {
-            if ((initMode == EditorMode.NEW_REPORT) || isLoadedFromFile || report.IsMedilinkReport)
+            if ((initMode == EditorMode.CreateNewReport) || isLoadedFromFile || report.IsMedilinkReport)
             {
                 // this is a new report - we initialize siblings from current images proc
                 if (!report.IsContainingSaveToken())

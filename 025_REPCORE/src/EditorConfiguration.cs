@@ -1,6 +1,5 @@
 using System;
 using Qualerex.Infra.Log;
-using Qualerex.pacs.common.utl;
 using CFGLib;
 using REPINFRA;
 using REPSTOR;

@@ -52,11 +52,11 @@ namespace REPCORE
 
         public string TranslateCFGPath(string cfgBasePath, ConfigurationLevel configurationLevel)
         {
-            if (configurationLevel == ConfigurationLevel.User)
+            if (configurationLevel == ConfigurationLevel.USER)
             {
                 return @"imaginet\users\" + UserName + @"\" + cfgBasePath;
             }
-            else if (configurationLevel == ConfigurationLevel.Group)
+            else if (configurationLevel == ConfigurationLevel.GROUP)
             {
                 return @"imaginet\groups\" + GroupName + @"\" + cfgBasePath;
             }
@@ -73,11 +73,11 @@ namespace REPCORE
         {
             // Same level rule, with the reports prefix added. For example, Group "g" with
             // "editor\a" gives imaginet\groups\g\applications\mediprime\reports\editor\a.
-            if (configurationLevel == ConfigurationLevel.User)
+            if (configurationLevel == ConfigurationLevel.USER)
             {
                 return @"imaginet\users\" + UserName + @"\applications\mediprime\reports\" + cfgBasePath;
             }
-            else if (configurationLevel == ConfigurationLevel.Group)
+            else if (configurationLevel == ConfigurationLevel.GROUP)
             {
                 return @"imaginet\groups\" + GroupName + @"\applications\mediprime\reports\" + cfgBasePath;
             }

@@ -1,4 +1,3 @@
-using Qualerex.pacs.common.utl;
 using Infra;
 using REPINFRA;
 

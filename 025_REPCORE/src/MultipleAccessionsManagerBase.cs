@@ -1,5 +1,4 @@
 using Qualerex.Infra.Log;
-using REPCORE.Commit.Handlers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -850,7 +849,7 @@ namespace REPCORE
                     requiredModification = LinkedReportOperation.EMPTY_IDENTITIES;
                 }
             }
-            else if ( m_initMode == EditorMode.EDIT || m_initMode== EditorMode.PREVIEW || primary_report.IsEmptyStudy || primary_report.IsInServerGracePeriod || linked_procedure.IsInServerGracePeriod)
+            else if ( m_initMode == EditorMode.EditReport || m_initMode== EditorMode.PREVIEW || primary_report.IsEmptyStudy || primary_report.IsInServerGracePeriod || linked_procedure.IsInServerGracePeriod)
             {
                 Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("report.IsNewVersion = {0}.", primary_report.IsNewVersion);
                 if (primary_report.IsNewVersion)
@@ -1576,7 +1575,7 @@ namespace REPCORE
                 foreach (Procedure linkedProcedure in m_LinkedStudies)
                 {
                     studyArray.Add(linkedProcedure.IODMsg);
-                    if (m_initMode != EditorMode.NONE)
+                    if (m_initMode != EditorMode.NoReport)
                     {
                         m_reportStorage.FetchReports(linkedProcedure.IODMsg, reports_arrived_handler);
                     }

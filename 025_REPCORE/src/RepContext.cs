@@ -80,7 +80,7 @@ namespace REPCORE
         /// Throws InvalidCastException if the wrapped context is not a WL_ISessionContext. A new
         /// deep-copied wrapper is built on each access.
         /// </summary>
-        public Infra.IOD_MsgWrapper primaryStudy { get {return new Infra.IOD_MsgWrapper(((WL_ISessionContext)m_context).PrimaryStudy, Infra.CopyFlag.Deep); } }
+        public unsafe Infra.IOD_MsgWrapper primaryStudy { get {return new Infra.IOD_MsgWrapper((global::IOD_Msg*)((WL_ISessionContext)m_context).PrimaryStudy, Infra.CopyFlag.COPY); } }
 
         /// <summary>
         /// Leaves the context null; members that read it fail until Init is called.

@@ -1,5 +1,4 @@
 using Infra;
-using SECMB;
 using REPSTOR;
 using Workflow;
 

@@ -21,7 +21,7 @@ namespace REPCORE
         private const string DEFAULT_REPORT_REGENERATION_CUSTOM_TAG_VALUE = "Y";
         private const bool DEFAULT_REPORT_REGENERATION_CREATE_NEW_VERSION = true;
 
-        private ReportProcessingType m_eProcessingType = ReportProcessingType.NewReport;
+        private ReportProcessingType m_eProcessingType = ReportProcessingType.ReportCreation;
         private SessionContextWrapper m_oSessionContextWrapper = null;
         private System.Windows.Forms.Form m_oForm = null;
         private SECMBManager m_oSECMBManager = null;
@@ -253,7 +253,7 @@ namespace REPCORE
 
                     RaiseProgressChangedEvent(50, minProgressPercentage, maxProgressPercentage);
                 }
-                else if (m_eProcessingType == ReportProcessingType.NewReport)
+                else if (m_eProcessingType == ReportProcessingType.ReportCreation)
                 {
                     //Create new report
                     if (bRetVal == true)

@@ -212,7 +212,7 @@ namespace REPCORE
                 " shouldRestoreAssignTo=" + shouldRestoreAssignTo + " originalAssigneesList=" + originalAssigneesList + " shouldLockContextAfter=" + shouldLockContextAfter + " switchedToPrimary=" + switchToPrimary + ").");
             if (sessionContext != null)
             {
-                WL_Response response = WL_Response.SUCCESSFUL_CALL;
+                WL_Response response = WL_Response.WL_RESPONSE_SUCCESS;
                 if (shouldUnlockContextBefore)
                 {
                     try
@@ -223,14 +223,14 @@ namespace REPCORE
                         // lets the switch go on, and nothing has been changed yet at that point.
                         switch (response)
                         {
-                            case WL_Response.LOCKED_BY_USER:
+                            case WL_Response.WL_RESPONSE_LOCKED_BY_USER:
                                 Logger.CreateMessage(MpLogCategory.Repcore).Error("switch_secmb() - failed to unlocked current study because it is locked by other user... aborting operation.");
                                 return false;
-                            case WL_Response.ASSIGNED_TO_OTHER_USER:
+                            case WL_Response.WL_RESPONSE_ASSIGNED_TO_OTHER_USER:
                                 Logger.CreateMessage(MpLogCategory.Repcore).Error("switch_secmb() - failed to unlocked current study because it is assigned to other user... aborting operation.");
                                 return false;
                         }
-                        if (response == WL_Response.SUCCESSFUL_CALL)
+                        if (response == WL_Response.WL_RESPONSE_SUCCESS)
                         {
                             Logger.CreateMessage(MpLogCategory.Repcore).Debug("switch_secmb() - unlocked study.");
                         }
@@ -290,14 +290,14 @@ namespace REPCORE
                         response = sessionContext.LockContext(out inackAccNumbersList, out inpHwnd);
                         switch (response)
                         {
-                            case WL_Response.LOCKED_BY_USER:
+                            case WL_Response.WL_RESPONSE_LOCKED_BY_USER:
                                 Logger.CreateMessage(MpLogCategory.Repcore).Error("switch_secmb() - failed to lock current study because it is locked by other user... aborting operation.");
                                 return false;
-                            case WL_Response.ASSIGNED_TO_OTHER_USER:
+                            case WL_Response.WL_RESPONSE_ASSIGNED_TO_OTHER_USER:
                                 Logger.CreateMessage(MpLogCategory.Repcore).Error("switch_secmb() - failed to lock current study because it is assigned to other user... aborting operation.");
                                 return false;
                         }
-                        if (response == WL_Response.SUCCESSFUL_CALL)
+                        if (response == WL_Response.WL_RESPONSE_SUCCESS)
                         {
                             Logger.CreateMessage(MpLogCategory.Repcore).Debug("switch_secmb() - locked study.");
                         }

@@ -84,21 +84,21 @@ namespace REPCORE
                     switch (wordScope)
                     {
                         case "User":
-                            wordConfigLevel = REPINFRA.ConfigurationLevel.User;
+                            wordConfigLevel = REPINFRA.ConfigurationLevel.USER;
                             break;
                         case "Group":
-                            wordConfigLevel = REPINFRA.ConfigurationLevel.Group;
+                            wordConfigLevel = REPINFRA.ConfigurationLevel.GROUP;
                             break;
                         // Any scope other than "User" or "Group", including a missing one, counts
                         // as System. The match is case-sensitive.
                         default:
-                            wordConfigLevel = REPINFRA.ConfigurationLevel.System;
+                            wordConfigLevel = REPINFRA.ConfigurationLevel.SYSTEM;
                             break;
                     }
 
                     //check that user is not trying to modify default setting (delete custom color )
                     //scope is User and color is empty
-                    if (wordConfigLevel == REPINFRA.ConfigurationLevel.User && string.IsNullOrEmpty(wordColorStr))
+                    if (wordConfigLevel == REPINFRA.ConfigurationLevel.USER && string.IsNullOrEmpty(wordColorStr))
                     {
                         isAdd = false;
                     }
@@ -163,7 +163,7 @@ namespace REPCORE
             CFG_SubTree_Wrapper specialWordsCfgRootSubTree = new CFG_SubTree_Wrapper("special_words");
             // Only User-level words are written. Group and System words come from higher levels
             // and are not saved here.
-            List<REPINFRA.SpecialWord> levelSpecialWordList = specialWordContainer.getLevelSpecialWords(REPINFRA.ConfigurationLevel.User);
+            List<REPINFRA.SpecialWord> levelSpecialWordList = specialWordContainer.getLevelSpecialWords(REPINFRA.ConfigurationLevel.USER);
 
             for (int ws = 0; ws < levelSpecialWordList.Count; ws++)
             {
@@ -181,14 +181,14 @@ namespace REPCORE
                     
                     // The scope is written only when saving at User level. Any other level leaves
                     // Scope absent, so reading it back gives System.
-                    case REPINFRA.ConfigurationLevel.User:
+                    case REPINFRA.ConfigurationLevel.USER:
                         specialWordCfgSubTree.SetValue("Scope", "User");
                         break;
 
                     //Nothing to save, because the word belongs to highest scopes, so setting at current lowers scopes
                     //even with color have no meening, because this hightest levels override color of current scope(if any)
-                    case REPINFRA.ConfigurationLevel.Group:
-                    case REPINFRA.ConfigurationLevel.System:
+                    case REPINFRA.ConfigurationLevel.GROUP:
+                    case REPINFRA.ConfigurationLevel.SYSTEM:
                     default:
                         break;
                 }

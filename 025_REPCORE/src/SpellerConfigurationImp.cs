@@ -1,5 +1,4 @@
 using Qualerex.Infra.Log;
-using Qualerex.pacs.common.utl;
 using Infra;
 using REPINFRA;
 using REPSTOR;

@@ -25,7 +25,7 @@ namespace REPCORE
             {
                 
                 Qualerex.Infra.Log.Logger.CreateMessage(
-                    Qualerex.Infra.Log.PkgID.CONFIGURATION_BRIDGE,
+                    CoreBase.PkgID,
                     "V:\\mp\\mp\\src\\REPCORE\\TemplatesManaging\\SynonymTableCFGSerializer.cs",
                     27, "Read").Debug("Read unknown path ({0})", new object[1]
                     { (object)path });
@@ -60,7 +60,7 @@ namespace REPCORE
                     {
                         
                         Qualerex.Infra.Log.Logger.CreateMessage(
-                            Qualerex.Infra.Log.PkgID.CONFIGURATION_BRIDGE,
+                            CoreBase.PkgID,
                             "V:\\mp\\mp\\src\\REPCORE\\TemplatesManaging\\SynonymTableCFGSerializer.cs", 
                             52,
                             "Read").Error("Read failed to locate dicom_tag for key({0})", new object[1]
@@ -73,7 +73,7 @@ namespace REPCORE
                         {
                        
                             Qualerex.Infra.Log.Logger.CreateMessage(
-                                Qualerex.Infra.Log.PkgID.CONFIGURATION_BRIDGE,
+                                CoreBase.PkgID,
                                 "V:\\mp\\mp\\src\\REPCORE\\TemplatesManaging\\SynonymTableCFGSerializer.cs", 
                                 58,
                                 "Read").Error("Read failed to locate display_text for key({0})", new object[1]{(object)subTrees1.KeyName});

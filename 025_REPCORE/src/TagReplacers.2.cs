@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Xml.XPath;
 using Qualerex.Infra.Log;
-using Qualerex.Pacs.CFGBRG;
 using CFGLib;
 using REPINFRA;
 using REPSTOR;

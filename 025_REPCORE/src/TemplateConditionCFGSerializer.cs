@@ -39,7 +39,7 @@ namespace REPCORE
 			if (template_tree == null)
 			{
 
-				Logger.CreateMessage(PkgID.CONFIGURATION_BRIDGE).Debug("Read unknown path ({0})",
+				Logger.CreateMessage(CoreBase.PkgID).Debug("Read unknown path ({0})",
                     path);
 				return null;
 			}
@@ -85,7 +85,7 @@ namespace REPCORE
 				{
 
 					Logger.CreateMessage(
-                        PkgID.CONFIGURATION_BRIDGE).Error(
+                        CoreBase.PkgID).Error(
                         "Read failed to locate conditiontype for key({0})", child_tree.KeyName);
 
                     continue;
@@ -105,7 +105,7 @@ namespace REPCORE
 				catch(Exception ex)
 				{
 
-					Logger.CreateMessage(PkgID.CONFIGURATION_BRIDGE).Error(
+					Logger.CreateMessage(CoreBase.PkgID).Error(
                         "Read failed to locate must for key({0})", ex, child_tree.KeyName);
 
                     continue;
@@ -117,7 +117,7 @@ namespace REPCORE
 				if (tag == null || tag == string.Empty)
 				{
 
-					Logger.CreateMessage(PkgID.CONFIGURATION_BRIDGE).Error("Read failed to locate name for key({0})",
+					Logger.CreateMessage(CoreBase.PkgID).Error("Read failed to locate name for key({0})",
                         child_tree.KeyName);
 
                     continue;
@@ -145,7 +145,7 @@ namespace REPCORE
 				if (values.Count == 0)
 				{
 
-					Logger.CreateMessage(PkgID.CONFIGURATION_BRIDGE).Error("Read failed to locate values for key({0})",
+					Logger.CreateMessage(CoreBase.PkgID).Error("Read failed to locate values for key({0})",
                         child_tree.KeyName);
                     continue;
                 }
@@ -176,7 +176,7 @@ namespace REPCORE
 
             template_tree.RenameKey(string.Empty, "conditions");
 
-            for (int index = 1; index <= condition_list.Count; index++)
+            for (int index = 1; index <= ((System.Collections.IList)condition_list).Count; index++)
             {
                 CFG_ITree current_condition = new CFG_SubTreeClass();
 
@@ -185,7 +185,7 @@ namespace REPCORE
                 // Names are 1-based and unpadded: "condition1", "condition2" and so on.
                 current_condition.RenameKey(string.Empty, "condition" + index.ToString());
 
-                ITemplateCondition template_condition = condition_list[index - 1] as ITemplateCondition;
+                ITemplateCondition template_condition = ((System.Collections.IList)condition_list)[index - 1] as ITemplateCondition;
 
                 current_condition.set_Value("conditiontype", template_condition.condition_type);
 

@@ -7,7 +7,6 @@ using REPINFRA;
 
 using LOG = Qualerex.Infra.Log.Logger;
 using ERR = Qualerex.Infra.Log.Logger;
-using WarnLevel = Qualerex.Infra.Log.WarningLevel;
 using PkgID = Qualerex.Infra.Log.PkgID;
 
 namespace REPCORE

@@ -483,8 +483,8 @@ namespace REPCORE
 
                 if (disposableMasterTemplateContainer != null)
                 {
-                    masterTemplateContainer.containerLoaded -= masterTemplateContainer_containerLoaded.Invoke;
-                    masterTemplateContainer.ContainerChanged -= masterTemplateContainer_ContainerChanged.Invoke;
+                    masterTemplateContainer.containerLoaded -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), masterTemplateContainer_containerLoaded.Target, masterTemplateContainer_containerLoaded.Method);
+                    masterTemplateContainer.ContainerChanged -= (ContainerChangedEventHandler)Delegate.CreateDelegate(typeof(ContainerChangedEventHandler), masterTemplateContainer_ContainerChanged.Target, masterTemplateContainer_ContainerChanged.Method);
                     disposableMasterTemplateContainer.Dispose();
                 }
             }
@@ -585,6 +585,26 @@ namespace REPCORE
                 m_PreliminaryMasterTemplateContainer.CloseSession();
             }
 
+            if (m_WetreadMasterTemplateContainer != null)
+            {
+                m_WetreadMasterTemplateContainer.CloseSession();
+            }
+
+            if (m_ReviewedMasterTemplateContainer != null)
+            {
+                m_ReviewedMasterTemplateContainer.CloseSession();
+            }
+
+            if (m_ApprovedMasterTemplateContainer != null)
+            {
+                m_ApprovedMasterTemplateContainer.CloseSession();
+            }
+
+            if (m_FinalMasterTemplateContainer != null)
+            {
+                m_FinalMasterTemplateContainer.CloseSession();
+            }
+
             Logger.CreateMessage(Module.TemplateManager).Debug("CloseSession ended");
         }
 
@@ -608,7 +628,7 @@ namespace REPCORE
             // The load error starts as ALL_FILES_CORRUPT and stays non-OK after a partial load, so
             // SOME_FILES_CORRUPT also triggers a full reload here. The reload replaces the
             // container object before any template is chosen from it.
-            if (m_MasterTemplatesLoadError != TemplateError.OK)
+            if (m_MasterTemplatesLoadError != TemplateError.SUCCESS)
             {
                 Logger.CreateMessage(Module.TemplateManager).Warning("MasterTemplateContainer was not loaded successfully during system startup, retry loading now.");
                 initialize_master_templates();
@@ -688,7 +708,7 @@ namespace REPCORE
             // If language tag is enabled in configuration, match the master template by the report's language
             SetMasterTemplateFilterByLanguageTags();
 
-            if (m_AddendumMasterTemplatesLoadError != TemplateError.OK)
+            if (m_AddendumMasterTemplatesLoadError != TemplateError.SUCCESS)
             {
                 Logger.CreateMessage(Module.TemplateManager).Warning("AddendumMasterTemplateContainer was not loaded successfully during system startup, retry loading now.");
                 initialize_addendum_master_templates();
@@ -712,7 +732,7 @@ namespace REPCORE
             // If language tag is enabled in configuration, match the master template by the report's language
             SetMasterTemplateFilterByLanguageTags();
 
-            if (m_PreliminaryMasterTemplatesLoadError != TemplateError.OK)
+            if (m_PreliminaryMasterTemplatesLoadError != TemplateError.SUCCESS)
             {
                 Logger.CreateMessage(Module.TemplateManager).Warning("PreliminaryMasterTemplateContainer was not loaded successfully during system startup, retry loading now.");
                 initialize_preliminary_master_templates();
@@ -737,7 +757,7 @@ namespace REPCORE
             // If language tag is enabled in configuration, match the master template by the report's language
             SetMasterTemplateFilterByLanguageTags();
 
-            if (m_WetreadMasterTemplatesLoadError != TemplateError.OK)
+            if (m_WetreadMasterTemplatesLoadError != TemplateError.SUCCESS)
             {
                 Logger.CreateMessage(Module.TemplateManager).Warning("WetreadMasterTemplateContainer was not loaded successfully during system startup, retry loading now.");
                 initialize_wetread_master_templates();
@@ -771,7 +791,7 @@ namespace REPCORE
             // If language tag is enabled in configuration, match the master template by the report's language
             SetMasterTemplateFilterByLanguageTags();
 
-            if (m_ReviewedMasterTemplatesLoadError != TemplateError.OK)
+            if (m_ReviewedMasterTemplatesLoadError != TemplateError.SUCCESS)
             {
                 Logger.CreateMessage(Module.TemplateManager).Warning("ReviewedMasterTemplateContainer was not loaded successfully during system startup, retry loading now.");
                 initialize_reviewed_master_templates();
@@ -804,7 +824,7 @@ namespace REPCORE
             // If language tag is enabled in configuration, match the master template by the report's language
             SetMasterTemplateFilterByLanguageTags();
 
-            if (m_ApprovedMasterTemplatesLoadError != TemplateError.OK)
+            if (m_ApprovedMasterTemplatesLoadError != TemplateError.SUCCESS)
             {
                 Logger.CreateMessage(Module.TemplateManager).Warning("ApprovedMasterTemplateContainer was not loaded successfully during system startup, retry loading now.");
                 initialize_approved_master_templates();
@@ -837,7 +857,7 @@ namespace REPCORE
             // If language tag is enabled in configuration, match the master template by the report's language
             SetMasterTemplateFilterByLanguageTags();
 
-            if (m_FinalMasterTemplatesLoadError != TemplateError.OK)
+            if (m_FinalMasterTemplatesLoadError != TemplateError.SUCCESS)
             {
                 Logger.CreateMessage(Module.TemplateManager).Warning("FinalMasterTemplateContainer was not loaded successfully during system startup, retry loading now.");
                 initialize_final_master_templates();
@@ -925,7 +945,7 @@ namespace REPCORE
                 m_AutoTextContainer.TemplateConditionSerializer = m_TemplateConditionCFGSerializer;
                 TemplateError AutoTextsLoadError = m_AutoTextContainer.Init(m_sCurrApp, m_sCurrUser, m_sCurrGroup);
 
-                if (AutoTextsLoadError == TemplateError.OK)
+                if (AutoTextsLoadError == TemplateError.SUCCESS)
                 {
                     Logger.CreateMessage(Module.TemplateManager).Debug("initialize_auto_texts after Init.");
                     m_AutoTextContainer.containerLoaded += AutoTextContainer_containerLoaded;
@@ -1026,7 +1046,7 @@ namespace REPCORE
 
                 if (m_TemplateContainer.Init(
                         m_sCurrApp, m_sCurrUser,
-                        m_sCurrGroup) == TemplateError.OK)
+                        m_sCurrGroup) == TemplateError.SUCCESS)
                 {
                     Logger.CreateMessage(Module.TemplateManager).Debug("initialize_templates after Init.");
 
@@ -1104,7 +1124,7 @@ namespace REPCORE
         {
             // The error is set to OK before creation. If the factory returns null, it stays OK,
             // unlike the stage containers, which record ALL_FILES_CORRUPT in that case.
-            m_MasterTemplatesLoadError = TemplateError.OK;
+            m_MasterTemplatesLoadError = TemplateError.SUCCESS;
             m_MasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IMasterTemplateContainer;
             if (m_MasterTemplateContainer != null)
             {
@@ -1112,7 +1132,7 @@ namespace REPCORE
                 Logger.CreateMessage(Module.TemplateManager).Debug("initialize_master_templates after Create.");
 
                 m_MasterTemplatesLoadError = m_MasterTemplateContainer.Init(m_sCurrApp, m_sCurrUser, m_sCurrGroup);
-                if (m_MasterTemplatesLoadError == TemplateError.OK)
+                if (m_MasterTemplatesLoadError == TemplateError.SUCCESS)
                 {
                     Logger.CreateMessage(Module.TemplateManager).Debug("initialize_master_templates after Init.");
                     // containerLoaded is subscribed before Load so the event raised while loading
@@ -1169,7 +1189,7 @@ namespace REPCORE
         {
             // The error is set to OK before creation. initialize_master_template then overwrites
             // it with the real outcome.
-            m_AddendumMasterTemplatesLoadError = TemplateError.OK;
+            m_AddendumMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_AddendumMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_ADDENDUM_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IAddendumMasterTemplateContainer;
 
             initialize_master_template(m_AddendumMasterTemplateContainer, ref m_AddendumMasterTemplatesLoadError, TemplateType.addendum.ToString(),
@@ -1194,7 +1214,7 @@ namespace REPCORE
 
         private void initialize_preliminary_master_templates()
         {
-            m_PreliminaryMasterTemplatesLoadError = TemplateError.OK;
+            m_PreliminaryMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_PreliminaryMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_PRELIMINARY_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IPreliminaryMasterTemplateContainer;
 
             initialize_master_template(m_PreliminaryMasterTemplateContainer, ref m_PreliminaryMasterTemplatesLoadError, TemplateType.preliminary.ToString(),
@@ -1219,7 +1239,7 @@ namespace REPCORE
 
         private void initialize_wetread_master_templates()
         {
-            m_WetreadMasterTemplatesLoadError = TemplateError.OK;
+            m_WetreadMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_WetreadMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_WETREAD_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IWetreadMasterTemplateContainer;
 
             initialize_master_template(m_WetreadMasterTemplateContainer, ref m_WetreadMasterTemplatesLoadError, TemplateType.wetread.ToString(),
@@ -1228,7 +1248,7 @@ namespace REPCORE
 
         private void initialize_reviewed_master_templates()
         {
-            m_ReviewedMasterTemplatesLoadError = TemplateError.OK;
+            m_ReviewedMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_ReviewedMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_REVIEWED_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IReviewedMasterTemplateContainer;
 
             initialize_master_template(m_ReviewedMasterTemplateContainer, ref m_ReviewedMasterTemplatesLoadError, TemplateType.reviewed.ToString(),
@@ -1237,7 +1257,7 @@ namespace REPCORE
 
         private void initialize_approved_master_templates()
         {
-            m_ApprovedMasterTemplatesLoadError = TemplateError.OK;
+            m_ApprovedMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_ApprovedMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_APPROVED_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IApprovedMasterTemplateContainer;
 
             initialize_master_template(m_ApprovedMasterTemplateContainer, ref m_ApprovedMasterTemplatesLoadError, TemplateType.approved.ToString(),
@@ -1246,7 +1266,7 @@ namespace REPCORE
 
         private void initialize_final_master_templates()
         {
-            m_FinalMasterTemplatesLoadError = TemplateError.OK;
+            m_FinalMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_FinalMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_FINAL_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IFinalMasterTemplateContainer;
 
             initialize_master_template(m_FinalMasterTemplateContainer, ref m_FinalMasterTemplatesLoadError, TemplateType.final.ToString(),
@@ -1268,12 +1288,12 @@ namespace REPCORE
                 Logger.CreateMessage(Module.TemplateManager).Debug($"initialize_{transition}_master_templates after Create.");
 
                 notificationMasterTemplatesLoadError = masterTemplateContainer.Init(m_sCurrApp, m_sCurrUser, m_sCurrGroup);
-                if (notificationMasterTemplatesLoadError == TemplateError.OK)
+                if (notificationMasterTemplatesLoadError == TemplateError.SUCCESS)
                 {
                     Logger.CreateMessage(Module.TemplateManager).Debug($"initialize_{transition}_master_templates after Init.");
                     // containerLoaded is subscribed before Load so the event raised during loading
                     // reaches this manager.
-                    masterTemplateContainer.containerLoaded += masterTemplateContainer_containerLoaded.Invoke;
+                    masterTemplateContainer.containerLoaded += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), masterTemplateContainer_containerLoaded.Target, masterTemplateContainer_containerLoaded.Method);
                     notificationMasterTemplatesLoadError = masterTemplateContainer.Load();
 
                     if (notificationMasterTemplatesLoadError == TemplateError.SOME_FILES_CORRUPT)
@@ -1286,12 +1306,12 @@ namespace REPCORE
                     // that container.
                     if (notificationMasterTemplatesLoadError != TemplateError.ALL_FILES_CORRUPT)
                     {
-                        masterTemplateContainer.ContainerChanged += masterTemplateContainer_ContainerChanged.Invoke;
+                        masterTemplateContainer.ContainerChanged += (ContainerChangedEventHandler)Delegate.CreateDelegate(typeof(ContainerChangedEventHandler), masterTemplateContainer_ContainerChanged.Target, masterTemplateContainer_ContainerChanged.Method);
                         Logger.CreateMessage(Module.TemplateManager).Debug($"initialize_{transition}_master_templates successfully loaded");
                     }
                     else
                     {
-                        masterTemplateContainer.containerLoaded -= masterTemplateContainer_containerLoaded.Invoke;
+                        masterTemplateContainer.containerLoaded -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), masterTemplateContainer_containerLoaded.Target, masterTemplateContainer_containerLoaded.Method);
                         Logger.CreateMessage(Module.TemplateManager).Error($"initialize_{transition}_master_templates failed to load entire master template container!");
                     }
                 }
@@ -1420,7 +1440,7 @@ namespace REPCORE
             // If creation or naming fails, the earlier virtual template stays in the container and
             // m_sVirtualTemplateGuid still points at it.
             remove_virtual_template();
-            if (templateContainer.Add(template, template.GUID) != TemplateError.OK)
+            if (templateContainer.Add(template, template.GUID) != TemplateError.SUCCESS)
             {
                 Logger.CreateMessage(Module.TemplateManager).Error("add_virtual_template failed to add template to container");
                 return false;

@@ -263,8 +263,8 @@ namespace REPCORE
         /// </summary>
         public void cannonize(String tag, SynonymTableList tables)
         {
-            if (tag == null || tag == string.Empty) { Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("cannonize failed, tag is empty."); return; }
-            if (tables == null) { Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("cannonize failed, tables is null."); return; }
+            if (tag == null || tag == string.Empty) { Log.Logger.CreateMessage(CoreBase.PkgID).Error("cannonize failed, tag is empty."); return; }
+            if (tables == null) { Log.Logger.CreateMessage(CoreBase.PkgID).Error("cannonize failed, tables is null."); return; }
             SynonymTable syntbl;
             if (tables.TryGetValue(tag, out syntbl) == false) return;
             if (m_original_string == null || m_original_string == string.Empty) return;
@@ -432,7 +432,7 @@ namespace REPCORE
             }
             else
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("remove_cannonic_values tag is null.");
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("remove_cannonic_values tag is null.");
             }
         }
         /// <summary>
@@ -626,21 +626,21 @@ namespace REPCORE
         {
             if (context == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("generate was entered with a null context");
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("generate was entered with a null context");
                 return null;
             }
 
             weight_function weight_fn = this.m_weight_function_table.get_weight_function(context);
             if (weight_fn == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("generate failed to locate weight function for context({0})", context.OriginalContext);
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("generate failed to locate weight function for context({0})", context.OriginalContext);
                 return null;
             }
 
             SynonymTableList synonym_tables = m_synonym_table_container.get_synonym_tables(context);
             if (synonym_tables == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("generate failed to locate tables for context({0})", context.OriginalContext);
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("generate failed to locate tables for context({0})", context.OriginalContext);
                 return null;
             }
 
@@ -868,30 +868,30 @@ namespace REPCORE
             max_weight = 0;
             if (context == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template was entered with a null context");
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template was entered with a null context");
                 return null;
             }
             if (templates == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template was entered with a null templates");
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template was entered with a null templates");
                 return null;
             }
 
             if (weight_functions == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template was entered with a null weight_functions");
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template was entered with a null weight_functions");
                 return null;
             }
             if (synonym_tables == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template was entered with a null synonym_tables");
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template was entered with a null synonym_tables");
                 return null;
             }
 
             weight_function weight_fn = weight_functions.get_weight_function(context);
             if (weight_fn == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template failed to locate weight function for context({0})", context.OriginalContext);
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template failed to locate weight function for context({0})", context.OriginalContext);
                 return null;
             }
 
@@ -899,7 +899,7 @@ namespace REPCORE
             SynonymTableList synonym_tables_list = synonym_tables.get_synonym_tables(context);
             if (synonym_tables_list == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template failed to locate tables for context({0})", context.OriginalContext);
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template failed to locate tables for context({0})", context.OriginalContext);
                 return null;
             }
 
@@ -952,23 +952,23 @@ namespace REPCORE
         {
             if (context == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template was entered with a null context");
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template was entered with a null context");
                 return null;
             }
             if (templates == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template was entered with a null templates");
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template was entered with a null templates");
                 return null;
             }
 
             if (weight_functions == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template was entered with a null weight_functions");
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template was entered with a null weight_functions");
                 return null;
             }
             if (synonym_tables == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template was entered with a null synonym_tables");
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template was entered with a null synonym_tables");
                 return null;
             }
 
@@ -978,7 +978,7 @@ namespace REPCORE
                 weight_function weight_fn = weight_functions.get_weight_function(context);
                 if (weight_fn == null)
                 {
-                    Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template failed to locate weight function for context({0})", context.OriginalContext);
+                    Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template failed to locate weight function for context({0})", context.OriginalContext);
                     return null;
                 }
 
@@ -986,7 +986,7 @@ namespace REPCORE
                 SynonymTableList synonym_tables_list = synonym_tables.get_synonym_tables(context);
                 if (synonym_tables_list == null)
                 {
-                    Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template failed to locate tables for context({0})", context.OriginalContext);
+                    Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template failed to locate tables for context({0})", context.OriginalContext);
                     return null;
                 }
 
@@ -1023,13 +1023,13 @@ namespace REPCORE
         {
             if (context == null)
             {
-                Log.Logger.CreateMessage(PkgID.TEMPLATE_MATCHER_UNIT).Error("choose_template was entered with a null context");
+                Log.Logger.CreateMessage(CoreBase.PkgID).Error("choose_template was entered with a null context");
                 return null;
             }
             foreach (IMasterTemplateBase def_master_template in masterTemplates)
             {
                 bool contained = true;
-                foreach (ITemplateCondition condition in def_master_template.Conditions)
+                foreach (ITemplateCondition condition in (System.Collections.IList)def_master_template.Conditions)
                 {
                     if (context.ContainsKey(condition.tag))
                     {

@@ -151,7 +151,7 @@ namespace REPCORE
             {
                 // This bonus is the share of conditions that hit, such as 2 of 4 giving 0.5. A
                 // template with no conditions gives a division by zero.
-                double count_fit = t.num_hits / t.Conditions.Count;
+                double count_fit = t.num_hits / ((System.Collections.IList)t.Conditions).Count;
                 t.fitness += count_fit;
 
                 max_func_val = max_function(ret_templates, max_func_val, t);
@@ -175,15 +175,15 @@ namespace REPCORE
             switch (scope)
             {
 
-                case TemplateScope.SCOPE_SITE:
+                case TemplateScope.Group:
                     {
                         return 0.0;
                     }
-                case TemplateScope.SCOPE_CUSTOMER:
+                case TemplateScope.User:
                     {
                         return 0.0;
                     }
-                case TemplateScope.SCOPE_SYSTEM:
+                case TemplateScope.System:
                     {
                         return 1.0;
                     }
@@ -222,23 +222,23 @@ namespace REPCORE
             switch (priority)
             {
 
-                case TemplatePriority.PRIORITY_CODE:
+                case TemplatePriority.VeryHigh:
                     {
                         return 1.0;
                     }
-                case TemplatePriority.PRIORITY_MEDICAL:
+                case TemplatePriority.High:
                     {
                         return 0.8;
                     }
-                case TemplatePriority.PRIORITY_ORGAN:
+                case TemplatePriority.Medium:
                     {
                         return 0.6;
                     }
-                case TemplatePriority.PRIORITY_PROCEDURE:
+                case TemplatePriority.Low:
                     {
                         return 0.4;
                     }
-                case TemplatePriority.PRIORITY_MODALITY:
+                case TemplatePriority.VeryLow:
                     {
                         return 0.4;
                     }

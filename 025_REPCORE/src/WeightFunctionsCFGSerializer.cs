@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CFGLib;
-using SECMB;
 
 namespace REPCORE
 {
@@ -133,10 +132,7 @@ namespace REPCORE
 
                 TemplateCFGUtils.WriteListToTree(wf[i-1].Value.backup_tags,weightFunctionTree,"backup_tags");
                 TemplateCFGUtils.WriteListToTree(wf[i-1].Value.filter_list,weightFunctionTree,"filter_list");
-                // The generate field is written from weight, not from the generate property. Read
-                // treats any nonzero value as true, so it reads back true whenever weight is not
-                // zero.
-                weightFunctionTree.set_IntValue("generate", Convert.ToInt32(wf[i-1].Value.weight));
+                weightFunctionTree.set_IntValue("generate", Convert.ToInt32(wf[i-1].Value.generate));
 
                 toRet.AddOrReplaceSubTree(string.Empty, weightFunctionTree);
             }

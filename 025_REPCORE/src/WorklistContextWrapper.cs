@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Qualerex.Infra.Log;
-using Qualerex.Pacs.CFGBRG;
 
 namespace REPCORE
 {

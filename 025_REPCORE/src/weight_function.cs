@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using LOG = Qualerex.Infra.Log.Logger;
 using ERR = Qualerex.Infra.Log.Logger;
-using WarnLevel = Qualerex.Infra.Log.WarningLevel;
 using PkgID = Qualerex.Infra.Log.PkgID;
 
 namespace REPCORE

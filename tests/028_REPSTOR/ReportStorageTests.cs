@@ -42,7 +42,7 @@ namespace Tests.REPSTOR
             Report report = storage.currentProcedure.CreateReport();
             report.TextData = new RawData("Impression: normal.", "txt");
             Assert.Equal(0, report.PrepareForSign(new SignReportParam("rad1", "SIGNED", "FINAL", false, false, false, false, 0,
-                null, TransitionID.SIGN_TRNS, false, Talredex.UserRoleType.AttendingRole, "", false, null, null, null, false, false)));
+                null, TransitionID.SIGN_TRNS, false, global::Talredex.UserRoleType.AttendingRole, "", false, null, null, null, false, false)));
             Assert.Equal((int)enSaveReportResult.SUCCESS, storage.SaveReport(report, null));
 
             ReportStorage other = NewStorage();

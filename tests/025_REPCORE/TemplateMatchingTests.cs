@@ -1,0 +1,30 @@
+using System.Collections.Generic;
+using Moq;
+using REPCORE;
+using REPINFRA;
+using Xunit;
+
+namespace Tests.REPCORE
+{
+    public class TemplateMatchingTests
+    {
+        static IMasterTemplateBase Master(string modality)
+        {
+            var conds = new TemplateConditionList();
+            conds.Add(new TemplateCondition("equal", new List<string> { modality }, "MODALITY", true));
+            var m = new Mock<IMasterTemplateBase>();
+            m.Setup(t => t.Conditions).Returns(conds);
+            return m.Object;
+        }
+
+        [Fact]
+        public void MasterTemplateChosenForStudy()
+        {
+            IMasterTemplateBase mr = Master("MR"), ct = Master("CT");
+            var container = new Mock<IMasterTemplateContainerBase>();
+            container.Setup(c => c.GetEnumerator()).Returns(() => new List<IMasterTemplateBase> { mr, ct }.GetEnumerator());
+            var study = new TemplateMatchingContext { { "MODALITY", new List<string> { "CT" } } };
+            Assert.Same(ct, master_template_chooser.choose_master_template(container.Object, study));
+        }
+    }
+}
