@@ -199,7 +199,7 @@ namespace PMUI
     protected override void after_init_columns()
     {
       PerfLog.Log("PMUI", (int)PerfLog.Action.Start, "PMUI Study List View ===>after_init_columns");
-      GridColumn pColumn = gridView1.Columns.ColumnByName("TAMAR_STUDY_HAS_REPORT");
+      GridColumn pColumn = gridView1.Columns.ColumnByName("EVVINEX_STUDY_HAS_REPORT");
       if (pColumn != null)
       {
         // Image indexes 0 to 3 match imageList1: report, order, sticky note and key image.
@@ -218,7 +218,7 @@ namespace PMUI
         pColumn.ColumnEdit = repositoryItemPictureEdit1;        
       }
 
-      pColumn = gridView1.Columns.ColumnByName("TAMAR_STUDY_HAS_STICKY_NOTE");
+      pColumn = gridView1.Columns.ColumnByName("EVVINEX_STUDY_HAS_STICKY_NOTE");
       if (pColumn != null)
       {
         pColumn.ImageIndex = 2;
@@ -227,7 +227,7 @@ namespace PMUI
         pColumn.ColumnEdit = repositoryItemPictureEdit1;        
       }
 
-      pColumn = gridView1.Columns.ColumnByName("TAMAR_STUDY_HAS_KEY_IMAGE");
+      pColumn = gridView1.Columns.ColumnByName("EVVINEX_STUDY_HAS_KEY_IMAGE");
       if (pColumn != null)
       {
         pColumn.ImageIndex = 3;
@@ -442,7 +442,7 @@ namespace PMUI
         int nDataSourceRowIndex = view.GetDataSourceRowIndex(hitInfo.RowHandle);
         string sFieldName = hitInfo.Column.FieldName.ToUpper();
 
-        if (sFieldName == "TAMAR_STUDY_HAS_STICKY_NOTE" || sFieldName == "STUDY_HAS_ORDER" || sFieldName == "TAMAR_STUDY_HAS_REPORT")
+        if (sFieldName == "EVVINEX_STUDY_HAS_STICKY_NOTE" || sFieldName == "STUDY_HAS_ORDER" || sFieldName == "EVVINEX_STUDY_HAS_REPORT")
         {
           PM_BaseNodeBindingWrapper pNode = (PM_BaseNodeBindingWrapper)view.GetRow(hitInfo.RowHandle);
           if (pNode != null)
@@ -450,7 +450,7 @@ namespace PMUI
             Common_StudyNodeHelper pCommonStudyNodeHelper = (Common_StudyNodeHelper)m_pCurrentNodeHelper;
             switch (sFieldName)
             {
-              case "TAMAR_STUDY_HAS_REPORT":
+              case "EVVINEX_STUDY_HAS_REPORT":
                 if (pCommonStudyNodeHelper.HasReport(pNode))
                 {
                   RaiseReportOrOrderShow(m_pSelectionManager.CurrentPatient, nDataSourceRowIndex, 0);
@@ -464,7 +464,7 @@ namespace PMUI
                 }
 
                 break;
-              case "TAMAR_STUDY_HAS_STICKY_NOTE":
+              case "EVVINEX_STUDY_HAS_STICKY_NOTE":
                 if (pCommonStudyNodeHelper.HasStickyNote(pNode))
                 {
                   RaiseStickyNoteShow(m_pSelectionManager.CurrentPatient, nDataSourceRowIndex);

@@ -9,7 +9,7 @@ using XNODELib;
 
 namespace PMUI
 {
-	static class Program
+	public static class Program
 	{
 		/// <summary>
 		/// The main entry point for the application: the Patient Manager over the patient data file
@@ -23,8 +23,18 @@ namespace PMUI
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
 
+			PMUI_Manager pManager = Start(args.Length > 0 ? args[0] : Path.Combine("sample", "patients.xml"));
+			// The close button only raises WindowClosing; the host then ends the session.
+			pManager.WindowClosing += delegate { pManager.CloseSession(); Application.Exit(); };
+			Application.Run();
+		}
+
+		/// <summary>
+		/// Creates the Patient Manager over the patient data file and opens its window.
+		/// </summary>
+		public static PMUI_Manager Start(string sPath)
+		{
 			TempFileManager.Instance.Init(Path.Combine(Path.GetTempPath(), "PMUI"));
-			string sPath = args.Length > 0 ? args[0] : Path.Combine("sample", "patients.xml");
 			// The viewer's scene bar model, whose shared popups the grids' header menus use.
 			WNDM_AggregateBarModel pSceneModel = new WNDM_AggregateBarModel("scene");
 			Wnd_UiServices.Instance.InitSharedPopups(pSceneModel);
@@ -49,9 +59,7 @@ namespace PMUI
 			pManager.SetAnonymousSession("", false);
 			pManager.StartSession(1, 1);
 			pManager.OpenForm(true);
-			// The close button only raises WindowClosing; the host then ends the session.
-			pManager.WindowClosing += delegate { pManager.CloseSession(); Application.Exit(); };
-			Application.Run();
+			return pManager;
 		}
 	}
 }

@@ -53,7 +53,7 @@ namespace PMUI.Properties {
         internal static System.Drawing.Icon Key {
             get {
                 object obj = ResourceManager.GetObject("Key", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return ((System.Drawing.Icon)(obj)) ?? BlankIcon();
             }
         }
         
@@ -63,7 +63,7 @@ namespace PMUI.Properties {
         internal static System.Drawing.Icon keyyellow16x16 {
             get {
                 object obj = ResourceManager.GetObject("keyyellow16x16", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return ((System.Drawing.Icon)(obj)) ?? BlankIcon();
             }
         }
         
@@ -73,7 +73,7 @@ namespace PMUI.Properties {
         internal static System.Drawing.Bitmap load_normal {
             get {
                 object obj = ResourceManager.GetObject("load_normal", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return ((System.Drawing.Bitmap)(obj)) ?? new System.Drawing.Bitmap(24, 24);
             }
         }
         
@@ -83,7 +83,7 @@ namespace PMUI.Properties {
         internal static System.Drawing.Bitmap load2 {
             get {
                 object obj = ResourceManager.GetObject("load2", resourceCulture);
-                return ((System.Drawing.Bitmap)(obj));
+                return ((System.Drawing.Bitmap)(obj)) ?? new System.Drawing.Bitmap(24, 24);
             }
         }
         
@@ -93,7 +93,7 @@ namespace PMUI.Properties {
         internal static System.Drawing.Icon order_normal_24x24 {
             get {
                 object obj = ResourceManager.GetObject("order_normal_24x24", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return ((System.Drawing.Icon)(obj)) ?? BlankIcon();
             }
         }
         
@@ -103,7 +103,7 @@ namespace PMUI.Properties {
         internal static System.Drawing.Icon reports_normal_24x24 {
             get {
                 object obj = ResourceManager.GetObject("reports_normal_24x24", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return ((System.Drawing.Icon)(obj)) ?? BlankIcon();
             }
         }
         
@@ -113,7 +113,16 @@ namespace PMUI.Properties {
         internal static System.Drawing.Icon StickyNote_normal_24x24 {
             get {
                 object obj = ResourceManager.GetObject("StickyNote_normal_24x24", resourceCulture);
-                return ((System.Drawing.Icon)(obj));
+                return ((System.Drawing.Icon)(obj)) ?? BlankIcon();
+            }
+        }
+        
+        /// <summary>
+        ///   The art is not in the repository: a missing image is a blank placeholder.
+        /// </summary>
+        private static System.Drawing.Icon BlankIcon() {
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(24, 24)) {
+                return System.Drawing.Icon.FromHandle(bmp.GetHicon());
             }
         }
     }
