@@ -573,7 +573,7 @@ namespace DictionaryToolControl
         /// </summary>
         public bool Init()
         {
-            Log.Open("syntool.log", "Mediprime");
+            Log.OpenPortalLog("Mediprime");
             m_groupDataManager = new GroupsDataManager();
             m_valuesDataManager = new ValuesDataManager();
 
@@ -591,7 +591,7 @@ namespace DictionaryToolControl
                     return false;
                 }
                 // no more usage
-                Marshal.ReleaseComObject(dXAppEnvParams);
+                if (Marshal.IsComObject(dXAppEnvParams)) Marshal.ReleaseComObject(dXAppEnvParams);
             }
             else
             {
@@ -616,7 +616,7 @@ namespace DictionaryToolControl
             }
             catch (Exception e)
             {
-                Log.Write((PackageID)DCM_Package.DCM,(LogLevel)AppLogLevel.Err, e.Message);
+                Log.Write((PackageID)DCM_Package.DCM,LogLevel.Error, e.Message);
                 return false;
             }
             ReadModalities();
@@ -672,8 +672,8 @@ namespace DictionaryToolControl
                     }
                 }
             }
-            Marshal.ReleaseComObject(securityManager);
-            Marshal.ReleaseComObject(loginDialog);
+            if (Marshal.IsComObject(securityManager)) Marshal.ReleaseComObject(securityManager);
+            if (Marshal.IsComObject(loginDialog)) Marshal.ReleaseComObject(loginDialog);
             if (loginSuccessful)
             {
                 // The server command wrapper exists only after a successful login, and scans
@@ -853,7 +853,9 @@ namespace DictionaryToolControl
         /// </summary>
         public void Dispose()
         {
-            Marshal.ReleaseComObject(m_cfg);
+            // The viewer stand-in's CFG is no COM object and has nothing to release.
+            if (m_cfg != null && Marshal.IsComObject(m_cfg))
+                Marshal.ReleaseComObject(m_cfg);
         }
 
         /// <summary>

@@ -38,10 +38,9 @@ namespace DictionaryToolControl
                         if (item.Value == result.Value)
                         {
                             addDifferent = true;
-                            // The merged count is added onto the kept record itself, so each query
-                            // permanently changes Hits in allValues and repeated filtering
-                            // accumulates.
-                            item.Hits += result.Hits;
+                            // The merged count goes to a new record in place of the kept one, so
+                            // the records in allValues keep their own hits.
+                            queryResults[queryResults.IndexOf(result)] = new ValueRecord(result.Value, result.Tag, result.Modality, result.Hits + item.Hits);
                             break;
                         }                      
                     }
@@ -133,11 +132,11 @@ namespace DictionaryToolControl
                 {
                     // "ALL" divides by every scanned series of the tag, e.g. 12 hits of 40 series
                     // gives 30.
-                    item.HitsPercentage = (int)Math.Ceiling((double)item.Hits / (double)m_relevantTags[item.Tag].SeriesScanned * 100);
+                    item.HitsPercentage = (int)Math.Ceiling((double)item.Hits / (double)m_relevantTags[tag].SeriesScanned * 100);
                 }
                 else
                 {
-                    item.HitsPercentage = (int)Math.Ceiling((double)item.Hits / (double)m_relevantTags[item.Tag].SeriesPerModality[modality] * 100);
+                    item.HitsPercentage = (int)Math.Ceiling((double)item.Hits / (double)m_relevantTags[tag].SeriesPerModality[modality] * 100);
                 }
 
                 m_ctlValues.Rows.Add(item.Value, item.HitsPercentage);
@@ -174,8 +173,7 @@ namespace DictionaryToolControl
 
         internal void InitValues(IList<ValueRecord> vals, IDictionary<string, RelevantTag> relevantTags)
         {
-            // The supplied list is used as is, so the merging in Query alters the caller's
-            // records.
+            // The supplied list is used as is; Query merges into new records, not the caller's.
             allValues = vals;
             m_relevantTags = relevantTags;
             UpdateFilter();

@@ -177,8 +177,10 @@ namespace DevComponents.DotNetBar
 
     /// <summary>A tool bar, menu bar or status bar.</summary>
     [ToolboxItem(true)]
-    public class Bar : ItemControl
+    public class Bar : ItemControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public Bar() : this("") { }
         public Bar(string barCaption) { Text = barCaption; Dock = DockStyle.Top; }
         public eBarType BarType { get; set; }

@@ -258,8 +258,10 @@ namespace DevComponents.DotNetBar
 
     /// <summary>Tabs over panels: the selected tab's panel is shown.</summary>
     [ToolboxItem(true)]
-    public class TabControl : Control
+    public class TabControl : Control, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private readonly TabStripInControl m_Strip;
 
         public TabControl()

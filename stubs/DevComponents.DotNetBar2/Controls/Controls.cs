@@ -162,6 +162,7 @@ namespace DevComponents.DotNetBar.Controls
 
         public Slider()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             m_Track.Dock = DockStyle.Fill;
             m_Track.TickStyle = TickStyle.None;
             m_Track.AutoSize = false;

@@ -1,0 +1,361 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CFGLib;
+using DictionaryToolControl;
+using SECMCOMLib;
+using UILib;
+using Xunit;
+
+namespace Tests.DictionaryToolControl
+{
+    /// <summary>
+    /// The tool as its host starts it: controller, login, the tool on a form, Init then InitUI, over
+    /// a copy of the sample settings.
+    /// </summary>
+    [Collection("CFG store")]
+    public class DictionaryToolTests : IDisposable
+    {
+        readonly string m_settings = Path.Combine(Path.GetTempPath(), "dictool-" + Guid.NewGuid().ToString("N"));
+        /// <summary>Why the window tests wait: the DotNetBar stand-in's Bar (ContextMenuBar) is no
+        /// ISupportInitialize and its Slider refuses a transparent BackColor, both set by the tool's
+        /// designer. null once the stand-in has both.</summary>
+
+        DictionaryToolController m_ctl;
+        DictionaryTool m_tool;
+        Form m_form;
+        int m_logins;
+
+        public DictionaryToolTests()
+        {
+            string src = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Here()), "..", "..", "settings"));
+            foreach (string f in Directory.GetFiles(src, "*", SearchOption.AllDirectories))
+            {
+                string to = Path.Combine(m_settings, f.Substring(src.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(f, to);
+            }
+            CFG_Store.SettingsFolder = m_settings;
+            SECM_UserStore.Reload();
+            CFG_CFGClass cfg = new CFG_CFGClass();
+            cfg.set_Properties("IMAGINET_REMOTE_SERVER_NAME", "127.0.0.1");
+            cfg.set_Properties("IMAGINET_REMOTE_SERVER_PORT", "9");
+            cfg.set_Properties("IMAGINET_CONNECTION_TYPE", "tcp");
+        }
+
+        static string Here([System.Runtime.CompilerServices.CallerFilePath] string file = null) { return file; }
+
+        public void Dispose()
+        {
+            UI_Login.LoginHandler = null;
+            if (m_form != null) m_form.Dispose();
+            SECM_UserStore.SignOut();
+            CFG_CFGClass cfg = new CFG_CFGClass();
+            foreach (string p in new[] { "IMAGINET_REMOTE_SERVER_NAME", "IMAGINET_REMOTE_SERVER_PORT", "IMAGINET_CONNECTION_TYPE" })
+                cfg.set_Properties(p, null);
+            CFG_Store.SettingsFolder = null;
+            SECM_UserStore.Reload();
+            try { Directory.Delete(m_settings, true); } catch { }
+        }
+
+        bool Login(params string[] userPassword)
+        {
+            UI_Login.LoginHandler = d =>
+            {
+                if (m_logins * 2 >= userPassword.Length) return false;
+                d.User = userPassword[m_logins * 2];
+                d.Password = userPassword[m_logins * 2 + 1];
+                m_logins++;
+                return true;
+            };
+            m_ctl = new DictionaryToolController();
+            return m_ctl.Init();
+        }
+
+        void Open()
+        {
+            Assert.True(Login("radiologist", "rad1"));
+            m_form = new Form();
+            m_tool = new DictionaryTool();
+            m_tool.Dock = DockStyle.Fill;
+            m_form.ClientSize = m_tool.Size;
+            m_form.Controls.Add(m_tool);
+            m_form.Show();
+            m_ctl.InitUI(m_tool);
+            Application.DoEvents();
+        }
+
+        // ---- helpers: private controls of the tool, and answers to the modal dialogs it shows ----
+
+        static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+        }
+
+        T C<T>(string name) { return F<T>(m_tool, name); }
+        ListView Groups { get { return F<ListView>(m_tool, "listViewEx1"); } }
+        DataGridView Active { get { return F<DataGridView>(m_tool, "gridActiveGroup"); } }
+        DataGridView Values { get { return F<DataGridView>(m_tool, "dataGridViewX1"); } }
+        ComboBox Tag { get { return F<ComboBox>(m_tool, "comboTag"); } }
+        ComboBox Modality { get { return F<ComboBox>(m_tool, "comboModality"); } }
+
+        static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls)
+            {
+                yield return x;
+                foreach (Control y in All(x)) yield return y;
+            }
+        }
+
+        /// <summary>Answers the modal dialogs shown next, in order, each step acting on the topmost one.</summary>
+        static int[] Answer(params Func<Form, bool>[] steps)
+        {
+            int[] done = new int[1];
+            int i = 0;
+            Form last = null;
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (i >= steps.Length) { t.Stop(); t.Dispose(); return; }
+                if (top != null && top != last && steps[i](top)) { last = top; done[0] = ++i; }
+            };
+            t.Start();
+            return done;
+        }
+
+        static Func<Form, bool> Press(string text)
+        {
+            return f => Click(f, All(f).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == text));
+        }
+
+        static bool Click(Form f, Button b)
+        {
+            if (b == null) return false;
+            f.BeginInvoke((Action)b.PerformClick);   // after this tick: a dialog opened by the click runs its own loop
+            return true;
+        }
+
+        string[] Shown(DataGridView g)
+        {
+            return g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value.ToString()).ToArray();
+        }
+
+        string[] GroupTips()
+        {
+            return Groups.Items.Cast<ListViewItem>().Select(i => i.ToolTipText.Replace("\n", "|")).ToArray();
+        }
+
+        // ---- jobs ----
+
+        [Fact]
+        public void LogIn_RetriesAWrongPassword_AndRequiresTheDictionaryEditorRight()
+        {
+            Assert.True(Login("radiologist", "wrong", "radiologist", "rad1"));
+            Assert.Equal(2, m_logins);
+            Assert.Equal("radiologist", new CFG_CFGClass().get_Properties("CurrUser"));
+
+            m_logins = 0;
+            Answer(Press("OK"));
+            Assert.False(Login("clerk", "clerk1"));
+            Assert.False(Login());
+        }
+
+        [Fact]
+        public void BuildTheWindow_FromConfiguration()
+        {
+            Open();
+            Assert.Equal(new[] { "BODY_PART", "STUDY_DESCRIPTION" }, Tag.Items.Cast<string>());
+            Assert.Equal(new[] { "ALL", "CT", "CR", "MG", "MR", "US" }, Modality.Items.Cast<string>());
+            Assert.Equal(new[] { "HEAD|BRAIN|SKULL" }, GroupTips());
+            Assert.Equal(new[] { "HEAD", "BRAIN", "SKULL" }, Shown(Active));
+        }
+
+        [Fact]
+        public void BrowseAndFilterGroups_ByModalityAndSearchText()
+        {
+            Open();
+            Modality.SelectedItem = "CT";
+            Assert.Equal(new[] { "CHEST|THORAX", "ABDOMEN|ABD" }, GroupTips());
+            C<TextBox>("txtSearch").Text = "abd";
+            Assert.Equal("ABD", C<TextBox>("txtSearch").Text);
+            Assert.Equal(new[] { "ABDOMEN|ABD" }, GroupTips());
+            Assert.Equal(new[] { "ABDOMEN", "ABD" }, Shown(Active));
+        }
+
+        [Fact]
+        public void EditGroups_AddRemoveExtractSplitMergeDelete()
+        {
+            Open();
+            Modality.SelectedItem = "CT";
+            Call(m_ctl, "txtAddValue_KeyDown", C<TextBox>("txtAddValue"), new KeyEventArgs(Keys.Return));
+            C<TextBox>("txtAddValue").Text = "chest wall";
+            Call(m_ctl, "txtAddValue_KeyDown", C<TextBox>("txtAddValue"), new KeyEventArgs(Keys.Return));
+            Assert.Equal("", C<TextBox>("txtAddValue").Text);
+            Assert.Equal(new[] { "CHEST|THORAX|CHEST WALL", "ABDOMEN|ABD" }, GroupTips());
+
+            Active.ClearSelection();
+            Active.Rows[1].Selected = true;
+            C<DevComponents.DotNetBar.ButtonItem>("mnuActiveGroupExtractValues").RaiseClick();
+            Assert.Equal(new[] { "CHEST|CHEST WALL", "ABDOMEN|ABD", "THORAX" }, GroupTips());
+
+            Active.ClearSelection();
+            Active.Rows[1].Selected = true;
+            C<DevComponents.DotNetBar.ButtonItem>("mnuActiveGroupRemoveValues").RaiseClick();
+            Assert.Equal(new[] { "CHEST", "ABDOMEN|ABD", "THORAX" }, GroupTips());
+
+            // merge THORAX (dropped on the active group) into CHEST
+            object gdm = F<object>(m_ctl, "m_groupDataManager");
+            object thorax = F<System.Collections.IList>(gdm, "m_displayedGroups")[2];
+            Call(m_ctl, "ActiveGroupControl_DragDrop", Active, new DragEventArgs(new DataObject(thorax), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+            Assert.Equal(new[] { "CHEST|THORAX", "ABDOMEN|ABD" }, GroupTips());
+            Assert.Equal(new[] { "CHEST", "THORAX" }, Shown(Active));
+
+            Groups.SelectedIndices.Clear();
+            Groups.SelectedIndices.Add(1);
+            C<ToolStripMenuItem>("mnuGroupsBreakGroup").PerformClick();
+            Assert.Equal(new[] { "CHEST|THORAX", "ABDOMEN", "ABD" }, GroupTips());
+
+            Groups.SelectedIndices.Clear();
+            Groups.SelectedIndices.Add(0);
+            C<ToolStripMenuItem>("mnuGroupsDeleteGroup").PerformClick();
+            Assert.Equal(new[] { "ABDOMEN", "ABD" }, GroupTips());
+        }
+
+        string WriteCsv()
+        {
+            string csv = Path.Combine(m_settings, "values.csv");
+            File.WriteAllText(csv, "value,hits,modality,tag\n\"chest\",40,CT,BODY_PART_EXAMINED\nCHEST,20,CR,BODY_PART_EXAMINED\n"
+                + "knee,10,CT,BODY_PART_EXAMINED\nBREAST,40,MG,BODY_PART_EXAMINED\nCT CHEST,10,CT,STUDY_DESCRIPTION\n");
+            return csv;
+        }
+
+        [Fact]
+        public void ImportCsv_ThroughTheImportForm()
+        {
+            Open();
+            string csv = WriteCsv();
+            Answer(f => f is ImportForm && Press("CSV...")(f),
+                   f =>
+                   {
+                       ComboBox name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown);
+                       if (name == null) return false;
+                       name.Text = csv;
+                       return Press("Open")(f);
+                   });
+            C<Button>("btnImport").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(new[] { "CHEST", "BREAST", "KNEE" }, Shown(Values));
+        }
+
+        [Fact]
+        public void ScanTheDatabase_ThroughTheImportForm_RunsTheServerCommandAndReloads()
+        {
+            Open();
+            int[] done = Answer(f => f is ImportForm && Click(f, F<Button>(f, "btnScanDB")), Press("OK"), Press("OK"));
+            C<Button>("btnImport").PerformClick();
+            for (int i = 0; i < 100 && F<bool>(m_ctl, "m_bScanInProgress"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            Assert.False(F<bool>(m_ctl, "m_bScanInProgress"));
+            Assert.Equal(3, done[0]);   // started, then the completion message
+            Assert.Equal(new[] { "HEAD|BRAIN|SKULL" }, GroupTips());
+        }
+
+        [Fact]
+        public void FilterTheValuesGrid_MergesHitsOfAValueAcrossModalitiesOnce()
+        {
+            Open();
+            Call(F<object>(m_ctl, "m_valuesDataManager"), "InitValues", WriteCsv());
+            // CHEST: 100 + 50 normalised hits over 10 series of the tag, from the tag's column
+            Assert.Equal(1500, Values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "CHEST").Cells[1].Value);
+            C<TextBox>("txtTextFilter").Text = "e";
+            Assert.Equal(1500, Values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "CHEST").Cells[1].Value);
+            Assert.Equal(new[] { "CHEST", "BREAST", "KNEE" }, Shown(Values));
+            Modality.SelectedItem = "CT";
+            Assert.Equal(new[] { "CHEST", "KNEE" }, Shown(Values));
+            Tag.SelectedItem = "STUDY_DESCRIPTION";
+            Assert.Equal(new[] { "CT CHEST" }, Shown(Values));
+        }
+
+        [Fact]
+        public void AddSelectedValues_ToTheActiveOrANewGroup()
+        {
+            Open();
+            Call(F<object>(m_ctl, "m_valuesDataManager"), "InitValues", WriteCsv());
+            Values.ClearSelection();
+            Values.Rows[2].Selected = true;   // KNEE
+            C<ToolStripMenuItem>("mnuValuesAdd2Active").PerformClick();
+            Assert.Equal(new[] { "HEAD|BRAIN|SKULL|KNEE" }, GroupTips());
+            Values.ClearSelection();
+            Values.Rows[0].Selected = true;   // CHEST
+            Values.Rows[2].Selected = true;   // KNEE, already grouped
+            C<ToolStripMenuItem>("mnuValuesAdd2New").PerformClick();
+            Assert.Equal(new[] { "HEAD|BRAIN|SKULL|KNEE", "CHEST" }, GroupTips());
+        }
+
+        CFG_ITree Saved()
+        {
+            CFG_Store.Reload();
+            return new CFG_CFGClass().get_SubTree(@"imaginet\system\applications\default\dictionary");
+        }
+
+        [Fact]
+        public void Save_WritesTheDictionaryTreeBackToConfiguration()
+        {
+            Open();
+            C<TextBox>("txtAddValue").Text = "cranium";
+            Call(m_ctl, "txtAddValue_KeyDown", C<TextBox>("txtAddValue"), new KeyEventArgs(Keys.Return));
+            C<Button>("btnSave").PerformClick();
+            CFG_ITree d = Saved();
+            Assert.Equal("BODY_PART", d.get_Value(@"item1\conditions\condition1\value"));
+            Assert.Equal("CT", d.get_Value(@"item1\conditions\condition2\value"));
+            Assert.Equal("ALL", d.get_Value(@"item2\conditions\condition2\value"));
+            Assert.Equal("CRANIUM", d.get_Value(@"item2\items\item1\value4"));
+            Assert.Equal("BODY_PART_EXAMINED", d.get_Value(@"tool\tags\BODY_PART\column_name"));
+        }
+
+        [Fact]
+        public void Exit_AsksToSaveChanges()
+        {
+            Open();
+            int exits = 0;
+            m_ctl.ExitClicked += (s, e) => exits++;
+            C<Button>("btnExit").PerformClick();
+            Assert.Equal(1, exits);
+
+            C<TextBox>("txtAddValue").Text = "cranium";
+            Call(m_ctl, "txtAddValue_KeyDown", C<TextBox>("txtAddValue"), new KeyEventArgs(Keys.Return));
+            Answer(Press("Cancel"));
+            C<Button>("btnExit").PerformClick();
+            Assert.Equal(1, exits);
+            Answer(Press("Yes"));
+            C<Button>("btnExit").PerformClick();
+            Assert.Equal(2, exits);
+            Assert.Equal("CRANIUM", Saved().get_Value(@"item2\items\item1\value4"));
+        }
+
+        [Fact]
+        public void Migrate_ImportsLegacyDictionariesAndSaves()
+        {
+            Assert.True(Login("admin", "admin1"));
+            m_ctl.PerformMigration();
+            CFG_ITree d = Saved();
+            var items = new List<string>();
+            for (int i = 1; d.get_SubTreeExist("item" + i) != 0; i++)
+                items.Add(d.get_Value(@"item" + i + @"\conditions\condition1\value") + "@" + d.get_Value(@"item" + i + @"\conditions\condition2\value")
+                    + "=" + d.get_Value(@"item" + i + @"\items\item1\value1") + "," + d.get_DefaultValue(@"item" + i + @"\items\item1\value2", ""));
+            Assert.Contains("MR@BODY_PART=KNEE,GENU", items);
+            Assert.Contains("LATERALITY@ALL=L,LEFT", items);
+            Assert.Contains("BODY_PART@CT=CHEST,THORAX", items);
+            Assert.Equal("1", d.get_Value(@"tool\supported_by_server"));
+        }
+    }
+}
