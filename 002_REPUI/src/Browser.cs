@@ -252,7 +252,7 @@ namespace REPUI
                         switch (resolutionAsString.ToLower())
                         {
                             case ("normal"):
-                                resolutionEnum = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_NORMAL;
+                                resolutionEnum = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
                                 break;
 
                             case ("medium"):
@@ -958,7 +958,7 @@ namespace REPUI
             }
             else if (fileTypeLower.Equals("pipe_dicom"))
             {
-                filter = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_FILE_TYPE__PIPE_DICOM");
+                filter = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_FILE_TYPE_PIPE_DICOM");
             }
             else if (fileTypeLower.Equals("wav"))
             {
@@ -1290,11 +1290,11 @@ namespace REPUI
                     // Iterates backwards so RemoveAt does not shift the entries still to be
                     // visited. The procedure list from the event is filtered in place; the new
                     // list above is not used.
-                    for (int i = args.procedureList.Count - 1; i >= 0; i--)
+                    for (int i = args.listOfProcedures.Count - 1; i >= 0; i--)
                     {
-                        if (!m_lstVisibleStudies.Contains(args.procedureList[i].StudyInstanceUID))
+                        if (!m_lstVisibleStudies.Contains(args.listOfProcedures[i].StudyInstanceUID))
                         {
-                            args.procedureList.RemoveAt(i);
+                            args.listOfProcedures.RemoveAt(i);
                         }
 
                     }
@@ -1302,9 +1302,9 @@ namespace REPUI
 
                 // The list is bound before the empty check so an empty result still clears the
                 // grid.
-                m_control.BindProcedureList(args.procedureList);
+                m_control.BindProcedureList(args.listOfProcedures);
 
-                ProcedureList procedures = args.procedureList;
+                ProcedureList procedures = args.listOfProcedures;
                 Infra.Log.Notice(PackageIDs.DIAG_ID_NOTICE_INFO_ERROR_WARNING_DEBUG_PACKAGE, "ProceduresArrivedHandler() processing " + procedures.Count + " procedures");
                 if (procedures.Count <= 0)
                 {
@@ -1468,7 +1468,7 @@ namespace REPUI
                 {
                     Report report = reports[i];
                     // If not sealed, do not show the webData - we will show only order
-                    if (report.IsVersionSealed)
+                    if (report.IsSealed)
                     {
                         Infra.RawData reportData = report.ExportedTextData;
                         if (reportData != null && reportData != RawData.Empty)
@@ -1580,14 +1580,14 @@ namespace REPUI
         private string CreateReportTab(Report report)
         {
             string reportTab = string.Empty;
-            Infra.Status status = TextReplaceUtil.ReplaceTags(m_tabFormatString, report, ref reportTab);
+            Infra.Status status = TextReplaceUtil.ReplaceTags(m_tabFormatString, report, out reportTab);
             // Formatting counts as failed also when the result equals the template, meaning no tag
             // was replaced.
             if ((status != Infra.Status.SUCCESS) || (reportTab.CompareTo(m_tabFormatString) == 0))
             {
                 Infra.Log.Warning(PackageIDs.DIAG_ID_NOTICE_INFO_ERROR_WARNING_DEBUG_PACKAGE, "CreateReportTab failed to format tab string.");
                 // [ #6689 ] -tab status is wrong (Record Signed instead of Archived)
-                reportTab = report.GetTag("TAMAR_REPORT_VESRION_STATUS");
+                reportTab = report.GetTag("TAMAR_REPORT_VERSION_STATUS");
 
                 if (reportTab == null || reportTab == string.Empty)
                {
@@ -1669,7 +1669,7 @@ namespace REPUI
         {
             // The browser opens automatically only when the application reaches the ready state
             // and autodisplay is set.
-            if (state == WL.WL_ApplicationState.WLAPPSTATE_READY) 
+            if (state == WL.WL_ApplicationState.WL_APP_STUDY_LOADED) 
             {
                 if (m_lDefaultAutoView)
                 {

@@ -9,7 +9,6 @@ using UPLib;
 using CFGLib;
 using Infra;
 using LNGM;
-using SHDocVw;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 using DevComponents.DotNetBar;
@@ -40,7 +39,7 @@ namespace REPUI
         int m_userSplitterSize;
         int? m_rowFilter = null;
 
-        SHDocVw.WebBrowser m_browser = null;
+        System.Windows.Forms.WebBrowser m_browser = null;
 
         bool m_bZoomSupported = false;
         bool m_loaded;
@@ -99,7 +98,7 @@ namespace REPUI
             this.priorsGridView.OptionsView.EnableAppearanceEvenRow = true;
             this.priorsGridView.OptionsView.EnableAppearanceOddRow = true;
 
-            priorsGridView.DefaultSettingsPath = "drarelix\\system\\applications\\mediprime\\reports\\node types\\study\\field types";
+            priorsGridView.DefaultSettingsPath = "imaginet\\system\\applications\\mediprime\\reports\\node types\\study\\field types";
             priorsGridView.ApplicationName = "rep";
 
             UP_IManager up_settings = new UP_ManagerClass();
@@ -107,7 +106,7 @@ namespace REPUI
             priorsGridView.InitColumns(CFG_List, "reports\\node types\\study");
             priorsGridView.ReadFontsFromCFG("reports\\appearance\\font");
             priorsGridView.ReadColorsFromCFG("reports\\appearance\\colors");
-            priorsGridView.ApplyColors(Talredex.MONITOR_TYPE.BW_MONITOR);
+            priorsGridView.ApplyColors(Talredex.MONITOR_TYPE.PALLETTE_TYPE);
             this.Init();
 
             m_rowFilter = null;
@@ -140,7 +139,7 @@ namespace REPUI
             quickPrintToolStripMenuItem.ToolTipText = LanguageSupport.Instance.GetGeneralString("IDS_QUICK_PRINT_TOOLTIP");
 
             // initialize the "no data" html template
-            m_NoDataHtmlTemplate = cfg_node_tree.get_DefaultValue("drarelix\\system\\applications\\mediprime\\reports\\browser_no_data_html_template",
+            m_NoDataHtmlTemplate = cfg_node_tree.get_DefaultValue("imaginet\\system\\applications\\mediprime\\reports\\browser_no_data_html_template",
                                                        m_NoDataHtmlTemplate);
 
             // Optical zoom is only enabled when the hosted browser's major version is 7 or higher,
@@ -259,13 +258,13 @@ namespace REPUI
         /// <param name=&quot;eNewType&quot;>The new type.
         public override void MonitorTypeChanged(int nNewMonitor, int nOldMonitor, UPLib.GRAPHIC_CONTEXT_TYPE eNewType)
         {
-            if (eNewType == UPLib.GRAPHIC_CONTEXT_TYPE.hGCGray)
+            if (eNewType == UPLib.GRAPHIC_CONTEXT_TYPE.GCT_GRAYSCALE)
             {
-                this.priorsGridView.ApplyColors(Talredex.MONITOR_TYPE.BW_MONITOR);
+                this.priorsGridView.ApplyColors(Talredex.MONITOR_TYPE.PALLETTE_TYPE);
             }
             else
             {
-                this.priorsGridView.ApplyColors(Talredex.MONITOR_TYPE.COLOR_MONITOR);
+                this.priorsGridView.ApplyColors(Talredex.MONITOR_TYPE.RGB_TYPE);
             }
         }
 
@@ -941,9 +940,9 @@ namespace REPUI
                 // register to the context menu show event
                 if (m_browser == null)
                 {
-                    // The underlying ActiveX object is cached on the first completed document,
-                    // because ExecWB and the selection lookup in item_Click need it.
-                    m_browser = (SHDocVw.WebBrowser)priorsWebBrowser.ActiveXInstance;
+                    // The browser is cached on the first completed document, because the zoom and
+                    // the selection lookup in item_Click need it (Mono's WebBrowser has no ActiveX instance).
+                    m_browser = priorsWebBrowser;
                 }
 
                 if (m_bZoomSupported)
@@ -959,7 +958,9 @@ namespace REPUI
                     }
                     // currently no data is available
                     object _commandData = null;
-                    m_browser.ExecWB(SHDocVw.OLECMDID.OLECMDID_OPTICAL_ZOOM, SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_DONTPROMPTUSER, ref _scaleFactor, ref _commandData);
+                    // ExecWB(OLECMDID_OPTICAL_ZOOM = 63, OLECMDEXECOPT_DONTPROMPTUSER = 2) on the ActiveX browser
+                    object activeX = m_browser.ActiveXInstance;
+                    activeX.GetType().InvokeMember("ExecWB", BindingFlags.InvokeMethod, null, activeX, new object[] { 63, 2, _scaleFactor, _commandData });
                 }
 
                 System.Windows.Forms.HtmlDocument doc = priorsWebBrowser.Document;
@@ -1097,7 +1098,7 @@ namespace REPUI
             string selectedText = string.Empty;
             // The selection is read by late-bound calls on the COM document, so the text is only
             // available after a document has completed loading.
-            object selection = GetPropertyFrom(m_browser.Document, "selection");
+            object selection = GetPropertyFrom(m_browser.Document.DomDocument, "selection");
 
             if (selection != null)
             {

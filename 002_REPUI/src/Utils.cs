@@ -12,7 +12,6 @@ using AWINLib; // AWIN_RectType, AWIN_MultiMon
 using CFGLib; // CFG
 using WLLib; // WL_IProfile
 using UPLib;
-using Browser;
 using REPINFRA;
 
 namespace REPUI
@@ -157,11 +156,11 @@ namespace REPUI
         /// <summary>
         /// Get the configuration used for the control.
         /// </summary>
-        public static LayoutConfiguration GetLayoutConfiguration(Control sender, Form senderForm)
+        public static Browser.LayoutConfiguration GetLayoutConfiguration(Control sender, Form senderForm)
         {
-            Log.Debug(PackageID.REP_UI, "GetLayoutConfiguration enter");
+            Log.Debug(PackageID.REPUI, "GetLayoutConfiguration enter");
 
-            LayoutConfiguration layoutConfiguration;
+            Browser.LayoutConfiguration layoutConfiguration;
             layoutConfiguration.BrowserFontFactor = 1.0;
             layoutConfiguration.FontSize = 12;
             layoutConfiguration.MaxSize = 200;
@@ -172,7 +171,7 @@ namespace REPUI
             // returned.
             if (senderForm == null)
             {
-                Log.Warning(PackageID.REP_UI, @"GetLayoutConfiguration senderForm is null, returning default values.");
+                Log.Warning(PackageID.REPUI, @"GetLayoutConfiguration senderForm is null, returning default values.");
                 return layoutConfiguration;
             }
 
@@ -186,8 +185,8 @@ namespace REPUI
             MONITOR_RESOLUTION monitorResolution = m_sUi.get_MonitorResolution(monitor);
 
             // get the layout configuration from reports
-            layoutConfiguration = Browser.Browser.Instance.GetLayoutConfiguration(monitorResolution);
-            Log.Debug(PackageID.REP_UI, string.Format(@"GetLayoutConfiguration using following configuration: font-size = {0}, font-factor = {1}, max-size = {2}, min-lines = {3}, tab-alignment = {4}",
+            layoutConfiguration = Browser.Instance.GetLayoutConfiguration(monitorResolution);
+            Log.Debug(PackageID.REPUI, string.Format(@"GetLayoutConfiguration using following configuration: font-size = {0}, font-factor = {1}, max-size = {2}, min-lines = {3}, tab-alignment = {4}",
                 layoutConfiguration.FontSize, layoutConfiguration.BrowserFontFactor, layoutConfiguration.MaxSize, layoutConfiguration.MinLines, layoutConfiguration.TabAlignment.ToString()));
 
             return layoutConfiguration;
@@ -227,7 +226,7 @@ namespace REPUI
                 {
                     // Not fully valid html, but the 'bodyStart' we're using will end the BODY tag so we need to
                     // put it in ourselves.
-                    Log.Debug(PackageID.REP_UI, @"AddBackgroundColor failed to find <html, html is not well formatted. Adding <body> around text.");
+                    Log.Debug(PackageID.REPUI, @"AddBackgroundColor failed to find <html, html is not well formatted. Adding <body> around text.");
                     // bodyStart alone only carries attributes, so without any <html or </head
                     // anchor a complete body element has to be built around the data.
                     newData.Append(EncodeBodyTagAttributes(@"<body bgcolor=#{0:x6} text=#{1:x6}>", backgroundColor, penColor, isQuotedPrintable));
@@ -242,7 +241,7 @@ namespace REPUI
             headerEnd = data.IndexOf('>', headerEnd);
             if (headerEnd == -1)
             {
-                Log.Error(PackageID.REP_UI, @"AddBackgroundColor failed to find >, html is not well formatted.");
+                Log.Error(PackageID.REPUI, @"AddBackgroundColor failed to find >, html is not well formatted.");
                 // Returns an empty string here but null below. CreateBrowserFile keeps the
                 // uncoloured text only on null, so an empty result replaces the report text.
                 return String.Empty;
@@ -259,7 +258,7 @@ namespace REPUI
             int htmlEnd = data.IndexOf("</html>", headerEnd);
             if (htmlEnd == -1)
             {
-                Log.Error(PackageID.REP_UI, @"AddBackgroundColor failed to find >, html is not well formatted.");
+                Log.Error(PackageID.REPUI, @"AddBackgroundColor failed to find >, html is not well formatted.");
                 // With no closing </html> there is nowhere to close the inserted body, so null is
                 // returned and the caller keeps its original text.
                 return null;
@@ -284,7 +283,7 @@ namespace REPUI
         /// <param name="penColor"></param>
         /// <param name="layoutConfiguration"></param>
         /// <param name="bZoomSupported"></param>
-        public static string CreateBrowserFile(RawData fileData, Color backgroundColor, Color penColor, LayoutConfiguration layoutConfiguration, bool bZoomSupported, bool bPreventCopyXmlStructure)
+        public static string CreateBrowserFile(RawData fileData, Color backgroundColor, Color penColor, Browser.LayoutConfiguration layoutConfiguration, bool bZoomSupported, bool bPreventCopyXmlStructure)
         {
             TempFileDirectory tempDir = Infra.TempFileManager.Instance.GetTempDir("report_browser");
             if(null == tempDir)
@@ -396,7 +395,7 @@ namespace REPUI
         {
             int aeMonitor = 0;
             m_sUi.MonitorForWindow(0, 0, 9995, UI_Position.UI_POSITION_POP_UP, @"ae\appearance\position", 0, 0, ref aeMonitor);
-            Log.Debug(PackageID.REP_UI, string.Format(@"position on monitor = {0}", aeMonitor));
+            Log.Debug(PackageID.REPUI, string.Format(@"position on monitor = {0}", aeMonitor));
 
             return aeMonitor;
         }
@@ -408,12 +407,12 @@ namespace REPUI
         /// <param name="form"></param>
         public static void SavePosition(string cfgPath, Form form)
         {
-            Log.Notice(PackageID.REP_UI, "SavePosition started.");
-            Log.Debug(PackageID.REP_UI, string.Format("SavePosition cfgPath = {0}, Handle = {1}", cfgPath, form.Handle.ToString()));
+            Log.Notice(PackageID.REPUI, "SavePosition started.");
+            Log.Debug(PackageID.REPUI, string.Format("SavePosition cfgPath = {0}, Handle = {1}", cfgPath, form.Handle.ToString()));
 
             m_sUi.SaveableWindowPositionSaveHWnd(form.Handle.ToInt32(), 9996, cfgPath);
 
-            Log.Notice(PackageID.REP_UI, "SavePosition exit.");
+            Log.Notice(PackageID.REPUI, "SavePosition exit.");
         }
 
         public static bool GetPlaybackControlsVisibile(string cfgPath)
@@ -435,8 +434,8 @@ namespace REPUI
         /// <param name="form"></param>
         public static void LoadPosition(string cfgPath, Form form)
         {
-            Log.Notice(PackageID.REP_UI, "LoadPosition started.");
-            Log.Debug(PackageID.REP_UI, string.Format("LoadPosition cfgPath = {0}, Handle = {1}", cfgPath, form.Handle.ToString()));
+            Log.Notice(PackageID.REPUI, "LoadPosition started.");
+            Log.Debug(PackageID.REPUI, string.Format("LoadPosition cfgPath = {0}, Handle = {1}", cfgPath, form.Handle.ToString()));
 
             // The window is placed with clipping against the whole screen before the saved
             // position is applied.
@@ -450,7 +449,7 @@ namespace REPUI
                 cfgPath,
                 -1, -1);
 
-            Log.Notice(PackageID.REP_UI, "LoadPosition exit.");
+            Log.Notice(PackageID.REPUI, "LoadPosition exit.");
         }
         
         private delegate void UpdatePositionHandler(Form form, string windowState, int left, int top, int width, int height);
