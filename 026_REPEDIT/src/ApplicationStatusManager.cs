@@ -250,12 +250,12 @@ namespace REPEDIT
             // reason_code is 5; other failures leave the status text unchanged.
             switch (op)
             {
-                case WL_OperationType.WL_OperationBatchImport:
-                case WL_OperationType.WL_OperationImportThenGo:
-                case WL_OperationType.WL_OperationSendFile:
-                case WL_OperationType.WL_OperationImport:
-                case WL_OperationType.WL_OperationViewReport:
-                case WL_OperationType.WL_OperationPrint:
+                case WL_OperationType.WL_OP_BATCH_IMPORT:
+                case WL_OperationType.WL_OP_IMPORT_THEN_GO:
+                case WL_OperationType.WL_OP_SEND_FILE:
+                case WL_OperationType.WL_OP_IMPORT:
+                case WL_OperationType.WL_OP_VIEW_REPORT:
+                case WL_OperationType.WL_OP_PRINT:
                 {
                     string opName = m_uiStates.OperationTypeToString(op);
                     // bSuccess is an integer flag; any nonzero value means success.

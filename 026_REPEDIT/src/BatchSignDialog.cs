@@ -781,7 +781,7 @@ namespace REPEDIT
 
                             int iRetVal = 0;
 
-                            SEVERITY_LEVEL_TYPE messageSeverityType = SEVERITY_LEVEL_TYPE.MSG_INFO;
+                            SEVERITY_LEVEL_TYPE messageSeverityType = SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL;
 
                             string summaryMessage = CreateSummaryMessage(out messageSeverityType);
 
@@ -878,7 +878,7 @@ namespace REPEDIT
 
                             int iRetVal = 0;
 
-                            SEVERITY_LEVEL_TYPE messageSeverityType = SEVERITY_LEVEL_TYPE.MSG_INFO;
+                            SEVERITY_LEVEL_TYPE messageSeverityType = SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL;
 
                             string summaryMessage = CreateSummaryMessage(out messageSeverityType);
 
@@ -1323,7 +1323,7 @@ namespace REPEDIT
 
                 // BTN_DEFAULT2 makes the second button ("No") the default, so pressing Enter does
                 // not cancel the batch.
-                UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_CANCEL"), (int)(BTN_STYLES.BTN_YES | BTN_STYLES.BTN_NO | BTN_STYLES.BTN_DEFAULT2), SEVERITY_LEVEL_TYPE.MSG_QUESTION, Handle, ref iRetVal);
+                UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_CANCEL"), (int)(BTN_STYLES.BTN_YES | BTN_STYLES.BTN_NO | BTN_STYLES.BTN_DEFAULT2), SEVERITY_LEVEL_TYPE.SEVERITY_QUESTION, Handle, ref iRetVal);
 
                 if (iRetVal == (int)UserSelection.YES)
                 {
@@ -1416,7 +1416,7 @@ namespace REPEDIT
                 {
                     int iRetVal = 0;
 
-                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_CANCEL"), (int)(BTN_STYLES.BTN_YES | BTN_STYLES.BTN_NO | BTN_STYLES.BTN_DEFAULT2), SEVERITY_LEVEL_TYPE.MSG_QUESTION, Handle, ref iRetVal);
+                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_CANCEL"), (int)(BTN_STYLES.BTN_YES | BTN_STYLES.BTN_NO | BTN_STYLES.BTN_DEFAULT2), SEVERITY_LEVEL_TYPE.SEVERITY_QUESTION, Handle, ref iRetVal);
 
                     if (iRetVal == (int)UserSelection.YES)
                     {
@@ -1528,7 +1528,7 @@ namespace REPEDIT
             {
                 bStrBuilder.AppendLine(LanguageSupport.Instance.GetGeneralString("IDS_REP_BATCH_SIGN_SUMMARY_CANCELED"));
 
-                messageType = SEVERITY_LEVEL_TYPE.MSG_WARNING;
+                messageType = SEVERITY_LEVEL_TYPE.SEVERITY_WARNING;
             }
             else
             {
@@ -1540,14 +1540,14 @@ namespace REPEDIT
                     {
                         bStrBuilder.AppendLine(LanguageSupport.Instance.GetGeneralString("IDS_REP_BATCH_SIGN_SUMMARY_COMPLETE_WITH_ERRORS"));
 
-                        messageType = SEVERITY_LEVEL_TYPE.MSG_WARNING;
+                        messageType = SEVERITY_LEVEL_TYPE.SEVERITY_WARNING;
                     }
                     //  failed
                     else
                     {
                         bStrBuilder.AppendLine(LanguageSupport.Instance.GetGeneralString("IDS_REP_BATCH_SIGN_SUMMARY_FAILED"));
 
-                        messageType = SEVERITY_LEVEL_TYPE.MSG_ERROR;
+                        messageType = SEVERITY_LEVEL_TYPE.SEVERITY_ERROR;
                     }
                 }
                 else
@@ -1556,14 +1556,14 @@ namespace REPEDIT
                     { 
                         bStrBuilder.AppendLine(LanguageSupport.Instance.GetGeneralString("IDS_REP_BATCH_SIGN_SUMMARY_COMPLETE_WITH_WARNINGS"));
 
-                        messageType = SEVERITY_LEVEL_TYPE.MSG_WARNING;
+                        messageType = SEVERITY_LEVEL_TYPE.SEVERITY_WARNING;
                     }
                     else
                     {
                         //  complete
                         bStrBuilder.AppendLine(LanguageSupport.Instance.GetGeneralString("IDS_REP_BATCH_SIGN_SUMMARY_COMPLETE"));
 
-                        messageType = SEVERITY_LEVEL_TYPE.MSG_INFO;
+                        messageType = SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL;
                     }
                 }
             }

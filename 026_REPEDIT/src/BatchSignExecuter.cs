@@ -68,7 +68,7 @@ namespace REPEDIT
                 // The Started audit is sent before saving so a later failure can be paired with
                 // it. If it throws, the save still goes ahead, but no Failed or Complete audit
                 // follows because m_bAuditStarted stays false.
-                Infra.Audit.NotifyAudit(string.Format("{0} Started (In BatchSign Mode)", ConvertTransitionIDToMethod(m_TransitionID)), m_CurrentJob.Report, Infra.AuditStatus.Partial, string.Empty, m_CurrentJob.SECMBManager.ActiveSECMB.UserDetails.LoginName);
+                Infra.Audit.NotifyAudit(string.Format("{0} Started (In BatchSign Mode)", ConvertTransitionIDToMethod(m_TransitionID)), m_CurrentJob.Report, Infra.AuditStatus.Warning, string.Empty, m_CurrentJob.SECMBManager.ActiveSECMB.UserDetails.LoginName);
                 m_bAuditStarted = true;
             }
             catch (System.Exception e)
@@ -199,7 +199,7 @@ namespace REPEDIT
                 // Whatever the batch transition is, the rendered reports are saved with the Save
                 // transition. Only Status.Fail counts as failure; any other returned status is
                 // treated as success.
-                saveReportErrorCode = m_CurrentJob.DocumentManager.SaveRenderedReports(m_CurrentJob.NextStatus, m_CurrentJob.SessionContextWrapper, Infra.TransitionID.Save, null, Infra.TransitionID.Save);
+                saveReportErrorCode = m_CurrentJob.DocumentManager.SaveRenderedReports(m_CurrentJob.NextStatus, m_CurrentJob.SessionContextWrapper, Infra.TransitionID.SAVE_TRNS, null, Infra.TransitionID.SAVE_TRNS);
             }
             catch (Exception e)
             {
@@ -283,7 +283,7 @@ namespace REPEDIT
                 {
                     if (m_CurrentJob.Report != null)
                     {
-                        Infra.Audit.NotifyAudit(string.Format("{0} Failed (In BatchSign Mode)", ConvertTransitionIDToMethod(m_TransitionID)), m_CurrentJob.Report, Infra.AuditStatus.Failed, string.Empty, m_CurrentJob.SECMBManager.ActiveSECMB.UserDetails.LoginName);
+                        Infra.Audit.NotifyAudit(string.Format("{0} Failed (In BatchSign Mode)", ConvertTransitionIDToMethod(m_TransitionID)), m_CurrentJob.Report, Infra.AuditStatus.Failure, string.Empty, m_CurrentJob.SECMBManager.ActiveSECMB.UserDetails.LoginName);
                     }
                     else
                     {
@@ -302,7 +302,7 @@ namespace REPEDIT
             {
                 if (m_CurrentJob.Report != null)
                 {
-                    Infra.Audit.NotifyAudit(string.Format("{0} Complete (In BatchSign Mode)", ConvertTransitionIDToMethod(m_TransitionID)), m_CurrentJob.Report, Infra.AuditStatus.Completed, string.Empty, m_CurrentJob.SECMBManager.ActiveSECMB.UserDetails.LoginName);
+                    Infra.Audit.NotifyAudit(string.Format("{0} Complete (In BatchSign Mode)", ConvertTransitionIDToMethod(m_TransitionID)), m_CurrentJob.Report, Infra.AuditStatus.Success, string.Empty, m_CurrentJob.SECMBManager.ActiveSECMB.UserDetails.LoginName);
                 }
                 else
                 {
@@ -315,15 +315,15 @@ namespace REPEDIT
         {
             switch (transitionID)
             {
-                case Infra.TransitionID.Sign: return "Sign";
-                case Infra.TransitionID.Confirm: return "Confirm";
-                case Infra.TransitionID.Close: return "Close";
-                case Infra.TransitionID.Transcribe: return "Transcribe";
-                case Infra.TransitionID.DoneTranscribe: return "Done Transcribe";
-                case Infra.TransitionID.Hold: return "Hold";
-                case Infra.TransitionID.Cancel: return "Cancel";
-                case Infra.TransitionID.Save: return "Save";
-                case Infra.TransitionID.PreliminarySign: return "Preliminary Sign";
+                case Infra.TransitionID.SIGN_TRNS: return "Sign";
+                case Infra.TransitionID.CONFIRM_TRNS: return "Confirm";
+                case Infra.TransitionID.CLOSE_TRNS: return "Close";
+                case Infra.TransitionID.TRANSCRIBE_TRNS: return "Transcribe";
+                case Infra.TransitionID.DONETRANSCRIBE_TRNS: return "Done Transcribe";
+                case Infra.TransitionID.HOLD_TRNS: return "Hold";
+                case Infra.TransitionID.CANCEL_TRNS: return "Cancel";
+                case Infra.TransitionID.SAVE_TRNS: return "Save";
+                case Infra.TransitionID.PRELIMINARY_SIGN_TRNS: return "Preliminary Sign";
                 case Infra.TransitionID.Return: return "Return";
                 case Infra.TransitionID.Correct: return "Correct";
                 case Infra.TransitionID.DoneCorrect: return "Done Correct";

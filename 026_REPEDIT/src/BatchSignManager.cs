@@ -129,7 +129,7 @@ namespace REPEDIT
 
                     int tmp = (int)DLG_RESULT.OK;
                     string message = LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_DIGITAL_SIGNATURE_INIT_FAILED");
-                    UIHelper.Instance.MessageBox(string.Empty, (int)DLG_BUTTON.OK, message, (int)DLG_ICON.ERROR, SEVERITY_LEVEL_TYPE.SLT_NORMAL, ref tmp);
+                    UIHelper.Instance.MessageBox(string.Empty, (int)DLG_BUTTON.OK, message, (int)DLG_ICON.ERROR, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref tmp);
                     return;
                 }
 
@@ -140,7 +140,7 @@ namespace REPEDIT
 
                     int tmp = (int)DLG_RESULT.OK;
                     string message = LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_DIGITAL_SIGNATURE_INIT_FAILED");
-                    UIHelper.Instance.MessageBox(string.Empty, (int)DLG_BUTTON.OK, message, (int)DLG_ICON.ERROR, SEVERITY_LEVEL_TYPE.SLT_NORMAL, ref tmp);
+                    UIHelper.Instance.MessageBox(string.Empty, (int)DLG_BUTTON.OK, message, (int)DLG_ICON.ERROR, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref tmp);
                     return;
                 }
 

@@ -131,7 +131,7 @@ namespace REPEDIT
         {
           int l_nUserSelection = 0;
           // Only an explicit cancel blocks reporting; any other answer continues.
-          UIHelper.Instance.MessageBox(String.Empty, 0, sMessage, 3, SEVERITY_LEVEL_TYPE.INFORMATION, ref l_nUserSelection);
+          UIHelper.Instance.MessageBox(String.Empty, 0, sMessage, 3, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref l_nUserSelection);
           if (l_nUserSelection == (int)SELECTION.CANCEL)
           {
             return false;

@@ -8,7 +8,6 @@ namespace REPEDIT
     using SECM_Bridge;
     using IODwrapper;
     using System.IO;
-    using Infra=WorkLib;
     using WorkLib;
     using UILib;
     using Qualerex.Infra.LogMinfra.Replacement;

@@ -27,7 +27,7 @@ namespace REPEDIT
     using WWL_TASK_ENABLE;
 
 
-    public partial class DocumentManager : DocumentManagerBase
+    public partial class DocumentManager : REPCORE.DocumentManagerBase
     {
         public virtual void InitContextPaneDocument()
         {
@@ -255,7 +255,7 @@ namespace REPEDIT
             string title = string.Empty;
 
             // A failed tag replacement and an empty result both fall back to the unknown text.
-            if (TextReplaceUtil.ReplaceTags(m_TitleTemplate, msg, ref title) == StatusCode.E_FAIL
+            if (TextReplaceUtil.ReplaceTags(m_TitleTemplate, msg, out title) == Status.FAILURE
                 || title == string.Empty)
             {
                 title = TextFormatUtilWrapper.GetUnknown();
@@ -397,13 +397,13 @@ namespace REPEDIT
         {
             switch (handleReportOperationType)
             {
-                case TransitionID.TRANSITION_SIGN:
+                case TransitionID.SIGN_TRNS:
                     return new SignEventArgs(status, errorMessage);
 
-                case TransitionID.TRANSITION_SAVE:
+                case TransitionID.SAVE_TRNS:
                     return new SavedEventArgs(status, errorMessage);
 
-                case TransitionID.TRANSITION_CLOSE:
+                case TransitionID.CLOSE_TRNS:
                     return new CloseEventArgs(status, errorMessage);
             }
             return null;
@@ -413,31 +413,31 @@ namespace REPEDIT
         {
             switch (transitionID)
             {
-                case TransitionID.TRANSITION_SIGN:
+                case TransitionID.SIGN_TRNS:
                     return "Sign";
 
-                case TransitionID.TRANSITION_CONFIRM:
+                case TransitionID.CONFIRM_TRNS:
                     return "Confirm";
 
-                case TransitionID.TRANSITION_CLOSE:
+                case TransitionID.CLOSE_TRNS:
                     return "Close";
 
-                case TransitionID.TRANSITION_TRANSCRIBE:
+                case TransitionID.TRANSCRIBE_TRNS:
                     return "Transcribe";
 
-                case TransitionID.TRANSITION_DONE_TRANSCRIBE:
+                case TransitionID.DONETRANSCRIBE_TRNS:
                     return "DoneTranscribe";
 
-                case TransitionID.TRANSITION_HOLD:
+                case TransitionID.HOLD_TRNS:
                     return "Hold";
 
-                case TransitionID.TRANSITION_CANCEL:
+                case TransitionID.CANCEL_TRNS:
                     return "Cancel";
 
-                case TransitionID.TRANSITION_SAVE:
+                case TransitionID.SAVE_TRNS:
                     return "Save";
 
-                case TransitionID.TRANSITION_PRELIMINARY_SIGN:
+                case TransitionID.PRELIMINARY_SIGN_TRNS:
                     return "PreliminarySign";
 
                 case TransitionID.TRANSITION_RETURN:
@@ -465,8 +465,8 @@ namespace REPEDIT
 
         private bool IsSignTransition(TransitionID transitionID)
         {
-            if (transitionID == TransitionID.TRANSITION_SIGN ||
-                transitionID == TransitionID.TRANSITION_PRELIMINARY_SIGN ||
+            if (transitionID == TransitionID.SIGN_TRNS ||
+                transitionID == TransitionID.PRELIMINARY_SIGN_TRNS ||
                 transitionID == TransitionID.TRANSITION_APPROVED_SIGN ||
                 transitionID == TransitionID.TRANSITION_WET_READ)
             {
@@ -477,8 +477,8 @@ namespace REPEDIT
 
         private bool IsTranscribeTransition(TransitionID transitionID)
         {
-            if (transitionID == TransitionID.TRANSITION_TRANSCRIBE ||
-                transitionID == TransitionID.TRANSITION_DONE_TRANSCRIBE ||
+            if (transitionID == TransitionID.TRANSCRIBE_TRNS ||
+                transitionID == TransitionID.DONETRANSCRIBE_TRNS ||
                 transitionID == TransitionID.TRANSITION_CORRECT ||
                 transitionID == TransitionID.TRANSITION_DONE_CORRECT)
             {
@@ -553,7 +553,7 @@ namespace REPEDIT
 
             WL_ContextManagerClass wl_context_manager = new WL_ContextManagerClass();
             // A grace period needs create-and-sign mode to be enabled in the external context.
-            if (wl_context_manager.ExternalContext.CreateAndSignMode != READ_ONLY.WL_CREATE_AND_SIGN_ENABLED)
+            if (wl_context_manager.ExternalContext.CreateAndSignMode != WL_CreateAndSignMode.WL_CREATE_AND_SIGN_ENABLED)
             {
                 Log.Debug(PackageID.REPEDIT, "IsGracePeriod in CreateAndSignMode disabled.");
                 return false;
@@ -589,11 +589,11 @@ namespace REPEDIT
             TransitionID currentTransitionId = m_workflowEngine.GetCurrentTransitionID();
             // When the session saves on dismiss, a cancel is sent as a close, so the work is still
             // queued and the report is not dropped.
-            if (currentTransitionId == TransitionID.TRANSITION_CANCEL
+            if (currentTransitionId == TransitionID.CANCEL_TRNS
                 && Convert.ToBoolean(((WL_ISessionContext)sessionContext).IsSaveOnDismiss))
             {
                 Log.Debug(PackageID.REPEDIT, "EnqueueTransactions IsSaveOnDismiss scenario, replace transition to CLOSE.");
-                currentTransitionId = TransitionID.TRANSITION_CLOSE;
+                currentTransitionId = TransitionID.CLOSE_TRNS;
             }
 
             // The workflow engine's current transition wins over the caller's. The argument is

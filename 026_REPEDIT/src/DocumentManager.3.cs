@@ -5,7 +5,7 @@ using Workflow;
 
 namespace REPEDIT
 {
-    public partial class DocumentManager : DocumentManagerBase
+    public partial class DocumentManager : REPCORE.DocumentManagerBase
     {
         /// <summary>
         /// During enqueueTransactions we may enqueue transactions
@@ -105,7 +105,7 @@ namespace REPEDIT
 
             Infra.Audit.NotifyAudit(m_bIsOnSignAsOperation ? string.Format("{0} Started (In Sign As Mode)", ConvertTransitionIDToMethod(transitionID))
                                                            : string.Format("{0} Started", ConvertTransitionIDToMethod(transitionID)),
-                                                           m_report, Infra.AuditStatus.Ok, string.Empty, UserLoginName);
+                                                           m_report, Infra.AuditStatus.Success, string.Empty, UserLoginName);
             
             if (signingMode == REPINFRA.enSigningMode.sm_AsynchronousMode)
             {
@@ -129,7 +129,7 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Infra.Audit.NotifyAudit("Study will be saved to server with IS_PENDING=Y " + serverGracePeriodParam.ToString(), m_report, Infra.AuditStatus.Ok, string.Empty, UserLoginName);
+                        Infra.Audit.NotifyAudit("Study will be saved to server with IS_PENDING=Y " + serverGracePeriodParam.ToString(), m_report, Infra.AuditStatus.Success, string.Empty, UserLoginName);
                     }
                 }
 
@@ -167,7 +167,7 @@ namespace REPEDIT
                         nextStatus = m_workflowEngine.GetPendingIndicator(nextStatus);
                         foreach (REPCORE.RenderedReport renderedReport in m_RenderedReportContainer)
                         {
-                            Infra.IOD_MsgWrapper linkedMsg = new Infra.IOD_MsgWrapper(renderedReport.Context.PrimaryStudy, Infra.CopyFlag.COPY_Deep);
+                            Infra.IOD_MsgWrapper linkedMsg = new Infra.IOD_MsgWrapper(renderedReport.Context.PrimaryStudy, Infra.CopyFlag.COPY);
                             string linkedNewStatus = linkedMsg.GetTag("TAMAR_STUDY_STATUS") as string;
                             if (!nextStatus.Equals(linkedNewStatus, StringComparison.InvariantCultureIgnoreCase))
                             {
@@ -235,7 +235,7 @@ namespace REPEDIT
             {
                 Infra.Audit.NotifyAudit(m_bIsOnSignAsOperation ? string.Format("{0} Failed (In Sign As Mode)", ConvertTransitionIDToMethod(transitionID))
                                                                : string.Format("{0} Failed", ConvertTransitionIDToMethod(transitionID)),
-                                                               m_report, Infra.AuditStatus.Failed, string.Empty, UserLoginName);
+                                                               m_report, Infra.AuditStatus.Failure, string.Empty, UserLoginName);
                 res = (Infra.Status)(-1);
                 bPending = false;
             }
@@ -305,13 +305,13 @@ namespace REPEDIT
 
         public virtual Infra.Status Sign(TransactionCompleteHandler handler)
         {
-            ThreadPool.QueueUserWorkItem(DoWorkflowTransition, new DoWorkflowTransitionParams(Infra.TransitionID.tSign, "workflow.sign.complete", handler));
+            ThreadPool.QueueUserWorkItem(DoWorkflowTransition, new DoWorkflowTransitionParams(Infra.TransitionID.SIGN_TRNS, "workflow.sign.complete", handler));
             return 0;
         }
 
         public virtual Infra.Status PreliminarySign(TransactionCompleteHandler handler)
         {
-            ThreadPool.QueueUserWorkItem(DoWorkflowTransition, new DoWorkflowTransitionParams(Infra.TransitionID.tPreliminarySign, "workflow.sign.complete", handler));
+            ThreadPool.QueueUserWorkItem(DoWorkflowTransition, new DoWorkflowTransitionParams(Infra.TransitionID.PRELIMINARY_SIGN_TRNS, "workflow.sign.complete", handler));
             return 0;
         }
 

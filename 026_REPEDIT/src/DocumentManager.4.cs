@@ -19,7 +19,7 @@ namespace REPEDIT
 	using UPLib;
 	using Workflow;
 
-	public partial class DocumentManager : DocumentManagerBase
+	public partial class DocumentManager : REPCORE.DocumentManagerBase
 	{
 		public override void PerformApprovedSign(bool state_type_final, ref bool bPending)
 		{
@@ -63,7 +63,7 @@ namespace REPEDIT
 
 			// The report core is deep-copied before it is marshalled to the UI thread, so that
 			// thread works on its own copy. The copy is disposed once Invoke returns.
-			using (IOD_MsgWrapper wrapper = new IOD_MsgWrapper(report.GetCore(), CopyFlag.DEEP_COPY))
+			using (IOD_MsgWrapper wrapper = new IOD_MsgWrapper(report.GetCore(), CopyFlag.COPY))
 			{
 				update_dicom_tag_replacer_params p = new update_dicom_tag_replacer_params(wrapper.GetCore());
 
@@ -198,7 +198,7 @@ namespace REPEDIT
 						TransactionStage = enTransactionStage.Save;
 
 						status = SaveReport(newReport, m_report.parentProcedure.SaveToken, m_report.parentProcedure.IsTokenSetFromReport, m_workflowEngine.GetNextStatus(),
-												new SessionContextWrapper(m_backgroundContext as WL_ISessionContext), TransitionID.WL_T_SIGN, commitType, TransitionID.WL_T_SIGN);
+												new SessionContextWrapper(m_backgroundContext as WL_ISessionContext), TransitionID.SIGN_TRNS, commitType, TransitionID.SIGN_TRNS);
 
 						if (status == Status.S_OK)
 						{
@@ -241,11 +241,11 @@ namespace REPEDIT
 				// case the failure is audited against the current report.
 				if (newReport == null)
 				{
-					Audit.NotifyAudit(msg, m_report, Infra.AuditStatus.FAILED, string.Empty, UserLoginName);
+					Audit.NotifyAudit(msg, m_report, Infra.AuditStatus.Failure, string.Empty, UserLoginName);
 				}
 				else
 				{
-					Audit.NotifyAudit(msg, newReport, Infra.AuditStatus.FAILED, string.Empty, UserLoginName);
+					Audit.NotifyAudit(msg, newReport, Infra.AuditStatus.Failure, string.Empty, UserLoginName);
 				}
 				throw new Exception("Sign Failed.");
 			}
@@ -263,7 +263,7 @@ namespace REPEDIT
 			// created.
 			Report AuditOrJointMRReport = newReport ?? m_report;
 
-			Audit.NotifyAudit(msg2, AuditOrJointMRReport, Infra.AuditStatus.COMPLETED, string.Empty, UserLoginName);
+			Audit.NotifyAudit(msg2, AuditOrJointMRReport, Infra.AuditStatus.Success, string.Empty, UserLoginName);
 
 			// Set only after the completion audit, so UpdateStudy means signing fully succeeded.
 			TransactionStage = enTransactionStage.UpdateStudy;
@@ -384,7 +384,7 @@ namespace REPEDIT
 						string sPrimaryStudyStatusType = workflowEngine.GetStateType(sPrimaryStudyStatus);
 						Log.Debug(PackageID.REPEDIT, $"VerifyLinkedStudiesStatus: CurrentStatus = '{sPrimaryStudyStatus}' StatusType = '{sPrimaryStudyStatusType}'.");
 						DICOM_Message msgPrimaryStudy = wrapper.PrimaryStudy;
-						IOD_MsgWrapper primaryStudyWrapper = new IOD_MsgWrapper(msgPrimaryStudy, CopyFlag.DEEP_COPY);
+						IOD_MsgWrapper primaryStudyWrapper = new IOD_MsgWrapper(msgPrimaryStudy, CopyFlag.COPY);
 						if (Log.CheckMsgLevel(PackageID.REPEDIT, LogLevel.Debug))
 						{
 							Log.Debug(PackageID.REPEDIT, "VerifyLinkedStudiesStatus: Primary study:");
@@ -530,11 +530,11 @@ namespace REPEDIT
 			if (status != Status.S_OK)
 			{
 				ErrorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_FAILED");
-				Audit.NotifyAudit(sActionString + " Failed", m_report, Infra.AuditStatus.FAILED, string.Empty, UserLoginName);
+				Audit.NotifyAudit(sActionString + " Failed", m_report, Infra.AuditStatus.Failure, string.Empty, UserLoginName);
 			}
 			else
 			{
-				Audit.NotifyAudit(sActionString + " Complete", m_report, Infra.AuditStatus.COMPLETED, string.Empty, UserLoginName);
+				Audit.NotifyAudit(sActionString + " Complete", m_report, Infra.AuditStatus.Success, string.Empty, UserLoginName);
 			}
 
 			sessionContext.SynchronizedInvoke(new Action(() =>

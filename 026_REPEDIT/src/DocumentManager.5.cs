@@ -19,7 +19,7 @@ namespace REPEDIT
 	/// <summary>
 	/// Responsible for document show, edit, hide and close.
 	/// </summary>
-	public partial class DocumentManager : DocumentManagerBase
+	public partial class DocumentManager : REPCORE.DocumentManagerBase
 	{
 		delegate Status RemoveFromUIDelegate();
 		/// <summary>
@@ -176,7 +176,7 @@ namespace REPEDIT
 			// Only transcribe transitions get a "Started" audit entry here; the matching "Failed"
 			// entry is written in enqueue_async_close.
 			if(IsTranscribeTransition(transitionID))
-				Infra.Audit.NotifyAudit(m_bIsOnSignAsOperation ? string.Format("{0} Started (In Sign As Mode)", ConvertTransitionIDToMethod(transitionID)) : string.Format("{0} Started", ConvertTransitionIDToMethod(transitionID)),m_report, AuditStatus.STARTED, String.Empty, UserLoginName);
+				Infra.Audit.NotifyAudit(m_bIsOnSignAsOperation ? string.Format("{0} Started (In Sign As Mode)", ConvertTransitionIDToMethod(transitionID)) : string.Format("{0} Started", ConvertTransitionIDToMethod(transitionID)),m_report, AuditStatus.Info, String.Empty, UserLoginName);
 			
 			if (enSigningMode.INVALID_SIGNING_MODE != signingMode)
 			{
@@ -187,9 +187,9 @@ namespace REPEDIT
 			}
 			else
 			{
-				// TransitionID.CLOSE is passed as the last argument for every transition ID,
+				// TransitionID.CLOSE_TRNS is passed as the last argument for every transition ID,
 				// including transcribe ones.
-				status = HandleRenderedReports(transitionID, m_workflowEngine.GetNextStatus(), completionHandler, out bPending, TransitionID.CLOSE);
+				status = HandleRenderedReports(transitionID, m_workflowEngine.GetNextStatus(), completionHandler, out bPending, TransitionID.CLOSE_TRNS);
 			}
 
 			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "EnqueueClose exit.");
@@ -216,7 +216,7 @@ namespace REPEDIT
 			else
 			{
 				if( IsTranscribeTransition(transitionID) )
-					Infra.Audit.NotifyAudit(m_bIsOnSignAsOperation ? string.Format("{0} Failed (In Sign As Mode)", ConvertTransitionIDToMethod(transitionID)) : string.Format("{0} Failed", ConvertTransitionIDToMethod(transitionID)),m_report, AuditStatus.FAIL, String.Empty, UserLoginName);
+					Infra.Audit.NotifyAudit(m_bIsOnSignAsOperation ? string.Format("{0} Failed (In Sign As Mode)", ConvertTransitionIDToMethod(transitionID)) : string.Format("{0} Failed", ConvertTransitionIDToMethod(transitionID)),m_report, AuditStatus.Failure, String.Empty, UserLoginName);
 				// Any non-success status from EnqueueTransactions is collapsed into FAILURE.
 				status = Status.FAILURE;
 				bPending = false;
@@ -253,7 +253,7 @@ namespace REPEDIT
 			// the caller through the handler. The same pattern is used by the transition methods
 			// below.
 			ThreadPool.QueueUserWorkItem(new WaitCallback(DoWorkflowTransition), 
-				new DoWorkflowTransitionParams(TransitionID.CLOSE, "workflow.close.complete", handler, true, false));
+				new DoWorkflowTransitionParams(TransitionID.CLOSE_TRNS, "workflow.close.complete", handler, true, false));
 			return Status.SUCCESS;
 		}
 
@@ -263,7 +263,7 @@ namespace REPEDIT
 		public virtual Status Transcribe(TransactionCompleteHandler handler)
 		{
 			ThreadPool.QueueUserWorkItem(new WaitCallback(DoWorkflowTransition), 
-				new DoWorkflowTransitionParams(TransitionID.TRANSCRIBE, "workflow.close.complete", handler, true, false));
+				new DoWorkflowTransitionParams(TransitionID.TRANSCRIBE_TRNS, "workflow.close.complete", handler, true, false));
 			return Status.SUCCESS;
 		}
 
@@ -273,7 +273,7 @@ namespace REPEDIT
 		public virtual Status DoneTranscribe(TransactionCompleteHandler handler)
 		{
 			ThreadPool.QueueUserWorkItem(new WaitCallback(DoWorkflowTransition), 
-				new DoWorkflowTransitionParams(TransitionID.DONE_TRANSCRIBE, "workflow.close.complete", handler, true, false));
+				new DoWorkflowTransitionParams(TransitionID.DONETRANSCRIBE_TRNS, "workflow.close.complete", handler, true, false));
 			return Status.SUCCESS;
 		}
 
@@ -385,13 +385,13 @@ namespace REPEDIT
                 // serializedReport stays null when save fails before creating it; in that case the
                 // audit falls back to the in-memory m_report.
                 if (null == serializedReport)
-                	Infra.Audit.NotifyAudit(auditString, m_report, AuditStatus.FAIL, String.Empty, UserLoginName); 
+                	Infra.Audit.NotifyAudit(auditString, m_report, AuditStatus.Failure, String.Empty, UserLoginName); 
                 else
-					Infra.Audit.NotifyAudit(auditString, serializedReport, AuditStatus.FAIL, String.Empty, UserLoginName); 
+					Infra.Audit.NotifyAudit(auditString, serializedReport, AuditStatus.Failure, String.Empty, UserLoginName); 
 				throw new Exception("perform_generic_close Failed.");
 			}
 
-			Infra.Audit.NotifyAudit(m_bIsOnSignAsOperation ? string.Format("{0} Completed (In Sign As Mode)", sTransition) : string.Format("{0} Completed", sTransition),serializedReport,AuditStatus.COMPLETED, String.Empty, UserLoginName);
+			Infra.Audit.NotifyAudit(m_bIsOnSignAsOperation ? string.Format("{0} Completed (In Sign As Mode)", sTransition) : string.Format("{0} Completed", sTransition),serializedReport,AuditStatus.Success, String.Empty, UserLoginName);
             // The stage moves to UpdateStudy only after a successful save and audit, so a stage
             // left at Save or earlier shows where a failure happened.
             TransactionStage = enTransactionStage.UpdateStudy;
@@ -468,7 +468,7 @@ namespace REPEDIT
                     // report untouched.
                     status = SaveReport(serializedReport, m_report.parentProcedure.SaveToken, m_report.parentProcedure.IsTokenSetFromReport,
                                         m_workflowEngine.GetNextStatus(), new SessionContextWrapper(m_backgroundContext as WL_ISessionContext),
-                                        TransitionID.SAVE, commitType, TransitionID.SAVE);
+                                        TransitionID.SAVE_TRNS, commitType, TransitionID.SAVE_TRNS);
                 }
             }
             catch (System.Exception e)
@@ -525,7 +525,7 @@ namespace REPEDIT
 				if (enSigningMode.ASYNC_SIGNING_MODE == signingMode)
 				{
 					status = EnqueueTransactions(new
-						WaitCallback(T_EnqueueSave), TransitionID.SAVE, completionHandler, out workflowReasonCode);
+						WaitCallback(T_EnqueueSave), TransitionID.SAVE_TRNS, completionHandler, out workflowReasonCode);
 				}
 			}
 			else
@@ -533,13 +533,13 @@ namespace REPEDIT
 				// When the workflow gives no next status for SAVE, the session's current status is
 				// used, so a plain save does not move the report to a new status.
 				WL_IContextManager cxtManager = new WL_ContextManagerClass();
-				string strNextStatus = m_workflowEngine.GetNextStatusForTransition(TransitionID.SAVE, cxtManager.SessionContext.ID);
+				string strNextStatus = m_workflowEngine.GetNextStatusForTransition(TransitionID.SAVE_TRNS, cxtManager.SessionContext.ID);
 				if (String.IsNullOrEmpty(strNextStatus))
 				{
 					Qualerex.Infra.LogMinfra.Replacement.Log.Debug(LogMinfra.HIP.REPEDIT, "EnqueueSave setting next status to current status.");
 					strNextStatus = cxtManager.SessionContext.CurrentStatus;
 				}
-				status = HandleRenderedReports(TransitionID.SAVE, strNextStatus, completionHandler, out bPending, TransitionID.SAVE);
+				status = HandleRenderedReports(TransitionID.SAVE_TRNS, strNextStatus, completionHandler, out bPending, TransitionID.SAVE_TRNS);
 			}
 			
 			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "EnqueueSave exit.");
@@ -573,7 +573,7 @@ namespace REPEDIT
 			// The last two flags are the reverse of those used by the close-style transitions
 			// (false, true instead of true, false).
 			ThreadPool.QueueUserWorkItem(new WaitCallback(DoWorkflowTransition), 
-				new DoWorkflowTransitionParams(TransitionID.SAVE, "workflow.save.complete", handler, false, true));
+				new DoWorkflowTransitionParams(TransitionID.SAVE_TRNS, "workflow.save.complete", handler, false, true));
 			return Status.SUCCESS;
 		}
 

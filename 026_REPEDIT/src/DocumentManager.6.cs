@@ -17,7 +17,7 @@ using Qualerex.Infra.LogMinfra.Replacement;
 
 namespace REPEDIT
 {
-    public partial class DocumentManager : DocumentManagerBase
+    public partial class DocumentManager : REPCORE.DocumentManagerBase
     {
         /// <summary>
         /// True only when all four checks pass in order: a manager exists, signing is enabled, the

@@ -13,7 +13,7 @@ using Workflow;
 
 namespace REPEDIT
 {
-    public partial class DocumentManager : DocumentManagerBase
+    public partial class DocumentManager : REPCORE.DocumentManagerBase
     {
         /// <summary>
         /// Extends the base parameters with editor-side objects: the form, the local load path,
@@ -258,7 +258,7 @@ namespace REPEDIT
                 if (((StructuredFieldsConfigurationBase)REPINFRA.ComponentInfra.Instance.IEditorConfiguration.StructuredFieldsConfiguration).ShowMigrationToStructuredErrorMessage)
                 {
                     UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString(msg),
-                        1, SEVERITY_LEVEL_TYPE.INFORMATIONAL, ref iButtonResult);
+                        1, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref iButtonResult);
                 }
             }
 
@@ -425,7 +425,6 @@ namespace REPEDIT
             }
         }
 
-        private delegate Status RemoveFromUIDelegate();
         private delegate string GetFullUserNameDelegate();
         /// <summary>
         /// Bundles the arguments for rendering reports, so they can be passed as a single object.

@@ -228,16 +228,11 @@ namespace REPEDIT
 
     #region properties
 
-    protected override bool IsAppendingReport                               { get { return (m_initMode == REPINFRA.EditorMode.APPEND); } }
-
-    public WorkflowButtonManager WorkflowButtonManager { get { return m_WorkflowButtonManager; } }
-
     public REPINFRA.IDocument Document
                                                                             { get { return m_document;                  } }
 
     public REPSTOR.Report Report                                            { get { return m_report; } }
 
-    protected REPINFRA.IEditor Editor                                       { get; set; }
     #endregion //properties
 
     public DocumentManager(DocumentManagerParameters parameters)

@@ -113,7 +113,7 @@ namespace REPEDIT {
             public SavedEventArgs(
                 Status status, 
                 string error_message) :
-                base("workflow.save.complete", TransitionID.Save, status, error_message, null) { }
+                base("workflow.save.complete", TransitionID.SAVE_TRNS, status, error_message, null) { }
         }
         
         private delegate Infra.Status CloseTextDocumentDelegate(bool bReplaceTemplate);
@@ -353,7 +353,7 @@ namespace REPEDIT {
             m_LateReplaceDictionary = new Dictionary<KeyValuePair<string,string>, KeyValuePair<string,string>>();
             try {
                 CFG_ITree cfg = new CFG_CFGClass();
-                CFG_ITree filterTree = cfg.get_SubTree("drarelix\\system\\applications\\mediprime\\reports\\tag replace\\late replace filter");
+                CFG_ITree filterTree = cfg.get_SubTree("imaginet\\system\\applications\\mediprime\\reports\\tag replace\\late replace filter");
                 if (filterTree == null) {
                     Infra.Log.Warning(Package.RIS_REPEDIT, "DocumentManagerBase static ctor failed to locate late replace filter.");
                     return;
@@ -1155,39 +1155,39 @@ namespace REPEDIT {
         /// </summary>
         private string ConvertTransitionIDToMethod(TransitionID transitionID) {
             switch(transitionID) {
-                case TransitionID.Sign:
+                case TransitionID.SIGN_TRNS:
                     return "Sign";
-                case TransitionID.Confirm:
+                case TransitionID.CONFIRM_TRNS:
                     return "Confirm";
-                case TransitionID.Close:
+                case TransitionID.CLOSE_TRNS:
                     return "Close";
-                case TransitionID.Transcribe:
+                case TransitionID.TRANSCRIBE_TRNS:
                     return "Transcribe";
-                case TransitionID.DoneTranscribe:
+                case TransitionID.DONETRANSCRIBE_TRNS:
                     return "DoneTranscribe";
-                case TransitionID.Hold:
+                case TransitionID.HOLD_TRNS:
                     return "Hold";
-                case TransitionID.Cancel:
+                case TransitionID.CANCEL_TRNS:
                     return "Cancel";
-                case TransitionID.Save:
+                case TransitionID.SAVE_TRNS:
                     return "Save";
-                case TransitionID.PreliminarySign:
+                case TransitionID.PRELIMINARY_SIGN_TRNS:
                     return "PreliminarySign";
             }
             return string.Empty;
         }
 
         private bool IsSignTransition(TransitionID transitionID) {
-            if(transitionID == TransitionID.Sign ||
-               transitionID == TransitionID.PreliminarySign) {
+            if(transitionID == TransitionID.SIGN_TRNS ||
+               transitionID == TransitionID.PRELIMINARY_SIGN_TRNS) {
                 return true;
             }
             return false;
         }
         
         private bool IsTranscribeTransition(TransitionID transitionID) {
-            if(transitionID == TransitionID.Transcribe ||
-               transitionID == TransitionID.DoneTranscribe) {
+            if(transitionID == TransitionID.TRANSCRIBE_TRNS ||
+               transitionID == TransitionID.DONETRANSCRIBE_TRNS) {
                 return true;
             }
             return false;
@@ -1467,7 +1467,7 @@ namespace REPEDIT {
             if(EnqueueTransaction(T_EnqueueSign, transitionID) == Status.SCRSTAT_OK) {
                 hide_document_bar();
             } else {
-                Infra.Audit.NotifyAudit("Sign Failed", m_report, AuditStatus.MAJOR_FAILURE);
+                Infra.Audit.NotifyAudit("Sign Failed", m_report, AuditStatus.Failure);
                 rc = Status.SCRSTAT_FAIL;
             }
 
@@ -1514,7 +1514,7 @@ namespace REPEDIT {
         /// <summary>
         /// Runs on a pool thread. The document is closed and removed from the UI before recovery
         /// data is confirmed, and the completion event is raised last. The event always carries
-        /// TransitionID.Sign, whatever transition was spooled.
+        /// TransitionID.SIGN_TRNS, whatever transition was spooled.
         /// </summary>
         private void T_EnqueueSign(object o) {
             Infra.Log.Notice(Package.RIS_REPEDIT, "T_EnqueueSign started.");
@@ -1527,7 +1527,7 @@ namespace REPEDIT {
 
             m_recoveryHelper.Confirm();
 
-            fireSignCompleteEvent(this, new SignEventArgs(TransitionID.Sign, status, error_message));
+            fireSignCompleteEvent(this, new SignEventArgs(TransitionID.SIGN_TRNS, status, error_message));
 
             Infra.Log.Notice(Package.RIS_REPEDIT, "T_EnqueueSign exit.");
         }
@@ -1584,7 +1584,7 @@ namespace REPEDIT {
         public virtual Infra.Status Sign(TransactionCompleteHandler handler) {
             // pass the transition's data to the workflow engine
             ThreadPool.QueueUserWorkItem(DoWorkflowTransition,
-                new DoWorkflowTransitionParams(TransitionID.Sign,
+                new DoWorkflowTransitionParams(TransitionID.SIGN_TRNS,
                 "workflow.sign.complete",
                 handler,
                 true/*unlockStudy*/,
@@ -1596,7 +1596,7 @@ namespace REPEDIT {
         public virtual Infra.Status PreliminarySign(TransactionCompleteHandler handler) {
             // pass the transition's data to the workflow engine
             ThreadPool.QueueUserWorkItem(DoWorkflowTransition,
-                new DoWorkflowTransitionParams(TransitionID.PreliminarySign,
+                new DoWorkflowTransitionParams(TransitionID.PRELIMINARY_SIGN_TRNS,
                 "workflow.sign.complete",
                 handler,
                 true/*unlockStudy*/,
@@ -1936,9 +1936,9 @@ namespace REPEDIT {
                 // newReport is null only if the copy could not be created, so in that case the
                 // audit names the edited report.
                 if(newReport == null) {
-                    Infra.Audit.NotifyAudit("Sign Failed", m_report, AuditStatus.MAJOR_FAILURE, string.Empty, m_userLogin);
+                    Infra.Audit.NotifyAudit("Sign Failed", m_report, AuditStatus.Failure, string.Empty, m_userLogin);
                 } else {
-                    Infra.Audit.NotifyAudit("Sign Failed", newReport, AuditStatus.MAJOR_FAILURE, string.Empty, m_userLogin);
+                    Infra.Audit.NotifyAudit("Sign Failed", newReport, AuditStatus.Failure, string.Empty, m_userLogin);
                 }
                 throw new Exception("Sign Failed.");
             }
@@ -2475,7 +2475,7 @@ namespace REPEDIT {
 
         /// <summary>
         /// Only transcribe and done-transcribe transitions are audited here. The completion event
-        /// later always reports TransitionID.Close.
+        /// later always reports TransitionID.CLOSE_TRNS.
         /// </summary>
         public virtual Infra.Status EnqueueClose(TransitionID transitionID) {
             Infra.Log.Notice(Package.RIS_REPEDIT, "EnqueueClose started.");
@@ -2512,7 +2512,7 @@ namespace REPEDIT {
 
             m_recoveryHelper.Confirm();
 
-            fireCloseCompleteEvent(this, new CloseEventArgs(TransitionID.Close, status, error_message));
+            fireCloseCompleteEvent(this, new CloseEventArgs(TransitionID.CLOSE_TRNS, status, error_message));
 
             Infra.Log.Notice(Package.RIS_REPEDIT, "T_EnqueueClose exit.");
         }
@@ -2521,7 +2521,7 @@ namespace REPEDIT {
         public virtual Infra.Status Close(TransactionCompleteHandler handler) {
             // pass the transition's data to the workflow engine
             ThreadPool.QueueUserWorkItem(DoWorkflowTransition,
-                new DoWorkflowTransitionParams(TransitionID.Close,
+                new DoWorkflowTransitionParams(TransitionID.CLOSE_TRNS,
                 "workflow.close.complete",
                 handler,
                 true/*unlockStudy*/,
@@ -2534,7 +2534,7 @@ namespace REPEDIT {
         public virtual Infra.Status Transcribe(TransactionCompleteHandler handler) {
             // pass the transition's data to the workflow engine
             ThreadPool.QueueUserWorkItem(DoWorkflowTransition,
-                new DoWorkflowTransitionParams(TransitionID.Transcribe,
+                new DoWorkflowTransitionParams(TransitionID.TRANSCRIBE_TRNS,
                 "workflow.close.complete",
                 handler,
                 true/*unlockStudy*/,
@@ -2547,7 +2547,7 @@ namespace REPEDIT {
         public virtual Infra.Status DoneTranscribe(TransactionCompleteHandler handler) {
             // pass the transition's data to the workflow engine
             ThreadPool.QueueUserWorkItem(DoWorkflowTransition,
-                new DoWorkflowTransitionParams(TransitionID.DoneTranscribe,
+                new DoWorkflowTransitionParams(TransitionID.DONETRANSCRIBE_TRNS,
                 "workflow.close.complete",
                 handler,
                 true/*unlockStudy*/,
@@ -2611,9 +2611,9 @@ namespace REPEDIT {
 
             if(status != Status.SCRSTAT_OK) {
                 if(newReport == null) {
-                    Infra.Audit.NotifyAudit(string.Format("{0} Failed", sTransition), m_report, AuditStatus.MAJOR_FAILURE, string.Empty, m_userLogin);
+                    Infra.Audit.NotifyAudit(string.Format("{0} Failed", sTransition), m_report, AuditStatus.Failure, string.Empty, m_userLogin);
                 } else {
-                    Infra.Audit.NotifyAudit(string.Format("{0} Failed", sTransition), newReport, AuditStatus.MAJOR_FAILURE, string.Empty, m_userLogin);
+                    Infra.Audit.NotifyAudit(string.Format("{0} Failed", sTransition), newReport, AuditStatus.Failure, string.Empty, m_userLogin);
                 }
                 throw new Exception("perform_generic_close Failed.");
             }
@@ -2752,7 +2752,7 @@ namespace REPEDIT {
         virtual public Status EnqueueSave() {
             Infra.Log.Notice(Package.RIS_REPEDIT, "EnqueueSave started.");
             
-            Status rc = EnqueueTransaction(T_EnqueueSave, TransitionID.Save);
+            Status rc = EnqueueTransaction(T_EnqueueSave, TransitionID.SAVE_TRNS);
 
             Infra.Log.Notice(Package.RIS_REPEDIT, "EnqueueSave exit.");
             return rc;
@@ -2780,7 +2780,7 @@ namespace REPEDIT {
         virtual public Infra.Status Save(TransactionCompleteHandler handler) {
             // pass the transition's data to the workflow engine
             ThreadPool.QueueUserWorkItem(DoWorkflowTransition,
-                new DoWorkflowTransitionParams(TransitionID.Save,
+                new DoWorkflowTransitionParams(TransitionID.SAVE_TRNS,
                 "workflow.save.complete",
                 handler,
                 false /*unlockStudy*/,
@@ -2954,9 +2954,9 @@ namespace REPEDIT {
 
             // When only done-transcribe is available, the preview shows the user who last drafted
             // the report instead of the current user.
-            if(Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.Sign, ref sNextStatus) == false &&
-               Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.PreliminarySign, ref sNextStatus) == false &&
-               Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.DoneTranscribe, ref sNextStatus) == true) {
+            if(Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS, ref sNextStatus) == false &&
+               Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.PRELIMINARY_SIGN_TRNS, ref sNextStatus) == false &&
+               Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.DONETRANSCRIBE_TRNS, ref sNextStatus) == true) {
                 // Build the custom tags for the last physician who typed on the report
                 //bug #4184996
                 string sSignedById = m_report.GetTag("EVVINEX_REPORT_DRAFT_BY");
@@ -3219,14 +3219,14 @@ namespace REPEDIT {
                         data = Document.Serialize();
                     } catch (Exception eSerialize) {
                         if (bIsWriteOnConfirm && (m_RtfDocument != Infra.RawData.Empty)) {
-                            Infra.Log.Error(Infra.Package.RIS_REPEDIT, "SaveRecoveryDocumentData failed to write recovery on confirm, try to save rtf...", eSerialize);
+                            Infra.Log.Error(PackageID.REPEDIT, "SaveRecoveryDocumentData failed to write recovery on confirm, try to save rtf...", eSerialize);
                             try {
                                 data = m_RtfDocument;
                                 sFilePath = Path.ChangeExtension(sFilePath, "rtf");
                                 data.Save(sFilePath);
                                 return;
                             } catch (Exception eRtf) {
-                                Infra.Log.Error(Infra.Package.RIS_REPEDIT, "SaveRecoveryDocumentData failed to write recovery rtf.", eRtf);
+                                Infra.Log.Error(PackageID.REPEDIT, "SaveRecoveryDocumentData failed to write recovery rtf.", eRtf);
                                 throw eSerialize;
                             }
                         }

@@ -786,8 +786,8 @@ namespace REPEDIT
             return true;
         }
 
-        protected delegate void OnMessageCallback(MessageEventArgs args);
-        protected void OnError(MessageEventArgs args)
+        protected delegate void OnMessageCallback(Infra.MessageEventArgs args);
+        protected void OnError(Infra.MessageEventArgs args)
         {
             Wnd_UiServices.Instance.ShowStatusBarMsg(
                 String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_SPEECH_RECOGNITION_ERROR"), args.Message), 5000);
@@ -796,7 +796,7 @@ namespace REPEDIT
                 "OnError() from speech, id=" + args.ID + ", message: " + args.Message);
         }
 
-        protected void OnWarning(MessageEventArgs args)
+        protected void OnWarning(Infra.MessageEventArgs args)
         {
             Wnd_UiServices.Instance.ShowStatusBarMsg(
                 String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_SPEECH_RECOGNITION_WARNING"), args.Message), 5000);

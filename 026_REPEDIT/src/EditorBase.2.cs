@@ -97,8 +97,8 @@ namespace REPEDIT
 
             //Init Dictate configuration
 
-            string currGroup = m_secm_if.GetUserDetails().GroupName;
-            string currLogin = m_secm_if.GetUserDetails().LoginName;
+            string currGroup = m_secm_if.GetUserDetails().GroupName();
+            string currLogin = m_secm_if.GetUserDetails().LoginName();
 
             EditorConfigurationBuilder editorConfigBuilder = new EditorConfigurationBuilder();
             ApplicationConfigurationBuilder applicationConfigBuilder = new ApplicationConfigurationBuilder();
@@ -646,7 +646,7 @@ namespace REPEDIT
                 int dummy = 0;
                 // Any error while showing the box is swallowed, so a message failure never aborts
                 // startup.
-                UIHelper.Instance.MessageBox(string.Empty, 0, error_message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_INFO, ref dummy);
+                UIHelper.Instance.MessageBox(string.Empty, 0, error_message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref dummy);
             }
             catch
             {
@@ -685,7 +685,7 @@ namespace REPEDIT
                     string error_message = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_EDITOR_INIT_FAILED"), m_bInitFailedErrorMessage);
 
                     int dummy = 0;
-                    UIHelper.Instance.MessageBox(string.Empty, 0, error_message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_INFO, ref dummy);
+                    UIHelper.Instance.MessageBox(string.Empty, 0, error_message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref dummy);
                 }
                 catch
                 {

@@ -15,6 +15,8 @@ namespace REPEDIT
 {
 	public abstract partial class EditorBase : AbstractExecuter, IEditorApplication, WL_IUIStatesListener, IBaseHandler, IBaseProducer, IHistoryBrowser, WL_ISessionContextListener
 	{
+        private const PackageID REPEDIT_PID = (PackageID)4810000;
+
         #region protected methods
         protected virtual DocumentManagerBase create_document_manager()
         {
@@ -260,7 +262,7 @@ namespace REPEDIT
                     }
                     Log.Error(REPEDIT_PID, "InitAudioDocumentEventHandler failed.", exFinalException);
                     int nret = 0;
-                    UIHelper.Instance.MessageBox(string.Empty, 0, strMsg, 1, UILib.SEVERITY_LEVEL_TYPE.enumSVL_WARNING, ref nret);
+                    UIHelper.Instance.MessageBox(string.Empty, 0, strMsg, 1, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref nret);
                 }
                 // A template replacement that was deferred until audio initialisation completed is
                 // carried out here.
@@ -433,7 +435,7 @@ namespace REPEDIT
                     Log.Error(REPEDIT_PID, "raiseDocumentLoaded failed to close editor on error.", e);
                 }
             }
-            else if (ac != null)
+            else if (DocumentLoaded != null)
             {
                 Log.Debug(REPEDIT_PID, "raiseDocumentLoaded sending SUCCESS.");
                 // In the async audio flow the recorder is resumed by InitAudioDocumentEventHandler
@@ -447,7 +449,7 @@ namespace REPEDIT
                 // failure it is cleared in continue_close_editor_on_error_imp.
                 m_bLoadPending = false;
                 Infra.SessionLog.Context("Dictation", "Dictate Report", 0x3000, "Initialized");
-                ac(this, new DocumentLoadedArgs(status, reason));
+                DocumentLoaded(this, new DocumentLoadedArgs(status, reason));
             }
         }
 
@@ -524,9 +526,9 @@ namespace REPEDIT
             }
             // The failure is raised with the status and reason saved in close_editor_on_error. The
             // field is nulled afterwards, so this method must run only once per failure.
-            if (ac != null)
+            if (DocumentLoaded != null)
             {
-                ac(this, new DocumentLoadedArgs(m_errorEventArgs.Status, m_errorEventArgs.Reason));
+                DocumentLoaded(this, new DocumentLoadedArgs(m_errorEventArgs.Status, m_errorEventArgs.Reason));
             }
             m_errorEventArgs = null;
         }
@@ -967,7 +969,7 @@ namespace REPEDIT
         {
             // Saving needs both the workflow SAVE transition and a session that is not a
             // grace-period recovery session.
-            return Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SAVE)
+            return Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SAVE_TRNS)
                 && !m_recoveryHelper.IsGracePeriodSession;
         }
 
@@ -1032,7 +1034,7 @@ namespace REPEDIT
 
                 try
                 {
-                    UIHelper.Instance.MessageBox(String.Empty, 0, strMessage, 48, UILib.SEVERITY_LEVEL_TYPE.enumSVL_NONE, ref nret);
+                    UIHelper.Instance.MessageBox(String.Empty, 0, strMessage, 48, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref nret);
                 }
                 catch
                 {
@@ -1052,7 +1054,7 @@ namespace REPEDIT
 
                 try
                 {
-                    UIHelper.Instance.MessageBox(String.Empty, 0, strMessage, 3, UILib.SEVERITY_LEVEL_TYPE.enumSVL_NONE, ref nret);
+                    UIHelper.Instance.MessageBox(String.Empty, 0, strMessage, 3, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref nret);
                 }
                 catch
                 {

@@ -75,7 +75,7 @@ namespace REPEDIT
             ITemplate template = null;
             // A template is replaced only when AddTemplate succeeds and returns a template; the
             // flag makes replace_template skip the user confirmation.
-            if (m_TemplateManager.AddTemplate(doc.GetReportBody(), enSerializeFormat.ENSF_RTF, out template, false) && template != null)
+            if (m_TemplateManager.AddTemplate(doc.GetReportBody(), enSerializeFormat.serializeFormatRTF, out template, false) && template != null)
             {
                 m_bSaveTemplate = true;
                 replace_template(template as REPINFRA.IDocumentTemplate);
@@ -101,7 +101,7 @@ namespace REPEDIT
                 try
                 {
                     // A serialize failure is only logged; the save below still runs.
-                    if (!m_TemplateManager.SerializeTemplateContent(m_TemplateManager.CurrentTemplate, m_DocumentManager.Document.GetReportBody(), enSerializeFormat.ENSF_RTF))
+                    if (!m_TemplateManager.SerializeTemplateContent(m_TemplateManager.CurrentTemplate, m_DocumentManager.Document.GetReportBody(), enSerializeFormat.serializeFormatRTF))
                     {
                         Infra.Log.Error(REPINFRA.REP_Def.m_IPackageID, "continue_save_template failed to serialize content.");
                     }
@@ -225,7 +225,7 @@ namespace REPEDIT
                             0,
                             e.Message,
                             1,
-                            UILib.SEVERITY_LEVEL_TYPE.OD_SEVERITY_ERROR,
+                            UILib.SEVERITY_LEVEL_TYPE.SEVERITY_ERROR,
                             ref buttonPressed);
                     }
                     catch { }
@@ -290,7 +290,7 @@ namespace REPEDIT
                         0,
                         LNGM.LanguageSupport.Instance.GetMsgString("IDS_REP_CONFIRM_REPLACE_TEMPLATE"),
                         3,
-                        UILib.SEVERITY_LEVEL_TYPE.OD_SEVERITY_CONFIRM,
+                        UILib.SEVERITY_LEVEL_TYPE.SEVERITY_QUESTION,
                         ref buttonPressed);
                     // Button 2 means the user declined the replacement.
                     if (buttonPressed == 2)
@@ -367,7 +367,7 @@ namespace REPEDIT
                             0,
                             replaceMsg, 
                             1,
-                            UILib.SEVERITY_LEVEL_TYPE.OD_SEVERITY_ERROR, 
+                            UILib.SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, 
                             ref buttonPressed);
                     }
                     catch { }
@@ -625,7 +625,7 @@ namespace REPEDIT
                         0,
                         replaceMsg, 
                         1,
-                        UILib.SEVERITY_LEVEL_TYPE.OD_SEVERITY_ERROR, 
+                        UILib.SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, 
                         ref buttonPressed);
                 }
                 catch { }
@@ -697,7 +697,7 @@ namespace REPEDIT
             // Start the state machine that can pend
             m_SignReportStage = WorkflowStage.INITIAL;
             m_bStateTypeFinal = state_type_final;
-            m_signFinalTransition = TransitionID.Sign;
+            m_signFinalTransition = TransitionID.SIGN_TRNS;
             perform_async_sign(false, string.Empty, ref bPending);
         }
 
@@ -713,7 +713,7 @@ namespace REPEDIT
             // Start the state machine that can pend
             m_SignReportStage = WorkflowStage.INITIAL;
             m_bStateTypeFinal = state_type_final;
-            m_signFinalTransition = TransitionID.PreliminarySign;
+            m_signFinalTransition = TransitionID.PRELIMINARY_SIGN_TRNS;
             perform_async_sign(false, string.Empty, ref bPending);
         }      
 
@@ -900,7 +900,7 @@ namespace REPEDIT
                     0,
                     msg, 
                     1,
-                    UILib.SEVERITY_LEVEL_TYPE.OD_SEVERITY_ERROR, 
+                    UILib.SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, 
                     ref buttonPressed);
             }
             catch
@@ -998,7 +998,7 @@ namespace REPEDIT
             
             if (e.Status != Status.NoError)
             {
-                Audit.NotifyAudit("Sign Failed", doc.Report, AuditStatus.Failed);
+                Audit.NotifyAudit("Sign Failed", doc.Report, AuditStatus.Failure);
                 show_background_error_message(LNGM.LanguageSupport.Instance.GetMsgString("IDS_REP_SIGN_FAILED"), sender, e);
             }
 
@@ -1158,87 +1158,10 @@ namespace REPEDIT
             
             // Start the state machine that can pend(at replace macro stage)
             m_CloseReportStage = WorkflowStage.INITIAL;
-            m_closeFinalTransition = TransitionID.Close;
+            m_closeFinalTransition = TransitionID.CLOSE_TRNS;
             perform_async_close(false, string.Empty, ref bPending);          
 
         }
         #endregion
-
-        /// <summary>
-        /// Only the stages from INITIAL to FINAL are used by the replacement loop in this file.
-        /// </summary>
-        protected enum ReplaceStage
-        {
-            INITIAL = 0,
-            STOP_RECORDING,
-            AUDIO_DOCUMENT_INITIALIZED,
-            CLOSE_DOCUMENT,
-            OPEN_DOCUMENT,
-            OPEN_DOCUMENT_EVENT,
-            FINAL,
-            RECORD_TEMPLATE_COMMAND,
-            RECORD_CURRENT_TEMPLATE_COMMAND,
-            SAVE_TEMPLATE_COMMAND
-        }
-
-        /// <summary>
-        /// Shared by sign, close, cancel, save and preliminary sign; resume_async_stage tells them
-        /// apart by comparing each machine's current stage.
-        /// </summary>
-        protected enum WorkflowStage
-        {
-            INITIAL = 0,
-            STOP_RECORDING,
-            SAVE,
-            FINAL
-              
-        }
-
-        // Class that holds the generic arguments for all the the state-machine stages in this file.
-        public class AsyncStageArgs : EventArgs
-        {
-            public AsyncStageArgs()
-            {
-                m_bFailed = false;
-            }
-
-            public AsyncStageArgs(bool bFailed, string ErrorMessage)
-            {
-                m_bFailed = bFailed;
-                m_ErrorMessage = ErrorMessage;
-            }
-
-            public bool Failed
-            {
-                set { m_bFailed = value; }
-                get { return m_bFailed; }
-            }
-
-            public string ErrorMessage
-            {
-                set { m_ErrorMessage = value; }
-                get { return m_ErrorMessage; }
-            }
-
-            private bool m_bFailed;
-            private string m_ErrorMessage;
-        }
-
-        protected class ResumeAsyncStageArgs : AsyncStageArgs
-        {
-            public ResumeAsyncStageArgs(EditorBase.WorkflowStage stage, bool bFailed, string ErrorMessage)
-                : base(bFailed, ErrorMessage)
-            {
-                m_Stage = stage;
-            }
-
-            public EditorBase.WorkflowStage Stage
-            {
-                set { m_Stage = value; }
-                get { return m_Stage; }
-            }
-
-            private EditorBase.WorkflowStage m_Stage;
-        }
     }
 }

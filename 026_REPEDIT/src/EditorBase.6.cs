@@ -191,7 +191,7 @@ namespace REPEDIT
             m_CloseReportStage = WorkflowStage.INITIAL;
             // The transition to run once the queued close is stored; it is read in the
             // STOP_RECORDING stage.
-            m_closeFinalTransition = TransitionID.transcribe;
+            m_closeFinalTransition = TransitionID.TRANSCRIBE_TRNS;
             perform_async_close(false, string.Empty, ref bPending);
         }
 
@@ -210,7 +210,7 @@ namespace REPEDIT
             bPending = true;
             m_CloseReportStage = WorkflowStage.INITIAL;
             // Same close sequence as transcribe; only the final transition differs.
-            m_closeFinalTransition = TransitionID.done_transcribe;
+            m_closeFinalTransition = TransitionID.DONETRANSCRIBE_TRNS;
             perform_async_close(false, string.Empty, ref bPending);
         }
 
@@ -538,7 +538,7 @@ namespace REPEDIT
             // returns above leave the stage as is for the resume.
             m_SaveReportStage = WorkflowStage.INITIAL;
             // Save is enabled again only if the workflow still allows it in the current state.
-            buttons_on_save(Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.save));
+            buttons_on_save(Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SAVE_TRNS));
             if (bFailed)
             {
                 try
@@ -790,7 +790,7 @@ namespace REPEDIT
                         // If the message box throws, the running transaction still blocks the
                         // step.
                         UIHelper.Instance.MessageBox(LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_IN_PROGRESS_TITLE"), 0, LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_IN_PROGRESS"),
-                                                   1, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_MEDIUM, ref dummy);
+                                                   1, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref dummy);
                     }
                     catch { }
 
@@ -849,7 +849,7 @@ namespace REPEDIT
                 {
                     int dummy = 0;
                     UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_SIGN_UNCHANGED_DATA"),
-                                               3, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_LOW, ref dummy);
+                                               3, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref dummy);
                     if (dummy == (int)MESSAGE_BOX_RESULTS.IDCANCEL)
                         return false;
                 }
@@ -996,7 +996,7 @@ namespace REPEDIT
                 switch (result)
                 {
                     case DialogResult.Yes:
-                        Workflow.Workflow.Instance.ChangeTransition(TransitionID.close);
+                        Workflow.Workflow.Instance.ChangeTransition(TransitionID.CLOSE_TRNS);
                         pre_close(ref bPending, false);
                         // Read by PerformCancel to run the close sequence instead of the discard
                         // one.

@@ -280,7 +280,6 @@ namespace REPEDIT
         #endregion
 
         #region Properties
-        private WL_IContextManager m_context_manager = new WL_ContextManager();
 
         // Dictionary<string custom_tag, string custom_tag_value>
         protected Dictionary<string, string> m_CustomTagCollection = new Dictionary<string, string>();
@@ -486,7 +485,7 @@ namespace REPEDIT
                     // it is dropped so that the exit log still runs.
                     string strErrorMessage = string.Format(LNGM.LanguageSupport.Instance.GetMsgString("IDS_REP_LOAD_LOCAL_FAILED"), ErrorMessage);
                     int confirm_temp = 0;
-                    UIHelper.Instance.MessageBox(string.Empty, 0, strErrorMessage, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_MEDIUM, ref confirm_temp);
+                    UIHelper.Instance.MessageBox(string.Empty, 0, strErrorMessage, 1, SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref confirm_temp);
                 }
                 catch
                 {

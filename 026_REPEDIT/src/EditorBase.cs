@@ -237,7 +237,7 @@ namespace REPEDIT
             {
                 string body = LNGM.LanguageSupport.Instance.GetMsgString("IDS_REP_CREATE_NEW_REPORT_WITHOUT_STUDY_FAILED");
                 int answer = 0;
-                UIHelper.Instance.MessageBox(string.Empty, 0, body, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_ERROR, ref answer);
+                UIHelper.Instance.MessageBox(string.Empty, 0, body, 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref answer);
             }
         }
 
@@ -354,7 +354,7 @@ namespace REPEDIT
                 return GetAllowedWorkflowOperation(context, out error_code);
             }
 
-            return TransitionID.TRANS_UNKNOWN;
+            return TransitionID.UNKNOWN_TRNS;
         }
 
         /// <summary>
@@ -364,7 +364,7 @@ namespace REPEDIT
         private Infra.TransitionID GetAllowedWorkflowOperation(WLLib.WL_IContext context, out EditorErrorCode error_code)
         {
             error_code = EditorErrorCode.ERROR_CODE_NONE;
-            Infra.TransitionID transition_id = Infra.TransitionID.TRANS_UNKNOWN;
+            Infra.TransitionID transition_id = Infra.TransitionID.UNKNOWN_TRNS;
             if (EditorInitState.INITIALIZED != m_bInitialized)
             {
                 Log.Debug(PackageID.REP_EDITOR_DLL, "GetAllowedEditorOperation editor is uninitialized.");
@@ -392,16 +392,16 @@ namespace REPEDIT
                 {
                     if (is_batch_mode())
                     {
-                        transition_id = TransitionID.TRANS_UNKNOWN;
+                        transition_id = TransitionID.UNKNOWN_TRNS;
                     }
                 }
                 else
                 {
                     // The batch check runs only for a known transition, so TRANS_UNKNOWN keeps
                     // error_code at ERROR_CODE_NONE unless an earlier branch set it.
-                    if (transition_id != TransitionID.TRANS_UNKNOWN)
+                    if (transition_id != TransitionID.UNKNOWN_TRNS)
                         if (!(m_WorkflowHelper.IsAllowedBatchTransition(transition_id, context, out error_code)))
-                            transition_id = TransitionID.TRANS_UNKNOWN;
+                            transition_id = TransitionID.UNKNOWN_TRNS;
                 }
             }
 

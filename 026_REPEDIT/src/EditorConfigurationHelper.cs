@@ -107,15 +107,15 @@ namespace REPEDIT
       switch (m_Role)
       {
         case UP_LEVEL.UP_USER:
-          return string.Format("drarelix\\users\\{0}\\applications\\obveza\\reports\\{1}", m_sUserName, path);
+          return string.Format("imaginet\\users\\{0}\\applications\\mediprime\\reports\\{1}", m_sUserName, path);
 
         case UP_LEVEL.UP_GROUP:
-          return string.Format("drarelix\\groups\\{0}\\applications\\obveza\\reports\\{1}", m_sGroupName, path);
+          return string.Format("imaginet\\groups\\{0}\\applications\\mediprime\\reports\\{1}", m_sGroupName, path);
 
-        case UP_LEVEL.UP_MACHINE:
+        case UP_LEVEL.UP_LOCAL:
           // Unlike the user and group cases, the machine case uses Path.Combine, so a rooted path
           // argument replaces the whole prefix.
-          return System.IO.Path.Combine("drarelix\\system\\applications\\obveza\\reports", path);
+          return System.IO.Path.Combine("imaginet\\system\\applications\\mediprime\\reports", path);
 
         default:
           Log.Error(PackageID.PackageCLIFRONT, "TranslatePath unknown role!");
@@ -137,14 +137,14 @@ namespace REPEDIT
         CFG_ITree tree = new CFG_CFGClass();
         // The user branch is always used here, whatever the current role. Each entry starts with a
         // backslash, so plain concatenation gives "...\\reports\\editor".
-        var path2 = string.Format("drarelix\\users\\{0}\\applications\\obveza\\reports", m_sUserName) + path;
+        var path2 = string.Format("imaginet\\users\\{0}\\applications\\mediprime\\reports", m_sUserName) + path;
         tree.DeleteSubTree(path2);
       }
 
       foreach (var path in m_sApplicationSettingsValues)
       {
         CFG_ITree tree = new CFG_CFGClass();
-        var path2 = string.Format("drarelix\\users\\{0}\\applications\\obveza\\reports", m_sUserName) + path;
+        var path2 = string.Format("imaginet\\users\\{0}\\applications\\mediprime\\reports", m_sUserName) + path;
         tree.DeleteValue(path2);
       }
 

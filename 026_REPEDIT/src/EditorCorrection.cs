@@ -4,16 +4,12 @@ using System.Windows.Forms;
 
 using Infra = Infra.Implementation;
 using LNGM = LangMgr.Implementation;
-using MWF = VelmeVel.Forms;
 
-using REPINFRA = Rpt.Infra.Implementation;
-using REPUI = Rpt.UI.Implementation;
 using Workflow = Workflow.Implementation;
 
 using UPM = SV.Implementation.User.Preferences.Manager;
 using MINFRA = MinistryUtil.Infra.Implementation;
 using REPSTOR = ReportStorage.Storage.Implementation;
-using Rpt.Storage.Types;
 
 namespace REPEDIT
 {

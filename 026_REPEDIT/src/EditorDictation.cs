@@ -494,45 +494,45 @@ namespace REPEDIT
         {
             // TR_SAVE is returned when none of the checks below finds an available sign or confirm
             // transition.
-            TransitionID allowed_transition = TransitionID.TR_SAVE;
+            TransitionID allowed_transition = TransitionID.SAVE_TRNS;
 
             string state_type = Workflow.Workflow.Instance.GetStateType(context.CurrentStatus);
             switch (state_type)
             {
                 case "DICTATED":
                     // if this is educate mode, we want to allow the transition back to confirm
-                    if ((m_initMode == EditorMode.EM_EDUCATE) && m_editedReport != null && m_editedReport.HasTextData && Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.TR_CONFIRM, context.ID))
+                    if ((m_initMode == EditorMode.EM_EDUCATE) && m_editedReport != null && m_editedReport.HasTextData && Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.CONFIRM_TRNS, context.ID))
                     {
-                        allowed_transition = TransitionID.TR_CONFIRM;
+                        allowed_transition = TransitionID.CONFIRM_TRNS;
                     }
                     else
                     {
-                        if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.TR_SIGN, context.ID))
+                        if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS, context.ID))
                         {
-                            allowed_transition = TransitionID.TR_SIGN;
+                            allowed_transition = TransitionID.SIGN_TRNS;
                         }
                     }
                     break;
 
                 case "TRANSCRIBED":
                 case "FINAL":
-                    if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.TR_CONFIRM, context.ID))
+                    if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.CONFIRM_TRNS, context.ID))
                     {
-                        allowed_transition = TransitionID.TR_CONFIRM;
+                        allowed_transition = TransitionID.CONFIRM_TRNS;
                     }
                     break;
 
                 default:
                     // For other state types, sign is preferred and confirm is the fallback.
-                    if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.TR_SIGN, context.ID))
+                    if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS, context.ID))
                     {
-                        allowed_transition = TransitionID.TR_SIGN;
+                        allowed_transition = TransitionID.SIGN_TRNS;
                     }
                     else
                     {
-                        if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.TR_CONFIRM, context.ID))
+                        if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.CONFIRM_TRNS, context.ID))
                         {
-                            allowed_transition = TransitionID.TR_CONFIRM;
+                            allowed_transition = TransitionID.CONFIRM_TRNS;
                         }
                     }
                     break;
@@ -792,7 +792,7 @@ namespace REPEDIT
                             0,
                             LanguageSupport.Instance.GetMsgString("IDS_REP_AUDIO_WIZARD_DEFAULT"),
                             (int)eMessageBoxType.OKCANCEL,
-                            SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATION,
+                            SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL,
                             ref out_btn
                         );
                     }
@@ -823,8 +823,8 @@ namespace REPEDIT
             {
                 // obtain our editor state
                 EditorMode init_mode = m_initMode;
-                bool isSignAvailable = Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.TR_CONFIRM);
-                bool isTranscribeAvailable = Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.TR_SIGN);
+                bool isSignAvailable = Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.CONFIRM_TRNS);
+                bool isTranscribeAvailable = Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS);
 
                 // obtain the document state
                 bool has_text_data = m_editedReport.HasTextData;
@@ -838,7 +838,7 @@ namespace REPEDIT
                 // update the related buttons according to the resulting sign/transcribe states
                 isSignAvailable = m_WorkflowBarModel.GetEnabled("scn.sign");
                 isTranscribeAvailable = m_WorkflowBarModel.GetEnabled("scn.transcribe");
-                bool isPreliminarySignAvailable = isSignAvailable && Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.TR_PRELIMINARY_SIGN);
+                bool isPreliminarySignAvailable = isSignAvailable && Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.PRELIMINARY_SIGN_TRNS);
                 m_WorkflowBarModel.SetEnabled("scn.preliminary.sign", isPreliminarySignAvailable);
                 m_WorkflowBarModel.SetEnabled("scn.confirm", isSignAvailable || isTranscribeAvailable);
                 // The ".end" variants also require a worklist context. For example, sign enabled

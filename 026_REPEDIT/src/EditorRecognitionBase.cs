@@ -623,7 +623,7 @@ namespace REPEDIT
                 }
 
                 int dummy = 0;
-                UIHelper.Instance.MessageBox(String.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_ERROR, ref dummy);
+                UIHelper.Instance.MessageBox(String.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref dummy);
 
             }
             catch { }

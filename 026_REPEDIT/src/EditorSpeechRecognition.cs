@@ -272,7 +272,7 @@ namespace REPEDIT
                     msg = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_SPEECH_INIT_FAILED"), err_string);
                 }
                 int iActionTken = 0;
-                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.ERROR, ref iActionTken);
+                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTken);
             }
             catch
             { }
@@ -1136,7 +1136,7 @@ namespace REPEDIT
                 try
                 {
                     int iActionTken = 0;
-                    UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_AUDIO_WIZARD_DEFAULT"), (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.WARNING, ref iActionTken);
+                    UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_AUDIO_WIZARD_DEFAULT"), (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref iActionTken);
                 }
                 catch
                 {
@@ -1224,7 +1224,7 @@ namespace REPEDIT
                 try
                 {
                     int iActionTken = 0;
-                    UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_INITIAL_TRAINING_CANCELLED"), (int)(enMessageBoxStyle.Custom1 | enMessageBoxStyle.YesNo), SEVERITY_LEVEL_TYPE.CRITICAL, ref iActionTken);
+                    UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_INITIAL_TRAINING_CANCELLED"), (int)(enMessageBoxStyle.Custom1 | enMessageBoxStyle.YesNo), SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, ref iActionTken);
 
                     // Answering No marks initial training as done, so later sessions do not offer
                     // it again. With either answer, this session opens without it.
@@ -1377,7 +1377,7 @@ namespace REPEDIT
             {
                 case OpenSessionEventArgs.enWarningType.PORTABLE_STUDY_RECOVERED:
                     {
-                        UIHelper.Instance.MessageBox(string.Empty, 0, args.ErrorMessage, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.WARNING, ref iUserActionTaken);
+                        UIHelper.Instance.MessageBox(string.Empty, 0, args.ErrorMessage, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref iUserActionTaken);
                     }
                     break;
             }
@@ -1911,7 +1911,7 @@ namespace REPEDIT
             {
                 string msg = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_SYNCH_ADAPT_FAILED"), err_string);
                 int iActionTken = 0;
-                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.ERROR, ref iActionTken);
+                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTken);
             }
             catch
             { }
@@ -1985,7 +1985,7 @@ namespace REPEDIT
             {
                 string msg = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_EXPORT_VOICE_PROFILE_FAILED"), path, err_string);
                 int iActionTken = 0;
-                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.ERROR, ref iActionTken);
+                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTken);
             }
             catch
             { }
@@ -2377,12 +2377,12 @@ namespace REPEDIT
         private void show_accuracy_training_error()
         {
             int iActionTaken = 0;
-            UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_ACCURACY_TRAINING_ERROR"), (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.FATAL, ref iActionTaken);
+            UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_ACCURACY_TRAINING_ERROR"), (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, ref iActionTaken);
         }
         private void show_accuracy_training_info()
         {
             int iActionTaken = 0;
-            UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_ACCURACY_TRAINING_INFO"), (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.FATAL, ref iActionTaken);
+            UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_ACCURACY_TRAINING_INFO"), (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, ref iActionTaken);
         }
         private void T_UploadAccuracyTraining(object dummy)
         {
@@ -2456,7 +2456,7 @@ namespace REPEDIT
                 {
                     string msg = LanguageSupport.Instance.GetMsgString("IDS_REP_ACCURACY_TRAINING_EXIT");
                     int iActionTaken = 0;
-                    UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.ERROR, ref iActionTaken);
+                    UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTaken);
                 }
                 catch
                 { }

@@ -131,9 +131,9 @@ namespace REPEDIT {
       /// </summary>
       protected override TransitionID get_allowed_workflow_operation(WL_IContext context)
       {
-         if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.Sign, context.ID))
+         if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS, context.ID))
          {
-            return TransitionID.Sign;
+            return TransitionID.SIGN_TRNS;
          }
 
          return TransitionID.FIN;
@@ -150,9 +150,9 @@ namespace REPEDIT {
          // They are not disabled.
          if ((bEnable) && (m_initMode != EditorMode.Displayed))
          {
-            bool isTranscribeAvailable = Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.Sign);
+            bool isTranscribeAvailable = Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS);
             // Preliminary sign is enabled only if plain sign is also available.
-            bool isTranscribeFinAvailable = (isTranscribeAvailable && Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.PreliminarySign));
+            bool isTranscribeFinAvailable = (isTranscribeAvailable && Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.PRELIMINARY_SIGN_TRNS));
 
             m_WorkflowBarModel.SetEnabled("scn.sign", isTranscribeAvailable);
             m_WorkflowBarModel.SetEnabled("scn.confirm", isTranscribeAvailable);

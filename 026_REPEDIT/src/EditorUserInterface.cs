@@ -44,7 +44,7 @@ namespace REPEDIT
 				if (sUntranslatedMessages != null)
 					messageTranslation = string.Format(messageTranslation, sUntranslatedMessages);
 				
-				m_UI.MessageBox(titleTranslation, iMsgid, messageTranslation, (int)ButtonOptions, SeverityLevel, out button);
+				m_UI.MessageBox(titleTranslation, iMsgid, messageTranslation, (int)ButtonOptions, SeverityLevel, ref button);
                 // The button code from the UI layer is cast straight to ButtonOptions, so both
                 // must use the same numbering.
                 ret = (ButtonOptions)button;

@@ -249,7 +249,7 @@ namespace REPEDIT
 		{
 			// This is the per-user location; the "<CurrUser>" token is passed to the form's
 			// SaveLayout as it stands.
-			get { return "drarelix\\users\\<CurrUser>\\applications\\obveza\\reports\\layout\\" + m_LayoutPathExtension + "\\" + this.LayoutType.ToString(); }
+			get { return "imaginet\\users\\<CurrUser>\\applications\\mediprime\\reports\\layout\\" + m_LayoutPathExtension + "\\" + this.LayoutType.ToString(); }
 		}
 
         //_________________________________________________________________________________

@@ -184,7 +184,7 @@ namespace REPEDIT
                                                      0,
                                                      LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_CONTEXT_MENU_ADD_CRITICAL_RESULT"),
                                                      48,
-                                                     SEVERITY_LEVEL_TYPE.QES,
+                                                     SEVERITY_LEVEL_TYPE.SEVERITY_QUESTION,
                                                      ref nResultChoice);
                         // Choice 1 raises the event with the first keyword's text; choice 2
                         // unchecks the tile; any other choice does nothing.
@@ -235,7 +235,7 @@ namespace REPEDIT
                     int nRangeToSearch = NLUHelper.FindTextOffset;
                     nEndOffset = (nEndOffset + nRangeToSearch) > doc.End ? doc.End : nEndOffset + nRangeToSearch;
 
-                    if (doc.GetRange(nStartOffset, nEndOffset).FindText(alert.Keywords[0].Text, enDirection.Backward) < 0)
+                    if (doc.GetRange(nStartOffset, nEndOffset).FindText(alert.Keywords[0].Text, enDirection.Reverse) < 0)
                     {
                         Log.Error(4810000, "Keyword not found.\n");
                     }

@@ -209,7 +209,7 @@ namespace REPEDIT
                 try
                 {
                     int result = 0;
-                    UIHelper.Instance.MessageBox(LanguageSupport.Instance.GetGeneralString("IDS_REP_MULTIPLE_STUDIES_WARNING_TITLE"), 0, LanguageSupport.Instance.GetMsgString("IDS_REP_MULTIPLE_STUDIES_WARNING"), 1, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_WARNING, ref result);
+                    UIHelper.Instance.MessageBox(LanguageSupport.Instance.GetGeneralString("IDS_REP_MULTIPLE_STUDIES_WARNING_TITLE"), 0, LanguageSupport.Instance.GetMsgString("IDS_REP_MULTIPLE_STUDIES_WARNING"), 1, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref result);
                 }
                 catch
                 {
@@ -545,7 +545,7 @@ namespace REPEDIT
                     try
                     {
                         int result = 0;
-                        UIHelper.Instance.MessageBox(LanguageSupport.Instance.GetGeneralString("IDS_REP_PRINT_PREVIEW_DIALOG_TITLE"), 0, LanguageSupport.Instance.GetMsgString("IDS_REP_PRINT_PREVIEW_ERROR"), 1, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_ERROR, ref result);
+                        UIHelper.Instance.MessageBox(LanguageSupport.Instance.GetGeneralString("IDS_REP_PRINT_PREVIEW_DIALOG_TITLE"), 0, LanguageSupport.Instance.GetMsgString("IDS_REP_PRINT_PREVIEW_ERROR"), 1, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref result);
                     }
                     catch
                     {
@@ -807,6 +807,11 @@ namespace REPEDIT
             ShowBrowser();
         }
 
+        private EventHandler af;
+        private EventHandler ag;
+        private REPINFRA.ContextMenuEventHandler ah;
+        private REPINFRA.HyperlinkEventHandler ai;
+
         public event EventHandler BrowserShown
         {
             // Synchronized add and remove lock the instance, so subscribing from several threads
@@ -857,9 +862,9 @@ namespace REPEDIT
 
         public void ProduceClick(WNDM.WNDM_UiEventArgs args)
         {
-            if (ad != null)
+            if (ProduceClickEvent != null)
             {
-                ad(this, args);
+                ProduceClickEvent(this, args);
             }
         }
 
@@ -867,9 +872,9 @@ namespace REPEDIT
         {
             // With a registered client, the command goes only to that client. Without one, it
             // loops back into this editor's own HandleCommand.
-            if (ae != null)
+            if (ProduceCommandEvent != null)
             {
-                ae(sender, e);
+                ProduceCommandEvent(sender, e);
                 return;
             }
             Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "ProduceCommand no registered client, loop back into EditorBase.");

@@ -66,7 +66,7 @@ namespace REPEDIT
                 priorsGridView.OptionsView.EnableAppearanceEvenRow = true;
                 priorsGridView.OptionsView.EnableAppearanceOddRow = true;
 
-                priorsGridView.DefaultSettingsPath = "drarelix\\system\\applications\\mediprime\\reports\\editor\\multiple_accessions\\node types\\study\\field types";
+                priorsGridView.DefaultSettingsPath = "imaginet\\system\\applications\\mediprime\\reports\\editor\\multiple_accessions\\node types\\study\\field types";
                 priorsGridView.ApplicationName = "rep";
                 UPLib.UP_IManager up = new UPLib.UP_ManagerClass();
                 CFGLib.CFG_ITree ctTreeMainWindow = up.get_SubTreeOnlyWithValues("reports\\editor\\multiple_accessions\\node types\\study\\field types");
@@ -695,7 +695,7 @@ namespace REPEDIT
                     {
                         int nResult = 0;
                         UIHelper.Instance.MessageBox(LNGM.LanguageSupport.Instance.GetMsgString("IDS_REP_LINKED_STUDIES_TITLE"), 0,
-                            sMessage, 48, UILib.SEVERITY_LEVEL_TYPE.USER_QUESTION_LEVEL, ref nResult);
+                            sMessage, 48, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_QUESTION, ref nResult);
 
                         // Only a result of 1 accepts the change, and any other answer keeps the
                         // dialog open. If the message box throws, bRes stays true and OK goes

@@ -1290,7 +1290,7 @@ namespace REPEDIT
                 int nRet = 0;
                 UIHelper.Instance.MessageBox(
                     LanguageSupport.Instance.GetMsgString("IDS_REP_LINKED_STUDIES_TITLE"),
-                    0, msg, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_WARNING, ref nRet);
+                    0, msg, 1, SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref nRet);
             }
             catch
             {}

@@ -829,7 +829,7 @@ namespace REPEDIT
                 // to show it is swallowed so the recovery flow continues.
                 string strMessage = LNGM.LanguageSupport.Instance.GetMsgString(errorId);
                 int result = 0;
-                UIHelper.Instance.MessageBox(string.Empty, 0, string.Format(strMessage, args), 1, SEVERITY_LEVEL_TYPE.ERROR, ref result);
+                UIHelper.Instance.MessageBox(string.Empty, 0, string.Format(strMessage, args), 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref result);
             }
             catch { }
         }
@@ -1236,7 +1236,7 @@ namespace REPEDIT
             if (m_spoolTransaction == null)
             {
                 int result = 0;
-                UIHelper.Instance.MessageBox(string.Empty, 0, LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_TRANSACTION_PENDING"), 1, SEVERITY_LEVEL_TYPE.ERROR, ref result);
+                UIHelper.Instance.MessageBox(string.Empty, 0, LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_TRANSACTION_PENDING"), 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref result);
                 Log.Debug(PackageLog.REPEDIT, "handle_grace_period ended (no spool transaction).");
                 return false;
             }

@@ -112,7 +112,7 @@ namespace REPEDIT
             // in this class unsubscribes the handler, so the manager keeps this object reachable.
             m_MultipleAccessionsManager.OnEnableMultipleAccessionCommand += new MultipleAccessionsManagerBase.EnableMultipleAccessionCommand(MultipleAccessionsManager_OnEnableMultipleAccessionCommand);
             m_DigitalSignatureManager = digitalSignatureManager;
-            m_upManager = new USR.UP_Manager();
+            m_upManager = new UPLib.UP_Manager();
             m_ReportRegenerationCustomTagName = m_upManager.get_DefaultValue(ConfigurationPath + @"custom_tag_name", DEFAULT_CUSTOM_TAG_NAME);
             m_ReportRegenerationCustomTagValue = m_upManager.get_DefaultValue(ConfigurationPath + @"custom_tag_value", DEFAULT_CUSTOM_TAG_VALUE);
             Log.Debug((PackageID)4810000, string.Format("ReportRegenerationManager: m_ReportRegenerationCustomTagName = '{0}', m_ReportRegenerationCustomTagValue = '{1}'.",
@@ -231,7 +231,7 @@ namespace REPEDIT
                     0,
                     LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_REPORT_REGENERATION_STATUS_NOT_ALLOWED_MESSAGE"),
                     1,
-                    UIL.SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_INFORMATION,
+                    UIL.SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL,
                     ref resolution);
             }
             else

@@ -259,7 +259,7 @@ namespace REPEDIT
 
                 // The message box is parented to this dialog's handle so it stays in front of it.
                 // The result is not used, and the dialog stays open for correction.
-                objUi.MessageBoxWithParent(this.Text, 0, messageString, 1, SEVERITY_LEVEL_TYPE.ERROR, this.Handle.ToInt32(), ref messageResult);
+                objUi.MessageBoxWithParent(this.Text, 0, messageString, 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, this.Handle.ToInt32(), out messageResult);
                 return;
             }
 

@@ -107,7 +107,7 @@ namespace REPEDIT
                 transitionsFlowLayoutPanel.Visible = false;
                 // Icons are first loaded with an unset resolution. UIFactorChanged reloads them
                 // for the real monitor resolution when the scale changes.
-                update_transitions_icons(MONITOR_RESOLUTION.R_NOT_SET);
+                update_transitions_icons(MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED);
 
                 okButton.Text = LanguageSupport.Instance.GetGeneralString("IDS_OK");
                 cancelButton.Text = LanguageSupport.Instance.GetGeneralString("IDS_CANCEL");
@@ -165,7 +165,7 @@ namespace REPEDIT
                 // button's height minus this margin, for example 23 - 10 = 13 pixels with the
                 // designer height.
                 m_okButtonIconMargin = cfg.get_DefaultIntValue("imaginet\\system\\applications\\mediprime\\reports\\editor\\sign_as_ok_button_icon_margin", 10);
-                update_ok_button_icon(MONITOR_RESOLUTION.R_NOT_SET);
+                update_ok_button_icon(MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED);
             }
             finally
             {
@@ -385,7 +385,7 @@ namespace REPEDIT
                     // The localized message is formatted with a newline as its argument. The
                     // dialog then closes with Abort so the caller can tell it apart from a user
                     // Cancel.
-                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, sMessage, 1, SEVERITY_LEVEL_TYPE.SLFT_INFORMATION, this.Handle, ref ret);
+                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, sMessage, 1, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, this.Handle, out ret);
                     DialogResult = DialogResult.Abort;
                     Close();
                     break;
@@ -405,7 +405,7 @@ namespace REPEDIT
                 {
                     int ret = 0;
                     string sMessage = LNGM.LanguageSupport.Instance.GetMsgString("IDS_REP_SIGN_AS_NO_TRANSITIONS");
-                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, sMessage, 1, SEVERITY_LEVEL_TYPE.SLFT_INFORMATION, this.Handle, ref ret);
+                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, sMessage, 1, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, this.Handle, out ret);
                     DialogResult = DialogResult.Abort;
                     Close();
                     break;
@@ -537,19 +537,19 @@ namespace REPEDIT
             m_VisiableTransitions = new List<TransitionID>();
             
             btnSign.Visible = false;
-            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.eSign, contextId, configurationName))
+            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.SIGN_TRNS, contextId, configurationName))
             {
                 btnSign.Visible = true;
-                m_VisiableTransitions.Add(TransitionID.eSign);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.eSign.ToString() + " is available for sign as.");
+                m_VisiableTransitions.Add(TransitionID.SIGN_TRNS);
+                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.SIGN_TRNS.ToString() + " is available for sign as.");
             }
 
             btnPreliminarySign.Visible = false;
-            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.ePreliminarySign, contextId, configurationName))
+            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.PRELIMINARY_SIGN_TRNS, contextId, configurationName))
             {
                 btnPreliminarySign.Visible = true;
-                m_VisiableTransitions.Add(TransitionID.ePreliminarySign);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.ePreliminarySign.ToString() + " is available for sign as.");
+                m_VisiableTransitions.Add(TransitionID.PRELIMINARY_SIGN_TRNS);
+                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.PRELIMINARY_SIGN_TRNS.ToString() + " is available for sign as.");
             }
 
             btnWetRead.Visible = false;
@@ -577,11 +577,11 @@ namespace REPEDIT
             }
 
             btnTranscribe.Visible = false;
-            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.eTranscribe, contextId, configurationName))
+            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.TRANSCRIBE_TRNS, contextId, configurationName))
             {
                 btnTranscribe.Visible = true;
-                m_VisiableTransitions.Add(TransitionID.eTranscribe);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.eTranscribe.ToString() + " is available for sign as.");
+                m_VisiableTransitions.Add(TransitionID.TRANSCRIBE_TRNS);
+                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.TRANSCRIBE_TRNS.ToString() + " is available for sign as.");
             }
 
             btnReturn.Visible = false;
@@ -609,11 +609,11 @@ namespace REPEDIT
             }
 
             btnDoneTranscribe.Visible = false;
-            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.eDoneTranscribe, contextId, configurationName))
+            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.DONETRANSCRIBE_TRNS, contextId, configurationName))
             {
                 btnDoneTranscribe.Visible = true;
-                m_VisiableTransitions.Add(TransitionID.eDoneTranscribe);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.eDoneTranscribe.ToString() + " is available for sign as.");
+                m_VisiableTransitions.Add(TransitionID.DONETRANSCRIBE_TRNS);
+                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.DONETRANSCRIBE_TRNS.ToString() + " is available for sign as.");
             }
 
             Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - complete");
@@ -621,12 +621,12 @@ namespace REPEDIT
 
         private void btnSign_Click(object sender, EventArgs e)
         {
-            set_transition_and_close_dialog(TransitionID.eSign);
+            set_transition_and_close_dialog(TransitionID.SIGN_TRNS);
         }
 
         private void btnPreliminarySign_Click(object sender, EventArgs e)
         {
-            set_transition_and_close_dialog(TransitionID.ePreliminarySign);
+            set_transition_and_close_dialog(TransitionID.PRELIMINARY_SIGN_TRNS);
         }
 
         private void btnWetRead_Click(object sender, EventArgs e)
@@ -646,7 +646,7 @@ namespace REPEDIT
 
         private void btnTranscribe_Click(object sender, EventArgs e)
         {
-            set_transition_and_close_dialog(TransitionID.eTranscribe);
+            set_transition_and_close_dialog(TransitionID.TRANSCRIBE_TRNS);
         }
 
         private void btnReturn_Click(object sender, EventArgs e)
@@ -666,7 +666,7 @@ namespace REPEDIT
 
         private void btnDoneTranscribe_Click(object sender, EventArgs e)
         {
-            set_transition_and_close_dialog(TransitionID.eDoneTranscribe);
+            set_transition_and_close_dialog(TransitionID.DONETRANSCRIBE_TRNS);
         }
 
         /// <summary>

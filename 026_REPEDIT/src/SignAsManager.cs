@@ -144,13 +144,13 @@ namespace REPEDIT {
 							case Infra.TransitionID.REVIEWED:
 								clickArgs.ToolID = "scn.reviewed";
 								break;
-							case Infra.TransitionID.SIGN:
+							case Infra.TransitionID.SIGN_TRNS:
 								clickArgs.ToolID = "scn.sign";
 								break;
-							case Infra.TransitionID.TRANSCRIBE:
+							case Infra.TransitionID.TRANSCRIBE_TRNS:
 								clickArgs.ToolID = "scn.transcribe";
 								break;
-							case Infra.TransitionID.DONE_TRANSCRIBE:
+							case Infra.TransitionID.DONETRANSCRIBE_TRNS:
 								clickArgs.ToolID = "scn.done.transcribe";
 								break;
 							case Infra.TransitionID.WET_READ:

@@ -341,7 +341,7 @@ namespace REPEDIT
             try
             {
                 int buttonMessageID = 0;
-                m_UI.MessageBox(string.Empty, 0, errorMessage, 1, UILib.SEVERITY_LEVEL_TYPE.SEV_ERR, ref buttonMessageID);
+                m_UI.MessageBox(string.Empty, 0, errorMessage, 1, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref buttonMessageID);
             }
             catch (Exception ex)
             {

@@ -219,7 +219,7 @@ namespace REPEDIT
 			args.Append("\" \"");
 			args.Append(System.Environment.GetEnvironmentVariable("COMPUTERNAME"));
 			args.Append("\" \"");
-			args.Append(m_cfg.get_Properties("DrarelixRoot"));
+			args.Append(m_cfg.get_Properties("ImaginetRoot"));
 			args.Append("\" \"");
 			args.Append(m_cfg.get_Properties("CurrUser"));
 			args.Append("\" \"");

@@ -183,7 +183,7 @@ namespace REPEDIT
             if (deletedAutotexts.Count > 0)
             {
                 int returnValue = 0;
-                SEVERITY_LEVEL_TYPE severityLevel = SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_E_WARNING;
+                SEVERITY_LEVEL_TYPE severityLevel = SEVERITY_LEVEL_TYPE.SEVERITY_WARNING;
                 string message = string.Format(DELETED_AUTOTEXT_CONFIRMATION_MESSAGE, string.Join(", ", deletedAutotexts));
                 UIHelper.Instance.MessageBox(DELETED_AUTOTEXTS, 0, message, 1, severityLevel, ref returnValue);
             }
@@ -609,14 +609,14 @@ namespace REPEDIT
                 if (string.IsNullOrWhiteSpace(option.OptionName))
                 {
                     string message = string.Format(CANNOT_SAVE_FIELD_ERROR_MESSAGE, LanguageSupport.Instance.GetMsgString("IDS_REP_STRUCTURED_FIELD_OPTION_NAME_IS_EMPTY"));
-                    UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_E_ERROR, ref returnVal);
+                    UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref returnVal);
                     return false;
                 }
 
                 if (options.Contains(option.OptionName))
                 {
                     string message = string.Format(CANNOT_SAVE_FIELD_ERROR_MESSAGE, LanguageSupport.Instance.GetMsgString("IDS_REP_STRUCTURED_FIELD_OPTION_NAME_IS_DUPLICATED"));
-                    UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_E_ERROR, ref returnVal);
+                    UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref returnVal);
                     return false;
                 }
 
@@ -629,7 +629,7 @@ namespace REPEDIT
                         if (optionPhoneticTranscriptions.Contains(transcriber))
                         {
                             string message = string.Format(CANNOT_SAVE_FIELD_ERROR_MESSAGE, LanguageSupport.Instance.GetMsgString("IDS_REP_STRUCTURED_FIELD_OPTION_PRONUNCIATION_IS_DUPLICATED"));
-                            UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_E_ERROR, ref returnVal);
+                            UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref returnVal);
                             return false;
                         }
 
@@ -667,14 +667,14 @@ namespace REPEDIT
             if ((uniqueness & FieldUniqueness.Name) != 0)
             {
                 string message = string.Format(CANNOT_SAVE_FIELD_ERROR_MESSAGE, LanguageSupport.Instance.GetMsgString("IDS_REP_STRUCTURED_FIELD_NAME_EXISTS"));
-                UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_E_ERROR, ref returnVal);
+                UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref returnVal);
                 return false;
             }
 
             if ((uniqueness & FieldUniqueness.PhoneticName) != 0)
             {
                 string message = string.Format(CANNOT_SAVE_FIELD_ERROR_MESSAGE, LanguageSupport.Instance.GetMsgString("IDS_REP_STRUCTURED_FIELD_PHONETIC_NAME_EXISTS"));
-                UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_E_ERROR, ref returnVal);
+                UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref returnVal);
                 return false;
             }
 
@@ -687,7 +687,7 @@ namespace REPEDIT
                     if (code != null && !string.IsNullOrWhiteSpace(code.Code))
                     {
                         string message = string.Format(CANNOT_SAVE_FIELD_ERROR_MESSAGE, string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_STRUCTURED_FIELD_CODE_EXISTS"), code.Code));
-                        UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_E_ERROR, ref returnVal);
+                        UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref returnVal);
                         return false;
                     }
                 }
@@ -700,7 +700,7 @@ namespace REPEDIT
             {
                 string messageKey = (uniqueness & FieldUniqueness.LivePrior) != 0 ? "IDS_REP_STRUCTURED_FIELD_PRIORS_FIELD_CHANGED" : "IDS_REP_STRUCTURED_FIELD_PROCEDURE_FIELD_CHANGED";
                 string message = string.Format(LanguageSupport.Instance.GetMsgString(messageKey), uniquenessMessage);
-                UIHelper.Instance.MessageBox(string.Empty, 0, message, 18, SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_E_INFO, ref returnVal);
+                UIHelper.Instance.MessageBox(string.Empty, 0, message, 18, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref returnVal);
                 if (returnVal == 2)
                 {
                     return false;

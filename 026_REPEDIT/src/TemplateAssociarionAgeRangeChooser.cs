@@ -101,7 +101,7 @@ namespace REPEDIT
                     string message = LanguageSupport.Instance.GetGeneralString("IDS_REP_INVALID_AGE_RANGE"); ;
 
                     int idResult = 0;
-                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, message, 1, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_LEVEL_INFORMATION, this.Handle, ref idResult);
+                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, message, 1, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, this.Handle, ref idResult);
                 }
                 catch { }
                 

@@ -26,7 +26,7 @@ namespace REPEDIT
             // read.
             m_tagDict = new Dictionary<string, string>();
 
-            const string BASE = "drarelix\\system\\applications\\mediprime\\reports\\templates\\association_table\\tags";
+            const string BASE = "imaginet\\system\\applications\\mediprime\\reports\\templates\\association_table\\tags";
 
             CFGLib.CFG_ITree cfg = new CFGLib.CFG_CFGClass();
             CFGLib.CFG_ITree tags = cfg.get_SubTree(BASE);

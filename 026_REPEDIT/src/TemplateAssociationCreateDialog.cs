@@ -283,7 +283,7 @@ namespace REPEDIT
                 int outRes = 0;
                 string caption = LanguageSupport.Instance.GetGeneralString("IDS_REP_CONFIRM_CHANGE_PRIMARY_ASSOC_TITLE");
                 string text = string.Format(LanguageSupport.Instance.GetGeneralString("IDS_REP_CONFIRM_CHANGE_PRIMARY_ASSOC"), this.m_associatedPrimaryTemplate.name);
-                iui.MessageBox(caption, 0, text, 0x30, SEVERITY_LEVEL_TYPE.Q_VALIDATE, ref outRes);
+                iui.MessageBox(caption, 0, text, 0x30, SEVERITY_LEVEL_TYPE.SEVERITY_QUESTION, ref outRes);
                 if (outRes == 2)
                 {
                     return false;

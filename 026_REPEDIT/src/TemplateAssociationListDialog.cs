@@ -46,7 +46,7 @@ namespace REPEDIT
 
             // grid related stuff
             UPLib.UP_IManager upMgr = new UPLib.UP_ManagerClass();
-            gridViewStudyTypes.DefaultSettingsPath = "drarelix\\system\\applications\\mediprime\\reports\\templates\\association_table\\gui_typed\\field types";
+            gridViewStudyTypes.DefaultSettingsPath = "imaginet\\system\\applications\\mediprime\\reports\\templates\\association_table\\gui_typed\\field types";
 
             gridViewStudyTypes.ApplicationName = "rep";
 

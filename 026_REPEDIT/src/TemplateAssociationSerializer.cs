@@ -15,8 +15,8 @@ namespace REPEDIT
     /// The {0} placeholder takes the login name of the current user, so each user has a separate
     /// association table.
     /// </summary>
-    static readonly string ASSOCIATION_PATH = "drarelix\\users\\{0}\\applications\\mediprime\\reports\\templates\\association_table";
-    static readonly string TEMPLATES_PATH = "drarelix\\users\\{0}\\applications\\mediprime\\reports\\templates";
+    static readonly string ASSOCIATION_PATH = "imaginet\\users\\{0}\\applications\\mediprime\\reports\\templates\\association_table";
+    static readonly string TEMPLATES_PATH = "imaginet\\users\\{0}\\applications\\mediprime\\reports\\templates";
     CFGLib.CFG_ITree m_cfg = new CFGLib.CFG_CFGClass();
     SECMCOMLib.IComSecurityManager m_secm_if = new CComSecurityManagerClass();
     TemplateAssociationContainer m_container = null;

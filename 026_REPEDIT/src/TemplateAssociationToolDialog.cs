@@ -10,11 +10,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Infra = Drarelix.Infra;
-using LNGM = Drarelix.LNGM;
-using REPINFRA = Drarelix.REPINFRA;
-using TemplateMatching = Drarelix.REPINFRA.TemplateMatching;
-using Wnd = Drarelix.Wnd;
 
 namespace REPEDIT
 {
@@ -33,7 +28,7 @@ namespace REPEDIT
 		private TemplateMatching.TemplateMatchingContext m_context;
 		private System.ComponentModel.IContainer components;
 		private DevExpress.XtraGrid.GridControl gridControlStudyTypes;
-		private Wnd.WND_CFGBaseGridView gridViewStudyTypes;
+		private Talredex.WND_CFGBaseGridView gridViewStudyTypes;
 		private System.Windows.Forms.Panel panelBottom;
 		private System.Windows.Forms.Button buttonOK;
 		private System.Windows.Forms.ContextMenuStrip contextMenuStripTemplates;
@@ -41,7 +36,7 @@ namespace REPEDIT
 		private System.Windows.Forms.ContextMenuStrip contextMenuStripStudyTypes;
 		private System.Windows.Forms.ToolStripMenuItem deleteStudyTypeToolStripMenuItem;
 		private DevExpress.XtraGrid.GridControl gridControlTemplates;
-		private Wnd.WND_CFGBaseGridView gridViewTemplates;
+		private Talredex.WND_CFGBaseGridView gridViewTemplates;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnTemplate;
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumnType;
 		private System.Windows.Forms.Panel panelDockLeft;
@@ -78,7 +73,7 @@ namespace REPEDIT
 			gridViewStudyTypes.CustomUnboundColumnData +=new CustomColumnDataEventHandler(OnDepCustomUnboundColumnData);
 			gridViewStudyTypes.MouseUp +=new MouseEventHandler(OnDepMouseUp);
 
-			gridViewStudyTypes.DefaultSettingsPath = @"drarelix\system\applications\mediprime\reports\templates\association_table\gui\field types";
+			gridViewStudyTypes.DefaultSettingsPath = @"imaginet\system\applications\mediprime\reports\templates\association_table\gui\field types";
 			gridViewStudyTypes.ApplicationName = (string)("rep");
 			// Column layout comes from the user profile subtree. DefaultSettingsPath and
 			// ApplicationName are set first, so InitColumns has them when it builds the study type
@@ -90,14 +85,14 @@ namespace REPEDIT
 			gridViewStudyTypes.ReadFontsFromCFG(@"reports\appearance\font");
 			// Setup colors from REPORTS 3.0
 			gridViewStudyTypes.ReadColorsFromCFG(@"reports\appearance\colors");
-			gridViewStudyTypes.ApplyColors(Drarelix.Wnd.MONITOR_TYPE.MONITOR_COLOR);
+			gridViewStudyTypes.ApplyColors(Talredex.MONITOR_TYPE.MONITOR_COLOR);
 
 			gridViewTemplates.MouseUp +=new MouseEventHandler(OnFilterMouseUp);
 			// Setup fonts from REPORTS 3.0
 			gridViewTemplates.ReadFontsFromCFG(@"reports\appearance\font");
 			// Setup colors from REPORTS 3.0
 			gridViewTemplates.ReadColorsFromCFG(@"reports\appearance\colors");
-			gridViewTemplates.ApplyColors(Drarelix.Wnd.MONITOR_TYPE.MONITOR_COLOR);
+			gridViewTemplates.ApplyColors(Talredex.MONITOR_TYPE.MONITOR_COLOR);
 		}
 
 		/// <summary>
@@ -430,11 +425,11 @@ namespace REPEDIT
 		{
 			this.components = new System.ComponentModel.Container();
 			this.gridControlStudyTypes = new DevExpress.XtraGrid.GridControl();
-			this.gridViewStudyTypes = new Drarelix.Wnd.WND_CFGBaseGridView();
+			this.gridViewStudyTypes = new Talredex.WND_CFGBaseGridView();
 			this.panelBottom = new System.Windows.Forms.Panel();
 			this.buttonOK = new System.Windows.Forms.Button();
 			this.gridControlTemplates = new DevExpress.XtraGrid.GridControl();
-			this.gridViewTemplates = new Drarelix.Wnd.WND_CFGBaseGridView();
+			this.gridViewTemplates = new Talredex.WND_CFGBaseGridView();
 			this.gridColumnTemplate = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.gridColumnType = new DevExpress.XtraGrid.Columns.GridColumn();
 			this.contextMenuStripTemplates = new System.Windows.Forms.ContextMenuStrip(this.components);

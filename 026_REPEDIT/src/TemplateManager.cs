@@ -362,9 +362,9 @@ namespace REPEDIT
 
             // These configuration flags default to 0, which is false. Any non-zero value turns
             // them on.
-            m_bAllowedSectionEditing = Convert.ToBoolean(cfgManager.get_DefaultIntValue(REPEDIT_TRACE.NONE, "reports\\editor\\allowed_section_editing", 0));
-            m_bSimulateErrorMessages = Convert.ToBoolean(cfgManager.get_DefaultIntValue(REPEDIT_TRACE.NONE, "reports\\editor\\simulate_error_messages", 0));
-            m_bShowXMLFieldButtons = Convert.ToBoolean(cfgManager.get_DefaultIntValue(REPEDIT_TRACE.NONE, "reports\\editor\\show_xml_field_buttons", 0));
+            m_bAllowedSectionEditing = Convert.ToBoolean(cfgManager.get_DefaultIntValue("reports\\editor\\allowed_section_editing", 0));
+            m_bSimulateErrorMessages = Convert.ToBoolean(cfgManager.get_DefaultIntValue("reports\\editor\\simulate_error_messages", 0));
+            m_bShowXMLFieldButtons = Convert.ToBoolean(cfgManager.get_DefaultIntValue("reports\\editor\\show_xml_field_buttons", 0));
             // Decides whether ChooseTemplate runs attribute-based matching when no association
             // applies.
             m_bPerformChooseTemplate = ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.ShouldPerformTemplateMatching(applicationType);
@@ -383,7 +383,7 @@ namespace REPEDIT
                                         m_bSpeechRecognitionSession);
             m_templateSaveWizard.Owner = m_form;
 
-            m_bSaveAutoTextAsTextOnly = Convert.ToBoolean(cfgManager.get_DefaultIntValue(REPEDIT_TRACE.NONE, "reports\\editor\\save_auto_text_as_text_only", 0));
+            m_bSaveAutoTextAsTextOnly = Convert.ToBoolean(cfgManager.get_DefaultIntValue("reports\\editor\\save_auto_text_as_text_only", 0));
             // Initialized with the user's template container and the main form, so it must come
             // after initialize_templates.
             m_TemplateAssociationManager = new TemplateAssociationManager();
@@ -996,20 +996,20 @@ namespace REPEDIT
             protected override List<string> get_stages()
             {
                 CFGLib.CFG_ITree cfgManager = new UP_ManagerClass();
-                CFGLib.CFG_ITree subTree = cfgManager.get_SubTree(REPEDIT_TRACE.NONE, "reports\\templates\\choosing_pipe");
+                CFGLib.CFG_ITree subTree = cfgManager.get_SubTree("reports\\templates\\choosing_pipe");
 
                 // A missing configuration subtree falls back to base.get_stages(). A subtree that
                 // exists but yields no names returns an empty list, not the base stages.
                 if (subTree != null)
                 {
                     List<string> strings = new List<string>();
-                    int num = subTree.get_SubTreeNum(REPEDIT_TRACE.NONE, String.Empty);
+                    int num = subTree.get_SubTreeNum(String.Empty);
                     // Stages keep configuration order, and entries with a missing or empty "name"
                     // are skipped. For example, children named "a", "" and "b" give the list ["a",
                     // "b"].
                     for (int iSubTree = 0; iSubTree < num; iSubTree++)
                     {
-                        CFGLib.CFG_ITree subSubTree = subTree.get_SubTrees(REPEDIT_TRACE.NONE, String.Empty, iSubTree);
+                        CFGLib.CFG_ITree subSubTree = subTree.get_SubTrees(String.Empty, iSubTree);
                         if (subSubTree != null)
                         {
                             string name = subSubTree.get_DefaultValue(REPEDIT_TRACE.NONE, "name", String.Empty);
@@ -1187,7 +1187,7 @@ namespace REPEDIT
                 bool bShowMessage = false;
                 string messageId = String.Empty;
 
-                string sharePath = String.Format("drarelix\\users\\{0}\\applications\\mediprime\\reports\\editor\\share_templates", selectedUser.ShortLoginName);
+                string sharePath = String.Format("imaginet\\users\\{0}\\applications\\mediprime\\reports\\editor\\share_templates", selectedUser.ShortLoginName);
                 string shareKey = "enable_share_templates";
                 string shareValue = CFGHelperImp.ReadRemoteValue(sharePath, shareKey);
 

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Infra = Drarelix.Infra;
-using REPINFRA = Drarelix.REPINFRA;
-using TemplateMatching = Drarelix.REPINFRA.TemplateMatching;
 
 namespace REPEDIT
 {

@@ -28,10 +28,10 @@ namespace REPEDIT
 		public void Init()
         {
             WeightFunctionsCFGSerializer wfcs = new WeightFunctionsCFGSerializer();
-            m_weight_functions_table = wfcs.Read(@"drarelix\system\applications\mediprime\reports");
+            m_weight_functions_table = wfcs.Read(@"imaginet\system\applications\mediprime\reports");
 
             SynonymTableCFGSerializer stcs = new SynonymTableCFGSerializer();
-            m_synonym_table_container = stcs.Read(@"drarelix\system\applications\mediprime\reports");
+            m_synonym_table_container = stcs.Read(@"imaginet\system\applications\mediprime\reports");
             m_tagList = new List<string>();
             // The tags a context can hold come from the display-name keys of the synonym
             // container.

@@ -116,7 +116,7 @@ namespace REPEDIT
             m_ButtonMap.Add("scn.return",         new ButtonWorkflowItem(TransitionID.Return));
             m_ButtonMap.Add("scn.reviewed",       new ButtonWorkflowItem(TransitionID.Reviewed));
             m_ButtonMap.Add("scn.done.correct",   new ButtonWorkflowItem(TransitionID.DoneCorrection));
-            m_ButtonMap.Add("scn.done.transcribe",new ButtonWorkflowItem(TransitionID.DoneTranscribe));
+            m_ButtonMap.Add("scn.done.transcribe",new ButtonWorkflowItem(TransitionID.DONETRANSCRIBE_TRNS));
             // Close goes back to the archive only when the report can be saved.
             m_ButtonMap.Add("scn.close",          new ButtonWorkflowItem(TransitionID.TransitionBackToArchive, enButtonConstraint.CanSave));
 
@@ -342,7 +342,7 @@ namespace REPEDIT
                     if (m_ButtonMap.ContainsKey(LeadingButton))
                         return m_ButtonMap[LeadingButton].TransitionID;
                 }
-                return TransitionID.Invalid;
+                return TransitionID.UNKNOWN_TRNS;
             }
         }
 

@@ -198,13 +198,13 @@ namespace REPMAIN
         }
 
         /// <summary>
-        /// Mapped by numeric value onto WF_TransitionID, so both enums must share their numbering.
+        /// Mapped by numeric value onto TransitionID, so both enums must share their numbering.
         /// </summary>
-        public static WF_Workflow.WF_TransitionID __GetAllowedWorkflowOperation(int context_id)
+        public static TransitionID __GetAllowedWorkflowOperation(int context_id)
         {
             Enum ret = RepMain.Instance.GetAllowedWorkflowOperation(context_id);
 
-            return (WF_Workflow.WF_TransitionID)Convert.ToInt32(ret);
+            return (TransitionID)Convert.ToInt32(ret);
         }
 
         
@@ -338,12 +338,12 @@ namespace REPMAIN
         }
         
         /// <summary>
-        /// This goes to the REPUI browser singleton directly rather than through RepMain. The UIDs
+        /// This goes to the REPUI browser singleton (through RepMain's LockSpecificStudyMode). The UIDs
         /// arrive as one null-terminated ANSI string.
         /// </summary>
         public static unsafe void __SetLockSpecificStudyMode(sbyte* sUIDs)
         {
-            REPUI.Browser.Instance.SetLockSpecificStudyMode(new string(sUIDs));
+            RepMain.Instance.SetLockSpecificStudyMode(new string(sUIDs));
         }
 
 

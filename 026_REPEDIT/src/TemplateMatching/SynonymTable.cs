@@ -77,7 +77,7 @@ namespace TemplateMatching
 			}
 			else
 			{
-				Infra.Log.Error(UPLib.Package.PackageID.REPIDMLib, 
+				Infra.Log.Error(Infra.PackageID.REPEDIT, 
 					"get_cannonic_values was entered with null vals.");
 			}
 			return null;

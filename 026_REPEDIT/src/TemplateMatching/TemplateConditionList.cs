@@ -140,28 +140,28 @@ namespace TemplateMatching
 			num_hits = 0;
 			if (context == null)
 			{
-				Infra.Log.Error(UPLib.Package.PackageID.REPIDMLib, 
+				Infra.Log.Error(Infra.PackageID.REPEDIT, 
 					"evaluate was called with null context.");
 				return false;
 			}
 			if (wf == null)
 			{
 				Infra.Log.Error(
-					UPLib.Package.PackageID.REPIDMLib, 
+					Infra.PackageID.REPEDIT, 
 					"evaluate was called with null weight function.");
 				return false;
 			}
 			if (tables == null)
 			{
 				Infra.Log.Error(
-					UPLib.Package.PackageID.REPIDMLib, 
+					Infra.PackageID.REPEDIT, 
 					"evaluate was called with null tables.");
 				return false;
 			}
 			if (backup_tags == null)
 			{
 				Infra.Log.Error(
-					UPLib.Package.PackageID.REPIDMLib, 
+					Infra.PackageID.REPEDIT, 
 					"evaluate was called with null backup_tags.");
 				return false;
 			}

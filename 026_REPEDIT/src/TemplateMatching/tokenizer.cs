@@ -238,12 +238,12 @@ namespace TemplateMatching
 		{
 			if (tag == null || tag == string.Empty)
 			{
-				Infra.Log.Error(UPLib.Package.PackageID.REPIDMLib, "cannonize failed, tag is empty.");
+				Infra.Log.Error(Infra.PackageID.REPEDIT, "cannonize failed, tag is empty.");
 				return;
 			}
 			if (tables == null)
 			{
-				Infra.Log.Error(UPLib.Package.PackageID.REPIDMLib, "cannonize failed, tables is null.");
+				Infra.Log.Error(Infra.PackageID.REPEDIT, "cannonize failed, tables is null.");
 				return;
 			}
 			SynonymTable table;
@@ -432,7 +432,7 @@ namespace TemplateMatching
 			}
 			else
 			{
-				Infra.Log.Error(UPLib.Package.PackageID.REPIDMLib, "remove_cannonic_values tag is null.");
+				Infra.Log.Error(Infra.PackageID.REPEDIT, "remove_cannonic_values tag is null.");
 			}
 		}
 		

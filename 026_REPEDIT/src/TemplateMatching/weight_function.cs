@@ -196,7 +196,7 @@ namespace TemplateMatching
 			}
 			else
 			{
-				Infra.Log.Error(UPLib.Package.PackageID.REPIDMLib, 
+				Infra.Log.Error(Infra.PackageID.REPEDIT, 
 					"get_backup_tags entered with null context.");
 			}
 			return ret;
@@ -256,13 +256,13 @@ namespace TemplateMatching
 						return kv.Value;
 					}
 				}
-				Infra.Log.Error(UPLib.Package.PackageID.REPIDMLib, 
+				Infra.Log.Error(Infra.PackageID.REPEDIT, 
 					string.Format("get_weight_function failed to find a weight function for {0}.",
 					context.OriginalContext));
 			}
 			else
 			{
-				Infra.Log.Error(UPLib.Package.PackageID.REPIDMLib, 
+				Infra.Log.Error(Infra.PackageID.REPEDIT, 
 					"get_weight_function was entered with a null context.");
 			}
 			return null;
