@@ -46,7 +46,7 @@ namespace Tests.REPMAIN
             public EditorMode GetAllowedEditorOperation(int context_id, out EditorErrorCode error_code) { error_code = EditorErrorCode.OK; return EditorMode.NoReport; }
             public TransitionID GetAllowedWorkflowOperation(int context_id) { return TransitionID.SIGN_TRNS; }
             public bool IsAllowedLoadingImages() { return true; }
-            public void SetBarModels(WNDM.WNDM_IBarModel h, WNDM.WNDM_IBarModel r, WNDM.WNDM_IBarModel w) { }
+            public void SetBarModels(global::WNDM.WNDM_IBarModel h, global::WNDM.WNDM_IBarModel r, global::WNDM.WNDM_IBarModel w) { }
             public void ToggleEditor() { }
             public Form editorForm { get { return null; } }
             public Form templateEditorForm { get { return null; } }
@@ -59,7 +59,7 @@ namespace Tests.REPMAIN
             public void CheckReportEditorAfterStartup() { }
             public bool HandleRecovery() { return false; }
             public bool uiInitialized { get { return true; } }
-            public event WNDM.BarClickHandler ProduceClickEvent;
+            public event global::WNDM.BarClickHandler ProduceClickEvent;
             public event ReportingEventHandler ProduceCommandEvent;
             public void AddCrnTextToSR(string sCrnText) { }
         }
