@@ -116,6 +116,13 @@ namespace Infra
                 tags[tagName] = value;
         }
 
+        public void RemoveTag(string tagName)
+        {
+            Dictionary<string, string> tags = Tags(m_ptrMsg);
+            lock (m_messages)
+                tags.Remove(tagName);
+        }
+
         /// <summary>The values of a multi-valued tag (value multiplicity), split at '\\'.</summary>
         public List<string> GetTagWithVM(string tagName)
         {

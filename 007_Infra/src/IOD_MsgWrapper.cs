@@ -31,6 +31,18 @@ namespace Infra
             init(pMsg, CopyFlag.COPY, OwnerFlag.OWNER);
         }
 
+        public IOD_MsgWrapper(IntPtr pMsg, CopyFlag copy, OwnerFlag owner) : this((IOD_Msg*)pMsg, copy, owner)
+        {
+        }
+
+        public IOD_MsgWrapper(IntPtr pMsg, CopyFlag copy) : this((IOD_Msg*)pMsg, copy)
+        {
+        }
+
+        public IOD_MsgWrapper(IntPtr pMsg) : this((IOD_Msg*)pMsg)
+        {
+        }
+
         /// <summary>
         /// Disposes resources that are managed by .NET garbage collector
         /// </summary>

@@ -119,6 +119,7 @@ namespace Infra
 			, SAVE_TRNS
 			, PRELIMINARY_SIGN_TRNS
 			, UNKNOWN_TRNS
+			, REVERT_TRNS
 	}
 
 	public enum TmrOperationsManaged
@@ -142,7 +143,9 @@ namespace Infra
 		TMR_MSTREP_QUERY,
 		TMR_BURN_REQUEST,
 		TMR_COPY_OP,
-		TMR_DELETE_OP
+		TMR_DELETE_OP,
+		TMR_RECORD_INSERT,
+		TMR_TRANS_COMMIT
 	}
 
 	public enum SerializationMethod : int

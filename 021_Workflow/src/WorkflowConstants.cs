@@ -15,6 +15,9 @@ namespace Workflow
 		public const string s_strStatusReviewed = "REVIEWED";
 		public const string s_strStatusApproved = "APPROVED";
 		public const string s_strStatusFinal = "FINAL";
+		public const string s_strStatusDictated = "DICTATED";
+		public const string s_strStatusSentToCorrect = "SENT_TO_CORRECT";
+		public const string s_strStatusCorrected = "CORRECTED";
 	}
 
 	/// <summary>

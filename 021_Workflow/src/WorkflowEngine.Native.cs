@@ -126,6 +126,9 @@ namespace Workflow
 		public string StateTypeWetRead { get { return WorkflowConstants.s_strStatusWetRead; } }
 		public string StateTypeReviewed { get { return WorkflowConstants.s_strStatusReviewed; } }
 		public string StateTypeApproved { get { return WorkflowConstants.s_strStatusApproved; } }
+		public string StateTypeDictated { get { return WorkflowConstants.s_strStatusDictated; } }
+		public string StateTypeSentToCorrect { get { return WorkflowConstants.s_strStatusSentToCorrect; } }
+		public string StateTypeCorrected { get { return WorkflowConstants.s_strStatusCorrected; } }
 
 		/// <summary>
 		/// The pending indicator status of a status; empty when it has none.

@@ -401,7 +401,7 @@ namespace REPCORE
             String sNewState = workflowEngine.GetStateType(workflowEngine.GetNextStatus());
             TransitionID transitionId = workflowEngine.GetCurrentTransitionID();
 
-            bool bIsRegeneration = transitionId == TransitionID.DoRevert;
+            bool bIsRegeneration = transitionId == TransitionID.REVERT_TRNS;
 
             UpdateCustomTagsForSign(customTagDictionary, workflowEngine, sNewState, transitionId,
                 bShouldSignDigitally, bIsAppendingReport, bIsRegeneration, multipleAccessionsManager, report, upManager);

@@ -284,7 +284,7 @@ namespace REPCORE
             int iStudyCount = context.LinkedStudyCount;
 
 
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     346, "RenderReports").Debug(
                 "RenderReports started iStudyCount = ({0}) sUserId = ({1}) sNextStatus = ({2})", iStudyCount, sUserId, sNextStatus);
@@ -298,7 +298,7 @@ namespace REPCORE
                 // We have Linked Studies
                 if (iStudyCount >= 1)
                 {
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                    Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     356, "RenderReports").Debug("RenderReports rendering the primary report.");
                     //render primary report
@@ -306,10 +306,10 @@ namespace REPCORE
 
                     // A cleared copy of the primary study message is used, so the primary study
                     // itself is not passed in.
-                    IOD_MsgWrapper msg = new IOD_MsgWrapper(context.PrimaryStudy, CopyFlag.COPY_CLEAR);
-                    if (Logger.IsLevelActive(PkgID.LIB_RESOURCE_ID_U, LogLevel.DEBUG))
+                    IOD_MsgWrapper msg = new IOD_MsgWrapper(context.PrimaryStudy, CopyFlag.COPY);
+                    if (Logger.IsLevelActive(PkgID.REP, LogLevel.DEBUG))
                     {
-                        Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                        Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     361, "RenderReports").Debug("RenderReports: Render Primary Study");
                         msg.Print();
@@ -324,7 +324,7 @@ namespace REPCORE
                         oRenderedReport = new RenderedReport(context, oSerializedReport, false);
                         if (oRenderedReport == null)
                         {
-                            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     370, "RenderReports").Error("RenderReports: Failed to create RenderedReport object for the Primary Study");
                             status = Status.FAIL;
@@ -336,7 +336,7 @@ namespace REPCORE
                     }
                     else
                     {
-                        Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                        Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     380, "RenderReports").Error("RenderReports: Failed to Render Primary Study");
                         status = Status.FAIL;
@@ -348,14 +348,14 @@ namespace REPCORE
                         int iCurrStudy = 0;
                         foreach (IOD_MsgWrapper msgLinked in context.LinkedStudiesList)
                         {
-                            if (Logger.IsLevelActive(PkgID.LIB_RESOURCE_ID_U, LogLevel.DEBUG))
+                            if (Logger.IsLevelActive(PkgID.REP, LogLevel.DEBUG))
                             {
-                                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                                Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     392, "RenderReports").Debug("RenderReports: Study #{0}:", iCurrStudy);
                                 msgLinked.Print();
                             }
-                            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     396, "RenderReports").Debug("RenderReports rendering linked study ({0})", iCurrStudy);
 
@@ -369,7 +369,7 @@ namespace REPCORE
                             }
                             else
                             {
-                                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                                Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     404, "RenderReports").Error("RenderReports: Failed to create RenderedReport object for linked Study #{0}:", iCurrStudy);
                                 status = Status.FAIL;
@@ -400,7 +400,7 @@ namespace REPCORE
                         }
                         else
                         {
-                            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     425, "RenderReports").Error("RenderReports: Failed to create RenderedReport object for Study");
                             status = Status.FAIL;
@@ -408,7 +408,7 @@ namespace REPCORE
                     }
                     else
                     {
-                        Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                        Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     431, "RenderReports").Error("RenderReports: Failed to Render Study");
                         status = Status.FAIL;
@@ -417,7 +417,7 @@ namespace REPCORE
             }
             catch (Exception ex)
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     438, "RenderReports").Debug(
                     "RenderReports: Failed.", ex);
@@ -436,7 +436,7 @@ namespace REPCORE
                 }
             }
 
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     451, "RenderReports").Debug("RenderReports exit, status = {0}.", status);
             return status;
@@ -487,29 +487,29 @@ namespace REPCORE
         public virtual Status SaveRenderedReports(string nextStatus, SessionContextWrapper sessionContext, TransitionID transitionId, EventHandler completionHandler, TransitionID handleReportOperationType, bool shallEnqueueStore)
         {
             var stopwatch = Stopwatch.StartNew();
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     493, "SaveRenderedReports").Notice(string.Format("SaveRenderedReports entered. shallEnqueueStore: '{0}'", shallEnqueueStore));
 
             Status status;
             // More than one rendered report means a linked-study save. For example, a primary plus
             // two linked studies gives a count of 3, which is true.
-            bool isLinkedStudies = m_RenderedReportContainer.Count > 1;
-
             bool isReportContainerUninitialized = ((m_RenderedReportContainer == null) || (m_RenderedReportContainer.Count == 0));
+            bool isLinkedStudies = !isReportContainerUninitialized && m_RenderedReportContainer.Count > 1;
+
             bool isNextStatusUnidentified = string.IsNullOrEmpty(nextStatus);
             // An empty container or an empty next status fails without touching storage.
             if (isReportContainerUninitialized || isNextStatusUnidentified)
             {
                 if (isReportContainerUninitialized)
                 {
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                    Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     505, "SaveRenderedReports").Error("SaveRenderedReports the report container is uninitialized.");
                 }
                 if (isNextStatusUnidentified)
                 {
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                    Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     510, "SaveRenderedReports").Error("SaveRenderedReports GetNextStatus returned empty status.");
                 }
@@ -521,7 +521,7 @@ namespace REPCORE
                  if (shallEnqueueStore) // No need to wait for the result
                      HandleRenderedReportsResult(status, sessionContext, isLinkedStudies, transitionId, completionHandler, stopwatch, handleReportOperationType);
  
-                 Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                 Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     527, "SaveRenderedReports").Notice("SaveRenderedReports exit, status = {0}.", status);
 
@@ -562,7 +562,7 @@ namespace REPCORE
                 }
             }
 
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     575, "SaveRenderedReports").Notice("SaveRenderedReports exit, status = {0}.", status);
 
@@ -607,7 +607,7 @@ namespace REPCORE
             report.RemoveTag("TAMAR_ORIG_STUDY_INSTANCE_UID");
             report.RemoveTag("TAMAR_SERIES_INSTANCE_UID");
 
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     632, "HandleReportTags").Notice("HandleReportTags setting " + CommitBypassTypeToString(commitType));
             sessionContext.SetBypassCommit(commitType);
@@ -628,13 +628,13 @@ namespace REPCORE
         public virtual Status SaveReport(Report report, IOD_MsgWrapper saveToken, bool bUpdateImage, string nextStatus, SessionContextWrapper sessionContext, TransitionID transitionId, WL_CommitType commitType, TransitionID handleReportOperationType)
         {
             var stopwatch = Stopwatch.StartNew();
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     658, "SaveReport").Notice("SaveReport started.");
             // An empty next status fails before any tags are changed.
             if (string.IsNullOrEmpty(nextStatus))
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     662, "SaveReport").Error("SaveReport GetNextStatus returned empty status.");
                 return Status.FAIL;
@@ -648,7 +648,7 @@ namespace REPCORE
 
             Status status = SaveReports(reportSorageParams, shallEnqueueStore: false);
 
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     693, "SaveReport").Notice("SaveReport exit.");
 
@@ -661,7 +661,7 @@ namespace REPCORE
         /// </summary>
         private Status SaveReports(SaveReportsToStorageParams saveReportsToStorageParams, bool shallEnqueueStore)
         {
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     703, "SaveReports").Notice(string.Format("SaveReports started. {0}: '{1}'", "shallEnqueueStore", shallEnqueueStore));
 
@@ -676,7 +676,7 @@ namespace REPCORE
             {
                 Status status = T_SaveReportsToStorage(saveReportsToStorageParams);
 
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     717, "SaveReports").Notice("SaveReports exit.");
 
@@ -693,7 +693,7 @@ namespace REPCORE
         {
             SaveReportsToStorageParams saveReportsToStorageParams = o as SaveReportsToStorageParams;
             
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     726, "T_SaveReportsToStorage").Notice(string.Format("T_SaveReportsToStorage starting, shallEnqueueStore: '{0}'", saveReportsToStorageParams.ShallEnqueueStore));
             // Uses the caller's stopwatch when one was supplied, as SaveReport does, so the logged
@@ -712,7 +712,7 @@ namespace REPCORE
 
                 if (saveReport != enSaveReportResult.SUCCESS)
                 {
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                    Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     749, "T_SaveReportsToStorage").Error("T_SaveReportsToStorage failed error = {0}", saveReport);
                     status = Status.FAIL;
@@ -727,7 +727,7 @@ namespace REPCORE
                 HandleRenderedReportsResult(status, saveReportsToStorageParams.ContextWrapper, saveReportsToStorageParams.IsLinkedStudies, saveReportsToStorageParams.TransitionId,
                     saveReportsToStorageParams.CompletionHandler, stopwatch, saveReportsToStorageParams.HandleReportOperationType);
 
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     775, "T_SaveReportsToStorage").Notice(string.Format("T_SaveReportsToStorage exit, status = {0}, elapsed {1} ms", status, stopwatch.ElapsedMilliseconds));
 
@@ -753,7 +753,7 @@ namespace REPCORE
 
             //  Update the status tags for current study
             string reportCreationSystem = m_RenderedReportContainer[0].Report.GetTag("TAMAR_STUDY_REPORT_CREATION_SYSTEM");
-            IOD_MsgWrapper tagValues = new IOD_MsgWrapper(sessionContext.PrimaryStudy, CopyFlag.COPY_CLEAR);
+            IOD_MsgWrapper tagValues = new IOD_MsgWrapper(sessionContext.PrimaryStudy, CopyFlag.COPY);
             tagValues.SetTag("TAMAR_STUDY_REPORT_CREATION_SYSTEM", reportCreationSystem);
         }
 
@@ -1093,7 +1093,7 @@ namespace REPCORE
         /// </summary>
         protected virtual void serialize_report(REPSTOR.Report report, bool bForceSerialize = true)
         {
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1171, "serialize_report").Notice("serialize_report started.");
             try
@@ -1107,13 +1107,13 @@ namespace REPCORE
             }
             catch (Exception e)
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1184, "serialize_report").Error("serialize_report failed.", e);
                 throw e;
             }
 
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1187, "serialize_report").Notice("serialize_report exit.");
         }
@@ -1202,7 +1202,7 @@ namespace REPCORE
         protected void update_dicom_tag_replacer_imp(IOD_MsgWrapper msg)
         {
             ITagReplacer tagReplacer;
-            if ((m_tagReplacers != null) && (m_tagReplacers.TryGetValue(TagReplacerType.DICOM, out tagReplacer)))
+            if ((m_tagReplacers != null) && (m_tagReplacers.TryGetValue(TagReplacerType.DicomTagReplacer, out tagReplacer)))
             {
                 (tagReplacer as DicomTagReplacer).Update(msg);
             }
@@ -1217,11 +1217,11 @@ namespace REPCORE
                                                 IAutoTextTemplateContainer autoTextContainer,
                                                 CustomTagDictionary customTagDictionary)
         {
-            tagReplacers.Add(TagReplacerType.DICOM, new DicomTagReplacer(report));
-            tagReplacers.Add(TagReplacerType.CUSTOM, new CustomTagReplacer(customTagDictionary, m_oEditorConfiguration.ExportConfiguration.VueMotionServerName));
-            tagReplacers.Add(TagReplacerType.AUTOTEXT, new AutoTextTagReplacer(autoTextContainer, report));
-            tagReplacers.Add(TagReplacerType.SR, new SRTagReplacer(report != null ? report.parentProcedure : null, m_upManager));
-            tagReplacers.Add(TagReplacerType.RIS, new RISTagReplacer(report));
+            tagReplacers.Add(TagReplacerType.DicomTagReplacer, new DicomTagReplacer(report));
+            tagReplacers.Add(TagReplacerType.CustomTagReplacer, new CustomTagReplacer(customTagDictionary, m_oEditorConfiguration.ExportConfiguration.VueMotionServerName));
+            tagReplacers.Add(TagReplacerType.AutoTextTagReplacer, new AutoTextTagReplacer(autoTextContainer, report));
+            tagReplacers.Add(TagReplacerType.SRTagReplacer, new SRTagReplacer(report != null ? report.parentProcedure : null, m_upManager));
+            tagReplacers.Add(TagReplacerType.RISTagReplacer, new RISTagReplacer(report));
         }
         /// <summary>
         /// A separate set containing only the DICOM, CUSTOM and AUTOTEXT replacers, keyed by each
@@ -1243,7 +1243,7 @@ namespace REPCORE
         /// </summary>
         protected void LateReplaceTags(IOD_MsgWrapper msg)
         {
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1262, "LateReplaceTags").Notice("LateReplaceTags entered.");
             try
@@ -1252,12 +1252,12 @@ namespace REPCORE
             }
             catch (Exception e)
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1269, "LateReplaceTags").Error("LateReplaceTags failed.", e);
             }
 
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1271, "LateReplaceTags").Notice("LateReplaceTags exit.");
         }
@@ -1269,7 +1269,7 @@ namespace REPCORE
         /// </summary>
         protected void HandleSavingOfMasterTemplate(REPSTOR.Report dataReport)
         {
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1279, "HandleSavingOfMasterTemplate").Debug("HandleSavingOfMasterTemplate - enter");
             // Read before any template switch below. A sealed report that has no GUID is stamped
@@ -1281,7 +1281,7 @@ namespace REPCORE
                 {
                     if (!dataReport.HasMasterTemplateGUID)
                     {
-                        Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                        Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1290, "HandleSavingOfMasterTemplate").Debug("HandleSavingOfMasterTemplate - saving MasterTemplate GUID to Report IOD");
                         dataReport.MasterTemplateGUID = currentMasterTemplateGuid;
@@ -1293,14 +1293,14 @@ namespace REPCORE
                         IMasterTemplate existingTemplate = (IMasterTemplate)m_MasterTemplateContainer.FindByGUID(dataReport.MasterTemplateGUID);
                         if (existingTemplate != null)
                         {
-                            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1299, "HandleSavingOfMasterTemplate").Debug("HandleSavingOfMasterTemplate - Change MT according to GUID.");
                             MasterTemplate = existingTemplate;
                         }
                         else
                         {
-                            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1304, "HandleSavingOfMasterTemplate").Error("Retrieving Master Template from GUID failed, GUID is: {0}",dataReport.MasterTemplateGUID);
                         }
@@ -1313,13 +1313,13 @@ namespace REPCORE
                     preRenderedMT.ReplaceTags();
                     dataReport.MasterTemplate = preRenderedMT.Export(InternalEditorFormat);
                     preRenderedMT.Dispose();
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                    Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1316, "HandleSavingOfMasterTemplate").Debug("HandleSavingOfMasterTemplate - rendered MasterTemplate to Report IOD");
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                    Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1320, "HandleSavingOfMasterTemplate").Debug("HandleSavingOfMasterTemplate - report is a draft, do not create any MT data.");
                     // it is draft - nothing to do with MT
@@ -1330,7 +1330,7 @@ namespace REPCORE
             {
                 if ((dataReport.MasterTemplate != null) && (dataReport.MasterTemplate != RawData.Empty))
                 {
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                    Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1328, "HandleSavingOfMasterTemplate").Debug("HandleSavingOfMasterTemplate - use MasterTemplate from the report (Addendum scenario).");
                     // Later exports in an addendum flow use the template stored with the original
@@ -1339,12 +1339,12 @@ namespace REPCORE
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                    Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1333, "HandleSavingOfMasterTemplate").Debug("HandleSavingOfMasterTemplate - no MasterTemplate in the report, use chosen MT (Addendum scenario).");
                 }
             }
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1336, "HandleSavingOfMasterTemplate").Debug("HandleSavingOfMasterTemplate - leave");
         }
@@ -1359,7 +1359,7 @@ namespace REPCORE
         protected virtual void export_report(IProcessingDocument processingDocument,
 REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
         {
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1340, "export_report").Notice("export_report started.");
 
@@ -1393,7 +1393,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
 
             // Export HTML
             RawData exportedHTMLData = processingDocument.RenderReportWithCache("html", oRenderReportParams, oRenderReportSpecificOptions);
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1369, "export_report").Debug("export_report html data length = {0}", exportedHTMLData.length);
             // The HTML rendering is converted to the browser display format, MHT by default, as
@@ -1401,31 +1401,31 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             RawData exportedTextData = MHTMLHelper.ConvertFromHTML(exportedHTMLData.ToString(),
                                                                    BrowserDisplayExportFormat, 
                                                                    System.Text.Encoding.UTF8);
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1375, "export_report").Debug("export_report text data length = {0}", exportedTextData.length);
             RawData exportedAudioData = RawData.Empty;
 
             // Export XML
             RawData xmlData = processingDocument.RenderReportWithCache("docx", oRenderReportParams, oRenderReportSpecificOptions);
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1380, "export_report").Debug("export_report xml data length = {0}", xmlData.length);
             // Export Editor
             RawData editorData = processingDocument.Export(InternalEditorFormat);
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1383, "export_report").Debug("export_report editor data length = {0}", editorData.length);
             // Export Plain text for user signing on Add On
             ExportMode exportMode = m_oEditorConfiguration.ExportConfiguration.HTMLKeyImagesBehavior == ReportRenderingKeyImagesBehavior.SEPERATE ? ExportMode.WITH_BOUND_KEY_IMAGES : ExportMode.WITHOUT_BOUND_KEY_IMAGES;
             RawData plainTextData = processingDocument.Export(PlainTextExportFormat, exportMode);
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1387, "export_report").Debug("export_report PlainTextExport Format is {0}  - data length = {1}", PlainTextExportFormat, plainTextData.length);
             // When the plain text format is already HTML, that export is reused instead of
             // exporting a second time.
             RawData htmlData = PlainTextExportFormat == "html" ? plainTextData : processingDocument.Export("html", exportMode);
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1390, "export_report").Debug("export_report html data length = {0}", htmlData.length);
 
@@ -1437,7 +1437,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             if (m_CustomTagDictionary.ContainsKey(CustomTagsHelper.LinkedStudiesDictionaryName))
             {
                 linkedStudiesNotification = m_CustomTagDictionary[CustomTagsHelper.LinkedStudiesDictionaryName].Value;
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1397, "export_report").Debug("export_report adding Linked Studies notification:" + linkedStudiesNotification);
             }
@@ -1446,17 +1446,17 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             if (m_CustomTagDictionary.ContainsKey(CustomTagsHelper.MultipleReportForStudiesDictionaryName))
             {
                 multipleReportsForStudyNotification = m_CustomTagDictionary[CustomTagsHelper.MultipleReportForStudiesDictionaryName].Value;
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1403, "export_report").Debug("export_report adding multiple reports for Study notification:" + multipleReportsForStudyNotification);
             }
 
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1405, "export_report").Debug("export_report plain text data length = {0}", plainTextData.length);
             // Export Body Text for distribution
             RawData bodyTextData = processingDocument.PlainTextExport(DistributionExportFormat);
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1407, "export_report").Debug("export_report body text data length = {0}", bodyTextData.length);
             RawData impressionTextData = RawData.Empty;
@@ -1475,10 +1475,10 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 {
                     processingDocument.ImpressionTextExport(DistributionExportFormat, ImpressionSectionIdentifier, out impressionTextData, out bodyWithoutImpressionData);
                 }
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1424, "export_report").Debug("export_report impression text data length = {0}", impressionTextData.length);
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1425, "export_report").Debug("export_report body without impression text data length = {0}", bodyWithoutImpressionData.length);
             }
@@ -1492,7 +1492,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                                                                                                                                m_oEditorConfiguration.ExportConfiguration.PDFStructuredFieldsBehavior);
 
                 renderedPDFData = processingDocument.RenderReportWithCache("pdf", oRenderReportParams, oRenderReportSpecificOptionsPDF);
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1436, "export_report").Debug("export_report rendered PDF data length = {0}", renderedPDFData.length);
             }
@@ -1506,7 +1506,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                                                                                                                                m_oEditorConfiguration.ExportConfiguration.RTFStructuredFieldsBehavior);
 
                 renderedRTFData = processingDocument.RenderReportWithCache("rtf", oRenderReportParams, oRenderReportSpecificOptionsRTF);
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1446, "export_report").Debug("export_report rendered RTF data length = {0}", renderedRTFData.length);
             }
@@ -1543,7 +1543,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
 
             report.ReportStructuredFieldsAdditionalDetails = (ShouldStoreStructuredFieldsXml) ? structuredFieldXmlData : RawData.Empty;
 
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1484, "export_report").Notice("export_report exit.");
         }
@@ -1578,7 +1578,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 // same rule.
                 if ((m_oEditorConfiguration.ExportConfiguration.ShowNotificationOnWetReadReport) && (!m_oEditorConfiguration.ExportConfiguration.ShowPrelimNotificationOnWetReadReport))
                 {
-                    process_notification(processingDocument, TemplateType.WET_READ_MASTER_TEMPLATE.ToString(),
+                    process_notification(processingDocument, TemplateType.Wetread.ToString(),
                                          m_TemplateManager.ChooseWetreadMasterTemplate,
                                          ref m_WetreadMasterTemplateData,
                                          m_TemplateManager.CurrentWetreadMasterTemplate,
@@ -1590,7 +1590,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             {
                 if ((m_oEditorConfiguration.ExportConfiguration.ShowNotificationOnReviewedReport) && (!m_oEditorConfiguration.ExportConfiguration.ShowPrelimNotificationOnReviewedReport))
                 {
-                    process_notification(processingDocument, TemplateType.REVIEWED_MASTER_TEMPLATE.ToString(),
+                    process_notification(processingDocument, TemplateType.Reviewed.ToString(),
                                          m_TemplateManager.ChooseReviewedMasterTemplate,
                                          ref m_ReviewedMasterTemplateData,
                                          m_TemplateManager.CurrentReviewedMasterTemplate,
@@ -1604,7 +1604,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 (IsReviewedReport && m_oEditorConfiguration.ExportConfiguration.ShowPrelimNotificationOnReviewedReport) ||
                 (IsWetreadReport && m_oEditorConfiguration.ExportConfiguration.ShowPrelimNotificationOnWetReadReport))
             {
-                process_notification(processingDocument, TemplateType.PRELIMINARY_MASTER_TEMPLATE.ToString(),
+                process_notification(processingDocument, TemplateType.Preliminary.ToString(),
                                      m_TemplateManager.ChoosePreliminaryMasterTemplate,
                                      ref m_PreliminaryMasterTemplateData,
                                      m_TemplateManager.CurrentPreliminaryMasterTemplate,
@@ -1617,7 +1617,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                     var strMessage = IsWetreadReport ? "CFG is set to 1 for both show_prelim_notification_on_wet_read_report and show_notification_on_wet_read_report flags." + 
                                              "So adding preliminary notification on wetread report" : "CFG is set to 1 for both show_prelim_notification_on_reviewed_report and show_notification_on_reviewed_report flags." +
                                              "So adding preliminary notification on reviewed report";
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                    Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1531, "process_notification_on_report"
                                     ).Error(strMessage);
@@ -1628,7 +1628,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             {
                 if (m_oEditorConfiguration.ExportConfiguration.ShowNotificationOnApprovedReport)
                 {
-                    process_notification(processingDocument, TemplateType.APPROVED_MASTER_TEMPLATE.ToString(),
+                    process_notification(processingDocument, TemplateType.Approved.ToString(),
                                          m_TemplateManager.ChooseApprovedMasterTemplate,
                                          ref m_ApprovedMasterTemplateData,
                                          m_TemplateManager.CurrentApprovedMasterTemplate,
@@ -1639,7 +1639,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             {
                 if (m_oEditorConfiguration.ExportConfiguration.ShowNotificationOnFinalReport)
                 {
-                    process_notification(processingDocument, TemplateType.FINAL_MASTER_TEMPLATE.ToString(),
+                    process_notification(processingDocument, TemplateType.Final.ToString(),
                                          m_TemplateManager.ChooseFinalMasterTemplate,
                                          ref m_FinalMasterTemplateData,
                                          m_TemplateManager.CurrentFinalMasterTemplate,
@@ -1661,7 +1661,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
         {
             if (masterTemplateData == null)
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1554, "process_notification").Warning("RenderReport got empty " + transition + " master template. Try to obtain from CFG.");
                 chooseMasterTemplate();
@@ -1673,7 +1673,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                    Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1562, "process_notification").Error("RenderReport no " + transition + " master template.");
                     throw new Exception("Failed to render " + transition + ", master template is missing");
@@ -1694,7 +1694,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
         {
             if (m_AddendumMasterTemplate == null)
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1576, "ProcessAddendum").Warning("ProcessAddendum got empty addendum master template. Try to obtain from CFG.");
                 m_TemplateManager.ChooseAddendumMasterTemplate();
@@ -1705,7 +1705,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                    Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1584, "ProcessAddendum").Error("ProcessAddendum no addendum master template.");
                     throw new Exception("Failed to render addendum, master template is missing");
@@ -2033,7 +2033,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             }
             catch (Exception e)
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1876, "InitializeCfg").Error("DocumentManagerBase failed to read plain text export format.", e);
             }
@@ -2052,7 +2052,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             ServerGracePeriodParam serverGracePeriodParam, out Workflow.WorkflowReasonCode ReasonCode)
         {
             ReasonCode = Workflow.WorkflowReasonCode.UNDEFINED;
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+            Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1904, "RenderLinkedReport").Debug("RenderLinkedReport started.");
 
@@ -2066,7 +2066,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             }
             catch (Exception e)
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1915, "RenderLinkedReport").Error("RenderLinkedReport CreateContextFromLinkedStudy failed.", e);
                 ReasonCode = Workflow.WorkflowReasonCode.ERROR_READING_LINKED_STUDY;
@@ -2074,19 +2074,19 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             }
             if (LinkedContext == null)
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1921, "RenderLinkedReport").Error("RenderLinkedReport CreateContextFromLinkedStudy returned null.");
                 ReasonCode = Workflow.WorkflowReasonCode.ERROR_READING_LINKED_STUDY;
                 return null;
             }
 
-            if (Logger.IsLevelActive(PkgID.LIB_RESOURCE_ID_U, LogLevel.DEBUG))
+            if (Logger.IsLevelActive(PkgID.REP, LogLevel.DEBUG))
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1927, "RenderLinkedReport").Debug("RenderLinkedReport: Linked study context:");
-                IOD_MsgWrapper msgLinked = new IOD_MsgWrapper(LinkedContext.PrimaryStudy, CopyFlag.COPY_CLEAR);
+                IOD_MsgWrapper msgLinked = new IOD_MsgWrapper(LinkedContext.PrimaryStudy, CopyFlag.COPY);
                 msgLinked.Print();
             }
 
@@ -2101,7 +2101,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 LinkedReport = m_multipleAccessionsManager.CreateLinkedReport(sLinkedStudyIUIDs, sLinkedWorkitemIds, m_report, LinkedContext.PrimaryStudy);
                 if (LinkedReport == null)
                 {
-                    Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                    Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1938, "RenderLinkedReport").Error("RenderLinkedReport create_linked_report returned null.");
                     ReasonCode = Workflow.WorkflowReasonCode.ERROR_READING_LINKED_REPORT;
@@ -2110,7 +2110,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             }
             catch (CreatingLinkedReportException cLinkedReportException)
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1945, "RenderLinkedReport").Error("RenderLinkedReport create_linked_report failed.", cLinkedReportException);
                 // A fetch timeout is reported separately, so the workflow can tell it apart from a
@@ -2124,13 +2124,13 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             Report oSerializedLinkedReport = RenderReport(LinkedReport, sUserId, sNextStatus, bPrepareForSign, true, m_multipleAccessionsManager.IsMultipleReportForStudy, bIsRegeneratedReport, serverGracePeriodParam, false, out ReasonCode);
             if (oSerializedLinkedReport == null)
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U,
+                Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1956, "RenderLinkedReport").Error("RenderLinkedReport failed to render report.");
                 return null;
             }
 
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1960, "RenderLinkedReport").Debug("RenderLinkedReport exit.");
             //construct RenderedReport from the linked report
@@ -2143,7 +2143,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
         /// </summary>
         private REPSTOR.Report RenderPrimaryLinkedReport(IOD_MsgWrapper LinkedStudy, REPSTOR.Report report, string sUserId, string sNextStatus, bool bPrepareForSign, bool bIsMultipleReportFroStudy, bool bIsRegeneratedReport, ServerGracePeriodParam serverGracePeriodParam, out Workflow.WorkflowReasonCode ReasonCode)
         {
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1975, "RenderPrimaryLinkedReport").Debug("RenderPrimaryLinkedReport entered.");
 
@@ -2161,7 +2161,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
         private REPSTOR.Report RenderReport(REPSTOR.Report report, string sUserId, string sNextStatus, bool bPrepareForSign, bool bIsMultipleStudies, bool bIsMultipleReportFroStudy, bool bIsRegeneratedReport,
             ServerGracePeriodParam serverGracePeriodParam, bool bForceSerialization, out Workflow.WorkflowReasonCode ReasonCode)
         {
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                 "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                 1996, "RenderReport").Debug("entered.");
 
@@ -2237,7 +2237,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 m_reportReviewManager.PrepareForSign(serializedReport);
 
             stopwatch.Stop();
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2061, "RenderReport").Debug("=== RenderReport === PrepareForSign = {0}", stopwatch.ElapsedMilliseconds);
 
@@ -2246,7 +2246,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             serializedReport.IncrementVersion();
 
             m_multipleAccessionsManager.PrepareForSign(serializedReport);
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2066, "RenderReport").Debug("RenderReport after PrepareForSign status = {0}", status);
             // The status is checked only after the review manager, the version bump and the
@@ -2265,7 +2265,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             // export. Each returns USER_ABORTED with nothing stored.
             if (!fireRenditionProgressEvent())
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2081, "RenderReport").Debug("RenderReport was aborted after PrepareForSign.");
                 ReasonCode = Workflow.WorkflowReasonCode.USER_ABORTED;
@@ -2285,7 +2285,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             }
 
             stopwatch.Stop();
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2098, "RenderReport").Debug("=== RenderReport === PopulateEmptyStructuredFields = {0}", stopwatch.ElapsedMilliseconds);
 
@@ -2293,13 +2293,13 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             stopwatch.Start();
             serialize_report(serializedReport, bForceSerialization);
             stopwatch.Stop();
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2106, "RenderReport").Debug("=== RenderReport === serialize_report = {0}", stopwatch.ElapsedMilliseconds);
 
             if (!fireRenditionProgressEvent())
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2110, "RenderReport").Debug("RenderReport was aborted after serialize_report.");
                 ReasonCode = Workflow.WorkflowReasonCode.USER_ABORTED;
@@ -2312,7 +2312,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             restore_audio();
 
             stopwatch.Stop();
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2121, "RenderReport").Debug("=== RenderReport === restore_audio = {0}", stopwatch.ElapsedMilliseconds);
 
@@ -2323,7 +2323,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             HandleSavingOfMasterTemplate(serializedReport);
 
             stopwatch.Stop();
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2129, "RenderReport").Debug("=== RenderReport === HandleSavingOfMasterTemplate = {0}", stopwatch.ElapsedMilliseconds);
 
@@ -2346,13 +2346,13 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
 
             if (!fireRenditionProgressEvent())
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2148, "RenderReport").Debug("RenderReport was aborted after export_report.");
                 ReasonCode = Workflow.WorkflowReasonCode.USER_ABORTED;
                 return null;
             }
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2153, "RenderReport").Debug("=== RenderReport === export_report = {0}", stopwatch.ElapsedMilliseconds);
 
@@ -2372,7 +2372,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             m_CustomTagHelper.UpdateCustomTagsForSign(m_CustomTagDictionary, m_workflowEngine, ShouldSignDigitally, IsAppendingReport, m_multipleAccessionsManager, serializedReport, m_upManager);
             update_dicom_tag_replacer_imp(serializedReport);
             sw.Stop();
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2170, "PrepareForSign").Debug("=== RenderReport === update_replacers = {0}", sw.ElapsedMilliseconds);
 
@@ -2380,7 +2380,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             sw.Start();
             RenderingDocument.RestoreOriginalColors(m_oEditorConfiguration.ColorCodingConfiguration.AlwaysRemoveColorsOnSign, false, true);
             sw.Stop();
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2178, "PrepareForSign").Debug("=== RenderReport === RestoreOriginalColors = {0}", sw.ElapsedMilliseconds);
 
@@ -2388,7 +2388,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             sw.Start();
             LateReplaceTags(serializedReport);
             sw.Stop();
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2194, "PrepareForSign").Debug("=== RenderReport === LateReplaceTags = {0}", sw.ElapsedMilliseconds);
 
@@ -2398,7 +2398,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 sw.Start();
                 RenderingDocument.ProcessDefaultFields();
                 sw.Stop();
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2204, "PrepareForSign").Debug("=== RenderReport === ProcessDefaultFields = {0}", sw.ElapsedMilliseconds);
             }
@@ -2410,7 +2410,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
         /// </summary>
         protected bool UpdateSignWithIntegrationTag(Report report)
         {
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2211, "UpdateSignWithIntegrationTag").Debug("UpdateSignWithIntegrationTag entered.");
             string indicationValue = null;
@@ -2420,13 +2420,13 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
             {
                 indicationValue = m_bRISWithPACSReporting.Value ? m_sIntegrationIndicationTrueValue : m_sIntegrationIndicationFalseValue; // true/false according to risWithPacs flag
                 report.SetTag(m_sTagIndicationForIntegration, indicationValue);
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2217, "UpdateSignWithIntegrationTag").Debug("UpdateSignWithIntegrationTag - Indication for integration tag was set to: {0}.", indicationValue);
             }
             else
             {
-                Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2221, "UpdateSignWithIntegrationTag").Debug("UpdateSignWithIntegrationTag - Didn't update indication for integration tag");
                 return true;
@@ -2441,7 +2441,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
         /// </summary>
         protected bool SetFirstSignByTag(Report report, string sUserId, string nextStatus)
         {
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2228, "SetFirstSignByTag").Debug("SetFirstSignByTag entered.");
             if (!string.IsNullOrEmpty(m_oEditorConfiguration.WorkflowConfiguration.FirstSignedByStatus))
@@ -2454,14 +2454,14 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                         String.IsNullOrEmpty(report.GetTag(m_oEditorConfiguration.WorkflowConfiguration.FirstSignedBylTag)))
                     {
                         report.SetTag(m_oEditorConfiguration.WorkflowConfiguration.FirstSignedBylTag, sUserId);
-                        Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+                        Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2235, "SetFirstSignByTag").Debug("SetFirstSignByTag - first sign by tag set successfully");
                         return true;
                     }
                 }
             }
-            Logger.CreateMessage(PkgID.LIB_RESOURCE_ID_U, 
+            Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2239, "SetFirstSignByTag").Debug("SetFirstSignByTag - Didn't update first sign by tag");
             return false;

@@ -36,45 +36,45 @@ namespace REPCORE
             EditorConfigurationBuilderHelper helper = new EditorConfigurationBuilderHelper(configurationLevel, sUserName, sGroupName);
             //GENERAL
             string sLocalFileDirectory = m_LocalRootTree.get_DefaultValue(sUserName + @"\reports\files\last_directory_entered", string.Empty);
-            Logger.CreateMessage(PkgID.REPCORE).Debug("BuildEditorConfiguration sLocalFileDirectory = {0}.", sLocalFileDirectory);
+            Logger.CreateMessage(PkgID.REP).Debug("BuildEditorConfiguration sLocalFileDirectory = {0}.", sLocalFileDirectory);
 
             // A read has four parts: the section, the key, a default for when no value is found,
             // and the level to read at. Any nonzero integer counts as true, for example 2 gives
             // true. The default here is 0, so this is off unless it is set.
             bool bDoubleNewLineOnNewParagraph = Convert.ToBoolean(helper.CFGManager.GetIntegerValue(@"applications\mediprime\reports\editor", @"two_new_lines_on_new_paragraph", 0, helper.UserName, helper.GroupName, helper.ConfigurationLevel));
-            Logger.CreateMessage(PkgID.REPCORE).Debug("BuildEditorConfiguration bDoubleNewLineOnNewParagraph = {0}.", bDoubleNewLineOnNewParagraph);
+            Logger.CreateMessage(PkgID.REP).Debug("BuildEditorConfiguration bDoubleNewLineOnNewParagraph = {0}.", bDoubleNewLineOnNewParagraph);
 
             // The default is 1, so this is on unless it is explicitly set to 0.
             bool bAlwaysSendInputPositionChangedOnSelect = Convert.ToBoolean(helper.CFGManager.GetIntegerValue(@"applications\mediprime\reports\editor", @"always_send_input_position_changed_on_select", 1, helper.UserName, helper.GroupName, helper.ConfigurationLevel));
-            Logger.CreateMessage(PkgID.REPCORE).Debug("BuildEditorConfiguration bAlwaysSendInputPositionChangedOnSelect = {0}.", bAlwaysSendInputPositionChangedOnSelect);
+            Logger.CreateMessage(PkgID.REP).Debug("BuildEditorConfiguration bAlwaysSendInputPositionChangedOnSelect = {0}.", bAlwaysSendInputPositionChangedOnSelect);
 
             // The default is 1, so this is on unless it is explicitly set to 0.
             bool bRemoveLastCrlfWhenLoadingDocument = Convert.ToBoolean(helper.CFGManager.GetIntegerValue(@"applications\mediprime\reports\editor", @"remove_last_crlf_when_loading_document", 1, helper.UserName, helper.GroupName, helper.ConfigurationLevel));
-            Logger.CreateMessage(PkgID.REPCORE).Debug("BuildEditorConfiguration bRemoveLastCrlfWhenLoadingDocument = {0}.", bRemoveLastCrlfWhenLoadingDocument);
+            Logger.CreateMessage(PkgID.REP).Debug("BuildEditorConfiguration bRemoveLastCrlfWhenLoadingDocument = {0}.", bRemoveLastCrlfWhenLoadingDocument);
 
             // The default is 1, so this is on unless it is explicitly set to 0.
             bool bUseFastTextSnapshot = Convert.ToBoolean(helper.CFGManager.GetIntegerValue(@"applications\mediprime\reports\editor", @"use_fast_text_snapshot", 1, helper.UserName, helper.GroupName, helper.ConfigurationLevel));
-            Logger.CreateMessage(PkgID.REPCORE).Debug("BuildEditorConfiguration bUseFastTextSnapshot = {0}.", bUseFastTextSnapshot);
+            Logger.CreateMessage(PkgID.REP).Debug("BuildEditorConfiguration bUseFastTextSnapshot = {0}.", bUseFastTextSnapshot);
 
             // This is read from the prior_link section, not the editor section. The default is 1,
             // so it is on.
             bool bEnablePriorLink = Convert.ToBoolean(helper.CFGManager.GetIntegerValue(@"applications\mediprime\reports\prior_link", @"enable", 1, helper.UserName, helper.GroupName, helper.ConfigurationLevel));
-            Logger.CreateMessage(PkgID.REPCORE).Debug("BuildEditorConfiguration bEnablePriorLink = {0}.", bEnablePriorLink);
+            Logger.CreateMessage(PkgID.REP).Debug("BuildEditorConfiguration bEnablePriorLink = {0}.", bEnablePriorLink);
 
             // The key is enable_wip_features, not the name of the variable. The default is 0, so
             // it is off.
             bool bRSNAFeaturesEnabled = Convert.ToBoolean(helper.CFGManager.GetIntegerValue(@"applications\mediprime\reports", @"enable_wip_features", 0, helper.UserName, helper.GroupName, helper.ConfigurationLevel));
-            Logger.CreateMessage(PkgID.REPCORE).Debug("BuildEditorConfiguration bRSNAFeaturesEnabled = {0}.", bRSNAFeaturesEnabled);
+            Logger.CreateMessage(PkgID.REP).Debug("BuildEditorConfiguration bRSNAFeaturesEnabled = {0}.", bRSNAFeaturesEnabled);
 
             // The default is 1, so the paste shortcut behaves as plain paste unless it is set to
             // 0.
             bool bPasteShortcutReactsAsPastePlainTextByDefault = Convert.ToBoolean(helper.CFGManager.GetIntegerValue(@"applications\mediprime\reports\editor", @"paste_shortcut_reacts_as_paste_plain_text_by_default", 1, helper.UserName, helper.GroupName, helper.ConfigurationLevel));
-            Logger.CreateMessage(PkgID.REPCORE).Debug("BuildEditorConfiguration bPasteShortcutReactsAsPastePlainTextByDefault = {0}.", bPasteShortcutReactsAsPastePlainTextByDefault);
+            Logger.CreateMessage(PkgID.REP).Debug("BuildEditorConfiguration bPasteShortcutReactsAsPastePlainTextByDefault = {0}.", bPasteShortcutReactsAsPastePlainTextByDefault);
 
             // Enum.ToObject does not check the integer, so an unknown number passes through as an
             // unnamed value. The default is 0.
             MessageFilterOptions msgFilterOptions = (MessageFilterOptions)(Enum.ToObject(typeof(MessageFilterOptions), helper.CFGManager.GetIntegerValue(@"applications\mediprime\reports\editor", @"message_filter_options", 0, helper.UserName, helper.GroupName, helper.ConfigurationLevel)));
-            Logger.CreateMessage(PkgID.REPCORE).Debug("BuildEditorConfiguration msgFilterOptions = {0}.", msgFilterOptions);
+            Logger.CreateMessage(PkgID.REP).Debug("BuildEditorConfiguration msgFilterOptions = {0}.", msgFilterOptions);
             
             //CAPITALIZATION
             CapitalizationConfiguration capitalizationConfiguration = BuildCapitalizationConfiguration(helper);

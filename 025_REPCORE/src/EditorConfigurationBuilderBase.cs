@@ -202,7 +202,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse FieldOption({0}), choosing default.", e, fo);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse FieldOption({0}), choosing default.", e, fo);
                     fieldOption = FieldOption.SMART_SELECTION;
                 }
                 // The custom text is read before the type is parsed, because the
@@ -216,13 +216,13 @@ namespace REPCORE
                     // downgraded to EMPTY, not to the KEEP_FIELD default.
                     if (emptyPriorsFieldDefaultValueType == DefaultFieldValue.DEFAULT_FIELD_TEXT && string.IsNullOrWhiteSpace(emptyPriorsFieldText))
                     {
-                        Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("BuildFieldConfigurationBase - empty_priors_field_default_value_type is set to DEFAULT_FIELD_TEXT, but empty_priors_field_custom_text is undefined. Use EMPTY instead");
+                        Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("BuildFieldConfigurationBase - empty_priors_field_default_value_type is set to DEFAULT_FIELD_TEXT, but empty_priors_field_custom_text is undefined. Use EMPTY instead");
                         emptyPriorsFieldDefaultValueType = DefaultFieldValue.EMPTY;
                     }
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse DefaultFieldValue({0}), choosing default.", e, emptyPriorsFieldDefaultValueTypeString);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse DefaultFieldValue({0}), choosing default.", e, emptyPriorsFieldDefaultValueTypeString);
                     emptyPriorsFieldDefaultValueType = DefaultFieldValue.KEEP_FIELD;
                 }
                 //insert priors text field indications
@@ -292,7 +292,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse DefaultObjectInsertionPoint({0}), choosing default.", e, defaultObjectInsertionPointStr);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse DefaultObjectInsertionPoint({0}), choosing default.", e, defaultObjectInsertionPointStr);
                     defaultObjectInsertionPoint = ObjectInsertionPoint.BOTTOM;
                 }
                 placeholderImageColor = reportsSubtree.GetValue("placeholder_image_color", @"Black");
@@ -384,7 +384,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse AnalysisTableExportMode({0}), choosing default.", e, analysisTableExportModeString);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse AnalysisTableExportMode({0}), choosing default.", e, analysisTableExportModeString);
                     analysisTableExportMode = AnalysisTableExportMode.CONVERT_TABLES_IN_EDITOR;
                 }
             }
@@ -412,7 +412,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse ReportRenderingHyperlinkBehaviour({0}), choosing default.", e, hyperlinksBehaviorString);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingHyperlinkBehaviour({0}), choosing default.", e, hyperlinksBehaviorString);
                     pdfHyperlinksBehavior = ReportRenderingHyperlinkBehaviour.REMOVE_ALL_HYPERLINKS;
                 }
                 string keyImagesBehaviorString = pdfParams.GetValue("key_images_behavior", ReportRenderingKeyImagesBehavior.REMOVE_ALL_KEY_IMAGES.ToString());
@@ -422,7 +422,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse ReportRenderingKeyImagesBehavior({0}) for PDF, choosing default.", e, keyImagesBehaviorString);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingKeyImagesBehavior({0}) for PDF, choosing default.", e, keyImagesBehaviorString);
                     pdfKeyImagesBehavior = ReportRenderingKeyImagesBehavior.REMOVE_ALL_KEY_IMAGES;
                 }
                 string analysisBehaviorString = pdfParams.GetValue("analysis_behavior", ReportRenderingAnalysisBehavior.REMOVE_ALL_ANALYSES.ToString());
@@ -432,7 +432,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse ReportRenderingAnalysisBehavior({0}) for PDF, choosing default.", e, analysisBehaviorString);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingAnalysisBehavior({0}) for PDF, choosing default.", e, analysisBehaviorString);
                     pdfAnalysisBehavior = ReportRenderingAnalysisBehavior.REMOVE_ALL_ANALYSES;
                 }
                 string structuredFieldsBehaviorString = pdfParams.GetValue("structured_fields_behavior", ReportRenderingStructuredFieldsBehavior.PRESERVE_AND_STORE_SEPERATELY.ToString());
@@ -442,7 +442,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse ReportRenderingStructuredFieldsBehavior({0}) for PDF, choosing default.", e, structuredFieldsBehaviorString);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingStructuredFieldsBehavior({0}) for PDF, choosing default.", e, structuredFieldsBehaviorString);
                     pdfStructuredFieldsBehavior = ReportRenderingStructuredFieldsBehavior.PRESERVE_AND_STORE_SEPERATELY;
                 }
             }
@@ -465,7 +465,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse ReportRenderingKeyImagesBehavior({0}) for HTML, choosing default.", e, keyImagesBehaviorString);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingKeyImagesBehavior({0}) for HTML, choosing default.", e, keyImagesBehaviorString);
                     htmlKeyImagesBehavior = ReportRenderingKeyImagesBehavior.PROVIDE;
                 }
             }
@@ -492,7 +492,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse ReportRenderingHyperlinkBehaviour({0}) for RTF, choosing default.", e, hyperlinksBehaviorString);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingHyperlinkBehaviour({0}) for RTF, choosing default.", e, hyperlinksBehaviorString);
                     rtfHyperlinksBehavior = ReportRenderingHyperlinkBehaviour.TRANSFER_RAW_TAGS;
                 }
                 string keyImagesBehaviorString = rtfParams.GetValue("key_images_behavior", ReportRenderingKeyImagesBehavior.REMOVE_ALL_KEY_IMAGES.ToString());
@@ -502,7 +502,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse ReportRenderingKeyImagesBehavior({0}) for RTF, choosing default.", e, keyImagesBehaviorString);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingKeyImagesBehavior({0}) for RTF, choosing default.", e, keyImagesBehaviorString);
                     rtfKeyImagesBehavior = ReportRenderingKeyImagesBehavior.REMOVE_ALL_KEY_IMAGES;
                 }
                 string analysisBehaviorString = rtfParams.GetValue("analysis_behavior", ReportRenderingAnalysisBehavior.REMOVE_ALL_ANALYSES.ToString());
@@ -512,7 +512,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse ReportRenderingAnalysisBehavior({0}) for RTF, choosing default.", e, analysisBehaviorString);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingAnalysisBehavior({0}) for RTF, choosing default.", e, analysisBehaviorString);
                     rtfAnalysisBehavior = ReportRenderingAnalysisBehavior.REMOVE_ALL_ANALYSES;
                 }
                 string structuredFieldsBehaviorString = rtfParams
@@ -523,7 +523,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse ReportRenderingStructuredFieldsBehavior({0}) for RTF, choosing default.", e, structuredFieldsBehaviorString);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingStructuredFieldsBehavior({0}) for RTF, choosing default.", e, structuredFieldsBehaviorString);
                     rtfStructuredFieldsBehavior = ReportRenderingStructuredFieldsBehavior.PRESERVE_AND_STORE_SEPERATELY;
                 }
             }
@@ -810,7 +810,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error(
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Error(
                         "BuildStructuredFieldsConfigurationBase Failed to parse StructuredFieldBracketsStyle, using default value.", e);
                 }
                 
@@ -832,7 +832,7 @@ namespace REPCORE
                     if (!Enum.TryParse(policyStr, true, out fieldPolicy))
                     {
                         fieldPolicy = NextFieldPolicy.SelectOnly;
-                        Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("BuildStructuredFieldsConfigurationBase Failed to parse next_field_policy_when_choosing_an_option value {0} setting value to default NextFieldPolicy.SelectOnly", policyStr);
+                        Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("BuildStructuredFieldsConfigurationBase Failed to parse next_field_policy_when_choosing_an_option value {0} setting value to default NextFieldPolicy.SelectOnly", policyStr);
                     }
                 }
                 else
@@ -1177,7 +1177,7 @@ namespace REPCORE
                 if (timeToWaitForPriorsBookmarks < 1 || timeToWaitForPriorsBookmarks > 300)
                 {
                     timeToWaitForPriorsBookmarks = defaultTimeToWaitForLiveHyperlinks;
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Debug("BuildLiveHyperlinksConfigurationBase - time_to_wait_for_priors_bookmarks_in_seconds is not valid. Setting value to {0}", timeToWaitForPriorsBookmarks);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Debug("BuildLiveHyperlinksConfigurationBase - time_to_wait_for_priors_bookmarks_in_seconds is not valid. Setting value to {0}", timeToWaitForPriorsBookmarks);
                 }
                 deleteHyperlinksDeletedFromExam = Convert.ToBoolean(liveHyperlinksCfgSubtree.GetIntegerValue("live_hyperlinks_deletion", 1));
                 var notAllBookmarksLoadedNotificationTypeCfgStr = liveHyperlinksCfgSubtree.GetValue("not_all_bookmarks_loaded_notification_type", NotificationType.None.ToString());
@@ -1188,7 +1188,7 @@ namespace REPCORE
                 catch (Exception ex)
                 {
                     notAllBookmarksLoadedNotificationType = NotificationType.None;
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("BuildLiveHyperlinksConfigurationBase - invalid CFG value({0}) for key not_all_bookmarks_loaded_notification_type", notAllBookmarksLoadedNotificationTypeCfgStr, ex);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("BuildLiveHyperlinksConfigurationBase - invalid CFG value({0}) for key not_all_bookmarks_loaded_notification_type", notAllBookmarksLoadedNotificationTypeCfgStr, ex);
                 }
                 deleteHyperlinksDeletedFromPriorsExam = Convert.ToBoolean(liveHyperlinksCfgSubtree.GetIntegerValue("notify_text_deletion_on_update", 0));
             }
@@ -1352,7 +1352,7 @@ namespace REPCORE
                 catch (Exception ex)
                 {
                     scrollToPolicy = ScrollToFieldType.PageStart;
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("invalid CFG value scroll_to_type", ex);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("invalid CFG value scroll_to_type", ex);
                 }
                 automaticScrollDistance = editorCfgSubtree.GetIntegerValue("lines_to_jump_in_autoscroll", 2);
             }
@@ -1451,7 +1451,7 @@ namespace REPCORE
             }
             catch (Exception e)
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse structuredFieldOptionPossibleShortcutType({0}), choosing default.", e, structuredFieldOptionShortcutType.ToString());
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse structuredFieldOptionPossibleShortcutType({0}), choosing default.", e, structuredFieldOptionShortcutType.ToString());
             }
             var appendFieldPossibleShortcutType = new[]{FieldOptionShortcutType.ARROW_UP_DOWN,
                 FieldOptionShortcutType.NUMBERS, FieldOptionShortcutType.FUNCTION_KEYS};
@@ -1461,7 +1461,7 @@ namespace REPCORE
             }
             catch (Exception e)
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse appendFieldOptionPossibleShortcutType({0}), choosing default.", e, structuredFieldAppendOptionShortcutType.ToString());
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse appendFieldOptionPossibleShortcutType({0}), choosing default.", e, structuredFieldAppendOptionShortcutType.ToString());
             }
 
             KeyboardShortcutsConfigurationBase keyboardShorcutsConfigurationBase =
@@ -1493,7 +1493,7 @@ namespace REPCORE
                 // Names are matched case-insensitively.
                 if (!Enum.TryParse(keyString, true, out parsedType))
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse FieldOptionShortcutType({0}), for key <{1}> , choosing default  <{2}>.", keyString, cfgKeyName, defaultType.ToString());
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse FieldOptionShortcutType({0}), for key <{1}> , choosing default  <{2}>.", keyString, cfgKeyName, defaultType.ToString());
                     parsedType = defaultType;
                 }
             }
@@ -1586,13 +1586,13 @@ namespace REPCORE
                             }
                             catch (Exception ex)
                             {
-                                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("BuildCharactersMappingConfiguration found unknown mapping for key {0}", ex, characterMappingItem.GetKeyName());
+                                Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("BuildCharactersMappingConfiguration found unknown mapping for key {0}", ex, characterMappingItem.GetKeyName());
                             }
                         }
                     }
                 }
                 else
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("BuildCharactersMappingConfiguration \"editor\\character_mapping\" was not found");
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("BuildCharactersMappingConfiguration \"editor\\character_mapping\" was not found");
             }
 
             REPINFRA.CharactersMappingConfigurationBase charactersMappingConfigurationBase
@@ -1637,24 +1637,24 @@ namespace REPCORE
                     }
                     catch (Exception ex)
                     {
-                        Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("BuildSymbolDropDownConfiguration - Invalid symbol read from configuration.", ex);
+                        Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("BuildSymbolDropDownConfiguration - Invalid symbol read from configuration.", ex);
                     }
                     iter.NextVal();
                 }
                 if (symbols.Count == 0)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("BuildSymbolDropDownConfiguration - No symbols are defined.");
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("BuildSymbolDropDownConfiguration - No symbols are defined.");
                 }
             }
             else
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("BuildSymbolDropDownConfiguration - Symbol list not defined.");
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("BuildSymbolDropDownConfiguration - Symbol list not defined.");
             }
             // This only warns and does not trim the list. With the default 2 by 2 grid, a fifth
             // symbol triggers it.
             if (symbolsInWidth * symbolsInHeight < symbols.Count)
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("BuildSymbolDropDownConfiguration - Too many symbols are defined for the specified grid size.");
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("BuildSymbolDropDownConfiguration - Too many symbols are defined for the specified grid size.");
             }
 
             var symbolDropDownConfigurationBase = new REPINFRA.SymbolDropDownConfigurationBase
@@ -1766,7 +1766,7 @@ namespace REPCORE
                 }
                 catch (Exception exc)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("BuildSpellerConfiguration Failed to parse dictionary option.", exc);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("BuildSpellerConfiguration Failed to parse dictionary option.", exc);
                     dictionaryOption = enDictionaryOption.AllDictionaries;
                 }
                 grammarCheckLinkTimer = spellcheckerSubtreeWrapper.GetIntegerValue("grammar_checker_timer_interval", 2000);
@@ -1838,7 +1838,7 @@ namespace REPCORE
             }
             catch (Exception ex)
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("BuildSpellerConfiguration Failed to load dictionary from CFG.", ex);
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("BuildSpellerConfiguration Failed to load dictionary from CFG.", ex);
             }
 
             object systemDictionaryVar = null;
@@ -1849,7 +1849,7 @@ namespace REPCORE
             }
             catch (Exception ex)
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("BuildSpellerConfiguration Failed to load system dictionary from CFG.", ex);
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("BuildSpellerConfiguration Failed to load system dictionary from CFG.", ex);
             }
 
             object sOptions = null;
@@ -1861,7 +1861,7 @@ namespace REPCORE
             }
             catch (Exception ex)
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("BuildSpellerConfiguration Failed to load options from CFG.", ex);
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("BuildSpellerConfiguration Failed to load options from CFG.", ex);
             }
 
             REPINFRA.SpellerConfigurationBase spellerConfiguration =
@@ -1892,7 +1892,7 @@ namespace REPCORE
 
             if (!CFGHelperImp.ReadBlobDataToByteArray(cfgPath, cfgSubTreeName, ref blobArray))
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("failed to read spell checker system dictionary data or cfg not found - {0}", cfgPath);
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("failed to read spell checker system dictionary data or cfg not found - {0}", cfgPath);
                 return null;
             }
             String spellCheckerDictionary = System.Text.Encoding.UTF8.GetString(blobArray);
@@ -1901,7 +1901,7 @@ namespace REPCORE
             // null is returned.
             if (string.IsNullOrEmpty(spellCheckerDictionary))
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("failed to read spell checker system dictionary data GetString failed {0}", cfgPath);
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("failed to read spell checker system dictionary data GetString failed {0}", cfgPath);
                 return null;
             }
 
@@ -1919,7 +1919,7 @@ namespace REPCORE
             // without decoding.
             if (!CFGHelperImp.ReadBlobDataToByteArray(userPath, cfgSubTreeName, ref blobArray))
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("failed to read spell checker options data or cfg not found.");
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("failed to read spell checker options data or cfg not found.");
                 return null;
             }
 
@@ -2161,7 +2161,7 @@ namespace REPCORE
                         languagesSubTree.GetValue("context"), languagesSubTree.GetValue("display_name"),
                         languagesSubTree.GetKeyName(),
                         String.Compare("True",languagesSubTree.GetValue("initial_training_performed", "False"),true)==0);
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Debug
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Debug
                             (string.Format("read language config  ID:{0}  DisplayName:{1}  Context:{2}  Culture:{3} ",
                             languageConfig.ID,languageConfig.DisplayName, languageConfig.Context, languageConfig.Culture));
                     result.Add(languageConfig);
@@ -2422,7 +2422,7 @@ namespace REPCORE
                 // This TryParse is case-sensitive, so the recovery mode name must match exactly.
                 if (!Enum.TryParse<enRecoveryMechanismType>(recoveryModeCfg, out recoveryMechanism))
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse recovery_mode({0}), choosing default ({1}).", recoveryModeCfg, enRecoveryMechanismType.NONE.ToString());
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse recovery_mode({0}), choosing default ({1}).", recoveryModeCfg, enRecoveryMechanismType.NONE.ToString());
                     recoveryMechanism = enRecoveryMechanismType.NONE;
                 }
                 writeCacheTimeInterval = recoveryCfgSubtree.GetIntegerValue("recovery_timer_interval_in_sec", 10);
@@ -2465,7 +2465,7 @@ namespace REPCORE
                 }
                 else
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Debug("BuildWorkflowConfiguration spooler\\disable_grace_period_system_wide was set to 1 - disable grace period");
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Debug("BuildWorkflowConfiguration spooler\\disable_grace_period_system_wide was set to 1 - disable grace period");
                 }
                 ignoreGracePeriodInShutdown = Convert.ToBoolean(reportItemsSubtree.GetIntegerValue("ignore_grace_period_in_shutdown", 1));
                 gracePeriodSaveToServer = Convert.ToBoolean(reportItemsSubtree.GetIntegerValue("save_to_server_before_grace_period", 0));
@@ -2476,7 +2476,7 @@ namespace REPCORE
                 String transactionsAlertsModeCfg = reportItemsSubtree.GetValue("transactions_alerts_mode", enTransactionsAlertsMode.MessageBoxDialog.ToString());
                 if (!Enum.TryParse<enTransactionsAlertsMode>(transactionsAlertsModeCfg, out transactionsAlertsMode))
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse TransactionsAlertsMode({0}), choosing default.", transactionsAlertsModeCfg);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse TransactionsAlertsMode({0}), choosing default.", transactionsAlertsModeCfg);
                     transactionsAlertsMode = enTransactionsAlertsMode.MessageBoxDialog;
                 }
                 // The fast and slow signing modes are read from child paths of the spooler
@@ -2484,13 +2484,13 @@ namespace REPCORE
                 String fastSigningModeCfg = reportItemsSubtree.GetValue("fast\\signing_mode", enSigningMode.SigningAndDialog.ToString());
                 if (!Enum.TryParse<enSigningMode>(fastSigningModeCfg, out fastModeSigningMode))
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse FastSigningMode({0}), choosing default.", fastSigningModeCfg);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse FastSigningMode({0}), choosing default.", fastSigningModeCfg);
                     fastModeSigningMode = enSigningMode.SigningAndDialog;
                 }
                 String slowSigningModeCfg = reportItemsSubtree.GetValue("slow\\signing_mode", enSigningMode.AsynchronousFullBlocking.ToString());
                 if (!Enum.TryParse<enSigningMode>(slowSigningModeCfg, out slowModeSigningMode))
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse SlowSigningMode({0}), choosing default.", slowSigningModeCfg);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse SlowSigningMode({0}), choosing default.", slowSigningModeCfg);
                     slowModeSigningMode = enSigningMode.AsynchronousFullBlocking;
                 }
             }
@@ -2538,7 +2538,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse ePrintOnSignMode({0}), choosing default.", e, printOnSignModeStr);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ePrintOnSignMode({0}), choosing default.", e, printOnSignModeStr);
                     printOnSignMode = enPrintOnSignMode.LP_MODEL;
                 }
             }
@@ -2631,7 +2631,7 @@ namespace REPCORE
                 // false.
                 string useSystemLevelTemplateConfigValue = reportsCfgSubTree.GetValue("system_level_template_mode","false").ToLower();
                 useSystemLevelTemplateMode = (useSystemLevelTemplateConfigValue == "1") || (useSystemLevelTemplateConfigValue == "true");
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Info("system_level_template_mode is " + (useSystemLevelTemplateMode ? "true" : "false") + " (cfg = " + useSystemLevelTemplateConfigValue +")");
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Info("system_level_template_mode is " + (useSystemLevelTemplateMode ? "true" : "false") + " (cfg = " + useSystemLevelTemplateConfigValue +")");
                 // Tag and status are lower-cased here, so comparisons made with them should also
                 // be done in lower case.
                 firstSignedByTag = reportsCfgSubTree.GetValue("first_signed_by_tag", string.Empty).ToLower();
@@ -2684,7 +2684,7 @@ namespace REPCORE
                 }
                 catch (Exception exp)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("Failed to load addendum template from CFG.", exp);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("Failed to load addendum template from CFG.", exp);
                     mTemplate = null;
                     readCfgSuccess = false;
                 }
@@ -2723,7 +2723,7 @@ namespace REPCORE
             }
             catch (Exception exp)
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("Failed to load template from CFG.", exp);
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("Failed to load template from CFG.", exp);
                 enableReviewReport = false;
             }
 
@@ -2764,7 +2764,7 @@ namespace REPCORE
                 }
                 catch (Exception exp)
                 {
-                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("Failed to load template from CFG.", exp);
+                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("Failed to load template from CFG.", exp);
                     mTemplate = null;
                     readCFGSuccess = false;
                 }
@@ -2777,7 +2777,7 @@ namespace REPCORE
                     if (!Enum.TryParse<ContextPaneMode>(cpMode, true, out contextPaneMode))
                     {
                         contextPaneMode = ContextPaneMode.SIDE_BY_SIDE;
-                        Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Warning("failed to parse ContextPaneMode({0}), choosing default.", cpMode);
+                        Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ContextPaneMode({0}), choosing default.", cpMode);
                     }
                 }
             }
@@ -2813,7 +2813,7 @@ namespace REPCORE
                     }
                     else
                     {
-                        Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("TranslateEscapeSequences: Error parsing parameter '{0}' - ends with single \\", str);
+                        Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("TranslateEscapeSequences: Error parsing parameter '{0}' - ends with single \\", str);
                     }
                 }
                 else
@@ -2897,7 +2897,7 @@ namespace REPCORE
             }
             catch (Exception ex)
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("GetPossibleKeyboardShortcutsConfiguration failed:", ex);
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("GetPossibleKeyboardShortcutsConfiguration failed:", ex);
                 res = defaultValues;
             }
 
@@ -2947,7 +2947,7 @@ namespace REPCORE
                     }
                     else
                     {
-                        Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("Wrong CFG parameter for the Editor Capitalizer- ends with single \\");
+                        Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("Wrong CFG parameter for the Editor Capitalizer- ends with single \\");
                     }
                 }
                 else
@@ -3006,7 +3006,7 @@ namespace REPCORE
         private static ISet<Infra.TransitionID> ParseTransitionsFromCFG(
             Qualerex.pacs.cfgbrg.CFG_SubTree_Wrapper transitionsSubTree)
         {
-            Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Debug("ParseTransitionsFromCFG started.");
+            Ic::Logger.CreateMessage(Ic::PkgID.REP).Debug("ParseTransitionsFromCFG started.");
             ISet<Infra.TransitionID> transitions = new HashSet<Infra.TransitionID>();
             if (!transitionsSubTree.IsNULL())
             {
@@ -3017,18 +3017,18 @@ namespace REPCORE
                     var transitionName = transitionsSubTree.GetValue(String.Empty, i);
                     try
                     {
-                        Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Debug("ParseTransitionsFromCFG trying to parse transitionName({0})", transitionName);
+                        Ic::Logger.CreateMessage(Ic::PkgID.REP).Debug("ParseTransitionsFromCFG trying to parse transitionName({0})", transitionName);
                         Infra.TransitionID transitionID = (Infra.TransitionID)Enum.Parse(typeof(Infra.TransitionID),
                             transitionName);
                         transitions.Add(transitionID);
                     }
                     catch (Exception ex)
                     {
-                        Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("ParseTransitionsFromCFG Failed to parse TransitionID.", ex);
+                        Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("ParseTransitionsFromCFG Failed to parse TransitionID.", ex);
                     }
                 }
             }
-            Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Debug("ParseTransitionsFromCFG ended.");
+            Ic::Logger.CreateMessage(Ic::PkgID.REP).Debug("ParseTransitionsFromCFG ended.");
             return transitions;
         }
 
@@ -3110,12 +3110,12 @@ namespace REPCORE
                                     }
                                     else
                                     {
-                                        Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Debug("ReadDiagnosticAideCFGTree() - inside organ code ({0}) tree. Failed to add values for findings tubtree #{1}, code ({2}) ", orgainCode,finIter, findingCode ?? "NULL");
+                                        Ic::Logger.CreateMessage(Ic::PkgID.REP).Debug("ReadDiagnosticAideCFGTree() - inside organ code ({0}) tree. Failed to add values for findings tubtree #{1}, code ({2}) ", orgainCode,finIter, findingCode ?? "NULL");
                                     }
                                 }
                                 else
                                 {
-                                    Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Debug("ReadDiagnosticAideCFGTree() - inside organ code ({0}) tree, subtree #{1} could not be reached. continuing.", orgainCode, finIter);
+                                    Ic::Logger.CreateMessage(Ic::PkgID.REP).Debug("ReadDiagnosticAideCFGTree() - inside organ code ({0}) tree, subtree #{1} could not be reached. continuing.", orgainCode, finIter);
                                 }
                             }
                             // A mapping is added even when none of its findings were accepted.
@@ -3124,13 +3124,13 @@ namespace REPCORE
                     }
                     else
                     {
-                        Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Debug("ReadDiagnosticAideCFGTree() - organ tree #{0} could not be reached. continuing.", organsCounter);
+                        Ic::Logger.CreateMessage(Ic::PkgID.REP).Debug("ReadDiagnosticAideCFGTree() - organ tree #{0} could not be reached. continuing.", organsCounter);
                     }
                 }
             }
             else
             {
-                Ic::Logger.CreateMessage(Ic::PkgID.REPCORE).Error("ReadDiagnosticAideCFGTree() - diagnostic_aide CFG tree could not be reached");
+                Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("ReadDiagnosticAideCFGTree() - diagnostic_aide CFG tree could not be reached");
             }
             return res;
         }

@@ -250,7 +250,7 @@ namespace REPCORE
 
                 if (!m_bAllowMultipleAccessions)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("multiple accessions not allowed.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("multiple accessions not allowed.");
                     return;
                 }
 
@@ -258,7 +258,7 @@ namespace REPCORE
                 // Every other setting is read only when multiple accessions are allowed; the early
                 // return above leaves them at defaults.
                 m_bDialogLaunchFilterByTime = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_by_time", Convert.ToInt32(DEFAULT_DIALOG_LAUNCH_FILTER_BY_TIME)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterByTime({0})", m_bDialogLaunchFilterByTime);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterByTime({0})", m_bDialogLaunchFilterByTime);
                 if (m_bDialogLaunchFilterByTime)
                 {
                     double filterTimeDifference = multiple_accessions_branch.GetDoubleValue("filter_by_time_difference_hours", DEFAULT_DIALOG_LAUNCH_FILTER_BY_TIME_DIFFERENCE_HOURS);
@@ -268,114 +268,114 @@ namespace REPCORE
                     }
                     catch (Exception exc)
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("error converting hours difference {0} to TimeSpan.", exc, filterTimeDifference);
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("error converting hours difference {0} to TimeSpan.", exc, filterTimeDifference);
                         // An out-of-range hour count in the configuration falls back to no time
                         // limit.
                         m_DialogLaunchFilterTimeDifference = TimeSpan.MaxValue;
                     }
 
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_FilterTimeDifference({0})", m_DialogLaunchFilterTimeDifference);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_FilterTimeDifference({0})", m_DialogLaunchFilterTimeDifference);
                 }
 
                 //Status
                 m_bFilterByStatus = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_by_status", Convert.ToInt32(DEFAULT_FILTER_BY_STATUS)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterByStatus({0})", m_bFilterByStatus);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterByStatus({0})", m_bFilterByStatus);
                 m_lstStatusFilterList = null;
                 if (m_bFilterByStatus)
                 {
                     string statusVals = multiple_accessions_branch.GetValue("filter_by_status_vals", DEFAULT_FILTER_BY_STATUS_VALS);
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("filter_by_status_vals({0})", statusVals);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("filter_by_status_vals({0})", statusVals);
                     m_lstStatusFilterList = statusVals.Split(',');
                 }
 
                 //BBP-15819 filter by orders status
                 m_bFilterByOrderStatus = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_by_order_status", Convert.ToInt32(DEFAULT_FILTER_BY_ORDER_STATUS)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterByOrderStatus({0})", m_bFilterByOrderStatus);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterByOrderStatus({0})", m_bFilterByOrderStatus);
                 m_lstOrderStatusFilterList = null;
                 if (m_bFilterByOrderStatus)
                 {
                     string statusVals = multiple_accessions_branch.GetValue("filter_by_order_status_vals", DEFAULT_FILTER_BY_ORDER_STATUS_VALS);
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Init() filter_by_order_status_vals({0})", statusVals);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Init() filter_by_order_status_vals({0})", statusVals);
                     m_lstOrderStatusFilterList = statusVals.Split(',', ';');
                     
                     m_bFilterEmptyOrderStatus = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_empty_order_status", Convert.ToInt32(DEFAULT_FILTER_EMPTY_ORDER_STATUS)));
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Init() m_bFilterEmptyOrderStatus({0})", m_bFilterEmptyOrderStatus);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Init() m_bFilterEmptyOrderStatus({0})", m_bFilterEmptyOrderStatus);
                 }
 
                 //BBP-13653 filter by site ID.
                 m_bFilterBySiteId = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_by_site_id", Convert.ToInt32(DEFAULT_FILTER_BY_SITE_ID)));
-            	Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterBySiteId({0})", m_bFilterBySiteId);
+            	Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterBySiteId({0})", m_bFilterBySiteId);
 
                 //BBP-14198 filter by departments.
                 m_bFilterByDepartments = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_by_departments", Convert.ToInt32(DEFAULT_FILTER_BY_DEPARTMENTS)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterByDepartments({0})", m_bFilterByDepartments);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterByDepartments({0})", m_bFilterByDepartments);
                 if (m_bFilterByDepartments) {
                     string departmentVals = multiple_accessions_branch.GetValue("filter_by_department_vals", DEFAULT_FILTER_BY_DEPARTMENT_VALS);
                     m_lstDepartmentFilterList = String.IsNullOrEmpty(departmentVals) ? new List<string>() : departmentVals.Split(',').Select(p => p.Trim()).ToList();
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("filter_by_department_vals({0})", departmentVals);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("filter_by_department_vals({0})", departmentVals);
                 }
 
                 //BBP-11955 filter by time range.
                 m_bFilterByTimeRange = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_by_time_range", Convert.ToInt32(DEFAULT_FILTER_BY_TIME_RANGE)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterByTimeRange({0})", m_bFilterByTimeRange);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterByTimeRange({0})", m_bFilterByTimeRange);
                 if (m_bFilterByTimeRange)
                 {
                     m_TimeRangeInDays = Convert.ToInt32(multiple_accessions_branch.GetIntegerValue("filter_by_time_range_in_days", DEFAULT_FILTER_TIME_RANGE_DAYS));
                     if (m_TimeRangeInDays < 0)
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("can not set filter_by_time_range_in_days to {0}. Reverting to default ({1}).", m_TimeRangeInDays, DEFAULT_FILTER_TIME_RANGE_DAYS);
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("can not set filter_by_time_range_in_days to {0}. Reverting to default ({1}).", m_TimeRangeInDays, DEFAULT_FILTER_TIME_RANGE_DAYS);
                         // A negative day count reverts to 7 days; zero is kept and means the same
                         // day only.
                         m_TimeRangeInDays = DEFAULT_FILTER_TIME_RANGE_DAYS;
                     }
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_TimeRangeInDays({0})", m_TimeRangeInDays);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_TimeRangeInDays({0})", m_TimeRangeInDays);
                 }
 
                 //Only Orders and Only Studies
                 m_bFilterProcedureWithoutOrdersOnly = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_only_orders", Convert.ToInt32(DEFAULT_FILTER_ONLY_ORDERS)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterProcedureWithoutOrders({0})", m_bFilterProcedureWithoutOrdersOnly);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterProcedureWithoutOrders({0})", m_bFilterProcedureWithoutOrdersOnly);
 
                 m_bFilterProcedureWithoutStudies = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_only_studies", Convert.ToInt32(DEFAULT_FILTER_ONLY_STUDIES)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterProcedureWithoutStudies({0})", m_bFilterProcedureWithoutStudies);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterProcedureWithoutStudies({0})", m_bFilterProcedureWithoutStudies);
 
                 //Has report and is already linked
                 m_bFilterStudiesWithReport = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_studies_with_report", Convert.ToInt32(DEFAULT_FILTER_STUDIES_WITH_REPORT)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterStudiesWithReport({0})", m_bFilterStudiesWithReport);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterStudiesWithReport({0})", m_bFilterStudiesWithReport);
 
                 m_bFilterStudiesWithReport = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_studies_with_report", Convert.ToInt32(DEFAULT_FILTER_STUDIES_WITH_REPORT)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterStudiesWithReport({0})", m_bFilterStudiesWithReport);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterStudiesWithReport({0})", m_bFilterStudiesWithReport);
 
                 m_bFilterStudiesAlreadyLinked = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("filter_studies_already_linked", Convert.ToInt32(DEFAULT_FILTER_STUDIES_ALREADY_LINKED)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterStudiesAlreadyLinked({0})", m_bFilterStudiesAlreadyLinked);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bFilterStudiesAlreadyLinked({0})", m_bFilterStudiesAlreadyLinked);
 
                 m_bAllowLinkingAfterSign = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("allow_linking_after_sign", Convert.ToInt32(DEFAULT_ALLOW_LINKING_AFTER_SIGN)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bAllowLinkingAfterSign({0})", m_bAllowLinkingAfterSign);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bAllowLinkingAfterSign({0})", m_bAllowLinkingAfterSign);
                 if (m_bAllowLinkingAfterSign)
                 {
                     // After-sign linking for everyone also applies to administration sessions, so
                     // the separate setting is not read.
                     m_bAllowLinkingAfterSignForAdministration = m_bAllowLinkingAfterSign;
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bAllowLinkingAfterSignForAdministration({0}) - CFG value ignored as m_bAllowLinkingAfterSign is true", m_bAllowLinkingAfterSignForAdministration);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bAllowLinkingAfterSignForAdministration({0}) - CFG value ignored as m_bAllowLinkingAfterSign is true", m_bAllowLinkingAfterSignForAdministration);
                 }
                 else
                 {
                     m_bAllowLinkingAfterSignForAdministration = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("allow_linking_after_sign_administration", Convert.ToInt32(m_bAllowLinkingAfterSign)));
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bAllowLinkingAfterSignForAdministration({0})", m_bAllowLinkingAfterSignForAdministration);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bAllowLinkingAfterSignForAdministration({0})", m_bAllowLinkingAfterSignForAdministration);
                 }
 
                 m_bCreateLinkedOrderAccordingToCurrProcLocation = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("create_linked_order_according_to_curr_proc_location", Convert.ToInt32(DEFAULT_CREATE_LINKED_ORDER_ACCORDING_TO_CURRENT_PROC_LOCATION)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bCreateLinkedOrderAccordingToCurrProcLocation({0})", m_bCreateLinkedOrderAccordingToCurrProcLocation);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bCreateLinkedOrderAccordingToCurrProcLocation({0})", m_bCreateLinkedOrderAccordingToCurrProcLocation);
 
                 m_bCreateStudiesForOrders = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("create_studies_for_orders", Convert.ToInt32(DEFAULT_CREATE_STUDIES_FOR_ORDERS)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bCreateStudiesForOrders({0})", m_bCreateStudiesForOrders);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bCreateStudiesForOrders({0})", m_bCreateStudiesForOrders);
 
                 m_bLinkStudiesWithSameAccession = Convert.ToBoolean(multiple_accessions_branch.GetIntegerValue("link_studies_with_same_accession", Convert.ToInt32(DEFAULT_LINK_STUDIES_WITH_SAME_ACCESSION)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bLinkStudiesWithSameAccession({0})", m_bLinkStudiesWithSameAccession);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bLinkStudiesWithSameAccession({0})", m_bLinkStudiesWithSameAccession);
             }
 
             if (!m_bAllowMultipleAccessions)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("multiple accessions not allowed.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("multiple accessions not allowed.");
                 return;
             }
 
@@ -387,14 +387,14 @@ namespace REPCORE
             if (mp_ris_branch != null)
             {
                 m_bEnablePACSLinkingWhenRISDrivesPACS = Convert.ToBoolean(mp_ris_branch.GetIntegerValue("enable_pacs_linking", Convert.ToInt32(DEFAULT_ENABLE_PACS_LINKING_WHEN_RIS_DRIVES_PACS)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bEnablePACSLinkingWhenRISDrivesPACS({0})", m_bEnablePACSLinkingWhenRISDrivesPACS);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bEnablePACSLinkingWhenRISDrivesPACS({0})", m_bEnablePACSLinkingWhenRISDrivesPACS);
 
                 m_bEnableWaitingLinksOperations = Convert.ToBoolean(mp_ris_branch.GetIntegerValue("enable_waiting_links_operations", Convert.ToInt32(DEFAULT_ENABLE_WAITING_LINKS_OPERATIONS)));
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bEnableWaitingLinksOperations({0})", m_bEnableWaitingLinksOperations);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bEnableWaitingLinksOperations({0})", m_bEnableWaitingLinksOperations);
 
                 //BBP-12975
                 bool bbackendRISMode = Convert.ToBoolean(mp_ris_branch.GetIntegerValue("backend_ris_mode", 0));  //false - RIS is demo mode;  true-RIS is on backend mode
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("bBackendRISMode({0})", bbackendRISMode);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("bBackendRISMode({0})", bbackendRISMode);
                 if (bbackendRISMode)
                 {
                     m_bAllowLinkingConsideringRISBackendMode = Convert.ToBoolean(mp_ris_branch.GetIntegerValue("backend_link_studies_enable", 0));
@@ -405,7 +405,7 @@ namespace REPCORE
                     // backend_link_studies_enable.
                     m_bAllowLinkingConsideringRISBackendMode = true; //m_bAllowLinkingConsideringRISBackendMode remain true in demo mode
                 }
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bAllowLinkingConsideringRISBackendMode({0})", m_bAllowLinkingConsideringRISBackendMode);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bAllowLinkingConsideringRISBackendMode({0})", m_bAllowLinkingConsideringRISBackendMode);
             }
 
             m_ModifiedStatusLinkedStudyInstanceUID = new HashSet<string>();
@@ -414,9 +414,9 @@ namespace REPCORE
 
             // This branch is read without a null check, unlike the ones above.
             m_bAllowExternalLinking = Convert.ToBoolean(multiple_studies_branch.GetIntegerValue("allow_external_linking", Convert.ToInt32(DEFAULT_ALLOW_EXTERNAL_LINKING)));
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bAllowExternalLinking({0})", m_bAllowExternalLinking);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("m_bAllowExternalLinking({0})", m_bAllowExternalLinking);
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("multiple accessions allowed.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("multiple accessions allowed.");
         }
 
         public void NewSession(Workflow.WorkflowEngine workflowEngine, IOD_MsgWrapper currentStudy, SessionContextWrapper sessionContextWrapper, ReportStorage reportStorage, EventHandler linkedStudiesArrivedHandler, bool bDisableLinkingInSession, bool disableLunchDialogDuringLoading, bool isAdministrationSession, EditorMode initMode, WL_IExternalContext externalContext, bool statusReverted = false)
@@ -445,7 +445,7 @@ namespace REPCORE
                 return;
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("EndSession()");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("EndSession()");
 
             m_WorkitemID = string.Empty;
 
@@ -534,7 +534,7 @@ namespace REPCORE
                 return Status.OK;
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("PrepareForSign() started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("PrepareForSign() started.");
 
             //Bug#7354 The primary study CM-N7 order status changed to "C" after creating links (status counts too)
             List<Procedure> procedureList = new List<Procedure>();
@@ -545,7 +545,7 @@ namespace REPCORE
 
             if (procedureList == null || procedureList.Count == 0)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("PrepareForSign() exit, There are no linked.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("PrepareForSign() exit, There are no linked.");
                 return Status.OK;
             }
 
@@ -556,28 +556,28 @@ namespace REPCORE
 
             if (numberOfLinkedProcedures > 0)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("PrepareForSign() found {0} procedures to add.", numberOfLinkedProcedures);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("PrepareForSign() found {0} procedures to add.", numberOfLinkedProcedures);
                 
                 return report.AddProcedures(procedureList);                
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("PrepareForSign() there are no procedures to add.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("PrepareForSign() there are no procedures to add.");
             return Status.OK;
         }
 
         public static void ClearLinkageTags(Report report)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ClearLinkageTags started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ClearLinkageTags started.");
             report.RemoveTag("TAMAR_LINKED_STUDY_TYPE");
             report.RemoveTag("TAMAR_IS_LINKED_STUDY");
             report.RemoveTag("TAMAR_WORKITEM_ID");
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ClearLinkageTags ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ClearLinkageTags ended.");
         }
 
         public void SetPrimaryReportTags(Report report, string sWorkitemID, string versionId)
         {
             const String METHOD_NAME = "SetPrimaryReportTags";
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), METHOD_NAME).Debug("SetPrimaryReportTags started, sWorkitemID = '{0}', versionId = {1}. ", sWorkitemID, versionId);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), METHOD_NAME).Debug("SetPrimaryReportTags started, sWorkitemID = '{0}', versionId = {1}. ", sWorkitemID, versionId);
             report.SetTag("TAMAR_LINKED_STUDY_TYPE", "PRIMARY");
             report.SetTag("TAMAR_IS_LINKED_STUDY", "Y");
             report.SetTag("TAMAR_WORKITEM_ID", sWorkitemID);
@@ -598,9 +598,9 @@ namespace REPCORE
             // above has no lasting effect.
             IncreaseReportVersionNumber(re_loaded_version);
             //versionId is null when this is first draft save.
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("SetPrimaryReportTags versionId = '{0}'.", m_reportVersionNumber.ToString());
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("SetPrimaryReportTags versionId = '{0}'.", m_reportVersionNumber.ToString());
             report.SetTag("TAMAR_REPORT_VERSION_NUMBER", m_reportVersionNumber.ToString());
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), METHOD_NAME).Debug("SetPrimaryReportTags ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), METHOD_NAME).Debug("SetPrimaryReportTags ended.");
         }
 
         /// <summary>
@@ -611,7 +611,7 @@ namespace REPCORE
         /// <param name="currentVersion">The version of the drafts loaded is the backbone of this calculation</param>
         private void IncreaseReportVersionNumber(int currentVersion)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("IncreaceReportVersionNumber started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("IncreaceReportVersionNumber started.");
             m_reportVersionNumber = currentVersion;
             if (m_CurrentProcedure.LocationServerVersion >= m_ReportMaxVersionSupportedServerVersion)
             {            
@@ -647,7 +647,7 @@ namespace REPCORE
                 {
                     // Example: loaded version 3 with 2 linked studies gives 3 + 10 * 2 = 23.
                     m_reportVersionNumber = currentVersion + 10 * m_LinkedStudies.Count;
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("IncreaceReportVersionNumber calculate current version: {0} + number of linked studies: {1}*10 = newVersion: {2}.", currentVersion, m_LinkedStudies.Count, m_reportVersionNumber);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("IncreaceReportVersionNumber calculate current version: {0} + number of linked studies: {1}*10 = newVersion: {2}.", currentVersion, m_LinkedStudies.Count, m_reportVersionNumber);
                 }
             }
         }
@@ -694,7 +694,7 @@ namespace REPCORE
                         }
                         else
                         {
-                            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("procedure in m_LinkedStudies list is null, ignoring.");
+                            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("procedure in m_LinkedStudies list is null, ignoring.");
                         }
                     }
                 }
@@ -707,13 +707,13 @@ namespace REPCORE
                     }
                     else
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("m_CurrentProcedure is null, will not be included in the linkedProceduresList.");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("m_CurrentProcedure is null, will not be included in the linkedProceduresList.");
                     }
                 }
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("Multiple accessions is not allowed, LinkedProcedureList will be null.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("Multiple accessions is not allowed, LinkedProcedureList will be null.");
             }
 
             return procedureList;
@@ -740,42 +740,42 @@ namespace REPCORE
                 // out.
                 if (!procedure.WaitForFetching())
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("Fetch timeout for linked StudyInstaceUID = '{0}'", procedure.StudyInstanceUID);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("Fetch timeout for linked StudyInstaceUID = '{0}'", procedure.StudyInstanceUID);
                     throw new CreatingLinkedReportException("Fetch timeout expired for this linked study", LinkedFetchStatus.FETCH_TIMEOUT);
                 }
             }
             else if (procedure.State == ProcedureState.FETCHING)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("Fetch in progress for linked StudyInstaceUID = '{0}', throw exception without waiting to completion", procedure.StudyInstanceUID);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("Fetch in progress for linked StudyInstaceUID = '{0}', throw exception without waiting to completion", procedure.StudyInstanceUID);
                 throw new CreatingLinkedReportException("Fetch timeout expired for this linked study", LinkedFetchStatus.FETCH_IN_PROGRESS);
             }
 
         }
 
         private void ValidateProcedureFetchingState(Procedure procedure) {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ValidateProcedureFetchingState the procedure state for StudyInstaceUID '{0}' is '{1}'", procedure.StudyInstanceUID, procedure.State);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ValidateProcedureFetchingState the procedure state for StudyInstaceUID '{0}' is '{1}'", procedure.StudyInstanceUID, procedure.State);
             // Any state other than complete or failure falls through without an exception.
             if (procedure.State == ProcedureState.FETCH_COMPLETE)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Fetch completed for StudyInstaceUID = '{0}'", procedure.StudyInstanceUID);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Fetch completed for StudyInstaceUID = '{0}'", procedure.StudyInstanceUID);
                 return;
             }
             else if (procedure.State == ProcedureState.FETCH_FAILURE)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("Fetch failed for linked StudyInstaceUID = '{0}'", procedure.StudyInstanceUID);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("Fetch failed for linked StudyInstaceUID = '{0}'", procedure.StudyInstanceUID);
                 throw new CreatingLinkedReportException("Fetch failed for this linked study", LinkedFetchStatus.FETCH_FAILED);
             }
         }
 
         private Report GetLatestReport(Procedure procedure, bool ShouldWaitForLatest){
         
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Started [StudyInstaceUID = {0}, ShouldWaitForLatest = {1}].",procedure.StudyInstanceUID, ShouldWaitForLatest);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Started [StudyInstaceUID = {0}, ShouldWaitForLatest = {1}].",procedure.StudyInstanceUID, ShouldWaitForLatest);
             WaitForReportListFetching(procedure, ShouldWaitForLatest);
             ValidateProcedureFetchingState(procedure);
             int latestReportIndex = -1;
             Report latestReport = null;
             procedure.reportList.GetLatestReport(ref latestReport, ref latestReportIndex, true, false, string.Empty, true);
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Ended for StudyInstaceUID = '{0}'", procedure.StudyInstanceUID);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Ended for StudyInstaceUID = '{0}'", procedure.StudyInstanceUID);
             return latestReport;
         }
         //BBP-17070
@@ -787,20 +787,20 @@ namespace REPCORE
             {
                 if (linked_procedure.SetSaveTokenFromReport(linked_procedure_latest_report, new IOD_MsgWrapper(primaryStudyPtr)) == Status.OK)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Set save token from existing report.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Set save token from existing report.");
                 }
                 else
                 {
                     linked_procedure.SaveToken = Primary_report.parentProcedure.SaveToken;
                     linked_procedure.IsTokenSetFromReport = Primary_report.parentProcedure.IsTokenSetFromReport;
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Failed to set save token from existing report, will use parent study save token.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Failed to set save token from existing report, will use parent study save token.");
                 }
             }
             else
             {
                 linked_procedure.SaveToken = Primary_report.parentProcedure.SaveToken;
                 linked_procedure.IsTokenSetFromReport = Primary_report.parentProcedure.IsTokenSetFromReport;
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Set save token from parent study.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Set save token from parent study.");
             }
         }
 
@@ -809,24 +809,24 @@ namespace REPCORE
             switch (linked_report_required_operation)
             {
                 case LinkedReportOperation.EMPTY_IDENTITIES:
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Setting linked_report SOP_INSTANCE_UID and SERIES_INSTANCE_UID to empty string.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Setting linked_report SOP_INSTANCE_UID and SERIES_INSTANCE_UID to empty string.");
                     linked_report.SetTag("SOP_INSTANCE_UID", "");
                     linked_report.SetTag("SERIES_INSTANCE_UID", "");
                     break;
                 case LinkedReportOperation.COPY_LATEST_REPORT_IDENTITIES:
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Setting linked_report SOP_INSTANCE_UID and SERIES_INSTANCE_UID according to linked_procedure_latest_report.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Setting linked_report SOP_INSTANCE_UID and SERIES_INSTANCE_UID according to linked_procedure_latest_report.");
                     linked_report.SetTag("SOP_INSTANCE_UID", linked_procedure_latest_report.GetTag("SOP_INSTANCE_UID"));
                     linked_report.SetTag("SERIES_INSTANCE_UID", linked_procedure_latest_report.GetTag("SERIES_INSTANCE_UID"));
                     break;
                 case LinkedReportOperation.CREATE_NEW_VERSION:
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("creating new linked report.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("creating new linked report.");
                     // Replaces the caller's report through ref; the new version is also added to
                     // the procedure's report list so later lookups see it.
                     linked_report = create_new_linked_report(linked_report, linked_procedure_latest_report);
                     procedure.reportList.Add(linked_report);
                     break;
                 default:
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("There are no required operation on the linked_report that cloned from the primary");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("There are no required operation on the linked_report that cloned from the primary");
                     break;
             }
         }
@@ -838,20 +838,20 @@ namespace REPCORE
             // when it already has a report, whatever the editor mode.
             if (m_ModifiedStatusLinkedStudyInstanceUID.Contains(studyInstanceUID))
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("The study's status was modified internally.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("The study's status was modified internally.");
                 if (linked_procedure_latest_report != null)
                 {
                     requiredModification = LinkedReportOperation.CREATE_NEW_VERSION;   //BBP-8711
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("There is no latest report.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("There is no latest report.");
                     requiredModification = LinkedReportOperation.EMPTY_IDENTITIES;
                 }
             }
             else if ( m_initMode == EditorMode.EditReport || m_initMode== EditorMode.PREVIEW || primary_report.IsEmptyStudy || primary_report.IsInServerGracePeriod || linked_procedure.IsInServerGracePeriod)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("report.IsNewVersion = {0}.", primary_report.IsNewVersion);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("report.IsNewVersion = {0}.", primary_report.IsNewVersion);
                 if (primary_report.IsNewVersion)
                 {
                     if (linked_procedure_latest_report != null)
@@ -862,33 +862,33 @@ namespace REPCORE
                     {
                         // No operation is chosen here, so the copy keeps the identities cloned
                         // from the primary report.
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("Both primary and linked study were opened for editing and creating new version. It is not valid that there is no latest report.");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("Both primary and linked study were opened for editing and creating new version. It is not valid that there is no latest report.");
                     }
                 }
                 else
                 {
                     if (linked_procedure_latest_report != null)
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Both primary and linked study had a draft report");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Both primary and linked study had a draft report");
                         requiredModification = LinkedReportOperation.COPY_LATEST_REPORT_IDENTITIES;
                     }
                     else
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("The study was linked after a draft was already saved for the primary study");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("The study was linked after a draft was already saved for the primary study");
                         requiredModification = LinkedReportOperation.EMPTY_IDENTITIES;
                     }
                 }
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Creating new report for both primary and linked study");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Creating new report for both primary and linked study");
             }
             return requiredModification;
         }
 
         public Report CreateLinkedReport(String studyInstanceUID, String WorkItemID, Report report, IntPtr primaryStudyPtr, Boolean ShouldWaitForLatest = true)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport started, StudyInstaceUID = '{0}', WorkItemID = '{1}'.", studyInstanceUID, WorkItemID);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport started, StudyInstaceUID = '{0}', WorkItemID = '{1}'.", studyInstanceUID, WorkItemID);
 
             Procedure linked_procedure = GetProcedure(studyInstanceUID);
 
@@ -896,46 +896,46 @@ namespace REPCORE
             
             Report new_report = new Report(linked_procedure, report, m_reportStorage.Configuration);
 
-            if (Logger.IsLevelActive(PkgID.REPCORE, LogLevel.DETAILS))
+            if (Logger.IsLevelActive(PkgID.REP, LogLevel.DETAILS))
             {
                 if (report != null)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: input report:");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: input report:");
                     report.Print();
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: input report is null.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: input report is null.");
                 }
                 if (linked_procedure != null)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: procedure:");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: procedure:");
                     linked_procedure.IODMsg.Print();
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: procedure is null.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: procedure is null.");
                 }
                 if (new_report != null)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: new_report on creation:");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: new_report on creation:");
                     new_report.Print();
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: new_report is null on creation.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: new_report is null on creation.");
                 }
                 if (linked_procedure_latest_report != null)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: latest_report:");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: latest_report:");
                     linked_procedure_latest_report.Print();
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: latest_report is null.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: latest_report is null.");
                 }
             }
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: m_initMode = {0}, report.IsEmptyStudy = {1}, report.IsInServerGracePeriod = {2}", m_initMode, report.IsEmptyStudy, report.IsInServerGracePeriod);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: m_initMode = {0}, report.IsEmptyStudy = {1}, report.IsInServerGracePeriod = {2}", m_initMode, report.IsEmptyStudy, report.IsInServerGracePeriod);
 
 
 			//BBP-16250 start
@@ -955,53 +955,53 @@ namespace REPCORE
 
             SetSaveTokenForLinkedProcedure(new_report.parentProcedure ,primaryStudyPtr, report, linked_procedure_latest_report);
 
-            if (Logger.IsLevelActive(PkgID.REPCORE, LogLevel.DETAILS))
+            if (Logger.IsLevelActive(PkgID.REP, LogLevel.DETAILS))
             {
                 if (new_report != null)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: new_report on exit:");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: new_report on exit:");
                     new_report.Print();
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: new_report identities on exit:STUDY_INSTANCE_UID = ({0}), SOP_INSTANCE_UID = ({1}), SERIES_INSTANCE_UID = ({2})"
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: new_report identities on exit:STUDY_INSTANCE_UID = ({0}), SOP_INSTANCE_UID = ({1}), SERIES_INSTANCE_UID = ({2})"
                         , new_report.GetTag("STUDY_INSTANCE_UID")
                         , new_report.GetTag("SOP_INSTANCE_UID")
                         , new_report.GetTag("SERIES_INSTANCE_UID"));
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: original report identities on exit:STUDY_INSTANCE_UID = ({0}), SOP_INSTANCE_UID = ({1}), SERIES_INSTANCE_UID = ({2})"
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: original report identities on exit:STUDY_INSTANCE_UID = ({0}), SOP_INSTANCE_UID = ({1}), SERIES_INSTANCE_UID = ({2})"
                         , report.GetTag("STUDY_INSTANCE_UID")
                         , report.GetTag("SOP_INSTANCE_UID")
                         , report.GetTag("SERIES_INSTANCE_UID"));
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: new_report is null on exit.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport: new_report is null on exit.");
                 }
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("CreateLinkedReport ended.");
             return new_report;
         }
 
         
         public bool UpdateLinkedStudyStatus(IOD_MsgWrapper linkedStudyIODMsg, IOD_MsgWrapper primaryStudyIODMsg, SessionContextWrapper context)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus started.");
             bool success = true;
             try
             {
                 String linkedStudyInstanceUID = linkedStudyIODMsg.GetTag("STUDY_INSTANCE_UID");
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus: linkedStudyInstanceUID = '{0}'.", linkedStudyInstanceUID);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus: linkedStudyInstanceUID = '{0}'.", linkedStudyInstanceUID);
                 SessionContextWrapper linkedStudyContextWrapper = context.CreateContextFromLinkedStudy(linkedStudyInstanceUID);
                 if (linkedStudyContextWrapper != null)
                 {
-                    IOD_MsgWrapper modifiedStudy = new IOD_MsgWrapper(linkedStudyContextWrapper.PrimaryStudy, CopyFlag._copy);
-                    if (Logger.IsLevelActive(PkgID.REPCORE, LogLevel.DETAILS))
+                    IOD_MsgWrapper modifiedStudy = new IOD_MsgWrapper(linkedStudyContextWrapper.PrimaryStudy, CopyFlag.COPY);
+                    if (Logger.IsLevelActive(PkgID.REP, LogLevel.DETAILS))
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus: Linked study before update:");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus: Linked study before update:");
                         modifiedStudy.Print();
                     }
                     linkedStudyContextWrapper.Update(primaryStudyIODMsg);
-                    if (Logger.IsLevelActive(PkgID.REPCORE, LogLevel.DETAILS))
+                    if (Logger.IsLevelActive(PkgID.REP, LogLevel.DETAILS))
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus: Linked study after update:");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus: Linked study after update:");
                         modifiedStudy.Print();
                     }
                     linkedStudyContextWrapper.Commit();
@@ -1011,52 +1011,52 @@ namespace REPCORE
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("UpdateLinkedStudyStatus: CreateContextFromLinkedStudy returned null.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("UpdateLinkedStudyStatus: CreateContextFromLinkedStudy returned null.");
                     success = false;
                 }
             }
             catch (System.Exception exc)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("UpdateLinkedStudyStatus failed.", exc);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("UpdateLinkedStudyStatus failed.", exc);
                 success = false;
             }
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus ended, returning {0}.", success);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus ended, returning {0}.", success);
             return success;
         }
 
         public bool ExternalLinkStudies(string sAccessionList, string sExternalWorkitemId, out string sResultText)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalLinkStudies started, sAccessionList = '{0}' sExternalWorkitemId = '{1}'.", sAccessionList, sExternalWorkitemId);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalLinkStudies started, sAccessionList = '{0}' sExternalWorkitemId = '{1}'.", sAccessionList, sExternalWorkitemId);
             bool res = external_study_linking(sAccessionList, sExternalWorkitemId, true, out sResultText);
             if (res)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalLinkStudies ended.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalLinkStudies ended.");
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("ExternalLinkStudies failed: '{0}'.", sResultText);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("ExternalLinkStudies failed: '{0}'.", sResultText);
             }
             return res;
         }
 
         public bool ExternalUnlinkStudies(string sAccessionList, string sExternalWorkitemId, out string sResultText)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalUnlinkStudies started, sAccessionList = '{0}' sExternalWorkitemId = '{1}'.", sAccessionList, sExternalWorkitemId);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalUnlinkStudies started, sAccessionList = '{0}' sExternalWorkitemId = '{1}'.", sAccessionList, sExternalWorkitemId);
             bool res = external_study_linking(sAccessionList, sExternalWorkitemId, false, out sResultText);
             if (res)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalUnlinkStudies ended.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalUnlinkStudies ended.");
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("ExternalUnlinkStudies failed: '{0}'.", sResultText);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("ExternalUnlinkStudies failed: '{0}'.", sResultText);
             }
             return res;
         }
 
         public void ExternalSynchronizeLinkedStudies(string sAccessionList, string sExternalWorkitemId)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalSynchronizeLinkedStudies started, sAccessionList = '{0}' sExternalWorkitemId = '{1}'.", sAccessionList, sExternalWorkitemId);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalSynchronizeLinkedStudies started, sAccessionList = '{0}' sExternalWorkitemId = '{1}'.", sAccessionList, sExternalWorkitemId);
 
             //Waiting for procedures extraction to be completed.
             if (m_procedureList != null)
@@ -1069,12 +1069,12 @@ namespace REPCORE
                 m_SynchronizeLinkedStudiesInfo = new SynchronizeLinkedStudiesInfo(sAccessionList, sExternalWorkitemId);
             }
             
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalSynchronizeLinkedStudies ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ExternalSynchronizeLinkedStudies ended.");
         }
 
         public void RevertLinkedStudiesChanges()
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("RevertLinkedStudiesChanges started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("RevertLinkedStudiesChanges started.");
             // Reverting either diffs the current group against the saved one, or relinks the saved
             // group when nothing is linked now.
             if (m_LinkedStudies.Count > 0)
@@ -1103,17 +1103,17 @@ namespace REPCORE
                     {
                         if (!edit_linked_studies_group(lstStudiesToAdd, lstStudiesToRemove))
                         {
-                            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("RevertLinkedStudiesChanges: Failed to edit linked studies group.");
+                            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("RevertLinkedStudiesChanges: Failed to edit linked studies group.");
                         }
                     }
                     else
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("RevertLinkedStudiesChanges: No changes to revert, method should not have been invoked.");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("RevertLinkedStudiesChanges: No changes to revert, method should not have been invoked.");
                     }
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("RevertLinkedStudiesChanges: Last saved linked studies group is empty, method should not have been invoked.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("RevertLinkedStudiesChanges: Last saved linked studies group is empty, method should not have been invoked.");
                 }
             }
             else
@@ -1122,18 +1122,18 @@ namespace REPCORE
                 {
                     if (!link_studies(m_LastSavedLinkedStudies))
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("RevertLinkedStudiesChanges: Failed to link studies.");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("RevertLinkedStudiesChanges: Failed to link studies.");
                     }
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("RevertLinkedStudiesChanges: No linked studies, method should not have been invoked.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("RevertLinkedStudiesChanges: No linked studies, method should not have been invoked.");
                 }
             }
 
             // The flag is cleared even when the revert call failed.
             m_bLinkedStudiesModifiedSinceLastSave = false;
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("RevertLinkedStudiesChanges ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("RevertLinkedStudiesChanges ended.");
         }
 
         public void HandleSaveCompleteSuccessfully()
@@ -1163,7 +1163,7 @@ namespace REPCORE
         #region private methods
         private void new_session_query_for_procedures()
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session_query_for_procedures: started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session_query_for_procedures: started.");
 
             m_reportStorage.LoadProcedureList(m_currentStudy, procedures_arrived_handler_for_new_session);
         }
@@ -1175,7 +1175,7 @@ namespace REPCORE
 
         protected void procedure_arrived_handler(object sender, EventArgs e, bool forceShowDialog)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("procedure_arrived_handler was called.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("procedure_arrived_handler was called.");
 
             ProceduresArrivedEventArgs args = e as ProceduresArrivedEventArgs;
 
@@ -1186,7 +1186,7 @@ namespace REPCORE
                 {
                     m_LinkedStudiesArrivedHandler(sender, e);
                 }
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("procedure_arrived_handler got null args.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("procedure_arrived_handler got null args.");
                 return;
             }
 
@@ -1197,7 +1197,7 @@ namespace REPCORE
                     m_LinkedStudiesArrivedHandler(sender, e);
                 }
                 //BBP-3831 
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("procedure_arrived_handler got null procedure list.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("procedure_arrived_handler got null procedure list.");
                 return;
             }
 
@@ -1211,11 +1211,11 @@ namespace REPCORE
                 //         in this case we suppose that the linking belongs to current order 
                 handle_linked_studies_no_priors(false);
 
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: No procedures exist.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: No procedures exist.");
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: There are {0} procedures.", m_procedureList.Count);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: There are {0} procedures.", m_procedureList.Count);
                 foreach (Procedure procedure in m_procedureList)
                 {
                     // Identity tags are stripped from each procedure so a report built from its
@@ -1247,12 +1247,12 @@ namespace REPCORE
                 m_LinkedStudiesArrivedHandler(sender, e);
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("procedure_arrived_handler ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("procedure_arrived_handler ended.");
         }
 
         private void new_session_initialization(Workflow.WorkflowEngine workflowEngine, IOD_MsgWrapper currentStudy, SessionContextWrapper sessionContextWrapper, ReportStorage reportStorage, EventHandler LinkedStudiesArrivedHandler, bool bDisableLinkingInSession, EditorMode initMode, WL_IExternalContext externalContext, bool statusReverted)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session started, bDisableLinkingInSession = {0}.", bDisableLinkingInSession);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session started, bDisableLinkingInSession = {0}.", bDisableLinkingInSession);
 
             m_currentStudy = currentStudy;
 
@@ -1266,7 +1266,7 @@ namespace REPCORE
             m_externalContext = externalContext;
             m_bStatusReverted = statusReverted;
             
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session_initialization: m_initMode = '{0}'  m_WorkitemID = '{1}' m_ExternalWorkitemID = '{2}'", m_initMode, m_WorkitemID, m_ExternalWorkitemID);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session_initialization: m_initMode = '{0}'  m_WorkitemID = '{1}' m_ExternalWorkitemID = '{2}'", m_initMode, m_WorkitemID, m_ExternalWorkitemID);
 
             if (m_externalContext != null)
             {
@@ -1274,7 +1274,7 @@ namespace REPCORE
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("Init() external context is null.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("Init() external context is null.");
                 m_bRISWithPACSReporting = false;
             }
 
@@ -1287,14 +1287,14 @@ namespace REPCORE
                 // Linking is allowed for unread studies, or after signing when configured;
                 // administration sessions have their own after-sign setting.
                 bool bAllowLinkingConsideringStatus = m_StatusType == "UNREAD" || m_bAllowLinkingAfterSign || (m_bIsAdministrationSession && m_bAllowLinkingAfterSignForAdministration);
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session: mStatusType = '{0}' m_bAllowLinkingAfterSign = {1} bAllowLinkingConsideringStatus = {2}", m_StatusType, m_bAllowLinkingAfterSign, bAllowLinkingConsideringStatus);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session: mStatusType = '{0}' m_bAllowLinkingAfterSign = {1} bAllowLinkingConsideringStatus = {2}", m_StatusType, m_bAllowLinkingAfterSign, bAllowLinkingConsideringStatus);
                 // When the external system drives reporting, its dedicated switch decides;
                 // otherwise the backend-mode setting does.
                 bool bAllowLinkingConsideringRIS = m_bRISWithPACSReporting ? m_bEnablePACSLinkingWhenRISDrivesPACS : m_bAllowLinkingConsideringRISBackendMode;
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session: m_bRISWithPACSReporting = {0} m_bEnablePACSLinkingWhenRISDrivesPACS = {1} m_bAllowLinkingConsideringRISBackendMode = {2} bAllowLinkingConsideringRIS = {3}", m_bRISWithPACSReporting, m_bEnablePACSLinkingWhenRISDrivesPACS, m_bAllowLinkingConsideringRISBackendMode, bAllowLinkingConsideringRIS);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session: m_bRISWithPACSReporting = {0} m_bEnablePACSLinkingWhenRISDrivesPACS = {1} m_bAllowLinkingConsideringRISBackendMode = {2} bAllowLinkingConsideringRIS = {3}", m_bRISWithPACSReporting, m_bEnablePACSLinkingWhenRISDrivesPACS, m_bAllowLinkingConsideringRISBackendMode, bAllowLinkingConsideringRIS);
                 m_bAllowLinkingInSession = bAllowLinkingConsideringStatus && bAllowLinkingConsideringRIS;
             }
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session: m_bAllowLinkingInSession = {0}", m_bAllowLinkingInSession);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("new_session: m_bAllowLinkingInSession = {0}", m_bAllowLinkingInSession);
 
             m_CurrentProcedure = m_reportStorage.currentProcedure;
 
@@ -1306,7 +1306,7 @@ namespace REPCORE
 
         private void initialize_linkable_procedures()
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures started.");
 
             m_LinkableProcedureList = new List<Procedure>();
             m_NonLinkableProcedureMap = new Dictionary<Procedure, string>();
@@ -1321,56 +1321,56 @@ namespace REPCORE
                 // reason stored for the procedure.
                 if (m_currentStudy != null && procedure.StudyInstanceUID == m_currentStudy.GetTag("STUDY_INSTANCE_UID"))
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} is the current study.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} is the current study.", create_procedure_description(procedure));
                     m_NonLinkableProcedureMap[procedure] = LanguageSupport.Instance.GetMsgString(GuiMessages.IDS_REP_UNLINKABLE_CURRENT_STUDY);
                 }
                 else if (m_bFilterStudiesWithReport && procedure.StudyHasReport && !checkReport.IsEmptyStudy)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} already has a report.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} already has a report.", create_procedure_description(procedure));
                     m_NonLinkableProcedureMap[procedure] = LanguageSupport.Instance.GetMsgString(GuiMessages.IDS_REP_UNLINKABLE_ALREADY_HAS_REPORT);
                 }
                 else if (m_bFilterStudiesAlreadyLinked && is_iod_msg_linked(procedure.IODMsg) && !is_same_external_workitem_id(procedure.IODMsg))
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} is already linked.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} is already linked.", create_procedure_description(procedure));
                     m_NonLinkableProcedureMap[procedure] = LanguageSupport.Instance.GetMsgString(GuiMessages.IDS_REP_UNLINKABLE_ALREADY_LINKED);
                 }
                 else if (!is_valid_status(procedure.Status))
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} has invalid status '{1}'.", create_procedure_description(procedure), procedure.Status);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} has invalid status '{1}'.", create_procedure_description(procedure), procedure.Status);
                     m_NonLinkableProcedureMap[procedure] = String.Format(LanguageSupport.Instance.GetMsgString(GuiMessages.IDS_REP_UNLINKABLE_INVALID_STATUS), procedure.Status);
                 }
                 else if (!IsValidSiteId(procedure.SiteID))
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} has invalid site ID.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} has invalid site ID.", create_procedure_description(procedure));
                     m_NonLinkableProcedureMap[procedure] = "has other site ID";
                 }
                 else if (!IsValidTimeRange(procedure.StudyTime))
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} has study time that is out of the time range.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} has study time that is out of the time range.", create_procedure_description(procedure));
                     m_NonLinkableProcedureMap[procedure] = "has study time that is out of the time range";
                 }
                 else if (!IsValidOrderStatus(procedure.OrderStatus))
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} has invalid order status.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} has invalid order status.", create_procedure_description(procedure));
                     m_NonLinkableProcedureMap[procedure] = "has invalid order status";
                 }
                 else if (FilterStudiesOnlyOrOrdersOnly(procedure, out unlinkableReason))
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} {1}.", create_procedure_description(procedure), unlinkableReason);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} {1}.", create_procedure_description(procedure), unlinkableReason);
                     m_NonLinkableProcedureMap[procedure] = unlinkableReason;
                 }
                 else if (!FilterByDepartment(procedure))
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0}", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0}", create_procedure_description(procedure));
                     m_NonLinkableProcedureMap[procedure] = "has different department";
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} is linkable.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures: {0} is linkable.", create_procedure_description(procedure));
                     m_LinkableProcedureList.Add(procedure);
                 }
             }
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_linkable_procedures ended.");
         }
 
         protected String create_procedure_description(Procedure procedure)
@@ -1422,7 +1422,7 @@ namespace REPCORE
                 {
                     isValid = false;
                 }
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("IsValidOrderStatus(): m_bFilterEmptyOrderStatus({0}), orderStatus({1}), returning {2}", m_bFilterEmptyOrderStatus, orderStatus ?? "NULL", isValid);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("IsValidOrderStatus(): m_bFilterEmptyOrderStatus({0}), orderStatus({1}), returning {2}", m_bFilterEmptyOrderStatus, orderStatus ?? "NULL", isValid);
             }
             return isValid;
         }
@@ -1439,7 +1439,7 @@ namespace REPCORE
                 {
                     validSiteId = currentSiteId == siteId;
                 }
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("IsValidSiteId(): currentSiteId({0}), siteId({1}) - returning {2}", currentSiteId ?? "NULL", siteId ?? "NULL", validSiteId);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("IsValidSiteId(): currentSiteId({0}), siteId({1}) - returning {2}", currentSiteId ?? "NULL", siteId ?? "NULL", validSiteId);
             }
             
             return validSiteId;
@@ -1467,7 +1467,7 @@ namespace REPCORE
                     validTime = false;
                 }
 
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("IsValidTimeRange: currentStudyTime({0}), procedureTime({1}), m_TimeRangeInDays({2}) - returning {3}", currentStudyTime, procedureTime, m_TimeRangeInDays, validTime);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("IsValidTimeRange: currentStudyTime({0}), procedureTime({1}), m_TimeRangeInDays({2}) - returning {3}", currentStudyTime, procedureTime, m_TimeRangeInDays, validTime);
             }
             return validTime;
         }
@@ -1479,7 +1479,7 @@ namespace REPCORE
             // Setting both only-orders and only-studies cancels both filters.
             if (m_bFilterProcedureWithoutOrdersOnly && m_bFilterProcedureWithoutStudies)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("FilterStudiesOnlyOrOrdersOnly - both 'filter_only_orders' and 'filter_only_studies'. Show all.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("FilterStudiesOnlyOrOrdersOnly - both 'filter_only_orders' and 'filter_only_studies'. Show all.");
             }
             else if (m_bFilterProcedureWithoutStudies && !procedure.HasStudy)
             {
@@ -1496,11 +1496,11 @@ namespace REPCORE
 
         private void handle_linked_studies(bool forceShowDialog)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies started.");
 
             if (IsLinkedStudy())
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies: The study is linked.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies: The study is linked.");
                 create_linked_studies_data();
 
                 if (OnHandleLinkedStudiesOfLinkedStudy != null)
@@ -1510,13 +1510,13 @@ namespace REPCORE
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies: The study is not linked.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies: The study is not linked.");
                 if (m_bAllowLinkingInSession)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies: Linking is allowed in this session.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies: Linking is allowed in this session.");
                     if (m_bLinkStudiesWithSameAccession)
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("OnHandleLinkedStudiesOfNotLinkedStudy: Attempting to link studies with the same accession number.");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("OnHandleLinkedStudiesOfNotLinkedStudy: Attempting to link studies with the same accession number.");
                         link_studies_with_same_accession(m_LinkableProcedureList, m_currentStudy);
                     }
 
@@ -1527,7 +1527,7 @@ namespace REPCORE
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies: Linking is not allowed in this session.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies: Linking is not allowed in this session.");
                 }
             }
             referencing_studies_procedures_arrived_handler();
@@ -1536,7 +1536,7 @@ namespace REPCORE
             {
                 OnHandleLinkedStudiesComplete(null, null);
             }
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_linked_studies ended.");
         }
 
         private void handle_linked_studies_no_priors(bool forceShowDialog)
@@ -1549,14 +1549,14 @@ namespace REPCORE
 
         private void create_linked_studies_data()
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_linked_studies_data started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_linked_studies_data started.");
 
             m_LinkedStudies.Clear();
             foreach (Procedure procedure in m_procedureList)
             {
                 if (is_iod_msg_linked_to_current_study(procedure.IODMsg) && procedure.StudyInstanceUID != m_currentStudy.GetTag("STUDY_INSTANCE_UID"))
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_linked_studies_data: {0} is linked to the current study.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_linked_studies_data: {0} is linked to the current study.", create_procedure_description(procedure));
                     m_LinkedStudies.Add(procedure);
                 }
             }
@@ -1585,14 +1585,14 @@ namespace REPCORE
                     if (m_bStatusReverted && m_CurrentProcedure.Status != linkedProcedure.Status)
                     {
                         linkedProcedure.IODMsg.SetTag("TAMAR_STUDY_STATUS", m_CurrentProcedure.Status);
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_linked_studies_data: status was updated for linked procedure: {0}", create_procedure_description(linkedProcedure));
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_linked_studies_data: status was updated for linked procedure: {0}", create_procedure_description(linkedProcedure));
                     }
                 }
                 // The current study goes first in the list sent to the session context.
                 m_SessionContextWrapper.AddLinkedStudiesToContext(m_WorkitemID, studyArray.GetNativeList());
             }
             FireLinkedStudiesChanged();
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_linked_studies_data ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_linked_studies_data ended.");
         }
 
         private bool is_iod_msg_linked_to_current_study(IOD_MsgWrapper iod_msg)
@@ -1624,22 +1624,22 @@ namespace REPCORE
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("ReportsArrivedHandler() Fetch Failed");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("ReportsArrivedHandler() Fetch Failed");
                 }
             }
             catch (Exception exc)
             {
 
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("ReportsArrivedHandler() Failed", exc);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("ReportsArrivedHandler() Failed", exc);
             }
         }
 
         private void synchronize_linked_studies(SynchronizeLinkedStudiesInfo info)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies started.");
             if (info != null && info.AccessionList != null && info.ExternalWorkitemID != null)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: AccessionList = '{0}' ExternalWorkitemId = '{1}'.", info.AccessionList, info.ExternalWorkitemID);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: AccessionList = '{0}' ExternalWorkitemId = '{1}'.", info.AccessionList, info.ExternalWorkitemID);
 
                 if (IsLinkedStudy())
                 {
@@ -1650,13 +1650,13 @@ namespace REPCORE
                         {
                             linkedAccessionsInPACS.Add(linkedProcedure.Accession);
                         }
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: linkedAccessionsInPACS({0}).", create_accession_string(linkedAccessionsInPACS));
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: linkedAccessionsInPACS({0}).", create_accession_string(linkedAccessionsInPACS));
 
                         string[] linkedAccessionsInRIS = info.AccessionList.Split('\\');
 
                         if (linkedAccessionsInPACS.SetEquals(linkedAccessionsInRIS))
                         {
-                            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: The same procedures are linked to the study in both PACS and RIS.");
+                            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: The same procedures are linked to the study in both PACS and RIS.");
                             m_bExternalLinkedStudiesSynchronized = true;
                         }
                         else
@@ -1669,7 +1669,7 @@ namespace REPCORE
                             {
                                 HashSet<string> linkedAccessionsOnlyInRIS = new HashSet<string>(linkedAccessionsInRIS);
                                 linkedAccessionsOnlyInRIS.ExceptWith(linkedAccessionsInPACS);
-                                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: linkedAccessionsOnlyInRIS({0}).", create_accession_string(linkedAccessionsOnlyInRIS));
+                                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: linkedAccessionsOnlyInRIS({0}).", create_accession_string(linkedAccessionsOnlyInRIS));
                                 // Starts true, so an empty difference set would count as
                                 // all-orders; a proper subset guarantees at least one extra
                                 // accession, so this never applies here.
@@ -1685,7 +1685,7 @@ namespace REPCORE
                                         }
                                     }
 
-                                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: A linkable procedure with accession number '{0}' {1}.", accessionOnlyInRIS, linkableProcedure == null ? "was not found" : String.Format("exists, HasOrder({0}) HasStudy({1})", linkableProcedure.HasOrder, linkableProcedure.HasStudy));
+                                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: A linkable procedure with accession number '{0}' {1}.", accessionOnlyInRIS, linkableProcedure == null ? "was not found" : String.Format("exists, HasOrder({0}) HasStudy({1})", linkableProcedure.HasOrder, linkableProcedure.HasStudy));
 
                                     // A missing accession counts as not-an-order, so one unknown
                                     // accession turns the whole attempt into a mismatch.
@@ -1694,7 +1694,7 @@ namespace REPCORE
                                 if (bLinkedAccessionsOnlyInRIS_AreOrders)
                                 {
                                     bLinkedAccessionsMissmatch = false;
-                                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: All the remaining linked accessions in the RIS are orders, link them to the study.");
+                                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: All the remaining linked accessions in the RIS are orders, link them to the study.");
                                     string sResultTextFromLinkingReattempt;
                                     if (perform_study_linking(linkedAccessionsOnlyInRIS, info.ExternalWorkitemID, true, out sResultTextFromLinkingReattempt))
                                     {
@@ -1702,7 +1702,7 @@ namespace REPCORE
                                     }
                                     else
                                     {
-                                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("synchronize_linked_studies: Failed linking the study to the remaining order accession numbers linked in the RIS ({0}) with error '{1}'.", create_accession_string(linkedAccessionsOnlyInRIS), sResultTextFromLinkingReattempt);
+                                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("synchronize_linked_studies: Failed linking the study to the remaining order accession numbers linked in the RIS ({0}) with error '{1}'.", create_accession_string(linkedAccessionsOnlyInRIS), sResultTextFromLinkingReattempt);
 
                                         if (OnSynchronizeLinkedStudiesFailure != null)
                                         {
@@ -1713,11 +1713,11 @@ namespace REPCORE
                             }
                             else
                             {
-                                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: There are accessions linked to the study in the PACS but not in the RIS.");
+                                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: There are accessions linked to the study in the PACS but not in the RIS.");
                             }
                             if (bLinkedAccessionsMissmatch)
                             {
-                                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("synchronize_linked_studies: The linked accession numbers in the RIS ({0}) are different than the linked accession numbers in the PACS ({1}).", info.AccessionList, create_accession_string(linkedAccessionsInPACS));
+                                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("synchronize_linked_studies: The linked accession numbers in the RIS ({0}) are different than the linked accession numbers in the PACS ({1}).", info.AccessionList, create_accession_string(linkedAccessionsInPACS));
                                 if (OnSynchronizeLinkedStudiesMissmatch != null)
                                 {
                                     OnSynchronizeLinkedStudiesMissmatch(null, null);
@@ -1727,7 +1727,7 @@ namespace REPCORE
                     }
                     else
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("synchronize_linked_studies: The RIS external workitem ID ({0}) is different than the saved PACS external workitem ID ({1}).", info.ExternalWorkitemID, m_ExternalWorkitemID);
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("synchronize_linked_studies: The RIS external workitem ID ({0}) is different than the saved PACS external workitem ID ({1}).", info.ExternalWorkitemID, m_ExternalWorkitemID);
                         if (OnSynchronizeLinkedStudiesMissmatch != null)
                         {
                             OnSynchronizeLinkedStudiesMissmatch(null, null);
@@ -1736,7 +1736,7 @@ namespace REPCORE
                 }
                 else if (info.AccessionList.Length > 0)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: The study is not linked in the PACS, link it to the given accession numbers.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: The study is not linked in the PACS, link it to the given accession numbers.");
                     string sResultText;
                     if (perform_study_linking(info.AccessionList, info.ExternalWorkitemID, true, out sResultText))
                     {
@@ -1744,7 +1744,7 @@ namespace REPCORE
                     }
                     else
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("synchronize_linked_studies: Failed linking the study to the accession numbers linked in the RIS with error '{0}'.", sResultText);
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("synchronize_linked_studies: Failed linking the study to the accession numbers linked in the RIS with error '{0}'.", sResultText);
 
                         if (OnSynchronizeLinkedStudiesFailure != null)
                         {
@@ -1754,20 +1754,20 @@ namespace REPCORE
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: The study is not linked in the PACS nor in the RIS.");
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies: The study is not linked in the PACS nor in the RIS.");
                     m_bExternalLinkedStudiesSynchronized = true;
                 }
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("synchronize_linked_studies got null input{0}.", info == null ? String.Empty : String.Format(": AccessionList = '{0}' ExternalWorkitemId = '{1}'", info.AccessionList, info.ExternalWorkitemID));
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("synchronize_linked_studies got null input{0}.", info == null ? String.Empty : String.Format(": AccessionList = '{0}' ExternalWorkitemId = '{1}'", info.AccessionList, info.ExternalWorkitemID));
             }
 
             if (SynchronizeLinkedStudiesEnded != null)
             {
                 SynchronizeLinkedStudiesEnded(this, new EventArgs());
             }
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies ended, m_bExternalLinkedStudiesSynchronized = {0}.", m_bExternalLinkedStudiesSynchronized);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("synchronize_linked_studies ended, m_bExternalLinkedStudiesSynchronized = {0}.", m_bExternalLinkedStudiesSynchronized);
         }
 
         private string create_accession_string(IEnumerable<string> lstAccessions)
@@ -1793,7 +1793,7 @@ namespace REPCORE
 
         private bool perform_study_linking(IEnumerable<String> lstAccessions, String sExternalWorkitemId, bool bLink, out String sResultText)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("perform_study_linking started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("perform_study_linking started.");
             sResultText = String.Empty;
 
             // The procedure info list is built once per session from the linked list, then the
@@ -1810,20 +1810,20 @@ namespace REPCORE
                 success = handle_study_linking(out sResultText, m_lstMultipleProcedureInfo);
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("perform_study_linking ended {0}.", success ? "successfully" : String.Format("with failure: '{0}'", sResultText));
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("perform_study_linking ended {0}.", success ? "successfully" : String.Format("with failure: '{0}'", sResultText));
             return success;
         }
 
         private bool mark_accessions(List<ReportMultipleProcedureInfo> lstMultipleProcedureInfo, IEnumerable<String> lstAccessions, bool bLink, out String sResultText)
         {
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("mark_accessions started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("mark_accessions started.");
 
             sResultText = string.Empty;
 
             foreach (string accession in lstAccessions)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("mark_accessions: Trying to {0} accession number {1}", bLink ? "add" : "remove", accession);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("mark_accessions: Trying to {0} accession number {1}", bLink ? "add" : "remove", accession);
                 ReportMultipleProcedureInfo procedureInfo = locate_procedure_info(lstMultipleProcedureInfo, accession);
                 if (procedureInfo != null)
                 {
@@ -1831,14 +1831,14 @@ namespace REPCORE
                     // still sets the flags.
                     if (procedureInfo.Linked == bLink)
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("mark_accessions: Accession number {0} is already {1}.", accession, bLink ? "linked" : "unlinked");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Warning("mark_accessions: Accession number {0} is already {1}.", accession, bLink ? "linked" : "unlinked");
                     }
                     procedureInfo.Dictate = bLink;
                     procedureInfo.Load = bLink;
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("mark_accessions: Accession number {0} was not found.", accession);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("mark_accessions: Accession number {0} was not found.", accession);
                     sResultText = string.Empty;
                     // For a link request, the reason recorded by initialize_linkable_procedures is
                     // reported when the accession is known but filtered out.
@@ -1856,7 +1856,7 @@ namespace REPCORE
                                 }
                                 else
                                 {
-                                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("mark_accessions: {0} is not in the non-linkable procedure map.", create_procedure_description(procedure));
+                                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("mark_accessions: {0} is not in the non-linkable procedure map.", create_procedure_description(procedure));
                                 }
                                 break;
                             }
@@ -1873,7 +1873,7 @@ namespace REPCORE
                 }
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("mark_accessions ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("mark_accessions ended.");
             return true;
         }
 
@@ -1894,7 +1894,7 @@ namespace REPCORE
             int nProcedures = (lstLinkedProcedures == null ? 0 : lstLinkedProcedures.Count) +
                 (lstLinkableProcedures == null ? 0 : lstLinkableProcedures.Count);
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_procedure_info: initializing {0} procedures.", nProcedures);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("initialize_procedure_info: initializing {0} procedures.", nProcedures);
 
             List<ReportMultipleProcedureInfo> lstMultipleProcedureInfo = new List<ReportMultipleProcedureInfo>(nProcedures);
             if (lstLinkedProcedures != null)
@@ -1918,7 +1918,7 @@ namespace REPCORE
 
         protected bool handle_study_linking(out String sResultText, List<ReportMultipleProcedureInfo> lstMultipleProcedureInfo)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_study_linking started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_study_linking started.");
             sResultText = String.Empty;
             bool bRetVal = false;
             bool bLinkingActionDone = false;
@@ -1931,7 +1931,7 @@ namespace REPCORE
                 // HasStudy are linked.
                 if (m_bCreateStudiesForOrders && !create_studies_for_orders(lstMultipleProcedureInfo, out sResultText))
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_study_linking failed: '{0}'.", sResultText);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_study_linking failed: '{0}'.", sResultText);
                     LinkingInProgress = false;
                     return false;
                 }
@@ -1969,7 +1969,7 @@ namespace REPCORE
                         }
                         else
                         {
-                            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_study_linking: No changes were made to the linked studies list.");
+                            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_study_linking: No changes were made to the linked studies list.");
                             bRetVal = true;
                         }
                     }
@@ -1996,7 +1996,7 @@ namespace REPCORE
                     }
                     else
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_study_linking: No studies selected for linking.");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_study_linking: No studies selected for linking.");
                         bRetVal = true;
                     }
                 }
@@ -2012,14 +2012,14 @@ namespace REPCORE
             }
             catch (Exception ex)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("handle_study_linking - Error occured", ex);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("handle_study_linking - Error occured", ex);
             }
             finally
             {
                 LinkingInProgress = false;
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_study_linking ended {0}.", bRetVal ? "successfully" : String.Format("with failure: '{0}'", sResultText));
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("handle_study_linking ended {0}.", bRetVal ? "successfully" : String.Format("with failure: '{0}'", sResultText));
             return bRetVal;
         }
 
@@ -2059,7 +2059,7 @@ namespace REPCORE
 
         private bool create_studies_for_orders(List<ReportMultipleProcedureInfo> lstMultipleProcedureInfo,out String sResultText)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_studies_for_orders started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_studies_for_orders started.");
             sResultText = string.Empty;
             bool success = true;
             foreach (ReportMultipleProcedureInfo procedureInfo in lstMultipleProcedureInfo)
@@ -2067,11 +2067,11 @@ namespace REPCORE
                 Procedure procedure = procedureInfo.Procedure;
                 if (procedureInfo.Dictate && !procedure.HasStudy)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_studies_for_orders: Creating a study for {0}.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_studies_for_orders: Creating a study for {0}.", create_procedure_description(procedure));
                     Report r = create_study_for_order(procedure);
                     if (r == null)
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("create_studies_for_orders: create_study_for_order failed for {0}.", create_procedure_description(procedure));
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("create_studies_for_orders: create_study_for_order failed for {0}.", create_procedure_description(procedure));
                         sResultText =  string.Format(LanguageSupport.Instance.GetMsgString(GuiMessages.IDS_REP_CREATE_STUDY_FOR_PROCEDURE_FAILED), procedure.Accession);
                         success = false;
                         break;
@@ -2082,20 +2082,20 @@ namespace REPCORE
                     ReportStorage.Instance.FetchReports(procedure.IODMsg, reports_arrived_handler);
                 }
             }
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_studies_for_orders ended {0}.", success ? "successfully" : String.Format("with failure: '{0}'", sResultText));
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_studies_for_orders ended {0}.", success ? "successfully" : String.Format("with failure: '{0}'", sResultText));
             return success;
         }
 
         private Report create_study_for_order(Procedure procedure)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_study_for_order started for {0}.", create_procedure_description(procedure));
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_study_for_order started for {0}.", create_procedure_description(procedure));
 
             // When configured, the new study takes the current procedure's location; otherwise the
             // builder chooses.
             Report retVal = m_ReportWithoutStudyBuilder.CreateReportWithoutStudy(procedure,
                 m_bCreateLinkedOrderAccordingToCurrProcLocation ? m_CurrentProcedure : null);
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_study_for_order ended {0}.", retVal != null ? "successfully" : "with failure");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_study_for_order ended {0}.", retVal != null ? "successfully" : "with failure");
             return retVal;
         }
 
@@ -2123,7 +2123,7 @@ namespace REPCORE
 
         private bool edit_linked_studies_group(IList<Procedure> lstStudiesToAdd, IList<Procedure> lstStudiesToRemove, IList<Procedure> updatedProceduresList)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("edit_linked_studies_group started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("edit_linked_studies_group started.");
             bool retVal = false;
 
             IOD_MsgWrapperList modifiedStudiesList = new IOD_MsgWrapperList();
@@ -2131,7 +2131,7 @@ namespace REPCORE
             {
                 foreach (Procedure procedure in lstStudiesToAdd)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("edit_linked_studies_group: Going to add {0} to the linked studies group.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("edit_linked_studies_group: Going to add {0} to the linked studies group.", create_procedure_description(procedure));
                     modifiedStudiesList.Add(procedure.IODMsg);
                 }
             }
@@ -2141,7 +2141,7 @@ namespace REPCORE
             {
                 foreach (Procedure procedure in lstStudiesToRemove)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("edit_linked_studies_group: Going to remove {0} from the linked studies group.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("edit_linked_studies_group: Going to remove {0} from the linked studies group.", create_procedure_description(procedure));
                     RemovedStudiesList.Add(procedure.IODMsg);
                 }
             }
@@ -2180,16 +2180,16 @@ namespace REPCORE
                 catch (Exception exc)
                 {
                     retVal = false;
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("edit_linked_studies_group: Failed to edit linked studies.", exc);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("edit_linked_studies_group: Failed to edit linked studies.", exc);
                 }
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("edit_linked_studies_group: No studies were given for adding to or removing from the linked studies group.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("edit_linked_studies_group: No studies were given for adding to or removing from the linked studies group.");
             }
 
             FireLinkedStudiesChanged();
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("edit_linked_studies_group ended. result({0}).", retVal);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("edit_linked_studies_group ended. result({0}).", retVal);
             return retVal;
         }
 
@@ -2200,14 +2200,14 @@ namespace REPCORE
 
         private bool link_studies(IList<Procedure> lstStudiesSelectedForDictation, IList<Procedure> updatedProceduresList)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies started.");
 
             IOD_MsgWrapperList studiesToLinkList = new IOD_MsgWrapperList();
             if (lstStudiesSelectedForDictation != null)
             {
                 foreach (Procedure procedure in lstStudiesSelectedForDictation)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies: Going to link {0}.", create_procedure_description(procedure));
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies: Going to link {0}.", create_procedure_description(procedure));
                     studiesToLinkList.Add(procedure.IODMsg);
                 }
             }
@@ -2245,21 +2245,21 @@ namespace REPCORE
                     }
                     else
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("link_studies: Returned work item ID is null or empty.");
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("link_studies: Returned work item ID is null or empty.");
                     }
                 }
                 catch (Exception exc)
                 {
-                    Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("link_studies: Failed to link studies.", exc);
+                    Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("link_studies: Failed to link studies.", exc);
                 }
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies: No studies were given for linking.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies: No studies were given for linking.");
             }
 
             FireLinkedStudiesChanged();
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies ended.");
             return retVal;
         }
 
@@ -2270,7 +2270,7 @@ namespace REPCORE
 
         private bool unlink_studies(IList<Procedure> updatedProceduresList)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("unlink_studies started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("unlink_studies started.");
 
             bool retVal = false;
             try
@@ -2307,11 +2307,11 @@ namespace REPCORE
             }
             catch (Exception exc)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("unlink_studies: Failed to unlink studies.", exc);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("unlink_studies: Failed to unlink studies.", exc);
             }
 
             FireLinkedStudiesChanged();
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("unlink_studies ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("unlink_studies ended.");
             return retVal;
         }
 
@@ -2342,36 +2342,36 @@ namespace REPCORE
 
         private Report create_new_linked_report(Report new_report, Report latest_report)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_new_linked_report started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_new_linked_report started.");
 
             if (latest_report != null)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_new_linked_report: Setting new_report IMAGE_NUMBER according to latest_report.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_new_linked_report: Setting new_report IMAGE_NUMBER according to latest_report.");
                 new_report.SetTag("IMAGE_NUMBER", latest_report.GetTag("IMAGE_NUMBER"));
 
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_new_linked_report: Setting new_report SERIES_INSTANCE_UID according to latest_report.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_new_linked_report: Setting new_report SERIES_INSTANCE_UID according to latest_report.");
                 new_report.SetTag("SERIES_INSTANCE_UID", latest_report.GetTag("SERIES_INSTANCE_UID"));
 
                 new_report.MasterTemplate = latest_report.MasterTemplate;
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_new_linked_report: Creating a new report version.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_new_linked_report: Creating a new report version.");
             new_report = new_report.CreateNewVersion(m_reportStorage.Configuration); // will create empty draft from new_report structure (produces new report IDs)
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_new_linked_report ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("create_new_linked_report ended.");
             return new_report;
         }
 
         private bool external_study_linking(String sAccessionList, String sExternalWorkitemId, bool bLink, out String sResultText)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("external_study_linking started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("external_study_linking started.");
             sResultText = String.Empty;
             bool retVal = false;
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug(String.Format("m_bRISWithPACSReporting = {0},  m_bAllowExternalLinking = {1}", m_bRISWithPACSReporting, m_bAllowExternalLinking));
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug(String.Format("m_bRISWithPACSReporting = {0},  m_bAllowExternalLinking = {1}", m_bRISWithPACSReporting, m_bAllowExternalLinking));
             if (m_bRISWithPACSReporting || m_bAllowExternalLinking)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug(String.Format("m_bExternalLinkedStudiesSynchronized = {0},  m_bEnablePACSLinkingWhenRISDrivesPACS = {1}, m_procedureList.Count = {2}",
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug(String.Format("m_bExternalLinkedStudiesSynchronized = {0},  m_bEnablePACSLinkingWhenRISDrivesPACS = {1}, m_procedureList.Count = {2}",
                                                                                                                                                             m_bExternalLinkedStudiesSynchronized, m_bEnablePACSLinkingWhenRISDrivesPACS, m_procedureList == null ? "null" : m_procedureList.Count.ToString()));
                 // Linking runs immediately only after synchronization, or when the procedure list
                 // is loaded and linking is enabled while the external system drives this one.
@@ -2418,29 +2418,29 @@ namespace REPCORE
                 sResultText = LanguageSupport.Instance.GetMsgString(GuiMessages.IDS_REP_NOT_RIS_WITH_PACS_REPORTING);
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("external_study_linking ended {0}.", retVal ? "successfully" : String.Format("with failure: '{0}'", sResultText));
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("external_study_linking ended {0}.", retVal ? "successfully" : String.Format("with failure: '{0}'", sResultText));
             return retVal;
         }
 
         private void referencing_studies_new_session()
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("NewSession was called.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("NewSession was called.");
             m_referencingStudiesList.Clear();
 
             // A study that references another is part of a multiple-report group and lists itself
             // first.
             if (is_referencing_study(m_currentStudy))
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Study is referencing other study. This session is multiple report for study session.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Study is referencing other study. This session is multiple report for study session.");
                 m_referencingStudiesList.Add(m_CurrentProcedure);
                 m_currentStudyIsReferencing = true;
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Study is not referencing other study.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Study is not referencing other study.");
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("NewSession ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("NewSession ended.");
         }
 
         private bool is_referencing_study(IOD_MsgWrapper study)
@@ -2459,7 +2459,7 @@ namespace REPCORE
                 {
                     if (is_study_referincing_as_current_study(procedure.IODMsg))
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: Procedure was added to referencing procedure list: {0}", procedure.LoggingInfo);
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: Procedure was added to referencing procedure list: {0}", procedure.LoggingInfo);
                         if (!m_referencingStudiesList.Contains(procedure))
                         {
                             m_referencingStudiesList.Add(procedure);
@@ -2467,7 +2467,7 @@ namespace REPCORE
                     }
                     else if (is_study_referenced_by_current_study(procedure.IODMsg))
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: Procedure is referenced by current study: {0}", procedure.LoggingInfo);
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: Procedure is referenced by current study: {0}", procedure.LoggingInfo);
                         m_referencedProcedure = procedure;
                         if (!m_referencingStudiesList.Contains(procedure))
                         {
@@ -2476,7 +2476,7 @@ namespace REPCORE
                     }
                     else
                     {
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: Procedure is not referenced by current study nor referencing the same study as current study: {0}", procedure.LoggingInfo);
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: Procedure is not referenced by current study nor referencing the same study as current study: {0}", procedure.LoggingInfo);
                     }
                 }
                 else
@@ -2485,22 +2485,22 @@ namespace REPCORE
                     {
                         if (!m_currentStudyIsReferenced)
                         {
-                            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: current study is referenced by other study(s). This session is multiple report for study session.");
+                            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: current study is referenced by other study(s). This session is multiple report for study session.");
                             m_currentStudyIsReferenced = true;
                             m_referencedProcedure = m_CurrentProcedure;
                             m_referencingStudiesList.Add(m_CurrentProcedure);
                         }
-                        Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: Procedure was added to referencing procedure list: {0}", procedure.LoggingInfo);
+                        Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: Procedure was added to referencing procedure list: {0}", procedure.LoggingInfo);
                         m_referencingStudiesList.Add(procedure);
                     }
                     else
                     {
-                       Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: Procedure is not referenced by current study nor referencing the same study as current study: {0}", procedure.LoggingInfo);
+                       Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler: Procedure is not referenced by current study nor referencing the same study as current study: {0}", procedure.LoggingInfo);
                     }
                 }
             }
 
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ProceduresArrivedHandler ended.");
         }
 
         private bool is_study_referenced_by_current_study(IOD_MsgWrapper study)
@@ -2520,12 +2520,12 @@ namespace REPCORE
 
         private void link_studies_with_same_accession(IList<Procedure> lstProcedures, IOD_MsgWrapper currentStudy)
         {
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies_with_same_accession started.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies_with_same_accession started.");
 
             List<Procedure> lstStudiesWithSameAccession = new List<Procedure>();
             
             String currentAccession = currentStudy.GetTag("ACCESSION_NUMBER");
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies_with_same_accession: Current study accession number is '{0}'.", currentAccession);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies_with_same_accession: Current study accession number is '{0}'.", currentAccession);
             // A null or empty accession would match procedures with no accession, so it links
             // nothing.
             if (currentAccession != null && currentAccession != String.Empty)
@@ -2541,7 +2541,7 @@ namespace REPCORE
 
             if (lstStudiesWithSameAccession.Count > 0)
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies_with_same_accession: {0} studies were found for linking.", lstStudiesWithSameAccession.Count);
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies_with_same_accession: {0} studies were found for linking.", lstStudiesWithSameAccession.Count);
                 bool bLinkedSuccessfully = link_studies(lstStudiesWithSameAccession);
                 if (OnLinkSameAccessionComplete != null)
                 {
@@ -2550,9 +2550,9 @@ namespace REPCORE
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies_with_same_accession: No studies with the same accession number were found.");
+                Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies_with_same_accession: No studies with the same accession number were found.");
             }
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies_with_same_accession ended.");
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("link_studies_with_same_accession ended.");
         }
 
         protected string[] get_mp_ris_cfg_search_paths(string userName, string groupName)
@@ -2576,7 +2576,7 @@ namespace REPCORE
 
             // Only for logging; the list leaves a trailing comma and space.
             string cfg = cfgList.Aggregate(new StringBuilder(), (sb, item) => sb.AppendFormat("{0}, ", item)).ToString();
-            Logger.CreateMessage(PkgID.REPCORE, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("mp ris search paths: {0}", cfg);
+            Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("mp ris search paths: {0}", cfg);
 
             return cfgList.ToArray();
         }

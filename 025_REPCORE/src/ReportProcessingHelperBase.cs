@@ -398,6 +398,7 @@ namespace REPCORE
                     // earlier step cannot release this wait. The callback handlers Set whichever
                     // instance is current in the field.
                     m_oWaitHandler = new AutoResetEvent(false);
+                    m_bWaitHandlerCompletedSuccessfully = false;
                     if (m_bCommitQueriesOnNewThread)
                     {
                         commitQueriesOnNewThread = new Thread(() =>
@@ -412,7 +413,6 @@ namespace REPCORE
                         storage.CreateAndQueryCurrentProcedure(reportProcessingData.StudyIODMessage, CurrentProcedureCreated);
                         Logger.CreateMessage(ReportModule.REPCORE).Debug("LoadProcedure: Waiting for CreateAndQueryCurrentProcedure from storage...");
                     }
-                    m_bWaitHandlerCompletedSuccessfully = false;
                     // WaitOne's return value is ignored. Whether the storage answered is judged
                     // only by m_bWaitHandlerCompletedSuccessfully, which only the completion
                     // callback sets to true. With the default timeout the caller blocks for at
@@ -480,6 +480,7 @@ namespace REPCORE
                 try
                 {
                     m_oWaitHandler = new AutoResetEvent(false);
+                    m_bWaitHandlerCompletedSuccessfully = false;
                     Thread commitQueriesOnNewThread = null;
                     if (m_bCommitQueriesOnNewThread)
                     {
@@ -498,7 +499,6 @@ namespace REPCORE
                         bSuccess = storage.FetchCurrentReports(FetchReportHandler);
                         Logger.CreateMessage(ReportModule.REPCORE).Debug("LoadLatestReport: Waiting for FetchCurrentReports from storage...");
                     }
-                    m_bWaitHandlerCompletedSuccessfully = false;
                     m_oWaitHandler.WaitOne(m_iWaitHandlerTimeoutInMS);
                     if (m_bCommitQueriesOnNewThread && commitQueriesOnNewThread != null && commitQueriesOnNewThread.IsAlive)
                     {
@@ -1012,6 +1012,7 @@ namespace REPCORE
                 {
                     Thread commitQueriesOnNewThread = null;
                     m_oWaitHandler = new AutoResetEvent(false);
+                    m_bWaitHandlerCompletedSuccessfully = false;
                     m_bMultipleAccessionsManagerResult = false;
                     if (m_bCommitQueriesOnNewThread)
                     {
@@ -1046,8 +1047,6 @@ namespace REPCORE
                             initMode);
                         Logger.CreateMessage(ReportModule.REPCORE).Debug("LoadLinkedStudies: Waiting for linked studies to arrive from storage...");
                     }
-
-                    m_bWaitHandlerCompletedSuccessfully = false;
                     m_oWaitHandler.WaitOne(m_iWaitHandlerTimeoutInMS);
                     if (m_bCommitQueriesOnNewThread && commitQueriesOnNewThread != null && commitQueriesOnNewThread.IsAlive)
                     {

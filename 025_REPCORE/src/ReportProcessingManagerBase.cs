@@ -71,7 +71,7 @@ namespace REPCORE
             bool commitQueriesOnNewThread,
             int queriesTimeoutInMS)
         {
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 71, ".ctor").Debug("ReportProcessingManagerBase constructor started.");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 71, ".ctor").Debug("ReportProcessingManagerBase constructor started.");
 
             m_eProcessingType = processingType;
             m_oSessionContextWrapper = sessionContextWrapper;
@@ -102,12 +102,12 @@ namespace REPCORE
             // created on regeneration, and 0 means the latest version is overwritten.
             m_bReportRegenerationCreateNewVersion = Convert.ToBoolean(m_oUPManager.get_DefaultIntValue(@"reports\report_regeneration\create_new_report_version", Convert.ToInt32(DEFAULT_REPORT_REGENERATION_CREATE_NEW_VERSION)));
 
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 96, ".ctor").Debug("ReportProcessingManagerBase constructor ended.");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 96, ".ctor").Debug("ReportProcessingManagerBase constructor ended.");
         }
 
         public ReportProcessingErrorReasonCodeEnum ProcessReport()
         {
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 101, "ProcessReport").Debug("ProcessReport: started.");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 101, "ProcessReport").Debug("ProcessReport: started.");
 
             ReportProcessingData oReportProcessingData;
             // The four phases split the overall 0..100 bar into windows 0..30, 30..60, 60..70 and
@@ -143,7 +143,7 @@ namespace REPCORE
 
             if (bRetVal == true)
             {
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 125, "ProcessReport").Debug("ProcessReport: ended successfully");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 125, "ProcessReport").Debug("ProcessReport: ended successfully");
                 return ReportProcessingErrorReasonCodeEnum.None;
             }
             else
@@ -153,12 +153,12 @@ namespace REPCORE
                 // is returned.
                 if (oReportProcessingData != null)
                 {
-                    Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 132, "ProcessReport").Debug("ProcessReport: ended with failure [ErrorCode = {0}]", ReportProcessingErrorReasonCode.GetDescritpion(oReportProcessingData.ErrorReasonCode));
+                    Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 132, "ProcessReport").Debug("ProcessReport: ended with failure [ErrorCode = {0}]", ReportProcessingErrorReasonCode.GetDescritpion(oReportProcessingData.ErrorReasonCode));
                     return oReportProcessingData.ErrorReasonCode;
                 }
                 else
                 {
-                    Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 137, "ProcessReport").Debug("ProcessReport: ended with failure [ErrorCode = {0}]", ReportProcessingErrorReasonCode.GetDescritpion(ReportProcessingErrorReasonCodeEnum.FailToCreateReportProcessingDataObject));
+                    Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 137, "ProcessReport").Debug("ProcessReport: ended with failure [ErrorCode = {0}]", ReportProcessingErrorReasonCode.GetDescritpion(ReportProcessingErrorReasonCodeEnum.FailToCreateReportProcessingDataObject));
                     return ReportProcessingErrorReasonCodeEnum.FailToCreateReportProcessingDataObject;
                 }
             }
@@ -170,7 +170,7 @@ namespace REPCORE
 
         protected bool InitializeReportData(int minProgressPercentage, int maxProgressPercentage, out ReportProcessingData reportProcessingData)
         {
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 145, "InitializeReportData").Debug("InitializeReportData: started.");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 145, "InitializeReportData").Debug("InitializeReportData: started.");
 
             bool bRetVal = true;
             reportProcessingData = null;
@@ -181,7 +181,7 @@ namespace REPCORE
                 reportProcessingData = m_oReportProcessingHelper.CreateReportProcessingData(m_oSessionContextWrapper, m_eTransitionID);
                 if (reportProcessingData == null)
                 {
-                    Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 154, "InitializeReportData").Error("InitializeReportData: Failed to create report processing data.");
+                    Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 154, "InitializeReportData").Error("InitializeReportData: Failed to create report processing data.");
                     bRetVal = false;
                 }
 
@@ -304,7 +304,7 @@ namespace REPCORE
             }
             catch (System.Exception exception)
             {
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 251, "InitializeReportData").Error("InitializeReportData: failed.", exception);
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 251, "InitializeReportData").Error("InitializeReportData: failed.", exception);
                 bRetVal = false;
             }
             finally
@@ -314,13 +314,13 @@ namespace REPCORE
                 RaiseProgressChangedEvent(100, minProgressPercentage, maxProgressPercentage);
             }
 
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 259, "InitializeReportData").Debug("InitializeReportData: ended {0}.", bRetVal == true ? "successfully" : "with failure");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 259, "InitializeReportData").Debug("InitializeReportData: ended {0}.", bRetVal == true ? "successfully" : "with failure");
             return bRetVal;
         }
 
         protected bool RenderReportData(int minProgressPercentage, int maxProgressPercentage, ReportProcessingData reportProcessingData)
         {
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 265, "RenderReportData").Debug("RenderReportData: started.");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 265, "RenderReportData").Debug("RenderReportData: started.");
 
             bool bRetVal = true;
             try
@@ -342,7 +342,7 @@ namespace REPCORE
             }
             catch (System.Exception exception)
             {
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 281, "RenderReportData").Error("RenderReportData: failed.", exception);
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 281, "RenderReportData").Error("RenderReportData: failed.", exception);
                 bRetVal = false;
             }
             finally
@@ -350,13 +350,13 @@ namespace REPCORE
                 RaiseProgressChangedEvent(100, minProgressPercentage, maxProgressPercentage);
             }
 
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 289, "RenderReportData").Debug("RenderReportData: ended {0}.", bRetVal == true ? "successfully" : "with failure");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 289, "RenderReportData").Debug("RenderReportData: ended {0}.", bRetVal == true ? "successfully" : "with failure");
             return bRetVal;
         }
 
         protected bool SignDigitallyReportData(int minProgressPercentage, int maxProgressPercentage, ReportProcessingData reportProcessingData)
         {
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 295, "SignDigitallyReportData").Debug("SignDigitallyReportData: started.");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 295, "SignDigitallyReportData").Debug("SignDigitallyReportData: started.");
 
             bool bRetVal = true;
             try
@@ -367,13 +367,13 @@ namespace REPCORE
                 RaiseProgressChangedEvent(100, minProgressPercentage, maxProgressPercentage);
             }
 
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 311, "SignDigitallyReportData").Debug("SignDigitallyReportData: ended {0}.", bRetVal == true ? "successfully" : "with failure");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 311, "SignDigitallyReportData").Debug("SignDigitallyReportData: ended {0}.", bRetVal == true ? "successfully" : "with failure");
             return bRetVal;
         }
 
         protected bool SaveReportData(int minProgressPercentage, int maxProgressPercentage, ReportProcessingData reportProcessingData)
         {
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 317, "SaveReportData").Debug("SaveReportData: started.");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 317, "SaveReportData").Debug("SaveReportData: started.");
 
             bool bRetVal = true;
             try
@@ -386,7 +386,7 @@ namespace REPCORE
             }
             catch (System.Exception exception)
             {
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 327, "SaveReportData").Error("SaveReportData: failed.", exception);
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 327, "SaveReportData").Error("SaveReportData: failed.", exception);
                 bRetVal = false;
             }
             finally
@@ -394,13 +394,13 @@ namespace REPCORE
                 RaiseProgressChangedEvent(100, minProgressPercentage, maxProgressPercentage);
             }
 
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 335, "SaveReportData").Debug("SaveReportData: ended {0}.", bRetVal == true ? "successfully" : "with failure");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 335, "SaveReportData").Debug("SaveReportData: ended {0}.", bRetVal == true ? "successfully" : "with failure");
             return bRetVal;
         }
 
         protected void UninitializeReportData(int minProgressPercentage, int maxProgressPercentage, ReportProcessingData reportProcessingData)
         {
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 341, "UninitializeReportData").Debug("UninitializeReportData: started.");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 341, "UninitializeReportData").Debug("UninitializeReportData: started.");
 
             //Dispose and set to null report storage
             try
@@ -419,7 +419,7 @@ namespace REPCORE
             {
                 // A failure to release storage is logged only, so the remaining cleanup still
                 // runs.
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 354, "UninitializeReportData").Error("UninitializeReportData: {0}", exception, ReportProcessingErrorReasonCode.GetDescritpion(ReportProcessingErrorReasonCodeEnum.FailToReleaseReportStorage));
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 354, "UninitializeReportData").Error("UninitializeReportData: {0}", exception, ReportProcessingErrorReasonCode.GetDescritpion(ReportProcessingErrorReasonCodeEnum.FailToReleaseReportStorage));
             }
 
             RaiseProgressChangedEvent(30, minProgressPercentage, maxProgressPercentage);
@@ -440,7 +440,7 @@ namespace REPCORE
 
             RaiseProgressChangedEvent(100, minProgressPercentage, maxProgressPercentage);
 
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 368, "UninitializeReportData").Debug("UninitializeReportData: ended.");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 368, "UninitializeReportData").Debug("UninitializeReportData: ended.");
         }
 
         #endregion Protected Methods
@@ -449,7 +449,7 @@ namespace REPCORE
 
         private bool RenderReport(ReportProcessingData reportProcessingData, TransitionID transitionID, out string nextStatus, out bool auditStarted)
         {
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 377, "RenderReport").Debug("RenderReport: started.");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 377, "RenderReport").Debug("RenderReport: started.");
 
             bool bRetVal = true;
             auditStarted = false;
@@ -459,7 +459,7 @@ namespace REPCORE
             // An empty or null next status from the workflow engine is treated as a failure, and
             // no rendering is done.
             bRetVal = !(string.IsNullOrEmpty(nextStatus)) ? true : false;
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 383, "RenderReport").Debug("RenderReport: next status from workflow engine is {0}", nextStatus);
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 383, "RenderReport").Debug("RenderReport: next status from workflow engine is {0}", nextStatus);
 
             //Render reports
             if (bRetVal == true)
@@ -490,7 +490,7 @@ namespace REPCORE
                 }
                 catch (System.Exception exception)
                 {
-                    Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 399, "RenderReport").Error("RenderReport: Failed to notify audit.", exception);
+                    Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 399, "RenderReport").Error("RenderReport: Failed to notify audit.", exception);
                 }
             }
 
@@ -500,13 +500,13 @@ namespace REPCORE
                 bRetVal = m_oReportProcessingHelper.PerformDigitalSignature(reportProcessingData, false, m_oForm, false);
             }
 
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 408, "RenderReport").Debug("RenderReport: ended {0}.", bRetVal == true ? "successfully" : "with failure");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 408, "RenderReport").Debug("RenderReport: ended {0}.", bRetVal == true ? "successfully" : "with failure");
             return bRetVal;
         }
 
         private bool SaveReport(ReportProcessingData reportProcessingData, TransitionID transitionID, string nextStatus, bool auditStarted)
         {
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 414, "SaveReport").Debug("SaveReport: started.");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 414, "SaveReport").Debug("SaveReport: started.");
 
             bool bRetVal = true;
             bRetVal = m_oReportProcessingHelper.SaveRenderedReports(reportProcessingData, nextStatus);
@@ -537,11 +537,11 @@ namespace REPCORE
                 }
                 catch (System.Exception exception)
                 {
-                    Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 434, "SaveReport").Error("SaveReport: Failed to notify audit.", exception);
+                    Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 434, "SaveReport").Error("SaveReport: Failed to notify audit.", exception);
                 }
             }
 
-            Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 438, "SaveReport").Debug("SaveReport: ended {0}.", bRetVal == true ? "successfully" : "with failure");
+            Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 438, "SaveReport").Debug("SaveReport: ended {0}.", bRetVal == true ? "successfully" : "with failure");
             return bRetVal;
         }
 
@@ -595,7 +595,7 @@ namespace REPCORE
 
             public override void PreSign(ref bool bPending)
             {
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 478, "PreSign").Debug("PreSign started.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 478, "PreSign").Debug("PreSign started.");
                 // Setting pending to true asks the engine to suspend the transition after this
                 // callback. On a render failure it is cleared and an exception is thrown, so the
                 // engine does not continue with the transition.
@@ -607,41 +607,41 @@ namespace REPCORE
                 if (m_ReportProcessingManager.RenderReport(m_ReportProcessingData, TransitionID.Sign, out m_sNextStatus, out m_bAuditStarted) == false)
                 {
                     bPending = false;
-                    Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 484, "PreSign").Debug("PreSign ended with failures.");
+                    Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 484, "PreSign").Debug("PreSign ended with failures.");
                     throw new Exception("Fail to render report");
                 }
 
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 488, "PreSign").Debug("PreSign ended successfully.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 488, "PreSign").Debug("PreSign ended successfully.");
             }
 
             public override void PrePreliminarySign(ref bool bPending)
             {
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 492, "PrePreliminarySign").Debug("PrePreliminarySign started.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 492, "PrePreliminarySign").Debug("PrePreliminarySign started.");
                 bPending = true;
 
                 if (m_ReportProcessingManager.RenderReport(m_ReportProcessingData, TransitionID.PreliminarySign, out m_sNextStatus, out m_bAuditStarted) == false)
                 {
                     bPending = false;
-                    Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 498, "PrePreliminarySign").Debug("PrePreliminarySign ended with failures.");
+                    Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 498, "PrePreliminarySign").Debug("PrePreliminarySign ended with failures.");
                     throw new Exception("Fail to render report");
                 }
 
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 502, "PrePreliminarySign").Debug("PrePreliminarySign ended successfully.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 502, "PrePreliminarySign").Debug("PrePreliminarySign ended successfully.");
             }
 
             public override void PreApprovedSign(ref bool bPending)
             {
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 506, "PreApprovedSign").Debug("PreApprovedSign started.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 506, "PreApprovedSign").Debug("PreApprovedSign started.");
                 bPending = true;
 
                 if (m_ReportProcessingManager.RenderReport(m_ReportProcessingData, TransitionID.ApprovedSign, out m_sNextStatus, out m_bAuditStarted) == false)
                 {
                     bPending = false;
-                    Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 512, "PreApprovedSign").Debug("PreApprovedSign ended with failures.");
+                    Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 512, "PreApprovedSign").Debug("PreApprovedSign ended with failures.");
                     throw new Exception("Fail to render report");
                 }
 
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 516, "PreApprovedSign").Debug("PreApprovedSign ended successfully.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 516, "PreApprovedSign").Debug("PreApprovedSign ended successfully.");
             }
 
             public override void PreConfirm(ref bool bPending)
@@ -674,7 +674,7 @@ namespace REPCORE
 
             public override void PerformSign(bool state_type_final, ref bool bPending)
             {
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 549, "PerformSign").Debug("PerformSign started.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 549, "PerformSign").Debug("PerformSign started.");
                 // Pending is cleared because this is the final step of the resumed transition. A
                 // save failure is turned into an exception so the engine sees that the transition
                 // failed.
@@ -682,39 +682,39 @@ namespace REPCORE
 
                 if (m_ReportProcessingManager.SaveReport(m_ReportProcessingData, TransitionID.Sign, m_sNextStatus, m_bAuditStarted) == false)
                 {
-                    Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 554, "PerformSign").Debug("PerformSign ended with failures.");
+                    Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 554, "PerformSign").Debug("PerformSign ended with failures.");
                     throw new Exception("Fail to save report");
                 }
 
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 558, "PerformSign").Debug("PerformSign ended successfully.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 558, "PerformSign").Debug("PerformSign ended successfully.");
             }
 
             public override void PerformPreliminarySign(bool state_type_final, ref bool bPending)
             {
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 562, "PerformPreliminarySign").Debug("PerformPreliminarySign started.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 562, "PerformPreliminarySign").Debug("PerformPreliminarySign started.");
                 bPending = false;
 
                 if (m_ReportProcessingManager.SaveReport(m_ReportProcessingData, TransitionID.PreliminarySign, m_sNextStatus, m_bAuditStarted) == false)
                 {
-                    Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 567, "PerformPreliminarySign").Debug("PerformPreliminarySign ended with failures.");
+                    Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 567, "PerformPreliminarySign").Debug("PerformPreliminarySign ended with failures.");
                     throw new Exception("Fail to save report");
                 }
 
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 571, "PerformPreliminarySign").Debug("PerformPreliminarySign ended successfully.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 571, "PerformPreliminarySign").Debug("PerformPreliminarySign ended successfully.");
             }
 
             public override void PerformApprovedSign(bool state_type_final, ref bool bPending)
             {
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 575, "PerformApprovedSign").Debug("PerformApprovedSign started.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 575, "PerformApprovedSign").Debug("PerformApprovedSign started.");
                 bPending = false;
 
                 if (m_ReportProcessingManager.SaveReport(m_ReportProcessingData, TransitionID.ApprovedSign, m_sNextStatus, m_bAuditStarted) == false)
                 {
-                    Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 580, "PerformApprovedSign").Debug("PerformApprovedSign ended with failures.");
+                    Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 580, "PerformApprovedSign").Debug("PerformApprovedSign ended with failures.");
                     throw new Exception("Fail to save report");
                 }
 
-                Logger.CreateMessage(PkgID.PKGID_REPCORE, SOURCE_FILE_PATH, 584, "PerformApprovedSign").Debug("PerformApprovedSign ended successfully.");
+                Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 584, "PerformApprovedSign").Debug("PerformApprovedSign ended successfully.");
             }
 
             public override void PerformConfirm(ref bool bPending)

@@ -124,7 +124,7 @@ namespace REPCORE
                     {
                         if (Convert.ToBoolean(enabled))
                         {
-                            Logger.CreateMessage(PkgID.REPCORE).Error("ReportReviewManagerBase failed to read score data from cfg - invalid Value.");
+                            Logger.CreateMessage(PkgID.REP).Error("ReportReviewManagerBase failed to read score data from cfg - invalid Value.");
                             REPINFRA.ComponentInfra.Instance.IEditorConfiguration.ReviewReportConfiguration.AllowReview = false;
                             // Scores added before this entry stay in m_Scores even though review
                             // is now off.
@@ -142,7 +142,7 @@ namespace REPCORE
             }
             catch (Exception e)
             {
-                Logger.CreateMessage(PkgID.REPCORE).Error("ReportReviewManagerBase failed to read score data from cfg.", e);
+                Logger.CreateMessage(PkgID.REP).Error("ReportReviewManagerBase failed to read score data from cfg.", e);
                 REPINFRA.ComponentInfra.Instance.IEditorConfiguration.ReviewReportConfiguration.AllowReview = false;
             }
         }
@@ -198,7 +198,7 @@ namespace REPCORE
             }
             else
             {
-                Logger.CreateMessage(PkgID.REPCORE).Debug("ReportReview is not allowed.");
+                Logger.CreateMessage(PkgID.REP).Debug("ReportReview is not allowed.");
             }
         }
 
@@ -207,7 +207,7 @@ namespace REPCORE
         #region internal methods
         protected void CreateReviewData()
         {
-            Logger.CreateMessage(PkgID.REPCORE).Notice("CreateReviewData entered.");
+            Logger.CreateMessage(PkgID.REP).Notice("CreateReviewData entered.");
             // A set, so reports composed by the same user count once; a report without the tag
             // adds whatever GetTag returns for it.
             HashSet<string> version_creators = new HashSet<string>();
@@ -218,12 +218,12 @@ namespace REPCORE
                 version_creators.Add(version_creator);
             }
             m_reviewData = new ReviewData(m_sUserID, version_creators);
-            Logger.CreateMessage(PkgID.REPCORE).Notice("CreateReviewData exit.");
+            Logger.CreateMessage(PkgID.REP).Notice("CreateReviewData exit.");
         }
 
         protected void RankReport(string tag)
         {
-            Logger.CreateMessage(PkgID.REPCORE).Notice("RankReport entered.");
+            Logger.CreateMessage(PkgID.REP).Notice("RankReport entered.");
             // Returns null when no configured score has this tag; that null is passed to SetGrade.
             string value = GetValueByTag(tag);
 
@@ -235,16 +235,16 @@ namespace REPCORE
             }
 
             m_reviewData.SetGrade(value);
-            Logger.CreateMessage(PkgID.REPCORE).Notice("RankReport exit.");
+            Logger.CreateMessage(PkgID.REP).Notice("RankReport exit.");
         }
 
         protected void ClearReviewData()
         {
-            Logger.CreateMessage(PkgID.REPCORE).Notice("ClearReviewData entered.");
+            Logger.CreateMessage(PkgID.REP).Notice("ClearReviewData entered.");
             // Dropping the object means the next rank rebuilds it, re-reading version creators and
             // the user id.
             m_reviewData = null;
-            Logger.CreateMessage(PkgID.REPCORE).Notice("ClearReviewData exit.");
+            Logger.CreateMessage(PkgID.REP).Notice("ClearReviewData exit.");
         }
 
         public void PrepareForSign(Report report)

@@ -109,7 +109,7 @@ namespace REPCORE
             Logger.CreateMessage(LoggerContext.ReportStorage).Debug("CreateReportWithoutStudy started.");
             // The message is printed only when debug logging is active for report storage, which
             // avoids the cost otherwise.
-            if (Logger.IsLevelActive(LoggerContext.ReportStorage, LogLevel.TMR_DEBUG))
+            if (Logger.IsLevelActive(LoggerContext.ReportStorage, Qualerex.Infra.Log.LogLevel.Debug))
             {
                 Logger.CreateMessage(LoggerContext.ReportStorage).Debug("CreateReportWithoutStudy input IOD message:");
                 msg.Print();
@@ -148,7 +148,7 @@ namespace REPCORE
         public REP.Report CreateReportWithoutStudy(REP.Procedure proc, REP.Procedure currentProcedure = null)
         {
             Logger.CreateMessage(LoggerContext.ReportStorage).Debug("CreateReportWithoutStudy started.");
-            if (Logger.IsLevelActive(LoggerContext.ReportStorage, LogLevel.TMR_DEBUG))
+            if (Logger.IsLevelActive(LoggerContext.ReportStorage, Qualerex.Infra.Log.LogLevel.Debug))
             {
                 Logger.CreateMessage(LoggerContext.ReportStorage).Debug("CreateReportWithoutStudy input IOD message:");
                 proc.IODMsg.Print();
@@ -188,7 +188,7 @@ namespace REPCORE
             }
             // Starts as an error so that an exception thrown while getting the session context or
             // preparing the report ends in the failure branch and nothing is saved.
-            Status s = Status.TMR_ERROR;
+            Status s = Status.FAILURE;
             try
             {
                 WL.WL_IContext wlContext = new WL.WL_ContextManagerClass().SessionContext;
@@ -202,7 +202,7 @@ namespace REPCORE
             {
                 Logger.CreateMessage(LoggerContext.ReportStorage).Error("CreateReport failed to PrepareForStoreReportWithoutStudy.", ex);
             }
-            if (s == Status.TMR_OK)
+            if (s == Status.SUCCESS)
             {
                 IOD_MsgWrapper saveToken = new IOD_MsgWrapper();
                 REP.enSaveReportResult result;
@@ -242,7 +242,7 @@ namespace REPCORE
                 // Any result other than Success makes the whole creation fail, and the public
                 // methods then return null.
                 result = (REP.enSaveReportResult)m_storage.SaveReport(report, saveToken);
-                if (result == REP.enSaveReportResult.Success)
+                if (result == REP.enSaveReportResult.SUCCESS)
                 {
                     // Local tokens are only added when no current procedure was given. Reports
                     // built inside a procedure keep that procedure's save token.
@@ -250,10 +250,10 @@ namespace REPCORE
                     {
                         // Setting the tokens to local in order that the report will be merged if possible
                         // and will be saved on study's procedure.
-                        report.AddLocalToken(TmrOperationsManaged.TMR_RECORD_UPDATE);
+                        report.AddLocalToken(TmrOperationsManaged.TMR_DB_UPDATE);
                         report.AddLocalToken(TmrOperationsManaged.TMR_RECORD_INSERT);
                         report.AddLocalToken(TmrOperationsManaged.TMR_TRANS_COMMIT);
-                        report.AddLocalToken(TmrOperationsManaged.TMR_RECORD_UPDATE);
+                        report.AddLocalToken(TmrOperationsManaged.TMR_DB_UPDATE);
                         Logger.CreateMessage(LoggerContext.ReportStorage).Notice("CreateReportWithoutStudy: Report tokens were set to local.");
                     }
                     else
@@ -281,7 +281,7 @@ namespace REPCORE
             // The token is taken from the image first. The message context is only tried when that
             // fails, and the status of the last attempt is returned.
             Status s = (Status)procedure.SetSaveTokenFromImage();
-            if (s != Status.TMR_OK)
+            if (s != Status.SUCCESS)
             {
                 s = (Status)procedure.SetSaveTokenFromContext(context);
             }

@@ -143,8 +143,8 @@ namespace REPCORE
 
                 // The wrappers acquire the returned memory, so the caller owns both messages
                 // through UpdateTagsData.
-                return new UpdateTagsData(new IOD_MsgWrapper(pUpdateTagsMsg, CopyFlag.AcquireMemory),
-                    new IOD_MsgWrapper(pUpdateTagsCondition, CopyFlag.AcquireMemory));
+                return new UpdateTagsData(new IOD_MsgWrapper(pUpdateTagsMsg, CopyFlag.DONT_COPY, OwnerFlag.OWNER),
+                    new IOD_MsgWrapper(pUpdateTagsCondition, CopyFlag.DONT_COPY, OwnerFlag.OWNER));
             });
         }
 
@@ -157,8 +157,8 @@ namespace REPCORE
 
                 m_sessionContext.GetImageContext(pIODMsg, ref pUpdateTagsMsg, ref pUpdateTagsCondition);
 
-                return new UpdateTagsData(new IOD_MsgWrapper(pUpdateTagsMsg, CopyFlag.AcquireMemory),
-                    new IOD_MsgWrapper(pUpdateTagsCondition, CopyFlag.AcquireMemory));
+                return new UpdateTagsData(new IOD_MsgWrapper(pUpdateTagsMsg, CopyFlag.DONT_COPY, OwnerFlag.OWNER),
+                    new IOD_MsgWrapper(pUpdateTagsCondition, CopyFlag.DONT_COPY, OwnerFlag.OWNER));
             });
         }
 
@@ -175,7 +175,7 @@ namespace REPCORE
                 }
                 catch (Exception ex)
                 {
-                    Logger.CreateMessage(RepositoryGlobals.PKG_ID, "CreateContextFromLinkedStudy")
+                    Logger.CreateMessage(PkgID.REP, "CreateContextFromLinkedStudy")
                         .Error("CreateContextFromLinkedStudy failed.", ex);
                     return null;
                 }
@@ -268,7 +268,7 @@ namespace REPCORE
 
             // When the context is already locked and the lock holder has supplied changed tags,
             // those tags are forced into this context so it reflects the current state.
-            if (response == WLLib.WL_Response.ALREADY_LOCKED && updatedTags != IntPtr.Zero)
+            if (response == WLLib.WL_Response.WL_RESPONSE_LOCKED && updatedTags != IntPtr.Zero)
                 m_sessionContext.UpdateForce(updatedTags);
 
             return response;
@@ -318,7 +318,7 @@ namespace REPCORE
             // LinkedStudies is read again here; when running on the control's thread this does not
             // marshal again.
             var repMsgList =
-                new Infra.IOD_MsgWrapperList(LinkedStudies, CopyFlag.AcquireMemory, OwnerFlag.Owner);
+                new Infra.IOD_MsgWrapperList(LinkedStudies, CopyFlag.DONT_COPY, OwnerFlag.OWNER);
 
             return repMsgList.Count;
         }
@@ -330,12 +330,14 @@ namespace REPCORE
 
         private int GetId()
         {
-            return m_sessionContext.ID;
+            // The context keeps its ID as text; one the workflow engine has not numbered yet reads
+            // as -1, so the engine gives it the next number.
+            return int.TryParse(m_sessionContext.ID, out int id) ? id : -1;
         }
 
         private void SetId(int id)
         {
-            m_sessionContext.ID = id;
+            m_sessionContext.ID = id.ToString();
         }
 
         private string GetUser()
@@ -377,7 +379,7 @@ namespace REPCORE
 
         private IOD_MsgWrapperList GetLinkedStudiesList()
         {
-            return new IOD_MsgWrapperList(m_sessionContext.LinkedStudies, CopyFlag.AcquireMemory, OwnerFlag.Owner);
+            return new IOD_MsgWrapperList(m_sessionContext.LinkedStudies, CopyFlag.DONT_COPY, OwnerFlag.OWNER);
         }
 
         /// <summary>

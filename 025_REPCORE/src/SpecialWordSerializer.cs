@@ -23,7 +23,7 @@ namespace REPCORE
             if (specialWordsSubTree.IsNULL())
             {
                 Qualerex.Infra.Log.Logger.CreateMessage(
-                PkgID.PACS_BASE_PUB_PKG_ID,
+                PkgID.REP,
                 "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\SpecialWordSerializer.cs",
                 39,
                 "Read").Error("Read specialWordsSubTree is null, returning default container.");
@@ -46,7 +46,7 @@ namespace REPCORE
                 if (specialWordsCfgRootSubTree.IsNULL())
                 {
                     Qualerex.Infra.Log.Logger.CreateMessage(
-                    PkgID.PACS_BASE_REP_PKG_ID,
+                    PkgID.REP,
                     "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\SpecialWordSerializer.cs",
                     54,
                     "Read").Debug("subtree '{0}' could not be found...", configurationFile + "\\special_words");
@@ -68,7 +68,7 @@ namespace REPCORE
                     if (String.IsNullOrEmpty(wordStr))
                     {
                         Qualerex.Infra.Log.Logger.CreateMessage(
-                            PkgID.PACS_BASE_REP_PKG_ID,
+                            PkgID.REP,
                             "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\SpecialWordSerializer.cs",
                             68,
                             "Read").Error("Read failed to get word for item ({0}).", sw);
@@ -121,7 +121,7 @@ namespace REPCORE
                     if (!specialWordList.Add(new REPINFRA.SpecialWord(wordStr, wordColor, isCaseSensitive, wordConfigLevel, isAdd)))
                     {
                         Qualerex.Infra.Log.Logger.CreateMessage(
-                            PkgID.PACS_BASE_REP_PKG_ID,
+                            PkgID.REP,
                             "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\SpecialWordSerializer.cs",
                             110,
                             "Read").Debug("The word '{0}' was already defined. continue...", wordStr);

@@ -14,7 +14,7 @@ namespace REPCORE
     public class DicomTagReplacer : TagReplacerBase
     {
         private Infra.IOD_MsgWrapper m_msg;
-        public override TagReplacerType identifier { get { return TagReplacerType.DICOM_TagReplacer; } }
+        public override TagReplacerType identifier { get { return TagReplacerType.DicomTagReplacer; } }
 
         public DicomTagReplacer(Infra.IOD_MsgWrapper msg)
         {
@@ -44,7 +44,7 @@ namespace REPCORE
                 }
                 catch (Exception ex)
                 {
-                    Logger.CreateMessage().Error("DicomTagReplacerBase - Failed to parse TAMAR_STUDY_AGE with value of: {0}", ex, value);
+                    Logger.CreateMessage(PkgID.REP).Error("DicomTagReplacerBase - Failed to parse TAMAR_STUDY_AGE with value of: {0}", ex, value);
                 }
             }
             else if (code_uc == "REFERRING_PHYSICIANS_TELEPHONE_NUMBER") 
@@ -127,7 +127,7 @@ namespace REPCORE
                     }
                     catch (Exception e)
                     {
-                        Logger.CreateMessage().Error("Failed to tag replace TAMAR_REPORT_VERSION_NUMBER", e);
+                        Logger.CreateMessage(PkgID.REP).Error("Failed to tag replace TAMAR_REPORT_VERSION_NUMBER", e);
                     }
                 }
                 else
@@ -140,7 +140,7 @@ namespace REPCORE
             if (value != null && value.Length > 0)
             {
                 inserter.InsertText(value);
-                Logger.CreateMessage().Debug("DicomTagReplacerBase inserted in tag = {0} val = {1}.", tag, value);
+                Logger.CreateMessage(PkgID.REP).Debug("DicomTagReplacerBase inserted in tag = {0} val = {1}.", tag, value);
                 return true;
             }
 
@@ -197,7 +197,7 @@ namespace REPCORE
                         }
                         // An unknown name part is logged and false is returned, so the code goes
                         // on to the aggregate-field checks in replace.
-                        Logger.CreateMessage().Error("handle_pn_tag got unknown name part({0}) for name({1}).", token[1], token[0]);
+                        Logger.CreateMessage(PkgID.REP).Error("handle_pn_tag got unknown name part({0}) for name({1}).", token[1], token[0]);
                     }
                 }
             }
@@ -220,7 +220,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Logger.CreateMessage().Debug("handle_aggregate_tag- couldn't convert index in tag({0}). Reason: {1}", _code, e.Message);
+                    Logger.CreateMessage(PkgID.REP).Debug("handle_aggregate_tag- couldn't convert index in tag({0}). Reason: {1}", _code, e.Message);
                 }
                 if (index >= 0)
                 {
@@ -235,7 +235,7 @@ namespace REPCORE
                         val = split[index];
                         return true;
                     }
-                    Logger.CreateMessage().Error("handle_aggregate_tag index in tag is out of range, full_val({0}) code({1}).", all, _code);
+                    Logger.CreateMessage(PkgID.REP).Error("handle_aggregate_tag index in tag is out of range, full_val({0}) code({1}).", all, _code);
                 } 
             }
             return false;
@@ -247,7 +247,7 @@ namespace REPCORE
         private CustomTagDictionary m_Dictinoary;
         private string m_sVueMotionServerName = string.Empty;
         
-        public override TagReplacerType identifier { get { return TagReplacerType.Custom_TagReplacer; } }
+        public override TagReplacerType identifier { get { return TagReplacerType.CustomTagReplacer; } }
 
         public CustomTagReplacer(CustomTagDictionary Dictionary,string VueMotionServerName)
         {
@@ -262,7 +262,7 @@ namespace REPCORE
 
         public override bool replace(string tag, string code, ITagReplaceInserter inserter)
         {
-            Logger.CreateMessage().Debug("replace- entering");
+            Logger.CreateMessage(PkgID.REP).Debug("replace- entering");
 
             bool bRetVal = false;
             CustomTagTouple tagVal;
@@ -378,12 +378,12 @@ namespace REPCORE
                         }
                         break;
                     default:
-                        Logger.CreateMessage().Debug("Code not found: {0}", code);
+                        Logger.CreateMessage(PkgID.REP).Debug("Code not found: {0}", code);
                         break;
                 }             
             }
 
-            Logger.CreateMessage().Debug("replace- leaving");
+            Logger.CreateMessage(PkgID.REP).Debug("replace- leaving");
             return bRetVal;
         }
     }
@@ -392,7 +392,7 @@ namespace REPCORE
     {
         private IAutoTextTemplateContainer m_autoTextContainer;
         private TemplateMatchingContext m_context;
-        public override TagReplacerType identifier { get { return TagReplacerType.AutoText_TagReplacer; } }
+        public override TagReplacerType identifier { get { return TagReplacerType.AutoTextTagReplacer; } }
 
         public AutoTextTagReplacer(ITemplateContainer autoTextContainer, Infra.IOD_MsgWrapper msg)
         {
@@ -428,7 +428,7 @@ namespace REPCORE
     {
         private int m_count;
         private string m_tagID;
-        public override TagReplacerType identifier { get { return TagReplacerType.Custom_TagReplacer; } }
+        public override TagReplacerType identifier { get { return TagReplacerType.CustomTagReplacer; } }
 
         public int Count { get { return m_count; } }
 
@@ -487,12 +487,12 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Logger.CreateMessage().Error("Failed to initiate reader", e);
+                    Logger.CreateMessage(PkgID.REP).Error("Failed to initiate reader", e);
                 }
              }
              else
              {
-                 Logger.CreateMessage().Error("XMLTagReplacer.add_reader reader is null");
+                 Logger.CreateMessage(PkgID.REP).Error("XMLTagReplacer.add_reader reader is null");
              }
         }
     }
@@ -500,7 +500,7 @@ namespace REPCORE
     public class SRTagReplacer : XMLTagReplacer
     {
         protected static ReplaceMissingDataField m_replaceMissingDataField;
-        public override TagReplacerType identifier { get { return TagReplacerType.SR_TagReplacer; } }
+        public override TagReplacerType identifier { get { return TagReplacerType.SRTagReplacer; } }
         
         public SRTagReplacer(REPSTOR.Procedure procedure, CFG_ITree cfg)
         {
@@ -508,7 +508,7 @@ namespace REPCORE
 
             if (procedure == null)
             {
-                Logger.CreateMessage().Debug("SRTagReplacer got null procedure.");
+                Logger.CreateMessage(PkgID.REP).Debug("SRTagReplacer got null procedure.");
                 return;
             }
 
@@ -526,7 +526,7 @@ namespace REPCORE
                 }
                 catch (Exception e)
                 {
-                    Logger.CreateMessage().Error("SRTagReplacer failed to parse replace_missing_data_field", e);
+                    Logger.CreateMessage(PkgID.REP).Error("SRTagReplacer failed to parse replace_missing_data_field", e);
                 }
 
             }
@@ -534,7 +534,7 @@ namespace REPCORE
             ReportList reports = procedure.reportList;
             if (reports == null)
             {
-                Logger.CreateMessage().Debug("SRTagReplacer got null reportList.");
+                Logger.CreateMessage(PkgID.REP).Debug("SRTagReplacer got null reportList.");
                 return;
             }
             foreach (Report rep in reports)
@@ -574,7 +574,7 @@ namespace REPCORE
                     if (val != null && val.Length > 0)
                     {
                         inserter.InsertText(val);
-                        Logger.CreateMessage().Debug("SRTagReplacer.replace inserted in tag = {0} val = {1}.", tag, val);
+                        Logger.CreateMessage(PkgID.REP).Debug("SRTagReplacer.replace inserted in tag = {0} val = {1}.", tag, val);
                         return true;
                     }
                 }
@@ -593,7 +593,7 @@ namespace REPCORE
     {
         private static string xpathInsensitive = "*[translate(local-name(), 'ABCDEFGHIJKLMNOPQRSTUVWXYZ','abcdefghijklmnopqrstuvwxyz')='{0}']";
 
-        public override TagReplacerType identifier { get { return TagReplacerType.RIS_TagReplacer; } }
+        public override TagReplacerType identifier { get { return TagReplacerType.RISTagReplacer; } }
 
         public RISTagReplacer(Report editedReport)
         {
@@ -601,7 +601,7 @@ namespace REPCORE
 
             if (editedReport == null)
             {
-                Logger.CreateMessage().Debug("RISTagReplacer got null editedReport.");
+                Logger.CreateMessage(PkgID.REP).Debug("RISTagReplacer got null editedReport.");
                 return;
             }
 
@@ -683,7 +683,7 @@ namespace REPCORE
                         }
                         catch(Exception e)
                         {
-                            Logger.CreateMessage().Error("RISTagReplacer.replace failed to read Type for tag = {0} val = {1}", e, tag, val);
+                            Logger.CreateMessage(PkgID.REP).Error("RISTagReplacer.replace failed to read Type for tag = {0} val = {1}", e, tag, val);
                         }
 
                         if (schemaFieldType == SchemaFieldTypes.DATE || schemaFieldType == SchemaFieldTypes.DATETIME)
@@ -710,7 +710,7 @@ namespace REPCORE
                             }
                             else
                             {
-                                Logger.CreateMessage().Error("Failed to convert to datetime tag {0} with value {1}.", code, val);
+                                Logger.CreateMessage(PkgID.REP).Error("Failed to convert to datetime tag {0} with value {1}.", code, val);
                             }
                         }
                         else if (schemaFieldType == SchemaFieldTypes.BASE64RTF)
@@ -720,7 +720,7 @@ namespace REPCORE
                             // dataProcessed stops it from also being inserted as plain text.
                             byte[] decodedBytes = Convert.FromBase64String(val);
                             val = Encoding.UTF8.GetString(decodedBytes);
-                            inserter.AutoTextInserter.Insert(val, "rtf");
+                            inserter.AutoTextInserter.Insert(decodedBytes, Encoding.UTF8.GetBytes("rtf"));
                             dataProcessed = true;
                         }
 
@@ -728,7 +728,7 @@ namespace REPCORE
                         {
                             inserter.InsertText(val);
                         }
-                        Logger.CreateMessage().Debug("RISTagReplacer.replace inserted in tag = {0} val = {1}", tag, val);
+                        Logger.CreateMessage(PkgID.REP).Debug("RISTagReplacer.replace inserted in tag = {0} val = {1}", tag, val);
                         // The replacement counts as done once a non-empty value is found, whatever
                         // its Type.
                         return true;

@@ -56,7 +56,7 @@ namespace REPCORE
             m_sDefaultTimeFormat = ((CFG_ITree)cfg).get_DefaultValue(@"reports\editor\time_format", "t");
             m_sAggregateTagDelimiter = ((CFG_ITree)cfg).get_DefaultValue(@"imaginet\system\applications\mediprime\reports\aggregate_tag_delimiter", "#");
             
-            Logger.Debug("TagReplacerFormatsHelper formatters: date({0}) time({1}) datetime({2}) delimeter({3})", m_sDefaultDateFormat, m_sDefaultDateTimeFormat,m_sDefaultTimeFormat,m_sAggregateTagDelimiter);
+            Logger.CreateMessage(PkgID.REP).Debug("TagReplacerFormatsHelper formatters: date({0}) time({1}) datetime({2}) delimeter({3})", m_sDefaultDateFormat, m_sDefaultTimeFormat, m_sDefaultDateTimeFormat,m_sAggregateTagDelimiter);
         }
         #endregion
     }

@@ -176,7 +176,7 @@ namespace REPCORE
 
             template_tree.RenameKey(string.Empty, "conditions");
 
-            for (int index = 1; index <= ((System.Collections.IList)condition_list).Count; index++)
+            for (int index = 1; index <= condition_list.Count; index++)
             {
                 CFG_ITree current_condition = new CFG_SubTreeClass();
 
@@ -185,7 +185,7 @@ namespace REPCORE
                 // Names are 1-based and unpadded: "condition1", "condition2" and so on.
                 current_condition.RenameKey(string.Empty, "condition" + index.ToString());
 
-                ITemplateCondition template_condition = ((System.Collections.IList)condition_list)[index - 1] as ITemplateCondition;
+                ITemplateCondition template_condition = condition_list[index - 1] as ITemplateCondition;
 
                 current_condition.set_Value("conditiontype", template_condition.condition_type);
 

@@ -1192,7 +1192,7 @@ namespace REPCORE
             m_AddendumMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_AddendumMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_ADDENDUM_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IAddendumMasterTemplateContainer;
 
-            initialize_master_template(m_AddendumMasterTemplateContainer, ref m_AddendumMasterTemplatesLoadError, TemplateType.addendum.ToString(),
+            initialize_master_template(m_AddendumMasterTemplateContainer, ref m_AddendumMasterTemplatesLoadError, TemplateType.Addendum.ToString(),
                 AddendumMasterTemplateContainer_containerLoaded, AddendumMasterTemplateContainer_ContainerChanged);
         }
 
@@ -1217,7 +1217,7 @@ namespace REPCORE
             m_PreliminaryMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_PreliminaryMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_PRELIMINARY_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IPreliminaryMasterTemplateContainer;
 
-            initialize_master_template(m_PreliminaryMasterTemplateContainer, ref m_PreliminaryMasterTemplatesLoadError, TemplateType.preliminary.ToString(),
+            initialize_master_template(m_PreliminaryMasterTemplateContainer, ref m_PreliminaryMasterTemplatesLoadError, TemplateType.Preliminary.ToString(),
                 PreliminaryMasterTemplateContainer_containerLoaded, PreliminaryMasterTemplateContainer_ContainerChanged);
         }
 
@@ -1242,7 +1242,7 @@ namespace REPCORE
             m_WetreadMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_WetreadMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_WETREAD_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IWetreadMasterTemplateContainer;
 
-            initialize_master_template(m_WetreadMasterTemplateContainer, ref m_WetreadMasterTemplatesLoadError, TemplateType.wetread.ToString(),
+            initialize_master_template(m_WetreadMasterTemplateContainer, ref m_WetreadMasterTemplatesLoadError, TemplateType.Wetread.ToString(),
                 WetreadMasterTemplateContainer_containerLoaded, WetreadMasterTemplateContainer_ContainerChanged);
         }
 
@@ -1251,7 +1251,7 @@ namespace REPCORE
             m_ReviewedMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_ReviewedMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_REVIEWED_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IReviewedMasterTemplateContainer;
 
-            initialize_master_template(m_ReviewedMasterTemplateContainer, ref m_ReviewedMasterTemplatesLoadError, TemplateType.reviewed.ToString(),
+            initialize_master_template(m_ReviewedMasterTemplateContainer, ref m_ReviewedMasterTemplatesLoadError, TemplateType.Reviewed.ToString(),
                 ReviewedMasterTemplateContainer_containerLoaded, ReviewedMasterTemplateContainer_ContainerChanged);
         }
 
@@ -1260,7 +1260,7 @@ namespace REPCORE
             m_ApprovedMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_ApprovedMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_APPROVED_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IApprovedMasterTemplateContainer;
 
-            initialize_master_template(m_ApprovedMasterTemplateContainer, ref m_ApprovedMasterTemplatesLoadError, TemplateType.approved.ToString(),
+            initialize_master_template(m_ApprovedMasterTemplateContainer, ref m_ApprovedMasterTemplatesLoadError, TemplateType.Approved.ToString(),
                 ApprovedMasterTemplateContainer_containerLoaded, ApprovedMasterTemplateContainer_ContainerChanged);
         }
 
@@ -1269,7 +1269,7 @@ namespace REPCORE
             m_FinalMasterTemplatesLoadError = TemplateError.SUCCESS;
             m_FinalMasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_FINAL_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IFinalMasterTemplateContainer;
 
-            initialize_master_template(m_FinalMasterTemplateContainer, ref m_FinalMasterTemplatesLoadError, TemplateType.final.ToString(),
+            initialize_master_template(m_FinalMasterTemplateContainer, ref m_FinalMasterTemplatesLoadError, TemplateType.Final.ToString(),
                 FinalMasterTemplateContainer_containerLoaded, FinalMasterTemplateContainer_ContainerChanged);
         }
 

@@ -951,7 +951,7 @@ namespace REPCORE
             List<string> list;
             // A tag that is absent from the context never matches, even for not_contains and
             // not_equal.
-            if (!((IDictionary<string, List<string>>)c).TryGetValue(m_tag, out list))
+            if (!c.TryGetValue(m_tag, out list))
             {
                 return false;
             }

@@ -151,7 +151,7 @@ namespace REPCORE
             {
                 // This bonus is the share of conditions that hit, such as 2 of 4 giving 0.5. A
                 // template with no conditions gives a division by zero.
-                double count_fit = t.num_hits / ((System.Collections.IList)t.Conditions).Count;
+                double count_fit = t.num_hits / t.Conditions.Count;
                 t.fitness += count_fit;
 
                 max_func_val = max_function(ret_templates, max_func_val, t);

@@ -140,7 +140,7 @@ namespace REPCORE
             }
             catch (Exception ex)
             {
-                Logger.CreateMessage(RepositoryGlobals.PKG_ID, "CreateContextFromStudyInstanceUID")
+                Logger.CreateMessage(PkgID.REP, "CreateContextFromStudyInstanceUID")
                     .Error("CreateContextFromStudyInstanceUID failed.", ex);
                 return null;
             }

@@ -60,6 +60,8 @@ namespace REPINFRA
             m_sTextPrecursorInList = sTextPrecursorInList;
 		}
 
+		public bool WritingDirectionLeftToRight { get; protected set; }
+
 		public int MinFontSize
 		{
 			get { return m_iMinFontSize; }

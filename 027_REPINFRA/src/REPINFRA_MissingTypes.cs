@@ -6,12 +6,12 @@ using Infra;
 namespace REPINFRA
 {
 	/// <summary>The conditions that select a template.</summary>
-	public interface ITemplateConditionList
+	public interface ITemplateConditionList : System.Collections.IList
 	{
 	}
 
 	/// <summary>The study data that template conditions are matched against.</summary>
-	public interface ITemplateMatchingContext
+	public interface ITemplateMatchingContext : System.Collections.Generic.IDictionary<string, System.Collections.Generic.List<string>>
 	{
 	}
 

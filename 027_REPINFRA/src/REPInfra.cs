@@ -177,7 +177,13 @@ namespace REPINFRA
 		Footer = 6,
 		DefaultHeader = 7,
 		DefaultFooter = 8,
-		Preliminary = 9
+		Preliminary = 9,
+		Wetread = 10,
+		Reviewed = 11,
+		Approved = 12,
+		Final = 13,
+		Template = 14,
+		VirtualTemplate = 15
 	}
 
     [Flags]
@@ -212,7 +218,9 @@ namespace REPINFRA
 		FAILURE			= 0x01,
 		LOAD_ERRORS     = 0x02,
 		ALREADY_EXIST   = 0x04,
-		UNKNOWN_TEMPLATE = 0x08
+		UNKNOWN_TEMPLATE = 0x08,
+		SOME_FILES_CORRUPT = 0x10,
+		ALL_FILES_CORRUPT = 0x20
 	}
 	
 	public enum TemplatePriority
@@ -239,7 +247,9 @@ namespace REPINFRA
     {
         FieldType = 0,
         MandatoryField = 1,
-		DefaultField = 2
+		DefaultField = 2,
+		DO_NOTHING = 3,
+		ReplaceWithNAValue = 4
     };
 	public enum VoiceProfileOfflineSyncMode
 	{
@@ -258,7 +268,8 @@ namespace REPINFRA
 		 CustomTagReplacer,
 		 AutoTextTagReplacer,
          CountTagReplacer,
-		 SRTagReplacer
+		 SRTagReplacer,
+		 RISTagReplacer
 	};
 	#endregion
 

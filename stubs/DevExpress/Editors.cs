@@ -347,10 +347,12 @@ namespace DevExpress.XtraEditors
 	}
 
 	/// <summary>A track bar with a range (minimum/maximum thumbs): the two values are kept in order.</summary>
-	public class RangeTrackBarControl : Control
+	public class RangeTrackBarControl : Control, ISupportInitialize
 	{
 		TrackBarRange value = new TrackBarRange(0, 10);
 		public RangeTrackBarControl() { Size = new Size(200, 45); }
+		public void BeginInit() { }
+		public void EndInit() { }
 		public RepositoryItemRangeTrackBar Properties { get; } = new RepositoryItemRangeTrackBar();
 		public TrackBarRange Value
 		{

@@ -1078,6 +1078,18 @@ public class Logger
 	{
 		return LogB.GetApplicationName();
 	}
+
+	/// <summary>The caller's source file, as the compiler names it.</summary>
+	public static string GetCurrentFileName([CallerFilePath] string sFile = "")
+	{
+		return sFile;
+	}
+
+	/// <summary>The caller's member name, as the compiler names it.</summary>
+	public static string GetCurrentMemberName([CallerMemberName] string sCaller = "")
+	{
+		return sCaller;
+	}
 }
 
 //extensions to log scope methods

@@ -44,7 +44,7 @@ namespace REPTMPL
 
             // Only a user-scoped approved master becomes the default and is loaded at once; when
             // several qualify, the last one added wins.
-            if (new_item.type == TemplateType.APPROVED_MASTER &&
+            if (new_item.type == TemplateType.Approved &&
                  new_item.scope == TemplateScope.User)
             {
                 IApprovedMasterTemplate obj = (IApprovedMasterTemplate)new_item;

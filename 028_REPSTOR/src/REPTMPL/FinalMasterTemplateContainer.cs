@@ -45,7 +45,7 @@ namespace REPTMPL
 
             // Only a user-scoped final master becomes the default and is loaded at once; when
             // several qualify, the last one added wins.
-            if (new_item.type == TemplateType.FINAL_MASTER &&
+            if (new_item.type == TemplateType.Final &&
                  new_item.scope == TemplateScope.User)
             {
                 IFinalMasterTemplate obj = (IFinalMasterTemplate)new_item;

@@ -44,7 +44,7 @@ namespace REPTMPL
 
             // Only a user-scoped reviewed master becomes the default and is loaded at once; when
             // several qualify, the last one added wins.
-            if (new_item.type == TemplateType.REVIEWED_MASTER &&
+            if (new_item.type == TemplateType.Reviewed &&
                  new_item.scope == TemplateScope.User)
             {
                 IReviewedMasterTemplate obj = (IReviewedMasterTemplate)new_item;

@@ -44,7 +44,7 @@ namespace REPTMPL
 
             // Only a user-scoped wet read master becomes the default and is loaded at once; when
             // several qualify, the last one added wins.
-            if (new_item.type == TemplateType.WETREAD_MASTER &&
+            if (new_item.type == TemplateType.Wetread &&
                  new_item.scope == TemplateScope.User)
             {
                 IWetreadMasterTemplate obj = (IWetreadMasterTemplate)new_item;
