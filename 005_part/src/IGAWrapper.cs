@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using IGALib;
 
 public class IGAWrapper
 {
@@ -9,11 +10,20 @@ public class IGAWrapper
 
     /// <summary>
     /// The value predicates that the archive's remote DIDB has calculated: one record per value,
-    /// tag column and modality, with its hit count. The viewer stand-in (IGALib) serves no remote
-    /// DIDB yet, so the list is empty until it does.
+    /// tag column and modality, with its hit count.
     /// </summary>
     public IList<ValueRecord> GetAllPredicates()
     {
-        return new List<ValueRecord>();
+        IGA_IRemoteDidb rdidb = new IGA_RemoteDidbClass();
+        IList<ValueRecord> list = new List<ValueRecord>();
+        int num = rdidb.get_PredicateNum();
+        for (int i = 0; i < num; i++)
+        {
+            string v, column, modality;
+            int hits;
+            rdidb.get_Predicate(i, out v, out column, out modality, out hits);
+            list.Add(new ValueRecord(v, column.ToUpper(), modality.ToUpper(), hits));
+        }
+        return list;
     }
 }
