@@ -601,7 +601,7 @@ namespace REPUI
 
             // The browser is blanked and detached from its panel while tabs are rebuilt, so tab
             // removal does not trigger navigation on a panel that is going away.
-            priorsWebBrowser.Url = null;
+            priorsWebBrowser.Navigate("about:blank"); // what Url = null does; Mono's WebBrowser fails on a null Url
             Log.Debug((PackageID)REPINFRA.InfraDefs.InfraID.BROWSER_CONTROL, "ShowPriors after setting browser's URL to null");
 
             SuspendLayout();
@@ -769,7 +769,7 @@ namespace REPUI
 
             // arrange content
             m_bInsideNavigateCall = true;
-            priorsWebBrowser.Url = null;
+            priorsWebBrowser.Navigate("about:blank"); // what Url = null does; Mono's WebBrowser fails on a null Url
 
             // flag disable
             m_performing_clear = false;
@@ -892,7 +892,7 @@ namespace REPUI
         {
             Log.Debug((PackageID)REPINFRA.InfraDefs.InfraID.BROWSER_CONTROL, "ClearOnFocusedRowChanged entered");
             m_bInsideNavigateCall = true;
-            priorsWebBrowser.Url = null;
+            priorsWebBrowser.Navigate("about:blank"); // what Url = null does; Mono's WebBrowser fails on a null Url
 
             SuspendLayout();
 

@@ -38,7 +38,7 @@ namespace REPCORE
         /// updates private member and writes to configuration.
         /// </summary>
         /// <param name="val">the value to be written.</param>
-        public override void WritePlaybackControlVisible(Infra.enReportingApplicationType application_type, bool val)
+        public override void WritePlaybackControlVisible(enReportingApplicationType application_type, bool val)
         {
             // One key per application type, under "layout\<application
             // type>\show_playback_controls".
@@ -50,7 +50,7 @@ namespace REPCORE
         /// updates private member and writes to configuration.
         /// </summary>
         /// <param name="val">the value to be written.</param>
-        public override void WriteLayoutType(Infra.enReportingApplicationType application_type, enLayoutType val)
+        public override void WriteLayoutType(enReportingApplicationType application_type, enLayoutType val)
         {
             // The layout type is saved only when limited view is enabled. Otherwise the call does
             // nothing, neither in cfg nor in memory.

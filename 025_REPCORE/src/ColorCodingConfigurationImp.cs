@@ -58,7 +58,7 @@ namespace REPCORE
       }
       catch (Exception ex)
       {
-        Qualerex.Infra.Log.Logger.CreateMessage(Qualerex.REPINFRA.Implementation.PACKAGE_ID.PCG_CONFIGURATION, "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\EditorConfiguration.cs", 891, "WriteInverseSelectionBackgroundColor").Error("WriteInverseSelectionBackgroundColor, error while writing selectionColor mode", ex);
+        Qualerex.Infra.Log.Logger.CreateMessage(Qualerex.Infra.Log.PkgID.REP, "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\EditorConfiguration.cs", 891, "WriteInverseSelectionBackgroundColor").Error("WriteInverseSelectionBackgroundColor, error while writing selectionColor mode", ex);
       }
     }
   }

@@ -30,7 +30,7 @@ namespace REPCORE
             // the editor runs with no colour coding.
             if (colorCodingMapSubTree.IsNULL())
             {
-                Logger.CreateMessage(PackageID.Reports).Error("Read root_tree is null, returning default container.");
+                Logger.CreateMessage(PkgID.REP).Error("Read root_tree is null, returning default container.");
                 return result;
             }
 
@@ -49,7 +49,7 @@ namespace REPCORE
                 // the rest are still read.
                 if (string.IsNullOrEmpty(areaType))
                 {
-                    Logger.CreateMessage(PackageID.Reports).Error("Read failed to get area_type for item ({0}).", iSubTree);
+                    Logger.CreateMessage(PkgID.REP).Error("Read failed to get area_type for item ({0}).", iSubTree);
                     continue;
                 }
                 ColorCodingAreaType type;
@@ -61,7 +61,7 @@ namespace REPCORE
                 }
                 catch (Exception ex)
                 {
-                    Logger.CreateMessage(PackageID.Reports).Error("Read failed to parse area_type for item ({0}).", ex, areaType);
+                    Logger.CreateMessage(PkgID.REP).Error("Read failed to parse area_type for item ({0}).", ex, areaType);
                     continue;
                 }
                 // Flags are stored as 0 or 1. Any non-zero integer reads as true.
@@ -71,14 +71,14 @@ namespace REPCORE
                 // skipped rather than given a made-up colour.
                 if (string.IsNullOrEmpty(backColorName))
                 {
-                    Logger.CreateMessage(PackageID.Reports).Error("Read failed to get back_color for item ({0}).", iSubTree);
+                    Logger.CreateMessage(PkgID.REP).Error("Read failed to get back_color for item ({0}).", iSubTree);
                     continue;
                 }
                 Color backColor = Util.CreateColorFromString(backColorName, string.Empty);
                 string foreColorName = subTree.GetValue("fore_color");
                 if (string.IsNullOrEmpty(foreColorName))
                 {
-                    Logger.CreateMessage(PackageID.Reports).Error("Read failed to get fore_color for item ({0}).", iSubTree);
+                    Logger.CreateMessage(PkgID.REP).Error("Read failed to get fore_color for item ({0}).", iSubTree);
                     continue;
                 }
                 Color foreColor = Util.CreateColorFromString(foreColorName, string.Empty);

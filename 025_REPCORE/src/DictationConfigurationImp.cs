@@ -95,19 +95,19 @@ namespace REPCORE
     /// </summary>
     public override void WriteMicrophoneType(enMicrophoneType val)
     {
-      String strMicType = MicrophoneTypeHelper.FromType(val, false);
+      String strMicType = MicrophoneTypeHelper.FromType(val);
       m_helper.CFGManager.SetValue(m_helper.TranslateCFGReportsPath("speech\\mic_model"), strMicType);
       base.MicrophoneType = val;
     }
     public override void WriteFootPedalType(enMicrophoneType val)
     {
-      String strMicType = MicrophoneTypeHelper.FromType(val, false);
+      String strMicType = MicrophoneTypeHelper.FromType(val);
       m_helper.CFGManager.SetValue(m_helper.TranslateCFGReportsPath("speech\\foot_pedal_model"), strMicType);
       base.FootPedalType = val;
     }
     public override void WriteDictationMicrophoneType(enMicrophoneType val)
     {
-      String strMicType = MicrophoneTypeHelper.FromType(val, false);
+      String strMicType = MicrophoneTypeHelper.FromType(val);
       m_helper.CFGManager.SetValue(m_helper.TranslateCFGReportsPath("speech\\dictation_mic_model"), strMicType);
       base.DictationMicrophoneType = val;
     }
@@ -131,7 +131,7 @@ namespace REPCORE
     {
       if (!m_helper.CFGManager.WriteBlobFromByteArray(m_helper.TranslateCFGReportsPath("speech\\recording_notification\\start_sound\\contents"), val))
       {
-        Qualerex.Infra.Log.Logger.CreateMessage(Qualerex.REPINFRA.Implementation.PACKAGE_ID.PCG_CONFIGURATION, "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\EditorConfiguration.cs", 580, "WriteRecordingStartSound").Error("WriteRecordingStartSound failed to write");
+        Qualerex.Infra.Log.Logger.CreateMessage(Qualerex.Infra.Log.PkgID.REP, "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\EditorConfiguration.cs", 580, "WriteRecordingStartSound").Error("WriteRecordingStartSound failed to write");
       }
       base.RecordingStartSound = val;
     }
@@ -140,7 +140,7 @@ namespace REPCORE
     {
       if (!m_helper.CFGManager.WriteBlobFromByteArray(m_helper.TranslateCFGReportsPath("speech\\recording_notification\\end_sound\\contents"), val))
       {
-        Qualerex.Infra.Log.Logger.CreateMessage(Qualerex.REPINFRA.Implementation.PACKAGE_ID.PCG_CONFIGURATION, "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\EditorConfiguration.cs", 589, "WriteRecordingEndSound").Error("WriteRecordingEndSound failed to write");
+        Qualerex.Infra.Log.Logger.CreateMessage(Qualerex.Infra.Log.PkgID.REP, "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\EditorConfiguration.cs", 589, "WriteRecordingEndSound").Error("WriteRecordingEndSound failed to write");
       }
       base.RecordingEndSound = val;
     }

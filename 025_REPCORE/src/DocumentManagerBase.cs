@@ -2184,7 +2184,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 status = (Status)report.PrepareForSign(new REPSTOR.SignReportParam(sUserId,
                                                       sNextStatus,
                                                       m_workflowEngine.GetStateType(sNextStatus),
-                                                      m_initMode == EditorMode.AFTER_REPORT,
+                                                      m_initMode == EditorMode.AfterReport,
                                                       ShouldSignDigitally,
                                                       bIsRegeneratedReport,
                                                       serverGracePeriodParam.bIsGracePeriod,

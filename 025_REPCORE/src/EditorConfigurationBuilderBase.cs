@@ -394,9 +394,9 @@ namespace REPCORE
             #region PDF params
 
             bool enablePdfExport = false;
-            ReportRenderingHyperlinkBehaviour pdfHyperlinksBehavior = ReportRenderingHyperlinkBehaviour.REMOVE_ALL_HYPERLINKS;
-            ReportRenderingKeyImagesBehavior pdfKeyImagesBehavior = ReportRenderingKeyImagesBehavior.REMOVE_ALL_KEY_IMAGES;
-            ReportRenderingAnalysisBehavior pdfAnalysisBehavior = ReportRenderingAnalysisBehavior.REMOVE_ALL_ANALYSES;
+            ReportRenderingHyperlinkBehaviour pdfHyperlinksBehavior = ReportRenderingHyperlinkBehaviour.REMOVE;
+            ReportRenderingKeyImagesBehavior pdfKeyImagesBehavior = ReportRenderingKeyImagesBehavior.REMOVE;
+            ReportRenderingAnalysisBehavior pdfAnalysisBehavior = ReportRenderingAnalysisBehavior.REMOVE;
             ReportRenderingStructuredFieldsBehavior pdfStructuredFieldsBehavior = ReportRenderingStructuredFieldsBehavior.PRESERVE_AND_STORE_SEPERATELY;
 
             var pdfParams = helper.CFGManager.GetCFGSubTreeValues(@"applications\mediprime\reports\editor\export", "pdf",
@@ -405,7 +405,7 @@ namespace REPCORE
             if (pdfParams != null)
             {
                 enablePdfExport = Convert.ToBoolean(pdfParams.GetIntegerValue("enable", 0));
-                string hyperlinksBehaviorString = pdfParams.GetValue("hyperlinks_behavior", ReportRenderingHyperlinkBehaviour.REMOVE_ALL_HYPERLINKS.ToString());
+                string hyperlinksBehaviorString = pdfParams.GetValue("hyperlinks_behavior", ReportRenderingHyperlinkBehaviour.REMOVE.ToString());
                 try
                 {
                     pdfHyperlinksBehavior = (ReportRenderingHyperlinkBehaviour)Enum.Parse(typeof(ReportRenderingHyperlinkBehaviour), hyperlinksBehaviorString);
@@ -413,9 +413,9 @@ namespace REPCORE
                 catch (Exception e)
                 {
                     Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingHyperlinkBehaviour({0}), choosing default.", e, hyperlinksBehaviorString);
-                    pdfHyperlinksBehavior = ReportRenderingHyperlinkBehaviour.REMOVE_ALL_HYPERLINKS;
+                    pdfHyperlinksBehavior = ReportRenderingHyperlinkBehaviour.REMOVE;
                 }
-                string keyImagesBehaviorString = pdfParams.GetValue("key_images_behavior", ReportRenderingKeyImagesBehavior.REMOVE_ALL_KEY_IMAGES.ToString());
+                string keyImagesBehaviorString = pdfParams.GetValue("key_images_behavior", ReportRenderingKeyImagesBehavior.REMOVE.ToString());
                 try
                 {
                     pdfKeyImagesBehavior = (ReportRenderingKeyImagesBehavior)Enum.Parse(typeof(ReportRenderingKeyImagesBehavior), keyImagesBehaviorString);
@@ -423,9 +423,9 @@ namespace REPCORE
                 catch (Exception e)
                 {
                     Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingKeyImagesBehavior({0}) for PDF, choosing default.", e, keyImagesBehaviorString);
-                    pdfKeyImagesBehavior = ReportRenderingKeyImagesBehavior.REMOVE_ALL_KEY_IMAGES;
+                    pdfKeyImagesBehavior = ReportRenderingKeyImagesBehavior.REMOVE;
                 }
-                string analysisBehaviorString = pdfParams.GetValue("analysis_behavior", ReportRenderingAnalysisBehavior.REMOVE_ALL_ANALYSES.ToString());
+                string analysisBehaviorString = pdfParams.GetValue("analysis_behavior", ReportRenderingAnalysisBehavior.REMOVE.ToString());
                 try
                 {
                     pdfAnalysisBehavior = (ReportRenderingAnalysisBehavior)Enum.Parse(typeof(ReportRenderingAnalysisBehavior), analysisBehaviorString);
@@ -433,7 +433,7 @@ namespace REPCORE
                 catch (Exception e)
                 {
                     Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingAnalysisBehavior({0}) for PDF, choosing default.", e, analysisBehaviorString);
-                    pdfAnalysisBehavior = ReportRenderingAnalysisBehavior.REMOVE_ALL_ANALYSES;
+                    pdfAnalysisBehavior = ReportRenderingAnalysisBehavior.REMOVE;
                 }
                 string structuredFieldsBehaviorString = pdfParams.GetValue("structured_fields_behavior", ReportRenderingStructuredFieldsBehavior.PRESERVE_AND_STORE_SEPERATELY.ToString());
                 try
@@ -476,8 +476,8 @@ namespace REPCORE
 
             bool enableRtfExport = false;
             ReportRenderingHyperlinkBehaviour rtfHyperlinksBehavior = ReportRenderingHyperlinkBehaviour.TRANSFER_RAW_TAGS;
-            ReportRenderingKeyImagesBehavior rtfKeyImagesBehavior = ReportRenderingKeyImagesBehavior.REMOVE_ALL_KEY_IMAGES;
-            ReportRenderingAnalysisBehavior rtfAnalysisBehavior = ReportRenderingAnalysisBehavior.REMOVE_ALL_ANALYSES;
+            ReportRenderingKeyImagesBehavior rtfKeyImagesBehavior = ReportRenderingKeyImagesBehavior.REMOVE;
+            ReportRenderingAnalysisBehavior rtfAnalysisBehavior = ReportRenderingAnalysisBehavior.REMOVE;
             ReportRenderingStructuredFieldsBehavior rtfStructuredFieldsBehavior = ReportRenderingStructuredFieldsBehavior.PRESERVE_AND_STORE_SEPERATELY;
 
             var rtfParams = helper.CFGManager.GetCFGSubTreeValues(@"applications\mediprime\reports\editor\export", "rtf",
@@ -495,7 +495,7 @@ namespace REPCORE
                     Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingHyperlinkBehaviour({0}) for RTF, choosing default.", e, hyperlinksBehaviorString);
                     rtfHyperlinksBehavior = ReportRenderingHyperlinkBehaviour.TRANSFER_RAW_TAGS;
                 }
-                string keyImagesBehaviorString = rtfParams.GetValue("key_images_behavior", ReportRenderingKeyImagesBehavior.REMOVE_ALL_KEY_IMAGES.ToString());
+                string keyImagesBehaviorString = rtfParams.GetValue("key_images_behavior", ReportRenderingKeyImagesBehavior.REMOVE.ToString());
                 try
                 {
                     rtfKeyImagesBehavior = (ReportRenderingKeyImagesBehavior)Enum.Parse(typeof(ReportRenderingKeyImagesBehavior), keyImagesBehaviorString);
@@ -503,9 +503,9 @@ namespace REPCORE
                 catch (Exception e)
                 {
                     Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingKeyImagesBehavior({0}) for RTF, choosing default.", e, keyImagesBehaviorString);
-                    rtfKeyImagesBehavior = ReportRenderingKeyImagesBehavior.REMOVE_ALL_KEY_IMAGES;
+                    rtfKeyImagesBehavior = ReportRenderingKeyImagesBehavior.REMOVE;
                 }
-                string analysisBehaviorString = rtfParams.GetValue("analysis_behavior", ReportRenderingAnalysisBehavior.REMOVE_ALL_ANALYSES.ToString());
+                string analysisBehaviorString = rtfParams.GetValue("analysis_behavior", ReportRenderingAnalysisBehavior.REMOVE.ToString());
                 try
                 {
                     rtfAnalysisBehavior = (ReportRenderingAnalysisBehavior)Enum.Parse(typeof(ReportRenderingAnalysisBehavior), analysisBehaviorString);
@@ -513,7 +513,7 @@ namespace REPCORE
                 catch (Exception e)
                 {
                     Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse ReportRenderingAnalysisBehavior({0}) for RTF, choosing default.", e, analysisBehaviorString);
-                    rtfAnalysisBehavior = ReportRenderingAnalysisBehavior.REMOVE_ALL_ANALYSES;
+                    rtfAnalysisBehavior = ReportRenderingAnalysisBehavior.REMOVE;
                 }
                 string structuredFieldsBehaviorString = rtfParams
                     .GetValue("structured_fields_behavior", ReportRenderingStructuredFieldsBehavior.PRESERVE_AND_STORE_SEPERATELY.ToString());
@@ -627,7 +627,7 @@ namespace REPCORE
             bool alwaysApplyNeutralColors = false;
 
             var neutralColorsInfo = helper.CFGManager.GetCFGSubTreeValues(@"applications\mediprime\reports\editor", "color_coding",
-                helper.UserName, helper.GroupName, ConfigurationLevel.BY_SYSTEM);
+                helper.UserName, helper.GroupName, ConfigurationLevel.SYSTEM);
             if (neutralColorsInfo != null)
             {
                 neutralBackgroundColor = Util.CreateColorFromString(neutralColorsInfo.GetValue("neutral_background_color", @"Window"), @"Window");
@@ -711,9 +711,9 @@ namespace REPCORE
             // The order of the paths is user, then group, then system, and the serializer receives
             // them in that order.
             string[] primaryKeys = new string[3];
-            primaryKeys[0] = helper.TranslateCFGReportsPath("editor", ConfigurationLevel.BY_USER);
-            primaryKeys[1] = helper.TranslateCFGReportsPath("editor", ConfigurationLevel.BY_GROUP);
-            primaryKeys[2] = helper.TranslateCFGReportsPath("editor", ConfigurationLevel.BY_SYSTEM);
+            primaryKeys[0] = helper.TranslateCFGReportsPath("editor", ConfigurationLevel.USER);
+            primaryKeys[1] = helper.TranslateCFGReportsPath("editor", ConfigurationLevel.GROUP);
+            primaryKeys[2] = helper.TranslateCFGReportsPath("editor", ConfigurationLevel.SYSTEM);
 
             var specialWordsSerializer = new SpecialWordSerializer();
             var specialWordsDic = specialWordsSerializer.Read(specialWords, primaryKeys, helper.CFGManager);
@@ -824,7 +824,7 @@ namespace REPCORE
                 enableAutotextFeature = Convert.ToBoolean(structuredFieldsCfg.GetIntegerValue("enable_autotext_feature", 0));
                 enableDrawCachingForStructuredFields = Convert.ToBoolean(structuredFieldsCfg.GetIntegerValue("enable_draw_caching", 1));
                 // Turning off "go_to_next_field_when_choosing_an_option" yields
-                // NextFieldPolicy.None, whatever the policy key says.
+                // NextFieldPolicy.Never, whatever the policy key says.
                 if (Convert.ToBoolean(structuredFieldsCfg.GetIntegerValue("go_to_next_field_when_choosing_an_option", 1)))
                 {
 
@@ -837,7 +837,7 @@ namespace REPCORE
                 }
                 else
                 {
-                    fieldPolicy = NextFieldPolicy.None;
+                    fieldPolicy = NextFieldPolicy.Never;
                 }
             }
             sendFieldEnteredNotification = Convert.ToBoolean(structuredFieldsCfg.GetIntegerValue("send_field_entered_notification", 0));
@@ -1161,7 +1161,7 @@ namespace REPCORE
             int defaultTimeToWaitForLiveHyperlinks = 2;
             int timeToWaitForPriorsBookmarks = defaultTimeToWaitForLiveHyperlinks;
             bool deleteHyperlinksDeletedFromExam = true;
-            NotificationType notAllBookmarksLoadedNotificationType = NotificationType.None;
+            NotificationType notAllBookmarksLoadedNotificationType = NotificationType.NONE;
             bool deleteHyperlinksDeletedFromPriorsExam = false;
             var liveHyperlinksCfgSubtree = helper.CFGManager.GetCFGSubTreeValues(@"applications\mediprime\reports\editor\hyperlinks_in_editor", 
                 "live_hyperlinks", helper.UserName, helper.GroupName, helper.ConfigurationLevel);
@@ -1180,14 +1180,14 @@ namespace REPCORE
                     Ic::Logger.CreateMessage(Ic::PkgID.REP).Debug("BuildLiveHyperlinksConfigurationBase - time_to_wait_for_priors_bookmarks_in_seconds is not valid. Setting value to {0}", timeToWaitForPriorsBookmarks);
                 }
                 deleteHyperlinksDeletedFromExam = Convert.ToBoolean(liveHyperlinksCfgSubtree.GetIntegerValue("live_hyperlinks_deletion", 1));
-                var notAllBookmarksLoadedNotificationTypeCfgStr = liveHyperlinksCfgSubtree.GetValue("not_all_bookmarks_loaded_notification_type", NotificationType.None.ToString());
+                var notAllBookmarksLoadedNotificationTypeCfgStr = liveHyperlinksCfgSubtree.GetValue("not_all_bookmarks_loaded_notification_type", NotificationType.NONE.ToString());
                 try
                 {
                     notAllBookmarksLoadedNotificationType = (NotificationType)Enum.Parse(typeof(NotificationType), notAllBookmarksLoadedNotificationTypeCfgStr);
                 }
                 catch (Exception ex)
                 {
-                    notAllBookmarksLoadedNotificationType = NotificationType.None;
+                    notAllBookmarksLoadedNotificationType = NotificationType.NONE;
                     Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("BuildLiveHyperlinksConfigurationBase - invalid CFG value({0}) for key not_all_bookmarks_loaded_notification_type", notAllBookmarksLoadedNotificationTypeCfgStr, ex);
                 }
                 deleteHyperlinksDeletedFromPriorsExam = Convert.ToBoolean(liveHyperlinksCfgSubtree.GetIntegerValue("notify_text_deletion_on_update", 0));
@@ -1419,7 +1419,7 @@ namespace REPCORE
             var togglePlayPauseKey = GetShorcutKeysConfiguration(helper, "Ctrl+Shift+A", basePath, "toggle_play_start_stop");
             var toggleChangeSpellAndGrammarLanguageKey = GetShorcutKeysConfiguration(helper, "Ctrl+Shift+G", basePath, "change_language");
             FieldOptionShortcutType structuredFieldDefaultShortcutType = parseFieldOptionShortcutType(helper, basePath, "structured_field_option_shortcut_type", FieldOptionShortcutType.ARROW_UP_DOWN);
-            FieldOptionShortcutType structuredFieldAppendDefaultShortcutType = parseFieldOptionShortcutType(helper, basePath, "structured_field_append_option_shortcut_type", FieldOptionShortcutType.NUMBERS);
+            FieldOptionShortcutType structuredFieldAppendDefaultShortcutType = parseFieldOptionShortcutType(helper, basePath, "structured_field_append_option_shortcut_type", FieldOptionShortcutType.Numbers);
 
 
             // The list of possible shortcuts comes from the system level only. The single-element
@@ -1442,7 +1442,7 @@ namespace REPCORE
             var insertProceduresKeyconfiguration = GetPossibleKeyboardShortcutsConfiguration("insert_procedures", new[] { ShortcutKeysUtil.ConvertShortcutKeysToString(insertProceduresKey) }, helper);
             var togglePlayPauseKeyConfigurtion = GetPossibleKeyboardShortcutsConfiguration("toggle_start_stop_play", new[] { ShortcutKeysUtil.ConvertShortcutKeysToString(togglePlayPauseKey) }, helper);
             var structuredFieldPossibleShortcutType = new[]{FieldOptionShortcutType.ARROW_UP_DOWN,
-                FieldOptionShortcutType.NUMBERS, FieldOptionShortcutType.FUNCTION_KEYS};
+                FieldOptionShortcutType.Numbers, FieldOptionShortcutType.F_Keys};
             try
             {
                 // One unparsable entry discards the whole list, which then falls back to all three
@@ -1454,7 +1454,7 @@ namespace REPCORE
                 Ic::Logger.CreateMessage(Ic::PkgID.REP).Warning("failed to parse structuredFieldOptionPossibleShortcutType({0}), choosing default.", e, structuredFieldOptionShortcutType.ToString());
             }
             var appendFieldPossibleShortcutType = new[]{FieldOptionShortcutType.ARROW_UP_DOWN,
-                FieldOptionShortcutType.NUMBERS, FieldOptionShortcutType.FUNCTION_KEYS};
+                FieldOptionShortcutType.Numbers, FieldOptionShortcutType.F_Keys};
             try
             {
                 appendFieldPossibleShortcutType = structuredFieldAppendOptionShortcutType.Select(x => (FieldOptionShortcutType)Enum.Parse(typeof(FieldOptionShortcutType), x)).ToArray();
@@ -1733,7 +1733,7 @@ namespace REPCORE
             String ignoreCaseOptions = "AllUpper,WordBeginUpper";
             String ignoreWordOptions = "InUpperCase,IsEmail,IsURL,WithNumbers";
             int iMaxNumberOfSuggestions = 5;
-            var dictionaryOption = enDictionaryOption.AllDictionaries;
+            var dictionaryOption = enDictionaryOption.ALL;
             int grammarCheckLinkTimer = 2000;
             var messageFormatGrammarDisclaimer = false;
             var grammarDisclaimer = string.Empty;
@@ -1759,7 +1759,7 @@ namespace REPCORE
                 ignoreCaseOptions = spellcheckerSubtreeWrapper.GetValue("ignore_case_options", "AllUpper,WordBeginUpper");
                 ignoreWordOptions = spellcheckerSubtreeWrapper.GetValue("ignore_word_options", "InUpperCase,IsEmail,IsURL,WithNumbers");
                 iMaxNumberOfSuggestions = spellcheckerSubtreeWrapper.GetIntegerValue("max_number_of_suggestions", 5);
-                var cfgDictionaryOption = spellcheckerSubtreeWrapper.GetValue("dictionary_option", enDictionaryOption.AllDictionaries.ToString());
+                var cfgDictionaryOption = spellcheckerSubtreeWrapper.GetValue("dictionary_option", enDictionaryOption.ALL.ToString());
                 try
                 {
                     dictionaryOption = (enDictionaryOption)Enum.Parse(typeof(enDictionaryOption), cfgDictionaryOption);
@@ -1767,7 +1767,7 @@ namespace REPCORE
                 catch (Exception exc)
                 {
                     Ic::Logger.CreateMessage(Ic::PkgID.REP).Error("BuildSpellerConfiguration Failed to parse dictionary option.", exc);
-                    dictionaryOption = enDictionaryOption.AllDictionaries;
+                    dictionaryOption = enDictionaryOption.ALL;
                 }
                 grammarCheckLinkTimer = spellcheckerSubtreeWrapper.GetIntegerValue("grammar_checker_timer_interval", 2000);
                 showGrammarDisclaimer = Convert.ToBoolean(spellcheckerSubtreeWrapper.GetIntegerValue("show_grammer_checker_disclaimer", 1));
@@ -1834,7 +1834,7 @@ namespace REPCORE
             try
             {
                 sContentsVar = GetSpellCheckerDictionary(@"applications\mediprime\reports\editor\spell_checker\dictionary_data_new",
-                    "contents", helper.UserName, ConfigurationLevel.BY_USER);
+                    "contents", helper.UserName, ConfigurationLevel.USER);
             }
             catch (Exception ex)
             {
@@ -1845,7 +1845,7 @@ namespace REPCORE
             try
             {
                 systemDictionaryVar = GetSpellCheckerDictionary(@"applications\mediprime\reports\editor\spell_checker\dictionary_data_new",
-                    "contents", helper.UserName, ConfigurationLevel.BY_SYSTEM);
+                    "contents", helper.UserName, ConfigurationLevel.SYSTEM);
             }
             catch (Exception ex)
             {
@@ -1888,7 +1888,7 @@ namespace REPCORE
             // This one-byte array is only a starting value, because the call replaces it through
             // the ref parameter.
             byte[] blobArray = new byte[1];
-            string cfgPath = configurationLevel == ConfigurationLevel.BY_USER ? userPath : systemPath;
+            string cfgPath = configurationLevel == ConfigurationLevel.USER ? userPath : systemPath;
 
             if (!CFGHelperImp.ReadBlobDataToByteArray(cfgPath, cfgSubTreeName, ref blobArray))
             {
@@ -2260,12 +2260,12 @@ namespace REPCORE
             }
 
             var limitedViewForSecondaryWindows = false;
-            Array applicationTypes = Enum.GetValues(typeof(Infra.enReportingApplicationType));
+            Array applicationTypes = Enum.GetValues(typeof(enReportingApplicationType));
             var showPlaybackControlsPerApplicationType = new bool[applicationTypes.Length];
             var defaultViewTypePerApplicationType = new AppearanceConfigurationBase.enLayoutType[applicationTypes.Length];
             // These arrays are indexed by casting the enum member to int, which relies on the
             // members being numbered 0 to n-1 without gaps.
-            foreach (Infra.enReportingApplicationType applicationType in applicationTypes)
+            foreach (enReportingApplicationType applicationType in applicationTypes)
             {
                 showPlaybackControlsPerApplicationType[(int)applicationType] = true;
                 defaultViewTypePerApplicationType[(int)applicationType] = AppearanceConfigurationBase.enLayoutType.DEFAULT_SINGLE_WINDOW;
@@ -2276,7 +2276,7 @@ namespace REPCORE
             if (!layoutSubtree.IsNULL())
             {
                 limitedViewForSecondaryWindows = Convert.ToBoolean(layoutSubtree.GetIntegerValue("enable_limited_view", 0));
-                foreach (Infra.enReportingApplicationType applicationType in applicationTypes)
+                foreach (enReportingApplicationType applicationType in applicationTypes)
                 {
                     // Per-application values are read from a child named after the enum member,
                     // for example "<member>\show_playback_controls".
@@ -3147,7 +3147,7 @@ namespace REPCORE
                 // The loop stops at the first font subtree whose resolution is "normal". If none
                 // matches, the last subtree visited is used, and that one is null when its own
                 // read returned null.
-                for (int iter = appearanceFontSubtree.get_SubTreeNum(), counter = 0; counter < iter; counter++)
+                for (int iter = appearanceFontSubtree.get_SubTreeNum(string.Empty), counter = 0; counter < iter; counter++)
                 {
                     lastDefaultSubTree = (CFG_SubTree)appearanceFontSubtree.get_SubTrees(string.Empty, counter);
                     if (lastDefaultSubTree != null)

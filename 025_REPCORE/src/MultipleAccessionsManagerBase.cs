@@ -849,7 +849,7 @@ namespace REPCORE
                     requiredModification = LinkedReportOperation.EMPTY_IDENTITIES;
                 }
             }
-            else if ( m_initMode == EditorMode.EditReport || m_initMode== EditorMode.PREVIEW || primary_report.IsEmptyStudy || primary_report.IsInServerGracePeriod || linked_procedure.IsInServerGracePeriod)
+            else if ( m_initMode == EditorMode.EditReport || m_initMode== EditorMode.Preview || primary_report.IsEmptyStudy || primary_report.IsInServerGracePeriod || linked_procedure.IsInServerGracePeriod)
             {
                 Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("report.IsNewVersion = {0}.", primary_report.IsNewVersion);
                 if (primary_report.IsNewVersion)

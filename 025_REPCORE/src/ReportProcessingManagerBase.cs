@@ -280,7 +280,7 @@ namespace REPCORE
                 RaiseProgressChangedEvent(60, minProgressPercentage, maxProgressPercentage);
 
                 //Initialize report editing mode
-                EditorMode enReportEditingMode = EditorMode.EditorModeNormal;
+                EditorMode enReportEditingMode = EditorMode.Normal;
                 if (bRetVal == true)
                 {
                     bRetVal = m_oReportProcessingHelper.InitializeReportEditingMode(reportProcessingData, m_eProcessingType, out enReportEditingMode);

@@ -33,7 +33,7 @@ namespace REPCORE
       }
       catch (Exception ex)
       {
-        Qualerex.Infra.Log.Logger.CreateMessage(Qualerex.REPINFRA.Implementation.PACKAGE_ID.PCG_CONFIGURATION, "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\EditorConfiguration.cs", 939, "WriteCheckAsYouTypeMode").Error("WriteCheckAsYouTypeMode, error while writing AsYouType mode", ex);
+        Qualerex.Infra.Log.Logger.CreateMessage(Qualerex.Infra.Log.PkgID.REP, "V:\\mp\\mp\\src\\REPCORE\\EditorConfiguration\\EditorConfiguration.cs", 939, "WriteCheckAsYouTypeMode").Error("WriteCheckAsYouTypeMode, error while writing AsYouType mode", ex);
       }
     }
     public override void WriteCheckAsYouType(Boolean bCheckAsYouType)

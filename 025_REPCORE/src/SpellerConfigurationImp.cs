@@ -93,7 +93,7 @@ namespace REPCORE
             // is changed. A failed write is only logged; nothing is thrown or returned.
             if(false == CFGHelperImp.WriteBlobFromData(this.m_helper.TranslateCFGReportsPath("editor\\spell_checker\\dictionary_data_new", configurationLevel), DictionaryData))
             {
-                Logger.CreateMessage(PackageID.Reports).Error("UpdateUserDictionary failed to update unknown role!");
+                Logger.CreateMessage(PkgID.REP).Error("UpdateUserDictionary failed to update unknown role!");
             }
         }
 
@@ -107,7 +107,7 @@ namespace REPCORE
             // and a failed write is only logged.
             if (false == CFGHelperImp.WriteBlobFromData(this.m_helper.TranslateCFGReportsPath("editor\\spell_checker\\options_new", default(ConfigurationLevel)), options))
             {
-                Logger.CreateMessage(PackageID.Reports).Error("UpdateOptions failed to update options.");
+                Logger.CreateMessage(PkgID.REP).Error("UpdateOptions failed to update options.");
             }
         }
 

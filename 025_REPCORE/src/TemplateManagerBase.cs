@@ -1418,7 +1418,7 @@ namespace REPCORE
             // The template type string comes from the localized resource rather than the
             // TemplateType value. With VirtualTemplate as the type, no match conditions are
             // generated.
-            if (!generate_template_obj(templateContainer, strTemplateType, enSerializeFormat.txt, TemplateType.VirtualTemplate, out template))
+            if (!generate_template_obj(templateContainer, strTemplateType, enSerializeFormat.String, TemplateType.VirtualTemplate, out template))
             {
                 Logger.CreateMessage(Module.TemplateManager).Error("add_template failed generate template object.");
                 return false;

@@ -79,7 +79,7 @@ namespace REPCORE
         /// doesn't close file, this is because setting are stored in local and considered as cache.
         /// </summary>
         /// <param name="val">the value to be written.</param>
-        public override void WritePerformTemplateMatching(Infra.enReportingApplicationType application_type, bool val)
+        public override void WritePerformTemplateMatching(enReportingApplicationType application_type, bool val)
         {
             // One key per application type, built from the enum name, for example
             // "templates\template_choosing\<name>". Renaming an enum member points it at a

@@ -5,7 +5,7 @@ namespace REPEDIT
     using LNGM;
     using REPINFRA;
     using Talredex;
-    using WL;
+    using WLLib;
     using UILib;
     using WLLib;
     using System;

@@ -6,7 +6,6 @@ using REPCORE;
 using REPINFRA;
 using REPSTOR;
 using REPUI;
-using SCINFRA;
 using System;
 using System.Collections;
 using System.Collections.Generic;

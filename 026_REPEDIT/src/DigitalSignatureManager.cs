@@ -6,9 +6,7 @@ namespace REPEDIT
     using REPCORE;
     using REPSTOR;
     using SECM_Bridge;
-    using IODwrapper;
     using System.IO;
-    using WorkLib;
     using UILib;
     using Qualerex.Infra.LogMinfra.Replacement;
     using System.Runtime.Serialization.Formatters.Binary;

@@ -147,7 +147,7 @@ namespace REPEDIT
         /// <param name="documentControl">The user control that is to be the document.</param>
         public virtual Bar AddDocument(string identifier, string caption, Talredex.WND_BaseUserControl documentControl)
         {
-			Infra.Log.Notice(_Package_IDs.IDs_REPEDIT, string.Format("AddDocument identifier={0} caption={1}",
+			Infra.Log.Notice(Infra.PackageID.REPEDIT, string.Format("AddDocument identifier={0} caption={1}",
 				identifier, caption));
             Bar documentBar = new Bar(caption);
             documentBar.Name                = identifier; 
@@ -251,12 +251,12 @@ namespace REPEDIT
             // quietly does nothing.
             if (bar == null)
             {
-				Infra.Log.Error(_Package_IDs.IDs_REPEDIT, "RemoveDocumentFromBar bar is null.");
+				Infra.Log.Error(Infra.PackageID.REPEDIT, "RemoveDocumentFromBar bar is null.");
                 return;
             }
             if (bar.Items == null)
             {
-				Infra.Log.Error(_Package_IDs.IDs_REPEDIT, "RemoveDocumentFromBar bar.Items is null.");
+				Infra.Log.Error(Infra.PackageID.REPEDIT, "RemoveDocumentFromBar bar.Items is null.");
                 return;
             }
             try
@@ -286,7 +286,7 @@ namespace REPEDIT
             catch (Exception e)
             {
                 // Failures are logged and swallowed, so callers never see an exception.
-                Infra.Log.Error(_Package_IDs.IDs_REPEDIT, "RemoveDocumentFromBar failed.", e);
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "RemoveDocumentFromBar failed.", e);
             }
         }
         /// <summary>
@@ -296,7 +296,7 @@ namespace REPEDIT
         /// <param name="identifier">Identifier for the document to focus.</param>
         public void FocusTab(string identifier, Bar documentBar, bool hideOthers)
         {
-			Infra.Log.Info(_Package_IDs.IDs_REPEDIT, string.Format("FocusTab identifier = {0} hideOthers = {1}.",
+			Infra.Log.Info(Infra.PackageID.REPEDIT, string.Format("FocusTab identifier = {0} hideOthers = {1}.",
 				identifier, hideOthers));
 
 			// Painting is suspended while panels hide and show to avoid flicker. The finally block
@@ -330,7 +330,7 @@ namespace REPEDIT
 				{
 					if (string.Compare(panel.Tag as string, identifier) == 0)
 					{
-						Infra.Log.Info(_Package_IDs.IDs_REPEDIT, "FocusTab found panel.");
+						Infra.Log.Info(Infra.PackageID.REPEDIT, "FocusTab found panel.");
 						panel.Show();
 
 						bFoundPanel = true;
@@ -341,7 +341,7 @@ namespace REPEDIT
 				{
 					foreach (BaseItem item in documentBar.Items)
 					{
-						Infra.Log.Debug(_Package_IDs.IDs_REPEDIT, "FocusTab found panel.");
+						Infra.Log.Debug(Infra.PackageID.REPEDIT, "FocusTab found panel.");
 						DockContainerItem elementNext = item as DockContainerItem;
 						if (elementNext != null)
 						{
@@ -359,7 +359,7 @@ namespace REPEDIT
 				// A miss is only logged. Nothing is thrown or returned.
 				if (!bFoundPanel)
 				{
-					Infra.Log.Error(_Package_IDs.IDs_REPEDIT, 
+					Infra.Log.Error(Infra.PackageID.REPEDIT, 
 						String.Format("FocusTab failed to find panel {0} hideOthers = {1}", identifier, hideOthers));
 				}
 			}
@@ -391,11 +391,11 @@ namespace REPEDIT
         {
             if (bar != null)
             {
-				Infra.Log.Debug(_Package_IDs.IDs_REPEDIT, "RemoveDocument will remove bar with name " + bar.Name);
+				Infra.Log.Debug(Infra.PackageID.REPEDIT, "RemoveDocument will remove bar with name " + bar.Name);
             }
             else
             {
-				Infra.Log.Error(_Package_IDs.IDs_REPEDIT, "RemoveDocument bar is null!.");
+				Infra.Log.Error(Infra.PackageID.REPEDIT, "RemoveDocument bar is null!.");
                 return;
             }
             try
@@ -426,26 +426,26 @@ namespace REPEDIT
             {
 				// On failure every bar name is logged so the state can be inspected. The exception
 				// is not rethrown.
-				Infra.Log.Error(_Package_IDs.IDs_REPEDIT, 
+				Infra.Log.Error(Infra.PackageID.REPEDIT, 
 					"RemoveDocument failed for bar.Name " + bar.Name + ",printing bar names.", e);
-				Infra.Log.Error(_Package_IDs.IDs_REPEDIT, "RemoveDocument printing existing bars.");
+				Infra.Log.Error(Infra.PackageID.REPEDIT, "RemoveDocument printing existing bars.");
                 foreach (Bar barNext in m_mdiManager.Bars)
                 {
                     if (barNext == null)
                     {
-						Infra.Log.Error(_Package_IDs.IDs_REPEDIT, "RemoveDocument bar is null.");
+						Infra.Log.Error(Infra.PackageID.REPEDIT, "RemoveDocument bar is null.");
                     }
                     else if (barNext.Name == null)
                     {
-						Infra.Log.Error(_Package_IDs.IDs_REPEDIT, "RemoveDocument bar.Name is null.");
+						Infra.Log.Error(Infra.PackageID.REPEDIT, "RemoveDocument bar.Name is null.");
                     }
                     else if (barNext.Name == string.Empty)
                     {
-						Infra.Log.Error(_Package_IDs.IDs_REPEDIT, "RemoveDocument bar.Name is empty.");
+						Infra.Log.Error(Infra.PackageID.REPEDIT, "RemoveDocument bar.Name is empty.");
                     }
                     else
                     {
-						Infra.Log.Error(_Package_IDs.IDs_REPEDIT, "RemoveDocument Bar.Name = " + barNext.Name);
+						Infra.Log.Error(Infra.PackageID.REPEDIT, "RemoveDocument Bar.Name = " + barNext.Name);
                     }
                 }
             }
@@ -457,7 +457,7 @@ namespace REPEDIT
 		/// <param name="cfgPath">The CFG path to save the layout to</param>
 		public virtual void SaveLayout(string cfgPath, enSaveLayoutType saveLayoutType)
 		{
-			Infra.Log.Notice (_Package_IDs.IDs_REPEDIT, "SaveLayout started.");
+			Infra.Log.Notice (Infra.PackageID.REPEDIT, "SaveLayout started.");
 			// SAVE_TO_MEMORY only captures the layout. FLUSH writes the last capture to the
 			// settings store. SAVE_AND_FLUSH does both.
 			if (saveLayoutType == enSaveLayoutType.SAVE_TO_MEMORY ||
@@ -480,10 +480,10 @@ namespace REPEDIT
 				}
 				else
 				{
-					Infra.Log.Debug(_Package_IDs.IDs_REPEDIT, "SaveLayout was called with FLUSH before any layout was created.");
+					Infra.Log.Debug(Infra.PackageID.REPEDIT, "SaveLayout was called with FLUSH before any layout was created.");
 				}
 			}
-			Infra.Log.Notice (_Package_IDs.IDs_REPEDIT, "SaveLayout exit.");
+			Infra.Log.Notice (Infra.PackageID.REPEDIT, "SaveLayout exit.");
 
 		}
 
@@ -505,7 +505,7 @@ namespace REPEDIT
 			}
 			else
 			{
-				Infra.Log.Error(_Package_IDs.IDs_REPEDIT, "LoadLayout failed to load layout.");
+				Infra.Log.Error(Infra.PackageID.REPEDIT, "LoadLayout failed to load layout.");
 			}
 		}
 

@@ -5,7 +5,6 @@ using System.IO;
 using CFGLib;
 using REPSTOR;
 using REPINFRA;
-using WND.Utils;
 using WLLib;
 using System.Windows;
 

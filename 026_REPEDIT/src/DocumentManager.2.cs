@@ -12,7 +12,6 @@ namespace REPEDIT
     using DevComponents.DotNetBar;
     using Infra;
     using LNGM;
-    using MPRISLib;
     using MultiEditor.Infra;
     using PACS.OD;
     using REPCORE;

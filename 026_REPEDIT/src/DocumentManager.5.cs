@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Infra;
 using LNGM;
-using SECMB;
 using MINFRA;
 using REPINFRA;
 using UILib;

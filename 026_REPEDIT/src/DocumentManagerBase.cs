@@ -17,7 +17,6 @@ using UPLib;
 using SECMCOMLib;
 using LNGM;
 using REPUI;
-using REPCFG;
 using DevComponents.DotNetBar;
 
 namespace REPEDIT {

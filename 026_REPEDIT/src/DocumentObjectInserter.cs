@@ -25,7 +25,7 @@ namespace REPEDIT
             IDocument document = m_editor.ActiveDocument;
             if (document == null)
             {
-                Infra.Log.Error((int)PackageIDs.REPEDITFORM_DOCINSERTOBJECT, "InsertAutoText document is null.");
+                Infra.Log.Error(PackageID.REPEDIT, "InsertAutoText document is null.");
                 return;
             }
 
@@ -38,7 +38,7 @@ namespace REPEDIT
                 // itself.
                 if (selection == null)
                 {
-                    Infra.Log.Error((int)PackageIDs.REPEDITFORM_DOCINSERTOBJECT, "InsertAutoText selection is null.");
+                    Infra.Log.Error(PackageID.REPEDIT, "InsertAutoText selection is null.");
                     return;
                 }
 
@@ -68,7 +68,7 @@ namespace REPEDIT
             IDocument document = m_editor.ActiveDocument;
             if (document == null)
             {
-                Infra.Log.Error((int)PackageIDs.REPEDITFORM_DOCINSERTOBJECT, "InsertRasterLayout document is null.");
+                Infra.Log.Error(PackageID.REPEDIT, "InsertRasterLayout document is null.");
                 return;
             }
 
@@ -77,7 +77,7 @@ namespace REPEDIT
 
             if (range == null)
             {
-                Infra.Log.Error((int)PackageIDs.REPEDITFORM_DOCINSERTOBJECT, "InsertRasterLayout GetRange returned null range.");
+                Infra.Log.Error(PackageID.REPEDIT, "InsertRasterLayout GetRange returned null range.");
                 return;
             }
 
@@ -91,7 +91,7 @@ namespace REPEDIT
             {
                 // This method logs with the InsertRasterLayout text, so these entries cannot be
                 // told apart in the log.
-                Infra.Log.Error((int)PackageIDs.REPEDITFORM_DOCINSERTOBJECT, "InsertRasterLayout document is null.");
+                Infra.Log.Error(PackageID.REPEDIT, "InsertRasterLayout document is null.");
                 return;
             }
 
@@ -99,7 +99,7 @@ namespace REPEDIT
 
             if (range == null)
             {
-                Infra.Log.Error((int)PackageIDs.REPEDITFORM_DOCINSERTOBJECT, "InsertRasterLayout GetRange returned null range.");
+                Infra.Log.Error(PackageID.REPEDIT, "InsertRasterLayout GetRange returned null range.");
                 return;
             }
 

@@ -10,10 +10,8 @@ namespace REPEDIT
 
     using REPINFRA;
     using REPSTOR;
-    using SETINFRA;
     using WLLib;
     using REPINFRA.Extentions;
-    using MWF;
 
 
 

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Collections.Generic;
 
 using REPINFRA;
-using REPCFG;
 using REPUI;
 using REPSTOR;
 using UILib;

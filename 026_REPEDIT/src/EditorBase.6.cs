@@ -10,7 +10,7 @@ using Workflow;
 using LNGM;
 using WLLib;
 using Talredex;
-using WndA;
+using WNDA;
 using WNDM;
 using REPSTOR;
 using REPUI;

@@ -16,8 +16,6 @@ using LNGM;
 using REPINFRA;
 using REPSTOR;
 using Infra;
-using MWF;
-using MWF.ModuleManagement;
 using REPEDIT;
 using IGALib;
 using System.Runtime.CompilerServices;

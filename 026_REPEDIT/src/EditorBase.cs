@@ -11,7 +11,7 @@ using REPINFRA;
 using System.Diagnostics;
 using WLLib;
 using CFGLib;
-using WND;
+using Talredex;
 using WNDM;
 using SECMCOMLib;
 using IGALib;

@@ -118,7 +118,7 @@ namespace REPEDIT
           return System.IO.Path.Combine("imaginet\\system\\applications\\mediprime\\reports", path);
 
         default:
-          Log.Error(PackageID.PackageCLIFRONT, "TranslatePath unknown role!");
+          Log.Error(PackageID.REPEDIT, "TranslatePath unknown role!");
           // An unknown role is logged and the path is returned untranslated rather than throwing.
           return path;
       }

@@ -1,7 +1,6 @@
 using System;
-using WND;
+using Talredex;
 using WNDM;
-using MWF;
 using Workflow;
 using WLLib;
 using REPINFRA;

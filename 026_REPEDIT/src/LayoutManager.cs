@@ -66,7 +66,7 @@ namespace REPEDIT
 		//_________________________________________________________________________________
         public void LoadLayout()
         {
-            Log.Notice((PackageID)ReportingPackages.REPORTING, "LoadLayout entered.");
+            Log.Notice(PackageID.REPEDIT, "LoadLayout entered.");
 
         	// Buttons are set before the layout loads, so handlers of LayoutChangedEvent see the
         	// new layout type before the panels are rebuilt.
@@ -75,7 +75,7 @@ namespace REPEDIT
 			m_Form.LoadLayout(LayoutPath);
             m_Form.Refresh();
 
-            Log.Notice((PackageID)ReportingPackages.REPORTING, "LoadLayout exit.");
+            Log.Notice(PackageID.REPEDIT, "LoadLayout exit.");
         }
 
         //_________________________________________________________________________________
@@ -202,19 +202,19 @@ namespace REPEDIT
 
         private void OnEditorConfigurationInitialized(object sender, EventArgs e)
         {
-            Infra.Log.Notice((PackageID)ReportingPackages.REPORTING, "OnEditorConfigurationInitialized entered.");
+            Infra.Log.Notice(PackageID.REPEDIT, "OnEditorConfigurationInitialized entered.");
 
             m_Form.UpdatePlaybackControlsVisibility(PlaybackControlsVisiblePath);
 
-            Infra.Log.Notice((PackageID)ReportingPackages.REPORTING, "OnEditorConfigurationInitialized exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "OnEditorConfigurationInitialized exit.");
         }
 
         private void OnEditorConfigurationResetLayout(object sender, EventArgs e)
         {
-            Log.Notice((PackageID)ReportingPackages.REPORTING, "OnEditorConfigurationResetLayout entered.");
+            Log.Notice(PackageID.REPEDIT, "OnEditorConfigurationResetLayout entered.");
             RestoreLayout();
 
-            Log.Notice((PackageID)ReportingPackages.REPORTING, "OnEditorConfigurationResetLayout layout was restored.");
+            Log.Notice(PackageID.REPEDIT, "OnEditorConfigurationResetLayout layout was restored.");
         }
 
         #endregion

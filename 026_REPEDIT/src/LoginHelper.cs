@@ -74,7 +74,7 @@ namespace REPEDIT
 					login_ok = System.Convert.ToBoolean( ul.Login() ); 
 					if (!login_ok) 
 					{
-						Log.Debug(PackageID.CAPTURE, "Login failed - user pressed cancel");
+						Log.Debug(PackageID.REPEDIT, "Login failed - user pressed cancel");
 						return false; 
 					}
 					login_ok = m_security_manager.Login(ul.User, ul.Password, false, "mptool");

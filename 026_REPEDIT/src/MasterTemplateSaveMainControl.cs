@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using TemplateMatching;
-using TemplateSynonyms;
 using UPLib;
 using Talredex;
 using DevExpress.XtraEditors.Controls;
@@ -101,11 +100,11 @@ namespace REPEDIT
             {
                 // Anything other than the above button being checked, including neither button
                 // being checked, reads as BELOW.
-                return radioButtonaddendumAboveText.Checked ? TextLocationOption.ABOVE : TextLocationOption.BELOW;
+                return radioButtonaddendumAboveText.Checked ? TextLocationOption.AboveBody : TextLocationOption.BelowBody;
             }
             set
             {
-                radioButtonaddendumAboveText.Checked = (value == TextLocationOption.ABOVE);
+                radioButtonaddendumAboveText.Checked = (value == TextLocationOption.AboveBody);
                 // The below button is set as well, not left to the radio group. This keeps the
                 // pair consistent even when the panel is hidden or the handles are not yet
                 // created.
@@ -122,11 +121,11 @@ namespace REPEDIT
             {
                 // As with the addendum setting, BELOW is returned unless the above button is
                 // checked.
-                return radioButtonPreliminaryAboveText.Checked ? TextLocationOption.ABOVE : TextLocationOption.BELOW ;
+                return radioButtonPreliminaryAboveText.Checked ? TextLocationOption.AboveBody : TextLocationOption.BelowBody ;
             }
             set
             {
-                radioButtonPreliminaryAboveText.Checked = (value == TextLocationOption.ABOVE);
+                radioButtonPreliminaryAboveText.Checked = (value == TextLocationOption.AboveBody);
                 radioButtonPreliminaryBelowText.Checked = !radioButtonPreliminaryAboveText.Checked;
             }
         }

@@ -17,7 +17,7 @@ using UPLib;
 using Talredex;
 using BaseItem = DevComponents.DotNetBar.BaseItem;
 using Font = System.Drawing.Font;
-using WND_BaseControl = Wnd.WND_BaseUserControl;
+using WND_BaseControl = Talredex.WND_BaseUserControl;
 
 namespace REPEDIT
 {

@@ -14,7 +14,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using REPSTOR;
 using System.Text;
-using INFRA;
 
 namespace REPEDIT
 {
@@ -51,7 +50,7 @@ namespace REPEDIT
             m_lstStatusFilterList = lstStatusFilterList;
             m_bAllowEditingLinkedStudiesGroup = bAllowEditingLinkedStudiesGroup;
             m_bNotifyOnLinkedStudiesGroupChanges = bNotifyOnLinkedStudiesGroupChanges;
-            Log.Debug(PackageID.REPORTING_GENERAL, "MultipleAccessionsDialog() ctor started.");
+            Log.Debug(PackageID.REPEDIT, "MultipleAccessionsDialog() ctor started.");
             
             // Layout stays suspended while the columns are set up. The finally block resumes it
             // even if reading the configuration throws.
@@ -75,7 +74,7 @@ namespace REPEDIT
                 priorsGridView.ReadFontsFromCFG("reports\\appearance\\font");
                 priorsGridView.ReadColorsFromCFG("reports\\appearance\\colors");
 
-                priorsGridView.ApplyColors(MONITOR_TYPE.BW_MONITOR);
+                priorsGridView.ApplyColors(MONITOR_TYPE.PALLETTE_TYPE);
 
                 // The "d" format shows the date without its time part.
                 GridColumn date = priorsGridView.Columns.ColumnByName("STUDY_DATE");
@@ -149,7 +148,7 @@ namespace REPEDIT
                 ResumeLayout(false);            
             }
 
-            Log.Debug(PackageID.REPORTING_GENERAL, "MultipleAccessionsDialog() ctor ended.");
+            Log.Debug(PackageID.REPEDIT, "MultipleAccessionsDialog() ctor ended.");
         }
 
         /// <summary>
@@ -246,7 +245,7 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Log.Error(Infra.PackageID.REPORTING_GENERAL, string.Format("priorsGridView_CustomUnboundColumnData get check box index({0}) out of range", e.ListSourceRowIndex));
+                        Log.Error(Infra.PackageID.REPEDIT, string.Format("priorsGridView_CustomUnboundColumnData get check box index({0}) out of range", e.ListSourceRowIndex));
                     }
                     return;
                 }
@@ -258,7 +257,7 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Log.Error(Infra.PackageID.REPORTING_GENERAL, string.Format("priorsGridView_CustomUnboundColumnData get check box index({0}) out of range", e.ListSourceRowIndex));
+                        Log.Error(Infra.PackageID.REPEDIT, string.Format("priorsGridView_CustomUnboundColumnData get check box index({0}) out of range", e.ListSourceRowIndex));
                     }
                     return;
                 }
@@ -329,7 +328,7 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Log.Error(Infra.PackageID.REPORTING_GENERAL, string.Format("priorsGridView_CustomUnboundColumnData set check box index({0}) out of range", e.ListSourceRowIndex));
+                        Log.Error(Infra.PackageID.REPEDIT, string.Format("priorsGridView_CustomUnboundColumnData set check box index({0}) out of range", e.ListSourceRowIndex));
                     }
                 }
                 else if (e.Column.Name == m_sLoadCheckBoxColumn)
@@ -340,7 +339,7 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Log.Error(Infra.PackageID.REPORTING_GENERAL, string.Format("priorsGridView_CustomUnboundColumnData set check box index({0}) out of range", e.ListSourceRowIndex));
+                        Log.Error(Infra.PackageID.REPEDIT, string.Format("priorsGridView_CustomUnboundColumnData set check box index({0}) out of range", e.ListSourceRowIndex));
                     }
                 }
             }
@@ -429,18 +428,18 @@ namespace REPEDIT
             ProcedureList lstPriors = (priorsGridView.DataSource as ProcedureList);
             if (lstPriors == null)
             {
-                Log.Error(Infra.PackageID.REPORTING_GENERAL, "filter_by_order failed to convert data source.");
+                Log.Error(Infra.PackageID.REPEDIT, "filter_by_order failed to convert data source.");
             }
             else if (index >= lstPriors.Count)
             {
-                Log.Error(Infra.PackageID.REPORTING_GENERAL, string.Format("filter_by_order invalid index({0}).", index));
+                Log.Error(Infra.PackageID.REPEDIT, string.Format("filter_by_order invalid index({0}).", index));
             }
             else
             {
                 procedure = lstPriors[index];
                 if (procedure == null)
                 {
-                    Log.Error(Infra.PackageID.REPORTING_GENERAL, string.Format("filter_by_order null procedure, index({0}).", index));
+                    Log.Error(Infra.PackageID.REPEDIT, string.Format("filter_by_order null procedure, index({0}).", index));
                 }
             }
             return procedure;

@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using REPUI;
-using REPCFG;
 using REPUI;
 
 namespace REPEDIT

@@ -10,9 +10,6 @@ using CFGLib;
 using UPLib;
 using ICN;
 using Talredex;
-using Wnd.AbstractDclasses;
-using MWF.FrameworkAL;
-using MWF.FrameworkML;
 using Infra;
 using LNGM;
 

@@ -137,7 +137,7 @@ namespace REPEDIT
                     return null;
                 }
                 // create a wrapper list that represents a copy of all the linked studies
-                IOD_MsgWrapperList _linkedStudiesIODs = new IOD_MsgWrapperList(pLinkedStudies, CopyFlag.CUSTOM_COPY, OwnerFlag.CUSTOM_OWNER);
+                IOD_MsgWrapperList _linkedStudiesIODs = new IOD_MsgWrapperList(pLinkedStudies, CopyFlag.COPY, OwnerFlag.OWNER);
                 foreach (IOD_MsgWrapper iod in _linkedStudiesIODs)
                 {
                     _linkedStudiesUIDs.Add(iod.GetTag("STUDY_INSTANCE_UID"));

@@ -6,7 +6,6 @@ using REPINFRA;
 using System.Drawing;
 using LNGM;
 using Infra;
-using REPCFG;
 
 
 namespace REPEDIT

@@ -15,6 +15,7 @@ namespace REPEDIT
             ShowInTaskbar = false;
             MinimizeBox = false;
             StartPosition = FormStartPosition.CenterParent;
+            Load += Dialog_Load;
         }
 
         public ReportingBaseDialog(Form owner)
@@ -38,6 +39,11 @@ namespace REPEDIT
                 return base.ShowDialog(m_owner);
             }
             return base.ShowDialog();
+        }
+
+        /// <summary>Runs as the dialog loads; the dialogs override it to fill their controls.</summary>
+        protected virtual void Dialog_Load(object sender, System.EventArgs e)
+        {
         }
     }
 }

@@ -4,12 +4,10 @@ using Infra;
 using WLLib;
 using REPINFRA;
 using UTL2Lib;
-using MPRISLib;
 using Workflow;
-using WND;
+using Talredex;
 using WNDM;
 using REPUI;
-using REPCFG;
 using LogMinfra = Qualerex.Infra.LogMinfra.Replacement;
 
 namespace REPEDIT {

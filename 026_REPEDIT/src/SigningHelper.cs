@@ -37,7 +37,7 @@ namespace REPEDIT
         public bool IsPasswordRequired(Infra.TransitionID tID)
         {
             LogMinfra.Log.Debug(
-               LogConsts.ReportSigningHelper,
+               LogMinfra.PackageID.REPEDIT,
                (String.Format("SigningHelper IsPasswordRequired starts. tID({0})", tID)));
             bool isReturnValue = false;
 
@@ -56,7 +56,7 @@ namespace REPEDIT
             }
 
             LogMinfra.Log.Debug(
-                LogConsts.ReportSigningHelper,
+                LogMinfra.PackageID.REPEDIT,
                 (String.Format("SigningHelper IsPasswordRequired ends. return value is {0}", isReturnValue)));
             return isReturnValue;
 
@@ -68,7 +68,7 @@ namespace REPEDIT
         public bool IsSpellCheckerRequired(Infra.TransitionID tID, bool isOnSignOperation, bool isOnSignAsOperation)
         {
             LogMinfra.Log.Debug(
-               LogConsts.ReportSigningHelper,
+               LogMinfra.PackageID.REPEDIT,
                (String.Format("SigningHelper IsSpellCheckerRequired starts. tID({0})", tID)));
             bool isReturnValue = false;
             //if during Sign as operation, checking the "Run before Sign" does not have any effect (The "Sign as" operation is by default as verified)
@@ -85,7 +85,7 @@ namespace REPEDIT
             }
 
             LogMinfra.Log.Debug(
-                LogConsts.ReportSigningHelper,
+                LogMinfra.PackageID.REPEDIT,
                 (String.Format("SigningHelper IsSpellCheckerRequired ends. return value is {0}", isReturnValue)));
 
             return isReturnValue;
@@ -98,7 +98,7 @@ namespace REPEDIT
         public bool IsMandatoryFieldsCheckRequired(Infra.TransitionID transition)
         {
             LogMinfra.Log.Debug(
-                LogConsts.ReportSigningHelper,
+                LogMinfra.PackageID.REPEDIT,
                 (String.Format("IsMandatoryFieldsCheckOnSaveRequired started, transition({0}).", transition)));
 
             bool isReturnValue = false;
@@ -108,7 +108,7 @@ namespace REPEDIT
                 isReturnValue = ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.MandatoryFieldsCheckRequiredTransitions.Contains(transition);
             }
             LogMinfra.Log.Debug(
-                LogConsts.ReportSigningHelper,
+                LogMinfra.PackageID.REPEDIT,
                 (String.Format("IsMandatoryFieldsCheckOnSaveRequired ended, returning {0}.", isReturnValue)));
             return isReturnValue;
         }

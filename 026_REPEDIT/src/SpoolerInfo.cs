@@ -132,7 +132,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Warning(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData failed to deserialize " + "m_bNotificationShown", ex);
+                Log.Warning(PackageID.REPEDIT, "SpoolTransactionMetaData failed to deserialize " + "m_bNotificationShown", ex);
                 m_bNotificationShown = false; // For serialization backwards-compatibility
             }
             try
@@ -141,7 +141,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Warning(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData failed to deserialize " + "m_bAlertShown", ex);
+                Log.Warning(PackageID.REPEDIT, "SpoolTransactionMetaData failed to deserialize " + "m_bAlertShown", ex);
                 m_bAlertShown = false; // For serialization backwards-compatibility
             }
 
@@ -150,14 +150,14 @@ namespace REPEDIT
             // minor such as "10.0" would sort before "2.0".
             if (IsEqualOrAboveVersion("mp_11.3", "1.5"))
             {
-                Log.Info(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData ctor Entered version 11.3.1.5 and up");
+                Log.Info(PackageID.REPEDIT, "SpoolTransactionMetaData ctor Entered version 11.3.1.5 and up");
                 try
                 {
                     m_cfgPathExtension = info.GetString("SpoolTransactionMetaData.m_cfgPathExtension");
                 }
                 catch (Exception ex)
                 {
-                    Log.Warning(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData failed to deserialize " + "m_cfgPathExtension", ex);
+                    Log.Warning(PackageID.REPEDIT, "SpoolTransactionMetaData failed to deserialize " + "m_cfgPathExtension", ex);
                     // A missing value in a new enough file falls back to the IC application type.
                     m_cfgPathExtension = enReportingApplicationType.IC.ToString(); // For serialization backwards-compatibility
                 }
@@ -165,28 +165,28 @@ namespace REPEDIT
 
             if (IsEqualOrAboveVersion("mp_11.3", "2.0"))
             {
-                Log.Info(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData ctor Entered version 11.3.2 and up");
+                Log.Info(PackageID.REPEDIT, "SpoolTransactionMetaData ctor Entered version 11.3.2 and up");
                 try
                 {
                     m_bTransactionEncrypted = info.GetBoolean("SpoolTransactionMetaData.m_bTransactionEncrypted");
                 }
                 catch (Exception ex)
                 {
-                    Log.Warning(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData failed to deserialize " + "m_bTransactionEncrypted", ex);
+                    Log.Warning(PackageID.REPEDIT, "SpoolTransactionMetaData failed to deserialize " + "m_bTransactionEncrypted", ex);
                     m_bTransactionEncrypted = false; // For serialization backwards-compatibility
                 }
             }
 
             if (this.IsEqualOrAboveVersion("mp_11.4", "0.0"))
             {
-                Log.Info(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData ctor Entered version 11.4 and up");
+                Log.Info(PackageID.REPEDIT, "SpoolTransactionMetaData ctor Entered version 11.4 and up");
                 try
                 {
                     m_iGracePeriod = info.GetInt32("SpoolTransactionMetaData.m_iGracePeriod");
                 }
                 catch (Exception ex)
                 {
-                    Log.Warning(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData failed to deserialize " + "m_iGracePeriod", ex);
+                    Log.Warning(PackageID.REPEDIT, "SpoolTransactionMetaData failed to deserialize " + "m_iGracePeriod", ex);
                     m_iGracePeriod = 0; // For serialization backwards-compatibility
                 }
 
@@ -196,7 +196,7 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Log.Error(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData failed to deserialize " + "m_CreationTime", ex);
+                    Log.Error(PackageID.REPEDIT, "SpoolTransactionMetaData failed to deserialize " + "m_CreationTime", ex);
                     // A missing creation time becomes the load time, so the grace period restarts
                     // from when the file was read.
                     m_CreationTime = DateTime.Now; // For serialization backwards-compatibility
@@ -208,7 +208,7 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Log.Warning(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData failed to deserialize " + "m_bApplyColorCoding", ex);
+                    Log.Warning(PackageID.REPEDIT, "SpoolTransactionMetaData failed to deserialize " + "m_bApplyColorCoding", ex);
                     m_bApplyColorCoding = false; // For serialization backwards-compatibility
                 }
             }
@@ -217,7 +217,7 @@ namespace REPEDIT
             m_linkedStudyInfo = new LinkedStudiesInfo();
             if (this.IsEqualOrAboveVersion("mp_11.4", "0.5"))
             {
-                Log.Info(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData ctor Entered version 11.4.0.5 and up");
+                Log.Info(PackageID.REPEDIT, "SpoolTransactionMetaData ctor Entered version 11.4.0.5 and up");
                 try
                 {
                     m_linkedStudyInfo = new LinkedStudiesInfo(info.GetString("SpoolTransactionMetaData.m_linkedStudyInfo.WorkItemID"),
@@ -226,7 +226,7 @@ namespace REPEDIT
                 catch (Exception ex)
                 {
                     // On failure the default created above is kept.
-                    Log.Warning(PackageIDs.IDS_PRODID_REPORTING, "SpoolTransactionMetaData failed to deserialize m_linkedStudyInfo", ex);
+                    Log.Warning(PackageID.REPEDIT, "SpoolTransactionMetaData failed to deserialize m_linkedStudyInfo", ex);
                 }
             }
             // linked studies - End
@@ -277,10 +277,10 @@ namespace REPEDIT
         /// <param name="path">Pathname of file</param>
         public Infra.Status Serialize(String path)
         {
-            if (SerializationHelper.Serialize(this, path, SerializationMethod.XML))
-                return Status.Success;
+            if (SerializationHelper.Serialize(this, path, SerializationMethod.SOAP))
+                return Status.SUCCESS;
             else
-                return Status.Failure;
+                return Status.FAILURE;
         }
 
         /// <summary>
@@ -290,7 +290,7 @@ namespace REPEDIT
         /// <param name="path">Pathname of file</param>
         public static SpoolTransactionMetaData Deserialize(String path)
         {
-            Object obj = SerializationHelper.Deserialize(path, SerializationMethod.XML);
+            Object obj = SerializationHelper.Deserialize(path, SerializationMethod.SOAP);
             return (obj == null) ? null : (obj as SpoolTransactionMetaData);
         }
 
@@ -415,7 +415,7 @@ namespace REPEDIT
             m_majorVersion = info.GetString("RecoveryMetaData.m_majorVersion");
             m_minorVersion = info.GetString("RecoveryMetaData.m_minorVersion");
             
-            Log.Info(PackageIDs.IDS_PRODID_REPORTING, "RecoveryMetaData ctor, entered version 11.1 and up");
+            Log.Info(PackageID.REPEDIT, "RecoveryMetaData ctor, entered version 11.1 and up");
             // Every major version shares one layout; only the encryption flag is version
             // dependent.
             switch ( m_majorVersion)
@@ -428,21 +428,21 @@ namespace REPEDIT
                     m_headerAutoText = info.GetString("RecoveryMetaData.m_headerAutoText");
                     m_footerAutoText = info.GetString("RecoveryMetaData.m_footerAutoText");
                     m_userId = info.GetString("RecoveryMetaData.m_userId");
-                    Log.Debug(PackageIDs.IDS_PRODID_REPORTING, "RecoveryMetaData deserialize RecoveryMetaData.m_userId = " + m_userId);
+                    Log.Debug(PackageID.REPEDIT, "RecoveryMetaData deserialize RecoveryMetaData.m_userId = " + m_userId);
                     // Minor is parsed as a number here, unlike the string compare above; "2.0"
                     // gives a difference of 0, which passes the -0.0001 tolerance. Only major
                     // mp_11.3 reads the flag, so files from other majors keep it false.
                     if ((m_majorVersion == "mp_11.3") &&
                             (((Double.Parse(m_minorVersion, CultureInfo.InvariantCulture) - Double.Parse("2", CultureInfo.InvariantCulture)) > -0.0001)))
                     {
-                        Log.Info(PackageIDs.IDS_PRODID_REPORTING, "RecoveryMetaData ctor, entered version 11.3.2 and up");
+                        Log.Info(PackageID.REPEDIT, "RecoveryMetaData ctor, entered version 11.3.2 and up");
                         try
                         {
                             m_bTransactionEncrypted = info.GetBoolean("RecoveryMetaData.m_bTransactionEncrypted");
                         }
                         catch (Exception ex)
                         {
-                            Log.Warning(PackageIDs.IDS_PRODID_REPORTING, "RecoveryMetaData failed to deserialize " + "m_bTransactionEncrypted", ex);
+                            Log.Warning(PackageID.REPEDIT, "RecoveryMetaData failed to deserialize " + "m_bTransactionEncrypted", ex);
                             m_bTransactionEncrypted = false; // For serialization backwards-compatibility
                         }
                     }
@@ -462,7 +462,7 @@ namespace REPEDIT
             info.AddValue("RecoveryMetaData.m_footerAutoText", m_footerAutoText);
             info.AddValue("RecoveryMetaData.m_userId", m_userId);
             info.AddValue("RecoveryMetaData.m_bTransactionEncrypted", m_bTransactionEncrypted);
-            Log.Debug(PackageIDs.IDS_PRODID_REPORTING, "RecoveryMetaData serialize RecoveryMetaData.m_userId = " + m_userId);
+            Log.Debug(PackageID.REPEDIT, "RecoveryMetaData serialize RecoveryMetaData.m_userId = " + m_userId);
 
         }
 
@@ -473,10 +473,10 @@ namespace REPEDIT
         /// <param name="path">Pathname of file</param>
         public Infra.Status Serialize(String path)
         {
-            if (SerializationHelper.Serialize(this, path, SerializationMethod.XML))
-                return Status.Success;
+            if (SerializationHelper.Serialize(this, path, SerializationMethod.SOAP))
+                return Status.SUCCESS;
             else
-                return Status.Failure;
+                return Status.FAILURE;
         }
 
         /// <summary>
@@ -486,7 +486,7 @@ namespace REPEDIT
         /// <param name="path">Pathname of file</param>
         public static RecoveryMetaData Deserialize(String path)
         {
-            Object obj = SerializationHelper.Deserialize(path, SerializationMethod.XML);
+            Object obj = SerializationHelper.Deserialize(path, SerializationMethod.SOAP);
             return (obj == null) ? null : (obj as RecoveryMetaData);
         }
 
@@ -541,7 +541,7 @@ namespace REPEDIT
             m_majorVersion = info.GetString("LinkedRecoveryMetaData.m_majorVersion");
             m_minorVersion = info.GetString("LinkedRecoveryMetaData.m_minorVersion");
 
-            Log.Info(PackageIDs.IDS_PRODID_REPORTING, "LinkedRecoveryMetaData ctor, entered version 11.4 and up");
+            Log.Info(PackageID.REPEDIT, "LinkedRecoveryMetaData ctor, entered version 11.4 and up");
 
             m_editorMode = (EditorMode)info.GetValue("LinkedRecoveryMetaData.m_editorMode", (typeof(EditorMode)));
             m_sPrimaryAccession = info.GetString("LinkedRecoveryMetaData.m_sPrimaryAccession");
@@ -575,10 +575,10 @@ namespace REPEDIT
         /// <param name="path">Pathname of file</param>
         public Infra.Status Serialize(String path)
         {
-            if (SerializationHelper.Serialize(this, path, SerializationMethod.XML))
-                return Status.Success;
+            if (SerializationHelper.Serialize(this, path, SerializationMethod.SOAP))
+                return Status.SUCCESS;
             else
-                return Status.Failure;
+                return Status.FAILURE;
         }
 
         /// <summary>
@@ -588,7 +588,7 @@ namespace REPEDIT
         /// <param name="path">Pathname of file</param>
         public static LinkedRecoveryMetaData Deserialize(String path)
         {
-            Object obj = SerializationHelper.Deserialize(path, SerializationMethod.XML);
+            Object obj = SerializationHelper.Deserialize(path, SerializationMethod.SOAP);
             return (obj == null) ? null : (obj as LinkedRecoveryMetaData);
         }
 

@@ -50,7 +50,7 @@ namespace REPEDIT
         /// </summary>
         public new DialogResult ShowDialog()
         {
-            Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "ShowDialog started.");
+            Log.Debug(PackageID.REPEDIT, "ShowDialog started.");
             
             m_pollSpoolerTimer = new System.Windows.Forms.Timer();
             m_pollSpoolerTimer.Interval = iTimerInterval;
@@ -64,13 +64,13 @@ namespace REPEDIT
             m_pollSpoolerTimer.Start();
             update_progress_text(0);
             
-            Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "ShowDialog showing dialog.");
+            Log.Debug(PackageID.REPEDIT, "ShowDialog showing dialog.");
             return ShowDialog(false);
         }
 
         private void pollToSendTimerTick(object sender, System.EventArgs e)
         {
-            Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "pollToSendTimerTick started.");
+            Log.Debug(PackageID.REPEDIT, "pollToSendTimerTick started.");
             // Stopped during the tick so a slow spooler query cannot overlap the next tick. It is
             // restarted only if the dialog stays open.
             m_pollSpoolerTimer.Stop();
@@ -110,14 +110,14 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(LNGM.Infra_Packages.DOCUMENT_MANAGER, "Tick threw an exception.", ex);
+                Log.Error(PackageID.REPEDIT, "Tick threw an exception.", ex);
                 this.DialogResult = DialogResult.Abort;
                 Close();
                 return;
             }
 
             m_pollSpoolerTimer.Start();
-            Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "pollToSendTimerTick ended.");
+            Log.Debug(PackageID.REPEDIT, "pollToSendTimerTick ended.");
         }
 
         private void update_progress_text(int iProgress)

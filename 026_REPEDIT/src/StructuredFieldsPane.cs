@@ -2,12 +2,9 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Qualerex.AppLog.Model;
 using Qualerex.Infra.LogMinfra.Replacement;
 using Talredex;
 using LNGM;
-using WLL;
-using UILib.Utilities;
 using System.Windows.Input;
 using Keyboard = System.Windows.Input.Keyboard;
 

@@ -3,7 +3,7 @@ using Infra;
 using Qualerex.Infra.LogMinfra.Replacement;
 using System.Windows.Forms;
 using REPINFRA;
-using WND;
+using Talredex;
 
 #pragma warning disable IDE0130 // Namespace does not match folder structure
 namespace REPEDIT

@@ -14,7 +14,7 @@ using LNGM;
 using UILib;
 
 using REPCORE;
-using WND;
+using Talredex;
 using Qualerex.Infra.LogMinfra.Replacement;
 using System.Collections.Generic;
 using System.Collections.Specialized;

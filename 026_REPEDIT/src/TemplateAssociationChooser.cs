@@ -50,7 +50,7 @@ namespace REPEDIT
 		/// </summary>
         public bool ChooseTemplate(TemplateMatching.TemplateMatchingContext context, TemplateAssociationContainer association_container, IDocumentTemplateContainer template_container, out IDocumentTemplate chosenTemplate, out IDocumentTemplateContainer alternativeTemplates, out double threshold)
 		{
-			Log.Notice(PackageID.ReportEditor, "ChooseTemplate context = " + context);
+			Log.Notice(PackageID.REPEDIT, "ChooseTemplate context = " + context);
 			chosenTemplate = null;
 			alternativeTemplates = null;
 			// The threshold is set before the null checks so callers get it on every return path.
@@ -58,13 +58,13 @@ namespace REPEDIT
 
 			if (context == null)
 			{
-				Log.Error(PackageID.ReportEditor, "ChooseTemplate got a null context.");
+				Log.Error(PackageID.REPEDIT, "ChooseTemplate got a null context.");
 				return false;
 			}
 
 			if (association_container == null)
 			{
-				Log.Error(PackageID.ReportEditor, "ChooseTemplate got a null association_container.");
+				Log.Error(PackageID.REPEDIT, "ChooseTemplate got a null association_container.");
 				return false;
 			}
 
@@ -91,12 +91,12 @@ namespace REPEDIT
 						}
 					}
 
-					Log.Notice(PackageID.ReportEditor, "ChooseTemplate found a match: " + chosenTemplate.name);
+					Log.Notice(PackageID.REPEDIT, "ChooseTemplate found a match: " + chosenTemplate.name);
 					return true;
 				}
 			}
 
-			Log.Notice(PackageID.ReportEditor, "ChooseTemplate failed to match a template.");
+			Log.Notice(PackageID.REPEDIT, "ChooseTemplate failed to match a template.");
 			return false;
 		}
 
@@ -114,7 +114,7 @@ namespace REPEDIT
 				}
 				else
 				{
-					Log.Error(PackageID.ReportEditor, "ConvertToTemplates failed to locate templateId " + templateId);
+					Log.Error(PackageID.REPEDIT, "ConvertToTemplates failed to locate templateId " + templateId);
 				}
 			}
 

@@ -226,11 +226,11 @@ namespace REPEDIT
 		public void DebugPrint()
 		{
 			// Skips building the strings unless debug logging is on.
-			if (Log.GetMsgLevel(PackageID.ReportEditor) == LogLevel.DEBUG)
+			if (Qualerex.Infra.LogMinfra.Replacement.Log.GetMsgLevel(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT) == Qualerex.Infra.LogMinfra.Replacement.LogLevel.Debug)
 			{
 				foreach (TemplateAssociationItem item in this)
 				{
-					Log.Debug(PackageID.ReportEditor, item.ToString());
+					Log.Debug(PackageID.REPEDIT, item.ToString());
 				}
 			}
 		}
@@ -265,7 +265,7 @@ namespace REPEDIT
         /// <param name="templateId"> an id of the template to map.</param>
         public void MapPrimaryTemplate(TemplateMatching.TemplateMatchingContext context, string templateId)
         {
-            Log.Debug(PackageID.ReportEditor, string.Format("MapPrimaryTemplate context({0}) templateId({1}).", context, templateId));
+            Log.Debug(PackageID.REPEDIT, string.Format("MapPrimaryTemplate context({0}) templateId({1}).", context, templateId));
 
             string oldPrimaryId;
             // An existing different primary is unmapped first so it gets its own delete event; if
@@ -275,13 +275,13 @@ namespace REPEDIT
                 // Mapping the current primary again is a no-op and fires no event.
                 if (oldPrimaryId == templateId)
                 {
-                    Log.Debug(PackageID.ReportEditor, string.Format("MapPrimaryTemplate template ID({0}) already mapped.", templateId));
+                    Log.Debug(PackageID.REPEDIT, string.Format("MapPrimaryTemplate template ID({0}) already mapped.", templateId));
                     return;
                 }
                 else
                 {
                     UnmapTemplate(context, oldPrimaryId);
-                    Log.Debug(PackageID.ReportEditor, string.Format("MapPrimaryTemplate unmap existing primary templateId({0}).", oldPrimaryId));
+                    Log.Debug(PackageID.REPEDIT, string.Format("MapPrimaryTemplate unmap existing primary templateId({0}).", oldPrimaryId));
                 }
             }
 
@@ -294,7 +294,7 @@ namespace REPEDIT
                 {
                     UnmapTemplate(context, templateId);
                 }
-                Log.Debug(PackageID.ReportEditor, "MapPrimaryTemplate remove template as alternate.");
+                Log.Debug(PackageID.REPEDIT, "MapPrimaryTemplate remove template as alternate.");
             }
 
             TemplateAssociationValues value;
@@ -304,7 +304,7 @@ namespace REPEDIT
             {
                 value = new TemplateAssociationValues();
                 m_dict[context] = value;
-                Log.Debug(PackageID.ReportEditor, "MapPrimaryTemplate context did not exist in dictionary.");
+                Log.Debug(PackageID.REPEDIT, "MapPrimaryTemplate context did not exist in dictionary.");
             }
 
             value.PrimaryTemplateId = templateId;
@@ -319,13 +319,13 @@ namespace REPEDIT
         /// <param name="templateId"> an id of the template to map.</param>
         public void MapAlternateTemplate(TemplateMatching.TemplateMatchingContext context, string templateId)
         {
-            Log.Debug(PackageID.ReportEditor, string.Format("MapAlternateTemplate context({0}) templateId({1}).", context, templateId));
+            Log.Debug(PackageID.REPEDIT, string.Format("MapAlternateTemplate context({0}) templateId({1}).", context, templateId));
 
             // Null is checked after logging because the dictionary throws on a null key;
             // MapPrimaryTemplate has no such check.
             if (context == null)
             {
-                Log.Debug(PackageID.ReportEditor, "MapAlternateTemplate context is null - return");
+                Log.Debug(PackageID.REPEDIT, "MapAlternateTemplate context is null - return");
                 return;
             }
             
@@ -334,7 +334,7 @@ namespace REPEDIT
             {
                 value = new TemplateAssociationValues();
                 m_dict[context] = value;
-                Log.Debug(PackageID.ReportEditor, "MapAlternateTemplate context did not exist in dictionary.");
+                Log.Debug(PackageID.REPEDIT, "MapAlternateTemplate context did not exist in dictionary.");
             }
 
             // Duplicates are refused so the alternates hold each id at most once.
@@ -345,7 +345,7 @@ namespace REPEDIT
             }
             else
             {
-                Log.Debug(PackageID.ReportEditor, "MapAlternateTemplate template was already mapped.");
+                Log.Debug(PackageID.REPEDIT, "MapAlternateTemplate template was already mapped.");
             }
         }
 
@@ -404,7 +404,7 @@ namespace REPEDIT
         /// <param name="templateId">id of the template to delete all references to</param>
         public void DeleteTemplateAssociations(string templateId)
         {
-            Log.Debug(PackageID.ReportEditor, string.Format("DeleteTemplateAssociations templateId({0})", templateId));
+            Log.Debug(PackageID.REPEDIT, string.Format("DeleteTemplateAssociations templateId({0})", templateId));
             List<TemplateMatching.TemplateMatchingContext> toRemove = new List<TemplateMatching.TemplateMatchingContext>();
             // Contexts are collected and removed after the loop because the dictionary cannot
             // change while it is being enumerated.
@@ -535,10 +535,10 @@ namespace REPEDIT
         /// <param name="templateId">ID of the template association to remove</param>
         public void UnmapTemplate(TemplateMatching.TemplateMatchingContext context, string templateId)
         {
-            Log.Debug(PackageID.ReportEditor, string.Format("UnmapTemplate context({0}) templateId({1}).", context, templateId));
+            Log.Debug(PackageID.REPEDIT, string.Format("UnmapTemplate context({0}) templateId({1}).", context, templateId));
             if (context == null)
             {
-                Log.Debug(PackageID.ReportEditor, "UnmapTemplate context is null - return");
+                Log.Debug(PackageID.REPEDIT, "UnmapTemplate context is null - return");
                 return;
             }
 
@@ -557,11 +557,11 @@ namespace REPEDIT
                         // An empty context is dropped so IsMapped and GetAllStudyTypes do not list
                         // it.
                         RemoveContext(context);
-                        Log.Debug(PackageID.ReportEditor, "UnmapTemplate removed context.");
+                        Log.Debug(PackageID.REPEDIT, "UnmapTemplate removed context.");
                     }
                     else
                     {
-                        Log.Debug(PackageID.ReportEditor, "UnmapTemplate removed association.");
+                        Log.Debug(PackageID.REPEDIT, "UnmapTemplate removed association.");
                         fireAssociationDeletedEvent(context, templateId, type);
                     }
                 }
@@ -570,12 +570,12 @@ namespace REPEDIT
 
         public void DebugPrint()
         {
-            if (Log.GetMsgLevel(PackageID.ReportEditor) == LogLevel.DEBUG)
+            if (Qualerex.Infra.LogMinfra.Replacement.Log.GetMsgLevel(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT) == Qualerex.Infra.LogMinfra.Replacement.LogLevel.Debug)
             {
-                Log.Debug(PackageID.ReportEditor, "==== PRINTING CONTENTS OF TEMPLATE ASSOCIATION CONTAINER ====");
+                Log.Debug(PackageID.REPEDIT, "==== PRINTING CONTENTS OF TEMPLATE ASSOCIATION CONTAINER ====");
                 foreach (KeyValuePair<TemplateMatching.TemplateMatchingContext, TemplateAssociationValues> dict in m_dict)
                 {
-                    Log.Debug(PackageID.ReportEditor, string.Format("{0} -> {1}", dict.Key.ToString(), dict.Value.ToString()));
+                    Log.Debug(PackageID.REPEDIT, string.Format("{0} -> {1}", dict.Key.ToString(), dict.Value.ToString()));
                 }
             }
         }

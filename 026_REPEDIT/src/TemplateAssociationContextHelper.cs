@@ -20,7 +20,7 @@ namespace REPEDIT
 
         public void Init()
         {
-            Log.Notice(PackageID.ReportEditor, "Init started.");
+            Log.Notice(PackageID.REPEDIT, "Init started.");
 
             // A fresh dictionary on each call, so calling Init again drops tags from the earlier
             // read.
@@ -42,7 +42,7 @@ namespace REPEDIT
                     CFGLib.CFG_ITree tagItemNode = tags.get_SubTree(tagItem);
                     if (tagItemNode == null)
                     {
-                        Log.Error(PackageID.ReportEditor, "Init failed to locate " + tagItem);
+                        Log.Error(PackageID.REPEDIT, "Init failed to locate " + tagItem);
                         continue;
                     }
 
@@ -51,7 +51,7 @@ namespace REPEDIT
                     if (value == null ||
                         value == string.Empty)
                     {
-                        Log.Error(PackageID.ReportEditor, "Init failed to read value, tag#" + i);
+                        Log.Error(PackageID.REPEDIT, "Init failed to read value, tag#" + i);
                         continue;
                     }
 
@@ -59,7 +59,7 @@ namespace REPEDIT
                     if (display_name == null ||
                         display_name == string.Empty)
                     {
-                        Log.Error(PackageID.ReportEditor, "Init failed to read display_name, tag#" + i);
+                        Log.Error(PackageID.REPEDIT, "Init failed to read display_name, tag#" + i);
                         continue;
                     }
 
@@ -67,7 +67,7 @@ namespace REPEDIT
                     // Add throws if two entries have the same value, which aborts the rest of
                     // Init.
                     m_tagDict.Add(value, display_name);
-                    Log.Notice(PackageID.ReportEditor, string.Format("Init added tag({0}) to dictionary.", value));
+                    Log.Notice(PackageID.REPEDIT, string.Format("Init added tag({0}) to dictionary.", value));
                 }
             }
         }

@@ -9,7 +9,7 @@ namespace REPEDIT
     using System.Windows.Forms;
     using TemplateMatching;
     using UILib;
-    using Wndm;
+    using WNDM;
 
     /// <summary>
     /// Asks how a template should be linked to a study type. After ShowDialog returns OK,

@@ -15,11 +15,11 @@ namespace REPEDIT
     using System.Drawing.Drawing2D;
     using System.Windows.Forms;
     using TemplateMatching;
-    using TemplateMatching.SQLite;
     using UILib;
-    using WL;
+    using WLLib;
     using Talredex;
-    using Wndm;
+    using WNDM;
+    using LNGM;
 
     /// <summary>
     /// Lists one template's study-type links. Removing a row only asks the container to unmap it;
@@ -55,7 +55,7 @@ namespace REPEDIT
 
             gridViewStudyTypes.ReadFontsFromCFG("reports\\appearance\\font");
             gridViewStudyTypes.ReadColorsFromCFG("reports\\appearance\\colors");
-            gridViewStudyTypes.ApplyColors(Talredex.MONITOR_TYPE.TV_NORMAL);
+            gridViewStudyTypes.ApplyColors(Talredex.MONITOR_TYPE.RGB_TYPE);
             // Right-click opens the remove menu. Unbound columns are filled on demand from the
             // bound TemplateAssociationList.
             gridViewStudyTypes.MouseUp += new MouseEventHandler(gridViewStudyTypes_MouseUp);

@@ -35,7 +35,7 @@ namespace REPEDIT
     /// </summary>
     public TemplateAssociationContainer Read()
     {
-      Log.Notice(PCKG_ID, "Read entered.");
+      Log.Notice(PackageID.REPEDIT, "Read entered.");
       unregister_container_events();
       TemplateMatchingContext context = null;
       m_container = new TemplateAssociationContainer();
@@ -43,7 +43,7 @@ namespace REPEDIT
       if (association_tree != null)
       {
         int associationCount = association_tree.get_SubTreeNum(String.Empty);
-        Log.Notice(PCKG_ID, string.Format("Read there are {0} associations.", associationCount));
+        Log.Notice(PackageID.REPEDIT, string.Format("Read there are {0} associations.", associationCount));
         for (int i = 0; i < associationCount; i++)
         {
           CFG_ITree map_tree = association_tree.get_SubTrees(String.Empty, i);
@@ -57,27 +57,27 @@ namespace REPEDIT
           }
           else
           {
-            Log.Warning(PCKG_ID, string.Format("Read map({0}) has empty no tags definition", map_tree.KeyName));
+            Log.Warning(PackageID.REPEDIT, string.Format("Read map({0}) has empty no tags definition", map_tree.KeyName));
           }
         }
       }
       else
       {
-        Log.Debug(PCKG_ID, "Read there are no associations.");
+        Log.Debug(PackageID.REPEDIT, "Read there are no associations.");
       }
       register_container_events();
-      Log.Notice(PCKG_ID, "Read exit.");
+      Log.Notice(PackageID.REPEDIT, "Read exit.");
       return m_container;
     }
 
     private void OnTemplateMappedEvent(TemplateMatchingContext context, string templateId, TemplateAssociationType type)
     {
-      Log.Notice(PCKG_ID, string.Format("OnTemplateMappedEvent context({0}) templateId({1}) type({2}).", context, templateId, type));
+      Log.Notice(PackageID.REPEDIT, string.Format("OnTemplateMappedEvent context({0}) templateId({1}) type({2}).", context, templateId, type));
 
       CFG_ITree association_tree = get_user_tree(ASSOCIATION_PATH);
       if (association_tree == null)
       {
-        Log.Debug(PCKG_ID, "OnTemplateMappedEvent creating template association tree for the first time.");
+        Log.Debug(PackageID.REPEDIT, "OnTemplateMappedEvent creating template association tree for the first time.");
         // On the first mapping the table does not exist yet, so it is created under the user's
         // templates node.
         association_tree = TemplateCFGUtils.CreateSubTree("association_table");
@@ -87,7 +87,7 @@ namespace REPEDIT
       CFG_ITree map_tree = find_map_by_context(context, association_tree, out next_map_id);
       if (map_tree == null)
       {
-        Log.Debug(PCKG_ID, "OnTemplateMappedEvent no mapping exists for this context, create tree.");
+        Log.Debug(PackageID.REPEDIT, "OnTemplateMappedEvent no mapping exists for this context, create tree.");
         // Map keys look like "map0003", from a four-digit zero-padded id one above the last key
         // scanned.
         map_tree = create_map_tree(context, next_map_id);
@@ -96,7 +96,7 @@ namespace REPEDIT
       CFG_ITree template_tree = map_tree.get_SubTree("template");
       if (template_tree == null)
       {
-        Log.Debug(PCKG_ID, "OnTemplateMappedEvent no template mapping exists for this context, create tree.");
+        Log.Debug(PackageID.REPEDIT, "OnTemplateMappedEvent no template mapping exists for this context, create tree.");
         template_tree = create_template_tree(map_tree);
       }
 
@@ -106,23 +106,23 @@ namespace REPEDIT
       // Each template is stored as a subtree keyed by its id under primary or alternatives, so
       // mapping the same id again replaces the entry instead of adding a second one.
       m_cfg.AddOrReplaceSubTree(path, current_add_tree);
-      Log.Notice(PCKG_ID, "OnTemplateMappedEvent exit.");
+      Log.Notice(PackageID.REPEDIT, "OnTemplateMappedEvent exit.");
     }
 
     private void OnContextRemovedEvent(TemplateMatchingContext context, List<string> templateIds)
     {
-      Log.Notice(PCKG_ID, string.Format("OnContextRemovedEvent context({0}).", context));
+      Log.Notice(PackageID.REPEDIT, string.Format("OnContextRemovedEvent context({0}).", context));
       CFG_ITree association_tree = get_user_tree(ASSOCIATION_PATH);
       if (association_tree == null)
       {
-        Log.Error(PCKG_ID, "OnContextRemovedEvent failed to delete association, tree is null.");
+        Log.Error(PackageID.REPEDIT, "OnContextRemovedEvent failed to delete association, tree is null.");
         return;
       }
       int next_map_id = 0;
       CFG_ITree map_tree = find_map_by_context(context, association_tree, out next_map_id);
       if (map_tree == null)
       {
-        Log.Error(PCKG_ID, string.Format("OnContextRemovedEvent failed to locate context {0}.", context));
+        Log.Error(PackageID.REPEDIT, string.Format("OnContextRemovedEvent failed to locate context {0}.", context));
         return;
       }
 
@@ -131,30 +131,30 @@ namespace REPEDIT
       string path = string.Format("{0}\\{1}", get_user_path(ASSOCIATION_PATH), map_tree.KeyName);
       m_cfg.DeleteSubTree(path);
 
-      Log.Notice(PCKG_ID, "OnContextRemovedEvent exit.");
+      Log.Notice(PackageID.REPEDIT, "OnContextRemovedEvent exit.");
     }
     
     private void OnAssociationDeletedEvent(TemplateMatchingContext context, string templateId, TemplateAssociationType type)
     {
-      Log.Notice(PCKG_ID, string.Format("OnAssociationDeletedEvent context({0}) templateId({1}) type({2}).", context, templateId, type));
+      Log.Notice(PackageID.REPEDIT, string.Format("OnAssociationDeletedEvent context({0}) templateId({1}) type({2}).", context, templateId, type));
       CFG_ITree association_tree = get_user_tree(ASSOCIATION_PATH);
       if (association_tree == null)
       {
-        Log.Error(PCKG_ID, "OnAssociationDeletedEvent failed to delete association, tree is null.");
+        Log.Error(PackageID.REPEDIT, "OnAssociationDeletedEvent failed to delete association, tree is null.");
         return;
       }
       int next_map_id = 0;
       CFG_ITree map_tree = find_map_by_context(context, association_tree, out next_map_id);
       if (map_tree == null)
       {
-        Log.Error(PCKG_ID, string.Format("OnAssociationDeletedEvent failed to locate context {0}.", context));
+        Log.Error(PackageID.REPEDIT, string.Format("OnAssociationDeletedEvent failed to locate context {0}.", context));
         return;
       }
 
       string path = string.Format("{0}\\{1}\\template\\{2}\\{3}", new Object[] { get_user_path(ASSOCIATION_PATH), map_tree.KeyName, get_association_type(type), templateId });
       m_cfg.DeleteSubTree(path);
       
-      Log.Notice(PCKG_ID, "OnAssociationDeletedEvent exit.");
+      Log.Notice(PackageID.REPEDIT, "OnAssociationDeletedEvent exit.");
     }
 
     private CFG_ITree get_user_tree(string path)

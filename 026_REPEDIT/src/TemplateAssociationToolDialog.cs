@@ -85,14 +85,14 @@ namespace REPEDIT
 			gridViewStudyTypes.ReadFontsFromCFG(@"reports\appearance\font");
 			// Setup colors from REPORTS 3.0
 			gridViewStudyTypes.ReadColorsFromCFG(@"reports\appearance\colors");
-			gridViewStudyTypes.ApplyColors(Talredex.MONITOR_TYPE.MONITOR_COLOR);
+			gridViewStudyTypes.ApplyColors(Talredex.MONITOR_TYPE.RGB_TYPE);
 
 			gridViewTemplates.MouseUp +=new MouseEventHandler(OnFilterMouseUp);
 			// Setup fonts from REPORTS 3.0
 			gridViewTemplates.ReadFontsFromCFG(@"reports\appearance\font");
 			// Setup colors from REPORTS 3.0
 			gridViewTemplates.ReadColorsFromCFG(@"reports\appearance\colors");
-			gridViewTemplates.ApplyColors(Talredex.MONITOR_TYPE.MONITOR_COLOR);
+			gridViewTemplates.ApplyColors(Talredex.MONITOR_TYPE.RGB_TYPE);
 		}
 
 		/// <summary>
@@ -208,7 +208,7 @@ namespace REPEDIT
 			// On a bad index the cell keeps its default text.
 			if (e.ListSourceRowIndex < 0 || e.ListSourceRowIndex >= list.Count)
 			{
-				Infra.Log.Error(REPINFRA.PackageID.MACHINE, String.Format("gridViewTemplates_CustomColumnDisplayText invalid index({0})",
+				Infra.Log.Error(Infra.PackageID.REPEDIT, String.Format("gridViewTemplates_CustomColumnDisplayText invalid index({0})",
 					e.ListSourceRowIndex));
 				return;
 			}
@@ -220,7 +220,7 @@ namespace REPEDIT
 				// If the id cannot be resolved, the cell shows the raw value instead of a name.
 				if (template == null)
 				{
-					Infra.Log.Error(REPINFRA.PackageID.MACHINE, String.Format("gridViewTemplates_CustomColumnDisplayText failed to convert templateId({0})",
+					Infra.Log.Error(Infra.PackageID.REPEDIT, String.Format("gridViewTemplates_CustomColumnDisplayText failed to convert templateId({0})",
 						item.TemplateId));
 					return;
 				}
@@ -242,7 +242,7 @@ namespace REPEDIT
 		{
 			if (focused_row_handle == GridControl.InvalidRowHandle)
 			{
-				Infra.Log.Debug(REPINFRA.PackageID.MACHINE, "get_current_context got invalid row handle.");
+				Infra.Log.Debug(Infra.PackageID.REPEDIT, "get_current_context got invalid row handle.");
 				return null;
 			}
 
@@ -251,7 +251,7 @@ namespace REPEDIT
 			TemplateMatching.TemplateMatchingContextDataSource context_source = gridViewStudyTypes.DataSource as TemplateMatching.TemplateMatchingContextDataSource;
 			if (index < 0 || index >= context_source.Count)
 			{
-				Infra.Log.Error(REPINFRA.PackageID.MACHINE, String.Format("get_current_context data_source_index({0}) out of range.", index));
+				Infra.Log.Error(Infra.PackageID.REPEDIT, String.Format("get_current_context data_source_index({0}) out of range.", index));
 				return null;
 			}
 
@@ -325,7 +325,7 @@ namespace REPEDIT
 			TemplateMatching.TemplateMatchingContext context = get_current_context(gridViewStudyTypes.FocusedRowHandle);
 			if (context == null)
 			{
-				Infra.Log.Error(REPINFRA.PackageID.MACHINE, String.Format("delete_study_type failed, context is null for row handle ({0}).", 
+				Infra.Log.Error(Infra.PackageID.REPEDIT, String.Format("delete_study_type failed, context is null for row handle ({0}).", 
 					gridViewStudyTypes.FocusedRowHandle));
 				return;
 			}

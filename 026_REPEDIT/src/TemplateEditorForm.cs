@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 
 using Talredex;
 using WNDM;
-using WL;
+using WLLib;
 using UPLib;
 using UILib;
 using LNGM;

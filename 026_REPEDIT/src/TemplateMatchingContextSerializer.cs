@@ -17,7 +17,7 @@ namespace REPEDIT
 		{
 			if (tags_tree == null)
 			{
-				Infra.Log.Error(REPINFRA.PackageID.MACHINE, String.Format("Read got null tags_tree."));
+				Infra.Log.Error(Infra.PackageID.REPEDIT, String.Format("Read got null tags_tree."));
 				return null;
 			}
 
@@ -32,7 +32,7 @@ namespace REPEDIT
 				CFGLib.CFG_ITree tag_node = tags_tree.get_SubTree(tag_key);
 				if (tag_node == null)
 				{
-					Infra.Log.Error(REPINFRA.PackageID.MACHINE,
+					Infra.Log.Error(Infra.PackageID.REPEDIT,
 						"Read failed to locate " + tag_key);
 					continue;
 				}
@@ -40,7 +40,7 @@ namespace REPEDIT
 				string tag_name = tag_node.get_Value("tag");
 				if (tag_name == null || tag_name == string.Empty)
 				{
-					Drarelix.Infra.Log.Error(REPINFRA.PackageID.MACHINE,
+					Infra.Log.Error(Infra.PackageID.REPEDIT,
 						String.Format("Read failed to get tag({0}). ", i));
 					continue;
 				}
@@ -52,7 +52,7 @@ namespace REPEDIT
 				}
 				else
 				{
-					Drarelix.Infra.Log.Error(REPINFRA.PackageID.MACHINE,
+					Infra.Log.Error(Infra.PackageID.REPEDIT,
 						String.Format("Read failed to get values for tag({0}). ",  i));
 					continue;
 				}

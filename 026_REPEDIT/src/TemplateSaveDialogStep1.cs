@@ -13,7 +13,6 @@ using REPINFRA;
 
 namespace REPEDIT
 {
-    delegate void TemplateNameChangedHandler(object sender, NameChangedEventArgs e);
 
     class TemplateSaveDialogStep1 : WND_UserControl
     {

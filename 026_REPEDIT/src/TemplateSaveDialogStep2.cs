@@ -10,7 +10,6 @@ using LNGM;
 
 using Talredex;
 
-using EvvinexUtils;
 
 using TemplateMatching;
 

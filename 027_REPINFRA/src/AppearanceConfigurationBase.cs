@@ -10,12 +10,12 @@ namespace REPINFRA
 	{
 		// Constants
 
-		public enum enLayoutType { Full, Limited }
+		public enum enLayoutType { Full, Limited, DEFAULT_SINGLE_WINDOW }
 		/// <summary>
 		/// TemplateViewMode and AutotextViewMode choose between a tree and a flat list on their
 		/// own.
 		/// </summary>
-		public enum enTemplateViewMode { TREE_VIEW, FLAT_LIST }
+		public enum enTemplateViewMode { TREE_VIEW, FLAT_LIST, SortedByClassification }
 
 		// Properties
 

@@ -26,7 +26,8 @@ namespace REPINFRA
 	public enum enRecoveryMechanismType
 	{
 		SNAPSHOT		= 0,
-		TIMER			= 1
+		TIMER			= 1,
+		NONE
 	}
 
 	/// <summary>
@@ -36,7 +37,9 @@ namespace REPINFRA
 	public enum enSigningMode
 	{
 		SYNC			= 0,
-		A_SYNC			= 1
+		A_SYNC			= 1,
+		SigningAndDialog,
+		AsynchronousFullBlocking
 	}
 
 	/// <summary>
@@ -45,7 +48,8 @@ namespace REPINFRA
 	public enum enPrintOnSignMode
 	{
 		ACCORDING_TO_LAST_STATE = 0,
-		ALWAYS = 1
+		ALWAYS = 1,
+		LP_MODEL
 	}
 
 	/// <summary>
@@ -63,11 +67,11 @@ namespace REPINFRA
 	/// the user preferences in saving data using hiperlinks.
 	/// </summary>
 	public enum ReportRenderingHyperlinkBehaviour 
-		{ REMOVE, EXTERNAL, INTERNAL, EXTERNAL_ENCRYPTED };
+		{ REMOVE, EXTERNAL, INTERNAL, EXTERNAL_ENCRYPTED, TRANSFER_RAW_TAGS };
 	/// <summary>
 	/// Represent the behavior of exporting the key images of an region, or to an off-line report
 	/// </summary>
-	public enum ReportRenderingKeyImagesBehavior { KEEP, REMOVE };
+	public enum ReportRenderingKeyImagesBehavior { KEEP, REMOVE, PROVIDE, SEPERATE };
 	/// <summary>
 	/// Represent the behavior of exporting the column (Including transforming them into tables, etc.).
 	/// </summary>
@@ -75,12 +79,12 @@ namespace REPINFRA
 	/// <summary>
 	/// Whether structured fields are kept or removed when the report is rendered.
 	/// </summary>
-	public enum ReportRenderingStructuredFieldsBehavior{ KEEP, REMOVE };
+	public enum ReportRenderingStructuredFieldsBehavior{ KEEP, REMOVE, PRESERVE_AND_STORE_SEPERATELY };
 
 	/// <summary>
 	/// Specifies the mode of the selection background colors.
 	/// </summary>
-	public enum enSelectionBackgroundColor { AUTOMATIC, INVERSE };
+	public enum enSelectionBackgroundColor { AUTOMATIC, INVERSE, None };
 	/// <summary>
 	/// How analysis tables are handled on export; only the first option leaves the analysis data
 	/// unchanged.
@@ -118,7 +122,8 @@ namespace REPINFRA
 		ALL_ALERTS,
 		ERRORS_ONLY,
 		ERRORS_AND_WARNINGS,
-		SUCCESS_ONLY
+		SUCCESS_ONLY,
+		MessageBoxDialog
 	};
 
 }

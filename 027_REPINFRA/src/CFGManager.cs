@@ -14,7 +14,8 @@ namespace REPINFRA
 		/// </summary>
 		USER,
 		GROUP,
-		SYSTEM
+		SYSTEM,
+		undefined
 	}
 
 	/// <summary>

@@ -14,7 +14,7 @@ namespace REPINFRA
         /// <summary>
         /// ON forces the check on, AD_HOC forces it off, and TOGGLE uses the stored flag.
         /// </summary>
-        public enum AsYouTypeMode { ON, TOGGLE, AD_HOC };
+        public enum AsYouTypeMode { ON, TOGGLE, AD_HOC, ALL_WORDS };
         #endregion Public Enums
         #region Public Properties
 

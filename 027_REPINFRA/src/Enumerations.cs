@@ -88,7 +88,11 @@ namespace REPINFRA
         NoReport,
         CreateNewReport,
         EditReport,
-        AppendReport
+        AppendReport,
+        Normal,
+        View,
+        Preview,
+        AfterReport
     }
 
     /// <summary>
@@ -130,7 +134,8 @@ namespace REPINFRA
         /// Flag values meant to be combined, so new options need the next power of two.
         /// </summary>
         CheckBeforeSign = 1,
-        ProcessField = 2
+        ProcessField = 2,
+        SMART_SELECTION
     }
 
     /// <summary>

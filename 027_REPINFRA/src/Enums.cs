@@ -38,6 +38,15 @@ namespace REPINFRA
         TOGGLE_RECORDING_MODE,
     }
 
+    /// <summary>
+    /// Index of a voice profile in the per-profile arrays: fast (not streaming) is 0, slow (streaming) is 1.
+    /// </summary>
+    public enum enDragonProfileType
+    {
+        FAST = 0,
+        SLOW = 1
+    }
+
     public enum enDictionaryOption
     {
         /// <summary>

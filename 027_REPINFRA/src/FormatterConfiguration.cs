@@ -6,142 +6,17 @@ namespace REPINFRA
 	/// <summary>
 	/// FormatterConfiguration
 	/// </summary>
-	public abstract class FormatterConfiguration
+	public abstract class FormatterConfiguration : FormatterConfigurationBase
 	{
-        #region memebers
-
-		private int m_iMinFontSize;
-		private int m_iMaxFontSize;
-		private int m_iDefaultFontSize;
-		private int m_iMinZoom;
-		private int m_iMaxZoom;
-		private int m_iDefaultZoom;
-		private bool m_bShowWhiteSpaceCharacters;
-		private Color m_HighLightColor;
-		private Color m_PenColor;
-		private Color m_ForeColor;
-		private Color m_BackColor;
-		private string m_sDefaultFont;
-        private string m_sTextPrecursorInList;
-
-        #endregion members
-
-        #region Public Interface
-
-        /// <summary>
-        /// Sizes and zooms are stored as given; nothing here enforces Min &lt;= Default &lt;= Max.
-        /// </summary>
-        public FormatterConfiguration(int iMinFontSize,
-		                              int iMaxFontSize,
-		                              int iDefaultFontSize,
-		                              int iMinZoom,
-		                              int iMaxZoom,
-		                              int iDefaultZoom,
-		                              bool bShowWhiteSpaceCharacters,
-		                              Color HighLightColor,
-		                              Color PenColor,
-		                              Color ForeColor,
-		                              Color BackColor,
-		                              string sDefaultFont,
-                                      string sTextPrecursorInList)
+		public FormatterConfiguration(FormatterConfigurationBase b)
+		    : base(b.MinFontSize, b.MaxFontSize, b.DefaultFontSize, b.TemplateAutotextFontSize,
+		           b.MinZoom, b.MaxZoom, b.DefaultZoom, b.ShowWhiteSpaceCharacters,
+		           b.HighLightColor, b.PenColor, b.ForeColor, b.BackColor,
+		           b.HyperlinkColor, b.DefaultFont, b.TextPrecursorInList, b.WritingDirectionLeftToRight,
+		           b.GoToEndOfParagraphBeforeNextListItem, b.NextBulletAppliesNumberList)
 		{
-			m_iMinFontSize = iMinFontSize;
-			m_iMaxFontSize = iMaxFontSize;
-			m_iDefaultFontSize = iDefaultFontSize;
-			m_iMinZoom = iMinZoom;
-			m_iMaxZoom = iMaxZoom;
-			m_iDefaultZoom = iDefaultZoom;
-			m_bShowWhiteSpaceCharacters = bShowWhiteSpaceCharacters;
-			m_HighLightColor = HighLightColor;
-			m_PenColor = PenColor;
-			m_ForeColor = ForeColor;
-			m_BackColor = BackColor;
-			m_sDefaultFont = sDefaultFont;
-            m_sTextPrecursorInList = sTextPrecursorInList;
 		}
 
-		public bool WritingDirectionLeftToRight { get; protected set; }
-
-		public int MinFontSize
-		{
-			get { return m_iMinFontSize; }
-		}
-
-		public int MaxFontSize
-		{
-			get { return m_iMaxFontSize; }
-		}
-
-		/// <summary>
-		/// The setter does not clamp to MinFontSize..MaxFontSize; callers must persist through
-		/// WriteDefaultFontSize first.
-		/// </summary>
-		public int DefaultFontSize
-		{
-			get { return m_iDefaultFontSize; }
-			set { m_iDefaultFontSize = value; }
-		}
-
-		public int MinZoom
-		{
-			get { return m_iMinZoom; }
-		}
-		public int MaxZoom
-		{
-			get { return m_iMaxZoom; }
-		}
-		/// <summary>
-		/// No clamping against MinZoom or MaxZoom; persistence goes through WriteDefaultZoom.
-		/// </summary>
-		public int DefaultZoom
-		{
-			get { return m_iDefaultZoom; }
-            set { m_iDefaultZoom = value; }
-        }
-		public bool ShowWhiteSpaceCharacters
-		{
-			get { return m_bShowWhiteSpaceCharacters; }
-			set { m_bShowWhiteSpaceCharacters = value; }
-		}
-
-		public Color HighLightColor
-		{
-			get { return m_HighLightColor; }
-			set{ m_HighLightColor = value;}
-		}
-
-		public Color PenColor
-		{
-			get { return m_PenColor; }
-            set { m_PenColor = value; }
-        }
-		/// <summary>
-		/// ForeColor is read-only, unlike the other colors, and has no write hook.
-		/// </summary>
-		public Color ForeColor
-		{
-			get{ return m_ForeColor;}
-		}
-		/// <summary>
-		/// BackColor can change at runtime; WriteBackColor is expected to be called before this
-		/// setter.
-		/// </summary>
-		public Color BackColor
-		{
-			get { return m_BackColor; }
-			set { m_BackColor = value; }
-		}
-
-		public string DefaultFont
-		{
-			get { return m_sDefaultFont; }
-			set { m_sDefaultFont = value; }
-		}
-
-        public string TextPrecursorInList
-        {
-            get { return m_sTextPrecursorInList; }
-        }
 
 		/// <summary>
 		/// When updating the settings, this function is called before updating the BackColor value
@@ -195,7 +70,6 @@ namespace REPINFRA
             // Output depends on the public property set, so renames alter the dumped CFG keys.
             return ComponentInfra.PropertiesToString(this);
         }
-
-        #endregion Public Interface
-    }
+		public abstract void WriteDefaultWritingDirection(bool isLeftToRight);
+	}
 }

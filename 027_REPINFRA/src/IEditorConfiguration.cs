@@ -50,8 +50,8 @@ namespace REPINFRA
     public interface IEditorConfigurationBuilder
     {
         /// <summary>
-        /// The role, user and group together decide which configuration layers are merged.
+        /// The level, user and group together decide which configuration layers are merged.
         /// </summary>
-        IEditorConfiguration BuildEditorConfiguration(ConfigurationUserRole role, string sUserName, string sGroupName);
+        IEditorConfiguration BuildEditorConfiguration(ConfigurationLevel configurationLevel, string sUserName, string sGroupName);
     }
 }

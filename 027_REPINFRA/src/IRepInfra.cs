@@ -9,28 +9,21 @@ namespace REPINFRA
     /// Holds dictation settings in memory; each abstract Write method persists one setting, while
     /// the matching property setter only changes the in-memory copy.
     /// </summary>
-    public abstract class DictationConfiguration
+    public abstract class DictationConfiguration : DictationConfigurationBase
     {
-        private bool m_bSynchronousPlayback;
-        private bool m_bAcousticFeedback;
-        private bool m_bEnableAutoPunctuation;
-        private VoiceProfileOfflineSyncMode m_enOfflineSyncMode;
-        /// <summary>
-        /// Two slots indexed by Convert.ToInt32(bIsStreaming), so index 0 is the non-streaming
-        /// value and index 1 the streaming value; the array must hold at least two entries.
-        /// </summary>
-        private bool[] m_bSyncOnLogin;
-        /// <summary>
-        /// Indexed like m_bSyncOnLogin: slot 0 for non-streaming, slot 1 for streaming.
-        /// </summary>
-        private int[] m_iSynchronizationMinInterval;
-        private string m_sContext;
-        private int m_iLanguageId;
-        private RecordingMode m_enRecordingMode;
-        private int m_iAutoBackspaceInterval;
-        private enMicrophoneType m_enMicrophoneType;
-        private enMicrophoneType m_enFootPedalType;
-        private enMicrophoneType m_enDictationMicrophoneType;
+        public DictationConfiguration(DictationConfigurationBase b)
+            : base(b.SynchronousPlayback, b.AcousticFeedback, b.EnableAutoPunctuation, b.OfflineSyncMode,
+                   b.SyncOnLogin, b.SynchronizationMinInterval, b.StartRecordOnEditorOpening, b.StartRecordOnTemplateReplacement,
+                   b.OneTimeInformationMessage, b.ReportVoiceRecUsedValue, b.ReportVoiceRecUsedTag, b.ReportFirstVoiceRecUsedTimeTag,
+                   b.ConText, b.LanguageID, b.RecordingMode, b.AutoBackspaceInterval,
+                   b.MicrophoneType, b.FootPedalType, b.DictationMicrophoneType, b.RebuildGrammarTimeLimitInMilliSec,
+                   b.SyncInBackground, b.SynchronizationDelay, b.PlayRecordingNotificationSounds, b.BringEditorToFrontOnRecord,
+                   b.ToggleOnRecordIfEditorIsHidden, b.RecordingStartSound, b.RecordingEndSound, b.EnableSetVoiceRecordingTagAfterRecordingUsed,
+                   b.ReportVoiceRecUsedDictationOnlyValue, b.EnableVoiceRecordingUsed, b.EnableFirstTimeTagAfterRecordingUsed, b.AllLanguages,
+                   b.EnableMultiLanguage, b.ReportMasterTemplateByLanguageTag)
+        {
+        }
+
 
         public abstract void WriteSynchronousPlayback(bool val);
         public abstract void WriteAcousticFeedback(bool val);
@@ -45,198 +38,11 @@ namespace REPINFRA
         public abstract void WriteMicrophoneType(enMicrophoneType val);
         public abstract void WriteFootPedalType(enMicrophoneType val);
         public abstract void WriteDictationMicrophoneType(enMicrophoneType val);
-
-        /// <summary>
-        /// The arrays are stored by reference, so later Set calls write into the caller's arrays;
-        /// both need length two or the getters throw IndexOutOfRangeException.
-        /// </summary>
-        public DictationConfiguration(bool bSynchronousPlayback, bool bAcousticFeedback, bool bEnableAutoPunctuation,
-                                      VoiceProfileOfflineSyncMode enOfflineSyncMode, bool[] bSyncOnLogin,
-                                      int[] iSynchronizationMinInterval, string sContext, int iLanguageId,
-                                      RecordingMode enRecordingMode, int iAutoBackspaceInterval, enMicrophoneType microphone_type, 
-                                      enMicrophoneType foot_pedal_type, enMicrophoneType dictation_pedal_type)
-        {
-            m_bSynchronousPlayback = bSynchronousPlayback;
-            m_bAcousticFeedback = bAcousticFeedback;
-            m_bEnableAutoPunctuation = bEnableAutoPunctuation;
-            m_enOfflineSyncMode = enOfflineSyncMode;
-            m_bSyncOnLogin = bSyncOnLogin;
-            m_iSynchronizationMinInterval = iSynchronizationMinInterval;
-            m_sContext = sContext;
-            m_iLanguageId = iLanguageId;
-            m_enRecordingMode = enRecordingMode;
-            m_iAutoBackspaceInterval = iAutoBackspaceInterval;
-
-            m_enMicrophoneType = microphone_type;
-            m_enFootPedalType = foot_pedal_type;
-            // The parameter named dictation_pedal_type feeds the dictation microphone type, not
-            // the foot pedal.
-            m_enDictationMicrophoneType = dictation_pedal_type;
-        }
-
-        public bool SynchronousPlayback
-        {
-            get
-            {
-                return m_bSynchronousPlayback;
-            }
-            set
-            {
-                m_bSynchronousPlayback = value;
-            }
-        }
-
-        public bool AcousticFeedback
-        {
-            get
-            {
-                return m_bAcousticFeedback;
-            }
-            set
-            {
-                m_bAcousticFeedback = value;
-            }
-        }
-
-        public bool EnableAutoPunctuation
-        {
-            get
-            {
-                return m_bEnableAutoPunctuation;
-            }
-            set
-            {
-                m_bEnableAutoPunctuation = value;
-            }
-        }
-
-        public VoiceProfileOfflineSyncMode OfflineSyncMode
-        {
-            get
-            {
-                return m_enOfflineSyncMode;
-            }
-            set
-            {
-                m_enOfflineSyncMode = value;
-            }
-        }
-
-        /// <summary>
-        /// false reads slot 0 and true reads slot 1; a null array throws NullReferenceException.
-        /// </summary>
-        public bool GetSyncOnLogin(bool bIsStreaming)
-        {
-            return m_bSyncOnLogin[Convert.ToInt32(bIsStreaming)];
-        }
-
-        /// <summary>
-        /// Changes only the in-memory value; persisting it takes WriteSyncOnLogin.
-        /// </summary>
-        public void SetSyncOnLogin(bool bIsStreaming, bool val)
-        {
-            m_bSyncOnLogin[Convert.ToInt32(bIsStreaming)] = val;
-        }
-
-        /// <summary>
-        /// Same slot rule as GetSyncOnLogin: false is index 0, true is index 1.
-        /// </summary>
-        public int GetSyncMinInterval(bool bIsStreaming)
-        {
-            return m_iSynchronizationMinInterval[Convert.ToInt32(bIsStreaming)];
-        }
-
-        /// <summary>
-        /// Changes only the in-memory value; persisting it takes WriteSyncMinInterval.
-        /// </summary>
-        public void SetSyncMinInterval(bool bIsStreaming, int val)
-        {
-            m_iSynchronizationMinInterval[Convert.ToInt32(bIsStreaming)] = val;
-        }
-
-        public string ConText
-        {
-            get
-            {
-                return m_sContext;
-            }
-            set
-            {
-                m_sContext = value;
-            }
-        }
-
-        public int LanguageID
-        {
-            get
-            {
-                return m_iLanguageId;
-            }
-            set
-            {
-                m_iLanguageId = value;
-            }
-        }
-
-        public RecordingMode RecordingMode
-        {
-            get
-            {
-                return m_enRecordingMode;
-            }
-            set
-            {
-                m_enRecordingMode = value;
-            }
-        }
-
-        public int AutoBackspaceInterval
-        {
-            get
-            {
-                return m_iAutoBackspaceInterval;
-            }
-            set
-            {
-                m_iAutoBackspaceInterval = value;
-            }
-        }
-
-        public enMicrophoneType MicrophoneType
-        {
-            get
-            {
-                return m_enMicrophoneType;
-            }
-            set
-            {
-                m_enMicrophoneType = value;
-            }
-        }
-
-        public enMicrophoneType FootPedalType
-        {
-            get
-            {
-                return m_enFootPedalType;
-            }
-            set
-            {
-                m_enFootPedalType = value;
-            }
-        }
-
-        public enMicrophoneType DictationMicrophoneType
-        {
-            get
-            {
-                return m_enDictationMicrophoneType;
-            }
-            set
-            {
-                m_enDictationMicrophoneType = value;
-            }
-        }
+        public abstract void WritePlayRecordingNotificationSounds(Boolean val);
+        public abstract void WriteStartRecordingOnEditorOpening(Boolean val);
+        public abstract void WriteRecordingStartSound(byte[] val);
+        public abstract void WriteRecordingEndSound(byte[] val);
+        public abstract LanguageConfig GetCurrentLanguageConfig();
     }
 
     #endregion
@@ -247,93 +53,23 @@ namespace REPINFRA
     /// Image insertion settings kept in memory; derived classes persist each one through the
     /// matching Write method.
     /// </summary>
-    public abstract class ObjectInsertionConfiguration
+    public abstract class ObjectInsertionConfiguration : ObjectInsertionConfigurationBase
     {
-        private ObjectInsertionPoint m_DefaultObjectInsertionPoint;
-        /// <summary>
-        /// Kept as a string; this class does not parse it as a colour.
-        /// </summary>
-        private string m_PlaceHolderImageColor;
-        private bool m_bUseSimplifiedImagelayout;
-        private bool m_bUsePlaceHolderImages;
-        private bool m_bSupportAsymmetricImageLayout;
+        public ObjectInsertionConfiguration(ObjectInsertionConfigurationBase b)
+            : base(b.DefaultObjectInsertionPoint, b.PlaceHolderImageColor, b.UseSimplifiedImageLayout, b.UsePlaceHolderImages,
+                   b.SupportAsymmetricImageLayout, b.TableDisplayFactor, b.InsertPageBreakBeforeKeyImages, b.KeyImageAsHyperlinkEnabled,
+                   b.KeyImageAsHyperlinkText)
+        {
+        }
+
 
         public abstract void WriteDefaultObjectInsertionPoint(ObjectInsertionPoint val);
         public abstract void WritePlaceHolderImageColor(string val);
         public abstract void WriteUseSimplifiedImageLayout(bool val);
         public abstract void WriteUsePlaceHolderImages(bool val);
         public abstract void WriteSupportAsymmetricImageLayout(bool val);
-
-        public ObjectInsertionConfiguration(ObjectInsertionPoint defaultObjectInsertionPoint,
-                                            string placeHolderImageColor, bool bUseSimplifiedImageLayout,
-                                            bool bUsePlaceHolderImages, bool bSupportAsymmetricImageLayout)
-        {
-            m_DefaultObjectInsertionPoint = defaultObjectInsertionPoint;
-            m_PlaceHolderImageColor = placeHolderImageColor;
-            m_bUseSimplifiedImagelayout = bUseSimplifiedImageLayout;
-            m_bUsePlaceHolderImages = bUsePlaceHolderImages;
-            m_bSupportAsymmetricImageLayout = bSupportAsymmetricImageLayout;
-        }
-
-        public ObjectInsertionPoint DefaultObjectInsertionPoint
-        {
-            get
-            {
-                return m_DefaultObjectInsertionPoint;
-            }
-            set
-            {
-                m_DefaultObjectInsertionPoint = value;
-            }
-        }
-
-        public string PlaceHolderImageColor
-        {
-            get
-            {
-                return m_PlaceHolderImageColor;
-            }
-            set
-            {
-                m_PlaceHolderImageColor = value;
-            }
-        }
-
-        public bool UseSimplifiedImageLayout
-        {
-            get
-            {
-                return m_bUseSimplifiedImagelayout;
-            }
-            set
-            {
-                m_bUseSimplifiedImagelayout = value;
-            }
-        }
-
-        public bool UsePlaceHolderImages
-        {
-            get
-            {
-                return m_bUsePlaceHolderImages;
-            }
-            set
-            {
-                m_bUsePlaceHolderImages = value;
-            }
-        }
-
-        public bool SupportAsymmetricImageLayout
-        {
-            get
-            {
-                return m_bSupportAsymmetricImageLayout;
-            }
-            set
-            {
-                m_bSupportAsymmetricImageLayout = value;
-            }
-        }
+        public abstract void WriteTableDisplayFactor(Double val);
+        public abstract void WriteInsertPageBreakBeforeKeyImages(Boolean val);
     }
 
     #endregion
@@ -343,76 +79,38 @@ namespace REPINFRA
     /// <summary>
     /// Next and previous field shortcuts, plus the lists of allowed choices for each.
     /// </summary>
-    public abstract class KeyboardShortcutsConfiguration
+    public abstract class KeyboardShortcutsConfiguration : KeyboardShortcutsConfigurationBase
     {
-        private string m_NextFieldShortcut;
-        private string m_PreviousFieldShortcut;
-        private string[] m_NextFieldPossibleShortcuts;
-        private string[] m_PreviousFieldPossibleShortcuts;
+        public KeyboardShortcutsConfiguration(KeyboardShortcutsConfigurationBase b)
+            : base(b.CtrlAltPassedToTX, b.NextFieldShortcut, b.PreviousFieldShortcut, b.SelectNextWordShortcut,
+                   b.SelectPreviousWordShortcut, b.InsertPriorsShortcut, b.NewLineShortcut, b.ToggleEditorShortcut,
+                   b.HyperlinkToLastBookmarkShortcut, b.HyperlinkToLastPriorShortcut, b.RecordShortcut, b.ScratchThatShortcut,
+                   b.StructuredFieldOptionShortcutModifier, b.AppendFieldOptionShortcutModifier, b.InsertProceduresShortcut, b.TogglePlayStopShortcut,
+                   b.StructuredFieldOptionShortcutType, b.AppendFieldOptionShortcutType, b.NextFieldPossibleShortcuts, b.PreviousFieldPossibleShortcuts,
+                   b.SelectNextWordPossibleShortcuts, b.SelectPreviousWordPossibleShortcuts, b.RecordPossibleShortcuts, b.ScratchThatPossibleShortcuts,
+                   b.InsertPriorsPossibleShortcuts, b.NewLinePossibleShortcuts, b.ToggleEditorPossibleShortcuts, b.HyperlinkToLastBookmarkPossibleShortcuts,
+                   b.HyperlinkToLastPriorPossibleShortcuts, b.StructuredFieldOptionPossibleModifierShortcuts, b.AppendFieldOptionPossibleModifierShortcuts, b.InsertProceduresPossibleShortcuts,
+                   b.TogglePlayStopPossibleShortcuts, b.StructuredFieldOptionPossibleShortcutsType, b.AppendFieldOptionPossibleShortcutsType, b.ChangeLanguageShortcut)
+        {
+        }
+
 
         public abstract void WriteNextFieldShortcut(string val);
         public abstract void WritePreviousFieldShortcut(string val);
-
-        public KeyboardShortcutsConfiguration(string nextFieldShortcut, string previousFieldShortcut, 
-                                              string[] nextFieldPossibleShortcuts, 
-                                              string[] previousFieldPossibleShortcuts)
-        {
-            m_NextFieldShortcut = nextFieldShortcut;
-            m_PreviousFieldShortcut = previousFieldShortcut;
-            m_NextFieldPossibleShortcuts = nextFieldPossibleShortcuts;
-            m_PreviousFieldPossibleShortcuts = previousFieldPossibleShortcuts;
-        }
-
-        public string NextFieldShortcut
-        {
-            get
-            {
-                return m_NextFieldShortcut;
-            }
-            set
-            {
-                // The comparison only skips assigning an equal value; nothing else happens on
-                // change.
-                if(m_NextFieldShortcut != value)
-                {
-                    m_NextFieldShortcut = value;
-                }
-            }
-        }
-
-        public string PreviousFieldShortcut
-        {
-            get
-            {
-                return m_PreviousFieldShortcut;
-            }
-            set
-            {
-                if(m_PreviousFieldShortcut != value)
-                {
-                    m_PreviousFieldShortcut = value;
-                }
-            }
-        }
-
-        /// <summary>
-        /// Returns the stored array itself, so callers can change its entries; there is no setter.
-        /// </summary>
-        public string[] NextFieldPossibleShortcuts
-        {
-            get
-            {
-                return m_NextFieldPossibleShortcuts;
-            }
-        }
-
-        public string[] PreviousFieldPossibleShortcuts
-        {
-            get
-            {
-                return m_PreviousFieldPossibleShortcuts;
-            }
-        }
+        public abstract void WriteSelectNextWordShortcut(String val);
+        public abstract void WriteSelectPreviousWordShortcut(String val);
+        public abstract void WriteRecordShortcut(String val);
+        public abstract void WriteScratchThatShortcut(String val);
+        public abstract void WriteStructuredFieldOptionShortcutModifier(String val);
+        public abstract void WriteStructuredFieldOptionShortcutType(String val);
+        public abstract void WriteInsertPriorsShortcut(String val);
+        public abstract void WriteNewLineShortcut(String val);
+        public abstract void WriteToggleEditorShortcut(String val);
+        public abstract void WriteHyperlinkToLastBookmarkShortcut(String val);
+        public abstract void WriteHyperlinkToLastPriorShortcut(String val);
+        public abstract void WriteAppendFieldOptionShortcutType(String val);
+        public abstract void WriteAppendFieldOptionShortcutModifier(String val);
+        public abstract void WriteInsertProceduresShortcut(String val);
     }
 
     #endregion
@@ -423,15 +121,14 @@ namespace REPINFRA
     /// Page margins and paper size as plain integers; this class does no range or consistency
     /// checks between margins and paper size.
     /// </summary>
-    public abstract class PageSetupConfiguration
+    public abstract class PageSetupConfiguration : PageSetupConfigurationBase
     {
-        private int m_iMarginsTop;
-        private int m_iMarginsBottom;
-        private int m_iMarginsLeft;
-        private int m_iMarginsRight;
+        public PageSetupConfiguration(PageSetupConfigurationBase b)
+            : base(b.MarginsTop, b.MarginsBottom, b.MarginsLeft, b.MarginsRight,
+                   b.PaperWidth, b.PaperHeight, b.UseCFGMargins)
+        {
+        }
 
-        private int m_iPaperWidth;
-        private int m_iPaperHeight;
 
         public abstract void WriteMarginsTop(int val);
         public abstract void WriteMarginsBottom(int val);
@@ -440,192 +137,35 @@ namespace REPINFRA
 
         public abstract void WritePaperWidth(int val);
         public abstract void WritePaperHeight(int val);
+    }
 
-        public PageSetupConfiguration(int iMarginsTop, int iMarginsBottom, int iMarginsLeft, int iMarginsRight, 
-                                      int iPaperWidth, int iPaperHeight)
-        {
-            m_iMarginsTop = iMarginsTop;
-            m_iMarginsBottom = iMarginsBottom;
-            m_iMarginsLeft = iMarginsLeft;
-            m_iMarginsRight = iMarginsRight;
-            
-            m_iPaperWidth = iPaperWidth;
-            m_iPaperHeight = iPaperHeight;
-        }
+    #endregion
 
-        public int MarginsTop
-        {
-            get
-            {
-                return m_iMarginsTop;
-            }
-            set
-            {
-                // Equal values are skipped; no change notification follows an assignment.
-                if(m_iMarginsTop != value)
-                {
-                    m_iMarginsTop = value;
-                }
-            }
-        }
+    #region AlternativeCursorConfiguration Class
 
-        public int MarginsBottom
+    /// <summary>
+    /// The alternative cursor settings, built from their base.
+    /// </summary>
+    public abstract class AlternativeCursorConfiguration : AlternativeCursorConfigurationBase
+    {
+        public AlternativeCursorConfiguration(AlternativeCursorConfigurationBase b)
+            : base(b.EnableCursor, b.CursorWidth, b.CursorColor)
         {
-            get
-            {
-                return m_iMarginsBottom;
-            }
-            set
-            {
-                if(m_iMarginsBottom != value)
-                {
-                    m_iMarginsBottom = value;
-                }
-            }
-        }
-
-        public int MarginsLeft
-        {
-            get
-            {
-                return m_iMarginsLeft;
-            }
-            set
-            {
-                if(m_iMarginsLeft != value)
-                {
-                    m_iMarginsLeft = value;
-                }
-            }
-        }
-
-        public int MarginsRight
-        {
-            get
-            {
-                return m_iMarginsRight;
-            }
-            set
-            {
-                if(m_iMarginsRight != value)
-                {
-                    m_iMarginsRight = value;
-                }
-            }
-        }
-
-        public int PaperWidth
-        {
-            get
-            {
-                return m_iPaperWidth;
-            }
-            set
-            {
-                if(m_iPaperWidth != value)
-                {
-                    m_iPaperWidth = value;
-                }
-            }
-        }
-
-        public int PaperHeight
-        {
-            get
-            {
-                return m_iPaperHeight;
-            }
-            set
-            {
-                if(m_iPaperHeight != value)
-                {
-                    m_iPaperHeight = value;
-                }
-            }
         }
     }
 
     #endregion
 
-    #region AlternativeCursorConfiguration Struct
+    #region CharactersMappingConfiguration Class
 
     /// <summary>
-    /// Immutable once built; the default struct value has the cursor disabled, width 0 and an empty
-    /// colour.
+    /// Flag plus table; the table may be null, so check it before use even when replacement is off.
     /// </summary>
-    public struct AlternativeCursorConfiguration
+    public abstract class CharactersMappingConfiguration : CharactersMappingConfigurationBase
     {
-        private bool m_bEnableCursor;
-        private int m_iCursorWidth;
-        private Color m_cursorColor;
-
-        public AlternativeCursorConfiguration(bool bEnableCursor, int iCursorWidth, Color cursorColor)
+        public CharactersMappingConfiguration(CharactersMappingConfigurationBase b)
+            : base(b.EnableCharReplacement, b.CharMappingTable)
         {
-            m_bEnableCursor = bEnableCursor;
-            m_iCursorWidth = iCursorWidth;
-            m_cursorColor = cursorColor;
-        }
-
-        public bool EnableCursor
-        {
-            get
-            {
-                return m_bEnableCursor;
-            }
-        }
-
-        public int CursorWidth
-        {
-            get
-            {
-                return m_iCursorWidth;
-            }
-        }
-
-        public Color CursorColor
-        {
-            get
-            {
-                return m_cursorColor;
-            }
-        }
-    }
-
-    #endregion
-
-    #region CharactersMappingConfiguration Struct
-
-    /// <summary>
-    /// Immutable flag plus table; the default struct value has a null table, so check it before use
-    /// even when replacement is off.
-    /// </summary>
-    public struct CharactersMappingConfiguration
-    {
-        private bool m_bEnableCharReplacement;
-        private System.Collections.Generic.Dictionary<int, int> m_charMappingTable;
-
-        public CharactersMappingConfiguration(bool bEnableCharReplacement, System.Collections.Generic.Dictionary<int, int> charMappingTable)
-        {
-            m_bEnableCharReplacement = bEnableCharReplacement;
-            m_charMappingTable = charMappingTable;
-        }
-
-        public bool EnableCharReplacement
-        {
-            get
-            {
-                return m_bEnableCharReplacement;
-            }
-        }
-        
-        public System.Collections.Generic.Dictionary<int, int> CharMappingTable
-        {
-            get
-            {
-                // Returns the shared dictionary, so changes made through it affect every copy of
-                // this struct.
-                return m_charMappingTable;
-            }
         }
     }
 
@@ -636,103 +176,21 @@ namespace REPINFRA
     /// <summary>
     /// Read-only export settings fixed at construction, including PDF signing details.
     /// </summary>
-    public class ExportConfiguration
+    public abstract class ExportConfiguration : ExportConfigurationBase
     {
-        private int m_iTextTableColumnBlankPadding;
-        private string m_sTextTableColumnSuffix;
-
-        private bool m_bEnablePDFExport;
-        private bool m_bEnableRTFExport;
-        
-        private bool m_bEnablePDFDigitalSignature;
-        private string m_sPDFDigitalSignatureCertificateFile;
-        /// <summary>
-        /// Held as plain text in memory for the lifetime of this object.
-        /// </summary>
-        private string m_sPDFDigitalSignatureCertificatePassword;
-        private string m_sPDFDigitalSignatureTimeServerURL;
-
-        public ExportConfiguration(int iTextTableColumnBlankPadding, string sTextTableColumnSuffix,
-                                   bool bEnablePDFExport, bool bEnableRTFExport,
-                                   bool bEnablePDFDigitalSignature, string sPDFDigitalSignatureCertificateFile,
-                                   string sPDFDigitalSignatureCertificatePassword,
-                                   string sPDFDigitalSignatureTimeServerURL)
+        public ExportConfiguration(ExportConfigurationBase b)
+            : base(b.TextTableColumnBlankPadding, b.TextTableColumnSuffix, b.EnablePDFExport, b.EnableRTFExport,
+                   b.BoundKeyImages, b.PDFLinksBehaviour, b.PDFKeyImagesBehavior, b.PDFAnalysisBehavior,
+                   b.PDFStructuredFieldsBehavior, b.RTFLinksBehaviour, b.RTFKeyImagesBehavior, b.RTFAnalysisBehavior,
+                   b.RTFStructuredFieldsBehavior, b.HTMLKeyImagesBehavior, b.EnablePDFDigitalSignature, b.PDFDigitalSignatureCertificateFile,
+                   b.PDFDigitalSignatureCertificatePassword, b.PDFDigitalSignatureTimeServerURL, b.AnalysisTableExportMode, b.VueMotionServerName,
+                   b.VueMotionProtocol, b.AddNewLineSeparatorOnAddendum, b.ShowPrelimNotificationOnReviewedReport, b.ShowPrelimNotificationOnWetReadReport,
+                   b.UseTextEncoding, b.EncodingCodePage, b.ExportStructuredFieldXml, b.AdditionalUrlParams,
+                   b.ShowNotificationOnWetReadReport, b.ShowNotificationOnPrelimReport, b.ShowNotificationOnAddendumReport, b.ShowNotificationOnReviewedReport,
+                   b.ShowNotificationOnApprovedReport, b.ShowNotificationOnFinalReport)
         {
-            m_iTextTableColumnBlankPadding = iTextTableColumnBlankPadding;
-            m_sTextTableColumnSuffix = sTextTableColumnSuffix;
-            
-            m_bEnablePDFExport = bEnablePDFExport;
-            m_bEnableRTFExport = bEnableRTFExport;
-
-            m_bEnablePDFDigitalSignature = bEnablePDFDigitalSignature;
-            m_sPDFDigitalSignatureCertificateFile = sPDFDigitalSignatureCertificateFile;
-            m_sPDFDigitalSignatureCertificatePassword = sPDFDigitalSignatureCertificatePassword;
-            m_sPDFDigitalSignatureTimeServerURL = sPDFDigitalSignatureTimeServerURL;
         }
 
-        public int TextTableColumnBlankPadding
-        {
-            get
-            {
-                return m_iTextTableColumnBlankPadding;
-            }
-        }
-
-        public string TextTableColumnSuffix
-        {
-            get
-            {
-                return m_sTextTableColumnSuffix;
-            }
-        }
-
-		public bool EnablePDFExport
-		{
-			get
-			{
-				return m_bEnablePDFExport;
-			}
-		}
-
-		public bool EnableRTFExport
-		{
-			get
-			{
-				return m_bEnableRTFExport;
-			}
-        }
-
-        public bool EnablePDFDigitalSignature
-        {
-            get
-            {
-                return m_bEnablePDFDigitalSignature;
-            }
-        }
-        
-        public string PDFDigitalSignatureCertificateFile
-        {
-            get
-            {
-                return m_sPDFDigitalSignatureCertificateFile;
-            }
-        }
-
-        public string PDFDigitalSignatureCertificatePassword
-        {
-            get
-            {
-                return m_sPDFDigitalSignatureCertificatePassword;
-            }
-        }
-
-        public string PDFDigitalSignatureTimeServerURL
-        {
-            get
-            {
-                return m_sPDFDigitalSignatureTimeServerURL;
-            }
-        }
     }
 
     #endregion
@@ -740,79 +198,23 @@ namespace REPINFRA
 	#region ColorCodingConfiguration
 
 	/// <summary>
-	/// Colour coding settings; only the apply flag and the container can change after construction.
+	/// Colour coding settings; each Write method persists one setting.
 	/// </summary>
-	public abstract class ColorCodingConfiguration
+	public abstract class ColorCodingConfiguration : ColorCodingConfigurationBase
 	{
-		private bool m_bApplyColorCoding;
-		private ColorCodingContainer m_ColorCodingContainer;
+		public ColorCodingConfiguration(ColorCodingConfigurationBase b)
+		    : base(b.ColorCodingContainer, b.ApplyColorCoding, b.NeutralBackgroundColor, b.NeutralTextColor,
+		           b.AlwaysApplyNeutralColors, b.AlwaysRemoveColorsOnSign, b.ChangeBackgroundDuringRecord, b.RemoveColorsFromOtherUserDraft,
+		           b.InverseSelectionBackgroundColor, b.RecordingBackgroundColor, b.ExtendUndo)
+		{
+		}
 
-		private Color m_NeutralBackgroundColor;
-		private Color m_NeutralTextColor;
-		
-		private bool m_bAlwaysApplyNeutralColors;
 
 		public abstract void WriteApplyColorCoding(bool value);
 		public abstract void WriteColorCodingContainer(ColorCodingContainer colorCodingContainer);
-
-		public ColorCodingConfiguration(ColorCodingContainer colorCodingContainer, bool bApplyColorCoding,  Color neutralBackgroundColor, 
-			Color neutralTextColor, bool bAlwaysApplyNeutralColors)
-		{
-			m_ColorCodingContainer = colorCodingContainer;
-			m_bApplyColorCoding = bApplyColorCoding;
-			m_NeutralBackgroundColor = neutralBackgroundColor;
-			m_NeutralTextColor = neutralTextColor;
-			m_bAlwaysApplyNeutralColors = bAlwaysApplyNeutralColors;
-		}
-
-		public bool ApplyColorCoding
-		{
-			get
-			{
-				return m_bApplyColorCoding;
-			}
-			set
-			{
-				m_bApplyColorCoding = value;
-			}
-		}
-
-
-		public ColorCodingContainer ColorCodingContainer
-		{
-			get
-			{
-				return m_ColorCodingContainer;
-			}
-			set
-			{
-				m_ColorCodingContainer = value;
-			}
-		}
-
-		public Color NeutralBackgroundColor
-		{
-			get
-			{
-				return m_NeutralBackgroundColor;
-			}
-		}
-
-		public Color NeutralTextColor
-		{
-			get
-			{
-				return m_NeutralTextColor;
-			}
-		}
-
-		public bool AlwaysApplyNeutralColors
-		{
-			get
-			{
-				return m_bAlwaysApplyNeutralColors;
-			}
-		}
+		public abstract void WriteChangeBackgroundDuringRecord(Boolean isChangeBackgroundDuringRecord);
+		public abstract void WriteRecordingBackgroundColor(Color recordingBackgroundColor);
+		public abstract void WriteInverseSelectionBackgroundColor(enSelectionBackgroundColor selectionColorMode);
 	}
 	#endregion
 
@@ -821,41 +223,12 @@ namespace REPINFRA
 	/// <summary>
 	/// Read-only header and body templates for linked studies.
 	/// </summary>
-	public class LinkedStudiesConfiguration
+	public abstract class LinkedStudiesConfiguration : LinkedStudiesConfigurationBase
 	{
-		private string m_sLinkedStudiesMaterTemplateHeader;
-		private string m_sLinkedStudiesMaterTemplateBody;
-		private bool m_bAddLinkedStudiesToMasterTemplateManually;
-
-		public LinkedStudiesConfiguration(string sLinkedStudiesMaterTemplateHeader, string sLinkedStudiesMaterTemplateBody, bool bAddLinkedStudiesToMasterTemplateManually)
+		public LinkedStudiesConfiguration(LinkedStudiesConfigurationBase b)
+		    : base(b.LinkedStudiesMaterTemplateHeader, b.LinkedStudiesMaterTemplateBody, b.LinkedStudiesMaterTemplateFooter, b.LinkedStudiesForContextPane,
+		           b.AddLinkedStudiesToMasterTemplateManually, b.IncludeCurrentProcedure, b.AlwaysInsertLinkedStudyNotification, b.SingleLinkedStudiesMaterTemplateHeader)
 		{
-			m_sLinkedStudiesMaterTemplateHeader = sLinkedStudiesMaterTemplateHeader;
-			m_sLinkedStudiesMaterTemplateBody = sLinkedStudiesMaterTemplateBody;
-			m_bAddLinkedStudiesToMasterTemplateManually = bAddLinkedStudiesToMasterTemplateManually;
-		}
-
-		public string LinkedStudiesMaterTemplateHeader
-		{
-			get
-			{
-				return m_sLinkedStudiesMaterTemplateHeader;
-			}
-		}
-
-		public string LinkedStudiesMaterTemplateBody
-		{
-			get
-			{
-				return m_sLinkedStudiesMaterTemplateBody;
-			}
-		}
-
-		public bool AddLinkedStudiesToMasterTemplateManually
-		{
-			get
-			{
-				return m_bAddLinkedStudiesToMasterTemplateManually;
-			}
 		}
 
 	}

@@ -19,6 +19,10 @@ namespace REPINFRA
         /// Call this before Load so the container knows which user's templates to use.
         /// </summary>
         TemplateError Init(string userId);
+        /// <summary>
+        /// Same, for the application, user and group whose configuration names the templates.
+        /// </summary>
+        TemplateError Init(string application, string user, string group);
 		/// <summary>
 		/// This method is used to load the templates (and containers) inside this container.
 		/// </summary>

@@ -12,7 +12,9 @@ namespace REPINFRA
         ZENTEVIK_SPEECH_MIKE,
         ZENTEVIK_SPEECH_MIKE_CLASSIC,
         ZENTEVIK_FOOT_PEDAL,
-        NUANCE_POWERMIC_II
+        NUANCE_POWERMIC_II,
+        DragonBuiltIn,
+        GrundigFootControl
     };
 
 
@@ -34,6 +36,10 @@ namespace REPINFRA
                     return enMicrophoneType.ZENTEVIK_FOOT_PEDAL;
                 case "nuance powermic ii":
                     return enMicrophoneType.NUANCE_POWERMIC_II;
+                case "dragon built-in":
+                    return enMicrophoneType.DragonBuiltIn;
+                case "grundig foot control":
+                    return enMicrophoneType.GrundigFootControl;
                 default:
                     return enMicrophoneType.UNKNOWN;
             }
@@ -51,6 +57,10 @@ namespace REPINFRA
                     return "zentevik foot pedal";
                 case enMicrophoneType.NUANCE_POWERMIC_II:
                     return "nuance powermic ii";
+                case enMicrophoneType.DragonBuiltIn:
+                    return "dragon built-in";
+                case enMicrophoneType.GrundigFootControl:
+                    return "grundig foot control";
                 default:
                     return "unknown";
             }

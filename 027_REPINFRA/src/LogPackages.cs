@@ -9,7 +9,6 @@ namespace REPINFRA
 		public const Infra.PackageID REPINFRA = Infra.PackageID.REPINFRA;
 		public const Infra.PackageID SPEECH = Infra.PackageID.SPEECH;
 		public const Infra.PackageID CLINICAL_SPEECH = Infra.PackageID.SPEECH;
-		public const Infra.PackageID SPEECH_INFRA = Infra.PackageID.SPEECH;
 		public const Infra.PackageID FEATURE_LOG = Infra.PackageID.REPINFRA;
 		public const Infra.PackageID REPINFRA_MISC = Infra.PackageID.REPINFRA;
 		public const Infra.PackageID REPINFRA_ObjectFactories = Infra.PackageID.REPINFRA;

@@ -15,7 +15,15 @@ namespace REPINFRA
         Boolean m_bApplyColor;
         Color m_foreColor;
         Color m_backColor;
+        Boolean m_bUnderline;
+        Boolean m_bAlwaysApplyColor;
 
+        public ColorCodingAttributes(ColorCodingAreaType areaType, Boolean bApplyColor, Color foreColor, Color backColor, Boolean bUnderline, Boolean bAlwaysApplyColor)
+            : this(areaType, bApplyColor, foreColor, backColor)
+        {
+            m_bUnderline = bUnderline;
+            m_bAlwaysApplyColor = bAlwaysApplyColor;
+        }
         public ColorCodingAttributes(ColorCodingAreaType areaType, Boolean bApplyColor, Color foreColor, Color backColor)
         {
             m_areaType = areaType;
@@ -27,6 +35,8 @@ namespace REPINFRA
         public Boolean ApplyColor { get { return m_bApplyColor; } set { m_bApplyColor = value; } }
         public Color ForeColor { get { return m_foreColor; } set { m_foreColor = value; } }
         public Color BackColor { get { return m_backColor; } set { m_backColor = value; } }
+        public Boolean Underline { get { return m_bUnderline; } set { m_bUnderline = value; } }
+        public Boolean AlwaysApplyColor { get { return m_bAlwaysApplyColor; } set { m_bAlwaysApplyColor = value; } }
         public override string ToString()
         {
             return string.Format("AreaType={0} ApplyColor={1}, ForeColor={2}, BackColor={3}", AreaType, ApplyColor, ForeColor, BackColor);

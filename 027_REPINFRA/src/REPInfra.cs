@@ -20,7 +20,8 @@ namespace REPINFRA
 	{
 		SELECTION,
 		END_OF_BODY,
-		FIELD_NAME
+		FIELD_NAME,
+		BOTTOM
 	}
 
 	public enum MessageTag
@@ -161,7 +162,8 @@ namespace REPINFRA
 	public enum RecordingMode
 	{
 		Insert,
-		Overwrite
+		Overwrite,
+		SELECT_N_HOLD
 	}
 
     public enum TemplateType
@@ -260,7 +262,8 @@ namespace REPINFRA
 		ALWAYS_OFFLINE = 0,
 		ALWAYS_ONLINE = 1,
 		SHOW_DIALOG = 2,
-		ALWAYS_SKIP = 3
+		ALWAYS_SKIP = 3,
+		AUTO
 	}
 	public enum TagReplacerType
     { 

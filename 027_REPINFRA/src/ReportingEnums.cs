@@ -5,7 +5,7 @@ namespace REPINFRA
 	/// <summary>
 	/// Specifies the visibility options of the main panes of the RepInfraSettings class.
 	/// </summary>
-	public enum ContextPaneMode{ ON, OFF, REPLACE_ORDER }
+	public enum ContextPaneMode{ ON, OFF, REPLACE_ORDER, SIDE_BY_SIDE }
 
 	/// <summary>
 	/// Specifies the behavior of the RepInfraSettings class when a fatal error occurs in the current report not yet associated.

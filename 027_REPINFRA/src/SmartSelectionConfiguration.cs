@@ -3,42 +3,16 @@ namespace REPINFRA
     /// <summary>
     ///The Smart Selection configuration
     /// </summary>
-    public struct SmartSelectionConfiguration
+    public abstract class SmartSelectionConfiguration : SmartSelectionConfigurationBase
     {
-        #region Members
-
-        private bool m_bKeepEndLine;
-        private bool m_bOmitHalfField;
-        private bool m_bSelectWordEdges;
-
-        #endregion Members
-
-        #region Public Interface
-
-        /// <summary>
-        /// Values are fixed at construction; a default instance has all three options false, since
-        /// a struct cannot hide its parameterless constructor.
-        /// </summary>
-        public SmartSelectionConfiguration(bool bKeepEndLine, bool bOmitHalfField, bool bSelectWordEdges)
+        public SmartSelectionConfiguration(SmartSelectionConfigurationBase b)
+            : base(b.KeepEndLine, b.OmitHalfField, b.SelectWordEdges, b.SelectWholeWordWhenDictationStarting,
+                   b.SelectWholeWordWhenDictationStartingOnlyWOSelection, b.PositionCaretBetweenWordsOnNextWordSelection)
         {
-            m_bKeepEndLine = bKeepEndLine;
-            m_bOmitHalfField = bOmitHalfField;
-            m_bSelectWordEdges = bSelectWordEdges;
         }
-
-        public bool KeepEndLine
-        {
-            get { return m_bKeepEndLine; }
-        }
-        public bool OmitHalfField
-        {
-            get { return m_bOmitHalfField; }
-        }
-        public bool SelectWordEdges
-        {
-            get { return m_bSelectWordEdges; }
-        }
-
-        #endregion Public Interface
+        public abstract void WriteKeepEndLine(bool value);
+        public abstract void WriteOmitHalfField(bool value);
+        public abstract void WriteSelectWordEdges(bool value);
+        public abstract void WriteSelectWholeWordWhenDictationStarting(bool value);
     }
 }

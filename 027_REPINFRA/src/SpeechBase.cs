@@ -383,7 +383,7 @@ namespace REPINFRA
                     }
                     catch (Exception ex)
                     {
-                        Infra.Log.Error(Infra.PackageID.SPEECH_INFRA, "templateContainer_ListChanged failed to update added template.", ex);
+                        Infra.Log.Error(Infra.PackageID.SPEECH, "templateContainer_ListChanged failed to update added template.", ex);
                     }
                     break;
                 case ListChangedType.ItemDeleted:
@@ -393,7 +393,7 @@ namespace REPINFRA
                     }
                     catch (Exception ex)
                     {
-                        Infra.Log.Error(Infra.PackageID.SPEECH_INFRA, "templateContainer_ListChanged failed to update delete template.", ex);
+                        Infra.Log.Error(Infra.PackageID.SPEECH, "templateContainer_ListChanged failed to update delete template.", ex);
                     }
                     break;
                 case ListChangedType.ItemMoved:
@@ -403,7 +403,7 @@ namespace REPINFRA
                     }
                     catch (Exception ex)
                     {
-                        Infra.Log.Error(Infra.PackageID.SPEECH_INFRA, "templateContainer_ListChanged failed to update move template.", ex);
+                        Infra.Log.Error(Infra.PackageID.SPEECH, "templateContainer_ListChanged failed to update move template.", ex);
                     }
                     break;
             }
@@ -543,7 +543,7 @@ namespace REPINFRA
         {
             // Both containers must be non-null. They are dereferenced after open_session has
             // already run.
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "OpenSession() started.");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "OpenSession() started.");
 
             m_autoTextsContainer = autoTexts;
 
@@ -561,12 +561,12 @@ namespace REPINFRA
             m_autoTextsContainer.ContainerChanged += new ContainerChangedEventHandler(templateContainer_ContainerChanged);
             m_templateContainer.ContainerChanged += new ContainerChangedEventHandler(templateContainer_ContainerChanged);
 
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Open Session() exit");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Open Session() exit");
         }
 
         public void CloseSession()
         {
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "CloseSession() entered");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "CloseSession() entered");
 
             // The state is reset to Uninitialized only after close_session returns. If
             // close_session throws, the previous state stays in place.
@@ -574,16 +574,16 @@ namespace REPINFRA
 
             SetState(DictationState.Uninitialized);
 
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "CloseSession() exit");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "CloseSession() exit");
         }
 
         public void DeactivateRecognizer()
         {
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "DeactivateRecognizer() entry");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "DeactivateRecognizer() entry");
 
             deactivate_recognizer();
 
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "DeactivateRecognizer() exit");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "DeactivateRecognizer() exit");
         }
 
         #endregion //Implements ISpeech
@@ -955,7 +955,7 @@ namespace REPINFRA
 
         public void Hold()
         {
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Hold() entered");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Hold() entered");
             
             if (this.InvokeRequired)
             {
@@ -969,12 +969,12 @@ namespace REPINFRA
                 m_bHoldPlaybackActions = true;
             }
 
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Hold() exit");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Hold() exit");
         }
 
         public void Resume()
         {
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Resume() entered");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Resume() entered");
             
             if (this.InvokeRequired)
             {
@@ -989,7 +989,7 @@ namespace REPINFRA
                 }
             }
             
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Resume() exit");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Resume() exit");
         }
 
         public void Record()
@@ -998,7 +998,7 @@ namespace REPINFRA
             // PlaybackActionsHeldException whatever state it is in.
             if (m_bHoldPlaybackActions)
             {
-                Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Record() on hold");
+                Infra.Log.Debug(Infra.PackageID.SPEECH, "Record() on hold");
                 throw (new PlaybackActionsHeldException());
             }
 
@@ -1017,7 +1017,7 @@ namespace REPINFRA
 
         public void Stop()
         {
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Stop() entered");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Stop() entered");
 
             // The state check only applies when intermediateState is Initialized; otherwise stop()
             // is called in any state.
@@ -1034,18 +1034,18 @@ namespace REPINFRA
 
             stop();
 
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Stop() exit");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Stop() exit");
         }
 
         protected abstract void stop();
 
         public void Play()
         {
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Play() entered");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Play() entered");
 
             if (m_bHoldPlaybackActions)
             {
-                Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Play() on hold");
+                Infra.Log.Debug(Infra.PackageID.SPEECH, "Play() on hold");
                 throw (new PlaybackActionsHeldException());
             }
 
@@ -1064,7 +1064,7 @@ namespace REPINFRA
 
             play();
 
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Play() exit");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Play() exit");
         }
 
         protected abstract void play();
@@ -1078,12 +1078,12 @@ namespace REPINFRA
         {
             if (m_bHoldPlaybackActions)
             {
-                Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "FastForward() on hold");
+                Infra.Log.Debug(Infra.PackageID.SPEECH, "FastForward() on hold");
                 throw (new PlaybackActionsHeldException());
             }
 
             // The hold check comes before the entry log line, so a held call logs only "on hold".
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Fwd() entered");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Fwd() entered");
 
             if (m_context.intermediateState == DictationState.Initialized)
             {
@@ -1098,7 +1098,7 @@ namespace REPINFRA
 
             fast_forward();
 
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Fwd() exit");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Fwd() exit");
         }
 
         protected abstract void fast_forward();
@@ -1112,11 +1112,11 @@ namespace REPINFRA
         {
             if (m_bHoldPlaybackActions)
             {
-                Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "FastRewind() on hold");
+                Infra.Log.Debug(Infra.PackageID.SPEECH, "FastRewind() on hold");
                 throw (new PlaybackActionsHeldException());
             }
 
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Rwd() entered");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Rwd() entered");
 
             if (m_context.intermediateState == DictationState.Initialized)
             {
@@ -1131,7 +1131,7 @@ namespace REPINFRA
 
             fast_rewind();
 
-            Infra.Log.Debug(Infra.PackageID.SPEECH_INFRA, "Rwd() exit");
+            Infra.Log.Debug(Infra.PackageID.SPEECH, "Rwd() exit");
         }
 
         protected abstract void fast_rewind();

@@ -35,6 +35,7 @@ namespace REPINFRA
 		/// is still loaded on one of the viewers or even is still unloaded but present in work list
 		/// 2. In RIS mode, not used
 		/// </summary>
-		LOADED
+		LOADED,
+		SORT
 	};
 }

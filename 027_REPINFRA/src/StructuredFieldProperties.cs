@@ -16,7 +16,7 @@ namespace REPINFRA
 	/// This enumerator represents the kind of default value of a structured field.
 	/// </summary>
 	public enum DefaultFieldValue
-	{ EMPTY, DEFAULT_FIELD_TEXT, CUSTOM_TEXT };
+	{ EMPTY, DEFAULT_FIELD_TEXT, CUSTOM_TEXT, KEEP_FIELD };
 	
 	#endregion
 }

@@ -8,7 +8,7 @@ namespace REPINFRA
 	/// The representative shortcuts relies on this (Example:pressing ctrl+7 will choose the seventh option...)
 	/// </summary>
 	public enum FieldOptionShortcutType
-	{ Numbers, Num_Pad, F_Keys, Undefined };
+	{ Numbers, Num_Pad, F_Keys, Undefined, ARROW_UP_DOWN };
 
 	/// <summary>
 	/// This enumeration represents the result of verifying the uniqueness

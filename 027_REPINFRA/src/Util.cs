@@ -142,6 +142,9 @@ namespace REPINFRA
             {
                 //Test to see if its a known color 'Maroon' for example
                 color = Color.FromName(sColor);
+                // "#RRGGBB" is the HTML form that the editor configuration uses.
+                if (color.ToArgb() == 0 && sColor.StartsWith("#"))
+                    color = ColorTranslator.FromHtml(sColor);
                 // Update so color calculation would not bother with known colors
                 if (color.ToArgb() == 0)
                 {

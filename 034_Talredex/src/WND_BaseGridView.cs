@@ -323,7 +323,7 @@ namespace Talredex
 				{
 					WNDGrid_Column pCol = aSortedColumns[i];
 
-					if (pCol.sQueryField != null) 
+					if (pCol?.sQueryField != null) 
 					{
 						// The slot number becomes DevExpress's 0-based SortIndex. This lookup
 						// needs add_column to have set Name to the query field.
@@ -473,7 +473,7 @@ namespace Talredex
 				pGridCol.SummaryItem.DisplayFormat = "{0} Studies";
 				pGridCol.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Count;
 			}
-			else if (pCol.eType == DATA_TYPE.STRING_TYPE && !pCol.bBound) 
+			else if (pCol.eType == DATA_TYPE.NUMERIC_TYPE && !pCol.bBound) 
 			{
 				pGridCol.UnboundType = DevExpress.Data.UnboundColumnType.Integer;
 			}

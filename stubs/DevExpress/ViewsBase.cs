@@ -692,8 +692,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		protected override void OnRemoveComplete(int index, object value) { OnChanged(); }
 
+		string raisedExpression = "";
+		// raised only when the filter actually changes (clearing an empty filter changes nothing)
 		void OnChanged()
 		{
+			if (Expression == raisedExpression) return;
+			raisedExpression = Expression;
 			Changed?.Invoke(this, EventArgs.Empty);
 			view.FilterChanged();
 		}

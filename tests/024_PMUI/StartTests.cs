@@ -12,16 +12,24 @@ namespace Tests.PMUI
     [Collection("CFG store")]
     public class StartTests
     {
-        const string Blocked = "the start waits on 034 (SharedPopupsContainer, WND_BaseGridView) and the DotNetBar/DevExpress stand-ins (see issue 13 report)";
-
         static string Root([CallerFilePath] string sFile = "")
         {
             return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
         }
 
+        static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                T found = c as T ?? Find<T>(c);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
         // The program's start opens the Patient Manager over the sample; a view command from the
         // host (HandleCommand) switches the series view between text and thumbnails.
-        [Fact(Skip = Blocked)]
+        [Fact]
         public void Start_OpensTheWindow_AndTheHostsViewCommandsComeBack()
         {
             CFG_Store.SettingsFolder = Path.Combine(Root(), "settings");
@@ -34,6 +42,14 @@ namespace Tests.PMUI
                 Assert.Equal(VIEW_TYPE.Text, form.CurrentViewType);
                 manager.HandleCommand("pmui.thumbnails.view");
                 Assert.Equal(VIEW_TYPE.Thumbnails, form.CurrentViewType);
+
+                // A toolbar click that the window does not handle itself leaves through the
+                // command event, for the host.
+                string sToolID = null;
+                manager.Click += e => sToolID = e.ToolID;
+                pmui_ItemPanel panel = Find<pmui_ItemPanel>(form);
+                panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.expand.all").RaiseClick();
+                Assert.Equal("pmui.expand.all", sToolID);
             }
             finally
             {

@@ -11,9 +11,7 @@ using Talredex;
 using Infra;
 using COMMON;
 using PM;
-#if WNDA
 using WNDA;
-#endif
 
 namespace PMUI {
 
@@ -236,7 +234,6 @@ namespace PMUI {
                     SetFocus(sl, e);
                 }
             } else {
-#if WNDA // WNDA.WndA_Utils (035_WndA) is not in the build yet
                 Wnd_BaseWnd pWndFromCursor = WndA_Utils.WndAFromCursor();
                 if (pWndFromCursor != null) {
                     // The event is re-raised on another control, so a new args object carries the
@@ -253,7 +250,6 @@ namespace PMUI {
                         pView.RaiseMouseWheel(pNewArgs);
                     }
                 }
-#endif
             }
         }
 
@@ -406,11 +402,7 @@ namespace PMUI {
         }
 
         public bool IsInFront() {
-#if WNDA // WNDA.WndA_Utils (035_WndA) is not in the build yet
             return (m_pMainForm.Visible && WndA_Utils.IsInFront( (Form)m_pMainForm ));
-#else
-            return m_pMainForm.Visible;
-#endif
         }
 
         public System.Drawing.Rectangle GetPMUIBounds() {

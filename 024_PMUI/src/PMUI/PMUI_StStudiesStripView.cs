@@ -430,7 +430,6 @@ namespace PMUI
                 else
                 {
                     Log.Debug(PackageID.PMUI, "do_scroll - getting mouse position");
-#if WNDA // WNDA.WndA_Utils (035_WndA) is not in the build yet
                     Wnd_BaseWnd pCursorWnd = WNDA.WndA_Utils.WndAFromCursor();
                     if (pCursorWnd != null)
                     {
@@ -457,7 +456,6 @@ namespace PMUI
                     {
                         Log.Error(PackageID.PMUI, "pCursorWnd is null");
                     }
-#endif
                 }
             }
             catch (NullReferenceException ex)

@@ -42,7 +42,9 @@ namespace PMUI
 			PMUI_Manager pManager = new PMUI_Manager();
 			pManager.Init();
 			// SetBarModel must follow Init: the filters are read from the organizer tree Init loads.
-			pManager.SetBarModel(new WNDM_DefaultBarModel("pmui"), pSceneModel);
+			WNDM_DefaultBarModel pBarModel = new WNDM_DefaultBarModel("pmui");
+			Wnd_UiServices.Instance.StatusBarMsgModel = pBarModel;
+			pManager.SetBarModel(pBarModel, pSceneModel);
 			LM2_MSModelRoot pMonitors = new LM2_MSModelRoot();
 			pMonitors.Init(1, 1, 0);
 			pManager.MonitorSkecthesModel = pMonitors;
@@ -54,7 +56,10 @@ namespace PMUI
 			foreach (PM_BaseNodeBindingWrapper pPatient in pModel)
 				pPatient.Explore();
 			pManager.ModelManager = pModel;
-			// The host's listener (029_SCN PMUI_Listener) subscribes to the manager's events here.
+			// The host's listener (029_SCN PMUI_Listener) subscribes to the manager's events; 029
+			// references this part, so it is reached by name.
+			Type tViewer = Type.GetType("SCN.SCN_Viewer, SCN");
+			if (tViewer != null) tViewer.GetMethod("Attach").Invoke(null, new object[] { pManager });
 
 			pManager.SetAnonymousSession("", false);
 			pManager.StartSession(1, 1);

@@ -119,7 +119,7 @@ namespace TemplateMatching
         {
             if ( m == null )
             {
-                Infra.Log.Error( ( PackageID ) ReportingPackages.REPORTING, "is_match got null context." );
+                Infra.Log.Error( PackageID.REPEDIT, "is_match got null context." );
                 return false;
             }
 
@@ -139,7 +139,7 @@ namespace TemplateMatching
 			}
 			else
 			{
-				Infra.Log.Error( (PackageID)ReportingPackages.REPORTING, string.Format("is_match invalid condition type {0}.", m_condition_type));
+				Infra.Log.Error( PackageID.REPEDIT, string.Format("is_match invalid condition type {0}.", m_condition_type));
 				return false;
 			}
         }

@@ -52,8 +52,8 @@ namespace REPSTOR
         }
     }
 
-    /// <summary>The order of a procedure (the requested procedure's text).</summary>
-    public class Order
+    /// <summary>The order of a procedure (the requested procedure's message and text).</summary>
+    public class Order : IOD_MsgWrapper
     {
         private RawData m_textData;
 

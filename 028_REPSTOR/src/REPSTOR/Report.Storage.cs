@@ -80,6 +80,13 @@ namespace REPSTOR
             SetTag(tag + "_TYPE", data == null || data.FileType == null ? string.Empty : data.FileType);
         }
 
+        /// <summary>Whether the editor data is in the given format (a report without editor data matches any).</summary>
+        public bool IsDataTypeMatch(string format)
+        {
+            RawData data = EditorData;
+            return data == null || string.Equals(data.FileType, format, StringComparison.OrdinalIgnoreCase);
+        }
+
         private bool get_flag(string tag)
         {
             return GetTag(tag).Equals("y", StringComparison.OrdinalIgnoreCase);
@@ -111,6 +118,8 @@ namespace REPSTOR
         public RawData RenderedRTFData { get { return get_data("TAMAR_REPORT_RENDERED_RTF_DATA"); } set { set_data("TAMAR_REPORT_RENDERED_RTF_DATA", value); } }
         public RawData ExportedTextData { get { return get_data("TAMAR_REPORT_EXPORTED_TEXT_DATA"); } set { set_data("TAMAR_REPORT_EXPORTED_TEXT_DATA", value); } }
         public RawData ExportedHTMLData { get { return get_data("TAMAR_REPORT_EXPORTED_HTML_DATA"); } set { set_data("TAMAR_REPORT_EXPORTED_HTML_DATA", value); } }
+        /// <summary>The dictation's audio; RawData.Empty when the report has none.</summary>
+        public RawData AudioData { get { return get_data("TAMAR_REPORT_AUDIO_DATA") ?? RawData.Empty; } set { set_data("TAMAR_REPORT_AUDIO_DATA", value); } }
         public RawData ExportedAudioData { get { return get_data("TAMAR_REPORT_EXPORTED_AUDIO_DATA"); } set { set_data("TAMAR_REPORT_EXPORTED_AUDIO_DATA", value); } }
         public RawData ReportReviewData { get { return get_data("TAMAR_REPORT_REVIEW_DATA"); } set { set_data("TAMAR_REPORT_REVIEW_DATA", value); } }
         public RawData LinkedStudiesNotification { get { return get_data("TAMAR_REPORT_LINKED_STUDIES_NOTIFICATION"); } set { set_data("TAMAR_REPORT_LINKED_STUDIES_NOTIFICATION", value); } }

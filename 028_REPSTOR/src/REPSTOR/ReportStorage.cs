@@ -24,6 +24,19 @@ namespace REPSTOR
 
         public Status FetchResult { get; private set; }
         public Procedure FetchedProcedure { get; private set; }
+        /// <summary>What the browser asked the fetch for (printing, saving); null for other fetches.</summary>
+        public UpdateReportsBrowserInfo BrowserInfoForUpdateReports { get; internal set; }
+    }
+
+    /// <summary>Sent when the storage's procedure list was replaced.</summary>
+    public class ProceduresChangedEventArgs : EventArgs
+    {
+        public ProceduresChangedEventArgs(ProcedureList procedures)
+        {
+            procedureList = procedures;
+        }
+
+        public ProcedureList procedureList { get; private set; }
     }
 
     /// <summary>Sent when the procedure list of a patient arrived.</summary>
@@ -54,6 +67,8 @@ namespace REPSTOR
         public bool ReportListSortDirection { get; set; }
         public string DistributionDataFormat { get; set; }
         public int FetchTimeoutMs { get; set; }
+        /// <summary>true: once the first procedure's reports arrived, the browser fetches those of the others.</summary>
+        public bool AutoFetch { get; set; }
         public string ArchiveFolder { get; set; }
 
         /// <summary>"First Last" of a user known to the security manager, else the account name.</summary>
@@ -78,6 +93,12 @@ namespace REPSTOR
         private ReportStorageConfiguration m_cfg;
         private Archive m_archive;
         private Procedure m_currentProcedure;
+        private ProcedureList m_procedures;
+
+        /// <summary>The procedure list was replaced (ProceduresChangedEventArgs), refreshed (a listed procedure's reports were fetched) or cleared.</summary>
+        public event EventHandler DataSourceChanged;
+        public event EventHandler DataSourceRefreshed;
+        public event EventHandler DataSourceCleared;
 
         /// <summary>The storage last initialized.</summary>
         public static ReportStorage Instance
@@ -103,9 +124,29 @@ namespace REPSTOR
             get { return m_currentProcedure; }
         }
 
+        /// <summary>The procedure list last loaded; null before any or after Clear.</summary>
+        public ProcedureList Procedures
+        {
+            get { return m_procedures; }
+        }
+
+        public bool AutoFetch
+        {
+            get { return m_cfg.AutoFetch; }
+        }
+
+        /// <summary>Whether the procedure list loaded holds the study's patient.</summary>
+        public bool IsPatientInCache(IOD_MsgWrapper study)
+        {
+            return m_procedures != null && m_procedures.ContainsPatient(study);
+        }
+
         public void Clear()
         {
             m_currentProcedure = null;
+            m_procedures = null;
+            if (DataSourceCleared != null)
+                DataSourceCleared(this, EventArgs.Empty);
         }
 
         /// <summary>Makes the procedure of the study current and queries whether the archive holds reports of it.</summary>
@@ -132,6 +173,23 @@ namespace REPSTOR
             return fetch(procedure, fetched);
         }
 
+        /// <summary>Fetches the reports of a procedure of the list loaded (false for an index outside it).</summary>
+        public bool FetchReports(int procedureIndex, EventHandler fetched)
+        {
+            return FetchReports(procedureIndex, fetched, false, null);
+        }
+
+        /// <summary>
+        /// As FetchReports(int, EventHandler); info goes back to the handler. Every fetch reads the
+        /// archive again, so a refresh asks nothing more.
+        /// </summary>
+        public bool FetchReports(int procedureIndex, EventHandler fetched, bool bRefresh, UpdateReportsBrowserInfo info)
+        {
+            if (m_procedures == null || procedureIndex < 0 || procedureIndex >= m_procedures.Count)
+                return false;
+            return fetch(m_procedures[procedureIndex], fetched, info);
+        }
+
         /// <summary>The archived procedures of the study's patient, with the study itself.</summary>
         public bool LoadProcedureList(IOD_MsgWrapper study, EventHandler arrived)
         {
@@ -146,6 +204,9 @@ namespace REPSTOR
             if (!list.Contains(study))
                 list.Add(query_procedure(study));
             list.ProceduresLoaded = true;
+            m_procedures = list;
+            if (DataSourceChanged != null)
+                DataSourceChanged(this, new ProceduresChangedEventArgs(list));
             if (arrived != null)
                 arrived(this, new ProceduresArrivedEventArgs(list));
             return true;
@@ -216,7 +277,7 @@ namespace REPSTOR
             return procedure;
         }
 
-        private bool fetch(Procedure procedure, EventHandler fetched)
+        private bool fetch(Procedure procedure, EventHandler fetched, UpdateReportsBrowserInfo info = null)
         {
             procedure.State = ProcedureState.FETCHING;
             ReportList reports = new ReportList(m_cfg);
@@ -238,8 +299,10 @@ namespace REPSTOR
             procedure.ReportsLoaded = true;
             procedure.ReportsFullyLoaded = result == Status.SUCCESS;
             procedure.State = result == Status.SUCCESS ? ProcedureState.FETCH_COMPLETED : ProcedureState.FETCH_FAILED;
+            if (m_procedures != null && m_procedures.Contains(procedure) && DataSourceRefreshed != null)
+                DataSourceRefreshed(this, EventArgs.Empty);
             if (fetched != null)
-                fetched(this, new ReportsFetchedEventArgs(result, procedure));
+                fetched(this, new ReportsFetchedEventArgs(result, procedure) { BrowserInfoForUpdateReports = info });
             return result == Status.SUCCESS;
         }
     }

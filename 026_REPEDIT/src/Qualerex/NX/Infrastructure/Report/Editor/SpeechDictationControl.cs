@@ -6,7 +6,6 @@ using REPINFRA = Qualerex.NX.Infrastructure.Report;
 using REPUI = Qualerex.NX.Infrastructure.Report.UI;
 
 using CFGLib;
-using SECMB;
 using UPLib;
 using CFGUTIL = Qualerex.NX.Configuration.Infrastructure.Utilities;
 using CFGINFRADOM = Qualerex.NX.Configuration.Infrastructure.Domain;
