@@ -22,6 +22,8 @@ namespace Infra
 		{
 			Directory.CreateDirectory( m_path );
 			uint count = ++m_siTempCount;
+			if( !string.IsNullOrEmpty( file_name_suffix ) && file_name_suffix[0] != '.' )
+				file_name_suffix = "." + file_name_suffix;
 			return System.IO.Path.Combine( m_path, string.Format( "{0}{1}_{2}{3}", file_name_prefix, System.Diagnostics.Process.GetCurrentProcess().Id, count, file_name_suffix ) );
 		}
 

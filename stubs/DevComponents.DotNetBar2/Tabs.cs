@@ -266,6 +266,7 @@ namespace DevComponents.DotNetBar
 
         public TabControl()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             m_Strip = new TabStripInControl(this);
             m_Strip.Dock = DockStyle.Top;
             Controls.Add(m_Strip);
