@@ -20,10 +20,10 @@ namespace Tests.REPUI_
                 "<value path=\"" + a + "m\\resolution\">medium</value><value path=\"" + a + "m\\font\\font_size\">11</value>" +
                 "<value path=\"" + a + "m\\layout\\tab_alignment\">Bottom</value></cfg>");
             CFG_Store.SettingsFolder = Settings;
-            Infra.TempFileManager.Instance.Init(Path.Combine(Settings, "temp"));
+            global::Infra.TempFileManager.Instance.Init(Path.Combine(Settings, "temp"));
             try
             {
-                REPSTOR.ReportStorage storage = new REPSTOR.ReportStorage();
+                global::REPSTOR.ReportStorage storage = new global::REPSTOR.ReportStorage();
                 storage.Init(global::REPUI.ReportStorageConfigurationImp.Instance);
                 global::REPUI.Browser.Instance.InitBrowser(storage);
             }
@@ -60,15 +60,15 @@ namespace Tests.REPUI_
             browser.HideBrowser();
         }
 
-        static Infra.IOD_MsgWrapper SignedPrior(REPSTOR.ReportStorage storage, string uid)
+        static global::Infra.IOD_MsgWrapper SignedPrior(global::REPSTOR.ReportStorage storage, string uid)
         {
-            Infra.IOD_MsgWrapper study = new Infra.IOD_MsgWrapper();
+            global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
             study.SetTag("STUDY_INSTANCE_UID", uid);
             study.SetTag("PATIENT_ID", "P-priors");
             storage.CreateAndQueryCurrentProcedure(study, null);
-            REPSTOR.Report report = storage.currentProcedure.CreateReport();
+            global::REPSTOR.Report report = storage.currentProcedure.CreateReport();
             report.SetTag("TAMAR_REPORT_SIGNED_BY", "rad1");
-            report.ExportedTextData = new Infra.RawData("<html><body>Prior " + uid + "</body></html>", "htm");
+            report.ExportedTextData = new global::Infra.RawData("<html><body>Prior " + uid + "</body></html>", "htm");
             Assert.Equal((int)REPSTOR.enSaveReportResult.SUCCESS, storage.SaveReport(report, null));
             return study;
         }
@@ -77,17 +77,17 @@ namespace Tests.REPUI_
         public void BrowsesThePatientsPriorsAsTabs()
         {
             global::REPUI.Browser browser = Init();
-            REPSTOR.ReportStorage storage = REPSTOR.ReportStorage.Instance;
-            Talredex.Wnd_UiServices.Instance.InitSharedPopups(new WNDM.WNDM_AggregateBarModel("scene"));
+            global::REPSTOR.ReportStorage storage = global::REPSTOR.ReportStorage.Instance;
+            global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
             SignedPrior(storage, "7.1");
-            Infra.IOD_MsgWrapper study = SignedPrior(storage, "7.2");
+            global::Infra.IOD_MsgWrapper study = SignedPrior(storage, "7.2");
             global::REPUI.BrowserControl control = new global::REPUI.BrowserControl();
             using (System.Windows.Forms.Form host = new System.Windows.Forms.Form())
             {
                 host.Controls.Add(control);
                 host.Show();
                 browser.Browse(study, false, control);
-                Assert.Equal(2, ((REPSTOR.ProcedureList)control.priorsGridView.DataSource).Count);
+                Assert.Equal(2, ((global::REPSTOR.ProcedureList)control.priorsGridView.DataSource).Count);
                 Assert.True(storage.IsPatientInCache(study));
                 Assert.Equal(0, control.SelectedTabDataIndex);
             }
