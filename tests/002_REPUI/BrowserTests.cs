@@ -69,7 +69,7 @@ namespace Tests.REPUI_
             global::REPSTOR.Report report = storage.currentProcedure.CreateReport();
             report.SetTag("TAMAR_REPORT_SIGNED_BY", "rad1");
             report.ExportedTextData = new global::Infra.RawData("<html><body>Prior " + uid + "</body></html>", "htm");
-            Assert.Equal((int)REPSTOR.enSaveReportResult.SUCCESS, storage.SaveReport(report, null));
+            Assert.Equal((int)global::REPSTOR.enSaveReportResult.SUCCESS, storage.SaveReport(report, null));
             return study;
         }
 
