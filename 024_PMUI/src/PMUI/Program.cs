@@ -60,6 +60,8 @@ namespace PMUI
 			// references this part, so it is reached by name.
 			Type tViewer = Type.GetType("SCN.SCN_Viewer, SCN");
 			if (tViewer != null) tViewer.GetMethod("Attach").Invoke(null, new object[] { pManager });
+			// The viewer hands the manager's commands (selection, print, ...) back to the manager.
+			if (tViewer != null) tViewer.GetEvent("Command").AddEventHandler(null, new Action<REPINFRA.BaseEventArgs>(pManager.HandleCommand));
 
 			pManager.SetAnonymousSession("", false);
 			pManager.StartSession(1, 1);
