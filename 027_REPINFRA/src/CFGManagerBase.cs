@@ -9,18 +9,6 @@ namespace REPINFRA
 {
     public class CFGManagerBase
     {
-        /// <summary>
-        /// Configuration paths join with a backslash as on Windows; System.IO.Path joins with '/'
-        /// under Mono, which the configuration store does not read as a separator.
-        /// </summary>
-        private static class Path
-        {
-            public static string Combine(string a, string b)
-            {
-                return (a.Length == 0 || a.EndsWith("\\")) ? a + b : a + "\\" + b;
-            }
-        }
-
         #region Properties
 
         #region Protected

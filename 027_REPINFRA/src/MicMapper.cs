@@ -50,17 +50,20 @@ namespace REPINFRA
             // also reads every level after it.
             if (iLevel >= (int)UP_LEVEL.UP_USER)
             {
-                Load(String.Format("drarelix\\users\\{0}\\applications\\mediprime\\reports\\mic mapping", 
-                    m_sUserName) + "\\" + microphoneModel, UP_LEVEL.UP_USER);
+                Load(System.IO.Path.Combine(
+                    String.Format("drarelix\\users\\{0}\\applications\\mediprime\\reports\\mic mapping", 
+                    m_sUserName), microphoneModel), UP_LEVEL.UP_USER);
             }
             if (iLevel >= (int)UP_LEVEL.UP_GROUP)
             {
-                Load(String.Format("drarelix\\groups\\{0}\\applications\\mediprime\\reports\\mic mapping", 
-                    m_sGroupName) + "\\" + microphoneModel, UP_LEVEL.UP_GROUP);
+                Load(System.IO.Path.Combine(
+                    String.Format("drarelix\\groups\\{0}\\applications\\mediprime\\reports\\mic mapping", 
+                    m_sGroupName), microphoneModel), UP_LEVEL.UP_GROUP);
             }
             if (iLevel >= (int)UP_LEVEL.UP_DEFAULT)
             {
-                Load(@"drarelix\system\applications\mediprime\reports\mic mapping\" + microphoneModel, UP_LEVEL.UP_DEFAULT);
+                Load(System.IO.Path.Combine(
+                    @"drarelix\system\applications\mediprime\reports\mic mapping", microphoneModel), UP_LEVEL.UP_DEFAULT);
             }
 
             m_ButtonIdTracker = null;

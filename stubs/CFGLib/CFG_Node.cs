@@ -20,7 +20,7 @@ namespace CFGLib
         {
             if (string.IsNullOrEmpty(path))
                 return new string[0];
-            return path.Split(new[] { '\\' }, StringSplitOptions.RemoveEmptyEntries);
+            return path.Split(new[] { '\\', '/' }, StringSplitOptions.RemoveEmptyEntries);
         }
 
         public static string JoinPath(string a, string b)
