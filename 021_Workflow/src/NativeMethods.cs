@@ -197,43 +197,52 @@ namespace Workflow
 			return AnsiOf(wf, Workflow(wf).StatusOfType(WorkflowConstants.s_strStatusUnread));
 		}
 
+		// A proxy holds a weak handle to its managed object in a native block.
+		static IntPtr WeakHandle(object target)
+		{
+			return GCHandle.ToIntPtr(GCHandle.Alloc(target, GCHandleType.Weak));
+		}
+
+		static void FreeProxy(IntPtr handle, void* proxy)
+		{
+			GCHandle.FromIntPtr(handle).Free();
+			Marshal.FreeHGlobal((IntPtr)proxy);
+		}
+
 		internal static ContextProxy* ContextProxy_New(AbstractContext context)
 		{
 			ContextProxy* p = (ContextProxy*)Marshal.AllocHGlobal(sizeof(ContextProxy));
-			p->handle = GCHandle.ToIntPtr(GCHandle.Alloc(context, GCHandleType.Weak));
+			p->handle = WeakHandle(context);
 			return p;
 		}
 
 		internal static void ContextProxy_Delete(ContextProxy* proxy, uint flags)
 		{
-			GCHandle.FromIntPtr(proxy->handle).Free();
-			Marshal.FreeHGlobal((IntPtr)proxy);
+			FreeProxy(proxy->handle, proxy);
 		}
 
 		internal static ExecuterProxy* ExecuterProxy_New(AbstractExecuter executer)
 		{
 			ExecuterProxy* p = (ExecuterProxy*)Marshal.AllocHGlobal(sizeof(ExecuterProxy));
-			p->handle = GCHandle.ToIntPtr(GCHandle.Alloc(executer, GCHandleType.Weak));
+			p->handle = WeakHandle(executer);
 			return p;
 		}
 
 		internal static void ExecuterProxy_Delete(ExecuterProxy* proxy, uint flags)
 		{
-			GCHandle.FromIntPtr(proxy->handle).Free();
-			Marshal.FreeHGlobal((IntPtr)proxy);
+			FreeProxy(proxy->handle, proxy);
 		}
 
 		internal static CallbackProxy* CallbackProxy_New(WorkflowCallback callback)
 		{
 			CallbackProxy* p = (CallbackProxy*)Marshal.AllocHGlobal(sizeof(CallbackProxy));
-			p->handle = GCHandle.ToIntPtr(GCHandle.Alloc(callback, GCHandleType.Weak));
+			p->handle = WeakHandle(callback);
 			return p;
 		}
 
 		internal static void CallbackProxy_Delete(CallbackProxy* proxy, uint flags)
 		{
-			GCHandle.FromIntPtr(proxy->handle).Free();
-			Marshal.FreeHGlobal((IntPtr)proxy);
+			FreeProxy(proxy->handle, proxy);
 		}
 
 		internal static sbyte* StdString_CStr(NativeStdString* s)
