@@ -1097,8 +1097,9 @@ namespace REPUI
             string menuItemLabel = statdx.Name;
             string selectedText = string.Empty;
             // The selection is read by late-bound calls on the COM document, so the text is only
-            // available after a document has completed loading.
-            object selection = GetPropertyFrom(m_browser.Document.DomDocument, "selection");
+            // available after a document has completed loading (never on Mono, whose WebBrowser
+            // has no document engine here: the look-up then goes without text).
+            object selection = m_browser == null || m_browser.Document == null ? null : GetPropertyFrom(m_browser.Document.DomDocument, "selection");
 
             if (selection != null)
             {
@@ -1130,13 +1131,21 @@ namespace REPUI
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             object o = null;
-            priorsWebBrowser.Document.ExecCommand(@"Copy", false, o);
+            // Mono's WebBrowser has no document engine here: there is nothing to copy.
+            if (priorsWebBrowser.Document != null)
+            {
+                priorsWebBrowser.Document.ExecCommand(@"Copy", false, o);
+            }
         }
 
         private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
             object o = null;
-            priorsWebBrowser.Document.ExecCommand(@"SelectAll", false, o);
+            // Mono's WebBrowser has no document engine here: there is nothing to select.
+            if (priorsWebBrowser.Document != null)
+            {
+                priorsWebBrowser.Document.ExecCommand(@"SelectAll", false, o);
+            }
         }
 
         private void printToolStripMenuItem_Click(object sender, EventArgs e)

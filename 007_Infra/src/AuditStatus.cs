@@ -10,5 +10,7 @@ namespace Infra
         Error = 2,
         Warning = 1,
         Info = 0,
+        Commit = 5,
+        Rollback = 6,
     }
 }

@@ -15,6 +15,14 @@ namespace Infra
 		private static string m_logFilePath;
 		private static string m_serviceName;
 
+		/// <summary>
+		/// The level up to which a package's records are written: this backend writes all of them.
+		/// </summary>
+		public static LogLevel GetMsgLevel(PackageID package_id)
+		{
+			return LogLevel.Debug;
+		}
+
 		private static void Open(string fileName, string serviceName)
 		{
 			lock(m_lock)

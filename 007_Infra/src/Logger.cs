@@ -74,6 +74,10 @@ namespace Infra
 		WEB_MAIL = 5960000,
 		WEB_IMAGE_SERVICE = 5880000,
 		SVRENDER = 5890000,
+		CLINICAL_SPEECH = 5780000,
+		FEATURE_LOG = 4410000,
+		REPINFRA_MISC = 4420000,
+		REPINFRA_ObjectFactories = 4430000,
 	}
 
 	/// <summary>
@@ -120,6 +124,14 @@ namespace Infra
 			, PRELIMINARY_SIGN_TRNS
 			, UNKNOWN_TRNS
 			, REVERT_TRNS
+			, ApprovedSign
+			, REPORT_REGENERATION
+			, WET_READ
+			, CORRECT
+			, DONE_CORRECT
+			, RETURN
+			, REVIEWED
+			, enUT_SPLIT
 	}
 
 	public enum TmrOperationsManaged
@@ -145,7 +157,10 @@ namespace Infra
 		TMR_COPY_OP,
 		TMR_DELETE_OP,
 		TMR_RECORD_INSERT,
-		TMR_TRANS_COMMIT
+		TMR_TRANS_COMMIT,
+		TMR_REPORTS,
+		TMR_CURRENT_TAMAR,
+		TMR_STUDY
 	}
 
 	public enum SerializationMethod : int

@@ -13,6 +13,14 @@ namespace Workflow
 		}
 
 		/// <summary>
+		/// Deserialization constructor: a restored executer gets its own native proxy, as a new one does.
+		/// </summary>
+		protected AbstractExecuter(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+			: this()
+		{
+		}
+
+		/// <summary>
 		/// Perform a pre-activity for approved sign operation on a study.
 		/// </summary>
 		/// <param name="bPending">TRUE if this must be performed asynchronously; otherwise FALSE</param>

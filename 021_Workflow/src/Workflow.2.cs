@@ -108,7 +108,18 @@ namespace Workflow
         /// One engine instance, created when Workflow is first used, is shared by the whole
         /// application.
         /// </summary>
-        public static WorkflowEngine Instance = new WorkflowEngine();
+        public static WorkflowEngine Instance = Init(new WorkflowEngine());
+
+        /// <summary>
+        /// The shared engine reads the workflow configuration at the path the worklist context names,
+        /// as each engine of a report session does; without that configuration it stays uninitialised.
+        /// </summary>
+        static WorkflowEngine Init(WorkflowEngine engine)
+        {
+            try { engine.Init(WorkflowConstants.s_strWorkflowPath, IntPtr.Zero); }
+            catch (WorkflowException) { }
+            return engine;
+        }
 
         /// <summary>
         /// A separate engine, for work that runs beside the shared one (background transitions).
@@ -135,6 +146,27 @@ namespace Workflow
         INVALID_STATE = 3,
         INVALID_ARGS = 2,
         NOT_INITIALIZED = 1,
-        SUCCESS = 0
+        SUCCESS = 0,
+        // Reasons of the report rendering that runs before a transition commits.
+        UNDEFINED = -1,
+        ERROR_READING_LINKED_STUDY = 14,
+        ERROR_READING_LINKED_REPORT = 15,
+        ERROR_TIMEOUT_READING_LINKED_REPORT = 16,
+        ERROR_RENDERING_REPORT = 17,
+        SaveReportNotSucceeded = 18,
+        // Reasons of a document that could not be made for the rendering (template, sections,
+        // provider, document manager).
+        NoTemplate = 19,
+        NoTemplates = 20,
+        NoTemplateManager = 21,
+        WrongTemplate = 22,
+        FailedToGetTemplateFile = 23,
+        FailedToGetTemplateSectionsOrder = 24,
+        FailedToParseTemplateSectionsOrder = 25,
+        NoProviderInMultiProvidersMode = 26,
+        SectionDialogFailed = 27,
+        NoDocumentManager = 28,
+        DocumentTypeIsNone = 29,
+        FailedToCreateDocument = 30
     }
 }

@@ -18,6 +18,8 @@ namespace Workflow
 		public const string s_strStatusDictated = "DICTATED";
 		public const string s_strStatusSentToCorrect = "SENT_TO_CORRECT";
 		public const string s_strStatusCorrected = "CORRECTED";
+		/// <summary>The configuration path of the workflow (the worklist context's WorkFlowPath).</summary>
+		public const string s_strWorkflowPath = "workflow";
 	}
 
 	/// <summary>

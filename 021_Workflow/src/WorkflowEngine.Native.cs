@@ -150,6 +150,20 @@ namespace Workflow
 			return Engine.CurrentTransition;
 		}
 
+		/// <summary>
+		/// The role the signed-in user signs in, from the session's security rights: attending,
+		/// resident or transcriptionist; NoRole when none is granted.
+		/// </summary>
+		public Talredex.UserRoleType GetCurrentRoleType()
+		{
+			SecurityInterface security = SecurityInterface.Instance;
+			if (security.IsAttendingRole)
+				return Talredex.UserRoleType.AttendingRole;
+			if (security.IsResidentRole)
+				return Talredex.UserRoleType.ResidentRole;
+			return security.IsTranscriptionistRole ? Talredex.UserRoleType.TranscriptionistRole : Talredex.UserRoleType.NoRole;
+		}
+
 		public string GetTransitionName(TransitionID transition_id)
 		{
 			WF_Workflow.Transition transition = Engine.FindTransition(transition_id);
@@ -165,6 +179,18 @@ namespace Workflow
 		public string GetNextStatusForTransition(TransitionID transition_id, int contextID)
 		{
 			return Engine.NextStatusFor(transition_id, contextID);
+		}
+
+		/// <summary>
+		/// Whether the transition is allowed on the primary study; when it is, sNextStatus gets the
+		/// status it leads to.
+		/// </summary>
+		public bool IsTransitionAvailable(TransitionID transition_id, ref string sNextStatus)
+		{
+			if (!IsTransitionAvailable(transition_id))
+				return false;
+			sNextStatus = GetNextStatusForTransition(transition_id, -1);
+			return true;
 		}
 
 		public bool DoesTransitionRequiresUpdateTags(TransitionID transition_id)
@@ -216,6 +242,17 @@ namespace Workflow
 		{
 			WF_Workflow.Transition transition = Engine.FindTransition(transition_id);
 			return transition != null && transition.BatchSignWithDraft && WF_Workflow.LeadsFrom(transition, status_name);
+		}
+
+		/// <summary>
+		/// Query if the named state's configured policies support the custom action (a study that
+		/// is not the current context's, e.g. one of a batch sign).
+		/// </summary>
+		public bool IsCurrentStateActionAllowed(string action, string status_name)
+		{
+			WF_Workflow.State state = Engine.FindState(status_name);
+			bool allowed;
+			return state != null && state.Actions.TryGetValue(action ?? string.Empty, out allowed) && allowed;
 		}
 
 		public CurrentStateActionAllowedMode GetCurrentStateActionAllowed(string action, int contextID)

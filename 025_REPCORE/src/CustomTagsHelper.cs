@@ -206,6 +206,10 @@ namespace REPCORE
             /// </summary>
             Draft
         }
+
+        // The class's log lines go to the reporting package.
+        private static void LOG_DEBUG(string format, params object[] args) { Logger.CreateMessage(PkgID.REP).Debug(format, args); }
+        private static void LOG_WARNING(string format, params object[] args) { Logger.CreateMessage(PkgID.REP).Warning(format, args); }
     }
 
 
@@ -748,9 +752,9 @@ namespace REPCORE
 
                 // Add throws on duplicate keys. The Clear at the end of each pass is what allows
                 // these Adds on the next procedure.
-                tagReplacersDictionary.Add(TagReplacerType.DicomTags, tagReplacers[0]);
-                tagReplacersDictionary.Add(TagReplacerType.RISTags, tagReplacers[1]);
-                tagReplacersDictionary.Add(TagReplacerType.SRRelatedTags, tagReplacers[2]);
+                tagReplacersDictionary.Add(TagReplacerType.DicomTagReplacer, tagReplacers[0]);
+                tagReplacersDictionary.Add(TagReplacerType.RISTagReplacer, tagReplacers[1]);
+                tagReplacersDictionary.Add(TagReplacerType.SRTagReplacer, tagReplacers[2]);
              
                 processingDocument.ReplaceTags();
                 
@@ -845,5 +849,11 @@ namespace REPCORE
             }
         }
 
+
+        // The class's log lines go to the reporting package.
+        private static void LOG_DEBUG(string format, params object[] args) { Logger.CreateMessage(PkgID.REP).Debug(format, args); }
+        private static void LOG_INFO(string format, params object[] args) { Logger.CreateMessage(PkgID.REP).Info(format, args); }
+        private static void LOG_WARNING(string format, params object[] args) { Logger.CreateMessage(PkgID.REP).Warning(format, args); }
+        private static void LOG_ERROR(string format, params object[] args) { Logger.CreateMessage(PkgID.REP).Error(format, args); }
     }
 }

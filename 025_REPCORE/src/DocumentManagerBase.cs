@@ -307,7 +307,7 @@ namespace REPCORE
                     // A cleared copy of the primary study message is used, so the primary study
                     // itself is not passed in.
                     IOD_MsgWrapper msg = new IOD_MsgWrapper(context.PrimaryStudy, CopyFlag.COPY);
-                    if (Logger.IsLevelActive(PkgID.REP, LogLevel.DEBUG))
+                    if (Logger.IsLevelActive(PkgID.REP, Qualerex.Infra.Log.LogLevel.Debug))
                     {
                         Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
@@ -327,7 +327,7 @@ namespace REPCORE
                             Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     370, "RenderReports").Error("RenderReports: Failed to create RenderedReport object for the Primary Study");
-                            status = Status.FAIL;
+                            status = Status.FAILURE;
                         }
                         else
                         {
@@ -339,7 +339,7 @@ namespace REPCORE
                         Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     380, "RenderReports").Error("RenderReports: Failed to Render Primary Study");
-                        status = Status.FAIL;
+                        status = Status.FAILURE;
                     }
 
                     //RenderLinked reports
@@ -348,7 +348,7 @@ namespace REPCORE
                         int iCurrStudy = 0;
                         foreach (IOD_MsgWrapper msgLinked in context.LinkedStudiesList)
                         {
-                            if (Logger.IsLevelActive(PkgID.REP, LogLevel.DEBUG))
+                            if (Logger.IsLevelActive(PkgID.REP, Qualerex.Infra.Log.LogLevel.Debug))
                             {
                                 Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
@@ -372,7 +372,7 @@ namespace REPCORE
                                 Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     404, "RenderReports").Error("RenderReports: Failed to create RenderedReport object for linked Study #{0}:", iCurrStudy);
-                                status = Status.FAIL;
+                                status = Status.FAILURE;
                                 // Stops at the first linked study that fails. Reports already
                                 // added stay in the container, but the status returned is FAIL.
                                 break;
@@ -403,7 +403,7 @@ namespace REPCORE
                             Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     425, "RenderReports").Error("RenderReports: Failed to create RenderedReport object for Study");
-                            status = Status.FAIL;
+                            status = Status.FAILURE;
                         }
                     }
                     else
@@ -411,7 +411,7 @@ namespace REPCORE
                         Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     431, "RenderReports").Error("RenderReports: Failed to Render Study");
-                        status = Status.FAIL;
+                        status = Status.FAILURE;
                     }
                 }
             }
@@ -421,7 +421,7 @@ namespace REPCORE
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     438, "RenderReports").Debug(
                     "RenderReports: Failed.", ex);
-                status = Status.FAIL;
+                status = Status.FAILURE;
             }
             finally
             {
@@ -484,7 +484,7 @@ namespace REPCORE
         }
 
         // Save rendered reports
-        public virtual Status SaveRenderedReports(string nextStatus, SessionContextWrapper sessionContext, TransitionID transitionId, EventHandler completionHandler, TransitionID handleReportOperationType, bool shallEnqueueStore)
+        public virtual Status SaveRenderedReports(string nextStatus, SessionContextWrapper sessionContext, TransitionID transitionId, EventHandler completionHandler, TransitionID handleReportOperationType, bool shallEnqueueStore = false)
         {
             var stopwatch = Stopwatch.StartNew();
             Logger.CreateMessage(PkgID.REP, 
@@ -513,7 +513,7 @@ namespace REPCORE
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     510, "SaveRenderedReports").Error("SaveRenderedReports GetNextStatus returned empty status.");
                 }
-                status = Status.FAIL;
+                status = Status.FAILURE;
 
                  // In queued mode the caller does not wait for a return value, so the completion
                  // path must be run here too. Otherwise the caller would never learn of this early
@@ -549,7 +549,7 @@ namespace REPCORE
             // The stopwatch is passed as null, so T_SaveReportsToStorage starts its own. The
             // elapsed time it logs therefore covers only the storage step.
             var reportSorageParams = new SaveReportsToStorageParams(reportStorageParamsList, isLinkedStudies, sessionContext, transitionId, completionHandler,
-                handleReportOperationType, shallPerformAsync: true, stopwatch: null);
+                handleReportOperationType, shallEnqueueStore: true, stopwatch: null);
             status = SaveReports(reportSorageParams, shallEnqueueStore);
 
             // In queued mode the context is not adjusted here, because the result is not known yet
@@ -637,14 +637,14 @@ namespace REPCORE
                 Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     662, "SaveReport").Error("SaveReport GetNextStatus returned empty status.");
-                return Status.FAIL;
+                return Status.FAILURE;
             }
 
             var reportStorageParamsList = new List<ReportStorageParams>(1);
             PrepareReportStorageParamsList(reportStorageParamsList, report, saveToken, bUpdateImage, nextStatus, sessionContext, commitType);
 
             var reportSorageParams = new SaveReportsToStorageParams(reportStorageParamsList, false, sessionContext, transitionId, null,
-                handleReportOperationType, shallPerformAsync: false, stopwatch: stopwatch);
+                handleReportOperationType, shallEnqueueStore: false, stopwatch: stopwatch);
 
             Status status = SaveReports(reportSorageParams, shallEnqueueStore: false);
 
@@ -715,7 +715,7 @@ namespace REPCORE
                     Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     749, "T_SaveReportsToStorage").Error("T_SaveReportsToStorage failed error = {0}", saveReport);
-                    status = Status.FAIL;
+                    status = Status.FAILURE;
                     // Stops at the first storage failure. Reports stored before it are not rolled
                     // back.
                     break;
@@ -1539,7 +1539,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 report.RenderedRTFData = renderedRTFData;
             }
             if (!string.IsNullOrEmpty(version))
-                report.LinkedStudiesNotification = linkedStudiesNotification;
+                report.LinkedStudiesNotification = new RawData(linkedStudiesNotification);
 
             report.ReportStructuredFieldsAdditionalDetails = (ShouldStoreStructuredFieldsXml) ? structuredFieldXmlData : RawData.Empty;
 
@@ -2081,7 +2081,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 return null;
             }
 
-            if (Logger.IsLevelActive(PkgID.REP, LogLevel.DEBUG))
+            if (Logger.IsLevelActive(PkgID.REP, Qualerex.Infra.Log.LogLevel.Debug))
             {
                 Logger.CreateMessage(PkgID.REP,
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
@@ -2268,7 +2268,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2081, "RenderReport").Debug("RenderReport was aborted after PrepareForSign.");
-                ReasonCode = Workflow.WorkflowReasonCode.USER_ABORTED;
+                ReasonCode = Workflow.WorkflowReasonCode.USER_ABORT;
                 return null;
             }
 
@@ -2302,7 +2302,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2110, "RenderReport").Debug("RenderReport was aborted after serialize_report.");
-                ReasonCode = Workflow.WorkflowReasonCode.USER_ABORTED;
+                ReasonCode = Workflow.WorkflowReasonCode.USER_ABORT;
                 return null;
             }
 
@@ -2349,7 +2349,7 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 Logger.CreateMessage(PkgID.REP, 
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     2148, "RenderReport").Debug("RenderReport was aborted after export_report.");
-                ReasonCode = Workflow.WorkflowReasonCode.USER_ABORTED;
+                ReasonCode = Workflow.WorkflowReasonCode.USER_ABORT;
                 return null;
             }
             Logger.CreateMessage(PkgID.REP, 

@@ -96,7 +96,7 @@ namespace REPCORE
         protected WL_IExternalContext m_externalContext;
         protected Procedure m_CurrentProcedure;
         
-        private List<Procedure> m_procedureList;
+        private ProcedureList m_procedureList;
         protected List<Procedure> m_LinkableProcedureList;
         private Dictionary<Procedure, String> m_NonLinkableProcedureMap;
         private SynchronizeLinkedStudiesInfo m_SynchronizeLinkedStudiesInfo;
@@ -531,7 +531,7 @@ namespace REPCORE
         {
             if (!m_bAllowMultipleAccessions)
             {
-                return Status.OK;
+                return Status.SUCCESS;
             }
 
             Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("PrepareForSign() started.");
@@ -546,7 +546,7 @@ namespace REPCORE
             if (procedureList == null || procedureList.Count == 0)
             {
                 Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("PrepareForSign() exit, There are no linked.");
-                return Status.OK;
+                return Status.SUCCESS;
             }
 
             //Bug#7354 The primary study CM-N7 order status changed to "C" after creating links (status counts too)
@@ -562,7 +562,7 @@ namespace REPCORE
             }
 
             Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("PrepareForSign() there are no procedures to add.");
-            return Status.OK;
+            return Status.SUCCESS;
         }
 
         public static void ClearLinkageTags(Report report)
@@ -755,12 +755,12 @@ namespace REPCORE
         private void ValidateProcedureFetchingState(Procedure procedure) {
             Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("ValidateProcedureFetchingState the procedure state for StudyInstaceUID '{0}' is '{1}'", procedure.StudyInstanceUID, procedure.State);
             // Any state other than complete or failure falls through without an exception.
-            if (procedure.State == ProcedureState.FETCH_COMPLETE)
+            if (procedure.State == ProcedureState.FETCH_COMPLETED)
             {
                 Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Fetch completed for StudyInstaceUID = '{0}'", procedure.StudyInstanceUID);
                 return;
             }
-            else if (procedure.State == ProcedureState.FETCH_FAILURE)
+            else if (procedure.State == ProcedureState.FETCH_FAILED)
             {
                 Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Error("Fetch failed for linked StudyInstaceUID = '{0}'", procedure.StudyInstanceUID);
                 throw new CreatingLinkedReportException("Fetch failed for this linked study", LinkedFetchStatus.FETCH_FAILED);
@@ -785,7 +785,7 @@ namespace REPCORE
             // token.
             if (linked_procedure_latest_report != null) //will be null if this is first report for this order.
             {
-                if (linked_procedure.SetSaveTokenFromReport(linked_procedure_latest_report, new IOD_MsgWrapper(primaryStudyPtr)) == Status.OK)
+                if ((Status)linked_procedure.SetSaveTokenFromReport(linked_procedure_latest_report, new IOD_MsgWrapper(primaryStudyPtr)) == Status.SUCCESS)
                 {
                     Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("Set save token from existing report.");
                 }
@@ -896,7 +896,7 @@ namespace REPCORE
             
             Report new_report = new Report(linked_procedure, report, m_reportStorage.Configuration);
 
-            if (Logger.IsLevelActive(PkgID.REP, LogLevel.DETAILS))
+            if (Logger.IsLevelActive(PkgID.REP, Qualerex.Infra.Log.LogLevel.Debug))
             {
                 if (report != null)
                 {
@@ -955,7 +955,7 @@ namespace REPCORE
 
             SetSaveTokenForLinkedProcedure(new_report.parentProcedure ,primaryStudyPtr, report, linked_procedure_latest_report);
 
-            if (Logger.IsLevelActive(PkgID.REP, LogLevel.DETAILS))
+            if (Logger.IsLevelActive(PkgID.REP, Qualerex.Infra.Log.LogLevel.Debug))
             {
                 if (new_report != null)
                 {
@@ -993,13 +993,13 @@ namespace REPCORE
                 if (linkedStudyContextWrapper != null)
                 {
                     IOD_MsgWrapper modifiedStudy = new IOD_MsgWrapper(linkedStudyContextWrapper.PrimaryStudy, CopyFlag.COPY);
-                    if (Logger.IsLevelActive(PkgID.REP, LogLevel.DETAILS))
+                    if (Logger.IsLevelActive(PkgID.REP, Qualerex.Infra.Log.LogLevel.Debug))
                     {
                         Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus: Linked study before update:");
                         modifiedStudy.Print();
                     }
                     linkedStudyContextWrapper.Update(primaryStudyIODMsg);
-                    if (Logger.IsLevelActive(PkgID.REP, LogLevel.DETAILS))
+                    if (Logger.IsLevelActive(PkgID.REP, Qualerex.Infra.Log.LogLevel.Debug))
                     {
                         Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("UpdateLinkedStudyStatus: Linked study after update:");
                         modifiedStudy.Print();
@@ -1611,7 +1611,7 @@ namespace REPCORE
             try
             {
                 ReportsFetchedEventArgs args = (ReportsFetchedEventArgs)e;
-                if (args.FetchResult == Status.OK)
+                if (args.FetchResult == Status.SUCCESS)
                 {
                     foreach (Procedure procedure in m_procedureList)
                     {

@@ -249,9 +249,9 @@ namespace REPCORE
             {
                 try
                 {
-                    // bForce is always true here. Registration happens after the engine is created
+                    // isDefaultContext is always true here. Registration happens after the engine is created
                     // and before Init, so Init runs with the context already attached.
-                    reportProcessingData.SessionContext.RegisterContext(reportProcessingData.WorkflowEngine, bForce: true);
+                    reportProcessingData.SessionContext.RegisterContext(reportProcessingData.WorkflowEngine, isDefaultContext: true);
                     Logger.CreateMessage(ReportModule.REPCORE).Debug("InitializeWorkflowEngine: Session context was registered with the workflow engine [StudyInstanceUID={0}].", reportProcessingData.StudyInstanceUID);
                 }
                 catch (System.Exception e)
@@ -576,7 +576,7 @@ namespace REPCORE
                 {
                     // When 'create_new_version' is not allowed, the current report is kept and
                     // will be overwritten. This path still counts as success.
-                    if (reportProcessingData.WorkflowEngine.GetCurrentStateActionAllowed("create_new_version", reportProcessingData.SessionContext.Id) == CurrentStateActionAllowedMode.SM_ACTION_NOT_ALLOWED)
+                    if (reportProcessingData.WorkflowEngine.GetCurrentStateActionAllowed("create_new_version", reportProcessingData.SessionContext.Id) == CurrentStateActionAllowedMode.NO)
                     {
                         Logger.CreateMessage(ReportModule.REPCORE).Debug("CreateNewVersionOfCurrentReport: 'create_new_version' is not allowed, will overwrite current report [StudyInstanceUID={0}].", reportProcessingData.StudyInstanceUID);
                     }
@@ -1027,7 +1027,8 @@ namespace REPCORE
                                 bDisableLinkingInSession, 
                                 disableLunchDialogDuringLoading, 
                                 isAdministrationSession, 
-                                initMode);
+                                initMode,
+                                null);
 
                             Logger.CreateMessage(ReportModule.REPCORE).Debug("LoadLinkedStudies: Waiting for linked studies to arrive from storage...(commit on new thread)");
                         });
@@ -1044,7 +1045,8 @@ namespace REPCORE
                             bDisableLinkingInSession,
                             disableLunchDialogDuringLoading,
                             isAdministrationSession,
-                            initMode);
+                            initMode,
+                            null);
                         Logger.CreateMessage(ReportModule.REPCORE).Debug("LoadLinkedStudies: Waiting for linked studies to arrive from storage...");
                     }
                     m_oWaitHandler.WaitOne(m_iWaitHandlerTimeoutInMS);
@@ -1160,7 +1162,7 @@ namespace REPCORE
                 {
                     // The save token is taken from the study's IOD message and needs the document
                     // manager created above.
-                    if (reportProcessingData.DocumentManager.SetReportSaveToken(reportProcessingData.StudyIODMessage) != Status.STATUS_SUCCESS)
+                    if (reportProcessingData.DocumentManager.SetReportSaveToken(reportProcessingData.StudyIODMessage) != Status.SUCCESS)
                     {
                         OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.FailToSetSaveToken, null);
                         bSuccess = false;
@@ -1244,53 +1246,53 @@ namespace REPCORE
                 // Failure detail comes back through rsnCode.
                 Status status = reportProcessingData.DocumentManager.RenderReports(reportProcessingData.Report.TextData, reportProcessingData.SessionContext, reportProcessingData.SessionContext.User, sNextStatus, true, bIsRegeneratedReport, new DocumentManagerBase.ServerGracePeriodParam(false, -1), out rsnCode);
                 Logger.CreateMessage(ReportModule.REPCORE).Debug("RenderReports: ReasonCode='{0}' [StudyInstanceUID={1}].", rsnCode, reportProcessingData.StudyInstanceUID);
-                if (status != Status.STATUS_SUCCESS)
+                if (status != Status.SUCCESS)
                 {
-                    // None stays only when the workflow reports WF_RSN_SUCCESS with a failing
+                    // None stays only when the workflow reports SUCCESS with a failing
                     // status. Unknown codes map to OtherFailure.
                     ReportProcessingErrorReasonCodeEnum reason = ReportProcessingErrorReasonCodeEnum.None;
                     switch (rsnCode)
                     {
-                        case WorkflowReasonCode.WF_RSN_NOT_INITIALIZED:
+                        case WorkflowReasonCode.NOT_INITIALIZED:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_NotInitialized;
                             break;
-                        case WorkflowReasonCode.WF_RSN_INVALID_ARGS:
+                        case WorkflowReasonCode.INVALID_ARGS:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_InvalidArgs;
                             break;
-                        case WorkflowReasonCode.WF_RSN_INVALID_STATE:
+                        case WorkflowReasonCode.INVALID_STATE:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_InvalidState;
                             break;
-                        case WorkflowReasonCode.WF_RSN_NOT_PENDING:
+                        case WorkflowReasonCode.NOT_PENDING:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_NotPending;
                             break;
-                        case WorkflowReasonCode.WF_RSN_USER_ABORTED:
+                        case WorkflowReasonCode.USER_ABORT:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_UserAborted;
                             break;
-                        case WorkflowReasonCode.WF_RSN_EXECUTER_FAILED:
+                        case WorkflowReasonCode.EXECUTER_FAILURE:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_ExecuterFailure;
                             break;
-                        case WorkflowReasonCode.WF_RSN_COMMIT_FAILED:
+                        case WorkflowReasonCode.COMMIT_FAILURE:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_CommitFailure;
                             break;
-                        case WorkflowReasonCode.WF_RSN_FAILED_LOAD:
+                        case WorkflowReasonCode.LOAD_FAILURE:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_LoadFailure;
                             break;
-                        case WorkflowReasonCode.WF_RSN_TRANS_CANCELED:
+                        case WorkflowReasonCode.TRANSITION_CANCELLED:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_TransitionCanceled;
                             break;
-                        case WorkflowReasonCode.WF_RSN_FAILED_OBTAINING_LOCK:
+                        case WorkflowReasonCode.LOCK_FAILURE:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_LockFailure;
                             break;
-                        case WorkflowReasonCode.WF_RSN_USER_PERMISSION_FAIL:
+                        case WorkflowReasonCode.PERMISSION_FAILURE:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_PermissionFailure;
                             break;
-                        case WorkflowReasonCode.WF_RSN_TRANSITION_NOT_ALLOWED:
+                        case WorkflowReasonCode.NOT_ALLOWED:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_NotAllowed;
                             break;
-                        case WorkflowReasonCode.WF_RSN_OTHER_ERROR:
+                        case WorkflowReasonCode.OTHER_FAILURE:
                             reason = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_OtherFailure;
                             break;
-                        case WorkflowReasonCode.WF_RSN_SUCCESS:
+                        case WorkflowReasonCode.SUCCESS:
                             // Should not get here...
                             break;
                         default:
@@ -1351,7 +1353,7 @@ namespace REPCORE
                             status = DigitalSign(reportProcessingData, bOpenTransaction);
                         }
 
-                        if (status != Status.STATUS_SUCCESS)
+                        if (status != Status.SUCCESS)
                         {
                             OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.FailToDigitallySignReport, null);
                             success = false;
@@ -1409,10 +1411,10 @@ namespace REPCORE
             // Save rendered reports
             try
             {
-                // TransitionId is always SM_TRANS_POST_REPORT ! back in time when all saves were made by cyclic save, 
+                // TransitionId is always SAVE_TRNS ! back in time when all saves were made by cyclic save, 
                 // 'm_DocumentManager.SaveRenderedReports' was working differently
                 // Scenario: Fetch>Lock>Open Report>Edit>Save Draft>Save Draft>Close>Open Report 
-                if (reportProcessingData.DocumentManager.SaveRenderedReports(sNextStatus, reportProcessingData.SessionContext, TransitionID.SM_TRANS_POST_REPORT, null, TransitionID.SM_TRANS_POST_REPORT) != Status.STATUS_SUCCESS)
+                if (reportProcessingData.DocumentManager.SaveRenderedReports(sNextStatus, reportProcessingData.SessionContext, TransitionID.SAVE_TRNS, null, TransitionID.SAVE_TRNS) != Status.SUCCESS)
                 {
                     OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.FailToSaveReport, null);
                     success = false;

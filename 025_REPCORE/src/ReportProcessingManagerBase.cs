@@ -30,7 +30,7 @@ namespace REPCORE
         private IProcessingDocumentFactory m_oProcessingDocumentFactory = null;
         private TemplateManagerBase m_oTemplateManager = null;
         private MultipleAccessionsManagerBase m_oMultipleAccessionsManager = null;
-        private TransitionID m_eTransitionID = TransitionID.Save;
+        private TransitionID m_eTransitionID = TransitionID.SAVE_TRNS;
         private string m_sReportBody = string.Empty;
         private string m_sMasterTemplateGUID = string.Empty;
         private string m_sWorkflowPath = null;
@@ -464,9 +464,9 @@ namespace REPCORE
             //Render reports
             if (bRetVal == true)
             {
-                // The Modify transition flag is taken from the processing data, not from the
+                // The regeneration flag is taken from the processing data's transition, not from the
                 // transitionID argument.
-                bRetVal = m_oReportProcessingHelper.RenderReports(reportProcessingData, nextStatus, (reportProcessingData.TransitionID == TransitionID.Modify) ? true : false, false);
+                bRetVal = m_oReportProcessingHelper.RenderReports(reportProcessingData, nextStatus, (reportProcessingData.TransitionID == TransitionID.REPORT_REGENERATION) ? true : false, false);
             }
 
             //Notify audit
@@ -604,7 +604,7 @@ namespace REPCORE
                 // This stores the next status and the audit-started flag in the executer's fields.
                 // The matching Perform* callback reads them when the transition is resumed, so Pre
                 // and Perform must run on the same executer instance.
-                if (m_ReportProcessingManager.RenderReport(m_ReportProcessingData, TransitionID.Sign, out m_sNextStatus, out m_bAuditStarted) == false)
+                if (m_ReportProcessingManager.RenderReport(m_ReportProcessingData, TransitionID.SIGN_TRNS, out m_sNextStatus, out m_bAuditStarted) == false)
                 {
                     bPending = false;
                     Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 484, "PreSign").Debug("PreSign ended with failures.");
@@ -619,7 +619,7 @@ namespace REPCORE
                 Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 492, "PrePreliminarySign").Debug("PrePreliminarySign started.");
                 bPending = true;
 
-                if (m_ReportProcessingManager.RenderReport(m_ReportProcessingData, TransitionID.PreliminarySign, out m_sNextStatus, out m_bAuditStarted) == false)
+                if (m_ReportProcessingManager.RenderReport(m_ReportProcessingData, TransitionID.PRELIMINARY_SIGN_TRNS, out m_sNextStatus, out m_bAuditStarted) == false)
                 {
                     bPending = false;
                     Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 498, "PrePreliminarySign").Debug("PrePreliminarySign ended with failures.");
@@ -680,7 +680,7 @@ namespace REPCORE
                 // failed.
                 bPending = false;
 
-                if (m_ReportProcessingManager.SaveReport(m_ReportProcessingData, TransitionID.Sign, m_sNextStatus, m_bAuditStarted) == false)
+                if (m_ReportProcessingManager.SaveReport(m_ReportProcessingData, TransitionID.SIGN_TRNS, m_sNextStatus, m_bAuditStarted) == false)
                 {
                     Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 554, "PerformSign").Debug("PerformSign ended with failures.");
                     throw new Exception("Fail to save report");
@@ -694,7 +694,7 @@ namespace REPCORE
                 Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 562, "PerformPreliminarySign").Debug("PerformPreliminarySign started.");
                 bPending = false;
 
-                if (m_ReportProcessingManager.SaveReport(m_ReportProcessingData, TransitionID.PreliminarySign, m_sNextStatus, m_bAuditStarted) == false)
+                if (m_ReportProcessingManager.SaveReport(m_ReportProcessingData, TransitionID.PRELIMINARY_SIGN_TRNS, m_sNextStatus, m_bAuditStarted) == false)
                 {
                     Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 567, "PerformPreliminarySign").Debug("PerformPreliminarySign ended with failures.");
                     throw new Exception("Fail to save report");

@@ -121,7 +121,7 @@ namespace REPEDIT
 
         public override void InitHandler()
         {
-            Log.Notice(Program.PackageID, "InitHandler() started.");
+            Log.Notice(PackageID.REPEDIT, "InitHandler() started.");
             base.InitHandler();
 
             try
@@ -146,18 +146,18 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Log.Warning(Program.PackageID, "Init AudioFactory.Instance.Speech un-initialized, cannot register voice command events");
+                        Log.Warning(PackageID.REPEDIT, "Init AudioFactory.Instance.Speech un-initialized, cannot register voice command events");
                     }
                 }
             }
             catch (Exception ex)
             {
-                Infra.Log.Error(Program.PackageID, "Init failed", ex);
+                Infra.Log.Error(PackageID.REPEDIT, "Init failed", ex);
                 // On failure the "ended" notice is not logged.
                 return;
             }
 
-            Log.Notice(Program.PackageID, "InitHandler() ended.");
+            Log.Notice(PackageID.REPEDIT, "InitHandler() ended.");
         }
 
         public ApplicationStatusManager(enStatusGroup statusGroup, UI_IUI ui)
@@ -216,7 +216,7 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Log.Error(Program.PackageID, "Dispose failed", ex);
+                    Log.Error(PackageID.REPEDIT, "Dispose failed", ex);
                 }
             }
         }
@@ -290,12 +290,12 @@ namespace REPEDIT
         /// </summary>
         private void initialize_recognizer_ui_map()
         {
-            m_RcgUiMap[RecognizerType.CommandAndControl] = "reporting.switch.to.command.dropdownitem";
+            m_RcgUiMap[RecognizerType.Command] = "reporting.switch.to.command.dropdownitem";
             m_RcgUiMap[RecognizerType.Dictation] = "reporting.switch.to.dictation.dropdownitem";
-            m_RcgUiMap[RecognizerType.PacsExplorerCommandAndControl] = "reporting.switch.to.pacs.command.dropdownitem";
+            m_RcgUiMap[RecognizerType.PACSCommand] = "reporting.switch.to.pacs.command.dropdownitem";
             m_RcgUiMap[RecognizerType.Spelling] = "reporting.switch.to.spelling.dropdownitem";
-            m_RcgUiMap[RecognizerType.TemplateExplorerCommandAndControl] = "reporting.switch.to.template.command.dropdownitem";
-            m_RcgUiMap[RecognizerType.CombinedDictationAndCommand] = "reporting.switch.to.combined.dropdownitem";            
+            m_RcgUiMap[RecognizerType.TemplateCommand] = "reporting.switch.to.template.command.dropdownitem";
+            m_RcgUiMap[RecognizerType.Combined] = "reporting.switch.to.combined.dropdownitem";            
         }
 
         // -----------------------------------------------------------------------------
@@ -304,7 +304,7 @@ namespace REPEDIT
         // -----------------------------------------------------------------------------
         private void RecognizerChangedEvent(object sender, RecognizerEventArgs args)
         {
-            Log.Debug(Program.PackageID, "RecognizerChangedEvent Started.");
+            Log.Debug(PackageID.REPEDIT, "RecognizerChangedEvent Started.");
             try
             {
                 // TryGetValue sets this to null on a miss, so the check before SetChecked covers
@@ -312,7 +312,7 @@ namespace REPEDIT
                 string activatedButton = string.Empty;
                 if (m_RcgUiMap.TryGetValue(args.recognizerType, out activatedButton))
                 {
-                    Log.Debug(Program.PackageID, string.Format("RecognizerChangedEvent activate button = {0} rcg type = {1}", activatedButton, args.recognizerType));
+                    Log.Debug(PackageID.REPEDIT, string.Format("RecognizerChangedEvent activate button = {0} rcg type = {1}", activatedButton, args.recognizerType));
 
                     string tag = LanguageSupport.Instance.GetTextKeyFromTag(activatedButton);
                     string tagText = LanguageSupport.Instance.GetString(tag);
@@ -329,7 +329,7 @@ namespace REPEDIT
                 {
                     if (m_RcgUiMap.TryGetValue(rcg.Type, out currentlyVisibleButton))
                     {
-                        Log.Debug(Program.PackageID, string.Format("RecognizerChangedEvent button = {0} rcg type = {1} available = {2}", currentlyVisibleButton, rcg.Type, rcg.IsAvailable));
+                        Log.Debug(PackageID.REPEDIT, string.Format("RecognizerChangedEvent button = {0} rcg type = {1} available = {2}", currentlyVisibleButton, rcg.Type, rcg.IsAvailable));
                         // Attempt to show and  enable the current button.  If this recognizer is unavailable the items will both be hidden and disabled
                         BarModel.SetVisible(currentlyVisibleButton, rcg.IsAvailable);
                         BarModel.SetEnabled(currentlyVisibleButton, rcg.IsAvailable);
@@ -354,9 +354,9 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(Program.PackageID, "Speech_RecognizerChangedEvent failed", ex);
+                Log.Error(PackageID.REPEDIT, "Speech_RecognizerChangedEvent failed", ex);
             }
-            Log.Debug(Program.PackageID, "RecognizerChangedEvent Finished.");
+            Log.Debug(PackageID.REPEDIT, "RecognizerChangedEvent Finished.");
         }
 
         private void Speech_RecognizerChangedEvent(object sender, RecognizerEventArgs args)
@@ -374,7 +374,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(Program.PackageID, "Speech_OnCommandText failed to set command text", ex);
+                Log.Error(PackageID.REPEDIT, "Speech_OnCommandText failed to set command text", ex);
             }
         }
 
@@ -391,7 +391,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(Program.PackageID, "Recorder_VolumeEvent failed to set volume", ex);
+                Log.Error(PackageID.REPEDIT, "Recorder_VolumeEvent failed to set volume", ex);
             }
         }
         private void Recorder_VolumeEvent(object sender, VolumeEventArgs args)
@@ -428,7 +428,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(Program.PackageID, "RepContext_StateChanged failed to set state", ex);
+                Log.Error(PackageID.REPEDIT, "RepContext_StateChanged failed to set state", ex);
             }
         }
 

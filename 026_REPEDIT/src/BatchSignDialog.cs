@@ -1,4 +1,3 @@
-using Qualerex.Infra.LogMinfra.Replacement;
 using CFGLib;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
@@ -163,7 +162,7 @@ namespace REPEDIT
 
             m_sStatusTextAddition                   = string.Empty;
 
-            m_TransitionId                          = TransitionID.TRANSIT_NONE;
+            m_TransitionId                          = TransitionID.UNKNOWN_TRNS;
 
             m_bNeedToCalculateNumberOfJobsCompleted = true;
 
@@ -512,35 +511,35 @@ namespace REPEDIT
             // from the job list.
             switch (m_TransitionId)
             {
-                case TransitionID.TRANSIT_TO_REPORT_READY_YELLOW:
+                case TransitionID.PRELIMINARY_SIGN_TRNS:
                 {
                     m_sStatusTextBase = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_TO_PRELIMINARY_FORM_STATUS_MESSAGE"), 0, batchSignParameters.WorklistContextWrapper.StudyCount);
 
                     break;
                 }
 
-                case TransitionID.TRANSIT_TO_FOR_APPROVE_ORANGE:
+                case TransitionID.WET_READ:
                 {
                     m_sStatusTextBase = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_TO_WETREAD_FORM_STATUS_MESSAGE"), 0, batchSignParameters.WorklistContextWrapper.StudyCount);
 
                     break;
                 }
 
-                case TransitionID.TRANSIT_TO_APPROVED_DARK_GREEN:
+                case TransitionID.ApprovedSign:
                 {
                     m_sStatusTextBase = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_TO_APPROVED_FORM_STATUS_MESSAGE"), 0, batchSignParameters.WorklistContextWrapper.StudyCount);
 
                     break;
                 }
 
-                case TransitionID.TRANSIT_TO_DONE_GREEN:
+                case TransitionID.SIGN_TRNS:
                 {
                     m_sStatusTextBase = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_TO_FINAL_FORM_STATUS_MESSAGE"), 0, batchSignParameters.WorklistContextWrapper.StudyCount);
 
                     break;
                 }
 
-                case TransitionID.TRANSIT_TO_REPORT_READY_DARK_BLUE:
+                case TransitionID.REVIEWED:
                 {
                     m_sStatusTextBase = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_TO_REVIEWED_FORM_STATUS_MESSAGE"), 0, batchSignParameters.WorklistContextWrapper.StudyCount);
 
@@ -638,15 +637,15 @@ namespace REPEDIT
         {
             Log.Debug(BatchSignPackageID.BatchSign, "MonitorTypeChanged() - entered");
 
-            // Graphic context types from GRAPHIC_CHART upward are given the grey palette, and the
+            // Graphic context types from GCT_GRAYSCALE upward are given the grey palette, and the
             // lower types are given the colour palette. This relies on the enum's declared order.
-            if (eNewType >= GRAPHIC_CONTEXT_TYPE.GRAPHIC_CHART)
+            if (eNewType >= GRAPHIC_CONTEXT_TYPE.GCT_GRAYSCALE)
             {
-                m_detailsGridView.ApplyColors(MONITOR_TYPE.MONITOR_GRAY);
+                m_detailsGridView.ApplyColors(MONITOR_TYPE.PALLETTE_TYPE);
             }
             else
             {
-                m_detailsGridView.ApplyColors(MONITOR_TYPE.MONITOR_COLOR);
+                m_detailsGridView.ApplyColors(MONITOR_TYPE.RGB_TYPE);
             }
 
             base.MonitorTypeChanged(nNewMonitor, nOldMonitor, eNewType);
@@ -1071,35 +1070,35 @@ namespace REPEDIT
                 // the list size. An unsupported transition leaves only the suffix text.
                 switch ( m_TransitionId )
                 {
-                    case TransitionID.TRANSIT_TO_DONE_GREEN:
+                    case TransitionID.SIGN_TRNS:
                     {
                         m_sStatusTextBase = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_TO_FINAL_FORM_STATUS_MESSAGE"), m_iNumberOfJobsCompleted, m_BatchSignUIJobs.Count);
 
                         break;
                     }
 
-                    case TransitionID.TRANSIT_TO_REPORT_READY_YELLOW:
+                    case TransitionID.PRELIMINARY_SIGN_TRNS:
                     {
                         m_sStatusTextBase = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_TO_PRELIMINARY_FORM_STATUS_MESSAGE"), m_iNumberOfJobsCompleted, m_BatchSignUIJobs.Count);
 
                         break;
                     }
 
-                    case TransitionID.TRANSIT_TO_FOR_APPROVE_ORANGE:
+                    case TransitionID.WET_READ:
                     {
                         m_sStatusTextBase = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_TO_WETREAD_FORM_STATUS_MESSAGE"), m_iNumberOfJobsCompleted, m_BatchSignUIJobs.Count);
 
                         break;
                     }
 
-                    case TransitionID.TRANSIT_TO_APPROVED_DARK_GREEN:
+                    case TransitionID.ApprovedSign:
                     {
                         m_sStatusTextBase = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_TO_APPROVED_FORM_STATUS_MESSAGE"), m_iNumberOfJobsCompleted, m_BatchSignUIJobs.Count);
 
                         break;
                     }
 
-                    case TransitionID.TRANSIT_TO_REPORT_READY_DARK_BLUE:
+                    case TransitionID.REVIEWED:
                     {
                         m_sStatusTextBase = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_TO_REVIEWED_FORM_STATUS_MESSAGE"), m_iNumberOfJobsCompleted, m_BatchSignUIJobs.Count);
 
@@ -1325,7 +1324,7 @@ namespace REPEDIT
                 // not cancel the batch.
                 UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_CANCEL"), (int)(BTN_STYLES.BTN_YES | BTN_STYLES.BTN_NO | BTN_STYLES.BTN_DEFAULT2), SEVERITY_LEVEL_TYPE.SEVERITY_QUESTION, Handle, ref iRetVal);
 
-                if (iRetVal == (int)UserSelection.YES)
+                if (iRetVal == (int)eDialogResult.YES)
                 {
                     m_Worker.CancelAsync();
 
@@ -1418,7 +1417,7 @@ namespace REPEDIT
 
                     UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_CANCEL"), (int)(BTN_STYLES.BTN_YES | BTN_STYLES.BTN_NO | BTN_STYLES.BTN_DEFAULT2), SEVERITY_LEVEL_TYPE.SEVERITY_QUESTION, Handle, ref iRetVal);
 
-                    if (iRetVal == (int)UserSelection.YES)
+                    if (iRetVal == (int)eDialogResult.YES)
                     {
                         m_Worker.CancelAsync();
 
@@ -1568,32 +1567,32 @@ namespace REPEDIT
                 }
             }
 
-            // Only four transitions have a selection line. TRANSIT_TO_REPORT_READY_DARK_BLUE adds
+            // Only four transitions have a selection line. REVIEWED adds
             // none. The count is the full list size, including linked rows.
             switch (m_TransitionId)
             {
-                case TransitionID.TRANSIT_TO_DONE_GREEN:
+                case TransitionID.SIGN_TRNS:
                     {
                         bStrBuilder.AppendLine(string.Format(LanguageSupport.Instance.GetGeneralString("IDS_REP_BATCH_SIGN_SUMMARY_SELECTION_FINAL"), m_BatchSignUIJobs.Count));
 
                         break;
                     }
 
-                case TransitionID.TRANSIT_TO_REPORT_READY_YELLOW:
+                case TransitionID.PRELIMINARY_SIGN_TRNS:
                     {
                         bStrBuilder.AppendLine(string.Format(LanguageSupport.Instance.GetGeneralString("IDS_REP_BATCH_SIGN_SUMMARY_SELECTION_PRELIMINARY"), m_BatchSignUIJobs.Count));
 
                         break;
                     }
 
-                case TransitionID.TRANSIT_TO_FOR_APPROVE_ORANGE:
+                case TransitionID.WET_READ:
                     {
                         bStrBuilder.AppendLine(string.Format(LanguageSupport.Instance.GetGeneralString("IDS_REP_BATCH_SIGN_SUMMARY_SELECTION_WETREAD"), m_BatchSignUIJobs.Count));
 
                         break;
                     }
 
-                case TransitionID.TRANSIT_TO_APPROVED_DARK_GREEN:
+                case TransitionID.ApprovedSign:
                     {
                         bStrBuilder.AppendLine(string.Format(LanguageSupport.Instance.GetGeneralString("IDS_REP_BATCH_SIGN_SUMMARY_SELECTION_APPROVED"), m_BatchSignUIJobs.Count));
 

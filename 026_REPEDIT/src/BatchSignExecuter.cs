@@ -31,7 +31,7 @@ namespace REPEDIT
             // a flag left set from an earlier job would write a Failed or Complete audit with no
             // Started audit before it.
             m_bAuditStarted = false;
-            m_CurrentJob.ProcessingErrorReasonCode = REPCORE.ReportProcessingErrorReasonCodeEnum.NoError;
+            m_CurrentJob.ProcessingErrorReasonCode = REPCORE.ReportProcessingErrorReasonCodeEnum.None;
 
             //Check If Need To Sign Digitally
             if (CheckIfNeedsToSignDigitally() == false)
@@ -61,7 +61,7 @@ namespace REPEDIT
         {
             Qualerex.Infra.LogMinfra.Replacement.Log.Debug(REPCORE.LogID.ExecuteBatch, "ExecuteOperation() - entered [StudyInstanceUID=" + m_CurrentJob.StudyInstanceUID + " , TransitionId=" + m_TransitionID.ToString() + "].");
             m_bAuditStarted = false;
-            m_CurrentJob.ProcessingErrorReasonCode = REPCORE.ReportProcessingErrorReasonCodeEnum.NoError;
+            m_CurrentJob.ProcessingErrorReasonCode = REPCORE.ReportProcessingErrorReasonCodeEnum.None;
 
             try
             {
@@ -83,7 +83,7 @@ namespace REPEDIT
             }
             Qualerex.Infra.LogMinfra.Replacement.Log.Debug(REPCORE.LogID.ExecuteBatch, "ExecuteOperation() - saved rendered report [StudyInstanceUID=" + m_CurrentJob.StudyInstanceUID + "].");
 
-            OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.NoError, null);
+            OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.None, null);
             Qualerex.Infra.LogMinfra.Replacement.Log.Debug(REPCORE.LogID.ExecuteBatch, "ExecuteOperation() - complete [StudyInstanceUID=" + m_CurrentJob.StudyInstanceUID + "].");
         }
 
@@ -97,21 +97,22 @@ namespace REPEDIT
             }
             catch (System.Exception e)
             {
-                OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.CalculateNextStatusFailure, e);
+                OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToGetNextStatusFromWorkflow, e);
                 return false;
             }
             // A null or empty status counts as a failure even though no exception was thrown,
             // since rendering and saving both need a target status.
             if (string.IsNullOrEmpty(m_CurrentJob.NextStatus))
             {
-                OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.CalculateNextStatusFailure, null);
+                OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToGetNextStatusFromWorkflow, null);
                 return false;
             }
 
             Qualerex.Infra.LogMinfra.Replacement.Log.Debug(REPCORE.LogID.ExecuteBatch, "RenderReport() - GetNextStatusForTransition complete with nextStatus= " + m_CurrentJob.NextStatus + " [StudyInstanceUID=" + m_CurrentJob.StudyInstanceUID + "].");
 
             //render report document
-            Workflow.WorkflowReasonCode renderReportErrorCode = Workflow.WorkflowReasonCode.GeneralError;
+            Workflow.WorkflowReasonCode renderReportErrorCode = Workflow.WorkflowReasonCode.OTHER_FAILURE;
+            Infra.Status renderStatus = Infra.Status.FAILURE;
             try
             {
                 if (m_DocumentCreationType == enBatchSignDocumentCreationType.BACKEND)
@@ -120,16 +121,16 @@ namespace REPEDIT
                     // document manager. The FRONTEND path below casts to the concrete
                     // DocumentManager, so it needs the job's DocumentManager to be that type or an
                     // InvalidCastException is thrown, which the catch reports as
-                    // RenderReportFailure.
-                    m_CurrentJob.DocumentManager.RenderReports(m_CurrentJob.Report.TextData, m_CurrentJob.SessionContextWrapper, m_CurrentJob.SessionContextWrapper.User, m_CurrentJob.NextStatus, true, false, new REPCORE.DocumentManagerBase.ServerGracePeriodParam(false, 0), ref renderReportErrorCode);
+                    // FailToRenderReport.
+                    renderStatus = m_CurrentJob.DocumentManager.RenderReports(m_CurrentJob.Report.TextData, m_CurrentJob.SessionContextWrapper, m_CurrentJob.SessionContextWrapper.User, m_CurrentJob.NextStatus, true, false, new REPCORE.DocumentManagerBase.ServerGracePeriodParam(false, 0), out renderReportErrorCode);
                 }
                 else //FRONTEND - render report using the FrontEndForm
                 {
-                    ((DocumentManager)m_CurrentJob.DocumentManager).RenderReports(m_CurrentJob.SessionContextWrapper, 
+                    renderStatus = ((DocumentManager)m_CurrentJob.DocumentManager).RenderReports(m_CurrentJob.SessionContextWrapper, 
                                                                                   m_CurrentJob.SessionContextWrapper.User, 
                                                                                   m_CurrentJob.NextStatus, 
-                                                                                  renderingForm: true, 
-                                                                                  compressed: false, 
+                                                                                  bPrepareForSign: true, 
+                                                                                  bIsRegeneratedReport: false, 
                                                                                   new REPCORE.DocumentManagerBase.ServerGracePeriodParam(false, 0),
                                                                                   out renderReportErrorCode);
                 }
@@ -137,79 +138,85 @@ namespace REPEDIT
 
             catch (Exception e)
             {
-                OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.RenderReportFailure, e);
+                OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, e);
                 return false;
+            }
+
+            // The renderers tell success by their status and leave the reason UNDEFINED then.
+            if (renderStatus == Infra.Status.SUCCESS)
+            {
+                renderReportErrorCode = Workflow.WorkflowReasonCode.SUCCESS;
             }
 
             switch (renderReportErrorCode)
             {
                 case Workflow.WorkflowReasonCode.NoTemplate:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.NoTemplate, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
                 case Workflow.WorkflowReasonCode.NoTemplates:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.NoTemplates, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
                 case Workflow.WorkflowReasonCode.NoTemplateManager:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.NoTemplateManager, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
                 case Workflow.WorkflowReasonCode.WrongTemplate:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.WrongTemplate, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
                 case Workflow.WorkflowReasonCode.FailedToGetTemplateFile:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailedToGetTemplateFile, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
                 case Workflow.WorkflowReasonCode.FailedToGetTemplateSectionsOrder:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailedToGetTemplateSectionsOrder, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
                 case Workflow.WorkflowReasonCode.FailedToParseTemplateSectionsOrder:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailedToParseTemplateSectionsOrder, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
                 case Workflow.WorkflowReasonCode.NoProviderInMultiProvidersMode:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.NoProviderInMultiProvidersMode, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
                 case Workflow.WorkflowReasonCode.SectionDialogFailed:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.SectionDialogFailed, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
                 case Workflow.WorkflowReasonCode.NoDocumentManager:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.NoDocumentManager, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
                 case Workflow.WorkflowReasonCode.DocumentTypeIsNone:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.DocumentTypeIsNone, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
                 case Workflow.WorkflowReasonCode.FailedToCreateDocument:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailedToCreateDocument, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport, null);
                     return false;
-                case Workflow.WorkflowReasonCode.GeneralError:
+                case Workflow.WorkflowReasonCode.OTHER_FAILURE:
                 default:
-                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.RenderReportGeneralError, null);
+                    OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToRenderReport_OtherFailure, null);
                     return false;
-                // Only Complete counts as success. Any reason code not listed, including ones
+                // Only SUCCESS counts as success. Any reason code not listed, including ones
                 // added to WorkflowReasonCode later, falls to default and is reported as a general
                 // render error.
-                case Workflow.WorkflowReasonCode.Complete:
+                case Workflow.WorkflowReasonCode.SUCCESS:
                     return true;
             }
         }
 
         private bool SaveReport()
         {
-            Infra.Status saveReportErrorCode = Infra.Status.Fail;
+            Infra.Status saveReportErrorCode = Infra.Status.FAILURE;
             try
             {
                 // Whatever the batch transition is, the rendered reports are saved with the Save
-                // transition. Only Status.Fail counts as failure; any other returned status is
+                // transition. Only Status.FAILURE counts as failure; any other returned status is
                 // treated as success.
                 saveReportErrorCode = m_CurrentJob.DocumentManager.SaveRenderedReports(m_CurrentJob.NextStatus, m_CurrentJob.SessionContextWrapper, Infra.TransitionID.SAVE_TRNS, null, Infra.TransitionID.SAVE_TRNS);
             }
             catch (Exception e)
             {
-                OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.SaveReportFailure, e);
+                OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToSaveReport, e);
                 return false;
             }
 
-            if (Infra.Status.Fail == saveReportErrorCode)
+            if (Infra.Status.FAILURE == saveReportErrorCode)
             {
-                OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.SaveReportFailure, null);
+                OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.FailToSaveReport, null);
                 return false;
             }
             return true;
@@ -231,7 +238,7 @@ namespace REPEDIT
                 {
                     if (documentManager.IsAllowedToSignDigitallyReportsOfOtherUsers == false)
                     {
-                        OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.IsNotAllowedToSignDigitallyReportsOfOtherUsers, null);
+                        OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.UserIsNotAllowedToSignDigitallyReportsOfOtherUsers, null);
                         return false;
                     }
                     m_CurrentJob.NeedToSignDigitally = true;
@@ -243,7 +250,7 @@ namespace REPEDIT
                 {
                     if (m_CurrentJob.DocumentManager.IsAllowedToSignDigitallyReportsOfOtherUsers == false)
                     {
-                        OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.IsNotAllowedToSignDigitallyReportsOfOtherUsers, null);
+                        OperationComplete(REPCORE.ReportProcessingErrorReasonCodeEnum.UserIsNotAllowedToSignDigitallyReportsOfOtherUsers, null);
                         return false;
                     }
                     m_CurrentJob.NeedToSignDigitally = true;
@@ -267,13 +274,13 @@ namespace REPEDIT
                 Qualerex.Infra.LogMinfra.Replacement.Log.Error(REPCORE.LogID.ExecuteBatch, m_CurrentJob.ProcessingErrorReasonForLog, exception);
             }
 
-            else if (m_CurrentJob.ProcessingErrorReasonCode != REPCORE.ReportProcessingErrorReasonCodeEnum.NoError)
+            else if (m_CurrentJob.ProcessingErrorReasonCode != REPCORE.ReportProcessingErrorReasonCodeEnum.None)
             {
                 Qualerex.Infra.LogMinfra.Replacement.Log.Error(REPCORE.LogID.ExecuteBatch, m_CurrentJob.ProcessingErrorReasonForLog);
             }
 
 
-            if (m_CurrentJob.ProcessingErrorReasonCode != REPCORE.ReportProcessingErrorReasonCodeEnum.NoError)
+            if (m_CurrentJob.ProcessingErrorReasonCode != REPCORE.ReportProcessingErrorReasonCodeEnum.None)
             {
                 // The failed and complete audits are written only when the Started audit went out,
                 // so each audited job ends with a matching Started and Failed or Complete pair.
@@ -324,11 +331,11 @@ namespace REPEDIT
                 case Infra.TransitionID.CANCEL_TRNS: return "Cancel";
                 case Infra.TransitionID.SAVE_TRNS: return "Save";
                 case Infra.TransitionID.PRELIMINARY_SIGN_TRNS: return "Preliminary Sign";
-                case Infra.TransitionID.Return: return "Return";
-                case Infra.TransitionID.Correct: return "Correct";
-                case Infra.TransitionID.DoneCorrect: return "Done Correct";
-                case Infra.TransitionID.Reviewed: return "Reviewed";
-                case Infra.TransitionID.WetReadSign: return "WetRead Sign";
+                case Infra.TransitionID.RETURN: return "Return";
+                case Infra.TransitionID.CORRECT: return "Correct";
+                case Infra.TransitionID.DONE_CORRECT: return "Done Correct";
+                case Infra.TransitionID.REVIEWED: return "Reviewed";
+                case Infra.TransitionID.WET_READ: return "WetRead Sign";
                 case Infra.TransitionID.ApprovedSign: return "Approved Sign";
 
                 // Transitions not listed give an empty method name, so the audit text comes out as
@@ -692,7 +699,7 @@ namespace REPEDIT
             this.m_HasLinkedStudies = false;
             this.m_Progress = 0;
             this.m_ParentJob = null;
-            this.m_ProcessingErrorReasonCode = REPCORE.ReportProcessingErrorReasonCodeEnum.NoError;
+            this.m_ProcessingErrorReasonCode = REPCORE.ReportProcessingErrorReasonCodeEnum.None;
             this.NeedToSignDigitally = false;
             this.IsTransitionAvailableForBatch = false;
             this.SessionContextWrapper = null;
@@ -702,10 +709,10 @@ namespace REPEDIT
         {
             switch (processingErrorReasonCode)
             {
-                case REPCORE.ReportProcessingErrorReasonCodeEnum.NoError:
+                case REPCORE.ReportProcessingErrorReasonCodeEnum.None:
                     return string.Empty;
 
-                case REPCORE.ReportProcessingErrorReasonCodeEnum.StudyIsLockedByAnotherUser:
+                case REPCORE.ReportProcessingErrorReasonCodeEnum.SessionContextIsLockedByAnotherUser:
                     return string.Format("{0}", REPCORE.ReportProcessingErrorReasonCode.GetDescritpion(processingErrorReasonCode));
 
                 default:

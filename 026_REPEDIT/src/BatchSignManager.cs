@@ -1,4 +1,3 @@
-using Qualerex.Infra.LogMinfra.Replacement;
 using CFGLib;
 using Infra;
 using LNGM;
@@ -60,7 +59,7 @@ namespace REPEDIT
         /// </summary>
         public BatchSignManager(ReportingForm reportingForm, WL_IContext wlContext, IEditor iEditor, string loadLocalPath, bool risWithPACSReporting, DigitalSignatureManager digitalSignatureManager)
         {
-            Log.Debug(PackageID.BatchSign, "BatchSignManager() - entered");
+            Log.Debug(BatchSignPackageID.BatchSign, "BatchSignManager() - entered");
 
             m_ReportingForm = reportingForm;
 
@@ -70,7 +69,7 @@ namespace REPEDIT
             m_RISWithPACSReporting = risWithPACSReporting;
             m_DigitalSignatureManager = digitalSignatureManager;
 
-            Log.Debug(PackageID.BatchSign, "BatchSignManager() - initialized parameters");
+            Log.Debug(BatchSignPackageID.BatchSign, "BatchSignManager() - initialized parameters");
 
             CFG_ITree localUpManager = new UP_ManagerClass();
 
@@ -78,13 +77,13 @@ namespace REPEDIT
             // (0), and the user's AllowBatchSign right. If either is false, RunBatchSign only logs
             // an error and returns.
             this.m_bIsAllowedBatchSign = Convert.ToBoolean(localUpManager.get_DefaultIntValue("reports\\batch_sign\\support_batch_sign", 0)) && Infra.SecurityInterface.Instance.AllowBatchSign;
-            Log.Debug(PackageID.BatchSign, "BatchSignManager() - m_bIsAllowedBatchSign = " + this.m_bIsAllowedBatchSign.ToString());
+            Log.Debug(BatchSignPackageID.BatchSign, "BatchSignManager() - m_bIsAllowedBatchSign = " + this.m_bIsAllowedBatchSign.ToString());
 
             this.m_ExecuteDigitalSignitureOnMainThread = Convert.ToBoolean(localUpManager.get_DefaultIntValue("reports\\batch_sign\\execute_digital_signiture_on_main_thread", 1));
-            Log.Debug(PackageID.BatchSign, "BatchSignManager() - m_ExecuteDigitalSignitureOnMainThread = " + this.m_ExecuteDigitalSignitureOnMainThread.ToString());
+            Log.Debug(BatchSignPackageID.BatchSign, "BatchSignManager() - m_ExecuteDigitalSignitureOnMainThread = " + this.m_ExecuteDigitalSignitureOnMainThread.ToString());
 
             this.m_CheckDraftByWhenNotAllowedSigningOtherUserReport = Convert.ToBoolean(localUpManager.get_DefaultIntValue("reports\\batch_sign\\check_draft_by_when_not_allowed_signing_other_user", 0));
-            Log.Debug(PackageID.BatchSign, "BatchSignManager() - m_CheckDraftByWhenNotAllowedSigningOtherUserReport = " + this.m_CheckDraftByWhenNotAllowedSigningOtherUserReport.ToString());
+            Log.Debug(BatchSignPackageID.BatchSign, "BatchSignManager() - m_CheckDraftByWhenNotAllowedSigningOtherUserReport = " + this.m_CheckDraftByWhenNotAllowedSigningOtherUserReport.ToString());
 
             // Unknown mode values fall back to Normal, the same as "normal". The match ignores
             // case, so "Combined" and "COMBINED" both select Combined.
@@ -103,9 +102,9 @@ namespace REPEDIT
                     this.m_BatchSignDigitalSignatureMode = enBatchSignDigitalSignatureMode.Normal;
                     break;
             }
-            Log.Debug(PackageID.BatchSign, "BatchSignManager() - m_BatchSignDigitalSignatureMode = " + this.m_BatchSignDigitalSignatureMode.ToString());
+            Log.Debug(BatchSignPackageID.BatchSign, "BatchSignManager() - m_BatchSignDigitalSignatureMode = " + this.m_BatchSignDigitalSignatureMode.ToString());
 
-            Log.Debug(PackageID.BatchSign, "BatchSignManager() - complete");
+            Log.Debug(BatchSignPackageID.BatchSign, "BatchSignManager() - complete");
         }
 
         /// <summary>
@@ -117,29 +116,29 @@ namespace REPEDIT
         /// </summary>
         public void RunBatchSign(TransitionID transitionId)
         {
-            Log.Debug(PackageID.BatchSign, "RunBatchSign() - entered");
+            Log.Debug(BatchSignPackageID.BatchSign, "RunBatchSign() - entered");
 
             if (this.m_bIsAllowedBatchSign)
             {
                 // validate digital signature manager is not null on trying of batch sign
                 if (this.m_DigitalSignatureManager == null)
                 {
-                    Log.Error(PackageID.BatchSign, "RunBatchSign() - digital signature manager is null - aborting batch sign");
+                    Log.Error(BatchSignPackageID.BatchSign, "RunBatchSign() - digital signature manager is null - aborting batch sign");
 
-                    int tmp = (int)DLG_RESULT.OK;
+                    int tmp = (int)eDialogResult.OK;
                     string message = LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_DIGITAL_SIGNATURE_INIT_FAILED");
-                    UIHelper.Instance.MessageBox(string.Empty, (int)DLG_BUTTON.OK, message, (int)DLG_ICON.ERROR, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref tmp);
+                    UIHelper.Instance.MessageBox(string.Empty, (int)eMessageBoxType.OK, message, (int)DLG_ICON.ERROR, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref tmp);
                     return;
                 }
 
                 // validate digital signature manager is initialized successfully on trying of batch sign
                 if (this.m_DigitalSignatureManager.DigitalSignatureEnabled && !this.m_DigitalSignatureManager.DigitalsignatureInitialized)
                 {
-                    Log.Error(PackageID.BatchSign, "RunBatchSign() - digital signature manager is not initialized - aborting batch sign");
+                    Log.Error(BatchSignPackageID.BatchSign, "RunBatchSign() - digital signature manager is not initialized - aborting batch sign");
 
-                    int tmp = (int)DLG_RESULT.OK;
+                    int tmp = (int)eDialogResult.OK;
                     string message = LanguageSupport.Instance.GetMsgString("IDS_REP_BATCH_SIGN_DIGITAL_SIGNATURE_INIT_FAILED");
-                    UIHelper.Instance.MessageBox(string.Empty, (int)DLG_BUTTON.OK, message, (int)DLG_ICON.ERROR, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref tmp);
+                    UIHelper.Instance.MessageBox(string.Empty, (int)eMessageBoxType.OK, message, (int)DLG_ICON.ERROR, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref tmp);
                     return;
                 }
 
@@ -157,7 +156,7 @@ namespace REPEDIT
 
                     if (!result)
                     {
-                        Log.Debug(PackageID.BatchSign, "RunBatchSign() - user canceled or entered the wrong password for batch sign");
+                        Log.Debug(BatchSignPackageID.BatchSign, "RunBatchSign() - user canceled or entered the wrong password for batch sign");
                         return;
                     }
                 }
@@ -181,10 +180,10 @@ namespace REPEDIT
             }
             else
             {
-                Log.Error(PackageID.BatchSign, "RunBatchSign() - batch sign is not allowed for this user");
+                Log.Error(BatchSignPackageID.BatchSign, "RunBatchSign() - batch sign is not allowed for this user");
             }
 
-            Log.Debug(PackageID.BatchSign, "RunBatchSign() - complete");
+            Log.Debug(BatchSignPackageID.BatchSign, "RunBatchSign() - complete");
         }
 
         public void CloseBatchSign()
@@ -199,27 +198,27 @@ namespace REPEDIT
         /// </summary>
         private bool BeginDigitalSignTransaction(TransitionID transitionId)
         {
-            Log.Debug(PackageID.BatchSign, "BeginDigitalSignTransaction() - entered");
+            Log.Debug(BatchSignPackageID.BatchSign, "BeginDigitalSignTransaction() - entered");
 
             if (this.m_DigitalSignatureManager == null)
             {
-                Log.Error(PackageID.BatchSign, "BeginDigitalSignTransaction() - digital signature manager is null  - aborting batch sign");
+                Log.Error(BatchSignPackageID.BatchSign, "BeginDigitalSignTransaction() - digital signature manager is null  - aborting batch sign");
                 return false;
             }
 
             if (this.m_DigitalSignatureManager.DigitalSignatureEnabled && !this.m_DigitalSignatureManager.DigitalsignatureInitialized)
             {
-                Log.Error(PackageID.BatchSign, "BeginDigitalSignTransaction() - digital signature manager is not initialized  - aborting batch sign");
+                Log.Error(BatchSignPackageID.BatchSign, "BeginDigitalSignTransaction() - digital signature manager is not initialized  - aborting batch sign");
                 return false;
             }
 
             if (this.m_DigitalSignatureManager.DigitalSignatureEnabled && Workflow.Workflow.Instance.IsTransitionExistsForDigitalSign(transitionId) && !this.m_DigitalSignatureManager.BeginBatchSignTransaction())
             {
-                Log.Error(PackageID.BatchSign, "BeginDigitalSignTransaction() - failed to begin transaction");
+                Log.Error(BatchSignPackageID.BatchSign, "BeginDigitalSignTransaction() - failed to begin transaction");
                 return false;
             }
 
-            Log.Debug(PackageID.BatchSign, "BeginDigitalSignTransaction() - complete successfully");
+            Log.Debug(BatchSignPackageID.BatchSign, "BeginDigitalSignTransaction() - complete successfully");
             return true;
         }
 
@@ -229,27 +228,27 @@ namespace REPEDIT
         /// </summary>
         private bool EndDigitalSignTransaction(TransitionID transitionId)
         {
-            Log.Debug(PackageID.BatchSign, "EndDigitalSignTransaction() - entered");
+            Log.Debug(BatchSignPackageID.BatchSign, "EndDigitalSignTransaction() - entered");
 
             if (this.m_DigitalSignatureManager == null)
             {
-                Log.Error(PackageID.BatchSign, "EndDigitalSignTransaction() - digital signature manager is null  - aborting batch sign");
+                Log.Error(BatchSignPackageID.BatchSign, "EndDigitalSignTransaction() - digital signature manager is null  - aborting batch sign");
                 return false;
             }
 
             if (this.m_DigitalSignatureManager.DigitalSignatureEnabled && !this.m_DigitalSignatureManager.DigitalsignatureInitialized)
             {
-                Log.Error(PackageID.BatchSign, "EndDigitalSignTransaction() - digital signature manager is not initialized  - aborting batch sign");
+                Log.Error(BatchSignPackageID.BatchSign, "EndDigitalSignTransaction() - digital signature manager is not initialized  - aborting batch sign");
                 return false;
             }
 
             if (this.m_DigitalSignatureManager.DigitalSignatureEnabled && Workflow.Workflow.Instance.IsTransitionExistsForDigitalSign(transitionId) && !this.m_DigitalSignatureManager.EndBatchSignTransaction())
             {
-                Log.Error(PackageID.BatchSign, "EndDigitalSignTransaction() - failed to end transaction");
+                Log.Error(BatchSignPackageID.BatchSign, "EndDigitalSignTransaction() - failed to end transaction");
                 return false;
             }
 
-            Log.Debug(PackageID.BatchSign, "EndDigitalSignTransaction() - complete successfully");
+            Log.Debug(BatchSignPackageID.BatchSign, "EndDigitalSignTransaction() - complete successfully");
             return true;
         }
 
@@ -263,7 +262,7 @@ namespace REPEDIT
             BatchSignParameters batchSignParameters = (BatchSignParameters)e.Argument;
             BatchSignBackgroundWorker worker = (BatchSignBackgroundWorker)sender;
 
-            Log.Debug(PackageID.BatchSign, "DoBatchSign() event - entered with " + batchSignParameters.WorklistContextWrapper.StudyCount.ToString() + " studies, and transition " + batchSignParameters.TransitionId.ToString());
+            Log.Debug(BatchSignPackageID.BatchSign, "DoBatchSign() event - entered with " + batchSignParameters.WorklistContextWrapper.StudyCount.ToString() + " studies, and transition " + batchSignParameters.TransitionId.ToString());
 
             e.Result = true;
             e.Cancel = false;
@@ -273,7 +272,7 @@ namespace REPEDIT
             stopwatch.Restart();
             CreateBatchContainer(worker, batchSignParameters);
             stopwatch.Stop();
-            Log.Notice(PackageID.BatchSign, "DoBatchSign() event - === CreateBatchContainer === elapsed (ms) = " + stopwatch.ElapsedMilliseconds.ToString());
+            Log.Notice(BatchSignPackageID.BatchSign, "DoBatchSign() event - === CreateBatchContainer === elapsed (ms) = " + stopwatch.ElapsedMilliseconds.ToString());
 
             // CreateBatchContainer sets the container to null when any error escapes the per-study
             // handling.
@@ -287,14 +286,14 @@ namespace REPEDIT
             stopwatch.Restart();
             e.Result = this.ProcessBatchContainer();
             stopwatch.Stop();
-            Log.Notice(PackageID.BatchSign, "DoBatchSign() event - === ProcessBatchContainer === elapsed (ms) = " + stopwatch.ElapsedMilliseconds.ToString());
+            Log.Notice(BatchSignPackageID.BatchSign, "DoBatchSign() event - === ProcessBatchContainer === elapsed (ms) = " + stopwatch.ElapsedMilliseconds.ToString());
 
             if (worker.CancellationPending)
             {
                 e.Cancel = true;
             }
 
-            Log.Debug(PackageID.BatchSign, "DoBatchSign() event - complete");
+            Log.Debug(BatchSignPackageID.BatchSign, "DoBatchSign() event - complete");
         }
 
         /// <summary>
@@ -304,7 +303,7 @@ namespace REPEDIT
         /// </summary>
         private void CreateBatchContainer(BatchSignBackgroundWorker worker, BatchSignParameters batchSignParameters)
         {
-            Log.Debug(PackageID.BatchSign, "CreateBatchContainer() - entered with " + batchSignParameters.WorklistContextWrapper.StudyCount.ToString() + " studies, and transition " + batchSignParameters.TransitionId.ToString());
+            Log.Debug(BatchSignPackageID.BatchSign, "CreateBatchContainer() - entered with " + batchSignParameters.WorklistContextWrapper.StudyCount.ToString() + " studies, and transition " + batchSignParameters.TransitionId.ToString());
 
             try
             {
@@ -312,7 +311,7 @@ namespace REPEDIT
                 m_BatchSignContainer = new BatchSignContainer(batchSignParameters.WorklistContextWrapper, batchSignParameters.TransitionId);
                 m_BatchSignContainer.Worker = worker;
                 m_BatchSignContainer.ReportingForm = this.m_ReportingForm;
-                m_BatchSignContainer.IProcessingDocumentFactory = this.m_IEditor;
+                m_BatchSignContainer.IProcessingDocumentFactory = (IProcessingDocumentFactory)this.m_IEditor;
                 m_BatchSignContainer.LoadLocalPath = this.m_LoadLocalPath;
                 m_BatchSignContainer.RISWithPACSReporting = this.m_RISWithPACSReporting;
                 m_BatchSignContainer.DigitalSignatureManager = this.m_DigitalSignatureManager;
@@ -320,14 +319,14 @@ namespace REPEDIT
                 m_BatchSignContainer.BatchSignDigitalSignatureMode = this.m_BatchSignDigitalSignatureMode;
                 m_BatchSignContainer.CurrentWorkflowConfigurationName = Workflow.Workflow.Instance.CurrentConfigurationName;
 
-                Log.Debug(PackageID.BatchSign, "CreateBatchContainer() - initialized container properties");
+                Log.Debug(BatchSignPackageID.BatchSign, "CreateBatchContainer() - initialized container properties");
 
                 string userId = batchSignParameters.WorklistContextWrapper.User;
 
                 // fill job for each report
                 for (int i = 0; i < batchSignParameters.WorklistContextWrapper.StudyCount; i++)
                 {
-                    Log.Debug(PackageID.BatchSign, "CreateBatchContainer() - starting to create processing job " + (i+1).ToString() + " of " + batchSignParameters.WorklistContextWrapper.StudyCount.ToString());
+                    Log.Debug(BatchSignPackageID.BatchSign, "CreateBatchContainer() - starting to create processing job " + (i+1).ToString() + " of " + batchSignParameters.WorklistContextWrapper.StudyCount.ToString());
 
                     bool valid = true;
 
@@ -358,14 +357,14 @@ namespace REPEDIT
                     }
                     catch (Exception ex)
                     {
-                        Log.Error(PackageID.BatchSign, "CreateBatchContainer() - failed to create processing job", ex);
+                        Log.Error(BatchSignPackageID.BatchSign, "CreateBatchContainer() - failed to create processing job", ex);
                         valid = false;
                     }
                     
                     if (valid)
                     {
                         m_BatchSignContainer.BatchSignJobs.Add(batchSignJob);
-                        Log.Debug(PackageID.BatchSign, "CreateBatchContainer() - created processing job with id=" + batchSignJob.Id.ToString() +
+                        Log.Debug(BatchSignPackageID.BatchSign, "CreateBatchContainer() - created processing job with id=" + batchSignJob.Id.ToString() +
                                                        ", PatientName=" + batchSignJob.PatientName +
                                                        " , AccessionNumber=" + batchSignJob.AccessionNumber +
                                                        " , status=" + batchSignJob.Status +
@@ -389,10 +388,10 @@ namespace REPEDIT
             catch (Exception ex)
             {
                 m_BatchSignContainer = null;
-                Log.Error(PackageID.BatchSign, "CreateBatchContainer() - failed to create batch sign container", ex);
+                Log.Error(BatchSignPackageID.BatchSign, "CreateBatchContainer() - failed to create batch sign container", ex);
             }
 
-            Log.Debug(PackageID.BatchSign, "CreateBatchContainer() - complete");
+            Log.Debug(BatchSignPackageID.BatchSign, "CreateBatchContainer() - complete");
         }
 
         /// <summary>
@@ -404,15 +403,15 @@ namespace REPEDIT
         /// </summary>
         private void CheckIfTransitionAvailableForBatchSign(TransitionID transitionID, BatchSignJob job, Report report, string userId)
         {
-            Log.Debug(PackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - entered");
+            Log.Debug(BatchSignPackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - entered");
 
             job.IsTransitionAvailableForBatch = Workflow.Workflow.Instance.IsTransitionAvailableForBatchSign(transitionID, job.Status);
             if (!job.IsTransitionAvailableForBatch)
             {
                 job.ProcessingStatus = ProcessingStatusEnum.Ignoring;
-                job.ProcessingErrorReasonCode = ReportProcessingErrorReasonCodeEnum.TransitionNotAvaliableForTransitionAndState;
+                job.ProcessingErrorReasonCode = ReportProcessingErrorReasonCodeEnum.TransitionIsNotAllowedForBatchSign;
 
-                Log.Warning(PackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - transition is not allowed for batch sign, will be ignored [StudyInstanceUID=" + job.StudyInstanceUID + "]");
+                Log.Warning(BatchSignPackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - transition is not allowed for batch sign, will be ignored [StudyInstanceUID=" + job.StudyInstanceUID + "]");
             }
             else
             {
@@ -421,9 +420,9 @@ namespace REPEDIT
                 if (!job.IsTransitionAvailableForBatch)
                 {
                     job.ProcessingStatus = ProcessingStatusEnum.Ignoring;
-                    job.ProcessingErrorReasonCode = ReportProcessingErrorReasonCodeEnum.TransitionNotAvaliableForEdit;
+                    job.ProcessingErrorReasonCode = ReportProcessingErrorReasonCodeEnum.TransitionIsNotAllowedForEdit;
 
-                    Log.Warning(PackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - transition is not allowed edit, will be ignored [StudyInstanceUID=" + job.StudyInstanceUID + "]");
+                    Log.Warning(BatchSignPackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - transition is not allowed edit, will be ignored [StudyInstanceUID=" + job.StudyInstanceUID + "]");
                 }
                 else
                 {
@@ -433,9 +432,9 @@ namespace REPEDIT
                     {
                         job.IsTransitionAvailableForBatch = false;
                         job.ProcessingStatus = ProcessingStatusEnum.Ignoring;
-                        job.ProcessingErrorReasonCode = ReportProcessingErrorReasonCodeEnum.AddendumReportsNotSupportBatchSign;
+                        job.ProcessingErrorReasonCode = ReportProcessingErrorReasonCodeEnum.BatchSignIsNotAllowedForReportsWithAddendum;
 
-                        Log.Warning(PackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - transition is not allowed for addendum reports, will be ignored [StudyInstanceUID=" + job.StudyInstanceUID + "]");
+                        Log.Warning(BatchSignPackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - transition is not allowed for addendum reports, will be ignored [StudyInstanceUID=" + job.StudyInstanceUID + "]");
                     }
 
                     // validate that the report is not having a draft report
@@ -448,9 +447,9 @@ namespace REPEDIT
                             if (!job.IsTransitionAvailableForBatch)
                             {
                                 job.ProcessingStatus = ProcessingStatusEnum.Ignoring;
-                                job.ProcessingErrorReasonCode = ReportProcessingErrorReasonCodeEnum.DraftReportsNotSupportBatchSign;
+                                job.ProcessingErrorReasonCode = ReportProcessingErrorReasonCodeEnum.TransitionIsNotAllowedForDraftReport;
 
-                                Log.Warning(PackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - transition is not allowed for reports with Draft, will be ignored [StudyInstanceUID=" + job.StudyInstanceUID + "]");
+                                Log.Warning(BatchSignPackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - transition is not allowed for reports with Draft, will be ignored [StudyInstanceUID=" + job.StudyInstanceUID + "]");
                             }
                         }
                     }
@@ -500,15 +499,15 @@ namespace REPEDIT
                         {
                             job.IsTransitionAvailableForBatch = false;
                             job.ProcessingStatus = ProcessingStatusEnum.Ignoring;
-                            job.ProcessingErrorReasonCode = ReportProcessingErrorReasonCodeEnum.NoPermissionToProcessReportsOfOtherUsers;
+                            job.ProcessingErrorReasonCode = ReportProcessingErrorReasonCodeEnum.UserIsNotAllowedToSignReportsOfOtherUsers;
 
-                            Log.Warning(PackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - the report was signed by " + userIdToValidate + ", you are not allowed to perform batch sign on reports of other users, will be ignored [StudyInstanceUID=" + job.StudyInstanceUID + "]");
+                            Log.Warning(BatchSignPackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - the report was signed by " + userIdToValidate + ", you are not allowed to perform batch sign on reports of other users, will be ignored [StudyInstanceUID=" + job.StudyInstanceUID + "]");
                         }
                     }
                 }
             }
 
-            Log.Debug(PackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - complete");
+            Log.Debug(BatchSignPackageID.BatchSign, "CheckIfTransitionAvailableForBatchSign() - complete");
         }
 
         /// <summary>
@@ -519,7 +518,7 @@ namespace REPEDIT
         /// </summary>
         private void ValidateLinkedStudiesInBatchContainer()
         {
-            Log.Debug(PackageID.BatchSign, "ValidateLinkedStudiesInBatchContainer() - entered");
+            Log.Debug(BatchSignPackageID.BatchSign, "ValidateLinkedStudiesInBatchContainer() - entered");
 
             foreach (BatchSignJob job in this.m_BatchSignContainer.BatchSignJobs)
             {
@@ -535,7 +534,7 @@ namespace REPEDIT
                 }
             }
 
-            Log.Debug(PackageID.BatchSign, "ValidateLinkedStudiesInBatchContainer() - completed");
+            Log.Debug(BatchSignPackageID.BatchSign, "ValidateLinkedStudiesInBatchContainer() - completed");
         }
 
         /// <summary>
@@ -570,7 +569,7 @@ namespace REPEDIT
         /// </summary>
         private bool ProcessBatchContainer()
         {
-            Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - entered");
+            Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - entered");
 
             bool result = true;
 
@@ -586,7 +585,7 @@ namespace REPEDIT
                 {
                     // Only parent or unlinked jobs that passed the checks are counted. This count
                     // is the number every stage thread waits for.
-                    if (batchSignJob.IsTransitionAvailableForBatch && batchSignJob.ProcessingStatus == ProcessingStatusEnum.Pending && batchSignJob.ParentJob == null)
+                    if (batchSignJob.IsTransitionAvailableForBatch && batchSignJob.ProcessingStatus == ProcessingStatusEnum.Idle && batchSignJob.ParentJob == null)
                     {
                         numberOfProcessingJobs++;
                         preparationQueue.Enqueue(batchSignJob);
@@ -602,7 +601,7 @@ namespace REPEDIT
                     {
                         int processedJobsCounter = 0;
 
-                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - preparation thread started");
+                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - preparation thread started");
 
                         while (true)
                         {
@@ -622,7 +621,7 @@ namespace REPEDIT
 
                                     BatchSignJob batchSignJob = preparationQueue.Dequeue() as BatchSignJob;
 
-                                    Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - preparation thread received job id : " + batchSignJob.Id.ToString());
+                                    Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - preparation thread received job id : " + batchSignJob.Id.ToString());
 
                                     // check cancelation with dialog
                                     this.check_cancellation_request();
@@ -638,7 +637,7 @@ namespace REPEDIT
                                     // Cancellation is checked once per job, at each stage. Jobs
                                     // already in flight are canceled at their next stage, and
                                     // their resources are released there.
-                                    if (cancellationPending && batchSignJob.ProcessingStatus == ProcessingStatusEnum.Pending)
+                                    if (cancellationPending && batchSignJob.ProcessingStatus == ProcessingStatusEnum.Idle)
                                     {
                                         // release job resources
                                         BatchSignHelper.Instance.ReleaseJobResources(batchSignJob);
@@ -650,11 +649,11 @@ namespace REPEDIT
 
                                         needToCalculateNumberOfJobsCompleted = true;
 
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - preparation thread canceled job Id : " + batchSignJob.Id.ToString());
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - preparation thread canceled job Id : " + batchSignJob.Id.ToString());
                                     }
 
                                     // validate job is still pending
-                                    if (batchSignJob.ProcessingStatus == ProcessingStatusEnum.Pending)
+                                    if (batchSignJob.ProcessingStatus == ProcessingStatusEnum.Idle)
                                     {
                                         batchSignJob.ProcessingStatus = ProcessingStatusEnum.Processing;
                                         UpdateReportProgress(needToCalculateNumberOfJobsCompleted);
@@ -671,9 +670,9 @@ namespace REPEDIT
                                                                             this.m_BatchSignContainer.DigitalSignatureManager,
                                                                             this.m_BatchSignContainer.CurrentWorkflowConfigurationName);
 
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - preparation thread completed to prepare job Id : " + batchSignJob.Id.ToString());
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - preparation thread completed to prepare job Id : " + batchSignJob.Id.ToString());
 
-                                        if (batchSignJob.ProcessingErrorReasonCode != ReportProcessingErrorReasonCodeEnum.NoError)
+                                        if (batchSignJob.ProcessingErrorReasonCode != ReportProcessingErrorReasonCodeEnum.None)
                                         {
                                             result = false;
                                             batchSignJob.Progress = 100;
@@ -687,13 +686,13 @@ namespace REPEDIT
                                     }
                                     else
                                     {
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - preparation thread ignored job Id : " + batchSignJob.Id.ToString() + " - it is not on processing status.");
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - preparation thread ignored job Id : " + batchSignJob.Id.ToString() + " - it is not on processing status.");
                                     }
 
                                     // Passed on even when canceled or failed, to keep the next
                                     // stage's count complete.
                                     renderingQueue.Enqueue(batchSignJob);
-                                    Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - preparation thread passing job Id : " + batchSignJob.Id.ToString() + " to rendering queue.");
+                                    Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - preparation thread passing job Id : " + batchSignJob.Id.ToString() + " to rendering queue.");
 
                                     // update report progress
                                     UpdateReportProgress(needToCalculateNumberOfJobsCompleted);
@@ -705,7 +704,7 @@ namespace REPEDIT
                                 }
                             }
                         }
-                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - preparation thread completed");
+                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - preparation thread completed");
                     });
                 preparationThread.Start();
 
@@ -715,7 +714,7 @@ namespace REPEDIT
                     {
                         int processedJobsCounter = 0;
 
-                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - rendering thread started");
+                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - rendering thread started");
 
                         while (true)
                         {
@@ -736,7 +735,7 @@ namespace REPEDIT
 
                                     BatchSignJob batchSignJob = renderingQueue.Dequeue() as BatchSignJob;
 
-                                    Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - rendering thread received job id : " + batchSignJob.Id.ToString());
+                                    Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - rendering thread received job id : " + batchSignJob.Id.ToString());
 
                                     // check cancelation
                                     this.check_cancellation_request();
@@ -761,7 +760,7 @@ namespace REPEDIT
 
                                         needToCalculateNumberOfJobsCompleted = true;
 
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - rendering thread canceled job Id : " + batchSignJob.Id.ToString());
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - rendering thread canceled job Id : " + batchSignJob.Id.ToString());
                                     }
 
                                     // validate job is not terminated with error
@@ -770,9 +769,9 @@ namespace REPEDIT
                                         // do job
                                         BatchSignHelper.Instance.RenderJob(batchSignJob, this.m_BatchSignContainer.TransitionId);
 
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - rendering thread completed to render job Id : " + batchSignJob.Id.ToString());
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - rendering thread completed to render job Id : " + batchSignJob.Id.ToString());
 
-                                        if (batchSignJob.ProcessingErrorReasonCode != ReportProcessingErrorReasonCodeEnum.NoError)
+                                        if (batchSignJob.ProcessingErrorReasonCode != ReportProcessingErrorReasonCodeEnum.None)
                                         {
                                             result = false;
                                             batchSignJob.Progress = 100;
@@ -786,13 +785,13 @@ namespace REPEDIT
                                     }
                                     else
                                     {
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - rendering thread ignored job Id : " + batchSignJob.Id.ToString() + " - it is not on processing status.");
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - rendering thread ignored job Id : " + batchSignJob.Id.ToString() + " - it is not on processing status.");
                                     }
 
                                     // Passed on even when canceled or failed, to keep the digital
                                     // signature stage's count complete.
                                     digitalSignatureQueue.Enqueue(batchSignJob);
-                                    Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - rendering thread passing job Id : " + batchSignJob.Id.ToString() + " to digital signature queue.");
+                                    Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - rendering thread passing job Id : " + batchSignJob.Id.ToString() + " to digital signature queue.");
 
                                     // update report progress
                                     UpdateReportProgress(needToCalculateNumberOfJobsCompleted);
@@ -804,7 +803,7 @@ namespace REPEDIT
                                 }
                             }
                         }
-                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - rendering thread completed");
+                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - rendering thread completed");
                     });
                 renderingThread.Start();
 
@@ -819,7 +818,7 @@ namespace REPEDIT
 
                             int processedJobsCounter = 0;
 
-                            Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread started");
+                            Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread started");
 
                             while (true)
                             {
@@ -855,12 +854,12 @@ namespace REPEDIT
                                             // canceled, set canceled
                                             batchSignJob.ProcessingStatus = ProcessingStatusEnum.Canceled;
 
-                                            Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread canceled job Id : " + batchSignJob.Id.ToString());
+                                            Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread canceled job Id : " + batchSignJob.Id.ToString());
 
                                             needToCalculateNumberOfJobsCompleted = true;
 
                                             savingQueue.Enqueue(batchSignJob);
-                                            Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread passing job Id : " + batchSignJob.Id.ToString() + " to saving queue.");
+                                            Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread passing job Id : " + batchSignJob.Id.ToString() + " to saving queue.");
                                         }
                                     }
                                     else if (this.m_BatchSignContainer.BatchSignDigitalSignatureMode == enBatchSignDigitalSignatureMode.Combined)
@@ -868,14 +867,14 @@ namespace REPEDIT
                                         // digital sign jobs
                                         BatchSignHelper.Instance.DigitalSignJobs(combinedDigitalSignatureBatchSignJobs, this.m_BatchSignContainer.ExecuteDigitalSignitureOnMainThread, this.m_BatchSignContainer.ReportingForm, this.m_BatchSignContainer.DigitalSignatureManager);
 
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread completed to sign digitally combined jobs");
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread completed to sign digitally combined jobs");
 
                                         // update batch sign jobs
                                         foreach (BatchSignJob batchSignJob in combinedDigitalSignatureBatchSignJobs)
                                         {
-                                            Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread completed to sign digitally job Id : " + batchSignJob.Id.ToString());
+                                            Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread completed to sign digitally job Id : " + batchSignJob.Id.ToString());
 
-                                            if (batchSignJob.ProcessingErrorReasonCode != ReportProcessingErrorReasonCodeEnum.NoError)
+                                            if (batchSignJob.ProcessingErrorReasonCode != ReportProcessingErrorReasonCodeEnum.None)
                                             {
                                                 result = false;
                                                 batchSignJob.Progress = 100;
@@ -888,7 +887,7 @@ namespace REPEDIT
                                             }
 
                                             savingQueue.Enqueue(batchSignJob);
-                                            Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread passing job Id : " + batchSignJob.Id.ToString() + " to saving queue.");
+                                            Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread passing job Id : " + batchSignJob.Id.ToString() + " to saving queue.");
                                         }
 
                                         // update report progress
@@ -907,7 +906,7 @@ namespace REPEDIT
                                         processedJobsCounter++;
 
                                         BatchSignJob batchSignJob = digitalSignatureQueue.Dequeue() as BatchSignJob;
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread received job id : " + batchSignJob.Id.ToString());
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread received job id : " + batchSignJob.Id.ToString());
 
                                         // check cancelation
                                         this.check_cancellation_request();
@@ -930,7 +929,7 @@ namespace REPEDIT
                                             // canceled, set canceled
                                             batchSignJob.ProcessingStatus = ProcessingStatusEnum.Canceled;
 
-                                            Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread canceled job Id : " + batchSignJob.Id.ToString());
+                                            Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread canceled job Id : " + batchSignJob.Id.ToString());
 
                                             needToCalculateNumberOfJobsCompleted = true;
                                         }
@@ -949,16 +948,16 @@ namespace REPEDIT
                                                     passJobToSavingQueue = false;
 
                                                     combinedDigitalSignatureBatchSignJobs.Add(batchSignJob);
-                                                    Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread accumulating job Id : " + batchSignJob.Id.ToString() + " for combined digital signature.");
+                                                    Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread accumulating job Id : " + batchSignJob.Id.ToString() + " for combined digital signature.");
                                                 }
                                                 else
                                                 {
                                                     // do job
                                                     BatchSignHelper.Instance.DigitalSignJob(batchSignJob, this.m_BatchSignContainer.ExecuteDigitalSignitureOnMainThread, this.m_BatchSignContainer.ReportingForm, this.m_BatchSignContainer.DocumentCreationType);
 
-                                                    Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread completed to sign digitally job Id : " + batchSignJob.Id.ToString());
+                                                    Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread completed to sign digitally job Id : " + batchSignJob.Id.ToString());
 
-                                                    if (batchSignJob.ProcessingErrorReasonCode != ReportProcessingErrorReasonCodeEnum.NoError)
+                                                    if (batchSignJob.ProcessingErrorReasonCode != ReportProcessingErrorReasonCodeEnum.None)
                                                     {
                                                         result = false;
                                                         batchSignJob.Progress = 100;
@@ -977,18 +976,18 @@ namespace REPEDIT
                                                 // reaches 75 and continues, so it is saved like the
                                                 // signed ones.
                                                 batchSignJob.Progress = 75;
-                                                Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread ignored job Id : " + batchSignJob.Id.ToString() + " - does not need to sign digitally.");
+                                                Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread ignored job Id : " + batchSignJob.Id.ToString() + " - does not need to sign digitally.");
                                             }
                                         }
                                         else
                                         {
-                                            Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread ignored job Id : " + batchSignJob.Id.ToString() + " - it is not on processing status.");
+                                            Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread ignored job Id : " + batchSignJob.Id.ToString() + " - it is not on processing status.");
                                         }
 
                                         if (passJobToSavingQueue)
                                         {
                                             savingQueue.Enqueue(batchSignJob);
-                                            Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread passing job Id : " + batchSignJob.Id.ToString() + " to saving queue.");
+                                            Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread passing job Id : " + batchSignJob.Id.ToString() + " to saving queue.");
 
                                             // update report progress
                                             UpdateReportProgress(needToCalculateNumberOfJobsCompleted);
@@ -1001,7 +1000,7 @@ namespace REPEDIT
                                     }
                                 }
                             }
-                            Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - digital signature thread completed");
+                            Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - digital signature thread completed");
                         });
                 digitalSignatureThread.Start();
 
@@ -1011,7 +1010,7 @@ namespace REPEDIT
                     {
                         int processedJobsCounter = 0;
 
-                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - saving thread started");
+                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - saving thread started");
 
                         while (true)
                         {
@@ -1031,7 +1030,7 @@ namespace REPEDIT
                                     processedJobsCounter++;
 
                                     BatchSignJob batchSignJob = savingQueue.Dequeue() as BatchSignJob;
-                                    Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - saving thread received job id : " + batchSignJob.Id.ToString());
+                                    Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - saving thread received job id : " + batchSignJob.Id.ToString());
 
                                     // check cancelation
                                     this.check_cancellation_request();
@@ -1054,7 +1053,7 @@ namespace REPEDIT
                                         // canceled, set canceled
                                         batchSignJob.ProcessingStatus = ProcessingStatusEnum.Canceled;
 
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - saving thread canceled job Id : " + batchSignJob.Id.ToString());
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - saving thread canceled job Id : " + batchSignJob.Id.ToString());
 
                                         needToCalculateNumberOfJobsCompleted = true;
                                     }
@@ -1064,25 +1063,25 @@ namespace REPEDIT
                                     {
                                         // notify RIS for batch sign start signing
                                         BatchSignHelper.Instance.RaiseStartSigningEvent(batchSignJob, this.m_BatchSignContainer.ReportingForm);
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - saving thread notified RIS that saving started for job Id : " + batchSignJob.Id.ToString());
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - saving thread notified RIS that saving started for job Id : " + batchSignJob.Id.ToString());
 
                                         // save job
                                         BatchSignHelper.Instance.SaveJob(batchSignJob, this.m_BatchSignContainer.TransitionId);
 
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - saving thread completed to save job Id : " + batchSignJob.Id.ToString());
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - saving thread completed to save job Id : " + batchSignJob.Id.ToString());
 
                                         // notify RIS for batch sign end signing
                                         BatchSignHelper.Instance.RaiseEndSigningEvent(batchSignJob, this.m_BatchSignContainer.ReportingForm);
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - saving thread notified RIS that saving ended for job Id : " + batchSignJob.Id.ToString());
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - saving thread notified RIS that saving ended for job Id : " + batchSignJob.Id.ToString());
 
                                         // release job resources
                                         BatchSignHelper.Instance.ReleaseJobResources(batchSignJob);
 
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - saving thread released resources for job Id : " + batchSignJob.Id.ToString());
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - saving thread released resources for job Id : " + batchSignJob.Id.ToString());
 
                                         batchSignJob.Progress = 100;
 
-                                        if (batchSignJob.ProcessingErrorReasonCode != ReportProcessingErrorReasonCodeEnum.NoError)
+                                        if (batchSignJob.ProcessingErrorReasonCode != ReportProcessingErrorReasonCodeEnum.None)
                                         {
                                             result = false;
                                             batchSignJob.ProcessingStatus = ProcessingStatusEnum.Failure;
@@ -1096,7 +1095,7 @@ namespace REPEDIT
                                     }
                                     else
                                     {
-                                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - saving thread ignored job Id : " + batchSignJob.Id.ToString() + " - it is not on processing status.");
+                                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - saving thread ignored job Id : " + batchSignJob.Id.ToString() + " - it is not on processing status.");
                                     }
 
                                     // update report progress
@@ -1109,7 +1108,7 @@ namespace REPEDIT
                                 }
                             }
                         }
-                        Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - saving thread completed");
+                        Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - saving thread completed");
                     });
                 savingThread.Start();
 
@@ -1121,13 +1120,13 @@ namespace REPEDIT
             }
             else
             {
-                Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - there are no valid jobs for processing.");
+                Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - there are no valid jobs for processing.");
             }
 
             // final report progress update
             this.UpdateReportProgress(true);
 
-            Log.Debug(PackageID.BatchSign, "ProcessBatchContainer() - completed");
+            Log.Debug(BatchSignPackageID.BatchSign, "ProcessBatchContainer() - completed");
 
             return result;
         }

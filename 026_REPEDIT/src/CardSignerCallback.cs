@@ -21,7 +21,7 @@ namespace REPEDIT
         public bool callbackAborted { get; set; } //If the PIN dialog box is opened and user cancel his action, callbackAborted will take place to true.
         public override int GetPINCode(ref string pinCode, int errorCode)
         {
-            Log.Debug(PackageID.UL, "GetPINCode entered, errorCode=" + errorCode.ToString());
+            Log.Debug(PackageID.REPEDIT, "GetPINCode entered, errorCode=" + errorCode.ToString());
             // Reset on every call so a cancel from an earlier attempt does not stick after a later
             // one succeeds.
             callbackAborted = false;
@@ -46,7 +46,7 @@ namespace REPEDIT
                 {
                     callbackAborted = true;
                 }
-                Log.Debug(PackageID.UL, "GetPINCode ended, res=" + res.ToString());
+                Log.Debug(PackageID.REPEDIT, "GetPINCode ended, res=" + res.ToString());
 
                 return res;
             }

@@ -34,8 +34,14 @@ namespace REPEDIT
     /// <param name="bAlwaysApplyNeutralColors">true - if neutral color codings are always applied</param>
     /// <param name="helper">Contains path translation functions for CFG database access</param>
     public ColorCodingConfigurationImp(ColorCodingContainer colorCodingContainer, bool bApplyColorCoding, Color neutralBackgroundColor, Color neutralTextColor, bool bAlwaysApplyNeutralColors, EditorConfigurationHelper helper)
-      :base(colorCodingContainer, bApplyColorCoding, neutralBackgroundColor, neutralTextColor, bAlwaysApplyNeutralColors)
+      :base(REPCORE.EditorConfigurationBuilder.BuildColorCodingConfiguration(EditorConfigurationBuilder.CoreHelper(helper)))
     {
+      // The values this builder read replace those of the section REPCORE built.
+      ColorCodingContainer = colorCodingContainer;
+      ApplyColorCoding = bApplyColorCoding;
+      NeutralBackgroundColor = neutralBackgroundColor;
+      NeutralTextColor = neutralTextColor;
+      AlwaysApplyNeutralColors = bAlwaysApplyNeutralColors;
       // Paths are translated with the helper's role and names, so settings are written for the
       // same user, group or machine the helper was built for.
       m_helper = helper;
@@ -70,6 +76,24 @@ namespace REPEDIT
       // The base value is updated after the store write, so a failed write leaves the previous
       // setting in place.
       base.ApplyColorCoding = value;
+    }
+
+    public override void WriteChangeBackgroundDuringRecord(bool isChangeBackgroundDuringRecord)
+    {
+      m_cfg.set_IntValue(m_helper.TranslatePath("editor\\color_coding\\change_background_color_during_record"), Convert.ToInt32(isChangeBackgroundDuringRecord));
+      base.ChangeBackgroundDuringRecord = isChangeBackgroundDuringRecord;
+    }
+
+    public override void WriteRecordingBackgroundColor(Color recordingBackgroundColor)
+    {
+      m_cfg.set_Value(m_helper.TranslatePath("editor\\color_coding\\recording_background_color"), recordingBackgroundColor.Name);
+      base.RecordingBackgroundColor = recordingBackgroundColor;
+    }
+
+    public override void WriteInverseSelectionBackgroundColor(enSelectionBackgroundColor selectionColorMode)
+    {
+      m_cfg.set_Value(m_helper.TranslatePath("editor\\color_coding\\inverse_selection_background_color"), selectionColorMode.ToString());
+      base.InverseSelectionBackgroundColor = selectionColorMode;
     }
 
     #endregion

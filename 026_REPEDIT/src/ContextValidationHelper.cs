@@ -58,7 +58,7 @@ namespace REPEDIT
 
       if (context == IntPtr.Zero)
       {
-        Log.Error((PackageID)REPEDIT_TRACK_MASKS.REPEDIT_BasicInfo, "ValidateContext() was called with an invalid context.");
+        Log.Error(PackageID.REPEDIT, "ValidateContext() was called with an invalid context.");
         return false;
       }
 
@@ -71,7 +71,7 @@ namespace REPEDIT
       }
       catch
       {
-        Log.Error((PackageID)REPEDIT_TRACK_MASKS.REPEDIT_BasicInfo, "ValidateContext() was called with an invalid context.");
+        Log.Error(PackageID.REPEDIT, "ValidateContext() was called with an invalid context.");
         return false;
       }
 
@@ -132,7 +132,7 @@ namespace REPEDIT
           int l_nUserSelection = 0;
           // Only an explicit cancel blocks reporting; any other answer continues.
           UIHelper.Instance.MessageBox(String.Empty, 0, sMessage, 3, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref l_nUserSelection);
-          if (l_nUserSelection == (int)SELECTION.CANCEL)
+          if (l_nUserSelection == UI_UI.IDCANCEL)
           {
             return false;
           }

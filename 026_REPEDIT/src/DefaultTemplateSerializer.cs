@@ -29,7 +29,7 @@ namespace REPEDIT
             {
                 // Serialization failures are logged and reported as false, and the template is
                 // left unchanged.
-                serializedContent = range.Serialize(serializeFormat, bAutoTextCreation);
+                serializedContent = range.Serialize(serializeFormat);
             }
             catch (Exception ex)
             {

@@ -115,7 +115,7 @@ namespace REPEDIT
             {
                 // Evaluated on every read against the current active token, so the answer follows
                 // SECMB switches.
-                return Infra.SecurityInterface.Instance.AllowDigitalSignatureForOtherUsers(m_SECMBManager.ActiveSECMBUserTokenId);
+                return Infra.SecurityInterface.Instance.AllowDigitalSignatureForOtherUsers;
             }
         }
 
@@ -146,7 +146,7 @@ namespace REPEDIT
         /// </summary>
         public bool Sign(List<RenderedReportContainer> renderedReportContainers, bool openTransaction)
         {
-            Log.Debug(PackageID.RepEdit, string.Format("Sign entered [openTransaction={0}]", openTransaction));
+            Log.Debug(PackageID.REPEDIT, string.Format("Sign entered [openTransaction={0}]", openTransaction));
             bool transacionSuccess = true;
             bool bSignedSuccessfully = false;
 
@@ -168,7 +168,7 @@ namespace REPEDIT
                 // already carry their signed data by then.
                 bSignedSuccessfully = bSignedSuccessfully && endTransactionSuccess;
             }
-            Log.Debug(PackageID.RepEdit, string.Format("Sign ended [signedSuccessfully={0}]", bSignedSuccessfully));
+            Log.Debug(PackageID.REPEDIT, string.Format("Sign ended [signedSuccessfully={0}]", bSignedSuccessfully));
 
             return bSignedSuccessfully;
         }
@@ -193,7 +193,7 @@ namespace REPEDIT
 
         private bool begin_transaction()   //     <<<<<<<<<<<< to : DigitalSignature Begin>>>>>>>
         {
-            Log.Debug(PackageID.RepEdit, "begin_transaction entered");
+            Log.Debug(PackageID.REPEDIT, "begin_transaction entered");
 
             notify_if_not_initialized("begin_transaction");
         
@@ -211,7 +211,7 @@ namespace REPEDIT
                 {
                     succrssfull = true;
 
-                    Log.Debug(PackageID.RepEdit, "CardSignerBeginTransaction succeeded");
+                    Log.Debug(PackageID.REPEDIT, "CardSignerBeginTransaction succeeded");
                 }
                 else
                 {
@@ -220,7 +220,7 @@ namespace REPEDIT
                     DigitalSignatureAborted = callback.callbackAborted;
                     if (DigitalSignatureAborted)
                     {
-                        Log.Info(PackageID.RepEdit, "CardSignerBeginTransaction aborted");
+                        Log.Info(PackageID.REPEDIT, "CardSignerBeginTransaction aborted");
                     }
                     else
                     {
@@ -238,7 +238,7 @@ namespace REPEDIT
 
         private bool end_transaction()    //     <<<<<<<<<<<< to DigitalSignature End >>>>>>>
         {
-            Log.Debug(PackageID.RepEdit, "end_transaction entered");
+            Log.Debug(PackageID.REPEDIT, "end_transaction entered");
 
             notify_if_not_initialized("end_transaction");
 
@@ -250,7 +250,7 @@ namespace REPEDIT
                 {
                     succrssfull = true;
 
-                    Log.Debug(PackageID.RepEdit, "CardSignerEndTransaction succeeded");
+                    Log.Debug(PackageID.REPEDIT, "CardSignerEndTransaction succeeded");
                 }
                 else
                 {
@@ -274,7 +274,7 @@ namespace REPEDIT
 
         private bool sign(List<RenderedReportContainer> renderedReportContainers)
         {
-            Log.Debug(PackageID.RepEdit, "sign entered");
+            Log.Debug(PackageID.REPEDIT, "sign entered");
 
             notify_if_not_initialized("sign");
 
@@ -316,8 +316,8 @@ namespace REPEDIT
                             // encoded in UTF-8.
                             if (report.IsOBTag(signTag))
                             {
-                                RawData dicomOBTagData = report.GetDicomOBTagData(signTag);
-                                if (dicomOBTagData != null && dicomOBTagData != RawData.Empty)
+                                Infra.RawData dicomOBTagData = report.GetDicomOBTagData(signTag);
+                                if (dicomOBTagData != null && dicomOBTagData != Infra.RawData.Empty)
                                 {
                                     data = dicomOBTagData.GetBytes();
                                 }
@@ -334,12 +334,12 @@ namespace REPEDIT
                             if (data != null)
                             {
                                 reportTags.Add(signTag, new MemoryStream(data));
-                                Log.Debug(PackageID.RepEdit, "added tag for digital sign - tag name: " + signTag + " in study instance uid: " + report.GetTag("STUDY_INSTANCE_UID"));
+                                Log.Debug(PackageID.REPEDIT, "added tag for digital sign - tag name: " + signTag + " in study instance uid: " + report.GetTag("STUDY_INSTANCE_UID"));
                             }
                             else
                             {
                                 reportTags.Add(signTag, new MemoryStream());
-                                Log.Warning(PackageID.RepEdit, "failed to fetch data for tag: " + signTag + " in study instance uid: " + report.GetTag("STUDY_INSTANCE_UID"));
+                                Log.Warning(PackageID.REPEDIT, "failed to fetch data for tag: " + signTag + " in study instance uid: " + report.GetTag("STUDY_INSTANCE_UID"));
                             }
                         }
 
@@ -381,7 +381,7 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Log.Error(PackageID.RepEdit, "failed to get card id");
+                        Log.Error(PackageID.REPEDIT, "failed to get card id");
                     }
 
                     foreach (RenderedReportContainer renderedReportContainer in renderedReportContainers)
@@ -393,7 +393,7 @@ namespace REPEDIT
                             // otherwise the batch fails.
                             if (signedItems.TryGetValue(report.GetTag("STUDY_INSTANCE_UID") + "_" + CARD_OUTPUT_SIGNED_DATA_KEY, out stream) && stream != null && stream.Length > 0)
                             {
-                                report.DigitallySignedReportData = new RawData(stream.ToArray());
+                                report.DigitallySignedReportData = new Infra.RawData(stream.ToArray());
                             }
                             else
                             {
@@ -409,13 +409,13 @@ namespace REPEDIT
                             }
                             else
                             {
-                                Log.Warning(PackageID.RepEdit, "failed to get signed data type for study instance uid : " + report.GetTag("STUDY_INSTANCE_UID"));
+                                Log.Warning(PackageID.REPEDIT, "failed to get signed data type for study instance uid : " + report.GetTag("STUDY_INSTANCE_UID"));
                             }
 
 
                             if (signedItems.TryGetValue(report.GetTag("STUDY_INSTANCE_UID") + "_" + CARD_OUTPUT_SIGNED_CONTAINER_KEY, out containerStream) && containerStream != null && containerStream.Length > 0)
                             {
-                                report.DigitallySignedReportContainer = new RawData(containerStream.ToArray());
+                                report.DigitallySignedReportContainer = new Infra.RawData(containerStream.ToArray());
                             }
                             else
                             {
@@ -428,8 +428,8 @@ namespace REPEDIT
                                 }
                                 else
                                 {
-                                    report.DigitallySignedReportContainer = new RawData();
-                                    Log.Warning(PackageID.RepEdit, "empty digitally signed container was received for study instance uid : " + report.GetTag("STUDY_INSTANCE_UID"));
+                                    report.DigitallySignedReportContainer = new Infra.RawData();
+                                    Log.Warning(PackageID.REPEDIT, "empty digitally signed container was received for study instance uid : " + report.GetTag("STUDY_INSTANCE_UID"));
                                 }
                             }
 
@@ -442,7 +442,7 @@ namespace REPEDIT
                             else
                             {
                                 report.DigitallySignedReportContainerType = string.Empty;
-                                Log.Warning(PackageID.RepEdit, "failed to get signed container type for study instance uid : " + report.GetTag("STUDY_INSTANCE_UID"));
+                                Log.Warning(PackageID.REPEDIT, "failed to get signed container type for study instance uid : " + report.GetTag("STUDY_INSTANCE_UID"));
                             }
 
                             report.DigitalSignCardID = cardId;
@@ -464,7 +464,7 @@ namespace REPEDIT
             }
 
 
-            Log.Debug(PackageID.RepEdit, "sign complete");
+            Log.Debug(PackageID.REPEDIT, "sign complete");
 
             return true;
         }
@@ -526,7 +526,7 @@ namespace REPEDIT
         /// </summary>
         private void init_digital_signature()
         {
-            Log.Debug(PackageID.RepEdit, "init_digital_signature entered");
+            Log.Debug(PackageID.REPEDIT, "init_digital_signature entered");
 
             UPLib.UP_Manager upManager = new UPLib.UP_ManagerClass();
             upManager.InitializeUPWithParams(m_SECMBManager.ActiveSECMB.UserDetails.LoginName, m_SECMBManager.ActiveSECMB.UserDetails.GroupName);
@@ -560,14 +560,14 @@ namespace REPEDIT
                 log_error(ex, "init_digital_signature");
             }
         
-            Log.Debug(PackageID.RepEdit, string.Format("init_digital_signature ended, m_digitalSignatureIsItialized={0}, m_digitalSignatureEnabled={1} ", m_digitalSignatureIsItialized, m_digitalSignatureEnabled));
+            Log.Debug(PackageID.REPEDIT, string.Format("init_digital_signature ended, m_digitalSignatureIsItialized={0}, m_digitalSignatureEnabled={1} ", m_digitalSignatureIsItialized, m_digitalSignatureEnabled));
 
             
         }
 
         private void init_tags_for_sign()
         {
-            Log.Debug(PackageID.RepEdit, "init_tags_for_sign entered");
+            Log.Debug(PackageID.REPEDIT, "init_tags_for_sign entered");
 
             // Replaced, not cleared, so a re-init drops tags from the previous user or SECMB.
             m_tagsListForSign = new List<string>();
@@ -588,7 +588,7 @@ namespace REPEDIT
 
                         if (!string.IsNullOrEmpty(key))
                         {
-                            Log.Debug(PackageID.RepEdit, "init_tags_for_sign found tag for sign - " + key.ToUpper());
+                            Log.Debug(PackageID.REPEDIT, "init_tags_for_sign found tag for sign - " + key.ToUpper());
 
                             // Only the subtree key names are used, upper-cased; values under them
                             // are ignored.
@@ -602,21 +602,21 @@ namespace REPEDIT
             // dictionary.
             if (m_tagsListForSign.Count < 1)
             {
-                Log.Error(PackageID.RepEdit, "failed to init tags list for digital sign");
+                Log.Error(PackageID.REPEDIT, "failed to init tags list for digital sign");
             }
 
-            Log.Debug(PackageID.RepEdit, "init_tags_for_sign ended");
+            Log.Debug(PackageID.REPEDIT, "init_tags_for_sign ended");
         }
 
         private void init_user_details()
         {
-            Log.Debug(PackageID.RepEdit, "init_user_details entered");
+            Log.Debug(PackageID.REPEDIT, "init_user_details entered");
 
             UPLib.UP_Manager upManager = new UPLib.UP_ManagerClass();
             upManager.InitializeUPWithParams(m_SECMBManager.ActiveSECMB.UserDetails.LoginName, m_SECMBManager.ActiveSECMB.UserDetails.GroupName);
 
             m_bPassUserDetailsOnSign = Convert.ToBoolean(upManager.get_DefaultIntValue(@"reports\digital_signature\pass_user_details_on_sign", 0));
-            Log.Debug(PackageID.RepEdit, "init_user_details m_bPassUserDetailsOnSign = " + m_bPassUserDetailsOnSign.ToString());
+            Log.Debug(PackageID.REPEDIT, "init_user_details m_bPassUserDetailsOnSign = " + m_bPassUserDetailsOnSign.ToString());
 
             if (m_bPassUserDetailsOnSign)
             {
@@ -646,7 +646,7 @@ namespace REPEDIT
                                 // entry.
                                 if (m_SECMBManager.ActiveSECMB.UserDetails.t3rdPartyMap.ContainsKey(key))
                                 {
-                                    Log.Debug(PackageID.RepEdit, "init_user_details found external application - " + key);
+                                    Log.Debug(PackageID.REPEDIT, "init_user_details found external application - " + key);
 
                                     Tuple<string, string> mapping = m_SECMBManager.ActiveSECMB.UserDetails.t3rdPartyMap[key];
                                     if( mapping != null)
@@ -659,7 +659,7 @@ namespace REPEDIT
                                 }
                                 else
                                 {
-                                    Log.Debug(PackageID.RepEdit, string.Format("init_user_details external application name {0} is not configured for the current user.", key));
+                                    Log.Debug(PackageID.REPEDIT, string.Format("init_user_details external application name {0} is not configured for the current user.", key));
                                 }
                             }
                         }
@@ -674,7 +674,7 @@ namespace REPEDIT
                 m_oUserDetailsMemoryStream = null;
             }
 
-            Log.Debug(PackageID.RepEdit, "init_user_details ended");
+            Log.Debug(PackageID.REPEDIT, "init_user_details ended");
         }
         #endregion
 
@@ -694,7 +694,7 @@ namespace REPEDIT
             }
 
             string errorMessage = string.Format("Failed to {0}, SECM last error details: {1}", method, errorDetails);
-            Log.Error(PackageID.RepEdit, errorMessage, ex);
+            Log.Error(PackageID.REPEDIT, errorMessage, ex);
         }
 
         private void notify_if_not_initialized(string method)
@@ -703,7 +703,7 @@ namespace REPEDIT
             if (!m_digitalSignatureIsItialized)
             {
                 string errorMessegae = string.Format(@"Error: try to run ""{0}"" when digital signature was not initialized", method);
-                Log.Error(PackageID.RepEdit, errorMessegae);
+                Log.Error(PackageID.REPEDIT, errorMessegae);
             }
         }
 

@@ -24,7 +24,7 @@ namespace REPEDIT
 								  enReportingApplicationType applicationType) : 
 			base (initMode, editor, report, form, autoTextContainer, LoadLocalPath, recoveryHelper,
 				  multipleAccessionsManager, masterTemplate, addendumMasterTemplate,
-				  REPSTOR.enRecordOnTranscribedReport.ShowDialog, preliminaryMasterTemplate, 
+				  enRecordOnTranscribedReport.ShowDialog, preliminaryMasterTemplate, 
 				  MasterTemplateContainer, applicationType)
 		{
 		}
@@ -60,19 +60,19 @@ namespace REPEDIT
 			int length = m_report.AudioData.length;
 			bool is_sealed = m_report.IsSealed;
 
-			Infra.Log.Debug((int)PackageIDs.REPEDIT_BASE, string.Format("open_audio_document audio_length({0}) is_sealed({1}", 
+			Infra.Log.Debug(PackageID.REPEDIT, string.Format("open_audio_document audio_length({0}) is_sealed({1}", 
 				length, is_sealed));
 
 			// Existing audio is opened with no append or dialog, whatever the report's
 			// transcription status.
 			if (length > 0) 
 			{
-				Infra.Log.Debug((int)PackageIDs.REPEDIT_BASE, string.Format("open_audio_document EXISTING."));
+				Infra.Log.Debug(PackageID.REPEDIT, string.Format("open_audio_document EXISTING."));
 				CreateExistingDocument();
 			} 
 			else 
 			{
-				Infra.Log.Debug((int)PackageIDs.REPEDIT_BASE, string.Format("open_audio_document NEW."));
+				Infra.Log.Debug(PackageID.REPEDIT, string.Format("open_audio_document NEW."));
 				CreateNewDocument();
 			}
 			AudioFactory.Instance.Recorder.BufferLengthPositionInterval = m_iBufferLengthPositionInterval;

@@ -133,7 +133,7 @@ namespace REPEDIT
 			// recovered sessions keep their existing audio.
 			bool isNewVersion = m_report.IsNewVersion && m_recoveryHelper.RecoveryFrom == enRecoveryFrom.NONE;
 
-			Infra.Log.Debug((int)PackageIDs.REPEDIT_BASE, string.Format("open_audio_document audio_length({0}) is_sealed({1})", 
+			Infra.Log.Debug(PackageID.REPEDIT, string.Format("open_audio_document audio_length({0}) is_sealed({1})", 
 				length, isNewVersion));
 			// Existing audio is reopened only when it is non-empty and not a new version; every
 			// other case starts an empty buffer.
@@ -150,14 +150,14 @@ namespace REPEDIT
 					{
 						case enRecordOnTranscribedReport.Overwrite :
 						{
-							Infra.Log.Debug((int)PackageIDs.REPEDIT_BASE, string.Format("open_audio_document TRANSCRIBED with OVERWRITE."));
+							Infra.Log.Debug(PackageID.REPEDIT, string.Format("open_audio_document TRANSCRIBED with OVERWRITE."));
 							CreateNewDocument();
 							break;
 						}
 
 						case enRecordOnTranscribedReport.ShowDialog :
 						{
-							Infra.Log.Debug((int)PackageIDs.REPEDIT_BASE, string.Format("open_audio_document TRANSCRIBED with SHOW_DIALOG."));
+							Infra.Log.Debug(PackageID.REPEDIT, string.Format("open_audio_document TRANSCRIBED with SHOW_DIALOG."));
 							// The cursor is left where CreateBuffer puts it, and the flag tells
 							// the caller to ask the user before recording continues.
 							CreateExistingDocument();
@@ -167,7 +167,7 @@ namespace REPEDIT
 
 						case enRecordOnTranscribedReport.Append :
 						{
-							Infra.Log.Debug((int)PackageIDs.REPEDIT_BASE, string.Format("open_audio_document TRANSCRIBED with APPEND."));
+							Infra.Log.Debug(PackageID.REPEDIT, string.Format("open_audio_document TRANSCRIBED with APPEND."));
 							CreateExistingDocument();
 							AppendToDocument();
 							m_bShouldCheckAudioPosition = false;
@@ -177,7 +177,7 @@ namespace REPEDIT
 				}
 				else
 				{
-					Infra.Log.Debug((int)PackageIDs.REPEDIT_BASE, string.Format("open_audio_document DRAFT."));
+					Infra.Log.Debug(PackageID.REPEDIT, string.Format("open_audio_document DRAFT."));
 					CreateExistingDocument();
 					AppendToDocument();
 
@@ -185,7 +185,7 @@ namespace REPEDIT
 			} 
 			else 
 			{
-				Infra.Log.Debug((int)PackageIDs.REPEDIT_BASE, string.Format("open_audio_document NEW."));
+				Infra.Log.Debug(PackageID.REPEDIT, string.Format("open_audio_document NEW."));
 				CreateNewDocument();
 			}
 
@@ -222,10 +222,10 @@ namespace REPEDIT
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error((int)PackageIDs.REPEDIT_BASE, "CloseAudioDocument failed.", ex);
+				Log.Error(PackageID.REPEDIT, "CloseAudioDocument failed.", ex);
 			}
 			
-			return Status.OK;
+			return Status.SUCCESS;
 		}
 
 		#region Properties
@@ -255,7 +255,7 @@ namespace REPEDIT
  
 		protected override void serialize_report(REPSTOR.Report report)
 		{
-			Log.Notice((int)PackageIDs.REPEDIT_BASE, "serialize_report started.");
+			Log.Notice(PackageID.REPEDIT, "serialize_report started.");
 
 			try
 			{
@@ -263,7 +263,7 @@ namespace REPEDIT
 			    RawData synchronizationData = RawData.Empty;
 				RawData xmlData = RawData.Empty;
 				
-				Log.Notice((int)PackageIDs.REPEDIT_BASE, "PERFORMANCE serialize_report before SerializeReport");
+				Log.Notice(PackageID.REPEDIT, "PERFORMANCE serialize_report before SerializeReport");
 				
 				if (m_document != null)
 				{
@@ -276,7 +276,7 @@ namespace REPEDIT
                              ref synchronizationData,
                              ref xmlData);
 
-				Log.Notice((int)PackageIDs.REPEDIT_BASE, "PERFORMANCE serialize_report after SerializeReport");
+				Log.Notice(PackageID.REPEDIT, "PERFORMANCE serialize_report after SerializeReport");
 				
 				// Skipped when an exception is thrown; the report then keeps its previous data and
 				// the failure is only logged.
@@ -288,11 +288,11 @@ namespace REPEDIT
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error((int)PackageIDs.REPEDIT_BASE, "serialize_report failed.", ex);
+				Log.Error(PackageID.REPEDIT, "serialize_report failed.", ex);
 				return;
 			}
 
-			Infra.Log.Notice((int)PackageIDs.REPEDIT_BASE, "serialize_report exit.");
+			Infra.Log.Notice(PackageID.REPEDIT, "serialize_report exit.");
 			return;
 		}
 
@@ -300,36 +300,36 @@ namespace REPEDIT
 		//to the local drives.
 		protected override Status CompleteSpoolTransaction(SpoolTransaction spool_transaction, out string ErrorMessage, bool bIsFinalized)
 		{
-			Infra.Log.Notice((int)PackageIDs.REPEDIT_BASE, "CompleteSpoolTransaction started.");
+			Infra.Log.Notice(PackageID.REPEDIT, "CompleteSpoolTransaction started.");
 
 			ErrorMessage = string.Empty;
 			try
 			{
-				Log.Debug((int)PackageIDs.REPEDIT_BASE, "CompleteSpoolTransaction serializing audio data");
+				Log.Debug(PackageID.REPEDIT, "CompleteSpoolTransaction serializing audio data");
 				// Audio is written before text; if the audio write fails, no text file is written
 				// and the base transaction is not completed.
 				this.serialize_audio_data(spool_transaction, bIsFinalized);
 			} 
 			catch (System.Exception ex) 
 			{
-				Log.Error((int)PackageIDs.REPEDIT_BASE, "CompleteSpoolTransaction failed writing voice data", ex);		
-				return Status.INTERNAL_ERROR;
+				Log.Error(PackageID.REPEDIT, "CompleteSpoolTransaction failed writing voice data", ex);		
+				return Status.FAILURE;
 			}
 				
 			try 
 			{
 				if (m_document != null)
 				{
-					Log.Debug((int)PackageIDs.REPEDIT_BASE, "CompleteSpoolTransaction serializing word document");
+					Log.Debug(PackageID.REPEDIT, "CompleteSpoolTransaction serializing word document");
 					this.serialize_text_data(spool_transaction, bIsFinalized);
 				}
 				else
-					Log.Debug((int)PackageIDs.REPEDIT_BASE, "CompleteSpoolTransaction no word document");
+					Log.Debug(PackageID.REPEDIT, "CompleteSpoolTransaction no word document");
 			} 
 			catch (System.Exception ex) 
 			{
-				Log.Error((int)PackageIDs.REPEDIT_BASE, "CompleteSpoolTransaction failed serializing word document", ex);			
-				return Status.INTERNAL_ERROR;
+				Log.Error(PackageID.REPEDIT, "CompleteSpoolTransaction failed serializing word document", ex);			
+				return Status.FAILURE;
 			}
 
 			return base.CompleteSpoolTransaction(spool_transaction, out ErrorMessage, bIsFinalized);
@@ -406,9 +406,9 @@ namespace REPEDIT
 		{
 			// The base data must load first; any failure there stops loading before audio or text
 			// is read.
-			if (base.Deserialize(path, bTransactionEncrypted) != Status.OK) 
+			if (base.Deserialize(path, bTransactionEncrypted) != Status.SUCCESS) 
 			{
-				return Status.INTERNAL_ERROR;
+				return Status.FAILURE;
 			}
             
 			string audio_data_path = System.IO.Path.Combine(path, SerializedAudioDocumentName);
@@ -416,8 +416,8 @@ namespace REPEDIT
 			// which is optional.
 			if (System.IO.File.Exists(audio_data_path) == false) 
 			{
-				Log.Error((int)PackageIDs.REPEDIT_BASE, "Deserialize failed to deserialize - cannot find audio data");
-				return Status.INTERNAL_ERROR;
+				Log.Error(PackageID.REPEDIT, "Deserialize failed to deserialize - cannot find audio data");
+				return Status.FAILURE;
 			}
 
 			// Loaded outside the try block, so a failure while reading it throws to the caller
@@ -435,17 +435,17 @@ namespace REPEDIT
 			}
 			catch (Exception ex)
 			{
-				Log.Error((int)PackageIDs.REPEDIT_BASE, "Deserialize failed to deserialize document", ex);
-				return Status.INTERNAL_ERROR;
+				Log.Error(PackageID.REPEDIT, "Deserialize failed to deserialize document", ex);
+				return Status.FAILURE;
 			}
-			return Status.OK;
+			return Status.SUCCESS;
 		}
 
 		//called when the close button is pressed to save the document to the
 		//the directory which was created at the start.
 		public override void SaveRecoveryDocumentData(string path, out bool bIsEncrypted, bool bIsWriteOnConfirm)
 		{
-			Infra.Log.Debug((int)PackageIDs.REPEDIT_BASE, "DocumentDictation.SaveRecoveryDocumentData started");
+			Infra.Log.Debug(PackageID.REPEDIT, "DocumentDictation.SaveRecoveryDocumentData started");
 			bIsEncrypted = false;
 			RawData audioBuffer = null;
 			// Read before GetBuffer so the cursor can be restored after the buffer is rebuilt
@@ -461,12 +461,12 @@ namespace REPEDIT
 				}
 				else
 				{
-					Log.Error((int)PackageIDs.REPEDIT_BASE, "SaveRecoveryDocumentData failed. no data!!");
+					Log.Error(PackageID.REPEDIT, "SaveRecoveryDocumentData failed. no data!!");
 				}
 			}
 			catch (System.Exception ex)
 			{
-				Log.Error((int)PackageIDs.REPEDIT_BASE, "SaveRecoveryDocumentData failed to save audio", ex);
+				Log.Error(PackageID.REPEDIT, "SaveRecoveryDocumentData failed to save audio", ex);
 			}
 			finally
 			{				
@@ -483,10 +483,10 @@ namespace REPEDIT
 					}			
 					catch (System.Exception ex)
 					{
-						Log.Error((int)PackageIDs.REPEDIT_BASE, "SaveRecoveryDocumentData failed to set buffer position", ex);
+						Log.Error(PackageID.REPEDIT, "SaveRecoveryDocumentData failed to set buffer position", ex);
 					}
 				}
-				Infra.Log.Debug((int)PackageIDs.REPEDIT_BASE, "DocumentDictation.SaveRecoveryDocumentData finished");
+				Infra.Log.Debug(PackageID.REPEDIT, "DocumentDictation.SaveRecoveryDocumentData finished");
 			}
 		}
 

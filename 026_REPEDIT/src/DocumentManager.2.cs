@@ -8,29 +8,26 @@ namespace REPEDIT
     using System.Windows.Forms;
 
     using Qualerex.Infra.LogMinfra.Replacement;
+    using Log = Qualerex.Infra.LogMinfra.Replacement.Log;
+    using PackageID = Qualerex.Infra.LogMinfra.Replacement.PackageID;
+    using LogLevel = Qualerex.Infra.LogMinfra.Replacement.LogLevel;
 
     using DevComponents.DotNetBar;
     using Infra;
     using LNGM;
-    using MultiEditor.Infra;
-    using PACS.OD;
     using REPCORE;
-    using REPCORE.Add_Addendum.Views;
-    using REPCORE.Extensions;
-    using REPEDIT.Features.DocumentManagerExtentions;
     using REPINFRA;
     using UILib;
     using UTL2Lib;
     using WLLib;
     using Workflow;
-    using WWL_TASK_ENABLE;
 
 
     public partial class DocumentManager : REPCORE.DocumentManagerBase
     {
         public virtual void InitContextPaneDocument()
         {
-            if (REPINFRA.ComponentInfra.Instance.IEditorConfiguration.ContextPaneConfiguration.Mode == ContextPaneMode.Off)
+            if (REPINFRA.ComponentInfra.Instance.IEditorConfiguration.ContextPaneConfiguration.Mode == ContextPaneMode.OFF)
             {
                 Log.Debug(PackageID.REPEDIT, "InitContextPaneDocument mode is off");
                 return;
@@ -52,7 +49,7 @@ namespace REPEDIT
             Infra.RawData raw_data = new Infra.RawData(template, template.Length, "docx");
             // Tags are replaced on a processing copy, and the result is opened only after that
             // copy is disposed.
-            using (IProcessingDocument processingDocument = Editor.CreateProcessingDocument(raw_data, m_tagReplacers, null, false, REPINFRA.ComponentInfra.Instance.IEditorConfiguration))
+            using (IProcessingDocument processingDocument = m_processingDocumentFactory.CreateProcessingDocument(raw_data, m_tagReplacers, null, false, REPINFRA.ComponentInfra.Instance.IEditorConfiguration))
             {
                 processingDocument.ReplaceTags();
                 raw_data = processingDocument.Data;
@@ -89,7 +86,7 @@ namespace REPEDIT
             m_document.OnShown();
             // The addendum document is shown and set up only in addendum mode, and only after the
             // main document.
-            if (m_initMode == EditorMode.Addendum)
+            if (m_initMode == EditorMode.AppendReport)
             {
                 if (m_addendum_document != null)
                 {
@@ -153,11 +150,11 @@ namespace REPEDIT
             Log.Notice(PackageID.REPEDIT, "AddToForm started.");
             generate_title();
             Talredex.WND_BaseUserControl control = null;
-            if (m_initMode == EditorMode.View || m_initMode == EditorMode.Edit)
+            if (m_initMode == EditorMode.View || m_initMode == EditorMode.EditReport)
             {
                 control = (Talredex.WND_BaseUserControl)m_document.ParentControl;
             }
-            else if (m_initMode == EditorMode.Addendum)
+            else if (m_initMode == EditorMode.AppendReport)
             {
                 control = PrepareAddendumControl();
             }
@@ -183,7 +180,7 @@ namespace REPEDIT
             // The title falls back to the unknown-document string in any mode other than view,
             // edit or addendum.
             m_document_title = LanguageSupport.Instance.GetGeneralString("IDS_REP_UNKNOWN_DOCUMENT");
-            if (m_initMode == EditorMode.View || m_initMode == EditorMode.Edit)
+            if (m_initMode == EditorMode.View || m_initMode == EditorMode.EditReport)
             {
                 m_document_title = build_report_title(m_report);
                 // A modified report gets its title wrapped in the draft format.
@@ -192,7 +189,7 @@ namespace REPEDIT
                     m_document_title = string.Format(LanguageSupport.Instance.GetGeneralString("IDS_REP_DRAFT_TITLE"), m_document_title);
                 }
             }
-            else if (m_initMode == EditorMode.Addendum)
+            else if (m_initMode == EditorMode.AppendReport)
             {
                 m_document_title = LanguageSupport.Instance.GetGeneralString("IDS_REP_ADDENDUM");
             }
@@ -346,7 +343,7 @@ namespace REPEDIT
                     REPUI.BrowserControlInstance wb = new REPUI.BrowserControlInstance();
 
                     string url = "file://" + file_fullname;
-                    wb.webBrowser.Source = new Uri(url);
+                    wb.webBrowser.Url = new Uri(url);
 
                     string title = build_report_title(currentReport);
 
@@ -439,22 +436,22 @@ namespace REPEDIT
                 case TransitionID.PRELIMINARY_SIGN_TRNS:
                     return "PreliminarySign";
 
-                case TransitionID.TRANSITION_RETURN:
+                case TransitionID.RETURN:
                     return "Return";
 
-                case TransitionID.TRANSITION_CORRECT:
+                case TransitionID.CORRECT:
                     return "Correct";
 
-                case TransitionID.TRANSITION_DONE_CORRECT:
+                case TransitionID.DONE_CORRECT:
                     return "DoneCorrect";
 
-                case TransitionID.TRANSITION_REVIEW:
+                case TransitionID.REVIEWED:
                     return "Reviewed";
 
-                case TransitionID.TRANSITION_WET_READ:
+                case TransitionID.WET_READ:
                     return "WetRead";
 
-                case TransitionID.TRANSITION_APPROVED_SIGN:
+                case TransitionID.ApprovedSign:
                     return "ApprovedSign";
             }
             // A transition with no mapping gives an empty method name, and that empty name is
@@ -466,8 +463,8 @@ namespace REPEDIT
         {
             if (transitionID == TransitionID.SIGN_TRNS ||
                 transitionID == TransitionID.PRELIMINARY_SIGN_TRNS ||
-                transitionID == TransitionID.TRANSITION_APPROVED_SIGN ||
-                transitionID == TransitionID.TRANSITION_WET_READ)
+                transitionID == TransitionID.ApprovedSign ||
+                transitionID == TransitionID.WET_READ)
             {
                 return true;
             }
@@ -478,8 +475,8 @@ namespace REPEDIT
         {
             if (transitionID == TransitionID.TRANSCRIBE_TRNS ||
                 transitionID == TransitionID.DONETRANSCRIBE_TRNS ||
-                transitionID == TransitionID.TRANSITION_CORRECT ||
-                transitionID == TransitionID.TRANSITION_DONE_CORRECT)
+                transitionID == TransitionID.CORRECT ||
+                transitionID == TransitionID.DONE_CORRECT)
             {
                 return true;
             }
@@ -582,7 +579,7 @@ namespace REPEDIT
         private Infra.Status EnqueueTransactions(WaitCallback workerThreadCallback, TransitionID transitionID, EventHandler completionHandler, out WorkflowReasonCode workflowReasonCode)
         {
             Log.Notice(PackageID.REPEDIT, "EnqueueTransactions started.");
-            workflowReasonCode = WorkflowReasonCode.REASON_OK;
+            workflowReasonCode = WorkflowReasonCode.SUCCESS;
             WL_IContext sessionContext = new WL_ContextManagerClass().SessionContext;
 
             TransitionID currentTransitionId = m_workflowEngine.GetCurrentTransitionID();
@@ -597,7 +594,7 @@ namespace REPEDIT
 
             // The workflow engine's current transition wins over the caller's. The argument is
             // only used when the engine reports none.
-            if (currentTransitionId == TransitionID.TRANSITION_NONE)
+            if (currentTransitionId == TransitionID.UNKNOWN_TRNS)
             {
                 currentTransitionId = transitionID;
             }
@@ -607,11 +604,11 @@ namespace REPEDIT
             SpoolTransaction sharedTransaction = null;
             try
             {
-                // In SIGN_EDIT signing mode the spooler is forced to run. A failed start is only
+                // In AsynchronousFullBlocking signing mode the spooler is forced to run. A failed start is only
                 // logged, and the transactions are still queued.
-                bool forceSpoolerRun = REPINFRA.ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.SigningMode == enSigningMode.SIGN_EDIT;
+                bool forceSpoolerRun = REPINFRA.ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.SigningMode == enSigningMode.AsynchronousFullBlocking;
 
-                if (SpoolerProcess.Instance.Start(true, forceSpoolerRun) != Infra.Status.S_SUCCESS)
+                if (SpoolerProcess.Instance.Start(true, forceSpoolerRun) != Infra.Status.SUCCESS)
                 {
                     Log.Error(PackageID.REPEDIT, "EnqueueTransactions failed to start the spooler process");
                 }
@@ -622,8 +619,8 @@ namespace REPEDIT
                 if (studyInstanceUID == null || studyInstanceUID == string.Empty)
                 {
                     Log.Error(PackageID.REPEDIT, "EnqueueTransactions study has no study instance UID.");
-                    workflowReasonCode = WorkflowReasonCode.REASON_UNHANDLED_EXCEPTION;
-                    return Infra.Status.E_FAIL;
+                    workflowReasonCode = WorkflowReasonCode.OTHER_FAILURE;
+                    return Infra.Status.FAILURE;
                 }
                 string accessionNumber = ((IOD_MsgWrapper)m_report).GetTag("ACCESSION_NUMBER");
                 if (accessionNumber == null)
@@ -669,8 +666,8 @@ namespace REPEDIT
                 if (!mark_saving_in_progress(isGracePeriod, sessionContext))
                 {
                     Log.Error(PackageID.REPEDIT, "EnqueueTransactions MarkSavingInProgress failed.");
-                    workflowReasonCode = WorkflowReasonCode.REASON_UNHANDLED_EXCEPTION;
-                    return Infra.Status.E_FAIL;
+                    workflowReasonCode = WorkflowReasonCode.OTHER_FAILURE;
+                    return Infra.Status.FAILURE;
                 }
 
                 string transaction_method = ConvertTransitionIDToMethod(transitionID);
@@ -715,7 +712,7 @@ namespace REPEDIT
                         // Only the shared transaction is reverted. Without linked studies that is
                         // still null at this point.
                         RevertEnqueueTransactions(sharedTransaction);
-                        return Infra.Status.E_FAIL;
+                        return Infra.Status.FAILURE;
                     }
 
                     // With linked studies, the first transaction becomes the shared one and
@@ -746,13 +743,13 @@ namespace REPEDIT
                 // Any exception is turned into E_FAIL with an unhandled-exception reason, after
                 // reverting whatever shared transaction was built so far.
                 RevertEnqueueTransactions(sharedTransaction);
-                workflowReasonCode = WorkflowReasonCode.REASON_UNHANDLED_EXCEPTION;
-                return Infra.Status.E_FAIL;
+                workflowReasonCode = WorkflowReasonCode.OTHER_FAILURE;
+                return Infra.Status.FAILURE;
             }
 
             Log.Notice(PackageID.REPEDIT, "EnqueueTransactions exit.");
 
-            return Infra.Status.S_SUCCESS;
+            return Infra.Status.SUCCESS;
         }
     }
 }

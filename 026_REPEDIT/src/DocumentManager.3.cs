@@ -20,7 +20,7 @@ namespace REPEDIT
         // Fix for SKII-9238 - RevertEnqueueTransactions fail
         private void RevertEnqueueTransactions(SpoolTransaction spoolTransaction)
         {
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"started.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"started.");
 
             WLLib.WL_IContext wlContext = ((WLLib.WL_IContextManager)new WLLib.WL_ContextManagerClass()).SessionContext;
             try
@@ -30,13 +30,13 @@ namespace REPEDIT
 
                 if (isInProgress || isPending)
                 {
-                    Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, $"Is in process, revert to original status");
+                    Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"Is in process, revert to original status");
                     ((WLLib.WL_ISessionContext)wlContext).RevertToOriginalStatus();
                 }
             }
             catch (Exception ex)
             {
-                Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"RevertToOriginalStatus failed.", ex);
+                Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"RevertToOriginalStatus failed.", ex);
             }
 
             try
@@ -49,26 +49,26 @@ namespace REPEDIT
                     if (spoolTransaction.IsMultipleStudies && spoolTransaction.MultiplePaths != null
                         && spoolTransaction.MultiplePaths.Count > 0)
                     {
-                        Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, $"In multiple studies scenario, {spoolTransaction.MultiplePaths.Count} linked studies transactions already enqueued.");
+                        Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"In multiple studies scenario, {spoolTransaction.MultiplePaths.Count} linked studies transactions already enqueued.");
                         foreach (string transPath in spoolTransaction.MultiplePaths)
                         {
-                            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, $"Mark transaction ({transPath}) for removal.");
+                            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"Mark transaction ({transPath}) for removal.");
                             Spooler.MarkForRemoval(transPath);
                         }
                     }
                     else
                     {
-                        Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, $"Mark transaction ({spoolTransaction.Path}) for removal.");
+                        Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"Mark transaction ({spoolTransaction.Path}) for removal.");
                         Spooler.MarkForRemoval(spoolTransaction.Path);
                     }
                 }
             }
             catch (Exception ex)
             {
-                Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"Failed to remove uncompleted transactions.", ex);
+                Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"Failed to remove uncompleted transactions.", ex);
             }
 
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"Ended.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"Ended.");
         }
 
         public bool IsLinkedStudies
@@ -97,9 +97,9 @@ namespace REPEDIT
 
         public virtual Infra.Status EnqueueSign(Infra.TransitionID transitionID, EventHandler completionHandler, REPINFRA.enSigningMode signingMode, out bool bPending, out WorkflowReasonCode workflowReasonCode)
         {
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"EnqueueSign started.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"EnqueueSign started.");
 
-            workflowReasonCode = WorkflowReasonCode.NONE;
+            workflowReasonCode = WorkflowReasonCode.SUCCESS;
             bPending = false;
             Infra.Status res = (Infra.Status)0;
 
@@ -107,19 +107,19 @@ namespace REPEDIT
                                                            : string.Format("{0} Started", ConvertTransitionIDToMethod(transitionID)),
                                                            m_report, Infra.AuditStatus.Success, string.Empty, UserLoginName);
             
-            if (signingMode == REPINFRA.enSigningMode.sm_AsynchronousMode)
+            if (signingMode == REPINFRA.enSigningMode.A_SYNC)
             {
-                Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"EnqueueSign A_SYNC started.");
+                Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"EnqueueSign A_SYNC started.");
                 res = enqueue_async_sign(transitionID, completionHandler, out bPending, out workflowReasonCode);
             }
-            else if (signingMode == REPINFRA.enSigningMode.sm_SynchronousMode)
+            else if (signingMode == REPINFRA.enSigningMode.SYNC)
             {
-                Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"EnqueueSign SYNC started.");
+                Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"EnqueueSign SYNC started.");
                 string nextStatus = m_workflowEngine.GetNextStatus();
                 WLLib.WL_IContext sessionContext = ((WLLib.WL_IContextManager)new WLLib.WL_ContextManagerClass()).SessionContext;
                 // Fix for SKII-10142 & SKII-10701
                 // When an immediate server grace period with no timer was configured, report is left as PENDING in DB.
-                DocumentManagerBase.ServerGracePeriodParam serverGracePeriodParam;
+                REPCORE.DocumentManagerBase.ServerGracePeriodParam serverGracePeriodParam;
                 calculate_server_grace_period_param(transitionID, sessionContext, out serverGracePeriodParam);
                 if (serverGracePeriodParam.bIsGracePeriod)
                 {
@@ -135,19 +135,19 @@ namespace REPEDIT
 
                 if (res == (Infra.Status)0)
                 {
-                    res = HandleRenderedReports(transitionID, nextStatus, completionHandler, out bPending);
+                    res = HandleRenderedReports(transitionID, nextStatus, completionHandler, out bPending, transitionID);
                 }
             }
 
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"EnqueueSign exit.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"EnqueueSign exit.");
             return res;
         }
 
-        private bool prepare_context_for_serer_grace_period(WLLib.WL_IContext sessionContext, DocumentManagerBase.ServerGracePeriodParam serverGracePeriodParam, ref string nextStatus)
+        private bool prepare_context_for_serer_grace_period(WLLib.WL_IContext sessionContext, REPCORE.DocumentManagerBase.ServerGracePeriodParam serverGracePeriodParam, ref string nextStatus)
         {
-            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, "prepare_context_for_serer_grace_period started");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "prepare_context_for_serer_grace_period started");
             string logMsg = string.Format("prepare_context_for_serer_grace_period next status is {0}, {1}", nextStatus, serverGracePeriodParam);
-            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, logMsg);
+            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, logMsg);
             bool res = true;
             {
                 try
@@ -156,7 +156,7 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"prepare_context_for_serer_grace_period SetServerGracePeriod failed.", ex);
+                    Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"prepare_context_for_serer_grace_period SetServerGracePeriod failed.", ex);
                     res = false;
                 }
                 if (res == true)
@@ -171,7 +171,7 @@ namespace REPEDIT
                             string linkedNewStatus = linkedMsg.GetTag("TAMAR_STUDY_STATUS") as string;
                             if (!nextStatus.Equals(linkedNewStatus, StringComparison.InvariantCultureIgnoreCase))
                             {
-                                Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, "prepare_context_for_serer_grace_period update context for linked studies - " + renderedReport.Report.parentProcedure.LoggingInfo);
+                                Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "prepare_context_for_serer_grace_period update context for linked studies - " + renderedReport.Report.parentProcedure.LoggingInfo);
                                 linkedMsg.SetTag("TAMAR_STUDY_STATUS", nextStatus);
                                 ((WLLib.WL_ISessionContext)renderedReport.Context.SessionContext).SetServerGracePeriod(WLLib.WL_ServerGracePeriodOption.WL_SERVER_GP_APPLY, WLLib.WL_ServerGracePeriodUpdateOption.WL_SERVER_GP_REPLACE, serverGracePeriodParam.gracePeriod.ToString());
                                 renderedReport.Context.SessionContext.Update(linkedMsg.GetCore());
@@ -181,41 +181,41 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"EnqueueSign MarkSavingInProgress failed.");
+                        Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"EnqueueSign MarkSavingInProgress failed.");
                         res = false;
                     }
                 }
 
             }
-            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, "prepare_context_for_serer_grace_period ended, res = " + res);
+            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "prepare_context_for_serer_grace_period ended, res = " + res);
             return res;
         }
 
-        private void calculate_server_grace_period_param(Infra.TransitionID transitionID, WLLib.WL_IContext sessionContext, out DocumentManagerBase.ServerGracePeriodParam serverGracePeriodParam)
+        private void calculate_server_grace_period_param(Infra.TransitionID transitionID, WLLib.WL_IContext sessionContext, out REPCORE.DocumentManagerBase.ServerGracePeriodParam serverGracePeriodParam)
         {
-            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, "calculate_server_grace_period_param started");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "calculate_server_grace_period_param started");
             bool bIsGracePeriod = false;
             int gracePeriod = 0;
             if (IsGracePeriod(transitionID, sessionContext, true))
             {
-                Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, "calculate_server_grace_period_param server grace period is on");
+                Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "calculate_server_grace_period_param server grace period is on");
                 bIsGracePeriod = true;
                 gracePeriod = ((REPINFRA.WorkflowConfigurationBase)REPINFRA.ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration).GracePeriod;
             }
             else if (m_recoveryHelper.RecoveryFrom == enRecoveryFrom.SERVER)
             {
-                Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, "calculate_server_grace_period_param server grace period should be on because the study was loaded while grace period");
+                Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "calculate_server_grace_period_param server grace period should be on because the study was loaded while grace period");
                 bIsGracePeriod = true;
                 gracePeriod = 0; // blank when no grace period 
             }
-            serverGracePeriodParam = new DocumentManagerBase.ServerGracePeriodParam(bIsGracePeriod, gracePeriod);
-            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(4810000, "calculate_server_grace_period_param ended " + serverGracePeriodParam);
+            serverGracePeriodParam = new REPCORE.DocumentManagerBase.ServerGracePeriodParam(bIsGracePeriod, gracePeriod);
+            Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "calculate_server_grace_period_param ended " + serverGracePeriodParam);
         }
 
 
         private Infra.Status enqueue_async_sign(Infra.TransitionID transitionID, EventHandler completionHandler, out bool bPending, out WorkflowReasonCode workflowReasonCode)
         {
-            workflowReasonCode = WorkflowReasonCode.NONE;
+            workflowReasonCode = WorkflowReasonCode.SUCCESS;
             bPending = true;
             update_context_series_instance_uid();
 
@@ -263,7 +263,7 @@ namespace REPEDIT
         // Fix for SKII-9238 - RevertEnqueueTransactions fail
         private void T_EnqueueSign(object o)
         {
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"T_EnqueueSign started.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"T_EnqueueSign started.");
 
             string msg = string.Empty;
             EnqueueTransactionParams param = o as EnqueueTransactionParams;
@@ -274,7 +274,7 @@ namespace REPEDIT
                 param.CompletionHandler(this, new SignEventArgs(res, msg));
             }
 
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"T_EnqueueSign exit.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"T_EnqueueSign exit.");
         }
 
         protected virtual Infra.Status CompleteSpoolTransaction(SpoolTransaction spool_transaction, out string ErrorMessage, bool bIsFinalized)
@@ -305,19 +305,19 @@ namespace REPEDIT
 
         public virtual Infra.Status Sign(TransactionCompleteHandler handler)
         {
-            ThreadPool.QueueUserWorkItem(DoWorkflowTransition, new DoWorkflowTransitionParams(Infra.TransitionID.SIGN_TRNS, "workflow.sign.complete", handler));
+            ThreadPool.QueueUserWorkItem(DoWorkflowTransition, new DoWorkflowTransitionParams(Infra.TransitionID.SIGN_TRNS, "workflow.sign.complete", handler, true, false));
             return 0;
         }
 
         public virtual Infra.Status PreliminarySign(TransactionCompleteHandler handler)
         {
-            ThreadPool.QueueUserWorkItem(DoWorkflowTransition, new DoWorkflowTransitionParams(Infra.TransitionID.PRELIMINARY_SIGN_TRNS, "workflow.sign.complete", handler));
+            ThreadPool.QueueUserWorkItem(DoWorkflowTransition, new DoWorkflowTransitionParams(Infra.TransitionID.PRELIMINARY_SIGN_TRNS, "workflow.sign.complete", handler, true, false));
             return 0;
         }
 
         public virtual Infra.Status ApprovedSign(TransactionCompleteHandler handler)
         {
-            ThreadPool.QueueUserWorkItem(DoWorkflowTransition, new DoWorkflowTransitionParams(Infra.TransitionID.tApprovedSign, "workflow.sign.complete", handler));
+            ThreadPool.QueueUserWorkItem(DoWorkflowTransition, new DoWorkflowTransitionParams(Infra.TransitionID.ApprovedSign, "workflow.sign.complete", handler, true, false));
             return 0;
         }
 
@@ -328,7 +328,7 @@ namespace REPEDIT
     
         private Infra.Status PrepareBackgroundTask()
         {
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PrepareBackgroundTask started.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PrepareBackgroundTask started.");
             if (m_workflowEngine != null)
             {
                 return (Infra.Status)0;
@@ -342,65 +342,65 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"Deserialize failed in WL context.", ex);
+                Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"Deserialize failed in WL context.", ex);
                 return (Infra.Status)(-1);
             }
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PrepareBackgroundTask after Deserialize.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PrepareBackgroundTask after Deserialize.");
 
             m_backgroundRepContext = new REPCORE.RepContextInstance(m_backgroundContext);
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PrepareBackgroundTask after create RepContext.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PrepareBackgroundTask after create RepContext.");
 
             m_workflowEngine = Workflow.Workflow.Create();
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PrepareBackgroundTask after create WF engine.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PrepareBackgroundTask after create WF engine.");
             if (m_workflowEngine == null)
             {
-                Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"Sign failed to create workflow engine.");
+                Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"Sign failed to create workflow engine.");
                 return (Infra.Status)(-1);
             }
 
             new_guid = -1;
             Infra.Status res = m_workflowEngine.RegisterContext(m_backgroundRepContext, ref new_guid);
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PrepareBackgroundTask after RegisterContext.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PrepareBackgroundTask after RegisterContext.");
             if (res == (Infra.Status)(-1))
             {
-                Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"Sign failed to register context.");
+                Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"Sign failed to register context.");
                 return (Infra.Status)(-1);
             }
 
-            m_backgroundContext.ID = new_guid;
+            m_backgroundContext.ID = new_guid.ToString();
             m_workflowEngine.Init(m_backgroundContext.WorkFlowPath, m_backgroundContext.CFGSubTree);
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PrepareBackgroundTask after Init WF Engine.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PrepareBackgroundTask after Init WF Engine.");
 
             m_workflowEngine.AddExecuter(this, ref m_backgroundExecuterId);
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PrepareBackgroundTask after AddExecuter.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PrepareBackgroundTask after AddExecuter.");
 
             // fixes bug 112719
             ((WLLib.WL_ISessionContext)m_backgroundContext).CopySavingInProgress();
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PrepareBackgroundTask after CopySavingInProgress.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PrepareBackgroundTask after CopySavingInProgress.");
 
             HandleExternalReportForSign();
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PrepareBackgroundTask after FixExternalSR.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PrepareBackgroundTask after FixExternalSR.");
 
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PrepareBackgroundTask ended.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PrepareBackgroundTask ended.");
             return (Infra.Status)0;
         }
 
         //SKII-7597
         private void HandleExternalReportForSign()
         {
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"HandleExternalReportForSign started.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"HandleExternalReportForSign started.");
 
-            if ((m_initMode == REPINFRA.EditorMode.NORMAL) && (m_report != null))
+            if ((m_initMode == REPINFRA.EditorMode.Normal) && (m_report != null))
             {
                 if (m_report.IsCurrentDictationReport == false)
                 {
                     if (m_report.FixExternalSR(Infra.SecurityInterface.Instance.AllowAddendumCreationForExternalReports, Infra.SecurityInterface.Instance.AllowEditForExternalReports))
                     {
-                        Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"HandleExternalReportForSign fixed external report to status {m_report.ReportStatus}.");
+                        Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"HandleExternalReportForSign fixed external report to status {m_report.ReportStatus}.");
                     }
                     else
                     {
-                        Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"HandleExternalReportForSign fixed external failed.");
+                        Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"HandleExternalReportForSign fixed external failed.");
                     }
                 }
             }
@@ -408,7 +408,7 @@ namespace REPEDIT
 
         void DoWorkflowTransition(object o)
         {
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"DoWorkflowTransition started.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"DoWorkflowTransition started.");
             DoWorkflowTransitionParams wfParams = (DoWorkflowTransitionParams)o;
             bool completed = false;
             Infra.Status res = (Infra.Status)0;
@@ -419,7 +419,7 @@ namespace REPEDIT
                 if (PrepareBackgroundTask() != 0)
                 {
                     CloseDocuments(false);
-                    Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"DoWorkflowTransition failed to prepare background task.");
+                    Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"DoWorkflowTransition failed to prepare background task.");
                     res = (Infra.Status)(-1);
                     errorMessage = "Failed to prepare background task.";
                 }
@@ -428,11 +428,11 @@ namespace REPEDIT
                     try
                     {
                         m_workflowException = null;
-                        m_workflowEngine.PerformTransition(wfParams.transitionID, ref completed, null, m_backgroundContext.ID, wfParams.alwaysCommit);
+                        m_workflowEngine.PerformTransition(wfParams.transitionID, ref completed, null, Convert.ToInt32(m_backgroundContext.ID), wfParams.alwaysCommit);
                     }
                     catch (Exception ex)
                     {
-                        Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"DoWorkflowTransition transition ID({wfParams.transitionID}) failed.", ex);
+                        Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"DoWorkflowTransition transition ID({wfParams.transitionID}) failed.", ex);
                         res = (Infra.Status)(-1);
                         if (m_workflowException != null)
                         {
@@ -452,7 +452,7 @@ namespace REPEDIT
                         }
                         catch (Exception ex)
                         {
-                            Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"DoWorkflowTransition UnlockContext failed.", ex);
+                            Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"DoWorkflowTransition UnlockContext failed.", ex);
                             errorMessage = LNGM.LanguageSupport.Instance.GetMsgString("IDS_REP_UNLOCK_CONTEXT_FAILED");
                         }
                     }
@@ -460,7 +460,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Qualerex.Infra.LogMinfra.Replacement.Log.Error(4810000, $"DoWorkflowTransition failed.", ex);
+                Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"DoWorkflowTransition failed.", ex);
                 res = (Infra.Status)(-1);
                 transactionException = ex;
             }
@@ -468,18 +468,18 @@ namespace REPEDIT
             {
                 if (m_workflowEngine != null)
                 {
-                    Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"DoWorkflowTransition dispose workflow engine.");
+                    Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"DoWorkflowTransition dispose workflow engine.");
                     m_workflowEngine.Dispose();
                     m_workflowEngine = null;
                     m_backgroundContext.Uninitialize();
                 }
                 else
                 {
-                    Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"DoWorkflowTransition m_workflowEngine is null.");
+                    Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"DoWorkflowTransition m_workflowEngine is null.");
                 }
                 wfParams.handler(this, new CompletionEventArgs(wfParams.workflowCommandID, wfParams.transitionID, res, errorMessage, transactionException));
             }
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"DoWorkflowTransition ended.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"DoWorkflowTransition ended.");
         }
 
         private void mark_processing(bool bProcessing)
@@ -488,16 +488,16 @@ namespace REPEDIT
 
         public override void PerformSign(bool state_type_final, ref bool bPending)
         {
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PerformSign started.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PerformSign started.");
             perform_generic_sign(state_type_final, ref bPending);
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PerformSign ended.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PerformSign ended.");
         }
 
         public override void PerformPreliminarySign(bool state_type_final, ref bool bPending)
         {
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PerformPreliminarySign started.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PerformPreliminarySign started.");
             perform_generic_sign(state_type_final, ref bPending);
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(4810000, $"PerformPreliminarySign ended.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, $"PerformPreliminarySign ended.");
         }
     }
 }

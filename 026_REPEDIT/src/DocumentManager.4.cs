@@ -15,6 +15,9 @@ namespace REPEDIT
 	using UILib;
 	using REPUI;
 	using Qualerex.Infra.LogMinfra.Replacement;
+	using Log = Qualerex.Infra.LogMinfra.Replacement.Log;
+	using PackageID = Qualerex.Infra.LogMinfra.Replacement.PackageID;
+	using LogLevel = Qualerex.Infra.LogMinfra.Replacement.LogLevel;
 	using CFGLib;
 	using UPLib;
 	using Workflow;
@@ -100,7 +103,7 @@ namespace REPEDIT
 		{
 			Log.Notice(PackageID.REPEDIT, "perform_generic_sign started.");
 
-			Status status = Status.S_OK;
+			Status status = Status.SUCCESS;
 			Report newReport = null;
 			try
 			{
@@ -114,10 +117,10 @@ namespace REPEDIT
 				string sNextStatus = m_workflowEngine.GetNextStatus();
 				newReport = new Report(m_report.parentProcedure, ReportStorageConfigurationImp.Instance);
 
-				status = m_report.PrepareForSign(new SignReportParam(m_backgroundContext.User,
+				status = (Status)m_report.PrepareForSign(new SignReportParam(m_backgroundContext.User,
 										sNextStatus,
 										m_workflowEngine.GetStateType(sNextStatus),
-										m_initMode == EditorMode.ONLINE_READ_ONLY,
+										m_initMode == EditorMode.AppendReport,
 										false, false, false, -1,
 										newReport,
 										m_workflowEngine.GetCurrentTransitionID(),
@@ -131,7 +134,7 @@ namespace REPEDIT
 										ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.EnableFirstTimeTagAfterRecordingUsed));
 
 				Log.Debug(PackageID.REPEDIT, "perform_generic_sign after PrepareForSign status = " + status.ToString());
-				if (status == Status.S_OK)
+				if (status == Status.SUCCESS)
 				{
 					UpdateSignWithIntegrationTag(newReport);
 					SetFirstSignByTag(newReport, m_backgroundContext.User, sNextStatus);
@@ -200,7 +203,7 @@ namespace REPEDIT
 						status = SaveReport(newReport, m_report.parentProcedure.SaveToken, m_report.parentProcedure.IsTokenSetFromReport, m_workflowEngine.GetNextStatus(),
 												new SessionContextWrapper(m_backgroundContext as WL_ISessionContext), TransitionID.SIGN_TRNS, commitType, TransitionID.SIGN_TRNS);
 
-						if (status == Status.S_OK)
+						if (status == Status.SUCCESS)
 						{
 							// Finalization runs only after a successful save.
 							finalize_document(newReport);
@@ -217,7 +220,7 @@ namespace REPEDIT
 			catch (Exception x)
 			{
 				m_workflowException = x;
-				status = Status.E_FAILED;
+				status = Status.FAILURE;
 			}
 			finally
 			{
@@ -226,7 +229,7 @@ namespace REPEDIT
 				CloseTextDocument();
 			}
 
-			if (status != Status.S_OK)
+			if (status != Status.SUCCESS)
 			{
 				String msg;
 				if (m_bIsOnSignAsOperation)
@@ -296,8 +299,8 @@ namespace REPEDIT
 
 			RenderReportsParams p = o as RenderReportsParams;
 
-			Status status = Status.S_OK;
-			Workflow.WorkflowReasonCode reasonCode = Workflow.WorkflowReasonCode.None;
+			Status status = Status.SUCCESS;
+			WorkflowReasonCode reasonCode = WorkflowReasonCode.SUCCESS;
 			try
 			{
 				// Runs on the thread-pool thread. Any exception is caught below, so the finished
@@ -307,14 +310,14 @@ namespace REPEDIT
 			catch (Exception x)
 			{
 				Log.Error(PackageID.REPEDIT, "T_RenderReports failed.", x);
-				status = Status.E_FAILED;
+				status = Status.FAILURE;
 				// An exception is reported as SaveReportNotSucceeded, so the user gets the
 				// render-failed text just as for a failed save.
-				reasonCode = Workflow.WorkflowReasonCode.SaveReportNotSucceeded;
+				reasonCode = WorkflowReasonCode.SaveReportNotSucceeded;
 			}
 
 			string ReasonText = string.Empty;
-			if (status != Status.S_OK && reasonCode == Workflow.WorkflowReasonCode.SaveReportNotSucceeded)
+			if (status != Status.SUCCESS && reasonCode == WorkflowReasonCode.SaveReportNotSucceeded)
 			{
 				ReasonText = LanguageSupport.Instance.GetGeneralString("IDS_REP_RENDER_FAILED");
 			}
@@ -330,7 +333,7 @@ namespace REPEDIT
 			// Navigation events are blocked while the processing document renders and are
 			// re-enabled in the finally even if rendering throws.
 			m_document.BlockNavigationEvents = true;
-			Status status = Infra.Status.E_FAILED;
+			Status status = Infra.Status.FAILURE;
 			try
 			{
 				IProcessingDocument procDoc = m_document.CreateProcessingDocument();
@@ -346,17 +349,17 @@ namespace REPEDIT
 
 		public override Status DigitalSign(Boolean openTransaction)
 		{
-			Status status = Status.S_OK;
+			Status status = Status.SUCCESS;
 
 			// When digital signing is required, an empty or missing rendered-report container
 			// counts as a failure. When it is not required, the result is always S_OK.
 			if (ShouldSignDigitally)
 			{
-				status = Status.E_FAILED;
+				status = Status.FAILURE;
 				if (m_RenderedReportContainer != null && m_RenderedReportContainer.Count > 0
 					&& m_digitalSignatureManager.Sign(m_RenderedReportContainer, openTransaction))
 				{
-					status = Status.S_OK;
+					status = Status.SUCCESS;
 				}
 			}
 
@@ -383,7 +386,7 @@ namespace REPEDIT
 						string sPrimaryStudyStatus = wrapper.CurrentStatus;
 						string sPrimaryStudyStatusType = workflowEngine.GetStateType(sPrimaryStudyStatus);
 						Log.Debug(PackageID.REPEDIT, $"VerifyLinkedStudiesStatus: CurrentStatus = '{sPrimaryStudyStatus}' StatusType = '{sPrimaryStudyStatusType}'.");
-						DICOM_Message msgPrimaryStudy = wrapper.PrimaryStudy;
+						IntPtr msgPrimaryStudy = wrapper.PrimaryStudy;
 						IOD_MsgWrapper primaryStudyWrapper = new IOD_MsgWrapper(msgPrimaryStudy, CopyFlag.COPY);
 						if (Log.CheckMsgLevel(PackageID.REPEDIT, LogLevel.Debug))
 						{
@@ -514,7 +517,7 @@ namespace REPEDIT
 
 		protected virtual Status finalize_document(Report report)
 		{
-			return Status.S_OK;
+			return Status.SUCCESS;
 		}
 		#region Handle Render Reports Result
 		/// <summary>
@@ -527,7 +530,7 @@ namespace REPEDIT
 
 			String ErrorMessage = String.Empty;
 			string sActionString = ConvertTransitionIDToMethod(transitionId);
-			if (status != Status.S_OK)
+			if (status != Status.SUCCESS)
 			{
 				ErrorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_FAILED");
 				Audit.NotifyAudit(sActionString + " Failed", m_report, Infra.AuditStatus.Failure, string.Empty, UserLoginName);
@@ -580,7 +583,7 @@ namespace REPEDIT
 			}
 
 			bPending = true;
-			return Status.S_OK;
+			return Status.SUCCESS;
 		}
 
 
@@ -589,12 +592,12 @@ namespace REPEDIT
 
 		public virtual Status CloseAudioDocument()
 		{
-			return Status.S_OK;
+			return Status.SUCCESS;
 		}
 
 		public virtual Status RemoveAudioDocument()
 		{
-			return Status.S_OK;
+			return Status.SUCCESS;
 		}
 		private void debug_print_document_bar(string method)
 		{
@@ -656,7 +659,7 @@ namespace REPEDIT
 				return (Status)m_form.Invoke(new CloseTextDocumentDelegate(CloseTextDocument), bReplaceTemplate);
 			}
 
-			Status status = Status.S_OK;
+			Status status = Status.SUCCESS;
 
 			Log.Notice(PackageID.REPEDIT, "CloseTextDocument started.");
 			if (m_document != null)
@@ -669,7 +672,7 @@ namespace REPEDIT
 				catch (Exception x)
 				{
 					Log.Error(PackageID.REPEDIT, "CloseTextDocument failed to close document.", x);
-					status = Status.E_FAILED;
+					status = Status.FAILURE;
 				}
 
 				// The document reference is removed even if Close threw.
@@ -682,7 +685,7 @@ namespace REPEDIT
 				Log.Debug(PackageID.REPEDIT, "CloseTextDocument already uninitialized.");
 				// Closing when no text document is open is reported as E_FAILED. The addendum and
 				// context documents are still closed.
-				status = Status.E_FAILED;
+				status = Status.FAILURE;
 			}
 
 			if (m_addendum_document != null)
@@ -694,7 +697,7 @@ namespace REPEDIT
 				catch (Exception x)
 				{
 					Log.Error(PackageID.REPEDIT, "CloseTextDocument failed to close document.", x);
-					status = Status.E_FAILED;
+					status = Status.FAILURE;
 				}
 				remove_addendum_document();
 			}
@@ -702,7 +705,7 @@ namespace REPEDIT
 			Status statusClosePane = CloseContextDocument(bReplaceTemplate);
 			// The context-pane result is used only when everything before it succeeded, so the
 			// first failure wins.
-			if (status == Status.S_OK)
+			if (status == Status.SUCCESS)
 			{
 				status = statusClosePane;
 			}
@@ -714,7 +717,7 @@ namespace REPEDIT
 
 		private Status CloseContextDocument(Boolean bReplaceTemplate)
 		{
-			Status status = Status.S_OK;
+			Status status = Status.SUCCESS;
 			if (m_contextPaneDocument != null)
 			{
 				try
@@ -724,7 +727,7 @@ namespace REPEDIT
 				catch (Exception x)
 				{
 					Log.Error(PackageID.REPEDIT, "CloseTextDocument failed to close document.", x);
-					status = Status.E_FAILED;
+					status = Status.FAILURE;
 				}
 				removeContextPaneDocument();
 				// Unsubscribed together with closing the pane, so RecreateContextPane is not

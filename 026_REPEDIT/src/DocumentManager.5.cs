@@ -34,7 +34,7 @@ namespace REPEDIT
 				// caller sees the returned status only after the bar has been removed.
 				return (Status)((Control)m_form).Invoke(new RemoveFromUIDelegate(RemoveFromUI));
 			}
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "RemoveFromUI started.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "RemoveFromUI started.");
 			// A second call finds m_DocumentBar already null and only logs, so repeated calls do
 			// no harm.
 			if ((null != m_DocumentBar) && (null!=m_form) && (null != m_form.dockingForm))
@@ -46,7 +46,7 @@ namespace REPEDIT
 				}
 				catch (System.Exception e)
 				{
-					Qualerex.Infra.LogMinfra.Replacement.Log.Error(LogMinfra.HIP.REPEDIT, "CloseTextDocument failed to remove documents from UI.", e);
+					Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "CloseTextDocument failed to remove documents from UI.", e);
 				}
 				finally
 				{
@@ -58,9 +58,9 @@ namespace REPEDIT
 			}
 			else
 			{
-				Qualerex.Infra.LogMinfra.Replacement.Log.Debug(LogMinfra.HIP.REPEDIT, "RemoveFromUI already uninitialized.");
+				Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "RemoveFromUI already uninitialized.");
 			}
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "RemoveFromUI exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "RemoveFromUI exit.");
 			return (Status)Infra.Status.SUCCESS;
 		}
 		
@@ -71,14 +71,14 @@ namespace REPEDIT
 		/// </summary>
 		private void remove_document()
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(LogMinfra.HIP.REPEDIT, "remove_document entered.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "remove_document entered.");
 			try
 			{
 				Editor.Remove(m_document);
 			}
 			catch (System.Exception e)
 			{
-				Qualerex.Infra.LogMinfra.Replacement.Log.Error(LogMinfra.HIP.REPEDIT, "remove_document failed to remove document.", e);
+				Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "remove_document failed to remove document.", e);
 			}
 
 			try
@@ -95,14 +95,14 @@ namespace REPEDIT
             }
 			catch (System.Exception e)
 			{
-				Qualerex.Infra.LogMinfra.Replacement.Log.Error(LogMinfra.HIP.REPEDIT, "remove_document failed to unregister events.", e);
+				Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "remove_document failed to unregister events.", e);
 			}
 
 			// Cleared even when the steps above threw, so later code sees that there is no
 			// document. A second call would pass null to Editor.Remove and throw on the unhooking,
 			// and both failures are only logged.
 			m_document = null;
-			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(LogMinfra.HIP.REPEDIT, "remove_document exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "remove_document exit.");
 		}
 
 		/// <summary>
@@ -111,14 +111,14 @@ namespace REPEDIT
 		/// </summary>
 		private void remove_addendum_document()
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(LogMinfra.HIP.REPEDIT, "remove_document entered.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "remove_document entered.");
 			try
 			{
 				Editor.Remove(m_addendum_document);
 			}
 			catch (System.Exception e)
 			{
-				Qualerex.Infra.LogMinfra.Replacement.Log.Error(LogMinfra.HIP.REPEDIT, "remove_document failed to remove document.", e);
+				Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "remove_document failed to remove document.", e);
 			}
 
 			try
@@ -131,11 +131,11 @@ namespace REPEDIT
 			}
 			catch (System.Exception e)
 			{
-				Qualerex.Infra.LogMinfra.Replacement.Log.Error(LogMinfra.HIP.REPEDIT, "remove_document failed to unregister events.", e);
+				Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "remove_document failed to unregister events.", e);
 			}
 
 			m_addendum_document = null;
-			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(LogMinfra.HIP.REPEDIT, "remove_document exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "remove_document exit.");
 		}
 
 		/// <summary>
@@ -144,18 +144,18 @@ namespace REPEDIT
 		/// </summary>
 		private void removeContextPaneDocument()
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(LogMinfra.HIP.REPEDIT, "removeContextPaneDocument entered.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "removeContextPaneDocument entered.");
 			try
 			{
 				Editor.Remove(m_contextPaneDocument);
 			}
 			catch (System.Exception e)
 			{
-				Qualerex.Infra.LogMinfra.Replacement.Log.Error(LogMinfra.HIP.REPEDIT, "removeContextPaneDocument failed to remove document.", e);
+				Qualerex.Infra.LogMinfra.Replacement.Log.Error(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "removeContextPaneDocument failed to remove document.", e);
 			}
 
 			m_contextPaneDocument = null;
-			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(LogMinfra.HIP.REPEDIT, "removeContextPaneDocument exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "removeContextPaneDocument exit.");
 		}
 
 		#region Close, Cancel, Transcribe, Done Transcribe - Signature
@@ -165,10 +165,10 @@ namespace REPEDIT
 		/// </summary>
 		public virtual Status EnqueueClose(Infra.TransitionID transitionID, EventHandler completionHandler, REPINFRA.enSigningMode signingMode, out bool bPending, out Workflow.WorkflowReasonCode workflowReasonCode)
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "EnqueueClose started.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "EnqueueClose started.");
 			bPending = false;
 			Status status = Status.SUCCESS;
-			workflowReasonCode = Workflow.WorkflowReasonCode.NONE;
+			workflowReasonCode = Workflow.WorkflowReasonCode.SUCCESS;
 
 			update_context_series_instance_uid();
 			
@@ -179,7 +179,7 @@ namespace REPEDIT
 			
 			if (enSigningMode.INVALID_SIGNING_MODE != signingMode)
 			{
-				if (enSigningMode.ASYNC_SIGNING_MODE == signingMode)
+				if (enSigningMode.A_SYNC == signingMode)
 				{
 					status = enqueue_async_close(transitionID, completionHandler, out bPending, out workflowReasonCode);
 				}
@@ -191,13 +191,13 @@ namespace REPEDIT
 				status = HandleRenderedReports(transitionID, m_workflowEngine.GetNextStatus(), completionHandler, out bPending, TransitionID.CLOSE_TRNS);
 			}
 
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "EnqueueClose exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "EnqueueClose exit.");
 			return status;
 		}
 
 		private Status enqueue_async_close(Infra.TransitionID transitionID, EventHandler completionHandler, out bool bPending, out Workflow.WorkflowReasonCode workflowReasonCode)
 		{
-			workflowReasonCode = Workflow.WorkflowReasonCode.NONE;
+			workflowReasonCode = Workflow.WorkflowReasonCode.SUCCESS;
 			// bPending starts true because success means the close will finish later on the spool
 			// thread. It is reset to false when enqueueing fails.
 			bPending = true;
@@ -229,7 +229,7 @@ namespace REPEDIT
 		/// </summary>
 		private void T_EnqueueClose(object o)
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "T_EnqueueClose started.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "T_EnqueueClose started.");
 			string reasonCodes = string.Empty;
 			
 			// The final argument is true here and false in T_EnqueueSave; this is the only
@@ -240,7 +240,7 @@ namespace REPEDIT
 				((EnqueueTransactionParams)o).CompletionHandler(this, new CloseEventArgs(st, reasonCodes));
 			}
 
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "T_EnqueueClose exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "T_EnqueueClose exit.");
 		}
 
 		/// <summary>
@@ -330,29 +330,29 @@ namespace REPEDIT
 		/// </summary>
 		public override void PerformConfirm(ref bool bPending)
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "PerformConfirm started & ended.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "PerformConfirm started & ended.");
 		}
 
 
 		public override void PerformClose(ref bool bPending)
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "PerformClose started.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "PerformClose started.");
 			perform_generic_close(ref bPending, "Close");
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "PerformClose exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "PerformClose exit.");
 		}
 
 		public override void PerformTranscribe(ref bool bPending)
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "PerformTranscribe started.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "PerformTranscribe started.");
 			perform_generic_close(ref bPending, "Transcribe");
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "PerformTranscribe exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "PerformTranscribe exit.");
 		}
 
 		public override void PerformDoneTranscribe(ref bool bPending)
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "PerformDoneTranscribe started.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "PerformDoneTranscribe started.");
 			perform_generic_close(ref bPending, "DoneTranscribe");
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "PerformDoneTranscribe exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "PerformDoneTranscribe exit.");
 		}
 
 		/// <summary>
@@ -362,7 +362,7 @@ namespace REPEDIT
 		/// </summary>
 		protected void perform_generic_close(ref bool bPending, String sTransition)
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "perform_generic_close started.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "perform_generic_close started.");
 			Status status = Status.SUCCESS;
 			bPending = false;
 
@@ -394,7 +394,7 @@ namespace REPEDIT
             // The stage moves to UpdateStudy only after a successful save and audit, so a stage
             // left at Save or earlier shows where a failure happened.
             TransactionStage = enTransactionStage.UpdateStudy;
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "perform_generic_close exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "perform_generic_close exit.");
 		}
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace REPEDIT
         /// </summary>
         private Status save(WL_IContext context, Workflow.WorkflowEngine engine, out REPSTOR.Report serializedReport)
         {
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "save started.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "save started.");
             Status status = Status.SUCCESS;
             serializedReport = null;
             try
@@ -414,7 +414,7 @@ namespace REPEDIT
                 String strNextStatus = engine.GetNextStatus();
                 serializedReport = new REPSTOR.Report(m_report.parentProcedure, REPUI.ReportStorageConfigurationImp.Instance);
 
-                status = m_report.PrepareForSave(new SaveReportParam(context.User, strNextStatus, engine.GetStateType(strNextStatus),
+                status = (Status)m_report.PrepareForSave(new SaveReportParam(context.User, strNextStatus, engine.GetStateType(strNextStatus),
                     serializedReport, engine.GetCurrentTransitionID(),
                     engine.DoesTransitionRequiresUpdateTags(engine.GetCurrentTransitionID()), 
                     engine.GetPendingIndicator(strNextStatus), m_bIsSetVoiceUsed,
@@ -476,7 +476,7 @@ namespace REPEDIT
                 status = Status.FAILURE;
             }
 
-            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "save ended.");
+            Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "save ended.");
 
             return status;
         }
@@ -512,16 +512,16 @@ namespace REPEDIT
 		#region Save report
 		public virtual Status EnqueueSave(EventHandler completionHandler, REPINFRA.enSigningMode signingMode, out bool bPending, out Workflow.WorkflowReasonCode workflowReasonCode)
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "EnqueueSave started.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "EnqueueSave started.");
 			bPending = false;
 			Status status = Status.SUCCESS;
-			workflowReasonCode = Workflow.WorkflowReasonCode.NONE;
+			workflowReasonCode = Workflow.WorkflowReasonCode.SUCCESS;
 
 			update_context_series_instance_uid();
 
 			if (enSigningMode.INVALID_SIGNING_MODE != signingMode)
 			{
-				if (enSigningMode.ASYNC_SIGNING_MODE == signingMode)
+				if (enSigningMode.A_SYNC == signingMode)
 				{
 					status = EnqueueTransactions(new
 						WaitCallback(T_EnqueueSave), TransitionID.SAVE_TRNS, completionHandler, out workflowReasonCode);
@@ -532,16 +532,16 @@ namespace REPEDIT
 				// When the workflow gives no next status for SAVE, the session's current status is
 				// used, so a plain save does not move the report to a new status.
 				WL_IContextManager cxtManager = new WL_ContextManagerClass();
-				string strNextStatus = m_workflowEngine.GetNextStatusForTransition(TransitionID.SAVE_TRNS, cxtManager.SessionContext.ID);
+				string strNextStatus = m_workflowEngine.GetNextStatusForTransition(TransitionID.SAVE_TRNS, Convert.ToInt32(cxtManager.SessionContext.ID));
 				if (String.IsNullOrEmpty(strNextStatus))
 				{
-					Qualerex.Infra.LogMinfra.Replacement.Log.Debug(LogMinfra.HIP.REPEDIT, "EnqueueSave setting next status to current status.");
+					Qualerex.Infra.LogMinfra.Replacement.Log.Debug(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "EnqueueSave setting next status to current status.");
 					strNextStatus = cxtManager.SessionContext.CurrentStatus;
 				}
 				status = HandleRenderedReports(TransitionID.SAVE_TRNS, strNextStatus, completionHandler, out bPending, TransitionID.SAVE_TRNS);
 			}
 			
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "EnqueueSave exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "EnqueueSave exit.");
 			return status;
 		}
 		
@@ -551,7 +551,7 @@ namespace REPEDIT
 		/// </summary>
 		private void T_EnqueueSave(object o)
 		{
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "T_EnqueueClose started.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "T_EnqueueClose started.");
 			maintain_saved_state();
 			string reasonCodes = string.Empty;
 			
@@ -561,7 +561,7 @@ namespace REPEDIT
 				((EnqueueTransactionParams)o).CompletionHandler(this, new SavedEventArgs(st, reasonCodes));
 			}
 
-			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, "T_EnqueueClose exit.");
+			Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, "T_EnqueueClose exit.");
 		}
 
 		/// <summary>
@@ -663,7 +663,7 @@ namespace REPEDIT
 			set
 			{
 				m_transactionStage = value;
-				Qualerex.Infra.LogMinfra.Replacement.Log.Notice(LogMinfra.HIP.REPEDIT, String.Format("TransactionStage changes({0})", m_transactionStage));
+				Qualerex.Infra.LogMinfra.Replacement.Log.Notice(Qualerex.Infra.LogMinfra.Replacement.PackageID.REPEDIT, String.Format("TransactionStage changes({0})", m_transactionStage));
 			}
 		}
 		#endregion
@@ -708,10 +708,10 @@ namespace REPEDIT
 		{
 			get 
 			{
-				return m_initMode == EditorMode.ADDENDUM || 
+				return m_initMode == EditorMode.AppendReport || 
 					(m_recoveryHelper != null && 
-				     m_recoveryHelper.RecoveryFrom != enRecoveryFrom.NOT_RECOVERED && 
-				     m_recoveryHelper.InitMode == EditorMode.ADDENDUM);
+				     m_recoveryHelper.RecoveryFrom != enRecoveryFrom.NONE && 
+				     m_recoveryHelper.InitMode == EditorMode.AppendReport);
 			}
 		}
 		#endregion

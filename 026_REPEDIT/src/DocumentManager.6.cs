@@ -14,6 +14,9 @@ using REPINFRA;
 using REPSTOR;
 using REPUI;
 using Qualerex.Infra.LogMinfra.Replacement;
+using Log = Qualerex.Infra.LogMinfra.Replacement.Log;
+using PackageID = Qualerex.Infra.LogMinfra.Replacement.PackageID;
+using LogLevel = Qualerex.Infra.LogMinfra.Replacement.LogLevel;
 
 namespace REPEDIT
 {
@@ -38,26 +41,26 @@ namespace REPEDIT
                             if(m_workflowEngine.IsTransitionAvailableForDigitalSign(m_workflowEngine.GetCurrentTransitionID()))
                             {
                                 shouldSignDigitally = true;
-                                Log.Debug(PackageID.QualerexReportingEditor, string.Format("ShouldSignDigitally={0} : Digital signature should be performed.", shouldSignDigitally));
+                                Log.Debug(PackageID.REPEDIT, string.Format("ShouldSignDigitally={0} : Digital signature should be performed.", shouldSignDigitally));
                             }
                             else
                             {
-                                Log.Debug(PackageID.QualerexReportingEditor, string.Format("ShouldSignDigitally={0} : Digital signature is not allowed for the given transition.", shouldSignDigitally));
+                                Log.Debug(PackageID.REPEDIT, string.Format("ShouldSignDigitally={0} : Digital signature is not allowed for the given transition.", shouldSignDigitally));
                             }
                         }
                         else
                         {
-                            Log.Debug(PackageID.QualerexReportingEditor, string.Format("ShouldSignDigitally={0} : Digital signature does not exist for the given transition.", shouldSignDigitally));
+                            Log.Debug(PackageID.REPEDIT, string.Format("ShouldSignDigitally={0} : Digital signature does not exist for the given transition.", shouldSignDigitally));
                         }
                     }
                     else
                     {
-                        Log.Debug(PackageID.QualerexReportingEditor, string.Format("ShouldSignDigitally={0} : Digital signature is not enabled.", shouldSignDigitally));
+                        Log.Debug(PackageID.REPEDIT, string.Format("ShouldSignDigitally={0} : Digital signature is not enabled.", shouldSignDigitally));
                     }
                 }
                 else
                 {
-                    Log.Debug(PackageID.QualerexReportingEditor, string.Format("ShouldSignDigitally={0} : DigitalSignatureManager is null.", shouldSignDigitally));
+                    Log.Debug(PackageID.REPEDIT, string.Format("ShouldSignDigitally={0} : DigitalSignatureManager is null.", shouldSignDigitally));
                 }
 
                 return shouldSignDigitally;
@@ -91,33 +94,33 @@ namespace REPEDIT
                     if(string.IsNullOrEmpty(strCurrentUser))
                     {
                         bAllowed = false;
-                        PackageID packageID = PackageID.QualerexReportingEditor;
+                        PackageID packageID = PackageID.REPEDIT;
                         Log.Debug(packageID, string.Format("IsAllowedToSignDigitallyReportsOfOtherUsers={0} : fail to get current user full name.", bAllowed));
                     }
                     else if(string.IsNullOrEmpty(m_report.DigitallySignedByID))
                     {
                         bAllowed = true;
-                        PackageID packageID = PackageID.QualerexReportingEditor;
+                        PackageID packageID = PackageID.REPEDIT;
                         Log.Debug(packageID, string.Format("IsAllowedToSignDigitallyReportsOfOtherUsers={0} : the report is not signed digitally.", bAllowed));
                     }
                     else if(m_report.DigitallySignedByID != strCurrentUser)
                     {
                         bAllowed = false;
-                        PackageID packageID = PackageID.QualerexReportingEditor;
+                        PackageID packageID = PackageID.REPEDIT;
                         Log.Debug(packageID, string.Format("IsAllowedToSignDigitallyReportsOfOtherUsers={0} : the report was digitally signed by {1}, you are not allowd to sign digitally reports of othere users.",
                                                                 bAllowed, m_report.DigitallySignedByID));
                     }
                     else
                     {
                         bAllowed = true;
-                        PackageID packageID = PackageID.QualerexReportingEditor;
+                        PackageID packageID = PackageID.REPEDIT;
                         Log.Debug(packageID, string.Format("IsAllowedToSignDigitallyReportsOfOtherUsers={0} : the report was signed digitally by you.", bAllowed));
                     }
                 }
                 else
                 {
                     bAllowed = true;
-                    PackageID packageID = PackageID.QualerexReportingEditor;
+                    PackageID packageID = PackageID.REPEDIT;
                     Log.Debug(packageID, string.Format("IsAllowedToSignDigitallyReportsOfOtherUsers={0} : you have permission to sign digitally reports of other users.", bAllowed));
                 }
 
@@ -167,8 +170,8 @@ namespace REPEDIT
                     {
                         // In AnySign mode every sign prints. In FinalSign mode only a report that
                         // has reached the last workflow state prints.
-                        if(ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.PrintOnSignMode == enPrintOnSignMode.enPrintOnSignMode_AnySign ||
-                            (ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.PrintOnSignMode == enPrintOnSignMode.enPrintOnSignMode_FinalSign &&
+                        if(ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.PrintOnSignMode == enPrintOnSignMode.ALWAYS ||
+                            (ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.PrintOnSignMode == enPrintOnSignMode.ACCORDING_TO_LAST_STATE &&
                             Workflow.Workflow.Instance.IsLastStateInWorkflow(m_RenderedReportContainer[0].Report.ReportStatus)))
                         {
                             if(m_RenderedReportContainer[0].Report.IsSealed)
@@ -181,14 +184,14 @@ namespace REPEDIT
                                     // only the main report at index 0 prints.
                                     if(m_RenderedReportContainer.Count > 1 && ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.PrintLinkedStudies)
                                     {
-                                        Log.Debug(PackageID.QualerexReportingEditor, "PrintDocumentOnSign - Print all linked studies reports.");
+                                        Log.Debug(PackageID.REPEDIT, "PrintDocumentOnSign - Print all linked studies reports.");
                                         // The array is copied here on the calling thread, so the
                                         // print thread does not enumerate the container itself.
                                         reportsToPrint = m_RenderedReportContainer.ToArray();
                                     }
                                     else
                                     {
-                                        Log.Debug(PackageID.QualerexReportingEditor, "PrintDocumentOnSign - print only main rendered report.");
+                                        Log.Debug(PackageID.REPEDIT, "PrintDocumentOnSign - print only main rendered report.");
                                         reportsToPrint = new[] { m_RenderedReportContainer[0] };
                                     }
 
@@ -210,32 +213,32 @@ namespace REPEDIT
                                 }
                                 else
                                 {
-                                    Log.Error(PackageID.QualerexReportingEditor, "PrintDocumentOnSign - Main rendered report XmlData is null or empty.");
+                                    Log.Error(PackageID.REPEDIT, "PrintDocumentOnSign - Main rendered report XmlData is null or empty.");
                                 }
                             }
                             else
                             {
-                                Log.Error(PackageID.QualerexReportingEditor, "PrintDocumentOnSign - Main rendered report is not sealed.");
+                                Log.Error(PackageID.REPEDIT, "PrintDocumentOnSign - Main rendered report is not sealed.");
                             }
                         }
                         else
                         {
-                            Log.Error(PackageID.QualerexReportingEditor, "PrintDocumentOnSign - The report status is not the last state.");
+                            Log.Error(PackageID.REPEDIT, "PrintDocumentOnSign - The report status is not the last state.");
                         }
                     }
                     else
                     {
-                        Log.Error(PackageID.QualerexReportingEditor, "PrintDocumentOnSign - Main rendered report is null.");
+                        Log.Error(PackageID.REPEDIT, "PrintDocumentOnSign - Main rendered report is null.");
                     }
                 }
                 else
                 {
-                    Log.Error(PackageID.QualerexReportingEditor, "PrintDocumentOnSign - Rendered report container is null or empty.");
+                    Log.Error(PackageID.REPEDIT, "PrintDocumentOnSign - Rendered report container is null or empty.");
                 }
             }
             else
             {
-                Log.Notice(PackageID.QualerexReportingEditor, "PrintDocumentOnSign - EnablePrintOnSign configuration disabled.");
+                Log.Notice(PackageID.REPEDIT, "PrintDocumentOnSign - EnablePrintOnSign configuration disabled.");
             }
         }
 
@@ -262,7 +265,7 @@ namespace REPEDIT
                         }
                         catch(Exception ex)
                         {
-                            Log.Error(PackageID.QualerexReportingEditor, "PrintReports - failed to receive accession number for report.", ex);
+                            Log.Error(PackageID.REPEDIT, "PrintReports - failed to receive accession number for report.", ex);
                         }
 
                         if (renderedReport.Report.IsSealed)
@@ -270,23 +273,23 @@ namespace REPEDIT
                             if (renderedReport.Report.XmlData != null && renderedReport.Report.XmlData != RawData.Empty)
                             {
                                 printDocument.Data = renderedReport.Report.XmlData;
-                                Log.Debug(PackageID.QualerexReportingEditor, "PrintReports - print the rendered report of accession number: " + accessionNumber + ".");
+                                Log.Debug(PackageID.REPEDIT, "PrintReports - print the rendered report of accession number: " + accessionNumber + ".");
                                 printDocument.Print();
                             }
                             else
                             {
-                                Log.Error(PackageID.QualerexReportingEditor, "PrintReports - The rendered report XmlData of accession number: " + accessionNumber + " is null or empty.");
+                                Log.Error(PackageID.REPEDIT, "PrintReports - The rendered report XmlData of accession number: " + accessionNumber + " is null or empty.");
                             }
                         }
                         else
                         {
-                            Log.Error(PackageID.QualerexReportingEditor, "PrintReports - rendered report of accession number: " + accessionNumber + " is not sealed.");
+                            Log.Error(PackageID.REPEDIT, "PrintReports - rendered report of accession number: " + accessionNumber + " is not sealed.");
                         }
 
                     }
                     else
                     {
-                        Log.Error(PackageID.QualerexReportingEditor, "PrintReports - The rendered report is null.");
+                        Log.Error(PackageID.REPEDIT, "PrintReports - The rendered report is null.");
                     }
 
                 }
@@ -295,7 +298,7 @@ namespace REPEDIT
             }
             catch(Exception ex)
             {
-                Log.Error(PackageID.QualerexReportingEditor, "PrintReports failed.", ex);
+                Log.Error(PackageID.REPEDIT, "PrintReports failed.", ex);
             }
         }
 
@@ -307,7 +310,7 @@ namespace REPEDIT
 
         public virtual IProcessingDocument CreateProcessingDocumentForPrintPreview(Infra.TransitionID transition)
         {
-            Log.Debug(PackageID.QualerexReportingEditor, "CreateProcessingDocumentForPrintPreview started.");            
+            Log.Debug(PackageID.REPEDIT, "CreateProcessingDocumentForPrintPreview started.");            
 
             // The preview signs a new report object built from the same procedure. The signed
             // result is then rendered from tag replacers bound to that object.
@@ -318,14 +321,14 @@ namespace REPEDIT
             // ahead. strTargetState then stays empty, so tags are updated by default.
             if (!m_workflowEngine.IsTransitionAvailable(transition, ref strTargetState))
             {
-                Log.Error(PackageID.QualerexReportingEditor, "CreateProcessingDocumentForPrintPreview: No signing transition is available.");
+                Log.Error(PackageID.REPEDIT, "CreateProcessingDocumentForPrintPreview: No signing transition is available.");
             }
             // State type and the update-tags flag are read only when a target state was returned.
             if (!string.IsNullOrEmpty(strTargetState))
             {
                 strTargetState = m_workflowEngine.GetStateType(strTargetState);
                 bTransitionRequiresUpdateTags = m_workflowEngine.DoesTransitionRequiresUpdateTags(transition);
-                Log.Debug(PackageID.QualerexReportingEditor, "CreateProcessingDocumentForPrintPreview: will preview report to "
+                Log.Debug(PackageID.REPEDIT, "CreateProcessingDocumentForPrintPreview: will preview report to "
                                                             + strTargetState + " state (TransitionRequiresUpdateTags="
                                                             + bTransitionRequiresUpdateTags.ToString() + ").");
             }
@@ -340,7 +343,7 @@ namespace REPEDIT
             // would write.
             m_report.PrepareForSign( new SignReportParam( base.UserLoginName,
                                                                 strTargetState, m_workflowEngine.GetStateType(strTargetState),
-                                                                (m_initMode == EditorMode.EDITOR_MODE_INITIAL_EDIT),
+                                                                (m_initMode == EditorMode.AppendReport),
                                                                 bIsTransitionAvailableForDigitalSign, bIsSplitTransition, false, -1,
                                                                 cloned_report, transition, bTransitionRequiresUpdateTags,
                                                                 m_workflowEngine.GetCurrentRoleType(), m_workflowEngine.GetPendingIndicator(strTargetState),
@@ -364,10 +367,10 @@ namespace REPEDIT
             // Custom tags are built for the target state and the clone before the replacers use
             // them. Because of this order, the preview shows the values that signing would
             // produce.
-            CustomTagDictionary customTagDictionary = new CustomTagDictionary(m_SECMBManager);
+            REPCORE.CustomTagDictionary customTagDictionary = new REPCORE.CustomTagDictionary(m_SECMBManager);
             m_CustomTagHelper.UpdateCustomTagsForSign( customTagDictionary,
                                                         m_workflowEngine, strTargetState, transition, bIsTransitionAvailableForDigitalSign,
-                                                        AppendReport, bIsSplitTransition, m_multipleAccessionsManager, cloned_report, m_upManager);
+                                                        IsAppendingReport, bIsSplitTransition, m_multipleAccessionsManager, cloned_report, m_upManager);
 
             Dictionary<TagReplacerType, ITagReplacer> tag_replacers = new Dictionary<TagReplacerType, ITagReplacer>();
             Dictionary<KeyValuePair<string, string>, KeyValuePair<string, string>> dictNewTagsToOldTagsMap = new Dictionary<KeyValuePair<string, string>, KeyValuePair<string, string>>();
@@ -376,12 +379,12 @@ namespace REPEDIT
             // The preview is built from the current editor content, with tags replaced from the
             // clone.
             RawData doc_raw_data = m_document.Serialize();
-            IProcessingDocument processingDocument = Editor.CreateProcessingDocument(doc_raw_data, tag_replacers, dictNewTagsToOldTagsMap,
+            IProcessingDocument processingDocument = m_processingDocumentFactory.CreateProcessingDocument(doc_raw_data, tag_replacers, dictNewTagsToOldTagsMap,
                                                                                                             m_document.HasColorCoding, ComponentInfra.Instance.IEditorConfiguration);
 
             // For an addendum, ProcessAddendum builds the corrected document and it replaces the
             // preview data. The master template it returns is discarded.
-            if (AppendReport)
+            if (IsAppendingReport)
             {
                 RawData MasterTemplateDataFromReport;
                 RawData saveCorrectedDocument;
@@ -389,7 +392,7 @@ namespace REPEDIT
                 processingDocument.Data = saveCorrectedDocument;               
             }
 
-            Log.Debug(PackageID.QualerexReportingEditor, "CreateProcessingDocumentForPrintPreview ended.");
+            Log.Debug(PackageID.REPEDIT, "CreateProcessingDocumentForPrintPreview ended.");
             return processingDocument;
         }
 
@@ -409,7 +412,7 @@ namespace REPEDIT
             bool bIsLinkedStudy = ((IOD_MsgWrapper)m_report).GetTag("STUDY_INSTANCE_UID") != studyInstanceUID;
             bool bIsPrimaryStudy = (!bIsLinkedStudy && !string.IsNullOrEmpty(linkedStudyInfo.WorkItemID));
 
-            Log.Debug(PackageID.QualerexReportingEditor, string.Format("Serialize studyInstanceUID={0}, bEncrypt={1}, bIsLinkedStudy={2}, bIsPrimaryStudy={3}", studyInstanceUID, bEncrypt, bIsLinkedStudy, bIsPrimaryStudy));
+            Log.Debug(PackageID.REPEDIT, string.Format("Serialize studyInstanceUID={0}, bEncrypt={1}, bIsLinkedStudy={2}, bIsPrimaryStudy={3}", studyInstanceUID, bEncrypt, bIsLinkedStudy, bIsPrimaryStudy));
 
             if (bIsLinkedStudy)
             {
@@ -436,7 +439,7 @@ namespace REPEDIT
                 }
                 else
                 {
-                    Log.Error(PackageID.QualerexReportingEditor, "failed to create linked report.");
+                    Log.Error(PackageID.REPEDIT, "failed to create linked report.");
                     throw (new Exception("failed to create linked report."));
                 }
             }
@@ -460,7 +463,7 @@ namespace REPEDIT
             if (m_MasterTemplateData != null)
                 m_MasterTemplateData.Save(Path.Combine(path, MasterTemplateFileName));
 
-            if (AppendReport && m_AddendumMasterTemplateData != null)
+            if (IsAppendingReport && m_AddendumMasterTemplateData != null)
                 m_AddendumMasterTemplateData.Save(Path.Combine(path, AddendumMasterTemplateFileName));
 
             if (IsPreliminaryReport && m_PreliminaryMasterTemplateData != null)
@@ -473,7 +476,7 @@ namespace REPEDIT
                 m_dataKeyImages.Save(Path.Combine(path, KeyImagesFileName));
 
             // This object is saved last, after all the files that Deserialize reads.
-            if (!Infra.SerializationHelper.Serialize(this, Path.Combine(path, "document_manager"), Infra.SerializationMethod.SERIALIZATION_METHOD_AUTO))
+            if (!Infra.SerializationHelper.Serialize(this, Path.Combine(path, "document_manager"), Infra.SerializationMethod.SOAP))
                 throw (new Exception("SerializationHelper.Serialize failed."));
         }
 
@@ -483,7 +486,7 @@ namespace REPEDIT
         /// </summary>
         public virtual Status Deserialize(String path, bool bTransactionEncrypted)
         {
-            Log.Debug(PackageID.QualerexReportingEditorBounce, "iterate_transaction bounce.");
+            Log.Debug(PackageID.REPEDIT, "iterate_transaction bounce.");
 
             m_LoadLocalPath = path;
             try
@@ -493,13 +496,13 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(PackageID.QualerexReportingEditor, "Deserialize failed in report.", ex);
+                Log.Error(PackageID.REPEDIT, "Deserialize failed in report.", ex);
                 return Status.FAILURE;
             }
 
             if (m_report == null)
             {
-                Log.Error(PackageID.QualerexReportingEditor, "Deserialize failed in report.");
+                Log.Error(PackageID.REPEDIT, "Deserialize failed in report.");
                 return Status.FAILURE;
             }
 
@@ -574,12 +577,12 @@ namespace REPEDIT
                 }
                 else
                 {
-                    Log.Error(PackageID.QualerexReportingEditor, "The document is not initialized.");
+                    Log.Error(PackageID.REPEDIT, "The document is not initialized.");
                 }
             }
             else
             {
-                Log.Debug(PackageID.QualerexReportingEditor, "using provided recoveryData.");
+                Log.Debug(PackageID.REPEDIT, "using provided recoveryData.");
                 doc_raw_data = recoveryData;
             }
 
@@ -596,7 +599,7 @@ namespace REPEDIT
             }
             else
             {
-                Log.Error(PackageID.QualerexReportingEditor, "Failed to serialize document. The document data is null or empty.");
+                Log.Error(PackageID.REPEDIT, "Failed to serialize document. The document data is null or empty.");
             }
         }
 
@@ -619,7 +622,7 @@ namespace REPEDIT
         /// </summary>
         public void CopyAnalysis(string reportData)
         {
-            IProcessingDocument doc = Editor.CreateProcessingDocument(RawData.Empty, ComponentInfra.Instance.IEditorConfiguration);
+            IProcessingDocument doc = m_processingDocumentFactory.CreateProcessingDocument(RawData.Empty, ComponentInfra.Instance.IEditorConfiguration);
             if (doc != null)
             {
                 try
@@ -648,7 +651,7 @@ namespace REPEDIT
         /// </summary>
         public void CopyKeyImages(RasterLayout rasterLayout)
         {
-            IProcessingDocument doc = Editor.CreateProcessingDocument(RawData.Empty, ComponentInfra.Instance.IEditorConfiguration);
+            IProcessingDocument doc = m_processingDocumentFactory.CreateProcessingDocument(RawData.Empty, ComponentInfra.Instance.IEditorConfiguration);
             if (doc != null)
             {
                 try
@@ -677,7 +680,7 @@ namespace REPEDIT
 
             catch (Exception ex)
             {
-                Log.Error(PackageID.QualerexReportingEditor, "mark_saving_in_progress failed.", ex);
+                Log.Error(PackageID.REPEDIT, "mark_saving_in_progress failed.", ex);
                 res = false;
             }
 

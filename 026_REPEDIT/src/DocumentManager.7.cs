@@ -2,6 +2,9 @@ using System;
 using System.Windows.Forms;
 
 using Qualerex.Infra.LogMinfra.Replacement;
+using Log = Qualerex.Infra.LogMinfra.Replacement.Log;
+using PackageID = Qualerex.Infra.LogMinfra.Replacement.PackageID;
+using LogLevel = Qualerex.Infra.LogMinfra.Replacement.LogLevel;
 using Infra;
 using UILib;
 using CFGLib;
@@ -19,7 +22,7 @@ namespace REPEDIT
         /// Extends the base parameters with editor-side objects: the form, the local load path,
         /// recovery, audio, workflow buttons and signatures.
         /// </summary>
-        public class DocumentManagerParameters : DocumentManagerBase.DocumentManagerBaseParameters
+        public class DocumentManagerParameters : REPCORE.DocumentManagerBase.DocumentManagerBaseParameters
         {
             public ReportingForm Form;
             public string LoadLocalPath;
@@ -66,7 +69,7 @@ namespace REPEDIT
                 (
                 workflowEngine,
                 initMode,
-                editor,
+                (IProcessingDocumentFactory)editor,
                 report,
                 autoTextContainer,
                 multipleAccessionsManager,
@@ -112,7 +115,7 @@ namespace REPEDIT
             public InitAudioDocumentEventArgs(Exception ex)
             {
                 m_ex = ex;
-                m_status = Status.ERROR_TECHNICAL;
+                m_status = Status.FAILURE;
             }
 
             public Exception Result
@@ -225,14 +228,14 @@ namespace REPEDIT
             // Reports whether the last conversion to structured fields succeeded. Any status other
             // than exactly Success counts as failure, and the stored result is always reset before
             // returning.
-            Log.Notice(LNGM.Infra_Packages.DOCUMENT_MANAGER, "conversion_succeeded started.");
+            Log.Notice(PackageID.REPEDIT, "conversion_succeeded started.");
 
             int iButtonResult = 0;
             bool success = true;
 
-            if (m_ConversionResult.ConversionStatus == Structured_Fields_Converter_Result.Success)
+            if (m_ConversionResult.ConversionStatus == Structured_Fields_Converter_Result.CONVERSION_SUCCEEDED)
             {
-                Log.Info(Infra_Packages.DOCUMENT_MANAGER, "Conversion to Structured Fields Succeeded.");
+                Log.Info(PackageID.REPEDIT, "Conversion to Structured Fields Succeeded.");
             }
             else
             {
@@ -240,7 +243,7 @@ namespace REPEDIT
 
                 var msg = string.Empty;
 
-                if (m_ConversionResult.ConversionStatus.HasFlag(Structured_Fields_Converter_Result.MissingOpening))
+                if (m_ConversionResult.ConversionStatus.HasFlag(Structured_Fields_Converter_Result.ERROR_ILLEGAL_BRACKETS))
                 {
                     msg = "IDS_REP_TEXT_CONTAINS_ILLEGAL_BRACKETS";
                 }
@@ -248,7 +251,7 @@ namespace REPEDIT
                 // This check runs after the MissingOpening check, so when both flags are set the
                 // nested-fields message replaces the bracket message. Only nested fields cause the
                 // offending text to be selected in the document.
-                if (m_ConversionResult.ConversionStatus.HasFlag(Structured_Fields_Converter_Result.NestedFields))
+                if (m_ConversionResult.ConversionStatus.HasFlag(Structured_Fields_Converter_Result.ERROR_NESTED_FIELDS))
                 {
                     m_document.SelectTextError(m_ConversionResult);
                     msg = "IDS_REP_TEXT_CONTAINS_NESTED_FIELDS";
@@ -266,7 +269,7 @@ namespace REPEDIT
             // conversion's result again.
             m_ConversionResult = new StructuredConverterResult();
 
-            Log.Notice(LNGM.Infra_Packages.DOCUMENT_MANAGER, "conversion_succeeded exit.");
+            Log.Notice(PackageID.REPEDIT, "conversion_succeeded exit.");
             return success;
         }
 
@@ -303,7 +306,7 @@ namespace REPEDIT
         protected new IEditor Editor
         {
             get { return (IEditor)m_processingDocumentFactory; }
-            set { m_processingDocumentFactory = value; }
+            set { m_processingDocumentFactory = (IProcessingDocumentFactory)value; }
         }
 
         public delegate void InitAudioDocumentHandler(object o, InitAudioDocumentEventArgs args);
@@ -363,7 +366,7 @@ namespace REPEDIT
             /// attached.
             /// </summary>
             public SignEventArgs(Status status, string error_message)
-                : base("workflow.sign.complete", TransitionID.TRANSITION_TO_PENDING_VERIFIED, status, error_message, null)
+                : base("workflow.sign.complete", TransitionID.SIGN_TRNS, status, error_message, null)
             {
             }
         }
@@ -378,7 +381,7 @@ namespace REPEDIT
             /// Close completion always reports TRANSITION_TO_FINAL with no exception attached.
             /// </summary>
             public CloseEventArgs(Status status, string error_message)
-                : base("workflow.close.complete", TransitionID.TRANSITION_TO_FINAL, status, error_message, null)
+                : base("workflow.close.complete", TransitionID.CLOSE_TRNS, status, error_message, null)
             {
             }
         }
@@ -393,7 +396,7 @@ namespace REPEDIT
             /// Save completion always reports SAVE_REQUEST with no exception attached.
             /// </summary>
             public SavedEventArgs(Status status, string error_message)
-                : base("workflow.save.complete", TransitionID.SAVE_REQUEST, status, error_message, null)
+                : base("workflow.save.complete", TransitionID.SAVE_TRNS, status, error_message, null)
             {
             }
         }
@@ -435,12 +438,12 @@ namespace REPEDIT
             public string sUserId;
             public string sNextStatus;
             public bool bPrepareForSign;
-            public DocumentManagerBase.ServerGracePeriodParam serverGracePeriodParam;
+            public REPCORE.DocumentManagerBase.ServerGracePeriodParam serverGracePeriodParam;
             public WorkflowStage WorkflowStage;
 
 
             public RenderReportsParams(SessionContextWrapper context, string sUserId, string sNextStatus, bool bPrepareForSign,
-                DocumentManagerBase.ServerGracePeriodParam serverGracePeriodParam, WorkflowStage WorkflowStage)
+                REPCORE.DocumentManagerBase.ServerGracePeriodParam serverGracePeriodParam, WorkflowStage WorkflowStage)
             {
                 this.context = context;
                 this.sUserId = sUserId;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using Qualerex.Infra.Logger;
+using Qualerex.Infra.LogMinfra.Replacement;
 
 namespace REPEDIT
 {
@@ -125,7 +125,7 @@ namespace REPEDIT
       }
       catch (Exception lastException_)
       {
-        Log.Error(Log.SubSystem.REPORT_AREA, "DocumentManager failed to read merge addendum to start.", lastException_);
+        Log.Error(PackageID.REPEDIT, "DocumentManager failed to read merge addendum to start.", lastException_);
       }
 
       try
@@ -134,7 +134,7 @@ namespace REPEDIT
       }
       catch (Exception e)
       {
-        Log.Error(Log.SubSystem.REPORT_AREA, "DocumentManager failed to read title template.", e);
+        Log.Error(PackageID.REPEDIT, "DocumentManager failed to read title template.", e);
       }
 
             if (m_LateReplaceDictionary == null)
@@ -152,7 +152,7 @@ namespace REPEDIT
             }
             catch (Exception lastException_)
             {
-              Log.Error(Log.SubSystem.REPORT_AREA, "DocumentManager failed to read disable grace period in RIS with PACS Reporting indication.", lastException_);
+              Log.Error(PackageID.REPEDIT, "DocumentManager failed to read disable grace period in RIS with PACS Reporting indication.", lastException_);
             }
     }
 
@@ -186,7 +186,7 @@ namespace REPEDIT
             // callers see no late-replace tags rather than null.
             if (null == filterTree)
             {
-              Log.Warning(Log.SubSystem.REPORT_AREA, "DocumentManager static ctor failed to locate late replace filter.");
+              Log.Warning(PackageID.REPEDIT, "DocumentManager static ctor failed to locate late replace filter.");
               return;
             }
 
@@ -220,7 +220,7 @@ namespace REPEDIT
           }
           catch (Exception e)
           {
-            Log.Error(Log.SubSystem.REPORT_AREA, "DocumentManager static ctor failed.", e);
+            Log.Error(PackageID.REPEDIT, "DocumentManager static ctor failed.", e);
           }
         }
     #endregion //static and cctor
@@ -238,7 +238,7 @@ namespace REPEDIT
     public DocumentManager(DocumentManagerParameters parameters)
       : base(parameters)
     {
-      Log.Notice(Log.SubSystem.REPORT_AREA, "DocumentManager entered init mode = " + parameters.InitMode.ToString() + ".");
+      Log.Notice(PackageID.REPEDIT, "DocumentManager entered init mode = " + parameters.InitMode.ToString() + ".");
 
       m_form                          = parameters.Form;
 
@@ -251,7 +251,7 @@ namespace REPEDIT
 
       m_LastSaveStatus               = Infra.Status.SUCCESS;
 
-      Log.Notice(Log.SubSystem.REPORT_AREA, "DocumentManager exit.");
+      Log.Notice(PackageID.REPEDIT, "DocumentManager exit.");
     }
 
     public void Init(
@@ -325,12 +325,12 @@ namespace REPEDIT
         }
         catch (Exception e)
         {
-          Log.Error(Log.SubSystem.REPORT_AREA, "Can't get m_bRISWithPACSReporting - signing with integration tag may not be set", e);
+          Log.Error(PackageID.REPEDIT, "Can't get m_bRISWithPACSReporting - signing with integration tag may not be set", e);
         }
       }
       else
       {
-        Log.Debug(Log.SubSystem.REPORT_AREA, "Can't get m_bRISWithPACSReporting - not supported version");
+        Log.Debug(PackageID.REPEDIT, "Can't get m_bRISWithPACSReporting - not supported version");
       }
 
       m_LastSaveStatus = Infra.Status.SUCCESS;
@@ -425,44 +425,44 @@ namespace REPEDIT
 
     public virtual void ReplaceTags (bool bTemplateReplacement = false)
     {
-      Log.Notice(Log.SubSystem.REPORT_AREA, "ReplaceTags Started.");
+      Log.Notice(PackageID.REPEDIT, "ReplaceTags Started.");
       try
       {
         // DICTATE_MEASURE only gets full tag replacement when a template is being applied; other
         // modes apart from APPEND are left untouched.
-        if (m_initMode == REPINFRA.EditorMode.NEW || (m_initMode == REPINFRA.EditorMode.DICTATE_MEASURE && bTemplateReplacement))
+        if (m_initMode == REPINFRA.EditorMode.CreateNewReport || (m_initMode == REPINFRA.EditorMode.EditReport && bTemplateReplacement))
         {
           m_document.FilteredReplaceTags();
         }
 
-        else if (m_initMode == REPINFRA.EditorMode.APPEND)
+        else if (m_initMode == REPINFRA.EditorMode.AppendReport)
         {
           m_document.ReplaceAddendumTags(m_tagReplacers, m_bMergeAddendumToStart);
         }
       }
       catch (Exception e)
       {
-        Log.Error(Log.SubSystem.REPORT_AREA, "ReplaceTags error:", e);
+        Log.Error(PackageID.REPEDIT, "ReplaceTags error:", e);
       }
 
-      Log.Notice(Log.SubSystem.REPORT_AREA, "ReplaceTags Ended.");
+      Log.Notice(PackageID.REPEDIT, "ReplaceTags Ended.");
     }
 
     public virtual void EarlyReplaceTags(bool bReplaceTags, bool bTemplateReplacement = false)
     {
-      Log.Notice(Log.SubSystem.REPORT_AREA, "EarlyReplaceTags Started.");
-      if (m_initMode == REPINFRA.EditorMode.APPEND)
+      Log.Notice(PackageID.REPEDIT, "EarlyReplaceTags Started.");
+      if (m_initMode == REPINFRA.EditorMode.AppendReport)
         early_replace_addendum_tag(bReplaceTags);
       else
         early_replace_new_document_tags(bReplaceTags, bTemplateReplacement);
-      Log.Notice(Log.SubSystem.REPORT_AREA, "EarlyReplaceTags Ended.");
+      Log.Notice(PackageID.REPEDIT, "EarlyReplaceTags Ended.");
     }
 
     private void early_replace_new_document_tags(bool bReplaceTags, bool bTemplateReplacement)
     {
       try
       {
-        if (m_initMode == REPINFRA.EditorMode.NEW || (m_initMode == REPINFRA.EditorMode.DICTATE_MEASURE && bTemplateReplacement))
+        if (m_initMode == REPINFRA.EditorMode.CreateNewReport || (m_initMode == REPINFRA.EditorMode.EditReport && bTemplateReplacement))
         {
           // The offline copy is built only for a fresh open; recovered documents keep the text
           // they were saved with. A null recovery helper makes this throw, and the error is only
@@ -476,13 +476,13 @@ namespace REPEDIT
             if(bReplaceTags)
               m_offlineDocument.ReplaceTags();
             else
-              Log.Debug(Log.SubSystem.REPORT_AREA, "early_replace_new_document_tags() m_bReplaceTags is OFF.");
+              Log.Debug(PackageID.REPEDIT, "early_replace_new_document_tags() m_bReplaceTags is OFF.");
           }
         }
       }
       catch (Exception e)
       {
-        Log.Error(Log.SubSystem.REPORT_AREA, "early_replace_new_document_tags() failed replacing tags on offline document.", e);
+        Log.Error(PackageID.REPEDIT, "early_replace_new_document_tags() failed replacing tags on offline document.", e);
       }
     }
 
@@ -495,11 +495,11 @@ namespace REPEDIT
         if (bReplaceTags)
           m_offlineDocument.ReplaceAddendumTags(m_tagReplacers, m_bMergeAddendumToStart);
         else
-          Log.Debug(Log.SubSystem.REPORT_AREA, "early_replace_addendum_tag() m_bReplaceTags is OFF.");
+          Log.Debug(PackageID.REPEDIT, "early_replace_addendum_tag() m_bReplaceTags is OFF.");
       }
       catch (Exception e)
       {
-        Log.Error(Log.SubSystem.REPORT_AREA, "early_replace_addendum_tag() error", e);
+        Log.Error(PackageID.REPEDIT, "early_replace_addendum_tag() error", e);
       }
     }
 
@@ -520,17 +520,17 @@ namespace REPEDIT
 
     public virtual void FocusInitialField()
     {
-      Log.Notice(Log.SubSystem.REPORT_AREA, "FocusInitialField started.");
+      Log.Notice(PackageID.REPEDIT, "FocusInitialField started.");
       try
 			{
         m_document.FocusInitialDocumentField();
 			}
 			catch(Exception e)
 			{
-        Log.Error(Log.SubSystem.REPORT_AREA, "FocusInitialDocumentField() GetRange failed.", e);
+        Log.Error(PackageID.REPEDIT, "FocusInitialDocumentField() GetRange failed.", e);
 				return;
 			}
-      Log.Notice(Log.SubSystem.REPORT_AREA, "FocusInitialField exit.");    
+      Log.Notice(PackageID.REPEDIT, "FocusInitialField exit.");    
     }
 
     /// <summary>
@@ -545,11 +545,11 @@ namespace REPEDIT
         {
           try
           {
-            m_Addendum = m_document.GetRange(REPINFRA.enDocumentField.ADDENDUM_TEXT);
+            m_Addendum = m_document.GetRange(REPINFRA.enDocumentField.Addendum);
           }
           catch (Exception e)
           {
-            Log.Error(Log.SubSystem.REPORT_AREA, "AddendumDocumentManager.Addendm.get() failed to retreive addendum", e);
+            Log.Error(PackageID.REPEDIT, "AddendumDocumentManager.Addendm.get() failed to retreive addendum", e);
             m_Addendum = null;
           }
         }
@@ -564,14 +564,14 @@ namespace REPEDIT
     /// </summary>
     public virtual void Protect()
     {
-      Log.Notice(Log.SubSystem.REPORT_AREA, "Protect started.");
+      Log.Notice(PackageID.REPEDIT, "Protect started.");
       try
       {
         m_document.Protect();
       }
       catch (Exception e)
       {
-        Log.Error(Log.SubSystem.REPORT_AREA, "Protect failed to protect document", e);
+        Log.Error(PackageID.REPEDIT, "Protect failed to protect document", e);
       }
 
       // Each step has its own try block so a failure to reopen fields is logged without undoing
@@ -584,7 +584,7 @@ namespace REPEDIT
         }
         catch (Exception e)
         {
-          Log.Error(Log.SubSystem.REPORT_AREA, "Protect failed to unprotect document's fields", e);
+          Log.Error(PackageID.REPEDIT, "Protect failed to unprotect document's fields", e);
         }
       }
 
@@ -598,11 +598,11 @@ namespace REPEDIT
           }
           catch (Exception e)
           {
-            Log.Error(Log.SubSystem.REPORT_AREA, "Unprotect failed to unprotect addendum", e);
+            Log.Error(PackageID.REPEDIT, "Unprotect failed to unprotect addendum", e);
           }
         }
       }
-      Log.Notice(Log.SubSystem.REPORT_AREA, "Protect exit.");
+      Log.Notice(PackageID.REPEDIT, "Protect exit.");
     }
     public virtual void Unprotect()
     {
@@ -612,7 +612,7 @@ namespace REPEDIT
       }
       catch (Exception e)
       {
-        Log.Error(Log.SubSystem.REPORT_AREA, "Unprotect failed to unprotect document", e);
+        Log.Error(PackageID.REPEDIT, "Unprotect failed to unprotect document", e);
       }
     }
 
@@ -691,7 +691,7 @@ namespace REPEDIT
 		/// </summary>
 		public virtual void InitAddendumDocument(Infra.RawData report_content)
     {
-      if (m_initMode == REPINFRA.EditorMode.APPEND)
+      if (m_initMode == REPINFRA.EditorMode.AppendReport)
       {
         m_addendum_document = Editor.Open(report_content, new REPINFRA.OpenEditorOptions());
         // Unlike the main document, no keyboard handler is attached to the addendum document.
@@ -704,7 +704,7 @@ namespace REPEDIT
         return;
       }
 
-      Log.Error(Log.SubSystem.REPORT_AREA, "InitAddendumDocument was called in mode " + m_initMode.ToString());
+      Log.Error(PackageID.REPEDIT, "InitAddendumDocument was called in mode " + m_initMode.ToString());
     }
 
     /// <summary>

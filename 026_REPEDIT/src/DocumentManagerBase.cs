@@ -30,7 +30,7 @@ namespace REPEDIT {
 
             public InitAudioDocumentEventArgs(System.Exception ex) {
                 m_ex = ex;
-                m_status = Status.SCRSTAT_FAIL;
+                m_status = Status.FAILURE;
             }
 
             public System.Exception Result {
@@ -43,12 +43,12 @@ namespace REPEDIT {
         }
 
         private void debug_print_document_bar(string method) {
-            if (Infra.Log.GetMsgLevel(Package.RIS_REPEDIT) == LogLevel.DEBUG1) {
+            if (Infra.Log.GetMsgLevel(PackageID.REPEDIT) == LogLevel.Debug) {
                 if (m_DocumentBar != null) {
-                    Infra.Log.Debug(Package.RIS_REPEDIT, String.Format("CloseTextDocument method = {0} m_DocumentBar.Name = {1}",
+                    Infra.Log.Debug(PackageID.REPEDIT, String.Format("CloseTextDocument method = {0} m_DocumentBar.Name = {1}",
                         method, m_DocumentBar.Name));
                 } else {
-                    Infra.Log.Debug(Package.RIS_REPEDIT, String.Format("CloseTextDocument m_DocumentBar is now null!!! method = {0}",
+                    Infra.Log.Debug(PackageID.REPEDIT, String.Format("CloseTextDocument m_DocumentBar is now null!!! method = {0}",
                         method));
                 }
             }
@@ -289,7 +289,7 @@ namespace REPEDIT {
             try {
                 m_bMergeAddendumToStart = Convert.ToBoolean(cfg.get_DefaultIntValue("reports\\merge_addendum_to_start", 0));
             } catch (Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "DocumentManagerBase failed to read merge addendum to start.", e);
+                Infra.Log.Error(PackageID.REPEDIT, "DocumentManagerBase failed to read merge addendum to start.", e);
             }
 
             try {
@@ -298,7 +298,7 @@ namespace REPEDIT {
                     "#IMAGE_DATE:d|STUDY_DATE:d#," +
                     "#IMAGE_TIME:t|STUDY_TIME:t#");
             } catch (Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "DocumentManagerBase failed to read title template.", e);
+                Infra.Log.Error(PackageID.REPEDIT, "DocumentManagerBase failed to read title template.", e);
             }
 
             // The late replace table is built once here. The LateReplaceDictionary getter rebuilds
@@ -311,7 +311,7 @@ namespace REPEDIT {
                 m_PlainTextExportFormat = cfg.get_DefaultValue("reports\\editor\\plain_text_export_format",
                     "html");
             } catch (Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "DocumentManagerBase failed to read plain text export format.", e);
+                Infra.Log.Error(PackageID.REPEDIT, "DocumentManagerBase failed to read plain text export format.", e);
             }
 
             m_sAudioFileFormat = cfg.get_DefaultValue("reports\\speech\\audio_file_format",
@@ -327,7 +327,7 @@ namespace REPEDIT {
             try {
                 m_bRtfRecoveryPatch = Convert.ToBoolean(cfg.get_DefaultIntValue(@"reports\\editor\\tx_memory_patch\\enable_rtf_recovery", 1));
             } catch (Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "failed to convert enable_rtf_recovery, default to 'true'", e);
+                Infra.Log.Error(PackageID.REPEDIT, "failed to convert enable_rtf_recovery, default to 'true'", e);
                 m_bRtfRecoveryPatch = true;
             }
         }
@@ -354,7 +354,7 @@ namespace REPEDIT {
                 CFG_ITree cfg = new CFG_CFGClass();
                 CFG_ITree filterTree = cfg.get_SubTree("imaginet\\system\\applications\\mediprime\\reports\\tag replace\\late replace filter");
                 if (filterTree == null) {
-                    Infra.Log.Warning(Package.RIS_REPEDIT, "DocumentManagerBase static ctor failed to locate late replace filter.");
+                    Infra.Log.Warning(PackageID.REPEDIT, "DocumentManagerBase static ctor failed to locate late replace filter.");
                     return;
                 }
 
@@ -389,7 +389,7 @@ namespace REPEDIT {
                     }
                 }
             } catch (Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "DocumentManagerBase static ctor failed.", e);
+                Infra.Log.Error(PackageID.REPEDIT, "DocumentManagerBase static ctor failed.", e);
             }
         }
 
@@ -407,7 +407,7 @@ namespace REPEDIT {
             IPreliminaryMasterTemplate preliminaryMasterTemplate,
             IMasterTemplateContainer masterTemplateContainer,
             enReportingApplicationType applicationType) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "DocumentManagerBase entered init mode = " + initMode + ".");
+            Infra.Log.Notice(PackageID.REPEDIT, "DocumentManagerBase entered init mode = " + initMode + ".");
 
             m_initMode = initMode;
             m_report = report;
@@ -441,7 +441,7 @@ namespace REPEDIT {
             initialize_tag_replacers(m_tagReplacers, m_report, m_AutoTextContainer, m_CustomTagDictionary);
             initialize_autotext_tag_replacers(report);
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "DocumentManagerBase exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "DocumentManagerBase exit.");
        }
 
         /// <summary>
@@ -598,10 +598,10 @@ namespace REPEDIT {
             Report report,
             IAutoTextTemplateContainer autoTextContainer,
             CustomTagDictionary customTagDictionary) {
-            tagReplacers.Add(TagReplacerType.DicomTags, new DicomTagReplacer(report));
-            tagReplacers.Add(TagReplacerType.CustomTags, new CustomTagReplacer(customTagDictionary));
-            tagReplacers.Add(TagReplacerType.AutoTextTags, new AutoTextTagReplacer(autoTextContainer, report));
-            tagReplacers.Add(TagReplacerType.ObservableCodes, new SRTagReplacer(report));
+            tagReplacers.Add(TagReplacerType.DicomTagReplacer, new DicomTagReplacer(report));
+            tagReplacers.Add(TagReplacerType.CustomTagReplacer, new CustomTagReplacer(customTagDictionary));
+            tagReplacers.Add(TagReplacerType.AutoTextTagReplacer, new AutoTextTagReplacer(autoTextContainer, report));
+            tagReplacers.Add(TagReplacerType.SRTagReplacer, new SRTagReplacer(report));
         }
 
         /// <summary>
@@ -609,7 +609,7 @@ namespace REPEDIT {
         /// the report already records those signer IDs.
         /// </summary>
         private CustomTagDictionary BuildCustomTagDictionary() {
-            Infra.Log.Debug(Package.RIS_REPEDIT, "Entering BuildCustomTagDictionary");
+            Infra.Log.Debug(PackageID.REPEDIT, "Entering BuildCustomTagDictionary");
 
             CustomTagDictionary theDictionary = new CustomTagDictionary();
 
@@ -628,7 +628,7 @@ namespace REPEDIT {
                 UpdateCustomTagDictionary(theDictionary, sSignedbyId, UserIdType.Final);
             }
 
-            Infra.Log.Debug(Package.RIS_REPEDIT, "Leaving BuildCustomTagDictionary");
+            Infra.Log.Debug(PackageID.REPEDIT, "Leaving BuildCustomTagDictionary");
             return theDictionary;
         }
 
@@ -639,7 +639,7 @@ namespace REPEDIT {
         /// warning is logged.
         /// </summary>
         private void UpdateCustomTagDictionary(CustomTagDictionary dictionary, string sUserId, UserIdType userIdType) {
-            Infra.Log.Debug(Package.RIS_REPEDIT, string.Format("UpdateCustomTagDictionary- adding data of user type {0} for user \"{1}\"", userIdType, sUserId));
+            Infra.Log.Debug(PackageID.REPEDIT, string.Format("UpdateCustomTagDictionary- adding data of user type {0} for user \"{1}\"", userIdType, sUserId));
             string sTagNamePrefix = string.Empty;
             if (userIdType == UserIdType.Preliminary) {
                 sTagNamePrefix = "PRELIM_";
@@ -673,7 +673,7 @@ namespace REPEDIT {
                 // The tag replacer resolves the name later.
                 dictionary[sTagNamePrefix + "SIGNATURE_PICTURE"] = new CustomTagTouple(TagType.Blob, sUserName);
             } else {
-                Infra.Log.Warning(Package.RIS_REPEDIT, "UpdateCustomTagDictionary failed to locate user details for user " + sUserId);
+                Infra.Log.Warning(PackageID.REPEDIT, "UpdateCustomTagDictionary failed to locate user details for user " + sUserId);
             }
         }
 
@@ -694,27 +694,27 @@ namespace REPEDIT {
         /// loaded. Errors are logged and swallowed, so the editor still opens.
         /// </summary>
         public virtual void ReplaceTags() {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "ReplaceTags Started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "ReplaceTags Started.");
             try {
-                if (m_initMode == EditorMode.NEW_DOCUMENT) {
+                if (m_initMode == EditorMode.CreateNewReport) {
                     m_document.FilteredReplaceTags();
-                } else if (m_initMode == EditorMode.NEW_ADDENDUM) {
+                } else if (m_initMode == EditorMode.AppendReport) {
                     m_document.ReplaceAddendumTags(m_tagReplacers, m_bMergeAddendumToStart);
                 }
             }catch (System.Exception e) { 
-                Infra.Log.Error(Package.RIS_REPEDIT,"ReplaceTags error:",e);
+                Infra.Log.Error(PackageID.REPEDIT,"ReplaceTags error:",e);
             }
-            Infra.Log.Notice(Package.RIS_REPEDIT, "ReplaceTags Ended.");
+            Infra.Log.Notice(PackageID.REPEDIT, "ReplaceTags Ended.");
         }
 
         public virtual void EarlyReplaceTags(bool bReplaceTags) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "EarlyReplaceTags Started.");
-            if (m_initMode == EditorMode.NEW_ADDENDUM) {
+            Infra.Log.Notice(PackageID.REPEDIT, "EarlyReplaceTags Started.");
+            if (m_initMode == EditorMode.AppendReport) {
                 early_replace_addendum_tag(bReplaceTags);
             } else {
                 early_replace_new_document_tags(bReplaceTags);
             }
-            Infra.Log.Notice(Package.RIS_REPEDIT, "EarlyReplaceTags Ended.");
+            Infra.Log.Notice(PackageID.REPEDIT, "EarlyReplaceTags Ended.");
         }
 
         /// <summary>
@@ -724,17 +724,17 @@ namespace REPEDIT {
         /// </summary>
         void early_replace_new_document_tags(bool bReplaceTags) {
             try {
-                if(m_initMode == EditorMode.NEW_DOCUMENT && m_recoveryHelper.RecoveryFrom == enRecoveryFrom.NONE) {
+                if(m_initMode == EditorMode.CreateNewReport && m_recoveryHelper.RecoveryFrom == enRecoveryFrom.NONE) {
                 Infra.RawData data = m_report.TextData;
                     m_offlineDocument = m_editor.OpenOffline(data, true, m_tagReplacers);
                     if(bReplaceTags) {
                         m_offlineDocument.ReplaceTags();
                     } else {
-                        Log.Debug(Package.RIS_REPEDIT, "early_replace_new_document_tags() m_bReplaceTags is OFF.");
+                        Log.Debug(PackageID.REPEDIT, "early_replace_new_document_tags() m_bReplaceTags is OFF.");
                     }
                 }
             } catch(System.Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "early_replace_new_document_tags() failed replacing tags on offline document.", e);
+                Infra.Log.Error(PackageID.REPEDIT, "early_replace_new_document_tags() failed replacing tags on offline document.", e);
             }
         }
 
@@ -745,10 +745,10 @@ namespace REPEDIT {
                 if (bReplaceTags) {
                     m_offlineDocument.ReplaceAddendumTags(m_tagReplacers, m_bMergeAddendumToStart);
                 } else {
-                    Log.Debug(Package.RIS_REPEDIT, "early_replace_addendum_tag() m_bReplaceTags is OFF.");
+                    Log.Debug(PackageID.REPEDIT, "early_replace_addendum_tag() m_bReplaceTags is OFF.");
                 }
             } catch (System.Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "early_replace_addendum_tag() error", e);
+                Infra.Log.Error(PackageID.REPEDIT, "early_replace_addendum_tag() error", e);
             }
         }
 
@@ -757,30 +757,30 @@ namespace REPEDIT {
         /// with whatever tags were replaced.
         /// </summary>
         public virtual void LateReplaceTags(IOD_MsgWrapper msg) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "LateReplaceTags entered.");
+            Infra.Log.Notice(PackageID.REPEDIT, "LateReplaceTags entered.");
 
             TransactionStage = enTransactionStage.ReplaceTags;
             try {
                 m_document.ReplaceTags();
             } catch (System.Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "LateReplaceTags failed.", e);
+                Infra.Log.Error(PackageID.REPEDIT, "LateReplaceTags failed.", e);
             }
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "LateReplaceTags exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "LateReplaceTags exit.");
         }
 
         public virtual void FocusInitialField() {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "FocusInitialField started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "FocusInitialField started.");
 
             try {
                 m_document.FocusInitialDocumentField();
 
             } catch(System.Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "FocusInitialDocumentField() GetRange failed.", e);
+                Infra.Log.Error(PackageID.REPEDIT, "FocusInitialDocumentField() GetRange failed.", e);
                 return;
             }
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "FocusInitialField exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "FocusInitialField exit.");
         }
 
         IRange m_Addendum = null;
@@ -792,9 +792,9 @@ namespace REPEDIT {
             get {
                 if(m_Addendum == null) {
                     try {
-                        m_Addendum = m_document.GetRange(enDocumentField.ADDENDUM);
+                        m_Addendum = m_document.GetRange(enDocumentField.Addendum);
                     }catch(System.Exception e) {
-                        Infra.Log.Error(Package.RIS_REPEDIT, "AddendumDocumentManager.Addendm.get() failed to retreive addendum", e);
+                        Infra.Log.Error(PackageID.REPEDIT, "AddendumDocumentManager.Addendm.get() failed to retreive addendum", e);
                         m_Addendum = null;
                     }
                 }
@@ -808,13 +808,13 @@ namespace REPEDIT {
         /// unprotecting first would be undone by Protect.
         /// </summary>
         public virtual void Protect() {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "Protect started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "Protect started.");
 
             // Always Protect the document
             try {
                 m_document.Protect();
             }catch(System.Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "Protect failed to protect document", e);
+                Infra.Log.Error(PackageID.REPEDIT, "Protect failed to protect document", e);
             }
 
             // In full document mode, unprotect all the fields after protecting the document
@@ -822,24 +822,24 @@ namespace REPEDIT {
                 try {
                     m_document.UnprotectFields();
                 } catch(System.Exception e) {
-                    Infra.Log.Error(Package.RIS_REPEDIT, "Protect failed to unprotect document's fields", e);
+                    Infra.Log.Error(PackageID.REPEDIT, "Protect failed to unprotect document's fields", e);
                 }
             } else if(Addendum != null) {
                 try {
                     Addendum.Unprotect();
                 } catch(System.Exception e) {
-                    Infra.Log.Error(Package.RIS_REPEDIT, "Unprotect failed to unprotect addendum", e);
+                    Infra.Log.Error(PackageID.REPEDIT, "Unprotect failed to unprotect addendum", e);
                 }
             }
             
-            Infra.Log.Notice(Package.RIS_REPEDIT, "Protect exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "Protect exit.");
         }
 
         public virtual void Unprotect() {
             try {
                 m_document.Unprotect();
             }catch(System.Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "Unprotect failed to unprotect document", e);
+                Infra.Log.Error(PackageID.REPEDIT, "Unprotect failed to unprotect document", e);
             }
         }
 
@@ -900,18 +900,18 @@ namespace REPEDIT {
         /// addendum mode.
         /// </summary>
         public virtual void InitAddendumDocument(Infra.RawData report_content) {
-            if(m_initMode == EditorMode.NEW_ADDENDUM) {
+            if(m_initMode == EditorMode.AppendReport) {
                 m_addendum_document = m_editor.Open(report_content, new OpenEditorOptions());
                 m_addendum_document.UseAlternativeCursor = false;
             } else {
-                Infra.Log.Error(Package.RIS_REPEDIT, 
+                Infra.Log.Error(PackageID.REPEDIT, 
                     "InitAddendumDocument was called in mode " + m_initMode);
             }
         }
 
         public virtual void OnShown() {
             m_document.OnShown();
-            if(m_initMode == EditorMode.NEW_ADDENDUM) {
+            if(m_initMode == EditorMode.AppendReport) {
                 m_addendum_document.OnShown();
             }
         }
@@ -932,16 +932,16 @@ namespace REPEDIT {
         /// modes other than new, edit and addendum, control stays null.
         /// </summary>
         public virtual void AddToForm() {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "AddToForm started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "AddToForm started.");
 
             // generate the title
             generate_title();
 
             // add the document to the form
             Talredex.WND_BaseUserControl control = null;
-            if ((m_initMode == EditorMode.NEW_DOCUMENT) || (m_initMode == EditorMode.EDIT_DOCUMENT)) {
+            if ((m_initMode == EditorMode.CreateNewReport) || (m_initMode == EditorMode.EditReport)) {
                 control = m_document.ParentControl;
-            } else if (m_initMode == EditorMode.NEW_ADDENDUM) {
+            } else if (m_initMode == EditorMode.AppendReport) {
                 control = PrepareAddendumControl();
             }
             m_PanelId = Guid.NewGuid().ToString();
@@ -949,7 +949,7 @@ namespace REPEDIT {
                                                            m_document_title,
                                                            control);
             
-            Infra.Log.Notice(Package.RIS_REPEDIT, "AddToForm exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "AddToForm exit.");
         }
 
         private Talredex.WND_BaseUserControl PrepareAddendumControl() {
@@ -969,12 +969,12 @@ namespace REPEDIT {
         /// </summary>
         private void generate_title() {
             m_document_title = LanguageSupport.Instance.GetGeneralString("IDS_REP_UNKNOWN_DOCUMENT");
-            if ((m_initMode == EditorMode.NEW_DOCUMENT) || (m_initMode == EditorMode.EDIT_DOCUMENT)) {
+            if ((m_initMode == EditorMode.CreateNewReport) || (m_initMode == EditorMode.EditReport)) {
                 m_document_title = build_report_title(m_report);
                 if (m_report.IsModified) {
                     m_document_title = string.Format(LanguageSupport.Instance.GetGeneralString("IDS_REP_DRAFT_TITLE"), m_document_title);
                 }
-            } else if(m_initMode == EditorMode.NEW_ADDENDUM) {
+            } else if(m_initMode == EditorMode.AppendReport) {
                 m_document_title = LanguageSupport.Instance.GetGeneralString("IDS_REP_ADDENDUM");
             }
         }
@@ -1029,7 +1029,7 @@ namespace REPEDIT {
         protected string build_report_title(IOD_MsgWrapper msg) {
             string sResult = string.Empty;
             Status rc = Infra.TextReplaceUtil.ReplaceTags(m_TitleTemplate, msg, out sResult);
-            if(rc == Infra.Status.SCRSTAT_OK) {
+            if(rc == Infra.Status.SUCCESS) {
                 return sResult;
             } else {
                 return string.Empty;
@@ -1041,16 +1041,16 @@ namespace REPEDIT {
         /// edited.
         /// </summary>
         public virtual void InitializePriorVersions() {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "initialize_prior_versions entered");
+            Infra.Log.Notice(PackageID.REPEDIT, "initialize_prior_versions entered");
             if(ReportStorage.Instance.currentProcedure == null ||
                ReportStorage.Instance.currentProcedure.reportList == null
                || ReportStorage.Instance.currentProcedure.reportList.Count < 2) {
-                Infra.Log.Debug(Package.RIS_REPEDIT, "initialize_prior_versions no prior versions");
+                Infra.Log.Debug(PackageID.REPEDIT, "initialize_prior_versions no prior versions");
                 return;
             }
 
             System.Collections.Generic.List<Report> lstPriorVersions = ReportStorage.Instance.currentProcedure.reportList.GetSorted(false);
-            Infra.Log.Debug(Package.RIS_REPEDIT, "initialize_prior_versions lstPriorVersions.Count = " + lstPriorVersions.Count);
+            Infra.Log.Debug(PackageID.REPEDIT, "initialize_prior_versions lstPriorVersions.Count = " + lstPriorVersions.Count);
 
             // The first new or current-dictation report in the sorted list is the one open in the
             // editor and gets no tab. When a draft sits on a finalized report without a
@@ -1065,7 +1065,7 @@ namespace REPEDIT {
                 if(Workflow.Workflow.Instance.GetStateType(m_report.ReportStatus) == Workflow.Workflow.Instance.StateTypeFinal) {
                     // draft report after a finalized report, that was not issued from a new-version task
                     if(ReportStorage.Instance.currentProcedure.reportList.Count < 3) {
-                        Infra.Log.Debug(Package.RIS_REPEDIT, "initialize_prior_versions no prior versions (addendum draft use case)");
+                        Infra.Log.Debug(PackageID.REPEDIT, "initialize_prior_versions no prior versions (addendum draft use case)");
                         return;
                     }
                     iReportsToSkip = 2;
@@ -1074,7 +1074,7 @@ namespace REPEDIT {
             
             // make sure we have a temp directory
             TempFileDirectory tempDir = TempFileManager.Instance.GetTempDir("report_versions");
-            Infra.Log.Debug(Package.RIS_REPEDIT, "initialize_prior_versions temp directory = " + tempDir.Path);
+            Infra.Log.Debug(PackageID.REPEDIT, "initialize_prior_versions temp directory = " + tempDir.Path);
 
             // we start from 1 because the zero tab is always the current report
             int iTabIndex = 1;
@@ -1085,17 +1085,17 @@ namespace REPEDIT {
                 if(theReport.IsNewReport || theReport.IsCurrentDictationReport) {
                     // skip the report currently in use by the editor accroding to iReportsToSkip
                     if(iReportsToSkip > 0) {
-                        Infra.Log.Debug(Package.RIS_REPEDIT, "initialize_prior_versions skipping report # " + iIndex);
+                        Infra.Log.Debug(PackageID.REPEDIT, "initialize_prior_versions skipping report # " + iIndex);
                         --iReportsToSkip;
                         continue;
                     }
                 }
-                Infra.Log.Debug(Package.RIS_REPEDIT, "initialize_prior_versions report # " + iIndex);
+                Infra.Log.Debug(PackageID.REPEDIT, "initialize_prior_versions report # " + iIndex);
 
                 // get the report's mht export data
                 using(RawData rdExport = theReport.ExportedTextData) {
                     if(rdExport == null) {
-                        Infra.Log.Error(Package.RIS_REPEDIT, "initialize_prior_versions exported text data is null.");
+                        Infra.Log.Error(PackageID.REPEDIT, "initialize_prior_versions exported text data is null.");
                         continue;
                     }
 
@@ -1104,7 +1104,7 @@ namespace REPEDIT {
                     try {
                         sFile = tempDir.CreateTempFile("report_versions", rdExport.FileType, rdExport);
                     } catch(System.Exception e) {
-                        Infra.Log.Error(Package.RIS_REPEDIT, "initialize_prior_versions failed to create temp file", e);
+                        Infra.Log.Error(PackageID.REPEDIT, "initialize_prior_versions failed to create temp file", e);
                         continue;
                     }
 
@@ -1117,7 +1117,7 @@ namespace REPEDIT {
                     // Tab IDs use the index in the sorted list. Tab positions advance only for
                     // tabs actually added, so skipped reports leave no gaps in position.
                     string sTabId = "REPEDIT.Editor.PriorReport" + Convert.ToString(iIndex);
-                    Infra.Log.Debug(Package.RIS_REPEDIT, "initialize_prior_versions url = " + sUrl + " title = " + sTitle + " tab id = " + sTabId);
+                    Infra.Log.Debug(PackageID.REPEDIT, "initialize_prior_versions url = " + sUrl + " title = " + sTitle + " tab id = " + sTabId);
 
                     // create a new tab
                     try {
@@ -1130,14 +1130,14 @@ namespace REPEDIT {
 
                         ++iTabIndex;
                     } catch(System.Exception e) {
-                        Infra.Log.Error(Package.RIS_REPEDIT,
+                        Infra.Log.Error(PackageID.REPEDIT,
                             "initialize_prior_versions failed to create temp file", e);
                         continue;
                     }
                 }
             }
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "initialize_prior_versions ended");
+            Infra.Log.Notice(PackageID.REPEDIT, "initialize_prior_versions ended");
         }
 
         protected virtual string DictationUser {
@@ -1199,22 +1199,22 @@ namespace REPEDIT {
         /// </summary>
         private bool IsGracePeriod(TransitionID transitionID, WL_IContext sessionContext) {
             if(m_bSignImmediate == true) {
-                Infra.Log.Debug(Package.RIS_REPEDIT, "IsGracePeriod sign immediate flag was set.");
+                Infra.Log.Debug(PackageID.REPEDIT, "IsGracePeriod sign immediate flag was set.");
                 return false;
             }
             
             if(IsSignTransition(transitionID) == false) {
-                Infra.Log.Debug(Package.RIS_REPEDIT, "IsGracePeriod transition " + transitionID + " is not sign.");
+                Infra.Log.Debug(PackageID.REPEDIT, "IsGracePeriod transition " + transitionID + " is not sign.");
                 return false;
             }
             
             if(ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.GracePeriod == 0) {
-                Infra.Log.Debug(Package.RIS_REPEDIT, "IsGracePeriod grace period is 0.");
+                Infra.Log.Debug(PackageID.REPEDIT, "IsGracePeriod grace period is 0.");
                 return false;
             }
 
             if(sessionContext.STAT == 1) {
-                Infra.Log.Debug(Package.RIS_REPEDIT, "IsGracePeriod context is STAT.");
+                Infra.Log.Debug(PackageID.REPEDIT, "IsGracePeriod context is STAT.");
                 return false;
             }
 
@@ -1229,11 +1229,11 @@ namespace REPEDIT {
         /// is allowed but logged.
         /// </summary>
         private Status EnqueueTransaction(WaitCallback workerThreadCallback, TransitionID transitionID) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "EnqueueTransaction started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "EnqueueTransaction started.");
             try {
                 // spool transactions only
-                if(SpoolerProcess.Instance.Start(true) != Status.SCRSTAT_OK) {
-                    Infra.Log.Error(Package.RIS_REPEDIT, "EnqueueTransaction failed to start the spooler process");
+                if(SpoolerProcess.Instance.Start(true) != Status.SUCCESS) {
+                    Infra.Log.Error(PackageID.REPEDIT, "EnqueueTransaction failed to start the spooler process");
                 }
 
                 WL_ContextManager context_manager = new WL_ContextManagerClass();
@@ -1246,8 +1246,8 @@ namespace REPEDIT {
                 if(study_instance_uid == null ||
                     study_instance_uid == string.Empty) {
 
-                    Infra.Log.Error(Package.RIS_REPEDIT, "EnqueueTransaction study has no study instance UID.");
-                    return Status.SCRSTAT_FAIL;
+                    Infra.Log.Error(PackageID.REPEDIT, "EnqueueTransaction study has no study instance UID.");
+                    return Status.FAILURE;
                 }
 
                 string sAccessionNumber = m_report.GetTag("ACCESSION_NUMBER");
@@ -1257,7 +1257,7 @@ namespace REPEDIT {
                 }
 
                 if(sAccessionNumber == string.Empty) {
-                    Infra.Log.Warning(Package.RIS_REPEDIT, 
+                    Infra.Log.Warning(PackageID.REPEDIT, 
                         "EnqueueTransaction was called for a study with no accession number, " +
                         "study instance UID = " + study_instance_uid);
                 }
@@ -1289,8 +1289,8 @@ namespace REPEDIT {
                                                             m_initMode.ToString(),
                                                             Convert.ToInt32(bIsGraceP));
                 } catch(System.Exception ex) {
-                    Log.Error(Package.RIS_REPEDIT, "EnqueueTransaction MarkSavingInProgress failed.", ex);
-                    return Status.SCRSTAT_FAIL;
+                    Log.Error(PackageID.REPEDIT, "EnqueueTransaction MarkSavingInProgress failed.", ex);
+                    return Status.FAILURE;
                 }
 
                 CFG_ITree cfg = new CFG_CFGClass();
@@ -1309,7 +1309,7 @@ namespace REPEDIT {
                 // rest are linked studies in list order. Any null transaction aborts with FAIL,
                 // leaving those already added in the spool.
                 for(int iIndex = 0; iIndex < listSiuid.Count; ++iIndex ) {
-                    Infra.Log.Info(Package.RIS_REPEDIT, "EnqueueTransaction, adding transaction for " + listSiuid[iIndex]);
+                    Infra.Log.Info(PackageID.REPEDIT, "EnqueueTransaction, adding transaction for " + listSiuid[iIndex]);
                     LinkedStudiesInfo linkedInfo = new LinkedStudiesInfo();
                     if(IsLinkedStudies) {
                         linkedInfo.WorkItemID = m_multipleAccessionsManager.WorkitemID;
@@ -1330,8 +1330,8 @@ namespace REPEDIT {
                                             linkedInfo);
 
                     if(retTransaction == null) {
-                        Log.Error(Package.RIS_REPEDIT, "EnqueueSign failed to create spool transaction.");
-                        return Status.SCRSTAT_FAIL;
+                        Log.Error(PackageID.REPEDIT, "EnqueueSign failed to create spool transaction.");
+                        return Status.FAILURE;
                     }
 
                     // For linked studies, every transaction path is attached to the first
@@ -1353,12 +1353,12 @@ namespace REPEDIT {
                 }
 
             } catch(System.Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "EnqueueTransaction failed.", e);
-                return Status.SCRSTAT_FAIL;
+                Infra.Log.Error(PackageID.REPEDIT, "EnqueueTransaction failed.", e);
+                return Status.FAILURE;
             }
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "EnqueueTransaction exit.");
-            return Status.SCRSTAT_OK;
+            Infra.Log.Notice(PackageID.REPEDIT, "EnqueueTransaction exit.");
+            return Status.SUCCESS;
         }
 
         /// <summary>
@@ -1382,7 +1382,7 @@ namespace REPEDIT {
         /// custom tag. Nothing changes when the report is not part of linked studies.
         /// </summary>
         private void UpdateCustomTagsForLinkedStudies(CustomTagDictionary customTagsDictionary) {
-            Infra.Log.Info(Package.RIS_REPEDIT, "UpdateCustomTagsForLinkedStudies entered");
+            Infra.Log.Info(PackageID.REPEDIT, "UpdateCustomTagsForLinkedStudies entered");
 
             if(IsLinkedStudies) {
                 string sLinkedStudiesHeader = ComponentInfra.Instance.IEditorConfiguration.LinkedStudiesConfiguration.LinkedStudiesMaterTemplateHeader;
@@ -1394,7 +1394,7 @@ namespace REPEDIT {
                 // Slot zero reuses the edited report's own DICOM replacer. The other slots wrap
                 // each linked procedure's message.
                 ITagReplacer[] dicomTagReplacers = new DicomTagReplacer[linkedProcs.Count + 1];
-                dicomTagReplacers[0] = m_tagReplacers[TagReplacerType.DicomTags];
+                dicomTagReplacers[0] = m_tagReplacers[TagReplacerType.DicomTagReplacer];
                 int iIndex;
                 for(iIndex = 0; iIndex < linkedProcs.Count; iIndex++) {
                     dicomTagReplacers[iIndex + 1] = new DicomTagReplacer(linkedProcs[iIndex].IODMsg);
@@ -1410,19 +1410,19 @@ namespace REPEDIT {
                     // The processing document shares this dictionary, so swapping the DICOM entry
                     // switches which study fills the row. The entry is removed again at the end of
                     // each pass, because Add would throw on a second entry with the same key.
-                    singleStudyTagReplacer.Add(TagReplacerType.DicomTags, replacer);
+                    singleStudyTagReplacer.Add(TagReplacerType.DicomTagReplacer, replacer);
                     processingDocument.ReplaceTags();
                     RawData linkedExport = processingDocument.TrueFormatTextExport();
                     linkedStudiesTable.Append(linkedExport.ToString());
                     // Resets the document to the unreplaced body row, so the next study's tags are
                     // replaced on a clean copy rather than on the previous study's output.
                     processingDocument.Data = bodyRow;
-                    singleStudyTagReplacer.Remove(TagReplacerType.DicomTags);
+                    singleStudyTagReplacer.Remove(TagReplacerType.DicomTagReplacer);
 
                 }
                 customTagsDictionary[LinkedStudiesDictionaryName] = new CustomTagTouple(TagType.String, linkedStudiesTable.ToString());
             }
-            Infra.Log.Info(Package.RIS_REPEDIT, "UpdateCustomTagsForLinkedStudies left");
+            Infra.Log.Info(PackageID.REPEDIT, "UpdateCustomTagsForLinkedStudies left");
         }
 
         public string LinkedStudiesDictionaryName {
@@ -1451,9 +1451,9 @@ namespace REPEDIT {
         /// on a pool thread.
         /// </summary>
         public virtual Infra.Status EnqueueSign(TransitionID transitionID) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "EnqueueSign started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "EnqueueSign started.");
 
-            Infra.Status rc = Status.SCRSTAT_OK;
+            Infra.Status rc = Status.SUCCESS;
 
             Infra.Audit.NotifyAudit("Sign Started", m_report);
             
@@ -1463,14 +1463,14 @@ namespace REPEDIT {
 
             m_recoveryHelper.HandleRecoveryOnConfirm(m_initMode, this);
 
-            if(EnqueueTransaction(T_EnqueueSign, transitionID) == Status.SCRSTAT_OK) {
+            if(EnqueueTransaction(T_EnqueueSign, transitionID) == Status.SUCCESS) {
                 hide_document_bar();
             } else {
                 Infra.Audit.NotifyAudit("Sign Failed", m_report, AuditStatus.Failure);
-                rc = Status.SCRSTAT_FAIL;
+                rc = Status.FAILURE;
             }
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "EnqueueSign exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "EnqueueSign exit.");
             return rc;
         }
 
@@ -1516,7 +1516,7 @@ namespace REPEDIT {
         /// TransitionID.SIGN_TRNS, whatever transition was spooled.
         /// </summary>
         private void T_EnqueueSign(object o) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "T_EnqueueSign started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "T_EnqueueSign started.");
 
             string error_message = string.Empty;
             SpoolTransaction spool_transaction = o as SpoolTransaction;
@@ -1528,7 +1528,7 @@ namespace REPEDIT {
 
             fireSignCompleteEvent(this, new SignEventArgs(TransitionID.SIGN_TRNS, status, error_message));
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "T_EnqueueSign exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "T_EnqueueSign exit.");
         }
 
         /// <summary>
@@ -1540,7 +1540,7 @@ namespace REPEDIT {
             bool bIsFinalized) {
             ErrorMessage = string.Empty;
             spool_transaction.IsComplete = true;
-            return Status.SCRSTAT_OK;
+            return Status.SUCCESS;
         }
 
         private void CloseInBackground() {
@@ -1561,7 +1561,7 @@ namespace REPEDIT {
             // CloseTextDocument marshals to the GUI thread for a live instance. The closed events
             // that release the wait arrive later, so this thread must not be the GUI thread, or
             // the wait would never end.
-            if(CloseTextDocument() == Infra.Status.SCRSTAT_OK) {
+            if(CloseTextDocument() == Infra.Status.SUCCESS) {
                 // Blocks this worker thread until every open document has raised its closed event
                 // and the pending count has reached zero. It waits only when CloseTextDocument
                 // returned OK. On failure no closed event is relied on, so waiting could block
@@ -1589,7 +1589,7 @@ namespace REPEDIT {
                 true/*unlockStudy*/,
                 false/*alwaysCommit*/)
                 );
-            return Status.SCRSTAT_OK;
+            return Status.SUCCESS;
         }
 
         public virtual Infra.Status PreliminarySign(TransactionCompleteHandler handler) {
@@ -1601,7 +1601,7 @@ namespace REPEDIT {
                 true/*unlockStudy*/,
                 false/*alwaysCommit*/)
                 );
-            return Status.SCRSTAT_OK;
+            return Status.SUCCESS;
         }
 
         public virtual void SaveLocal(string fileName) {}
@@ -1636,17 +1636,17 @@ namespace REPEDIT {
         /// so each transition normally builds a new one.
         /// </summary>
         private Status PrepareBackgroundTask() {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PrepareBackgroundTask started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PrepareBackgroundTask started.");
 
             if(m_workflowEngine != null)
-                return Status.SCRSTAT_OK;
+                return Status.SUCCESS;
 
             try {
                 m_backgroundContext = new WL_SessionContextClass();
                 ((WL_ISessionContext)m_backgroundContext).Deserialize(m_LoadLocalPath, Convert.ToInt32(m_bDocumentEncrypted));
             } catch (System.Exception ex) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "Deserialize failed in WL context.", ex);
-                return Status.SCRSTAT_FAIL;
+                Infra.Log.Error(PackageID.REPEDIT, "Deserialize failed in WL context.", ex);
+                return Status.FAILURE;
             }
 
             m_backgroundRepContext = new RepContextInstance(m_backgroundContext);
@@ -1654,20 +1654,20 @@ namespace REPEDIT {
             // Create the workflow engine:
             m_workflowEngine = Workflow.Workflow.Create();
             if (m_workflowEngine == null) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "Sign failed to create workflow engine.");
-                return Status.SCRSTAT_FAIL;
+                Infra.Log.Error(PackageID.REPEDIT, "Sign failed to create workflow engine.");
+                return Status.FAILURE;
             }
 
             // First register the context
             int context_id = -1;
             Status ifstatus = m_workflowEngine.RegisterContext(m_backgroundRepContext, ref context_id);
-            if (ifstatus == Status.SCRSTAT_FAIL) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "Sign failed to register context.");
-                return Status.SCRSTAT_FAIL;
+            if (ifstatus == Status.FAILURE) {
+                Infra.Log.Error(PackageID.REPEDIT, "Sign failed to register context.");
+                return Status.FAILURE;
             }
 
             //readd context id to the WL context
-            m_backgroundContext.ID = context_id;
+            m_backgroundContext.ID = context_id.ToString();
 
             m_workflowEngine.Init(m_backgroundContext.WorkFlowPath, m_backgroundContext.CFGSubTree);
             // Registers this manager as the executer, so the engine calls PerformSign, PerformSave
@@ -1676,8 +1676,8 @@ namespace REPEDIT {
 
             ((WL_ISessionContext)m_backgroundContext).CopySavingInProgress();
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PrepareBackgroundTask ended.");
-            return Status.SCRSTAT_OK;
+            Infra.Log.Notice(PackageID.REPEDIT, "PrepareBackgroundTask ended.");
+            return Status.SUCCESS;
         }
 
         /// <summary>
@@ -1685,21 +1685,21 @@ namespace REPEDIT {
         /// handler, so the caller gets exactly one completion, with FAIL status on any error.
         /// </summary>
         private void DoWorkflowTransition(object o) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "DoWorkflowTransition started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "DoWorkflowTransition started.");
             DoWorkflowTransitionParams param = (DoWorkflowTransitionParams)o;
             bool transitioned = false;
-            Status status = Status.SCRSTAT_OK;
+            Status status = Status.SUCCESS;
             string error_message = string.Empty;
             System.Exception exception = null;
 
             try {
                 try {
-                    if(PrepareBackgroundTask() != Status.SCRSTAT_OK) {
+                    if(PrepareBackgroundTask() != Status.SUCCESS) {
                         // close the document, otherwise the reportinfo stays on
                         CloseInBackground(false);
 
-                        Infra.Log.Error(Package.RIS_REPEDIT, "DoWorkflowTransition failed to prepare background task.");
-                        status = Status.SCRSTAT_FAIL;
+                        Infra.Log.Error(PackageID.REPEDIT, "DoWorkflowTransition failed to prepare background task.");
+                        status = Status.FAILURE;
                         error_message = "Failed to prepare background task.";
                     } else {
                         //Step 4: do workflow transition
@@ -1711,12 +1711,12 @@ namespace REPEDIT {
                             m_workflowEngine.PerformTransition(param.transitionID,
                                 ref transitioned,
                                 null /*no callback*/,
-                                m_backgroundContext.ID,
+                                Convert.ToInt32(m_backgroundContext.ID),
                                 param.alwaysCommit);
                         } catch(System.Exception ex) {
-                            Infra.Log.Error(Package.RIS_REPEDIT,
+                            Infra.Log.Error(PackageID.REPEDIT,
                                 string.Format("DoWorkflowTransition transition ID({0}) failed.", param.transitionID), ex);
-                            status = Status.SCRSTAT_FAIL;
+                            status = Status.FAILURE;
                             if(m_workflowException != null) {
                                 exception = m_workflowException;
                             } else {
@@ -1734,24 +1734,24 @@ namespace REPEDIT {
                             try {
                                 m_backgroundContext.UnlockContext();
                             } catch(System.Exception ex) {
-                                Infra.Log.Error(Package.RIS_REPEDIT, "DoWorkflowTransition UnlockContext failed.", ex);
+                                Infra.Log.Error(PackageID.REPEDIT, "DoWorkflowTransition UnlockContext failed.", ex);
                                 error_message = LanguageSupport.Instance.GetMsgString("IDS_REP_UNLOCK_CONTEXT_FAILED");
                             }
                         }
                     }
                 } catch(System.Exception ex) {
-                    Infra.Log.Error(Package.RIS_REPEDIT, "DoWorkflowTransition failed.", ex);
-                    status = Status.SCRSTAT_FAIL;
+                    Infra.Log.Error(PackageID.REPEDIT, "DoWorkflowTransition failed.", ex);
+                    status = Status.FAILURE;
                     exception = ex;
                 }
             } finally {
                 // Step 7: dispose used the objects    
                 if(m_workflowEngine != null) {
-                    Infra.Log.Notice(Package.RIS_REPEDIT, "DoWorkflowTransition dispose workflow engine.");
+                    Infra.Log.Notice(PackageID.REPEDIT, "DoWorkflowTransition dispose workflow engine.");
                     m_workflowEngine.Dispose();
                     m_workflowEngine = null;
                 } else {
-                    Infra.Log.Notice(Package.RIS_REPEDIT, "DoWorkflowTransition m_workflowEngine is null.");
+                    Infra.Log.Notice(PackageID.REPEDIT, "DoWorkflowTransition m_workflowEngine is null.");
                 }
 
                 // Step 9: we want to finish the accession with status removed
@@ -1762,22 +1762,22 @@ namespace REPEDIT {
                     exception));
             }
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "DoWorkflowTransition ended.");
+            Infra.Log.Notice(PackageID.REPEDIT, "DoWorkflowTransition ended.");
         }
 
         private void mark_processing(bool bProcessing) { }
         #region sign
         public override void PerformSign(bool state_type_final, ref bool bPending) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PerformSign started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PerformSign started.");
             perform_generic_sign(state_type_final, ref bPending);
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PerformSign ended.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PerformSign ended.");
         }
         #endregion
         #region preliminary sign
         public override void PerformPreliminarySign(bool state_type_final, ref bool bPending) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PerformPreliminarySign started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PerformPreliminarySign started.");
             perform_generic_sign(state_type_final, ref bPending);
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PerformPreliminarySign ended.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PerformPreliminarySign ended.");
         }
         #endregion
 
@@ -1811,7 +1811,7 @@ namespace REPEDIT {
                 // The shallow wrapper shares the report's core, and the using block keeps it alive
                 // only until Invoke returns. The GUI-side handler must finish with it before then.
                 using (IOD_MsgWrapper msg = 
-                    new IOD_MsgWrapper(report.GetCore(), CopyFlag.SHALLOW)) {
+                    new IOD_MsgWrapper(report.GetCore(), CopyFlag.DONT_COPY)) {
                     update_dicom_tag_replacer_params 
                         p = new update_dicom_tag_replacer_params(msg.GetCore());
                     ThreadHelper.Invoke(new update_dicom_tag_replacer_delegate(update_dicom_tag_replacer), p);
@@ -1826,7 +1826,7 @@ namespace REPEDIT {
                 update_dicom_tag_replacer_imp(msg);
             }
             catch (System.Exception ex) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "update_dicom_tag_replacer failed.", ex);
+                Infra.Log.Error(PackageID.REPEDIT, "update_dicom_tag_replacer failed.", ex);
                 p.Ex = ex;
             }
         }
@@ -1836,7 +1836,7 @@ namespace REPEDIT {
         /// </summary>
         private void update_dicom_tag_replacer_imp(IOD_MsgWrapper msg) {
             ITagReplacer tagReplacer;
-            if (m_tagReplacers != null && m_tagReplacers.TryGetValue(TagReplacerType.DicomTags, out tagReplacer)) {
+            if (m_tagReplacers != null && m_tagReplacers.TryGetValue(TagReplacerType.DicomTagReplacer, out tagReplacer)) {
                 ((DicomTagReplacer)tagReplacer).Update(msg);
             }
         }
@@ -1850,9 +1850,9 @@ namespace REPEDIT {
         /// </summary>
         protected void perform_generic_sign(bool state_type_final, 
             ref bool bPending) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "perform_generic_sign started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "perform_generic_sign started.");
             
-            Status status = Status.SCRSTAT_OK;
+            Status status = Status.SUCCESS;
 
             // Save the current values before lateReplace changes them
             Report newReport = null;
@@ -1870,8 +1870,8 @@ namespace REPEDIT {
                     m_workflowEngine.GetNextStatus(),
                     newReport);
                 
-                Log.Debug(Package.RIS_REPEDIT, "perform_generic_sign after PrepareForSign status = " + status);
-                if(status == Status.SCRSTAT_OK) {
+                Log.Debug(PackageID.REPEDIT, "perform_generic_sign after PrepareForSign status = " + status);
+                if(status == Status.SUCCESS) {
                     /// We need to update the dicom tags again, because ctp may have changed the GMT offset.
                     /// (Bug#4449617, [2171508])
                     update_replacers(newReport);
@@ -1909,7 +1909,7 @@ namespace REPEDIT {
                         status = save_report(newReport,
                             m_report.parentProcedure.SaveToken,
                             m_report.parentProcedure.IsTokenSetFromReport);
-                        if(status == Status.SCRSTAT_OK) {
+                        if(status == Status.SUCCESS) {
                             // Finalizing happens only after a successful save.
                             finalize_document(newReport);
                         }
@@ -1920,18 +1920,18 @@ namespace REPEDIT {
                 
             } catch (System.Exception e) {
                 m_workflowException = e;
-                status = Status.SCRSTAT_FAIL;
+                status = Status.FAILURE;
             } finally {
                 // Runs whether signing succeeded, failed or threw, so the text document is always
                 // closed and removed before the audit and rethrow below. The wait follows the same
                 // rule as CloseInBackground: only when the close call reported OK.
                 m_eventWaitForClose.Reset();
-                if (CloseTextDocument() == Infra.Status.SCRSTAT_OK) {
+                if (CloseTextDocument() == Infra.Status.SUCCESS) {
                     m_eventWaitForClose.WaitOne();
                 }
             }
 
-            if(status != Status.SCRSTAT_OK) {
+            if(status != Status.SUCCESS) {
                 // newReport is null only if the copy could not be created, so in that case the
                 // audit names the edited report.
                 if(newReport == null) {
@@ -1942,9 +1942,9 @@ namespace REPEDIT {
                 throw new Exception("Sign Failed.");
             }
 
-            Infra.Audit.NotifyAudit("Sign Completed", newReport, AuditStatus.SUCCESS_EVENT, string.Empty, m_userLogin);
+            Infra.Audit.NotifyAudit("Sign Completed", newReport, AuditStatus.Success, string.Empty, m_userLogin);
             TransactionStage = enTransactionStage.UpdateStudy;
-            Infra.Log.Notice(Package.RIS_REPEDIT, "perform_generic_sign exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "perform_generic_sign exit.");
         }
 
         /// <summary>
@@ -1954,7 +1954,7 @@ namespace REPEDIT {
         /// </summary>
         private void HandleSavingOfMasterTemplate(Report dataReport)
         {
-            Log.Debug(Package.RIS_REPEDIT, "HandleSavingOfMasterTemplate- enter");
+            Log.Debug(PackageID.REPEDIT, "HandleSavingOfMasterTemplate- enter");
 
             RawData masterTemplateToUse = m_MasterTemplateData;
             string sMasterTemplateToUseGUID = m_MasterTemplateGUID;
@@ -1968,7 +1968,7 @@ namespace REPEDIT {
             }
 
             if (bIsFinal) {
-                Log.Debug(Package.RIS_REPEDIT, "HandleSavingOfMasterTemplate- Final, saving rendered MasterTemplate to Report IOD");
+                Log.Debug(PackageID.REPEDIT, "HandleSavingOfMasterTemplate- Final, saving rendered MasterTemplate to Report IOD");
                 // We need to save the whole thing - MasterTemplate content + embedded image in one go
                 IProcessingDocument mtProcDoc = m_document.CreateProcessingDocument(masterTemplateToUse);
                 mtProcDoc.ReplaceTags();
@@ -1980,12 +1980,12 @@ namespace REPEDIT {
                 if ((dataReport.MasterTemplateGUID == null) || (dataReport.MasterTemplateGUID == string.Empty)) {
                     // We should Save the MT info just in case the DB will have some problems and we will need
                     // to re-render the Final version on all the format
-                    Log.Debug(Package.RIS_REPEDIT, "HandleSavingOfMasterTemplate- saving MasterTemplate GUID to Report IOD");
+                    Log.Debug(PackageID.REPEDIT, "HandleSavingOfMasterTemplate- saving MasterTemplate GUID to Report IOD");
                     dataReport.MasterTemplateGUID = sMasterTemplateToUseGUID;
                 }
             }
 
-            Log.Debug(Package.RIS_REPEDIT, "HandleSavingOfMasterTemplate- leave");
+            Log.Debug(PackageID.REPEDIT, "HandleSavingOfMasterTemplate- leave");
         }
 
         /// <summary>
@@ -1995,28 +1995,28 @@ namespace REPEDIT {
         /// report's GUID is still returned.
         /// </summary>
         public bool GetMasterTemplateFromReport(Report dataReport, ref RawData masterTemplateToUse, ref string sMasterTemplateToUseGUID) {
-            Infra.Log.Info(Package.RIS_REPEDIT, "GetMasterTemplateFromReport- enter");
+            Infra.Log.Info(PackageID.REPEDIT, "GetMasterTemplateFromReport- enter");
             if ((dataReport.MasterTemplate != null) &&
                     (dataReport.MasterTemplate != RawData.Empty)) {
-                Log.Debug(Package.RIS_REPEDIT, "GetMasterTemplateFromReport- using MasterTemplate from Report IOD");
+                Log.Debug(PackageID.REPEDIT, "GetMasterTemplateFromReport- using MasterTemplate from Report IOD");
                 // use saved MasterTemplate
                 masterTemplateToUse = dataReport.MasterTemplate;
             } else if ((dataReport.MasterTemplateGUID != null) &&
                     (dataReport.MasterTemplateGUID != string.Empty)) {
                 // use MasterTemplate from GUID
-                Log.Debug(Package.RIS_REPEDIT, "GetMasterTemplateFromReport- using MasterTemplateGUID from Report IOD");
+                Log.Debug(PackageID.REPEDIT, "GetMasterTemplateFromReport- using MasterTemplateGUID from Report IOD");
                 IMasterTemplate 
                     masterTemplate = GetMasterTemplateFromGUID(dataReport.MasterTemplateGUID);
                 if (masterTemplate != null) {
                     masterTemplateToUse = masterTemplate.data;
                 }
                 else {
-                    Log.Error(Package.RIS_REPEDIT, "Retrieving Master Template from GUID failed, GUID is:" + dataReport.MasterTemplateGUID);
+                    Log.Error(PackageID.REPEDIT, "Retrieving Master Template from GUID failed, GUID is:" + dataReport.MasterTemplateGUID);
                     masterTemplateToUse = m_MasterTemplateData;
                 }
                 sMasterTemplateToUseGUID = dataReport.MasterTemplateGUID;
             } else {
-                Log.Debug(Package.RIS_REPEDIT, "GetMasterTemplateFromReport- using inner MasterTemplate");
+                Log.Debug(PackageID.REPEDIT, "GetMasterTemplateFromReport- using inner MasterTemplate");
                 return false;
             }
             return true;
@@ -2033,7 +2033,7 @@ namespace REPEDIT {
                     }
                 }
             }
-            Log.Error(Package.RIS_REPEDIT, "GetMasterTemplateFromGUID- GUID not found");
+            Log.Error(PackageID.REPEDIT, "GetMasterTemplateFromGUID- GUID not found");
             return null;
         }
 
@@ -2045,7 +2045,7 @@ namespace REPEDIT {
         /// Preliminary reports are wrapped in the preliminary master template before rendering.
         /// </summary>
         protected virtual void export_report(Report report) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "export_report started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "export_report started.");
             IProcessingDocument processingDocument = m_document.CreateProcessingDocument();
 
             if (IsAppendingReport) {
@@ -2068,13 +2068,13 @@ namespace REPEDIT {
                 // Falls back to the template manager's current choice. If there is none, export
                 // throws and the sign fails.
                 if (PreliminaryMasterTemplateData == null) {
-                    Log.Warning(Package.RIS_REPEDIT, "RenderReport got empty preliminary master template. Try to obtain from CFG.");
+                    Log.Warning(PackageID.REPEDIT, "RenderReport got empty preliminary master template. Try to obtain from CFG.");
                     m_TemplateManager.ChoosePreliminaryMasterTemplate(m_report);
                     if (m_TemplateManager.CurrentPreliminaryMasterTemplate != null) {
                         m_PreliminaryMasterTemplateData = m_TemplateManager.CurrentPreliminaryMasterTemplate.data;
                     }
                     else {
-                        Log.Error(Package.RIS_REPEDIT, "RenderReport no preliminary master template.");
+                        Log.Error(PackageID.REPEDIT, "RenderReport no preliminary master template.");
                         throw new Exception("Failed to render preliminary, master template is missing");
                     }
                 }
@@ -2093,20 +2093,20 @@ namespace REPEDIT {
                 TemplateManager.AnalysisIdentifier, bIsLinkedStudies);
 
             RawData renderedReport = processingDocument.RenderReport(BrowserDisplayExportFormat, renderParams);
-            Log.Debug(Package.RIS_REPEDIT, "export_report text data length = " + renderedReport.length);
+            Log.Debug(PackageID.REPEDIT, "export_report text data length = " + renderedReport.length);
             RawData audioData = RawData.Empty;
 
             RawData renderedXMLReport = processingDocument.RenderReport("docx", renderParams);
-            Log.Debug(Package.RIS_REPEDIT, "export_report xml data length = " + renderedXMLReport.length);
+            Log.Debug(PackageID.REPEDIT, "export_report xml data length = " + renderedXMLReport.length);
             
             RawData editorData = processingDocument.Export(InternalEditorFormat);
-            Log.Debug(Package.RIS_REPEDIT, "export_report editor data length = " + editorData.length);
+            Log.Debug(PackageID.REPEDIT, "export_report editor data length = " + editorData.length);
 
             RawData plainTextData = processingDocument.PlainTextExport(PlainTextExportFormat);
-            Log.Debug(Package.RIS_REPEDIT, "export_report plain text data length = " + plainTextData.length);
+            Log.Debug(PackageID.REPEDIT, "export_report plain text data length = " + plainTextData.length);
 
             RawData bodyData = processingDocument.PlainTextExport(DistributionExportFormat);
-            Log.Debug(Package.RIS_REPEDIT, "export_report body text data length = " + bodyData.length);
+            Log.Debug(PackageID.REPEDIT, "export_report body text data length = " + bodyData.length);
 
             RawData impressionData = RawData.Empty;
             RawData bodyWithoutImpressionData = RawData.Empty;
@@ -2123,20 +2123,20 @@ namespace REPEDIT {
                     processingDocument.ImpressionTextExport(DistributionExportFormat,
                         ImpressionSectionIdentifier, out impressionData, out bodyWithoutImpressionData);
                 }
-                Log.Debug(Package.RIS_REPEDIT, "export_report impression text data length = " + impressionData.length);
-                Log.Debug(Package.RIS_REPEDIT, "export_report body without impression text data length = " + bodyWithoutImpressionData.length);
+                Log.Debug(PackageID.REPEDIT, "export_report impression text data length = " + impressionData.length);
+                Log.Debug(PackageID.REPEDIT, "export_report body without impression text data length = " + bodyWithoutImpressionData.length);
             }
 
             RawData renderedPDFData = RawData.Empty;
             if (ShouldStoreRenderedPDF) {
                 renderedPDFData = processingDocument.RenderReport("pdf", renderParams);
-                Log.Debug(Package.RIS_REPEDIT, "export_report rendered PDF data length = " + renderedPDFData.length);
+                Log.Debug(PackageID.REPEDIT, "export_report rendered PDF data length = " + renderedPDFData.length);
             }
 
             RawData renderedRTFData = RawData.Empty;
             if (ShouldStoreRenderedRTF) {
                 renderedRTFData = processingDocument.RenderReport("rtf", renderParams);
-                Log.Debug(Package.RIS_REPEDIT, "export_report rendered RTF data length = " + renderedRTFData.length);
+                Log.Debug(PackageID.REPEDIT, "export_report rendered RTF data length = " + renderedRTFData.length);
             }
 
             // Exports are assigned only after all of them succeeded, so an exception above leaves
@@ -2159,7 +2159,7 @@ namespace REPEDIT {
             }
             processingDocument.Dispose();
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "export_report exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "export_report exit.");
         }
 
         protected virtual string PlainTextExportFormat {
@@ -2181,7 +2181,7 @@ namespace REPEDIT {
         public virtual void ExportTemplate() { }
 
         protected virtual Status finalize_document(Report report) {
-            return Infra.Status.SCRSTAT_OK;
+            return Infra.Status.SUCCESS;
         }
 
         /// <summary>
@@ -2191,7 +2191,7 @@ namespace REPEDIT {
         /// uses full bypass.
         /// </summary>
         protected virtual Status save_report(Report report, IOD_MsgWrapper save_token, bool bUpdateImage) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "save_report started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "save_report started.");
 
             TransactionStage = enTransactionStage.Save;
 
@@ -2203,8 +2203,8 @@ namespace REPEDIT {
             // Update report status tag with correct next status
             string sNextStatus = m_workflowEngine.GetNextStatus();
             if(sNextStatus == null || sNextStatus == string.Empty) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "save_report GetNextStatus returned empty status.");
-                return Status.SCRSTAT_FAIL;
+                Infra.Log.Error(PackageID.REPEDIT, "save_report GetNextStatus returned empty status.");
+                return Status.FAILURE;
             }
             report.SetTag("EVVINEX_STUDY_STATUS", sNextStatus);
 
@@ -2219,14 +2219,14 @@ namespace REPEDIT {
 
             if (m_linkedStudiesInfo.IsLinkedStudies) {
                 if (!m_linkedStudiesInfo.IsLastTransaction) {
-                    Infra.Log.Debug(Package.RIS_REPEDIT, "save_report setting WL_COMMIT_BYPASS_LINKED_STUDIES");
+                    Infra.Log.Debug(PackageID.REPEDIT, "save_report setting WL_COMMIT_BYPASS_LINKED_STUDIES");
                     session_context.SetBypassCommit(WL_CommitType.WL_COMMIT_BYPASS_LINKED_STUDIES);
                 } else {
-                    Infra.Log.Debug(Package.RIS_REPEDIT, "save_report setting WL_COMMIT_BYPASS_EXCLUDE_STATUS");
+                    Infra.Log.Debug(PackageID.REPEDIT, "save_report setting WL_COMMIT_BYPASS_EXCLUDE_STATUS");
                     session_context.SetBypassCommit(WL_CommitType.WL_COMMIT_BYPASS_EXCLUDE_STATUS);
                 }
             }else {
-                Infra.Log.Debug(Package.RIS_REPEDIT, "save_report setting WL_COMMIT_FULL_BYPASS");
+                Infra.Log.Debug(PackageID.REPEDIT, "save_report setting WL_COMMIT_FULL_BYPASS");
                 session_context.SetBypassCommit(WL_CommitType.WL_COMMIT_FULL_BYPASS);
             }
             
@@ -2234,12 +2234,12 @@ namespace REPEDIT {
                 ref study_update_tags,
                 ref study_update_conditions);
 
-            Infra.Log.Debug(Package.RIS_REPEDIT, String.Format("save_report study_update_tags({0}) study_update_conditions({1}",
+            Infra.Log.Debug(PackageID.REPEDIT, String.Format("save_report study_update_tags({0}) study_update_conditions({1}",
                 study_update_tags, study_update_conditions));
             
             // propagate up the study context
-            studyContext = new IOD_MsgWrapper(study_update_tags, CopyFlag.SHALLOW);
-            studyConditions = new IOD_MsgWrapper(study_update_conditions, CopyFlag.SHALLOW);
+            studyContext = new IOD_MsgWrapper(study_update_tags, CopyFlag.DONT_COPY);
+            studyConditions = new IOD_MsgWrapper(study_update_conditions, CopyFlag.DONT_COPY);
 
             // Image context is requested only when the save token came from the report. Otherwise
             // both image wrappers stay null.
@@ -2248,32 +2248,32 @@ namespace REPEDIT {
                     ref image_update_tags,
                     ref image_update_conditions);
 
-                Infra.Log.Debug(Package.RIS_REPEDIT, String.Format("save_report image_update_tags({0}) image_update_conditions({1}",
+                Infra.Log.Debug(PackageID.REPEDIT, String.Format("save_report image_update_tags({0}) image_update_conditions({1}",
                     image_update_tags, image_update_conditions));
             
-                imageContext = new IOD_MsgWrapper(image_update_tags, CopyFlag.SHALLOW);
-                imageConditions = new IOD_MsgWrapper(image_update_conditions, CopyFlag.SHALLOW);
+                imageContext = new IOD_MsgWrapper(image_update_tags, CopyFlag.DONT_COPY);
+                imageConditions = new IOD_MsgWrapper(image_update_conditions, CopyFlag.DONT_COPY);
             }
             
             enSaveReportResult save_result = (enSaveReportResult)
-                ReportStorage.Instance.SaveReport((IOD_MsgWrapper)report,
+                ReportStorage.Instance.SaveReport(report,
                 save_token,
                 studyContext,
                 studyConditions,
                 imageContext,
                 imageConditions);
-            if(save_result != enSaveReportResult.SAVEREPORT_OK) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "save_report failed error = " + save_result);
-                return Infra.Status.SCRSTAT_FAIL;
+            if(save_result != enSaveReportResult.SUCCESS) {
+                Infra.Log.Error(PackageID.REPEDIT, "save_report failed error = " + save_result);
+                return Infra.Status.FAILURE;
             }
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "save_report exit.");
-            return Status.SCRSTAT_OK;
+            Infra.Log.Notice(PackageID.REPEDIT, "save_report exit.");
+            return Status.SUCCESS;
         }
 
-        virtual public Status CloseAudioDocument() {return Status.SCRSTAT_OK;}
+        virtual public Status CloseAudioDocument() {return Status.SUCCESS;}
 
-        virtual public Status RemoveAudioDocument() {return Status.SCRSTAT_OK;}
+        virtual public Status RemoveAudioDocument() {return Status.SUCCESS;}
 
         [field: NonSerialized()]
         public event ReportingEventHandler keyboardEvent;
@@ -2295,8 +2295,8 @@ namespace REPEDIT {
                     new object[]{bReplaceTemplate});
             }
 
-            Infra.Status rc = Status.SCRSTAT_OK;
-            Infra.Log.Notice(Package.RIS_REPEDIT, "CloseTextDocument started.");
+            Infra.Status rc = Status.SUCCESS;
+            Infra.Log.Notice(PackageID.REPEDIT, "CloseTextDocument started.");
 
             // Counts how many documents still have to report closed. Each document that gets a
             // closed handler adds one, and each remove_document or remove_addendum_document
@@ -2305,12 +2305,12 @@ namespace REPEDIT {
             // 0, and only the second closed event releases the waiter.
             m_iDocumentsWaitingForClose = 0;
             if(m_document != null) {
-                Log.Notice(Package.RIS_REPEDIT, "CloseTextDocument register closedEvent.");
+                Log.Notice(PackageID.REPEDIT, "CloseTextDocument register closedEvent.");
                 m_document.closedEvent += new ClosedHandler(m_document_closedEvent);
                 m_iDocumentsWaitingForClose++;
             }
             if(m_addendum_document != null) {
-                Log.Notice(Package.RIS_REPEDIT, "CloseTextDocument register addendum closedEvent.");
+                Log.Notice(PackageID.REPEDIT, "CloseTextDocument register addendum closedEvent.");
                 m_addendum_document.closedEvent += new ClosedHandler(m_addendum_document_closedEvent);
                 m_iDocumentsWaitingForClose++;
             }
@@ -2324,27 +2324,27 @@ namespace REPEDIT {
                     // don't wait here forever, it updates the ui if a report is no longer valid.
                     m_document.Close(bReplaceTemplate);
                 } catch (System.Exception e) {
-                    Infra.Log.Error(Package.RIS_REPEDIT, "CloseTextDocument failed to close document.",e);
+                    Infra.Log.Error(PackageID.REPEDIT, "CloseTextDocument failed to close document.",e);
                     remove_document();
-                    rc = Status.SCRSTAT_FAIL;
+                    rc = Status.FAILURE;
                 }
 
                 debug_print_document_bar("CloseTextDoument 2");
             } else {
-                Infra.Log.Debug(Package.RIS_REPEDIT, "CloseTextDocument already uninitialized.");
-                rc = Status.SCRSTAT_FAIL;
+                Infra.Log.Debug(PackageID.REPEDIT, "CloseTextDocument already uninitialized.");
+                rc = Status.FAILURE;
             }
             if(m_addendum_document != null) {
                 try {
                     m_addendum_document.Close(bReplaceTemplate);
                 } catch (System.Exception e) {
-                    Infra.Log.Error(Package.RIS_REPEDIT, "CloseTextDocument failed to close document.",e);
+                    Infra.Log.Error(PackageID.REPEDIT, "CloseTextDocument failed to close document.",e);
                     remove_addendum_document();
-                    rc = Status.SCRSTAT_FAIL;
+                    rc = Status.FAILURE;
                 }
             }
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "CloseTextDocument exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "CloseTextDocument exit.");
             return rc;
         }
 
@@ -2372,7 +2372,7 @@ namespace REPEDIT {
                 return (Infra.Status)m_form.Invoke(new RemoveFromUIDelegate(RemoveFromUI));
             }
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "RemoveFromUI started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "RemoveFromUI started.");
             if(m_DocumentBar != null &&
                m_form != null &&
                m_form.dockingForm != null) {
@@ -2380,16 +2380,16 @@ namespace REPEDIT {
                 try {
                     m_form.dockingForm.RemoveDocument(m_DocumentBar);
                 } catch(System.Exception e) {
-                    Infra.Log.Error(Package.RIS_REPEDIT, "CloseTextDocument failed to remove documents from UI.",e);
+                    Infra.Log.Error(PackageID.REPEDIT, "CloseTextDocument failed to remove documents from UI.",e);
                 } finally {
                     m_DocumentBar = null;   
                 }
                 debug_print_document_bar("RemoveFromUI 2");
             } else {
-                Infra.Log.Debug(Package.RIS_REPEDIT, "RemoveFromUI already uninitialized.");
+                Infra.Log.Debug(PackageID.REPEDIT, "RemoveFromUI already uninitialized.");
             }
-            Infra.Log.Notice(Package.RIS_REPEDIT, "RemoveFromUI exit.");
-            return Status.SCRSTAT_OK;
+            Infra.Log.Notice(PackageID.REPEDIT, "RemoveFromUI exit.");
+            return Status.SUCCESS;
         }
 
         private void m_document_closedEvent(object sender, ReadyEventArgs e) {
@@ -2407,7 +2407,7 @@ namespace REPEDIT {
             // pending count to zero releases the waiter and raises ClosedTextDocumentEvent.
             // Earlier ones only log.
             if(m_iDocumentsWaitingForClose == 0) {
-                Log.Debug(Package.RIS_REPEDIT, "notify_close_finished all events arrived.");
+                Log.Debug(PackageID.REPEDIT, "notify_close_finished all events arrived.");
 
                 // document is now closed.
                 m_eventWaitForClose.Set();
@@ -2415,16 +2415,16 @@ namespace REPEDIT {
                 if(ClosedTextDocumentEvent != null)
                     ClosedTextDocumentEvent(sender, e);
             } else {
-                Log.Debug(Package.RIS_REPEDIT, "notify_close_finished some events did not return yet.");
+                Log.Debug(PackageID.REPEDIT, "notify_close_finished some events did not return yet.");
             }
         }
 
         private void remove_document() {
-            Log.Debug(Package.RIS_REPEDIT, "remove_document entered.");
+            Log.Debug(PackageID.REPEDIT, "remove_document entered.");
             try {
                 m_editor.Remove(m_document);
             } catch (System.Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "remove_document failed to remove document.", e);
+                Infra.Log.Error(PackageID.REPEDIT, "remove_document failed to remove document.", e);
             }
 
             // unregister events for the closing document
@@ -2433,7 +2433,7 @@ namespace REPEDIT {
                 m_document.keyboardEvent -= new ReportingEventHandler(m_document_keyboardEvent);
                 m_document.HyperlinkEvent -= new HyperlinkEventHandler(m_document_HyperlinkEvent);
             }catch(System.Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "remove_document failed to unregister events.", e);
+                Infra.Log.Error(PackageID.REPEDIT, "remove_document failed to unregister events.", e);
             }
 
             // remove the document
@@ -2441,7 +2441,7 @@ namespace REPEDIT {
             // Decremented here rather than in the event handler, so the exception path in
             // CloseTextDocument keeps the count in step as well.
             m_iDocumentsWaitingForClose--;
-            Log.Debug(Package.RIS_REPEDIT, "remove_document exit.");
+            Log.Debug(PackageID.REPEDIT, "remove_document exit.");
         }
 
         private void m_addendum_document_closedEvent(object sender, ReadyEventArgs e) {
@@ -2450,11 +2450,11 @@ namespace REPEDIT {
         }
 
         private void remove_addendum_document() {
-            Log.Debug(Package.RIS_REPEDIT, "remove_document entered.");
+            Log.Debug(PackageID.REPEDIT, "remove_document entered.");
             try {
                 m_editor.Remove(m_addendum_document);
             } catch (System.Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "remove_document failed to remove document.", e);
+                Infra.Log.Error(PackageID.REPEDIT, "remove_document failed to remove document.", e);
             }
 
             // unregister events for the closing document
@@ -2463,13 +2463,13 @@ namespace REPEDIT {
                 m_addendum_document.keyboardEvent -= new ReportingEventHandler(m_document_keyboardEvent);
                 m_addendum_document.HyperlinkEvent -= new HyperlinkEventHandler(m_document_HyperlinkEvent);
             }catch(System.Exception e) {
-                Infra.Log.Error(Package.RIS_REPEDIT, "remove_document failed to unregister events.", e);
+                Infra.Log.Error(PackageID.REPEDIT, "remove_document failed to unregister events.", e);
             }
 
             // remove the document
             m_addendum_document = null;
             m_iDocumentsWaitingForClose--;
-            Log.Debug(Package.RIS_REPEDIT, "remove_document exit.");
+            Log.Debug(PackageID.REPEDIT, "remove_document exit.");
         }
 
         /// <summary>
@@ -2477,9 +2477,9 @@ namespace REPEDIT {
         /// later always reports TransitionID.CLOSE_TRNS.
         /// </summary>
         public virtual Infra.Status EnqueueClose(TransitionID transitionID) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "EnqueueClose started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "EnqueueClose started.");
 
-            Infra.Status rc = Status.SCRSTAT_OK;
+            Infra.Status rc = Status.SUCCESS;
 
             if(IsTranscribeTransition(transitionID)) {
                 Infra.Audit.NotifyAudit(string.Format("{0} Started", ConvertTransitionIDToMethod(transitionID)), m_report);
@@ -2487,21 +2487,21 @@ namespace REPEDIT {
 
             m_recoveryHelper.HandleRecoveryOnConfirm(m_initMode, this);
 
-            if(EnqueueTransaction(T_EnqueueClose, transitionID) == Status.SCRSTAT_OK) {
+            if(EnqueueTransaction(T_EnqueueClose, transitionID) == Status.SUCCESS) {
                 hide_document_bar();
             } else {
                 if(IsTranscribeTransition(transitionID)) {
                     Infra.Audit.NotifyAudit(string.Format("{0} Failed", ConvertTransitionIDToMethod(transitionID)), m_report);
                 }
-                rc = Status.SCRSTAT_FAIL;
+                rc = Status.FAILURE;
             }
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "EnqueueClose exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "EnqueueClose exit.");
             return rc;
         }
 
         private void T_EnqueueClose(object o) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "T_EnqueueClose started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "T_EnqueueClose started.");
 
             string error_message = string.Empty;
             SpoolTransaction spool_transaction = o as SpoolTransaction;
@@ -2513,7 +2513,7 @@ namespace REPEDIT {
 
             fireCloseCompleteEvent(this, new CloseEventArgs(TransitionID.CLOSE_TRNS, status, error_message));
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "T_EnqueueClose exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "T_EnqueueClose exit.");
         }
 
         // interface method
@@ -2527,7 +2527,7 @@ namespace REPEDIT {
                 false /*alwaysCommit*/)
                 );
 
-            return Status.SCRSTAT_OK;
+            return Status.SUCCESS;
         }
 
         public virtual Infra.Status Transcribe(TransactionCompleteHandler handler) {
@@ -2540,7 +2540,7 @@ namespace REPEDIT {
                 false /*alwaysCommit*/)
                 );
 
-            return Status.SCRSTAT_OK;
+            return Status.SUCCESS;
         }
 
         public virtual Infra.Status DoneTranscribe(TransactionCompleteHandler handler) {
@@ -2552,40 +2552,40 @@ namespace REPEDIT {
                 true/*unlockStudy*/,
                 false /*alwaysCommit*/)
                 );
-            return Status.SCRSTAT_OK;
+            return Status.SUCCESS;
         }
 
         public override void PerformConfirm(ref bool bPending) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PerformConfirm started & ended.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PerformConfirm started & ended.");
         }
 
         #region close
         public override void PerformClose(ref bool bPending) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PerformClose started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PerformClose started.");
 
             perform_generic_close(ref bPending, "Close");
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PerformClose exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PerformClose exit.");
         }
         #endregion
 
         #region transcribe
         public override void PerformTranscribe(ref bool bPending) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PerformTranscribe started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PerformTranscribe started.");
 
             perform_generic_close(ref bPending, "Transcribe");
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PerformTranscribe exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PerformTranscribe exit.");
         }
         #endregion
 
         #region done transcribe
         public override void PerformDoneTranscribe(ref bool bPending) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PerformDoneTranscribe started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PerformDoneTranscribe started.");
 
             perform_generic_close(ref bPending, "DoneTranscribe");
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "PerformDoneTranscribe exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "PerformDoneTranscribe exit.");
         }
         #endregion
 
@@ -2595,9 +2595,9 @@ namespace REPEDIT {
         /// sees the transition fail.
         /// </summary>
         protected void perform_generic_close(ref bool bPending, string sTransition) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "perform_generic_close started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "perform_generic_close started.");
 
-            Status status = Status.SCRSTAT_OK;
+            Status status = Status.SUCCESS;
             bPending = false;
             Report newReport = null;
             try {
@@ -2608,7 +2608,7 @@ namespace REPEDIT {
                 CloseInBackground(false);
             }
 
-            if(status != Status.SCRSTAT_OK) {
+            if(status != Status.SUCCESS) {
                 if(newReport == null) {
                     Infra.Audit.NotifyAudit(string.Format("{0} Failed", sTransition), m_report, AuditStatus.Failure, string.Empty, m_userLogin);
                 } else {
@@ -2617,9 +2617,9 @@ namespace REPEDIT {
                 throw new Exception("perform_generic_close Failed.");
             }
 
-            Infra.Audit.NotifyAudit(string.Format("{0} Completed", sTransition), newReport, AuditStatus.SUCCESS_EVENT, string.Empty, m_userLogin);
+            Infra.Audit.NotifyAudit(string.Format("{0} Completed", sTransition), newReport, AuditStatus.Success, string.Empty, m_userLogin);
             TransactionStage = enTransactionStage.UpdateStudy;
-            Infra.Log.Notice(Package.RIS_REPEDIT, "perform_generic_close exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "perform_generic_close exit.");
         }
 
         /// <summary>
@@ -2630,9 +2630,9 @@ namespace REPEDIT {
         private Status save(WL_IContext context,
             WorkflowEngine engine,
             out Report serializedReport) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "save started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "save started.");
 
-            Status status = Status.SCRSTAT_OK;
+            Status status = Status.SUCCESS;
 
             serializedReport = null;
             try {
@@ -2647,7 +2647,7 @@ namespace REPEDIT {
                     engine.GetNextStatus(),
                     serializedReport);
 
-                if(status == Status.SCRSTAT_OK) {
+                if(status == Status.SUCCESS) {
                     // We need to update the dicom tags again, because ctp may have changed the GMT offset.
                     // (Bug#4449617, [2171508])
                     update_replacers(serializedReport);
@@ -2672,10 +2672,10 @@ namespace REPEDIT {
 
             } catch(System.Exception e) {
                 m_workflowException = e;
-                status = Status.SCRSTAT_FAIL;
+                status = Status.FAILURE;
             }
             
-            Infra.Log.Notice(Package.RIS_REPEDIT, "save ended.");
+            Infra.Log.Notice(PackageID.REPEDIT, "save ended.");
             return status;
         }
 
@@ -2732,13 +2732,13 @@ namespace REPEDIT {
         /// it from the report.
         /// </summary>
         virtual public Status SetReportSaveToken(IOD_MsgWrapper context) {
-            if(m_initMode == EditorMode.NEW_DOCUMENT || m_LoadLocalPath != string.Empty) {
+            if(m_initMode == EditorMode.CreateNewReport || m_LoadLocalPath != string.Empty) {
                 // new document
                 if(! m_report.IsContainingSaveToken()) {
                     Status statusSaveTokenSet = (Status)m_report.parentProcedure.SetSaveTokenFromImage();
 
                     // in case no image was loaded, and it's a new document
-                    if(statusSaveTokenSet != Status.SCRSTAT_OK) {
+                    if(statusSaveTokenSet != Status.SUCCESS) {
                         statusSaveTokenSet = (Status)m_report.parentProcedure.SetSaveTokenFromContext(context);
                     }
 
@@ -2749,11 +2749,11 @@ namespace REPEDIT {
         }
 
         virtual public Status EnqueueSave() {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "EnqueueSave started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "EnqueueSave started.");
             
             Status rc = EnqueueTransaction(T_EnqueueSave, TransitionID.SAVE_TRNS);
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "EnqueueSave exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "EnqueueSave exit.");
             return rc;
         }
 
@@ -2762,7 +2762,7 @@ namespace REPEDIT {
         /// saved state is updated before completion.
         /// </summary>
         private void T_EnqueueSave(object o) {
-            Infra.Log.Notice(Package.RIS_REPEDIT, "T_EnqueueClose started.");
+            Infra.Log.Notice(PackageID.REPEDIT, "T_EnqueueClose started.");
 
             maintain_saved_state();
             
@@ -2772,7 +2772,7 @@ namespace REPEDIT {
 
             fireSaveCompleteEvent(new SavedEventArgs(status, error_message));
 
-            Infra.Log.Notice(Package.RIS_REPEDIT, "T_EnqueueClose exit.");
+            Infra.Log.Notice(PackageID.REPEDIT, "T_EnqueueClose exit.");
         }
 
     // interface method
@@ -2786,7 +2786,7 @@ namespace REPEDIT {
                 true /*alwaysCommit*/)
                 );
 
-            return Infra.Status.SCRSTAT_OK;
+            return Infra.Status.SUCCESS;
         }
         #endregion
 
@@ -2807,7 +2807,7 @@ namespace REPEDIT {
             Status status = save(m_backgroundContext,
                               m_workflowEngine,
                               out m_serializedReport);
-            if(status != Status.SCRSTAT_OK) {
+            if(status != Status.SUCCESS) {
                 throw new System.Exception("Save failed.");
             }
         }
@@ -2844,7 +2844,7 @@ namespace REPEDIT {
             get { return m_transactionStage; }
             set {
                 m_transactionStage = value;
-                Infra.Log.Notice(Package.RIS_REPEDIT,
+                Infra.Log.Notice(PackageID.REPEDIT,
                     string.Format("TransactionStage changes({0})", m_transactionStage));
             }
         }
@@ -2910,9 +2910,9 @@ namespace REPEDIT {
         /// </summary>
         protected virtual bool IsAppendingReport {
             get {
-                return (m_initMode == EditorMode.NEW_ADDENDUM ||
+                return (m_initMode == EditorMode.AppendReport ||
                         (m_recoveryHelper != null && m_recoveryHelper.RecoveryFrom != enRecoveryFrom.NONE &&
-                        m_recoveryHelper.InitMode == EditorMode.NEW_ADDENDUM));
+                        m_recoveryHelper.InitMode == EditorMode.AppendReport));
             }
         }
 
@@ -3008,13 +3008,13 @@ namespace REPEDIT {
         /// </summary>
         protected virtual void ProcessAddendum(IProcessingDocument processingDocument, out RawData renderedAddendum, out RawData mergedReportContent) {
             if (m_AddendumMasterTemplate == null) {
-                Log.Warning(Package.RIS_REPEDIT, "ProcessAddendum got empty addendum master template. Try to obtain from CFG.");
+                Log.Warning(PackageID.REPEDIT, "ProcessAddendum got empty addendum master template. Try to obtain from CFG.");
                 m_TemplateManager.ChooseAddendumMasterTemplate(m_report);
                 if (m_TemplateManager.CurrentAddendumMasterTemplate != null) {
                     m_AddendumMasterTemplateData = m_TemplateManager.CurrentAddendumMasterTemplate.data;
                 }
                 else {
-                    Log.Error(Package.RIS_REPEDIT, "ProcessAddendum no addendum master template.");
+                    Log.Error(PackageID.REPEDIT, "ProcessAddendum no addendum master template.");
                     throw new Exception("Failed to render addendum, master template is missing");
                 }
             }
@@ -3054,13 +3054,13 @@ namespace REPEDIT {
                     sessionContext.Serialize(path, Convert.ToInt32(bIsEncrypted));
                 }
             } catch(System.Exception e) {
-                Log.Error(Package.RIS_REPEDIT, "Serialize failed in WL context.", e);
-                return Status.SCRSTAT_FAIL;
+                Log.Error(PackageID.REPEDIT, "Serialize failed in WL context.", e);
+                return Status.FAILURE;
             }
 
             if(m_report == null) {
-                Log.Error(Package.RIS_REPEDIT, "Serialize report is null.");
-                return Status.SCRSTAT_FAIL;
+                Log.Error(PackageID.REPEDIT, "Serialize report is null.");
+                return Status.FAILURE;
             }
             try {
                 if(bSavingLinkedStudies) {
@@ -3069,7 +3069,7 @@ namespace REPEDIT {
                     // For edits and addenda, a new version takes its image number from the linked
                     // study's latest report. Otherwise it reuses that report's SOP instance UID,
                     // or an empty value when there is none.
-                    if(m_initMode == EditorMode.EDIT_DOCUMENT || m_initMode == EditorMode.NEW_ADDENDUM) {
+                    if(m_initMode == EditorMode.EditReport || m_initMode == EditorMode.AppendReport) {
 
                         Report summaryReport = null;
                         int iReportIndex = -1;
@@ -3106,8 +3106,8 @@ namespace REPEDIT {
                 }
                     
             } catch (System.Exception e){
-                Log.Error(Package.RIS_REPEDIT, "Serialize failed in report.", e);
-                return Status.SCRSTAT_FAIL;	
+                Log.Error(PackageID.REPEDIT, "Serialize failed in report.", e);
+                return Status.FAILURE;	
             }
 
             // Addendum and preliminary templates are written only when they apply. Deserialize
@@ -3129,9 +3129,9 @@ namespace REPEDIT {
             }
 
             if(SerializationHelper.Serialize(this, Path.Combine(path, "document_manager"), SerializationMethod.SOAP)) {
-                return Infra.Status.SCRSTAT_OK;
+                return Infra.Status.SUCCESS;
             } else {
-                return Infra.Status.SCRSTAT_FAIL;
+                return Infra.Status.FAILURE;
             }
         }
 
@@ -3141,7 +3141,7 @@ namespace REPEDIT {
         /// Serialize wrote. The master template file must exist. The other files are optional.
         /// </summary>
         public virtual Status Deserialize(string path, bool bTransactionEncrypted) {
-            Infra.Log.Debug(Package.RIS_SPOOLER, "iterate_transaction bounce.");
+            Infra.Log.Debug(PackageID.REPSPOOL, "iterate_transaction bounce.");
 
             // in spooler, the document manager is deserialized again, so the LoadLocalPath is null.
             m_LoadLocalPath = path;
@@ -3149,13 +3149,13 @@ namespace REPEDIT {
             try {
                 m_report = Report.Deserialize(path, ReportStorageConfigurationImp.Instance, bTransactionEncrypted);
             } catch(System.Exception e) {
-                Log.Error(Package.RIS_REPEDIT, "Deserialize failed in report.", e);
-                return Status.SCRSTAT_FAIL;
+                Log.Error(PackageID.REPEDIT, "Deserialize failed in report.", e);
+                return Status.FAILURE;
             }
 
             if(m_report == null) {
-                Log.Error(Package.RIS_REPEDIT, "Deserialize failed in report.");
-                return Status.SCRSTAT_FAIL;
+                Log.Error(PackageID.REPEDIT, "Deserialize failed in report.");
+                return Status.FAILURE;
             }
 
             // Establish a new context
@@ -3188,7 +3188,7 @@ namespace REPEDIT {
                 m_dataKeyImages = RawData.Load(sKeyImages, MasterTemplateFileType, false/*compressed*/);
             }
 
-            return Status.SCRSTAT_OK;
+            return Status.SUCCESS;
         }
 
         /// <summary>

@@ -33,7 +33,7 @@ namespace REPEDIT
             if (!ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.SupportsCorrectionSyncPlayback
                 && REPCORE.RepContext.Instance.dictationState == DictationState.Recording)
             {
-                Log.Debug(PackageID.Rep, "initialized_handler calling dummy FastRewind.");
+                Log.Debug(PackageID.REPEDIT, "initialized_handler calling dummy FastRewind.");
                 // to overcome bug in recorder we call a dummy
                 // FastRewind strightaway - but only if recording.
                 RepContext.Instance.StateChanged += Instance_StateChanged;
@@ -48,7 +48,7 @@ namespace REPEDIT
             // buffer reset happens once per rewind.
             if (args.NewState == DictationState.Paused)
             {
-                Log.Debug(PackageID.Rep, "initialized_handler dummy FastRewind completed, setting BufferPosition to 0.");
+                Log.Debug(PackageID.REPEDIT, "initialized_handler dummy FastRewind completed, setting BufferPosition to 0.");
 
                 RepContext.Instance.StateChanged -= Instance_StateChanged;
                 AudioFactory.Instance.Recorder.BufferPosition = 0;

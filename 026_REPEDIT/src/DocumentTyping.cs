@@ -4,19 +4,15 @@ namespace REPEDIT
     using System.Windows.Forms;
     using System.IO;
 
-    using REPEDIT.Infrastructur;
 
-    using IPackage;
 
     using REPINFRA;
     using REPSTOR;
     using WLLib;
-    using REPINFRA.Extentions;
 
 
 
     using System.Runtime.Serialization;
-    using REPUIUTL;
     using DevExpress.XtraGrid;
     using UILib;
 
@@ -124,8 +120,8 @@ namespace REPEDIT
         {
             // The document is read only after the base components load; if they fail, nothing more
             // is read.
-            if (base.Deserialize(path, bTransactionEncrypted) != Infra.Status.OK)
-                return Infra.Status.ERROR;
+            if (base.Deserialize(path, bTransactionEncrypted) != Infra.Status.SUCCESS)
+                return Infra.Status.FAILURE;
 
             try
             {
@@ -144,11 +140,11 @@ namespace REPEDIT
             }
             catch (Exception exc)
             {
-                Infra.Log.Error(Infra.PackageID.REPORTING, "Deserialize failed to deserialize document", exc);
-                return Infra.Status.ERROR;
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "Deserialize failed to deserialize document", exc);
+                return Infra.Status.FAILURE;
             }
 
-            return Infra.Status.OK;
+            return Infra.Status.SUCCESS;
         }
         #endregion
 
@@ -156,7 +152,7 @@ namespace REPEDIT
         //---------------------------------------------------------------------
         protected override Infra.Status CompleteSpoolTransaction(SpoolTransaction spool_transaction, out string ErrorMessage, bool bIsFinalized)
         {
-            Infra.Log.Notice(Infra.PackageID.REPORTING, "CompleteSpoolTransaction started.");
+            Infra.Log.Notice(Infra.PackageID.REPEDIT, "CompleteSpoolTransaction started.");
 
             ErrorMessage = String.Empty;
 
@@ -166,7 +162,7 @@ namespace REPEDIT
             {
                 if (m_document != null)
                 {
-                    Infra.Log.Debug(Infra.PackageID.REPORTING, "CompleteSpoolTransaction serializing text document");
+                    Infra.Log.Debug(Infra.PackageID.REPEDIT, "CompleteSpoolTransaction serializing text document");
                     text_doc_raw = m_document.Serialize();
                     // Encryption runs once, before any save. Every study folder and
                     // m_report.TextData get the same bytes, encrypted when configured.
@@ -192,13 +188,13 @@ namespace REPEDIT
                 }
                 else
                 {
-                    Infra.Log.Debug(Infra.PackageID.REPORTING, "CompleteSpoolTransaction no word document");
+                    Infra.Log.Debug(Infra.PackageID.REPEDIT, "CompleteSpoolTransaction no word document");
                 }
             }
             catch (Exception exc)
             {
-                Infra.Log.Error(Infra.PackageID.REPORTING, "CompleteSpoolTransaction failed serializing word document", exc);
-                return Infra.Status.ERROR;
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "CompleteSpoolTransaction failed serializing word document", exc);
+                return Infra.Status.FAILURE;
             }
 
 
@@ -221,7 +217,7 @@ namespace REPEDIT
         //---------------------------------------------------------------------
         protected override void serialize_report(Report report)
         {
-            Infra.Log.Notice(Infra.PackageID.REPORTING, "serialize_report started.");
+            Infra.Log.Notice(Infra.PackageID.REPEDIT, "serialize_report started.");
 
             try
             {
@@ -253,14 +249,14 @@ namespace REPEDIT
             }
             catch (Exception exc)
             {
-                Infra.Log.Error(Infra.PackageID.REPORTING, "serialize_report failed.", exc);
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "serialize_report failed.", exc);
                 // The failure is only logged. Callers get no status, and the exit notice is
                 // skipped.
                 return;
             }
 
 
-            Infra.Log.Notice(Infra.PackageID.REPORTING, "serialize_report exit.");
+            Infra.Log.Notice(Infra.PackageID.REPEDIT, "serialize_report exit.");
         }
         #endregion
     }

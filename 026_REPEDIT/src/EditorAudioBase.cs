@@ -6,15 +6,11 @@ using System.IO;
 using IGALib;
 using Infra;
 using LNGM;
-using ICN.Services;
 using SECMCOMLib;
 using Talredex;
-using ICN.Macros;
 using REPUI;
 using REPINFRA;
 using System.Threading;
-
-using hr;
 
 namespace REPEDIT
 {
@@ -45,7 +41,7 @@ namespace REPEDIT
             String audio_factory_path = "reports\\objects\\audio\\" + GetCFGPathExtension();
 
             #region Adding trace logging to Recording
-            Log.Notice(PackageId.REPEDIT, string.Format("init_audio entered, audio_factory_path = {0}", audio_factory_path));
+            Log.Notice(PackageID.REPEDIT, string.Format("init_audio entered, audio_factory_path = {0}", audio_factory_path));
             #endregion
 
             REPINFRA.AudioFactory.Instance.Init(audio_factory_path, currUser, currGroup, currApp);
@@ -56,7 +52,7 @@ namespace REPEDIT
             REPINFRA.MicManager.Instance.OnCommand += new REPINFRA.ReportingEventHandler(UI_Device_OnCommand);
             init_recorder();
             #region Adding trace logging to Recording
-            Log.Notice(PackageId.REPEDIT, "init_audio exit.");
+            Log.Notice(PackageID.REPEDIT, "init_audio exit.");
             #endregion
 
         }
@@ -80,7 +76,7 @@ namespace REPEDIT
         /// </summary>
         protected virtual bool start_recording()
         {
-            Log.Debug(PackageId.REPEDIT, "start_recording entered");
+            Log.Debug(PackageID.REPEDIT, "start_recording entered");
             // Called before the try block, so an exception here is not caught and skips
             // post_recording_beginning.
             check_audio_position();
@@ -88,23 +84,23 @@ namespace REPEDIT
             try
             {
                 pre_recording_beginning();
-                Log.Debug(PackageId.REPEDIT, "start_recording: before Recorder.Record()");
+                Log.Debug(PackageID.REPEDIT, "start_recording: before Recorder.Record()");
                 REPINFRA.AudioFactory.Instance.Recorder.Record();
-                Log.Debug(PackageId.REPEDIT, "start_recording: after Recorder.Record()");
+                Log.Debug(PackageID.REPEDIT, "start_recording: after Recorder.Record()");
             }
             catch (REPINFRA.InvalidStateException e)
             {
-                Log.Debug(PackageId.REPEDIT, "start_recording was entered in invalid state " + e.state.ToString());
+                Log.Debug(PackageID.REPEDIT, "start_recording was entered in invalid state " + e.state.ToString());
                 return false;
             }
             catch (REPINFRA.PlaybackActionsHeldException e)
             {
-                Log.Debug(PackageId.REPEDIT, "start_recording recording is currently inhibited.", e);
+                Log.Debug(PackageID.REPEDIT, "start_recording recording is currently inhibited.", e);
                 return false;
             }
             catch (Exception e)
             {
-                Log.Error(PackageId.REPEDIT, "start_recording failed.", e);
+                Log.Error(PackageID.REPEDIT, "start_recording failed.", e);
                 return false;
             }
             finally
@@ -112,7 +108,7 @@ namespace REPEDIT
                 post_recording_beginning();
             }
 
-            Log.Debug(PackageId.REPEDIT, "start_recording finished.");
+            Log.Debug(PackageID.REPEDIT, "start_recording finished.");
             return true;
         }
 
@@ -134,7 +130,7 @@ namespace REPEDIT
 
         protected void OnPlay()
         {
-            Log.Debug(PackageId.REPEDIT, "OnPlay() entered");
+            Log.Debug(PackageID.REPEDIT, "OnPlay() entered");
 
             // Invalid-state and held exceptions are logged only at debug level because they come
             // from ordinary user actions in the wrong state. Other failures are logged as errors.
@@ -144,12 +140,12 @@ namespace REPEDIT
             }
             catch (REPINFRA.InvalidStateException e)
             {
-                Log.Debug(PackageId.REPEDIT, "OnPlay() was entered in invalid state " + e.state.ToString());
+                Log.Debug(PackageID.REPEDIT, "OnPlay() was entered in invalid state " + e.state.ToString());
                 return;
             }
             catch (REPINFRA.PlaybackActionsHeldException e)
             {
-                Log.Debug(PackageId.REPEDIT, "OnPlay() playback is currently inhibited.", e);
+                Log.Debug(PackageID.REPEDIT, "OnPlay() playback is currently inhibited.", e);
                 return;
             }
             catch (Exception exception)
@@ -158,12 +154,12 @@ namespace REPEDIT
                 return;
             }
 
-            Log.Debug(PackageId.REPEDIT, "OnPlay() exit");
+            Log.Debug(PackageID.REPEDIT, "OnPlay() exit");
         }
 
         protected void OnRwd()
         {
-            Log.Debug(PackageId.REPEDIT, "OnRwd() entered");
+            Log.Debug(PackageID.REPEDIT, "OnRwd() entered");
 
             try
             {
@@ -171,12 +167,12 @@ namespace REPEDIT
             }
             catch (REPINFRA.InvalidStateException e)
             {
-                Log.Debug(PackageId.REPEDIT, "OnRwd() was entered in invalid state " + e.state.ToString());
+                Log.Debug(PackageID.REPEDIT, "OnRwd() was entered in invalid state " + e.state.ToString());
                 return;
             }
             catch (REPINFRA.PlaybackActionsHeldException e)
             {
-                Log.Debug(PackageId.REPEDIT, "OnRwd() playback is currently inhibited.", e);
+                Log.Debug(PackageID.REPEDIT, "OnRwd() playback is currently inhibited.", e);
                 return;
             }
             catch (Exception exception)
@@ -185,12 +181,12 @@ namespace REPEDIT
                 return;
             }
 
-            Log.Debug(PackageId.REPEDIT, "OnRwd() exit");
+            Log.Debug(PackageID.REPEDIT, "OnRwd() exit");
         }
 
         protected void OnFwd()
         {
-            Log.Debug(PackageId.REPEDIT, "OnFwd() entered");
+            Log.Debug(PackageID.REPEDIT, "OnFwd() entered");
 
             try
             {
@@ -198,12 +194,12 @@ namespace REPEDIT
             }
             catch (REPINFRA.InvalidStateException e)
             {
-                Log.Debug(PackageId.REPEDIT, "OnFwd() was entered in invalid state " + e.state.ToString());
+                Log.Debug(PackageID.REPEDIT, "OnFwd() was entered in invalid state " + e.state.ToString());
                 return;
             }
             catch (REPINFRA.PlaybackActionsHeldException e)
             {
-                Log.Debug(PackageId.REPEDIT, "OnFwd() playback is currently inhibited.", e);
+                Log.Debug(PackageID.REPEDIT, "OnFwd() playback is currently inhibited.", e);
                 return;
             }
             catch (Exception exception)
@@ -212,16 +208,16 @@ namespace REPEDIT
                 return;
             }
 
-            Log.Debug(PackageId.REPEDIT, "OnFwd() exit");
+            Log.Debug(PackageID.REPEDIT, "OnFwd() exit");
         }
 
         void OnStop()
         {
-            Log.Debug(PackageId.REPEDIT, "OnStop() entered");
+            Log.Debug(PackageID.REPEDIT, "OnStop() entered");
             
             try_stop();
             
-            Log.Debug(PackageId.REPEDIT, "OnStop() exit");
+            Log.Debug(PackageID.REPEDIT, "OnStop() exit");
         }
 
         /// <summary>
@@ -236,12 +232,12 @@ namespace REPEDIT
             }
             catch (REPINFRA.PlaybackActionsHeldException e)
             {
-                Log.Debug(PackageId.REPEDIT, "try_stop() playback is currently inhibited.", e);
+                Log.Debug(PackageID.REPEDIT, "try_stop() playback is currently inhibited.", e);
                 return false;
             }
             catch (Exception exception)
             {
-                Log.Error(PackageId.REPEDIT, "try_stop stop failed", exception);
+                Log.Error(PackageID.REPEDIT, "try_stop stop failed", exception);
                 return false;
             }
 
@@ -251,7 +247,7 @@ namespace REPEDIT
         protected virtual void OnRecord()
         {
             #region Adding trace logging to Recording
-			Log.Debug(PackageId.REPEDIT, "OnRecord() started");
+			Log.Debug(PackageID.REPEDIT, "OnRecord() started");
 			#endregion
 
             #region Recovery Framework: Notify that the user has started recording
@@ -266,7 +262,7 @@ namespace REPEDIT
 			start_recording();
 
 			#region Adding trace logging to Recording
-			Log.Debug(PackageId.REPEDIT, "OnRecord() exit");
+			Log.Debug(PackageID.REPEDIT, "OnRecord() exit");
 			#endregion
 
 		}
@@ -349,7 +345,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageId.REPEDIT, "close_app_bar failed to disable button.", e);
+                Log.Error(PackageID.REPEDIT, "close_app_bar failed to disable button.", e);
             }
         }
 
@@ -395,7 +391,7 @@ namespace REPEDIT
         protected virtual void StopAllTimers()
         {
             #region Adding trace logging to Recording
-            Log.Debug(PackageId.REPEDIT, "StopAllTimers() entered");
+            Log.Debug(PackageID.REPEDIT, "StopAllTimers() entered");
             #endregion 
             
             REPINFRA.AudioFactory.Instance.Recorder.StopVolumeEvents();
@@ -420,13 +416,13 @@ namespace REPEDIT
 		protected virtual void Recorder_StateEvent(object sender, RecorderStateEventArgs args)
 		{
 			#region Adding trace logging to Recording
-			Log.Debug(PackageId.REPEDIT, "Recorder_StateEvent() from recorder, state=" + args.NewState);
+			Log.Debug(PackageID.REPEDIT, "Recorder_StateEvent() from recorder, state=" + args.NewState);
 			#endregion
 		}
 
 		private void Recorder_ErrorEvent(object sender, RecorderErrorEventArgs args)
 		{
-            Infra.Log.Error(PackageId.REPEDIT, 
+            Infra.Log.Error(PackageID.REPEDIT, 
                 "Recorder_ErrorEvent() from recorder, id=" + args.ID + ", message: " + args.Message);
 		}
 
@@ -531,7 +527,7 @@ namespace REPEDIT
 		void PrintErrorStatus(string operation, Exception ex)
 		{
             string message = operation + " failed, " + ex.ToString();
-            Log.Error(PackageId.REPEDIT, message);
+            Log.Error(PackageID.REPEDIT, message);
 		}
 
 		protected virtual bool can_activate_mic()
@@ -541,41 +537,41 @@ namespace REPEDIT
 
         protected override void handle_scene_activate()
         {
-            Log.Notice(PackageId.REPEDIT, "handle_scene_activate entered.");
+            Log.Notice(PackageID.REPEDIT, "handle_scene_activate entered.");
             if (can_activate_mic())
             {
-                Log.Notice(PackageId.REPEDIT, "handle_scene_activate activating.");
+                Log.Notice(PackageID.REPEDIT, "handle_scene_activate activating.");
                 activate_microphone();
             }
             else
             {
-                Log.Notice(PackageId.REPEDIT, "handle_scene_activate not activating.");
+                Log.Notice(PackageID.REPEDIT, "handle_scene_activate not activating.");
             }
         }
 
         protected override void resume_recorder()
         {
-            Log.Notice(PackageId.REPEDIT, "resume_recorder entered.");
+            Log.Notice(PackageID.REPEDIT, "resume_recorder entered.");
             try
             {
                 REPINFRA.AudioFactory.Instance.Recorder.Resume();
             }
             catch (Exception e)
             {
-                Log.Error(PackageId.REPEDIT, "resume_recorder failed to resume playback actions!", e);
+                Log.Error(PackageID.REPEDIT, "resume_recorder failed to resume playback actions!", e);
             }
         }
 
         protected override void hold_recorder()
         {
-            Log.Notice(PackageId.REPEDIT, "hold_recorder entered.");
+            Log.Notice(PackageID.REPEDIT, "hold_recorder entered.");
             REPINFRA.AudioFactory.Instance.Recorder.Hold();
         }
 
         protected override void stop_recorder()
         {
             // Stops only while recording. Playback and reading are left running.
-            if (RepContext.Instance.dictationState == DictationState.RECORDING)
+            if (RepContext.Instance.dictationState == DictationState.Recording)
             {
                 REPINFRA.AudioFactory.Instance.Recorder.Stop();
             }
@@ -585,40 +581,40 @@ namespace REPEDIT
         {
             // Any state that moves audio (recording, reading or playing) has to be stopped before
             // the report can change state.
-            if (RepContext.Instance.dictationState == DictationState.RECORDING || 
-                RepContext.Instance.dictationState == DictationState.READING     || 
-                RepContext.Instance.dictationState == DictationState.PLAYING      )
+            if (RepContext.Instance.dictationState == DictationState.Recording || 
+                RepContext.Instance.dictationState == DictationState.Winding     || 
+                RepContext.Instance.dictationState == DictationState.Playing      )
             {
-                Log.Debug(PackageId.REPEDIT, "stop_before_transition recording in progress, wait for completion");
+                Log.Debug(PackageID.REPEDIT, "stop_before_transition recording in progress, wait for completion");
                 Wnd_UiServices.Instance.ShowStatusBarMsg(LanguageSupport.Instance.GetMsgString("IDS_REP_STOP_RECORDING_STATUS"), 5000);
 
                 if (try_stop())
                 {
-                    // A state other than STOPPED after a successful stop means the stop completes
+                    // A state other than Idle after a successful stop means the stop completes
                     // asynchronously. Returning true lets the caller wait for the stop to finish;
                     // continue_state_changed_handler later resumes the pending stage.
-                    if (RepContext.Instance.dictationState != DictationState.STOPPED)
+                    if (RepContext.Instance.dictationState != DictationState.Idle)
                     {
-                        Log.Debug(PackageId.REPEDIT, "stop_before_transition fired stop.");
+                        Log.Debug(PackageID.REPEDIT, "stop_before_transition fired stop.");
                         hold_recorder();
                         return true;
                     }
                     else
                     {
-                        Log.Debug(PackageId.REPEDIT, "stop_before_transition stop was synchronous.");
+                        Log.Debug(PackageID.REPEDIT, "stop_before_transition stop was synchronous.");
                     }
                 }
                 else 
                 {
-                    Log.Warning(PackageId.REPEDIT, "stop_before_transition try stop failed.");
+                    Log.Warning(PackageID.REPEDIT, "stop_before_transition try stop failed.");
                 }
             }
 
             // Reached when nothing was active, when the stop was synchronous, or when the stop
-            // failed. The recorder is held in every case. Only INACTIVE returns true; every other
+            // failed. The recorder is held in every case. Only Uninitialized returns true; every other
             // state returns false.
             hold_recorder();
-            if (RepContext.Instance.dictationState == DictationState.INACTIVE)
+            if (RepContext.Instance.dictationState == DictationState.Uninitialized)
             {
                 return true;
             }
@@ -627,8 +623,8 @@ namespace REPEDIT
         
         protected override void restore_editor_focus()
         {
-            if (RepContext.Instance.dictationState == DictationState.STOPPED ||
-            RepContext.Instance.dictationState == DictationState.UNKNOWN)
+            if (RepContext.Instance.dictationState == DictationState.Idle ||
+            RepContext.Instance.dictationState == DictationState.Undefined)
             {
                 m_IEditor.RestoreFocus();
             }
@@ -691,7 +687,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageId.REPEDIT, "produce_async_buffer_event failed:", e);
+                Log.Error(PackageID.REPEDIT, "produce_async_buffer_event failed:", e);
             }
         }
 
@@ -704,20 +700,20 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageId.REPEDIT, "produce_async_slider_time_event failed:", e);
+                Log.Error(PackageID.REPEDIT, "produce_async_slider_time_event failed:", e);
             }
         }
         #endregion
 
         protected void StateChangedHandler()
         {
-            Log.Info(PackageId.REPEDIT, "StateChangedHandler state = " + RepContext.Instance.dictationState);
+            Log.Info(PackageID.REPEDIT, "StateChangedHandler state = " + RepContext.Instance.dictationState);
 
             try
             {
                 // STOPPED is checked before IsNewState, so stopping always tears down the timers
                 // and notifies the document, whether or not the state is new.
-                if (RepContext.Instance.dictationState == DictationState.STOPPED)
+                if (RepContext.Instance.dictationState == DictationState.Idle)
                 {
                     StopAllTimers();
 
@@ -734,14 +730,14 @@ namespace REPEDIT
                 {
                     // Volume and buffer events are started only on entering an active state, so
                     // that repeated notifications for the same state do not start them again.
-                    if (RepContext.Instance.dictationState == DictationState.RECORDING ||
-                        RepContext.Instance.dictationState == DictationState.READING ||
-                        RepContext.Instance.dictationState == DictationState.PLAYING)
+                    if (RepContext.Instance.dictationState == DictationState.Recording ||
+                        RepContext.Instance.dictationState == DictationState.Winding ||
+                        RepContext.Instance.dictationState == DictationState.Playing)
                     {
                         REPINFRA.AudioFactory.Instance.Recorder.StartVolumeEvents();
                         start_buffer_events();
 
-                        if (RepContext.Instance.dictationState == DictationState.RECORDING)
+                        if (RepContext.Instance.dictationState == DictationState.Recording)
                         {
                             on_after_recording_started();
                         }
@@ -750,15 +746,15 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(PackageId.REPEDIT, "StateChangedHandler failed.", ex);
+                Log.Error(PackageID.REPEDIT, "StateChangedHandler failed.", ex);
             }
 
-            Log.Info(PackageId.REPEDIT, "StateChangedHandler exit");
+            Log.Info(PackageID.REPEDIT, "StateChangedHandler exit");
         }
 
         protected virtual bool continue_state_changed_handler()
         {
-            Log.Info(PackageId.REPEDIT, "continue_state_changed_handler started");
+            Log.Info(PackageID.REPEDIT, "continue_state_changed_handler started");
 
             // Pending workflows that were waiting for the recording to stop are resumed here. A
             // template replacement takes priority over sign, save, close, cancel and pre-sign.
@@ -781,7 +777,7 @@ namespace REPEDIT
                 m_recoveryHelper.WriteRecoveryOnStopRecording(m_initMode, m_DocumentManager);
 			}
 
-            Log.Info(PackageId.REPEDIT, "continue_state_changed_handler exit");
+            Log.Info(PackageID.REPEDIT, "continue_state_changed_handler exit");
 
             return true;
         }
@@ -792,7 +788,7 @@ namespace REPEDIT
             Wnd_UiServices.Instance.ShowStatusBarMsg(
                 String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_SPEECH_RECOGNITION_ERROR"), args.Message), 5000);
 
-            Log.Error(PackageId.REPEDIT, 
+            Log.Error(PackageID.REPEDIT, 
                 "OnError() from speech, id=" + args.ID + ", message: " + args.Message);
         }
 
@@ -801,7 +797,7 @@ namespace REPEDIT
             Wnd_UiServices.Instance.ShowStatusBarMsg(
                 String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_SPEECH_RECOGNITION_WARNING"), args.Message), 5000);
 
-            Log.Warning(PackageId.REPEDIT, "OnWarning() from speech, id=" + args.ID + ", message: " + args.Message);
+            Log.Warning(PackageID.REPEDIT, "OnWarning() from speech, id=" + args.ID + ", message: " + args.Message);
 
             if (m_bVolumeWarnings)
             {
@@ -816,7 +812,7 @@ namespace REPEDIT
                     if (m_iCountVolumeWarnings >= m_iMaxVolumeWarnings)
                     {
                         m_iCountVolumeWarnings = 0;
-                        Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.SPEECH_REDO_AUDIO_WIZARD, "IDS_SPEECH_REDO_AUDIO_WIZARD",
+                        Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_AM_TRAINING, "IDS_SPEECH_REDO_AUDIO_WIZARD",
                             LanguageSupport.Instance.GetMsgString("IDS_SPEECH_REDO_AUDIO_WIZARD_TITLE"),
                             LanguageSupport.Instance.GetMsgString("IDS_SPEECH_REDO_AUDIO_WIZARD"), 5);
                     }

@@ -14,7 +14,6 @@ using DevExpress.XtraBars;
 using Talredex;
 using WNDM;
 using UILib;
-using RibbonHelpers;
 using CFGLib;
 using Workflow;
 using WLLib;
@@ -99,12 +98,12 @@ namespace REPEDIT
 
             EditorConfigurationBuilder editorConfigBuilder = new EditorConfigurationBuilder();
             ApplicationConfigurationBuilder applicationConfigBuilder = new ApplicationConfigurationBuilder();
-            ComponentInfra.Instance.Initialize(editorConfigBuilder.BuildEditorConfiguration(ConfigurationUserRole.ConfigurationUserRole_Editor, currLogin, currGroup), new EditorLanguage(), new EditorUserInterface(m_UI), applicationConfigBuilder.BuildApplicationConfiguration());
+            ComponentInfra.Instance.Initialize(editorConfigBuilder.BuildEditorConfiguration(ConfigurationUserRole.USER, currLogin, currGroup), new EditorLanguage(), new EditorUserInterface(m_UI), applicationConfigBuilder.BuildApplicationConfiguration());
 
             // ComponentInfra is initialized before the editors' Init so the editor configuration
             // it logs just below already exists.
             m_IEditor.Init(Path.Combine(m_RunTimePath, m_DefaultTemplateName), m_form, false, true, DocumentManagerBase.LateReplaceDictionary);
-            if (Log.CheckMsgLevel(LogPackageId, LogLevel.MSGDEBUG))
+            if (Log.GetMsgLevel(LogPackageId) >= LogLevel.Debug)
             {
                 Log.Debug(LogPackageId, ComponentInfra.Instance.IEditorConfiguration.ToString());
             }
@@ -404,7 +403,7 @@ namespace REPEDIT
                     transes_desc.AppendLine("");
 
                     // Pop Alert
-                    Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_NOTIFY_MESSAGE_ERROR,
+                    Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_AM_ERROR,
                         "IDS_REP_TRANSACTION_ALERT",
                         LanguageSupport.Instance.GetMsgString("IDS_REP_TRANSACTION_ALERT_ERROR_SAVE"),
                         transes_desc.ToString(),
@@ -470,7 +469,7 @@ namespace REPEDIT
                     transes_desc.AppendLine("");
 
                     // Pop Alert
-                    Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_NOTIFY_MESSAGE_WARN,
+                    Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_AM_WARNING,
                         "IDS_REP_TRANSACTION_ALERT",
                         LanguageSupport.Instance.GetMsgString("IDS_REP_TRANSACTION_ALERT_RETRY_SAVE"),
                         transes_desc.ToString(),
@@ -560,7 +559,7 @@ namespace REPEDIT
                     transes_desc.AppendLine("");
 
                     // Pop Alert
-                    Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_NOTIFY_MESSAGE_INFO,
+                    Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_AM_INFO,
                         "IDS_REP_TRANSACTION_ALERT",
                         LanguageSupport.Instance.GetMsgString("IDS_REP_TRANSACTION_ALERT_DONE_SAVE"),
                         transes_desc.ToString(),
@@ -586,7 +585,7 @@ namespace REPEDIT
             // While recording, a user-initiated close is cancelled and turned into a dismiss
             // command instead; closes for other reasons pass through without cancelling. The
             // template manager is told about the close on every path.
-            if (m_uiStates.state == WL_ApplicationState.WLState_InSession_Recording)
+            if (m_uiStates.state == WL_ApplicationState.WL_APP_IN_SESSION_RECORDING)
             {
                 if (e.CloseReason == CloseReason.UserClosing)
                 {
@@ -661,7 +660,7 @@ namespace REPEDIT
 
 		protected virtual void handle_layout_changed(LayoutManager.LayoutChangedEventArgs e)
 		{
-            if (e.LayoutType == AppearanceConfiguration.enLayoutType.enDictation)
+            if (e.LayoutType == AppearanceConfiguration.enLayoutType.Full)
             {
                 BarModel.SetVisible("reporting.tab.training", true);
             }

@@ -253,7 +253,7 @@ namespace REPEDIT
                 // if on initialization process, show notification and pend Dictation process
                 // if fail to initialize, show message and abort operation
                 // if success to initialize, continue to dictation process
-                if (EditorInitState.NOT_INITIALIZED == m_bInitialized)
+                if (EditorInitState.UNINITIALIZED == m_bInitialized)
                 {
                     Talredex.Wnd_UiServices.Instance.ShowStatusBarMsg(LanguageSupport.Instance.GetGeneralString("IDS_REP_SPEECH_INITIALIZATION_PENDING"), 10000);
 
@@ -265,7 +265,7 @@ namespace REPEDIT
                 else if (EditorInitState.FAILED == m_bInitialized)
                 {
                     Log.Debug(Infra.Constants.ReportingLogEntry, "DictateReport trying to dictate report when editor initialization failed, raising an error message and canceling operation.");
-                    raiseDocumentLoaded(Status.ERROR_NORMAL, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.MODULE_INITIALIZATION_FAILURE, LanguageSupport.Instance.GetMsgString("IDS_REP_MODULE_INITIALIZATION_FAILED")));
+                    raiseDocumentLoaded(Status.FAILURE, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.NOT_INITIALIZED, LanguageSupport.Instance.GetMsgString("IDS_REP_MODULE_INITIALIZATION_FAILED")));
                     return;
                 }
                 // No matter the condition, all we will switch on after initialization
@@ -294,7 +294,7 @@ namespace REPEDIT
                 }
                 else if (m_uiStates.state == WL_ApplicationState.AE && m_recoveryHelper.RecoveryFrom == enRecoveryFrom.NONE)
                 {
-                    raiseDocumentLoaded(Status.ERROR_NORMAL, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.NOT_ALLOWED_IN_AE_MODE, LanguageSupport.Instance.GetGeneralString("IDS_REP_CANT_DICTATE_FROM_AE")));
+                    raiseDocumentLoaded(Status.FAILURE, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.NOT_ALLOWED, LanguageSupport.Instance.GetGeneralString("IDS_REP_CANT_DICTATE_FROM_AE")));
                 }
                 else
                 {
@@ -306,7 +306,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                exception_handler("DictateReport", Workflow.WorkflowReasonCode.INTERNAL_ERROR, "IDS_REP_DICTATE_FAILURE", e);
+                exception_handler("DictateReport", Workflow.WorkflowReasonCode.OTHER_FAILURE, "IDS_REP_DICTATE_FAILURE", e);
             }
         }
         #endregion
@@ -328,12 +328,12 @@ namespace REPEDIT
                 if (!m_storage.FetchCurrentReports(EditReportCallBack))
                 {
                     Log.Error(Constants.ReportingLogEntry, "FetchCurrentReports error (sending document loaded failure)");
-                    raiseDocumentLoaded(Status.ERROR_NORMAL, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.INTERNAL_ERROR, LanguageSupport.Instance.GetGeneralString("IDS_REP_LOAD_REPORT_FAILURE")));
+                    raiseDocumentLoaded(Status.FAILURE, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.OTHER_FAILURE, LanguageSupport.Instance.GetGeneralString("IDS_REP_LOAD_REPORT_FAILURE")));
                 }
             }
             catch (Exception e)
             {
-                exception_handler("CurrentProcedureCreated", Workflow.WorkflowReasonCode.INTERNAL_ERROR, "IDS_REP_LOAD_REPORT_FAILURE", e);
+                exception_handler("CurrentProcedureCreated", Workflow.WorkflowReasonCode.OTHER_FAILURE, "IDS_REP_LOAD_REPORT_FAILURE", e);
                 return;
             }
             Log.Notice(Infra.Constants.ReportingLogEntry, "CurrentProcedureCreated exit");
@@ -399,7 +399,7 @@ namespace REPEDIT
             }
             else
             {
-                BarModel.SetEnabled("reporting.save", Workflow.Workflow.Instance.IsTransitionAvailable(Workflow.Constants.TRANSITION_SAVE));
+                BarModel.SetEnabled("reporting.save", Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SAVE_TRNS));
             }
 
             update_workflow_buttons(bEnable, bIsWorklist);
@@ -427,12 +427,12 @@ namespace REPEDIT
             // TAMAR-35390 Only enable the "Dictate" buttons in the reporting toolbar group after it successfully loads
             bEnable = bEnable && (m_bInitialized == EditorInitState.INITIALIZED);
 
-            bool bAllowed = GetAllowedEditorOperation() != EditorMode.NONE;
+            bool bAllowed = GetAllowedEditorOperation() != EditorMode.NoReport;
 
             // In an editor session the toggle replaces the dropdown, and it stays allowed even if
-            // the user's rights would give EditorMode.NONE, so editing can always be switched on
+            // the user's rights would give EditorMode.NoReport, so editing can always be switched on
             // and off.
-            bool bInEditorSession = (m_initMode == EditorMode.NONE) ? false : bEnable;
+            bool bInEditorSession = (m_initMode == EditorMode.NoReport) ? false : bEnable;
 
             // allow editing toggle endlessly
             if (bInEditorSession)
@@ -481,7 +481,7 @@ namespace REPEDIT
                     if (!m_storage.FetchCurrentReports(NewReportCallBack))
                     {
                         Log.Error(Constants.ReportingLogEntry, "FetchCurrentReports error (sending document loaded failure)");
-                        raiseDocumentLoaded(Status.ERROR_NORMAL, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.INTERNAL_ERROR, LanguageSupport.Instance.GetGeneralString("IDS_REP_LOAD_REPORT_FAILURE")));
+                        raiseDocumentLoaded(Status.FAILURE, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.OTHER_FAILURE, LanguageSupport.Instance.GetGeneralString("IDS_REP_LOAD_REPORT_FAILURE")));
                     }
                 }
                 else
@@ -491,7 +491,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                exception_handler("NewReportWithModalitySR", Workflow.WorkflowReasonCode.INTERNAL_ERROR, "IDS_REP_LOAD_REPORT_FAILURE", e);
+                exception_handler("NewReportWithModalitySR", Workflow.WorkflowReasonCode.OTHER_FAILURE, "IDS_REP_LOAD_REPORT_FAILURE", e);
                 return;
             }
             Log.Notice(Infra.Constants.ReportingLogEntry, "NewReportWithModalitySR exit");
@@ -505,14 +505,14 @@ namespace REPEDIT
             {
                 // The mode is set first; initialize_browser, the accession manager and DisplayUI
                 // all read it.
-                m_initMode = EditorMode.NEW;
+                m_initMode = EditorMode.CreateNewReport;
 
                 initialize_browser();
 
                 m_MultipleAccessionsManager.NewSession(m_currentStudy, m_initMode);
 
                 m_editedReport = m_storage.currentProcedure.CreateReport(m_currentStudy);
-                if (Log.CheckMsgLevel(Constants.ReportingLogEntry, LogLevel.DEBUG))
+                if (Log.GetMsgLevel(Constants.ReportingLogEntry) >= LogLevel.Debug)
                 {
                     m_editedReport.Print();
                 }
@@ -535,12 +535,12 @@ namespace REPEDIT
                     this.register_document_events();
 
                     Log.Debug(Infra.Constants.ReportingLogEntry, "NewReport RegisterSpeechEvents completed");
-                    raiseDocumentLoaded(Status.SUCCESS, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.NONE));
+                    raiseDocumentLoaded(Status.SUCCESS, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.SUCCESS));
                 }
             }
             catch (Exception e)
             {
-                exception_handler("NewReport", Workflow.WorkflowReasonCode.INTERNAL_ERROR, "IDS_REP_NEW_REPORT_FAILURE", e);
+                exception_handler("NewReport", Workflow.WorkflowReasonCode.OTHER_FAILURE, "IDS_REP_NEW_REPORT_FAILURE", e);
                 return;
             }
 
@@ -582,7 +582,7 @@ namespace REPEDIT
 
             switch (m_initMode)
             {
-                case EditorMode.NEW:
+                case EditorMode.CreateNewReport:
                     //TAMAR - 2712
                     //Changed from create_report_new to create_report because we can dictate undictated report which has content
                     create_report(true, false);
@@ -593,13 +593,13 @@ namespace REPEDIT
                     }
                     break;
 
-                case EditorMode.EDIT:
+                case EditorMode.EditReport:
                     create_report(true, false);
 
                     initialize_order_tab();
                     break;
 
-                case EditorMode.COMPARE:
+                case EditorMode.AppendReport:
                     append_report();
 
                     initialize_order_tab();
@@ -697,7 +697,7 @@ namespace REPEDIT
 
                     this.register_document_events();
 
-                    raiseDocumentLoaded(Status.SUCCESS, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.NONE));
+                    raiseDocumentLoaded(Status.SUCCESS, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.SUCCESS));
                 }
             }
             catch (Exception e)
@@ -709,7 +709,7 @@ namespace REPEDIT
                 if (m_bPendingDocumentInit)
                 {
                     m_bPendingDocumentInit = false;
-                    exception_handler("show_report_editor", Workflow.WorkflowReasonCode.SHOW_DOCUMENT_FAILURE, "IDS_REP_DICTATE_FAILURE", e);
+                    exception_handler("show_report_editor", Workflow.WorkflowReasonCode.LOAD_FAILURE, "IDS_REP_DICTATE_FAILURE", e);
                     return;
                 }
             }
@@ -726,7 +726,7 @@ namespace REPEDIT
             bool bHasDefaultTemplate = m_TemplateManager.TemplateContainer.DefaultTemplate != null;
             // In compare mode the original report is appended, so template insertion is blocked;
             // auto-texts stay insertable in every mode.
-            bool bIsAdded = m_initMode == EditorMode.COMPARE;
+            bool bIsAdded = m_initMode == EditorMode.AppendReport;
 
             BarModel.SetEnabled("reporting.default.template", bHasDefaultTemplate && !bIsAdded);
             m_form.TemplateControl.SetEnabled("reporting.insert.template", !bIsAdded);
@@ -810,7 +810,7 @@ namespace REPEDIT
             try
             {
                 Procedure procedure = m_storage.currentProcedure;
-                m_initMode = EditorMode.EDIT;
+                m_initMode = EditorMode.EditReport;
 
 
                 int latest_index = 0;
@@ -822,7 +822,7 @@ namespace REPEDIT
                 {
                     Log.Error(Infra.Constants.ReportingLogEntry, "Failed to retrieve currently edited report from storage");
 
-                    raiseDocumentLoaded(Status.ERROR_NORMAL, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.INTERNAL_ERROR, LanguageSupport.Instance.GetGeneralString("IDS_REP_FETCH_REPORT_FAILED")));
+                    raiseDocumentLoaded(Status.FAILURE, new Workflow.WorkflowReason(Workflow.WorkflowReasonCode.OTHER_FAILURE, LanguageSupport.Instance.GetGeneralString("IDS_REP_FETCH_REPORT_FAILED")));
                     return;
                 }
 
@@ -855,9 +855,9 @@ namespace REPEDIT
                 if (bOutOfSystem == true)
                 {
                     Log.Error(Infra.Constants.ReportingLogEntry, "Cannot edit report which was not generated by our system. Dictate report action aborted.");
-                    raiseDocumentLoaded(Status.ERROR_NORMAL,
+                    raiseDocumentLoaded(Status.FAILURE,
                         new Workflow.WorkflowReason(
-                            Workflow.WorkflowReasonCode.DICTATION_NOT_GENERATED_BY_THIS_SYSTEM,
+                            Workflow.WorkflowReasonCode.NOT_ALLOWED,
                             LanguageSupport.Instance.GetGeneralString("IDS_REP_OTHER_SYSTEM_REPORT")));
                     return;
                 }
@@ -868,11 +868,11 @@ namespace REPEDIT
 
                 // A sealed or final report is never edited in place: a new version, an addendum in
                 // compare mode, or read-only browsing is chosen by the user's rights.
-                if (m_editedReport.IsSealed || statusType == Workflow.Constants.STATUSTYPE_FINAL)
+                if (m_editedReport.IsSealed || statusType == Workflow.WorkflowConstants.s_strStatusFinal)
                 {
-                    if (Workflow.Workflow.Instance.IsCurrentStateActionAllowed(Workflow.Constants.ACTION_ALLOWEDIT))
+                    if (Workflow.Workflow.Instance.IsCurrentStateActionAllowed("allowedit"))
                     {
-                        m_editedReport = m_editedReport.CreateNewVersion(ReportStorageConfigurationImp.Instance);
+                        m_editedReport = m_editedReport.CreateNewVersion(REPUI.ReportStorageConfigurationImp.Instance);
 
                         if (ShouldDisplayUI)
                         {
@@ -885,7 +885,7 @@ namespace REPEDIT
                     }
                     else if (m_WorkflowHelper.IsAllowedAddendum(m_session_context))
                     {
-                        m_initMode = EditorMode.COMPARE;
+                        m_initMode = EditorMode.AppendReport;
                         DisplayUI(out bAsync);
                     }
                     else
@@ -912,7 +912,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                exception_handler("EditReport", Workflow.WorkflowReasonCode.INTERNAL_ERROR, "IDS_REP_EDIT_REPORT_FAILURE", e);
+                exception_handler("EditReport", Workflow.WorkflowReasonCode.OTHER_FAILURE, "IDS_REP_EDIT_REPORT_FAILURE", e);
                 return;
             }
 
@@ -1032,8 +1032,7 @@ namespace REPEDIT
                 Log.Error(Constants.ReportingLogEntry, "Error setting template/recovery data! Reverting to default template", e);
                 int iClickedButton = 0;
                 UIHelper.Instance.MessageBox(string.Empty, 0, 
-                    errString, (int)MessageBoxType.OK,(UILib.SEVERITY_LEVEL_TYPE)                    
-                    SeverityLevel.WARNING, ref iClickedButton);
+                    errString, 0, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref iClickedButton);
                 // Any failure falls back to the default template, so the report always gets text;
                 // a missing default template would throw here.
                 m_TemplateManager.CurrentTemplate = m_TemplateManager.TemplateContainer.DefaultTemplate;

@@ -385,7 +385,7 @@ namespace REPEDIT
             // text.
             Status txretval = TextReplaceUtil.ReplaceTags(m_TitleTemplate, msg, out strTitleOut);
 
-            if (txretval != Status.SUCCEEDED)
+            if (txretval != Status.SUCCESS)
             {
                 return String.Empty;
             }
@@ -456,7 +456,7 @@ namespace REPEDIT
         private void print_gc_collection_count()
         {
             // The collection counts are logged only when debug level is on.
-            if (Log.GetMsgLevel(REPEDIT_PID) == LogLevel.DEBUG) 
+            if (Log.GetMsgLevel(REPEDIT_PID) == LogLevel.Debug) 
             {
                 Log.Notice(REPEDIT_PID, "GC.CollectionCount(0) = " + GC.CollectionCount(0));
                 Log.Notice(REPEDIT_PID, "GC.CollectionCount(1) = " + GC.CollectionCount(1));
@@ -514,7 +514,7 @@ namespace REPEDIT
                 // Storage is cleared and the study's procedure list reloaded, so changes from the
                 // failed load stay out of the next session.
                 m_storage.Clear();
-                m_storage.LoadProcedureList(m_currentStudy);
+                m_storage.LoadProcedureList(m_currentStudy, null);
             }
             close_editor(true);
             remove_document_manager(true);
@@ -542,7 +542,7 @@ namespace REPEDIT
         {
             // Closing when no session is open returns at once. This also makes a second close
             // after the reset at the end of this method do nothing.
-            if (m_initMode == EditorMode.none_mode)
+            if (m_initMode == EditorMode.NoReport)
             {
                 Log.Warning(REPEDIT_PID, "Close called when not in session, return.");
                 return;
@@ -605,7 +605,7 @@ namespace REPEDIT
 
             // The session state is reset last, so the steps above still see the edit mode, report
             // and study.
-            m_initMode = EditorMode.none_mode;
+            m_initMode = EditorMode.NoReport;
             m_editedReport = null;
             m_currentStudy = null;
             m_uiInitialized = false;
@@ -816,7 +816,7 @@ namespace REPEDIT
                 if (m_bEnableAdvancedObjectsInEditor == false)
                 {
                     m_DocumentManager.CopyKeyImages(layout);
-                    Talredex.Wnd_UiServices.Instance.ShowMessageAlert(Talredex.WND_ALERT_MSG_TYPE.enumWMAT_INFO, 
+                    Talredex.Wnd_UiServices.Instance.ShowMessageAlert(Talredex.WND_ALERT_MSG_TYPE.WND_AM_INFO, 
                                                                          "IDS_COPY_KEY_IMAGES_ALERT",
                                                                          LanguageSupport.Instance.GetMsgString("IDS_REP_COPY_IMAGES_COMPLETE"), 
                                                                          LanguageSupport.Instance.GetMsgString("IDS_COPY_KEY_IMAGES_ALERT"),
@@ -825,7 +825,7 @@ namespace REPEDIT
                 }
                 else
                 {
-                    m_documentObjectInserter.InsertRasterLayout(enDocumentField.edfSTUDY_IMAGE, layout);
+                    m_documentObjectInserter.InsertRasterLayout(enDocumentField.KeyImages, layout);
                     Talredex.Wnd_UiServices.Instance.ShowStatusBarMsg(LanguageSupport.Instance.GetMsgString("IDS_REP_COPY_IMAGES_COMPLETE"), 5000);
                 }
             }
@@ -858,7 +858,7 @@ namespace REPEDIT
                 if (m_bEnableAdvancedObjectsInEditor == false)
                 {
                     m_DocumentManager.CopyAnalysis(report_data);
-                    Talredex.Wnd_UiServices.Instance.ShowMessageAlert(Talredex.WND_ALERT_MSG_TYPE.enumWMAT_INFO, 
+                    Talredex.Wnd_UiServices.Instance.ShowMessageAlert(Talredex.WND_ALERT_MSG_TYPE.WND_AM_INFO, 
                                                                          "IDS_COPY_ANALYSIS_ALERT",
                                                                          LanguageSupport.Instance.GetMsgString("IDS_REP_COPY_REPORT_TO_EDITOR_COMPLETE"), 
                                                                          LanguageSupport.Instance.GetMsgString("IDS_COPY_ANALYSIS_ALERT"),
@@ -902,8 +902,8 @@ namespace REPEDIT
             {
                 // A recovered session counts as appending when the session being recovered was in
                 // addendum mode, whatever the current init mode is.
-                return m_initMode == EditorMode.adendum_mode ||
-                       (m_recoveryHelper.RecoveryFrom != enRecoveryFrom.NOT_RECOVERING && m_recoveryHelper.InitMode == EditorMode.adendum_mode);
+                return m_initMode == EditorMode.AppendReport ||
+                       (m_recoveryHelper.RecoveryFrom != enRecoveryFrom.NONE && m_recoveryHelper.InitMode == EditorMode.AppendReport);
             }
         }
         
@@ -912,7 +912,7 @@ namespace REPEDIT
             // Support for Speech after audio (not only audio after Speech)
             // StartSpooler() must be called AFTER all initializations (DocumentManager, audio after Speech feature, etc).
 
-            if (SpoolerProcess.Instance.Start() != Status.SUCCEEDED)
+            if (SpoolerProcess.Instance.Start() != Status.SUCCESS)
             { 
                Log.Error(REPEDIT_PID, "init_completed SpoolerProcess.Instance.Start() failed.");
             }

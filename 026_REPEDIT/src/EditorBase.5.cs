@@ -74,7 +74,7 @@ namespace REPEDIT
             ITemplate template = null;
             // A template is replaced only when AddTemplate succeeds and returns a template; the
             // flag makes replace_template skip the user confirmation.
-            if (m_TemplateManager.AddTemplate(doc.GetReportBody(), enSerializeFormat.serializeFormatRTF, out template, false) && template != null)
+            if (m_TemplateManager.AddTemplate(doc.GetReportBody(), enSerializeFormat.String, out template, false) && template != null)
             {
                 m_bSaveTemplate = true;
                 replace_template(template as REPINFRA.IDocumentTemplate);
@@ -100,12 +100,12 @@ namespace REPEDIT
                 try
                 {
                     // A serialize failure is only logged; the save below still runs.
-                    if (!m_TemplateManager.SerializeTemplateContent(m_TemplateManager.CurrentTemplate, m_DocumentManager.Document.GetReportBody(), enSerializeFormat.serializeFormatRTF))
+                    if (!m_TemplateManager.SerializeTemplateContent(m_TemplateManager.CurrentTemplate, m_DocumentManager.Document.GetReportBody(), enSerializeFormat.String))
                     {
                         Infra.Log.Error(REPINFRA.REP_Def.m_IPackageID, "continue_save_template failed to serialize content.");
                     }
 
-                    if (m_TemplateManager.SaveCurrentTemplate() != TemplateError.NoTemplateError)
+                    if (m_TemplateManager.SaveCurrentTemplate() != TemplateError.SUCCESS)
                     {
                         Infra.Log.Error(REPINFRA.REP_Def.m_IPackageID, "add_template failed save template.");
                         string template_name = m_TemplateManager.CurrentTemplate.name;
@@ -214,7 +214,7 @@ namespace REPEDIT
             {
                 // A canceled sign and a WorkflowException reporting no failure stay silent; any
                 // other reason is shown to the user as an error box.
-                if (e.Reason.code != WorkflowReasonCode.SignCanceled && e.Reason.code != WorkflowReasonCode.NoFailure)
+                if (e.Reason.code != WorkflowReasonCode.TRANSITION_CANCELLED && e.Reason.code != WorkflowReasonCode.SUCCESS)
                 {
                     try
                     {
@@ -248,7 +248,7 @@ namespace REPEDIT
         public void PerformWorkflowAsyncCallback(Infra.Status WorkflowCompletionCode, WorkflowReason reason)
         {
             Infra.Log.Debug(REPINFRA.REP_Def.m_IPackageID, string.Format("EditorBase.PerformWorkflowAsyncCallback completion code = {0} reason = {1}", WorkflowCompletionCode, reason));
-            if (WorkflowCompletionCode != Infra.Status.NoError)
+            if (WorkflowCompletionCode != Infra.Status.SUCCESS)
             {
                 Infra.Log.Error(REPINFRA.REP_Def.m_IPackageID, string.Format("EditorBase.PerformWorkflowAsyncCallback failed, reason = {0}", reason));
                 // If we could have a String we could show the user the more detailed message.
@@ -490,7 +490,7 @@ namespace REPEDIT
                             }
 
                             Infra.Status eStatus = CloseTextDocument(true);
-                            if (eStatus != Infra.Status.NoError)
+                            if (eStatus != Infra.Status.SUCCESS)
                             {
                                 if (m_IEditor.IsAsync)
                                 {
@@ -830,7 +830,7 @@ namespace REPEDIT
                         Infra.Status eStatus = m_DocumentManager.EnqueueSign(m_signFinalTransition);
 
                         // register to the sign complete event
-                        if (eStatus != Status.NoError)
+                        if (eStatus != Status.SUCCESS)
                         {
                             bFailed = true;
                             m_DocumentManager.SignCompleteEvent -= new DocumentManagerBase.SignCompleteHandler(m_DocumentManager_SignCompleteEvent);
@@ -990,12 +990,12 @@ namespace REPEDIT
             if (doc.WaitForEnqueueCompletion)
             {
                 bPending = false;
-                perform_async_sign(!(e.Status == Status.NoError), e.ErrorMessage, ref bPending);
+                perform_async_sign(!(e.Status == Status.SUCCESS), e.ErrorMessage, ref bPending);
             }
 
             resume_recorder();
             
-            if (e.Status != Status.NoError)
+            if (e.Status != Status.SUCCESS)
             {
                 Audit.NotifyAudit("Sign Failed", doc.Report, AuditStatus.Failure);
                 show_background_error_message(LNGM.LanguageSupport.Instance.GetMsgString("IDS_REP_SIGN_FAILED"), sender, e);
@@ -1028,11 +1028,11 @@ namespace REPEDIT
             WorkflowReasonCode reason_code;
             if (bFailed)
             {
-                reason_code = WorkflowReasonCode.OtherFailure;
+                reason_code = WorkflowReasonCode.OTHER_FAILURE;
             }
             else
             {
-                reason_code = WorkflowReasonCode.NoFailure;
+                reason_code = WorkflowReasonCode.SUCCESS;
             }
 
             complete_async_operation(bFailed, ErrorMessage, reason_code);
@@ -1055,8 +1055,8 @@ namespace REPEDIT
             m_CancelReportStage = WorkflowStage.INITIAL;
             m_PreSignReportStage = WorkflowStage.INITIAL;
 
-            m_closeFinalTransition = TransitionID.CancelAction;
-            m_signFinalTransition = TransitionID.CancelAction;
+            m_closeFinalTransition = TransitionID.CANCEL_TRNS;
+            m_signFinalTransition = TransitionID.CANCEL_TRNS;
 
             if (bFailed)
             {

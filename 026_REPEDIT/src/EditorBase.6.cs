@@ -88,7 +88,7 @@ namespace REPEDIT
                         // is not missed.
                         m_DocumentManager.CloseCompleteEvent += new DocumentManagerBase.CloseCompleteHandler(m_DocumentManager_CloseCompleteEvent);
                         deactivate_document();
-                        if (m_DocumentManager.EnqueueClose(m_closeFinalTransition) != Status.IG_SUCCESS)
+                        if (m_DocumentManager.EnqueueClose(m_closeFinalTransition) != Status.SUCCESS)
                         {
                             // Delegates compare by target and method, so a new delegate instance
                             // removes the handler added above.
@@ -153,11 +153,11 @@ namespace REPEDIT
             if (dm.WaitForEnqueueCompletion)
             {
                 bPending = false;
-                perform_async_close((e.Status != Status.IG_SUCCESS), e.ErrorMessage, ref bPending);
+                perform_async_close((e.Status != Status.SUCCESS), e.ErrorMessage, ref bPending);
             }
 
             resume_recorder();
-            if (e.Status != Status.IG_SUCCESS)
+            if (e.Status != Status.SUCCESS)
                 show_background_error_message(LanguageSupport.Instance.GetMsgString("IDS_REP_SAVE_FAILED"), sender, e);
 
             // The manager is dropped and disposed only after the resumed close and the error
@@ -368,7 +368,7 @@ namespace REPEDIT
                 m_TemplateManager.UnregisterDocument(m_DocumentManager.Document);
                 if (m_IEditor.IsAsync)
                     m_DocumentManager.ClosedTextDocumentEvent += new ClosedHandler(Document_closedEvent);
-                if (CloseTextDocument(false) != Status.IG_SUCCESS)
+                if (CloseTextDocument(false) != Status.SUCCESS)
                 {
                     if (m_IEditor.IsAsync)
                         m_DocumentManager.ClosedTextDocumentEvent -= new ClosedHandler(Document_closedEvent);
@@ -497,7 +497,7 @@ namespace REPEDIT
                         m_SaveReportStage = WorkflowStage.SAVE;
                         // The save token must be set before enqueueing. A failure stops the save
                         // with a resource key as the message.
-                        if (m_DocumentManager.SetReportSaveToken(m_currentStudy) != Status.IG_SUCCESS)
+                        if (m_DocumentManager.SetReportSaveToken(m_currentStudy) != Status.SUCCESS)
                         {
                             ErrorMessage = "IDS_REP_TOKEN_SAVE_FAILED";
                             bFailed = true;
@@ -506,9 +506,9 @@ namespace REPEDIT
                         {
                             m_DocumentManager.SaveCompleteEvent += new DocumentManagerBase.SaveCompleteHandler(m_DocumentManager_SaveCompleteEvent);
                             Status status = m_DocumentManager.EnqueueSave();
-                            // Only an invalid-instance status counts as failure here; every other
-                            // status waits for SaveCompleteEvent.
-                            if (status == Status.IG_ERROR_INVALID_INSTANCE)
+                            // A failure to enqueue ends the save here; otherwise it waits for
+                            // SaveCompleteEvent.
+                            if (status == Status.FAILURE)
                             {
                                 m_DocumentManager.SaveCompleteEvent -= new DocumentManagerBase.SaveCompleteHandler(m_DocumentManager_SaveCompleteEvent);
                                 Log.Error(PackageID.REPEDIT, "perform_async_save failed to save report.");
@@ -593,7 +593,7 @@ namespace REPEDIT
             string loMessage = string.Empty;
             Log.Notice(PackageID.REPEDIT, "PERFORMANCE m_DocumentManager_SaveCompleteEvent after SaveReport");
             resume_recorder();
-            if (e.Status != Status.IG_SUCCESS)
+            if (e.Status != Status.SUCCESS)
             {
                 bFailed = true;
                 loMessage = e.ErrorMessage;
@@ -649,7 +649,7 @@ namespace REPEDIT
 
         protected bool is_batch_mode()
         {
-            return m_initMode == EditorMode.BatchEditor;
+            return m_initMode == EditorMode.Batch;
         }
         #endregion //Workflow Interface
 
@@ -689,7 +689,7 @@ namespace REPEDIT
         /// </summary>
         protected void perform_async_pre_sign(bool bFailed, string ErrorMessage, ref bool bPending)
         {
-            WorkflowReasonCode reasonCode = WorkflowReasonCode.UNKNOWN;
+            WorkflowReasonCode reasonCode = WorkflowReasonCode.UNDEFINED;
             while (m_PreSignReportStage != WorkflowStage.FINAL && !bFailed)
             {
                 switch (m_PreSignReportStage)
@@ -710,11 +710,11 @@ namespace REPEDIT
                         m_PreSignReportStage = WorkflowStage.FINAL;
                         bPending = false;
 
-                        if (m_DocumentManager.SetReportSaveToken(m_currentStudy) != Status.IG_SUCCESS)
+                        if (m_DocumentManager.SetReportSaveToken(m_currentStudy) != Status.SUCCESS)
                         {
                             ErrorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_INVALID_TOKEN");
                             bFailed = true;
-                            reasonCode = WorkflowReasonCode.FAILED_TO_RESERVE;
+                            reasonCode = WorkflowReasonCode.LOCK_FAILURE;
                         }
                         else if (!is_batch_mode())
                         {
@@ -722,13 +722,13 @@ namespace REPEDIT
                             {
                                 ErrorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_MISSING_MANDATORY_FIELDS");
                                 bFailed = true;
-                                reasonCode = WorkflowReasonCode.UNMET_DEPENDENCIES;
+                                reasonCode = WorkflowReasonCode.INVALID_STATE;
                             }
                             else if (!VerifySave())
                             {
                                 ErrorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_CANCELLED");
                                 bFailed = true;
-                                reasonCode = WorkflowReasonCode.REASON_UI_CANCEL;
+                                reasonCode = WorkflowReasonCode.USER_ABORT;
                             }
                         }
 
@@ -737,25 +737,25 @@ namespace REPEDIT
                             if (!CheckIfDistributable(out ErrorMessage))
                             {
                                 bFailed = true;
-                                reasonCode = WorkflowReasonCode.UNMET_DEPENDENCIES;
+                                reasonCode = WorkflowReasonCode.INVALID_STATE;
                             }
                             else if (!CheckDefaultFields())
                             {
                                 ErrorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_TEXT_OUT_OF_FIELDS");
                                 bFailed = true;
-                                reasonCode = WorkflowReasonCode.UNMET_DEPENDENCIES;
+                                reasonCode = WorkflowReasonCode.INVALID_STATE;
                             }
                             else if (!VerifyUnchangedData() || !VerifySign())
                             {
                                 ErrorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_CANCELLED");
                                 bFailed = true;
-                                reasonCode = WorkflowReasonCode.REASON_UI_CANCEL;
+                                reasonCode = WorkflowReasonCode.USER_ABORT;
                             }
                             else if (CheckRunningTransaction())
                             {
                                 ErrorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_IN_PROGRESS_TITLE");
                                 bFailed = true;
-                                reasonCode = WorkflowReasonCode.REASON_UI_CANCEL;
+                                reasonCode = WorkflowReasonCode.USER_ABORT;
                             }
                         }
                         break;
@@ -812,7 +812,7 @@ namespace REPEDIT
         {
             bool defaultFieldsFlag = true;
 
-            if (ComponentInfra.Instance.IEditorConfiguration.FieldConfiguration.FieldOption == FieldOption.Default)
+            if (ComponentInfra.Instance.IEditorConfiguration.FieldConfiguration.FieldOption == FieldOption.CheckBeforeSign)
             {
                 defaultFieldsFlag = m_DocumentManager.Document.CheckDefaultFields();
             }
@@ -839,7 +839,7 @@ namespace REPEDIT
         /// </summary>
         protected bool VerifyUnchangedData()
         {
-            if (m_initMode == EditorMode.InteractiveEditor &&
+            if (m_initMode == EditorMode.CreateNewReport &&
                 ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.AlertSignTemplate &&
                 !m_bTemplateReplaced &&
                 !m_bReportWasSaved &&
@@ -850,7 +850,7 @@ namespace REPEDIT
                     int dummy = 0;
                     UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_SIGN_UNCHANGED_DATA"),
                                                3, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref dummy);
-                    if (dummy == (int)MESSAGE_BOX_RESULTS.IDCANCEL)
+                    if (dummy == UI_UI.IDCANCEL)
                         return false;
                 }
                 catch { }
@@ -904,19 +904,19 @@ namespace REPEDIT
         void pre_close(ref bool bPending, bool verify_save)
         {
             bPending = false;
-            if (m_DocumentManager.SetReportSaveToken(m_currentStudy) != Status.IG_SUCCESS)
+            if (m_DocumentManager.SetReportSaveToken(m_currentStudy) != Status.SUCCESS)
             {
                 // The form handle is passed as the owner window for the workflow's error display.
-                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_INVALID_TOKEN"), WorkflowReasonCode.FAILED_TO_RESERVE, m_form.Handle.ToInt32());
+                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_INVALID_TOKEN"), WorkflowReasonCode.LOCK_FAILURE, m_form.Handle.ToInt32());
             }
             if (verify_save && !VerifySave())
             {
-                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_CANCELLED"), WorkflowReasonCode.REASON_UI_CANCEL, m_form.Handle.ToInt32());
+                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_CANCELLED"), WorkflowReasonCode.USER_ABORT, m_form.Handle.ToInt32());
             }
 
             if (CheckRunningTransaction())
             {
-                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_IN_PROGRESS_TITLE"), WorkflowReasonCode.REASON_UI_CANCEL, m_form.Handle.ToInt32());
+                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_IN_PROGRESS_TITLE"), WorkflowReasonCode.USER_ABORT, m_form.Handle.ToInt32());
             }
         }
         #endregion
@@ -926,17 +926,17 @@ namespace REPEDIT
         public override void PreTranscribe(ref bool bPending)
         {
             bPending = false;
-            if (m_DocumentManager.SetReportSaveToken(m_currentStudy) != Status.IG_SUCCESS)
+            if (m_DocumentManager.SetReportSaveToken(m_currentStudy) != Status.SUCCESS)
             {
-                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_INVALID_TOKEN"), WorkflowReasonCode.FAILED_TO_RESERVE, m_form.Handle.ToInt32());
+                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_INVALID_TOKEN"), WorkflowReasonCode.LOCK_FAILURE, m_form.Handle.ToInt32());
             }
             if (!VerifySave())
             {
-                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_CANCELLED"), WorkflowReasonCode.REASON_UI_CANCEL, m_form.Handle.ToInt32());
+                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_CANCELLED"), WorkflowReasonCode.USER_ABORT, m_form.Handle.ToInt32());
             }
             if (!VerifyNoData())
             {
-                throw new WorkflowException(LanguageSupport.Instance.GetMsgString("IDS_REP_TRANSCRIBE_CANCELLED"), WorkflowReasonCode.REASON_UI_CANCEL, m_form.Handle.ToInt32());
+                throw new WorkflowException(LanguageSupport.Instance.GetMsgString("IDS_REP_TRANSCRIBE_CANCELLED"), WorkflowReasonCode.USER_ABORT, m_form.Handle.ToInt32());
             }
 
             ValidateNetworkSpeedForTransaction();
@@ -956,13 +956,13 @@ namespace REPEDIT
         public override void PreDoneTranscribe(ref bool bPending)
         {
             bPending = false;
-            if (m_DocumentManager.SetReportSaveToken(m_currentStudy) != Status.IG_SUCCESS)
+            if (m_DocumentManager.SetReportSaveToken(m_currentStudy) != Status.SUCCESS)
             {
-                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_INVALID_TOKEN"), WorkflowReasonCode.FAILED_TO_RESERVE, m_form.Handle.ToInt32());
+                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_INVALID_TOKEN"), WorkflowReasonCode.LOCK_FAILURE, m_form.Handle.ToInt32());
             }
             if (!VerifySave())
             {
-                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_CANCELLED"), WorkflowReasonCode.REASON_UI_CANCEL, m_form.Handle.ToInt32());
+                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_CANCELLED"), WorkflowReasonCode.USER_ABORT, m_form.Handle.ToInt32());
             }
 
             ValidateNetworkSpeedForTransaction();
@@ -1006,7 +1006,7 @@ namespace REPEDIT
                         stepConfirmed = true;
                         break;
                     case DialogResult.Cancel:
-                        throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_DISMISS_CANCELLED"), WorkflowReasonCode.REASON_UI_CANCEL, m_form.Handle.ToInt32());
+                        throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_DISMISS_CANCELLED"), WorkflowReasonCode.USER_ABORT, m_form.Handle.ToInt32());
                 }
             }
             else
@@ -1016,7 +1016,7 @@ namespace REPEDIT
             // The Yes path skips the linked-study check because it became a close.
             if (stepConfirmed && !VerifyLinkedStudies())
             {
-                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_DISMISS_CANCELLED"), WorkflowReasonCode.REASON_UI_CANCEL, m_form.Handle.ToInt32());
+                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_DISMISS_CANCELLED"), WorkflowReasonCode.USER_ABORT, m_form.Handle.ToInt32());
             }
 
             bPending = false;
@@ -1033,7 +1033,7 @@ namespace REPEDIT
 
             if (CheckRunningTransaction())
             {
-                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_IN_PROGRESS_TITLE"), WorkflowReasonCode.REASON_UI_CANCEL, m_form.Handle.ToInt32());
+                throw new WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_SAVE_IN_PROGRESS_TITLE"), WorkflowReasonCode.USER_ABORT, m_form.Handle.ToInt32());
             }
 
             ValidateNetworkSpeedForTransaction();
@@ -1048,7 +1048,7 @@ namespace REPEDIT
         bool CheckIfDistributable(out string ErrorMessage)
         {
             ErrorMessage = string.Empty;
-            if (m_initMode == EditorMode.InteractiveEditor || m_initMode == EditorMode.NonInteractiveEditor)
+            if (m_initMode == EditorMode.CreateNewReport || m_initMode == EditorMode.EditReport)
             {
                 if ((m_DocumentManager != null) &&
                     (m_DocumentManager.Document != null))

@@ -284,9 +284,9 @@ namespace REPEDIT
 
         protected delegate void perform_async_delegate(bool bFailed, string ErrorMessage);
 
-        protected TransitionID m_closeFinalTransition = TransitionID.VOICE_STATE_FILED;
+        protected TransitionID m_closeFinalTransition = TransitionID.UNKNOWN_TRNS;
 
-        protected TransitionID m_signFinalTransition = TransitionID.VOICE_STATE_FILED;
+        protected TransitionID m_signFinalTransition = TransitionID.UNKNOWN_TRNS;
 
         protected string m_LoadLocalPath = string.Empty;
 
@@ -366,7 +366,7 @@ namespace REPEDIT
                             // close audio document
                             this.close_audio_document();
                             this.m_DocumentManager.RemoveAudioDocument();
-                            this.m_initMode = EditorMode.LOCAL_FILE;
+                            this.m_initMode = EditorMode.EditReport;
 
                             // The handler is attached before CloseTextDocument because an async
                             // close can raise ClosedTextDocumentEvent, and that event re-enters
@@ -378,7 +378,7 @@ namespace REPEDIT
                             // If the close fails, the handler is detached again so a later close
                             // does not re-enter this flow. A failed close is not marked as a
                             // failure here, so the loop goes on to open the new document.
-                            if (close_doc_status != Infra.Status.OK)
+                            if (close_doc_status != Infra.Status.SUCCESS)
                             {
                                 if (m_IEditor.IsAsync)
                                     this.m_DocumentManager.ClosedTextDocumentEvent -= new ClosedHandler(this.Document_closedEvent);
@@ -405,7 +405,7 @@ namespace REPEDIT
                             // to the new document manager once the file is loaded.
                             DevComponents.DotNetBar.Bar document_bar = this.m_DocumentManager.DocumentBar;
                             this.remove_document_manager(false);
-                            if (load_from_path(m_LoadLocalPath, false) == Infra.Status.OK)
+                            if (load_from_path(m_LoadLocalPath, false) == Infra.Status.SUCCESS)
                             {
                                 create_report(false, true);
                                 this.m_DocumentManager.AddBar(document_bar);
@@ -498,7 +498,7 @@ namespace REPEDIT
           /// </summary>
           protected virtual Status load_from_path(string path, bool bTransactionEncrypted)
           {
-              return Infra.Status.ERROR;
+              return Infra.Status.FAILURE;
           }
         #endregion
 

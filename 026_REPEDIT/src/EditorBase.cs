@@ -36,6 +36,12 @@ namespace REPEDIT
         #endregion
 
         private const string cfgEditorPath = "reports\\objects\\editor";
+
+        /// <summary>The configuration key of the editor component (NonReportingMediator and report regeneration create theirs from it).</summary>
+        public static string CfgEditorPath
+        {
+            get { return cfgEditorPath; }
+        }
         private const string cfgNoOrderHtmlTemplate = "imaginet\\system\\applications\\mediprime\\reports\\order_no_data_html_template";
 
         protected REPSTOR.ReportStorage m_storage;
@@ -123,7 +129,7 @@ namespace REPEDIT
         /// </summary>
         public void CreateReportWithoutStudy()
         {
-            Log.Info(PackageID.REP_EDITOR_DLL, "Entered CreateReportWithNoStudy");
+            Log.Info(PackageID.REPEDIT, "Entered CreateReportWithNoStudy");
 
             // The dialog is created once and reused, so it keeps its state between calls.
             if (m_ReportWithoutStudyDialog == null)
@@ -175,7 +181,7 @@ namespace REPEDIT
 
             // A preparation failure skips storing and ends in the same error message as a failed
             // save.
-            Status ret = ((Report)dataset).PrepareForStore(init_study_status, dataset);
+            Status ret = ((Report)dataset).PrepareForStoreReportWithoutStudy(userDetails.LoginName(), init_study_status, (Report)dataset);
             bool failure = false;
             if (ret == Status.SUCCESS)
             {
@@ -183,8 +189,8 @@ namespace REPEDIT
                 enSaveReportResult retfs;
                 // The empty wrapper carries only the TMR_REPORTS token and is passed as the second
                 // argument to SaveReport.
-                retfs = (enSaveReportResult)m_storage.SaveReport(dataset, emptyWrapper, null, null, null, null);
-                if (retfs == enSaveReportResult.e_Success)
+                retfs = (enSaveReportResult)m_storage.SaveReport((Report)dataset, emptyWrapper, null, null, null, null);
+                if (retfs == enSaveReportResult.SUCCESS)
                 {
                     dataset.AddLocalToken(TmrOperationsManaged.TMR_CURRENT_TAMAR);
                     dataset.AddLocalToken(TmrOperationsManaged.TMR_STUDY);
@@ -210,7 +216,7 @@ namespace REPEDIT
                     }
                     catch (Exception exception)
                     {
-                        Log.Debug(PackageID.REP_EDITOR_DLL, "CreateReportWithoutStudy failed to set MODALITIES_IN_STUDY", exception);
+                        Log.Debug(PackageID.REPEDIT, "CreateReportWithoutStudy failed to set MODALITIES_IN_STUDY", exception);
                     }
 
                     // Storage is cleared only after the archive update, just before the command is
@@ -267,7 +273,7 @@ namespace REPEDIT
             WLLib.WL_IContext context = m_context_manager.ContextByID(context_id);
             if (context != null)
                 return GetAllowedEditorOperation(context, out error_code);
-            return EditorMode.MODE_VIEWING;
+            return EditorMode.NoReport;
         }
 
         public EditorMode GetAllowedEditorOperation(int context_id, out EditorErrorCode error_code)
@@ -277,9 +283,9 @@ namespace REPEDIT
                 return GetAllowedEditorOperation(context, out error_code);
 
             // The overload with an error code reports an unknown context id as no selection.
-            error_code = EditorErrorCode.ERROR_CODE_NO_SELECTION; // context cannot be null
+            error_code = EditorErrorCode.NoContext; // context cannot be null
 
-            return EditorMode.MODE_VIEWING;
+            return EditorMode.NoReport;
         }
 
         /// <summary>
@@ -288,26 +294,26 @@ namespace REPEDIT
         /// </summary>
         private EditorMode GetAllowedEditorOperation(WLLib.WL_IContext context, out EditorErrorCode error_code)
         {
-            EditorMode reporting_editor_mode = EditorMode.MODE_VIEWING;
-            error_code = EditorErrorCode.ERROR_CODE_NONE;
+            EditorMode reporting_editor_mode = EditorMode.NoReport;
+            error_code = EditorErrorCode.OK;
 
             // The checks run in a fixed order: initialization, then a null context, then an empty
             // selection. Only the first failing check sets the error code, and the mode stays
             // MODE_VIEWING in each of these cases.
             if (EditorInitState.INITIALIZED != m_bInitialized)
             {
-                Log.Debug(PackageID.REP_EDITOR_DLL, "GetAllowedEditorOperation editor is uninitialized.");
-                error_code = EditorErrorCode.ERROR_CODE_UNINITIALIZED;
+                Log.Debug(PackageID.REPEDIT, "GetAllowedEditorOperation editor is uninitialized.");
+                error_code = EditorErrorCode.Uninitialized;
             }
             else if (context == null)
             {
-                Log.Debug(PackageID.REP_EDITOR_DLL, "GetAllowedEditorOperation context is null");
-                error_code = EditorErrorCode.ERROR_CODE_NO_SELECTION;   // context cannot be null
+                Log.Debug(PackageID.REPEDIT, "GetAllowedEditorOperation context is null");
+                error_code = EditorErrorCode.NoContext;   // context cannot be null
             }
             else if (context.StudyCount < 1)
             {
-                Log.Debug(PackageID.REP_EDITOR_DLL, "GetAllowedEditorOperation no selection exists");
-                error_code = EditorErrorCode.ERROR_CODE_NO_SELECTION;
+                Log.Debug(PackageID.REPEDIT, "GetAllowedEditorOperation no selection exists");
+                error_code = EditorErrorCode.NoContext;
             }
             else
             {
@@ -316,8 +322,8 @@ namespace REPEDIT
                 // here and never reaches the workflow helper.
                 if(context.StudyCount > 1 && ((m_context_manager.SessionContext.ID != context.ID) || (context.IsMultiPatient!= 0)) )
                 {
-                    Log.Debug(PackageID.REP_EDITOR_DLL, "GetAllowedEditorOperation editor operations are allowed only for a single selection");
-                    error_code = EditorErrorCode.ERROR_MULTIPLE_SELECTION;
+                    Log.Debug(PackageID.REPEDIT, "GetAllowedEditorOperation editor operations are allowed only for a single selection");
+                    error_code = EditorErrorCode.NotAllowedMultipleStudies;
                 }
                 else
                 {
@@ -331,7 +337,7 @@ namespace REPEDIT
                 }
             }
 
-            Log.Debug(PackageID.REP_EDITOR_DLL, string.Format("GetAllowedEditorOperation mode({0}) error_code({1})", reporting_editor_mode, error_code));
+            Log.Debug(PackageID.REPEDIT, string.Format("GetAllowedEditorOperation mode({0}) error_code({1})", reporting_editor_mode, error_code));
             return reporting_editor_mode;
         }
 
@@ -363,22 +369,22 @@ namespace REPEDIT
         /// </summary>
         private Infra.TransitionID GetAllowedWorkflowOperation(WLLib.WL_IContext context, out EditorErrorCode error_code)
         {
-            error_code = EditorErrorCode.ERROR_CODE_NONE;
+            error_code = EditorErrorCode.OK;
             Infra.TransitionID transition_id = Infra.TransitionID.UNKNOWN_TRNS;
             if (EditorInitState.INITIALIZED != m_bInitialized)
             {
-                Log.Debug(PackageID.REP_EDITOR_DLL, "GetAllowedEditorOperation editor is uninitialized.");
-                error_code = EditorErrorCode.ERROR_CODE_UNINITIALIZED;
+                Log.Debug(PackageID.REPEDIT, "GetAllowedEditorOperation editor is uninitialized.");
+                error_code = EditorErrorCode.Uninitialized;
             }
             else if (context == null)
             {
-                Log.Debug(PackageID.REP_EDITOR_DLL, "GetAllowedWorkflowOperation context is null");
-                error_code = EditorErrorCode.ERROR_CODE_NO_SELECTION;   // context cannot be null
+                Log.Debug(PackageID.REPEDIT, "GetAllowedWorkflowOperation context is null");
+                error_code = EditorErrorCode.NoContext;   // context cannot be null
             }
             else if (context.StudyCount < 1)
             {
-                Log.Debug(PackageID.REP_EDITOR_DLL, "GetAllowedEditorOperation no selection exists");
-                error_code = EditorErrorCode.ERROR_CODE_NO_SELECTION;
+                Log.Debug(PackageID.REPEDIT, "GetAllowedEditorOperation no selection exists");
+                error_code = EditorErrorCode.NoContext;
             }
             else
             {
@@ -405,7 +411,7 @@ namespace REPEDIT
                 }
             }
 
-            Log.Debug(PackageID.REP_EDITOR_DLL, "Allowed Transition = " + transition_id);
+            Log.Debug(PackageID.REPEDIT, "Allowed Transition = " + transition_id);
             return transition_id;
         }
 

@@ -277,6 +277,28 @@ namespace REPEDIT
         {
             get { return m_linkedStudiesConfiguration; }
         }
+
+        public StructuredFieldsConfiguration StructuredFieldsConfiguration { get; private set; }
+        public ReviewReportConfiguration ReviewReportConfiguration { get; private set; }
+        public MultipleReportForStudyConfiguration MultipleReportForStudyConfiguration { get; private set; }
+        public InsertProceduresConfiguration InsertProceduresConfiguration { get; private set; }
+        public ContextPaneConfiguration ContextPaneConfiguration { get; private set; }
+        public WorkflowButtonsConfiguration WorkflowButtonsConfiguration { get; private set; }
+        public HyperlinksConfiguration HyperlinksConfiguration { get; private set; }
+
+        /// <summary>
+        /// Builds the sections of the newer configuration through REPCORE's builder.
+        /// </summary>
+        internal void BuildCoreSections(REPCORE.EditorConfigurationBuilderHelper helper)
+        {
+            StructuredFieldsConfiguration = REPCORE.EditorConfigurationBuilder.BuildStructuredFieldsConfiguration(helper);
+            ReviewReportConfiguration = REPCORE.EditorConfigurationBuilder.BuildReviewReportConfiguration(helper);
+            MultipleReportForStudyConfiguration = REPCORE.EditorConfigurationBuilder.BuildMultipleReportForStudyConfiguration(helper);
+            InsertProceduresConfiguration = REPCORE.EditorConfigurationBuilder.BuildInsertProceduresConfiguration(helper);
+            ContextPaneConfiguration = REPCORE.EditorConfigurationBuilder.BuildContextPaneConfiguration(helper);
+            WorkflowButtonsConfiguration = REPCORE.EditorConfigurationBuilder.BuildWorkflowButtonsConfiguration(helper);
+            HyperlinksConfiguration = REPCORE.EditorConfigurationBuilder.BuildHyperlinksConfiguration(helper);
+        }
         #endregion Accessors
     }
 
@@ -307,21 +329,24 @@ namespace REPEDIT
             EditorConfigurationHelper helper,
             bool enableReportingCRN,
             bool bIgnoreErrorsInWAVSerialization)
-            : base(bSignConfirmPassword,
-                bAlertReplaceTemplate,
-                bAlertSignTemplate,
-                bPromptOnDismiss,
-                bSelectFirstField,
-                bPerformTemplateMatching,
-                iRecoveryTimeInterval,
-                bActivateRecovery,
-                iMaxControlPoolSize,
-                bUseControlPooling,
-                iGracePeriod,
-                bIgnoreGracePeriodInShutdown,
-                enableReportingCRN,
-                bIgnoreErrorsInWAVSerialization)
+            : base(REPCORE.EditorConfigurationBuilder.BuildWorkflowConfiguration(EditorConfigurationBuilder.CoreHelper(helper)))
         {
+            // The values this builder read replace those of the section REPCORE built.
+            SignConfirmPassword = bSignConfirmPassword;
+            AlertReplaceTemplate = bAlertReplaceTemplate;
+            AlertSignTemplate = bAlertSignTemplate;
+            PromptOnDismiss = bPromptOnDismiss;
+            SelectFirstField = bSelectFirstField;
+            PerformTemplateMatching = bPerformTemplateMatching;
+            RecoveryTimerInterval = iRecoveryTimeInterval;
+            ActivateRecovery = bActivateRecovery;
+            MaxControlPoolSize = iMaxControlPoolSize;
+            UseControlPooling = bUseControlPooling;
+            GracePeriod = iGracePeriod;
+            IgnoreGracePeriodInShutdown = bIgnoreGracePeriodInShutdown;
+            EnableReportingCRN = enableReportingCRN;
+            IgnoreErrorsInWAVSerialization = bIgnoreErrorsInWAVSerialization;
+
             m_helper = helper;
 
             // Each settings group opens its own store handle; paths are mapped through the helper
@@ -334,7 +359,7 @@ namespace REPEDIT
         /// class, which are stored as 1 or 0. Readers of this key must parse text, so keep the
         /// format if this is changed.
         /// </summary>
-        public override void WriteConfirmPassword(bool val)
+        public void WriteConfirmPassword(bool val)
         {                        
             string sVal = val ? "true" : "false";
 
@@ -406,6 +431,54 @@ namespace REPEDIT
             m_cfg.set_IntValue(m_helper.TranslatePath("spooler\\ignore_grace_period_in_shutdown"), Convert.ToInt32(bVal));
             IgnoreGracePeriodInShutdown = bVal;
         }
+
+        public override void WriteSelectFirstEmptyField(bool val)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\focus_initial_empty_field"), Convert.ToInt32(val));
+            SelectFirstEmptyField = val;
+        }
+
+        public override void WriteShowTransactionsAlerts(bool val)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("spooler\\show_transactions_alerts"), Convert.ToInt32(val));
+            ShowTransactionsAlerts = val;
+        }
+
+        public override void WriteShowAddendumConfirmationAlerts(bool val)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\addendum_confirmation_message"), Convert.ToInt32(val));
+            ShowAddendumConfirmationAlerts = val;
+        }
+
+        public override void WriteTransactionsAlertsMode(enTransactionsAlertsMode val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("spooler\\transactions_alerts_mode"), val.ToString());
+            TransactionsAlertsMode = val;
+        }
+
+        public override void WriteUseAbbreviations(bool val)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\use_abbreviatios"), Convert.ToInt32(val));
+            UseAbbreviations = val;
+        }
+
+        public override void WriteSupportsCorrectionSyncPlayback(bool val)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\supports_correction_sync_playback"), Convert.ToInt32(val));
+            SupportsCorrectionSyncPlayback = val;
+        }
+
+        public override void WriteFastSigningMode(enSigningMode val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("spooler\\fast\\signing_mode"), val.ToString());
+            FastSigningMode = val;
+        }
+
+        public override void WriteSlowSigningMode(enSigningMode val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("spooler\\slow\\signing_mode"), val.ToString());
+            SlowSigningMode = val;
+        }
     }
 
     /// <summary>
@@ -434,8 +507,25 @@ namespace REPEDIT
             FieldOption eFieldOption,
             EditorConfigurationHelper helper
             )
-            : base(bCheckMandatoryTextFields, bShouldStoreImpressionSection, iNumberOfRecursions, cLeftFieldDelimiter, cRightFieldDelimiter, cDefaultLeftFieldDelimiter, cDefaultRightFieldDelimiter, sLeftTagReplaceDelimiter, sRightTagReplaceDelimiter, sLeftTagReplaceReadonlyDelimiter, sRightTagReplaceReadonlyDelimiter, sImpressionSectionIdentifier, sAdditionalMandatorySections, bAdditionalMandatorySectionsCaseSensitive, eFieldOption)
+            : base(REPCORE.EditorConfigurationBuilder.BuildFieldConfiguration(EditorConfigurationBuilder.CoreHelper(helper)))
         {
+            // The values this builder read replace those of the section REPCORE built.
+            CheckMandatoryTextFields = bCheckMandatoryTextFields;
+            ShouldStoreImpressionSection = bShouldStoreImpressionSection;
+            NumberOfTagReplacementRecursions = iNumberOfRecursions;
+            LeftFieldDelimiter = cLeftFieldDelimiter;
+            RightFieldDelimiter = cRightFieldDelimiter;
+            DefaultLeftFieldDelimiter = cDefaultLeftFieldDelimiter;
+            DefaultRightFieldDelimiter = cDefaultRightFieldDelimiter;
+            ReplaceTagLeftDelimiter = sLeftTagReplaceDelimiter;
+            ReplaceTagRightDelimiter = sRightTagReplaceDelimiter;
+            ReplaceTagLeftReadOnlyDelimiter = sLeftTagReplaceReadonlyDelimiter;
+            ReplaceTagRightReadOnlyDelimiter = sRightTagReplaceReadonlyDelimiter;
+            ImpressionSectionIdentifier = sImpressionSectionIdentifier;
+            AdditionalMandatorySections = sAdditionalMandatorySections;
+            AdditionalMandatorySectionsCaseSensitive = bAdditionalMandatorySectionsCaseSensitive;
+            FieldOption = eFieldOption;
+
             m_helper = helper;
 
             m_cfg = new CFGLib.CFG_CFGClass();
@@ -447,6 +537,24 @@ namespace REPEDIT
             // breaks values that are already saved.
             m_cfg.set_Value(m_helper.TranslatePath("editor\\fields\\field_option"), value.ToString());
             base.FieldOption = value;            
+        }
+
+        public override void WriteCheckMandatoryTextFields(bool value)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\check_mandatory_text_fields"), Convert.ToInt32(value));
+            CheckMandatoryTextFields = value;
+        }
+
+        public override void WriteEnableAutomaticInsertPriors(bool value)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\fields\\enable_automatic_insert_priors"), Convert.ToInt32(value));
+            EnableAutomaticInsertPriors = value;
+        }
+
+        public override void WriteEnableAutomaticInsertProcedures(bool value)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\fields\\enable_automatic_insert_procedures"), Convert.ToInt32(value));
+            EnableAutomaticInsertProcedures = value;
         }
     }
 
@@ -473,8 +581,22 @@ namespace REPEDIT
             EditorConfigurationHelper helper,
             string sDictionaryName
             )
-            : base(sLanguageCode, sUserDictionaryFileName, bEnableSpeller, bShowSuggestions, sDictionaryPath, OpenOfficeDictionaries, CustomUserDictionaries, sMedicalSuffix, sIgnoreCaseOptions, sIgnoreWordOptions, enDictionaryOption, sDictionaryName)
+            : base(REPCORE.EditorConfigurationBuilder.BuildSpellerConfiguration(EditorConfigurationBuilder.CoreHelper(helper)))
         {
+            // The values this builder read replace those of the section REPCORE built.
+            LanguageCode = sLanguageCode;
+            UserDictionaryFileName = sUserDictionaryFileName;
+            EnableSpeller = bEnableSpeller;
+            ShowSuggestions = bShowSuggestions;
+            DictionaryPath = sDictionaryPath;
+            OpenOfficeDictionaries = OpenOfficeDictionaries;
+            CustomUserDictionaries = CustomUserDictionaries;
+            MedicalSuffix = sMedicalSuffix;
+            IgnoreCaseOptions = sIgnoreCaseOptions;
+            IgnoreWordOptions = sIgnoreWordOptions;
+            DictionaryOption = enDictionaryOption;
+            DictionaryName = sDictionaryName;
+
             m_helper = helper;
             m_cfg = new CFGLib.CFG_CFGClass();
         }
@@ -491,6 +613,53 @@ namespace REPEDIT
             int val = Convert.ToInt32(bEnableSpellChecker);
             m_cfg.set_IntValue(m_helper.TranslatePath("editor\\spell_checker\\enable"), val);
             base.EnableSpeller = bEnableSpellChecker;
+        }
+
+        public override void WriteRunBeforeSign(bool bRunBeforeSign)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\spell_checker\\run_before_sign"), Convert.ToInt32(bRunBeforeSign));
+            RunBeforeSign = bRunBeforeSign;
+        }
+
+        public override void WriteIgnoreCaseOptions(string sIgnoreCaseOptions)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\spell_checker\\ignore_case_options"), sIgnoreCaseOptions);
+            IgnoreCaseOptions = sIgnoreCaseOptions;
+        }
+
+        public override void WriteIgnoreWordOptions(string sIgnoreWordOptions)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\spell_checker\\ignore_word_options"), sIgnoreWordOptions);
+            IgnoreWordOptions = sIgnoreWordOptions;
+        }
+
+        public override void WriteGrammerDisclaimerWasShown(bool wasShown)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\spell_checker\\grammer_disclaimer_was_shown"), Convert.ToInt32(wasShown));
+            GrammerDisclaimerWasShown = wasShown;
+        }
+
+        /// <summary>
+        /// The options blob goes to the helper's level; a failed write is only logged.
+        /// </summary>
+        public override void UpdateOptions(byte[] options)
+        {
+            if (!Infra.CFGHelperImp.WriteBlobFromData(m_helper.TranslatePath("editor\\spell_checker\\options_new"), options))
+            {
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "UpdateOptions failed to update options.");
+            }
+        }
+
+        /// <summary>
+        /// The words are joined with "~@" and stored as a UTF-8 blob at the helper's level.
+        /// </summary>
+        public override void UpdateUserDictionary(string[] userDictionary, ConfigurationLevel configurationLevel = default)
+        {
+            byte[] dictionaryData = Encoding.UTF8.GetBytes(string.Join("~@", userDictionary));
+            if (!Infra.CFGHelperImp.WriteBlobFromData(m_helper.TranslatePath("editor\\spell_checker\\dictionary_data_new"), dictionaryData))
+            {
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "UpdateUserDictionary failed to update the user dictionary.");
+            }
         }
     }
 
@@ -519,9 +688,23 @@ namespace REPEDIT
         string sTextPrecursorInList,
         EditorConfigurationHelper helper
         )
-            : base( iMinFontSize, iMaxFontSize, iDefaultFontSize, iMinZoom,
-            iMaxZoom, iDefaultZoom, bShowWhiteSpaceCharacters, HighLightColor, PenColor, ForeColor, BackColor, sDefaultFont, sTextPrecursorInList)
+            : base(REPCORE.EditorConfigurationBuilder.BuildFormatterConfiguration(EditorConfigurationBuilder.CoreHelper(helper)))
         {
+            // The values this builder read replace those of the section REPCORE built.
+            MinFontSize = iMinFontSize;
+            MaxFontSize = iMaxFontSize;
+            DefaultFontSize = iDefaultFontSize;
+            MinZoom = iMinZoom;
+            MaxZoom = iMaxZoom;
+            DefaultZoom = iDefaultZoom;
+            ShowWhiteSpaceCharacters = bShowWhiteSpaceCharacters;
+            HighLightColor = HighLightColor;
+            PenColor = PenColor;
+            ForeColor = ForeColor;
+            BackColor = BackColor;
+            DefaultFont = sDefaultFont;
+            TextPrecursorInList = sTextPrecursorInList;
+
             m_cfg = new CFGLib.CFG_CFGClass();
             m_helper = helper;
         }
@@ -579,6 +762,12 @@ namespace REPEDIT
             m_cfg.set_IntValue(m_helper.TranslatePath("editor\\formatting\\default_font_size"), val);
             base.DefaultFontSize = val;
         }
+
+        public override void WriteDefaultWritingDirection(bool isLeftToRight)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\formatting\\writing_direction_left_to_right"), isLeftToRight ? 1 : 0);
+            WritingDirectionLeftToRight = isLeftToRight;
+        }
     }
 
     /// <summary>
@@ -593,10 +782,24 @@ namespace REPEDIT
             EditorConfigurationHelper helper, int iIndentationSize, bool bEnableIndentation, bool bEnableContextMenuParagraphFormat,
             bool bEnableContextMenuPageSetup, bool bEnableContextMenuPageBreak, bool bEnableLimitedView, bool bKeepPasteFormat,
             int iNormalViewLeftPadding, int iNormalViewTopPadding, enTemplateViewMode templateViewMode, enTemplateViewMode autotextViewMode)
-            : base(sViewMode, bPlaybackControlVisible, layoutType, iIndentationSize, bEnableIndentation, bEnableContextMenuParagraphFormat,
-            bEnableContextMenuPageSetup, bEnableContextMenuPageBreak, bEnableLimitedView, bKeepPasteFormat, iNormalViewLeftPadding, iNormalViewTopPadding,
-            templateViewMode, autotextViewMode)
+            : base(REPCORE.EditorConfigurationBuilder.BuildAppearanceConfiguration(EditorConfigurationBuilder.CoreHelper(helper)))
         {
+            // The values this builder read replace those of the section REPCORE built.
+            ViewMode = sViewMode;
+            PlaybackControlVisible = bPlaybackControlVisible;
+            LayoutType = layoutType;
+            IndentationSize = iIndentationSize;
+            EnableIndentation = bEnableIndentation;
+            EnableContextMenuParagraphFormat = bEnableContextMenuParagraphFormat;
+            EnableContextMenuPageSetup = bEnableContextMenuPageSetup;
+            EnableContextMenuPageBreak = bEnableContextMenuPageBreak;
+            EnableLimitedView = bEnableLimitedView;
+            KeepPasteFormat = bKeepPasteFormat;
+            NormalViewLeftPadding = iNormalViewLeftPadding;
+            NormalViewTopPadding = iNormalViewTopPadding;
+            TemplateViewMode = templateViewMode;
+            AutotextViewMode = autotextViewMode;
+
             m_helper = helper;
             
             m_cfg = new CFGLib.CFG_CFGClass();
@@ -642,6 +845,12 @@ namespace REPEDIT
             m_cfg.set_Value(m_helper.TranslatePath("editor\\appearance\\template_view\\autotext_view_mode"), autotextViewMode.ToString());
             AutotextViewMode = autotextViewMode;
         }
+
+        public override void WriteAllowDragAndDrop(bool bAllowDragAndDrop)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\tx\\allow_drag_and_drop"), Convert.ToInt32(bAllowDragAndDrop));
+            AllowDragAndDrop = bAllowDragAndDrop;
+        }
     }
 
     /// <summary>
@@ -653,8 +862,23 @@ namespace REPEDIT
         private CFG_ITree m_cfg;
 
         public DictationConfigurationImp(bool bSynchronousPlayback, bool bAcousticFeedback, bool bEnableAutoPunctuation, VoiceProfileOfflineSyncMode enOfflineSyncMode, bool[] bSyncOnLogin, int[] iSynchronizationMinInterval, string sContext, int iLanguageId, RecordingMode enRecordingMode, int iAutoBackspaceInterval, enMicrophoneType microphone_type, enMicrophoneType foot_pedal_type, enMicrophoneType dictation_pedal_type, EditorConfigurationHelper helper)
-            : base(bSynchronousPlayback, bAcousticFeedback, bEnableAutoPunctuation, enOfflineSyncMode, bSyncOnLogin, iSynchronizationMinInterval, sContext, iLanguageId, enRecordingMode, iAutoBackspaceInterval, microphone_type, foot_pedal_type, dictation_pedal_type)
-        {            
+            : base(REPCORE.EditorConfigurationBuilder.BuildDictationConfiguration(EditorConfigurationBuilder.CoreHelper(helper)))
+        {
+            // The values this builder read replace those of the section REPCORE built.
+            SynchronousPlayback = bSynchronousPlayback;
+            AcousticFeedback = bAcousticFeedback;
+            EnableAutoPunctuation = bEnableAutoPunctuation;
+            OfflineSyncMode = enOfflineSyncMode;
+            SyncOnLogin = bSyncOnLogin;
+            SynchronizationMinInterval = iSynchronizationMinInterval;
+            ConText = sContext;
+            LanguageID = iLanguageId;
+            RecordingMode = enRecordingMode;
+            AutoBackspaceInterval = iAutoBackspaceInterval;
+            MicrophoneType = microphone_type;
+            FootPedalType = foot_pedal_type;
+            DictationMicrophoneType = dictation_pedal_type;
+            
             m_helper = helper;
 
             m_cfg = new CFGLib.CFG_CFGClass();
@@ -758,6 +982,41 @@ namespace REPEDIT
             m_cfg.set_Value(m_helper.TranslatePath("speech\\dictation_mic_model"), microphoneName);
             DictationMicrophoneType = val;
         }
+
+        public override void WritePlayRecordingNotificationSounds(bool val)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("speech\\recording_notification\\enable_notification_sounds"), Convert.ToInt32(val));
+            PlayRecordingNotificationSounds = val;
+        }
+
+        public override void WriteStartRecordingOnEditorOpening(bool val)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("speech\\start_record_on_editor_opening\\enabled"), Convert.ToInt32(val));
+            StartRecordOnEditorOpening = val;
+        }
+
+        public override void WriteRecordingStartSound(byte[] val)
+        {
+            if (!Infra.CFGHelperImp.WriteBlobFromData(m_helper.TranslatePath("speech\\recording_notification\\start_sound\\contents"), val))
+            {
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "WriteRecordingStartSound failed.");
+            }
+            RecordingStartSound = val;
+        }
+
+        public override void WriteRecordingEndSound(byte[] val)
+        {
+            if (!Infra.CFGHelperImp.WriteBlobFromData(m_helper.TranslatePath("speech\\recording_notification\\end_sound\\contents"), val))
+            {
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "WriteRecordingEndSound failed.");
+            }
+            RecordingEndSound = val;
+        }
+
+        public override LanguageConfig GetCurrentLanguageConfig()
+        {
+            return AllLanguages == null ? null : AllLanguages.Find(item => (item.ID == LanguageID));
+        }
     }
 
     /// <summary>
@@ -770,8 +1029,15 @@ namespace REPEDIT
         private CFG_ITree m_cfg;
 
         public ObjectInsertionConfigurationImp(ObjectInsertionPoint defaultObjectInsertionPoint, string placeHolderImageColor, bool bUseSimplifiedImageLayout, bool bUsePlaceHolderImages, bool bSupportAsymmetricImageLayout, EditorConfigurationHelper helper)
-            : base(defaultObjectInsertionPoint, placeHolderImageColor, bUseSimplifiedImageLayout, bUsePlaceHolderImages, bSupportAsymmetricImageLayout)
-        {         
+            : base(REPCORE.EditorConfigurationBuilder.BuildObjectInsertionConfiguration(EditorConfigurationBuilder.CoreHelper(helper)))
+        {
+            // The values this builder read replace those of the section REPCORE built.
+            DefaultObjectInsertionPoint = defaultObjectInsertionPoint;
+            PlaceHolderImageColor = placeHolderImageColor;
+            UseSimplifiedImageLayout = bUseSimplifiedImageLayout;
+            UsePlaceHolderImages = bUsePlaceHolderImages;
+            SupportAsymmetricImageLayout = bSupportAsymmetricImageLayout;
+         
             m_helper = helper;
             m_cfg = new CFGLib.CFG_CFGClass();
         }
@@ -806,6 +1072,18 @@ namespace REPEDIT
             m_cfg.set_IntValue(m_helper.TranslatePath("editor\\support_asymmetric_image_layout"), Convert.ToInt32(val));
             base.SupportAsymmetricImageLayout = val;            
         }
+
+        public override void WriteTableDisplayFactor(double val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\key_image_table_display_factor"), val.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            base.TableDisplayFactor = val;
+        }
+
+        public override void WriteInsertPageBreakBeforeKeyImages(bool val)
+        {
+            m_cfg.set_IntValue(m_helper.TranslatePath("editor\\insert_page_break_before_key_images"), Convert.ToInt32(val));
+            base.InsertPageBreakBeforeKeyImages = val;
+        }
     }
 
     /// <summary>
@@ -818,8 +1096,14 @@ namespace REPEDIT
         private CFG_ITree m_cfg;
 
         public KeyboardShortcutsConfigurationImp(string nextFieldShortcut, string previousFieldShortcut, string[] nextFieldPossibleShortcuts, string[] previousFieldPossibleShortcuts, EditorConfigurationHelper helper)
-            : base(nextFieldShortcut, previousFieldShortcut, nextFieldPossibleShortcuts, previousFieldPossibleShortcuts)
-        {            
+            : base(REPCORE.EditorConfigurationBuilder.BuildKeyboardShortcutsConfiguration(EditorConfigurationBuilder.CoreHelper(helper)))
+        {
+            // The values this builder read replace those of the section REPCORE built.
+            NextFieldShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(nextFieldShortcut);
+            PreviousFieldShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(previousFieldShortcut);
+            NextFieldPossibleShortcuts = nextFieldPossibleShortcuts;
+            PreviousFieldPossibleShortcuts = previousFieldPossibleShortcuts;
+            
             m_helper = helper;
             m_cfg = new CFGLib.CFG_CFGClass();
         }
@@ -827,13 +1111,105 @@ namespace REPEDIT
         public override void WriteNextFieldShortcut(string val)
         {            
             m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\next_field\\shortcut"), val);
-            NextFieldShortcut = val;
+            NextFieldShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
         }
 
         public override void WritePreviousFieldShortcut(string val)
         {            
             m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\previous_field\\shortcut"), val);
-            PreviousFieldShortcut = val;
+            PreviousFieldShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteSelectNextWordShortcut(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\select_next_word\\shortcut"), val);
+            SelectNextWordShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteSelectPreviousWordShortcut(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\select_previous_word\\shortcut"), val);
+            SelectPreviousWordShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteRecordShortcut(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\record\\shortcut"), val);
+            RecordShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteScratchThatShortcut(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\scratch_that\\shortcut"), val);
+            ScratchThatShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteStructuredFieldOptionShortcutModifier(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\structured_field_option_modifier\\shortcut"), val);
+            StructuredFieldOptionShortcutModifier = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteInsertPriorsShortcut(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\insert_priors\\shortcut"), val);
+            InsertPriorsShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteNewLineShortcut(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\new_line\\shortcut"), val);
+            NewLineShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteToggleEditorShortcut(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\toggle_editor\\shortcut"), val);
+            ToggleEditorShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteHyperlinkToLastBookmarkShortcut(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\hyperlink_to_last_bookmark\\shortcut"), val);
+            HyperlinkToLastBookmarkShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteHyperlinkToLastPriorShortcut(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\hyperlink_to_last_prior\\shortcut"), val);
+            HyperlinkToLastPriorShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteAppendFieldOptionShortcutModifier(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\structured_field_append_option_modifier\\shortcut"), val);
+            AppendFieldOptionShortcutModifier = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteInsertProceduresShortcut(string val)
+        {
+            m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\insert_procedures\\shortcut"), val);
+            InsertProceduresShortcut = ShortcutKeysUtil.ConvertStringToShortcutKeys(val);
+        }
+
+        public override void WriteStructuredFieldOptionShortcutType(string val)
+        {
+            FieldOptionShortcutType type;
+            if (Enum.TryParse(val, true, out type))
+            {
+                m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\structured_field_option_shortcut_type\\shortcut"), val);
+                StructuredFieldOptionShortcutType = type;
+            }
+        }
+
+        public override void WriteAppendFieldOptionShortcutType(string val)
+        {
+            FieldOptionShortcutType type;
+            if (Enum.TryParse(val, true, out type))
+            {
+                m_cfg.set_Value(m_helper.TranslatePath("editor\\keyboard_shortcuts\\structured_field_append_option_shortcut_type\\shortcut"), val);
+                AppendFieldOptionShortcutType = type;
+            }
         }
     }
 
@@ -847,8 +1223,16 @@ namespace REPEDIT
         private CFG_ITree m_cfg;
 
         public PageSetupConfigurationImp(int iMarginsTop, int iMarginsBottom, int iMarginsLeft, int iMarginsRight, int iPaperWidth, int iPaperHeight, EditorConfigurationHelper helper)
-            : base(iMarginsTop, iMarginsBottom, iMarginsLeft, iMarginsRight, iPaperWidth, iPaperHeight)
-        {            
+            : base(REPCORE.EditorConfigurationBuilder.BuildPageSetupConfiguration(EditorConfigurationBuilder.CoreHelper(helper)))
+        {
+            // The values this builder read replace those of the section REPCORE built.
+            MarginsTop = iMarginsTop;
+            MarginsBottom = iMarginsBottom;
+            MarginsLeft = iMarginsLeft;
+            MarginsRight = iMarginsRight;
+            PaperWidth = iPaperWidth;
+            PaperHeight = iPaperHeight;
+            
             m_helper = helper;
             m_cfg = new CFGLib.CFG_CFGClass();
         }

@@ -25,18 +25,18 @@ namespace REPEDIT
         {
             // Starts at user level. An unrecognized role leaves it there through the empty default
             // case.
-            UP_LEVEL UpLevel = UP_LEVEL.UP_LEVEL_USER;
+            UP_LEVEL UpLevel = UP_LEVEL.UP_USER;
 
             switch (_role)
             {
-                case REPINFRA.ConfigurationUserRole.User:
-                    UpLevel = UP_LEVEL.UP_LEVEL_USER;
+                case REPINFRA.ConfigurationUserRole.USER:
+                    UpLevel = UP_LEVEL.UP_USER;
                     break;
-                case REPINFRA.ConfigurationUserRole.Group:
-                    UpLevel = UP_LEVEL.UP_LEVEL_GROUP;
+                case REPINFRA.ConfigurationUserRole.GROUP:
+                    UpLevel = UP_LEVEL.UP_GROUP;
                     break;
-                case REPINFRA.ConfigurationUserRole.System:
-                    UpLevel = UP_LEVEL.UP_LEVEL_SYSTEM;
+                case REPINFRA.ConfigurationUserRole.SYSTEM:
+                    UpLevel = UP_LEVEL.UP_DEFAULT;
                     break;
                 default:
                     break;
@@ -45,6 +45,7 @@ namespace REPEDIT
             // Every section reads through this helper at the resolved level. The helper is also
             // passed into the final configuration and into most section objects.
             EditorConfigurationHelper helper = new EditorConfigurationHelper(UpLevel, sUserName,sGroupName);
+            s_coreHelpers.Add(helper, new REPCORE.EditorConfigurationBuilderHelper((REPINFRA.ConfigurationLevel)_role, sUserName, sGroupName));
             REPINFRA.CapitalizationConfiguration capitalizerConf = BuildCapitalizationConfiguration(helper);
             REPINFRA.FormatterConfiguration formatterConf = BuildFormatterConfiguration(helper);
             bool m_bTwoNewLinesWhenNewParagraph = System.Convert.ToBoolean(helper.CFG.get_DefaultIntValue(
@@ -78,7 +79,29 @@ namespace REPEDIT
                 PageSetupConfiguration, alternativeCursorConfiguration, charactersMappingConfiguration,
                 exportConfiguration, ColorCodingConfiguration, LinkedStudiesConfiguration,
                 helper);
+            // The sections of the newer configuration are built by REPCORE's builder at the same level.
+            ((EditorConfiguration)conf).BuildCoreSections(CoreHelper(helper));
             return conf;
+        }
+
+        /// <summary>
+        /// REPCORE's builder helper for the same level, user and group as helper. The sections of the
+        /// current REPINFRA hold more settings than this builder reads; REPCORE's builder reads them.
+        /// </summary>
+        private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<EditorConfigurationHelper, REPCORE.EditorConfigurationBuilderHelper> s_coreHelpers =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<EditorConfigurationHelper, REPCORE.EditorConfigurationBuilderHelper>();
+
+        internal static REPCORE.EditorConfigurationBuilderHelper CoreHelper(EditorConfigurationHelper helper)
+        {
+            REPCORE.EditorConfigurationBuilderHelper coreHelper;
+            s_coreHelpers.TryGetValue(helper, out coreHelper);
+            return coreHelper;
+        }
+
+        REPINFRA.IEditorConfiguration REPINFRA.IEditorConfigurationBuilder.BuildEditorConfiguration(
+            REPINFRA.ConfigurationLevel configurationLevel, string sUserName, string sGroupName)
+        {
+            return BuildEditorConfiguration((REPINFRA.ConfigurationUserRole)configurationLevel, sUserName, sGroupName);
         }
 
         public static REPINFRA.ExportConfiguration BuildExportConfiguration(
@@ -101,10 +124,8 @@ namespace REPEDIT
                 "editor\\export\\pdf\\digital_signature\\certificate_password", string.Empty);
             string pdfDigitalSignatureTimeServerUrl = helper.CFG.get_DefaultValue(
                 "editor\\export\\pdf\\digital_signature\\time_server_url", string.Empty);
-            return new REPINFRA.ExportConfiguration(nBlankPadding, sColSuffix, 
-                bPdfExportEnabled, bRtfExportEnabled, pdfDigitalSignatureEnable,
-                pdfDigitalSignatureCertificateFile, pdfDigitalSignatureCertificatePassword,
-                pdfDigitalSignatureTimeServerUrl);
+            // ExportConfiguration is abstract in the current REPINFRA: REPCORE's builder makes the section.
+            return REPCORE.EditorConfigurationBuilder.BuildExportConfiguration(CoreHelper(helper));
         }
 
         public static REPINFRA.ColorCodingConfiguration BuildColorCodingConfiguration(
@@ -148,7 +169,8 @@ namespace REPEDIT
                 "Accession: <#Accession Number#>, Date: <#Study Date#>, Procedure: <#Study Description#>\v");
             bool add_location_manually = 
                 Convert.ToBoolean(helper.CFG.get_DefaultIntValue("linked_studies_master_templates\\add_location_manually", 0));
-            return new REPINFRA.LinkedStudiesConfiguration(header, body, add_location_manually);
+            // LinkedStudiesConfiguration is abstract in the current REPINFRA: REPCORE's builder makes the section.
+            return REPCORE.EditorConfigurationBuilder.BuildLinkedStudiesConfiguration(CoreHelper(helper));
         }
 
         public static REPINFRA.SmartSelectionConfiguration BuildSmartSelectionConfiguration(EditorConfigurationHelper helper)
@@ -159,9 +181,8 @@ namespace REPEDIT
                 "editor\\smart_selection\\omit_half_field", 0));
             bool m_bSelectWordEdges = System.Convert.ToBoolean(helper.CFG.get_DefaultIntValue(
                 "editor\\smart_selection\\select_word_edges", 0));
-            REPINFRA.SmartSelectionConfiguration retVal =
-                new REPINFRA.SmartSelectionConfiguration(m_bKeepEndLine, m_bOmitHalfField, m_bSelectWordEdges);
-            return retVal;
+            // SmartSelectionConfiguration is abstract in the current REPINFRA: REPCORE's builder makes the section.
+            return REPCORE.EditorConfigurationBuilder.BuildSmartSelectionConfiguration(CoreHelper(helper));
         }
 
         public static REPINFRA.PageSetupConfiguration BuildPageSetupConfiguration(
@@ -193,9 +214,8 @@ namespace REPEDIT
                 REPINFRA.Util.CreateColorFromString(helper.CFG.get_Value("editor\\alternative_cursor\\color"),
                 "black");
 
-            REPINFRA.AlternativeCursorConfiguration retVal = new REPINFRA.AlternativeCursorConfiguration(
-                enable, width, color);
-            return retVal;
+            // AlternativeCursorConfiguration is abstract in the current REPINFRA: REPCORE's builder makes the section.
+            return REPCORE.EditorConfigurationBuilder.BuildAlternativeCursorConfiguration(CoreHelper(helper));
         }
 
         public static REPINFRA.KeyboardShortcutsConfiguration BuildKeyboardShortcutsConfiguration(
@@ -239,19 +259,19 @@ namespace REPEDIT
             string enabledIgnoreWordOptions = helper.CFG.get_DefaultValue(
                 "editor\\spell_checker\\ignore_word_options", "InUpperCase,IsEmail,IsURL,WithNumbers");
             string sDictionaryOption = helper.CFG.get_DefaultValue("editor\\spell_checker\\dictionary_option",
-                REPINFRA.enDictionaryOption.All.ToString());
+                REPINFRA.enDictionaryOption.ALL.ToString());
 
-            REPINFRA.enDictionaryOption option = REPINFRA.enDictionaryOption.All;
+            REPINFRA.enDictionaryOption option = REPINFRA.enDictionaryOption.ALL;
             try
             {
-                // Parsing is case-sensitive, so "all" fails, is logged, and falls back to All.
+                // Parsing is case-sensitive, so "all" fails, is logged, and falls back to ALL.
                 option = (REPINFRA.enDictionaryOption)Enum.Parse(
                     typeof(REPINFRA.enDictionaryOption), sDictionaryOption);
             }
             catch (Exception ex)
             {
-                Infra.Log.Error(Infra.FeatureID.REPEDIT, "BuildSpellerConfiguration Failed to parse dictionary option.", ex);
-                option = REPINFRA.enDictionaryOption.All;
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "BuildSpellerConfiguration Failed to parse dictionary option.", ex);
+                option = REPINFRA.enDictionaryOption.ALL;
             }
 
             // The locale is resolved by hand in the order user, group, system. The first value
@@ -320,18 +340,18 @@ namespace REPEDIT
             EditorConfigurationHelper helper)
         {
             string defaultInsertionPoint = helper.CFG.get_DefaultValue("editor\\default_object_insertion_point", 
-                REPINFRA.ObjectInsertionPoint.Caret.ToString());
+                REPINFRA.ObjectInsertionPoint.SELECTION.ToString());
             REPINFRA.ObjectInsertionPoint m_DefaultInsertionPoint;
             try
             {
-                // Parsing is case-sensitive. Any invalid text falls back to Caret, the same value
+                // Parsing is case-sensitive. Any invalid text falls back to SELECTION, the same value
                 // as the default.
                 m_DefaultInsertionPoint = (REPINFRA.ObjectInsertionPoint)Enum.Parse(
                     typeof(REPINFRA.ObjectInsertionPoint), defaultInsertionPoint);
             }
             catch
             {
-                m_DefaultInsertionPoint = REPINFRA.ObjectInsertionPoint.Caret;
+                m_DefaultInsertionPoint = REPINFRA.ObjectInsertionPoint.SELECTION;
             }
 
             string sColor = helper.CFG.get_DefaultValue("editor\\placeholder_image_color",
@@ -369,7 +389,7 @@ namespace REPEDIT
             }
 
             string sStreamingSyncMode = helper.CFG.get_DefaultValue("speech\\streaming_sync_mode",
-                REPINFRA.VoiceProfileOfflineSyncMode.EveryNightAndLogin.ToString());
+                REPINFRA.VoiceProfileOfflineSyncMode.AUTO.ToString());
             REPINFRA.VoiceProfileOfflineSyncMode m_VoiceProfileOfflineSyncMode;
             try
             {
@@ -379,7 +399,7 @@ namespace REPEDIT
             }
             catch
             {
-                m_VoiceProfileOfflineSyncMode = REPINFRA.VoiceProfileOfflineSyncMode.EveryNightAndLogin;
+                m_VoiceProfileOfflineSyncMode = REPINFRA.VoiceProfileOfflineSyncMode.AUTO;
             }
 
             // Index 0 holds the "fast" settings and index 1 the "slow" ones. The interval default
@@ -406,13 +426,13 @@ namespace REPEDIT
             }
             catch
             {
-                // An unparsable recording mode falls back to Unknown, not to the Overwrite default
+                // An unparsable recording mode falls back to SELECT_N_HOLD, not to the Overwrite default
                 // used when the key is missing.
-                m_SpeechDefaultRecordingMode = REPINFRA.RecordingMode.Unknown;
+                m_SpeechDefaultRecordingMode = REPINFRA.RecordingMode.SELECT_N_HOLD;
             }
 
             string sMicModel = helper.CFG.get_DefaultValue("speech\\mic_model",
-                REPINFRA.MicrophoneTypeHelper.FromType(REPINFRA.enMicrophoneType.USB));
+                REPINFRA.MicrophoneTypeHelper.FromType(REPINFRA.enMicrophoneType.DragonBuiltIn));
             // ToType maps the stored name back to the enum; FromType produces the default name.
             REPINFRA.enMicrophoneType enMicModel = REPINFRA.MicrophoneTypeHelper.ToType(sMicModel);
 
@@ -420,11 +440,11 @@ namespace REPEDIT
                 "speech\\auto_backspace_interval", 0);
 
             string sFootPedalModel = helper.CFG.get_DefaultValue("speech\\foot_pedal_model",
-               REPINFRA.MicrophoneTypeHelper.FromType(REPINFRA.enMicrophoneType.FootPedal));
+               REPINFRA.MicrophoneTypeHelper.FromType(REPINFRA.enMicrophoneType.GrundigFootControl));
             REPINFRA.enMicrophoneType enFootPedalModel = REPINFRA.MicrophoneTypeHelper.ToType(sFootPedalModel);
 
             string sDictationMicrophone = helper.CFG.get_DefaultValue("speech\\dictation_mic_model",
-                REPINFRA.MicrophoneTypeHelper.FromType(REPINFRA.enMicrophoneType.USB));
+                REPINFRA.MicrophoneTypeHelper.FromType(REPINFRA.enMicrophoneType.DragonBuiltIn));
             REPINFRA.enMicrophoneType enDictationMicrophone = REPINFRA.MicrophoneTypeHelper.ToType(sDictationMicrophone);
 
             return new DictationConfigurationImp(m_bSyncPlayback, m_bAcousticFeedback, m_bAutoPunctuation,
@@ -456,7 +476,7 @@ namespace REPEDIT
                 {
                     string sDefaultReportView = helper.CFG.get_DefaultValue(
                         string.Format("layout\\{0}\\default_view_type", e),
-                        REPINFRA.AppearanceConfiguration.enLayoutType.SessionTab.ToString());
+                        REPINFRA.AppearanceConfiguration.enLayoutType.DEFAULT_SINGLE_WINDOW.ToString());
 
                     try
                     {
@@ -465,7 +485,7 @@ namespace REPEDIT
                     }
                     catch
                     {
-                        defaultReportView[(int)e] = REPINFRA.AppearanceConfiguration.enLayoutType.SessionTab;
+                        defaultReportView[(int)e] = REPINFRA.AppearanceConfiguration.enLayoutType.DEFAULT_SINGLE_WINDOW;
                     }
                 }
 
@@ -497,14 +517,14 @@ namespace REPEDIT
 
                 string sTemplateViewMode = helper.CFG.get_DefaultValue(
                     "editor\\appearance\\template_view\\template_view_mode", 
-                        REPINFRA.AppearanceConfiguration.enTemplateViewMode.Tabbed.ToString());
+                        REPINFRA.AppearanceConfiguration.enTemplateViewMode.SortedByClassification.ToString());
                 string sAutotextViewMode = helper.CFG.get_DefaultValue(
                     "editor\\appearance\\template_view\\autotext_view_mode", 
-                        REPINFRA.AppearanceConfiguration.enTemplateViewMode.Tabbed.ToString());
+                        REPINFRA.AppearanceConfiguration.enTemplateViewMode.SortedByClassification.ToString());
 
                 REPINFRA.AppearanceConfiguration.enTemplateViewMode templateViewMode, autotextViewMode;
                 // Both values are parsed in one try block. If either is invalid, both fall back to
-                // Tabbed, including a template mode that was valid.
+                // SortedByClassification, including a template mode that was valid.
                 try
                 {
                     templateViewMode = (REPINFRA.AppearanceConfiguration.enTemplateViewMode)Enum.Parse(
@@ -514,8 +534,8 @@ namespace REPEDIT
                 }
                 catch
                 {
-                    templateViewMode = REPINFRA.AppearanceConfiguration.enTemplateViewMode.Tabbed;
-                    autotextViewMode = REPINFRA.AppearanceConfiguration.enTemplateViewMode.Tabbed;
+                    templateViewMode = REPINFRA.AppearanceConfiguration.enTemplateViewMode.SortedByClassification;
+                    autotextViewMode = REPINFRA.AppearanceConfiguration.enTemplateViewMode.SortedByClassification;
                 }
 
                 REPINFRA.AppearanceConfiguration m_appearanceConfig = new AppearanceConfigurationImp(
@@ -580,12 +600,8 @@ namespace REPEDIT
         		iterWord.NextVal();
         	}
             
-            REPINFRA.CapitalizationConfiguration retVal = new REPINFRA.CapitalizationConfiguration(
-                m_bAutoCapitalization, m_postWordAllowedChars, m_additionalInWordChars,
-                m_endSentenceChars, m_endLineChars, m_postEndLineAllowedChars,
-                m_postEndLineMustChars, m_postEndSentenceAllowedChars, m_postEndSentenceMustChars,
-                m_inWordExceptions);
-            return retVal;
+            // CapitalizationConfiguration is abstract in the current REPINFRA: REPCORE's builder makes the section.
+            return REPCORE.EditorConfigurationBuilder.BuildCapitalizationConfiguration(CoreHelper(helper));
         }
 
         public static REPINFRA.FormatterConfiguration BuildFormatterConfiguration(EditorConfigurationHelper helper)
@@ -645,10 +661,8 @@ namespace REPEDIT
 
             int m_nAllocateWordFramers = helper.CFG.get_DefaultIntValue("editor\\allocate_framers_count", 1);
 
-            REPINFRA.MSWordConfiguration retVal = new REPINFRA.MSWordConfiguration(
-                m_dOpacity, m_bShouldRestoreSpellCheck, m_bShouldDisableSpellCheck,
-                m_nAllocateWordFramers);
-            return retVal;
+            // MSWordConfiguration is abstract in the current REPINFRA: REPCORE's builder makes the section.
+            return REPCORE.EditorConfigurationBuilder.BuildMSWordConfiguration(CoreHelper(helper));
         }
 
         public static REPINFRA.ScrollConfiguration BuildScrollConfiguration(EditorConfigurationHelper helper)
@@ -656,30 +670,28 @@ namespace REPEDIT
             bool autoScrollOnInitialField =
                 System.Convert.ToBoolean(helper.CFG.get_DefaultIntValue("editor\\scroll_to_initial_field", 0));
 
-            REPINFRA.ScrollConfiguration.ScrollToFieldType scroll_option;
+            REPINFRA.ScrollToFieldType scroll_option;
             try
             {
-                // The fallback is FieldStart, not the PageStart default used when the key is
+                // The fallback is InitialFocusedField, not the PageStart default used when the key is
                 // missing. An unparsable value therefore behaves differently from an absent one.
                 // The parse is case-sensitive.
-                scroll_option = (REPINFRA.ScrollConfiguration.ScrollToFieldType)System.Enum.Parse(
-                    typeof(REPINFRA.ScrollConfiguration.ScrollToFieldType),
+                scroll_option = (REPINFRA.ScrollToFieldType)System.Enum.Parse(
+                    typeof(REPINFRA.ScrollToFieldType),
                     helper.CFG.get_DefaultValue("editor\\scroll_to_type", 
-                    REPINFRA.ScrollConfiguration.ScrollToFieldType.PageStart.ToString()), false);
+                    REPINFRA.ScrollToFieldType.PageStart.ToString()), false);
             }
             catch (Exception ex)
             {
-                Infra.Log.Error(Infra.FeatureID.REPEDIT, "invalid CFG value scroll_to_type", ex);
-                scroll_option = REPINFRA.ScrollConfiguration.ScrollToFieldType.FieldStart;
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "invalid CFG value scroll_to_type", ex);
+                scroll_option = REPINFRA.ScrollToFieldType.InitialFocusedField;
             }
 
             int ScrollByLines =
                 helper.CFG.get_DefaultIntValue("editor\\lines_to_jump_in_autoscroll", 2);
 
-            REPINFRA.ScrollConfiguration retVal = new REPINFRA.ScrollConfiguration(
-                autoScrollOnInitialField, scroll_option, ScrollByLines);
-
-            return retVal;
+            // ScrollConfiguration is abstract in the current REPINFRA: REPCORE's builder makes the section.
+            return REPCORE.EditorConfigurationBuilder.BuildScrollConfiguration(CoreHelper(helper));
         }
 
         public static FieldConfigurationImp BuildFieldConfiguration(EditorConfigurationHelper helper)
@@ -711,7 +723,7 @@ namespace REPEDIT
                 string m_sAdditionalMandatoryFields = helper.CFG.get_DefaultValue("editor\\additional_mandatory_sections", "");
                 bool m_bAdditionalMandatoryFieldsCaseSensitive = System.Convert.ToBoolean(helper.CFG.get_DefaultIntValue("editor\\additional_mandatory_sections_case_sesitive", 0));
 
-                string sFiledOption = helper.CFG.get_DefaultValue("editor\\fields\\field_option", REPINFRA.FieldOption.MandatoryFieldOnly.ToString());
+                string sFiledOption = helper.CFG.get_DefaultValue("editor\\fields\\field_option", REPINFRA.FieldOption.SMART_SELECTION.ToString());
 
                 REPINFRA.FieldOption fieldOption;
                 try
@@ -721,7 +733,7 @@ namespace REPEDIT
                 }
                 catch
                 {
-                    fieldOption = REPINFRA.FieldOption.MandatoryFieldOnly;
+                    fieldOption = REPINFRA.FieldOption.SMART_SELECTION;
                 }
 
                 FieldConfigurationImp retVal = new FieldConfigurationImp(
@@ -838,7 +850,7 @@ namespace REPEDIT
                             }
                             catch (Exception ex)
                             {
-                                Infra.Log.Error(Infra.FeatureID.REPEDIT,
+                                Infra.Log.Error(Infra.PackageID.REPEDIT,
                                     "BuildCharactersMappingConfiguration found unknown mapping for key " + mapping.KeyName, ex);
                             }
                         }
@@ -846,11 +858,12 @@ namespace REPEDIT
                 }
                 else
                 {
-                    Infra.Log.Warning(Infra.FeatureID.REPEDIT,
+                    Infra.Log.Warning(Infra.PackageID.REPEDIT,
                         "BuildCharactersMappingConfiguration \"editor\\character_mapping\" was not found");
                 }
             }
-            return new REPINFRA.CharactersMappingConfiguration(enableCharReplacement, charReplacementDict);
+            // CharactersMappingConfiguration is abstract in the current REPINFRA: REPCORE's builder makes the section.
+            return REPCORE.EditorConfigurationBuilder.BuildCharactersMappingConfiguration(CoreHelper(helper));
         }
 
         private static List<char> CreateCharListFromString(string sChars)
@@ -870,7 +883,7 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Infra.Log.Error(Infra.FeatureID.REPEDIT, "Wrong CFG parameter for the Editor Capitalizer-" +
+                        Infra.Log.Error(Infra.PackageID.REPEDIT, "Wrong CFG parameter for the Editor Capitalizer-" +
                             " ends with single \\");
                     }
                 }
@@ -961,7 +974,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Infra.Log.Error(Infra.FeatureID.REPEDIT, "GetPossibleKeyboardShortcutsConfiguration failed:", ex);
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "GetPossibleKeyboardShortcutsConfiguration failed:", ex);
                 retVal = new string[0];
             }
 
@@ -985,7 +998,7 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Infra.Log.Error(Infra.FeatureID.REPEDIT,
+                        Infra.Log.Error(Infra.PackageID.REPEDIT,
                             string.Format("TranslateEscapeSequences: Error parsing parameter '{0}' - ends with single \\", str));
                     }
                 }

@@ -2,14 +2,6 @@ using System;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-using Infra = Infra.Implementation;
-using LNGM = LangMgr.Implementation;
-
-using Workflow = Workflow.Implementation;
-
-using UPM = SV.Implementation.User.Preferences.Manager;
-using MINFRA = MinistryUtil.Infra.Implementation;
-using REPSTOR = ReportStorage.Storage.Implementation;
 
 namespace REPEDIT
 {
@@ -55,10 +47,10 @@ namespace REPEDIT
         {
 	        // Nothing is changed while the editor is uninitialized or disabled, so the buttons
 	        // keep whatever state they had before.
-	        if (bEnable && m_initMode != REPINFRA.EditorMode.NOT_INITIALIZED) {
-                // A single EDITOR_DONE check gates both the done and confirm buttons, so both
+	        if (bEnable && m_initMode != REPINFRA.EditorMode.NoReport) {
+                // A single DONE_CORRECT check gates both the done and confirm buttons, so both
                 // appear and disappear together.
-                bool transcriber = Workflow.Workflow.Instance.IsTransitionAvailable(Infra.TransitionID.EDITOR_DONE);
+                bool transcriber = Workflow.Workflow.Instance.IsTransitionAvailable(Infra.TransitionID.DONE_CORRECT);
 		        m_WorkflowBarModel.SetEnabled("scn.done.transcribe", transcriber);
                 m_WorkflowBarModel.SetEnabled("scn.done.transcribe.end", transcriber);
 
@@ -76,24 +68,24 @@ namespace REPEDIT
 
         protected override Infra.TransitionID get_allowed_workflow_operation(WLLib.WL_IContext context)
         {
-            // EDITOR_DONE is offered when it is available for this context; otherwise the fallback
-            // is always SIGN_REJECT.
-            if (Workflow.Workflow.Instance.IsTransitionAvailable(Infra.TransitionID.EDITOR_DONE, context.ID))
-                return Infra.TransitionID.EDITOR_DONE;
-            return Infra.TransitionID.SIGN_REJECT;
+            // DONE_CORRECT is offered when it is available for this context; otherwise the fallback
+            // is always RETURN.
+            if (Workflow.Workflow.Instance.IsTransitionAvailable(Infra.TransitionID.DONE_CORRECT, System.Convert.ToInt32(context.ID)))
+                return Infra.TransitionID.DONE_CORRECT;
+            return Infra.TransitionID.RETURN;
         }
 
         protected override void set_idle_mic_mapping()
         {
             // The correction idle recognizer may be missing from the mic configuration, so the
             // generic idle mapping is used instead and a warning is logged.
-            if (REPINFRA.MicManager.Instance.mapper.ContainsRecognizer(REPINFRA.RecognizerType.CorrectionIdle)) 
-                REPINFRA.MicManager.Instance.mapper.recognizer = REPINFRA.RecognizerType.CorrectionIdle;
+            if (REPINFRA.MicManager.Instance.mapper.ContainsRecognizer(REPINFRA.RecognizerType.Correction_Idle)) 
+                REPINFRA.MicManager.Instance.mapper.recognizer = REPINFRA.RecognizerType.Correction_Idle;
             else
             {
-                Infra.Log.Warning(Infra.PackageID.EDITOR_UI,
+                Infra.Log.Warning(Infra.PackageID.REPEDIT,
                                   "set_idle_mic_mapping failed to locate correction_idle mic mapping, using default");
-                REPINFRA.MicManager.Instance.mapper.recognizer = REPINFRA.RecognizerType.Idle;
+                REPINFRA.MicManager.Instance.mapper.recognizer = REPINFRA.RecognizerType.Dictation_Idle;
             }
         }
 
@@ -106,7 +98,7 @@ namespace REPEDIT
 
         public override REPINFRA.enReportingApplicationType GetCFGPathExtension()
         {
-	        return REPINFRA.enReportingApplicationType.Correction;
+	        return REPINFRA.enReportingApplicationType.correction;
         }
 
         /// <summary>
@@ -117,7 +109,7 @@ namespace REPEDIT
         {
             switch (state)
             {
-                case REPINFRA.RecorderState.IDLE:
+                case REPINFRA.RecorderState.Stop:
                     BarModel.SetEnabled("reporting.play", true);
                     BarModel.SetEnabled("reporting.forward", true);
                     BarModel.SetEnabled("reporting.rewind", true);
@@ -131,7 +123,7 @@ namespace REPEDIT
                     // idle and registered again in the other states.
                     unregister_volume_events();
                     break;
-                case REPINFRA.RecorderState.RECORD:
+                case REPINFRA.RecorderState.Record:
                     BarModel.SetEnabled("reporting.play", false);
                     BarModel.SetEnabled("reporting.forward", true);
                     BarModel.SetEnabled("reporting.rewind", true);
@@ -141,7 +133,7 @@ namespace REPEDIT
                     BarModel.SetEnabled("reporting.slider", false);
                     register_volume_events();
                     break;
-                case REPINFRA.RecorderState.PLAY:
+                case REPINFRA.RecorderState.Playback:
                     BarModel.SetEnabled("reporting.play", true);
                     BarModel.SetEnabled("reporting.forward", true);
                     BarModel.SetEnabled("reporting.rewind", true);
@@ -151,7 +143,7 @@ namespace REPEDIT
                     BarModel.SetEnabled("reporting.slider", false);
                     register_volume_events();
                     break;
-                case REPINFRA.RecorderState.FORWARD:
+                case REPINFRA.RecorderState.FastForward:
                     BarModel.SetEnabled("reporting.play", true);
                     BarModel.SetEnabled("reporting.forward", true);
                     BarModel.SetEnabled("reporting.rewind", true);
@@ -161,8 +153,8 @@ namespace REPEDIT
                     BarModel.SetEnabled("reporting.slider", false);
                     register_volume_events();
                     break;
-                // RETURN leaves every button as it is.
-                case REPINFRA.RecorderState.RETURN:
+                // FastRewind leaves every button as it is.
+                case REPINFRA.RecorderState.FastRewind:
                     break;
             }
         }

@@ -50,7 +50,7 @@ namespace REPEDIT
                 // four of the first values.
                 DictationStateCriteria criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_EDIT, 
+                                                            EditorMode.EditReport, 
                                                             false, // doc has no text
                                                             true, // sign is aviable
                                                             true, // transcribe is aviable
@@ -68,7 +68,7 @@ namespace REPEDIT
 
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_EDIT,
+                                                            EditorMode.EditReport,
                                                             true, // doc has text
                                                             true, // sign is aviable
                                                             true, // transcribe is aviable
@@ -86,7 +86,7 @@ namespace REPEDIT
 
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_EDIT,
+                                                            EditorMode.EditReport,
                                                             false, // doc has no text
                                                             false, // sign is NOT aviable
                                                             true,  // transcribe is aviable
@@ -104,7 +104,7 @@ namespace REPEDIT
 
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_EDIT,
+                                                            EditorMode.EditReport,
                                                             true, // doc has text
                                                             false,// sign is NOT available
                                                             true, // transcribe is aviable
@@ -122,7 +122,7 @@ namespace REPEDIT
 
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_EDUCATE,
+                                                            EditorMode.Educate,
                                                             false, // doc has no text
                                                             true, // sign is aviable
                                                             true,  // transcribe is aviable
@@ -140,7 +140,7 @@ namespace REPEDIT
 
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_EDUCATE,
+                                                            EditorMode.Educate,
                                                             true, // doc has text
                                                             true, // sign is aviable
                                                             true,  // transcribe is aviable
@@ -158,7 +158,7 @@ namespace REPEDIT
 
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_EDUCATE,
+                                                            EditorMode.Educate,
                                                             false, // doc has no text
                                                             false, // sign is NOT aviable
                                                             true,  // transcribe is aviable
@@ -176,7 +176,7 @@ namespace REPEDIT
 
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_EDUCATE,
+                                                            EditorMode.Educate,
                                                             true, // doc has text
                                                             false, //sign is NOT aviable
                                                             true,  // transcribe is aviable
@@ -194,7 +194,7 @@ namespace REPEDIT
 
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_EDUCATE,
+                                                            EditorMode.Educate,
                                                             true, // doc has text
                                                             true, // sign is aviable
                                                             false,  // transcribe is NOT aviable
@@ -214,7 +214,7 @@ namespace REPEDIT
                 // the text and rights flags are.
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_TRANSCRIBE,
+                                                            EditorMode.Transcribe,
                                                             false, // doc has no text
                                                             true, // sign is aviable
                                                             true,  // transcribe is aviable
@@ -232,7 +232,7 @@ namespace REPEDIT
 
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_TRANSCRIBE,
+                                                            EditorMode.Transcribe,
                                                             true, // doc has text
                                                             true, // sign is aviable
                                                             true,  // transcribe is aviable
@@ -250,7 +250,7 @@ namespace REPEDIT
 
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_TRANSCRIBE,
+                                                            EditorMode.Transcribe,
                                                             false, // doc has no text
                                                             true, // sign is aviable
                                                             false,  // transcribe is NOT aviable
@@ -268,7 +268,7 @@ namespace REPEDIT
 
                 criteria = new DictationStateCriteria
                                                         (
-                                                            EditorMode.EM_TRANSCRIBE,
+                                                            EditorMode.Transcribe,
                                                             true, // doc has text
                                                             true, // sign is aviable
                                                             false, //transcribe is NOT aviable
@@ -482,7 +482,7 @@ namespace REPEDIT
         /// </summary>
         public override enReportingApplicationType GetCFGPathExtension()
         {
-            return enReportingApplicationType.DICTATION;
+            return enReportingApplicationType.dictation;
         }
 
         /// <summary>
@@ -501,13 +501,13 @@ namespace REPEDIT
             {
                 case "DICTATED":
                     // if this is educate mode, we want to allow the transition back to confirm
-                    if ((m_initMode == EditorMode.EM_EDUCATE) && m_editedReport != null && m_editedReport.HasTextData && Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.CONFIRM_TRNS, context.ID))
+                    if ((m_initMode == EditorMode.Educate) && m_editedReport != null && m_editedReport.HasTextData && Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.CONFIRM_TRNS, Convert.ToInt32(context.ID)))
                     {
                         allowed_transition = TransitionID.CONFIRM_TRNS;
                     }
                     else
                     {
-                        if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS, context.ID))
+                        if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS, Convert.ToInt32(context.ID)))
                         {
                             allowed_transition = TransitionID.SIGN_TRNS;
                         }
@@ -516,7 +516,7 @@ namespace REPEDIT
 
                 case "TRANSCRIBED":
                 case "FINAL":
-                    if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.CONFIRM_TRNS, context.ID))
+                    if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.CONFIRM_TRNS, Convert.ToInt32(context.ID)))
                     {
                         allowed_transition = TransitionID.CONFIRM_TRNS;
                     }
@@ -524,13 +524,13 @@ namespace REPEDIT
 
                 default:
                     // For other state types, sign is preferred and confirm is the fallback.
-                    if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS, context.ID))
+                    if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS, Convert.ToInt32(context.ID)))
                     {
                         allowed_transition = TransitionID.SIGN_TRNS;
                     }
                     else
                     {
-                        if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.CONFIRM_TRNS, context.ID))
+                        if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.CONFIRM_TRNS, Convert.ToInt32(context.ID)))
                         {
                             allowed_transition = TransitionID.CONFIRM_TRNS;
                         }
@@ -538,7 +538,7 @@ namespace REPEDIT
                     break;
                    
             }
-            Log.Info(PackageID.REPEDIT_COMMON, "get_allowed_workflow_operation - allowed transition: " + allowed_transition.ToString());
+            Log.Info(PackageID.REPEDIT, "get_allowed_workflow_operation - allowed transition: " + allowed_transition.ToString());
             return allowed_transition;
         }
         #endregion public methods
@@ -561,14 +561,14 @@ namespace REPEDIT
         /// </summary>
         protected override void init_editor_without_ui()
         {
-            Log.Notice(PackageID.REPEDIT_COMMON, "init_editor_without_ui entered.");
+            Log.Notice(PackageID.REPEDIT, "init_editor_without_ui entered.");
             // Recovery starts before the document manager is added, so the manager is created with
             // the recovery state already known.
             start_recovery();
             initialize_buttons_model();
             add_document_manager();
             choose_master_template();
-            Log.Notice(PackageID.REPEDIT_COMMON, "init_editor_without_ui ended.");
+            Log.Notice(PackageID.REPEDIT, "init_editor_without_ui ended.");
         }
 
         /// <summary>
@@ -591,17 +591,17 @@ namespace REPEDIT
             string msg = string.Empty;
             // A failure to start the spooler or its process ends open_session here after logging,
             // before any document init.
-            if (Spooler.Instance.Init() != Status.NO_ERROR)
+            if (Spooler.Instance.Init() != Status.SUCCESS)
             { 
                 msg = LanguageSupport.Instance.GetMsgString("IDS_REP_SPOOLER_START_FAILED");
-                Log.Error(PackageID.REPEDIT_COMMON, @"open_session Spooler.Instance.Init() failed.");
+                Log.Error(PackageID.REPEDIT, @"open_session Spooler.Instance.Init() failed.");
                 return;
             }
 
-            if (SpoolerProcess.Instance.Init("None", GetCFGPathExtension()) != Status.NO_ERROR)
+            if (SpoolerProcess.Instance.Init("None", GetCFGPathExtension()) != Status.SUCCESS)
             {
                 msg = LanguageSupport.Instance.GetMsgString("IDS_REP_SPOOLER_INIT_FAILED");
-                Log.Error(PackageID.REPEDIT_COMMON, @"open_session m_SpoolerProcess.Init failed.");
+                Log.Error(PackageID.REPEDIT, @"open_session m_SpoolerProcess.Init failed.");
                 return;
             }
 
@@ -617,13 +617,13 @@ namespace REPEDIT
                 msg = de.Message;
                 if (de.InnerException != null)
                 {
-                    Log.Error(PackageID.REPEDIT_COMMON, "initialize_speech failed.", de.InnerException);
+                    Log.Error(PackageID.REPEDIT, "initialize_speech failed.", de.InnerException);
                 }
             }
             catch (Exception ex)
             {
                 msg = LanguageSupport.Instance.GetGeneralString("IDS_REP_EDITOR_INIT_FAILED");
-                Log.Error(PackageID.REPEDIT_COMMON, "initialize_speech failed.", ex);
+                Log.Error(PackageID.REPEDIT, "initialize_speech failed.", ex);
             }
 
             if (msg != string.Empty)
@@ -652,23 +652,23 @@ namespace REPEDIT
             }
             catch (System.Exception ex)
             {
-                Log.Error(PackageID.REPEDIT_COMMON, "DocumentDictation failed to initialize m_enRecordOnTranscribedReport", ex);
+                Log.Error(PackageID.REPEDIT, "DocumentDictation failed to initialize m_enRecordOnTranscribedReport", ex);
                 m_enRecordOnTranscribedReport = enRecordOnTranscribedReport.ShowDialog;
             }
-            Log.Debug(PackageID.REPEDIT_COMMON, "open_session m_enRecordOnTranscribedReport = " + m_enRecordOnTranscribedReport);
+            Log.Debug(PackageID.REPEDIT, "open_session m_enRecordOnTranscribedReport = " + m_enRecordOnTranscribedReport);
 
             // When audio is not set up, init_completed is deferred until the wizard completion
             // event reaches handle_audio_wizard.
             if (!is_audio_settings_initialized())
             {
-                Log.Debug(PackageID.REPEDIT_COMMON, "open_session audio settings not initialized, starting audio wizard.");
+                Log.Debug(PackageID.REPEDIT, "open_session audio settings not initialized, starting audio wizard.");
                 start_audio_wizard();
             }
             else
             {
-                Log.Debug(PackageID.REPEDIT_COMMON, "open_session audio level is initialized, init completed.");
+                Log.Debug(PackageID.REPEDIT, "open_session audio level is initialized, init completed.");
 
-                RepContext.Instance.dictationState = DictationState.ReadyToDictate;
+                RepContext.Instance.dictationState = DictationState.Idle;
 
                 init_completed();
             }
@@ -706,12 +706,12 @@ namespace REPEDIT
                     OverwriteAudioConfirmDialog.ShowDialog();
                     if (OverwriteAudioConfirmDialog.RecordOnTranscribedReport == enRecordOnTranscribedReport.Overwrite)
                     {
-                        Log.Debug(PackageID.REPEDIT_COMMON, "check_audio_position user chose OVERWRITE.");
+                        Log.Debug(PackageID.REPEDIT, "check_audio_position user chose OVERWRITE.");
                         document_manager.CreateNewDocument();
                     }
                     else if (OverwriteAudioConfirmDialog.RecordOnTranscribedReport == enRecordOnTranscribedReport.Append)
                     {
-                        Log.Debug(PackageID.REPEDIT_COMMON, "check_audio_position user chose APPEND.");
+                        Log.Debug(PackageID.REPEDIT, "check_audio_position user chose APPEND.");
                         document_manager.AppendToDocument();
                     }
 
@@ -721,7 +721,7 @@ namespace REPEDIT
                     {
                         m_enRecordOnTranscribedReport = OverwriteAudioConfirmDialog.RecordOnTranscribedReport;
                         m_up_manager.set_Value(CFG_RECORD_ON_TRANSCRIBED_REPORT, m_enRecordOnTranscribedReport.ToString());
-                        Log.Debug(PackageID.REPEDIT_COMMON, "check_audio_position update CFG.");
+                        Log.Debug(PackageID.REPEDIT, "check_audio_position update CFG.");
                     }
                 }
             }
@@ -739,7 +739,7 @@ namespace REPEDIT
 
         private void start_audio_wizard()
         {
-            Log.Debug(PackageID.REPEDIT_COMMON, "start_audio_wizard entered");
+            Log.Debug(PackageID.REPEDIT, "start_audio_wizard entered");
 
             // The handler is subscribed before the wizard starts so that a completion raised right
             // away is not missed. The wizard button stays disabled until handle_audio_wizard runs.
@@ -750,7 +750,7 @@ namespace REPEDIT
             {
                 BarModel.SetEnabled("reporting.audio.wizard", false);
             }
-            Log.Debug(PackageID.REPEDIT_COMMON, "start_audio_wizard exit");
+            Log.Debug(PackageID.REPEDIT, "start_audio_wizard exit");
         }
 
         private void AudioWizard_AudioWizardCompleteEvent(object sender, AudioWizardEventArgs e)
@@ -762,7 +762,7 @@ namespace REPEDIT
 
         private void handle_audio_wizard(object o, AudioWizardEventArgs e)
         {
-            Log.Debug(PackageID.REPEDIT_COMMON, "handle_audio_wizard entered");
+            Log.Debug(PackageID.REPEDIT, "handle_audio_wizard entered");
 
             if (BarModel != null)
             {
@@ -778,9 +778,9 @@ namespace REPEDIT
             //Activate mic after audio wizard for speech recognition
             AudioFactory.Instance.Mic.Activate();
 
-            if (e.Result == SpeechAsyncEventArgs.enOperationResult.CANCELED)
+            if (e.Result == SpeechAsyncEventArgs.enOperationResult.CANCEL)
             {
-               Log.Warning(PackageID.REPEDIT_COMMON, "Audio Wizard was cancelled.");
+               Log.Warning(PackageID.REPEDIT, "Audio Wizard was cancelled.");
                     // Failures while showing the information box are ignored so that the init
                     // below still runs.
                     try
@@ -801,11 +801,11 @@ namespace REPEDIT
                     }
             }    
                 
-              RepContext.Instance.dictationState = DictationState.ReadyToDictate;
+              RepContext.Instance.dictationState = DictationState.Idle;
             
             // init_completed is called only on the first wizard run. Running the wizard again from
             // the button only resets the dictation state.
-            if (m_bInitialized == false)
+            if (m_bInitialized == EditorInitState.UNINITIALIZED)
             {
                 init_completed();
             } 
@@ -819,7 +819,7 @@ namespace REPEDIT
         {
             // Admin mode never updates the workflow buttons, and m_bIsWorklist is only stored when
             // buttons are enabled.
-            if (bEnable == true && m_initMode != EditorMode.EM_ADMIN)
+            if (bEnable == true && m_initMode != EditorMode.Admin)
             {
                 // obtain our editor state
                 EditorMode init_mode = m_initMode;
@@ -945,22 +945,22 @@ namespace REPEDIT
         /// </summary>
         protected override void set_idle_mic_mapping()
         {
-            if (REPINFRA.MicManager.Instance.mapper.ContainsRecognizer(RecognizerType.RT_DICTATION_IDLE))
+            if (REPINFRA.MicManager.Instance.mapper.ContainsRecognizer(RecognizerType.Dictation_Idle))
             {
-                // When the recognizer has no idle dictation mapping, it falls back to RT_DEFAULT
+                // When the recognizer has no idle dictation mapping, it falls back to None
                 // with a warning.
-                REPINFRA.MicManager.Instance.mapper.recognizer = RecognizerType.RT_DICTATION_IDLE;
+                REPINFRA.MicManager.Instance.mapper.recognizer = RecognizerType.Dictation_Idle;
             }
             else
             {
-                Log.Warning(PackageID.REPEDIT_COMMON, "set_idle_mic_mapping failed to locate dictation_idle mic mapping, using default");
-                REPINFRA.MicManager.Instance.mapper.recognizer = RecognizerType.RT_DEFAULT;
+                Log.Warning(PackageID.REPEDIT, "set_idle_mic_mapping failed to locate dictation_idle mic mapping, using default");
+                REPINFRA.MicManager.Instance.mapper.recognizer = RecognizerType.None;
             }
         }
 
         protected virtual void set_session_mic_mapping()
         {
-            MicManager.Instance.mapper.recognizer = RecognizerType.RT_DICTATE;
+            MicManager.Instance.mapper.recognizer = RecognizerType.Dictation;
         }
 
         /// <summary>
@@ -973,7 +973,7 @@ namespace REPEDIT
 
         private void RecorderStateChanged(RecorderState state)
         {
-            Log.Debug(PackageID.REPEDIT_COMMON, "RecorderStateChanged() state = " + state.ToString());
+            Log.Debug(PackageID.REPEDIT, "RecorderStateChanged() state = " + state.ToString());
             // Repeated notifications of the same state are ignored. The stored state is updated
             // before the switch, so a state that hits the default branch is still remembered but
             // changes no buttons.
@@ -983,19 +983,19 @@ namespace REPEDIT
 
                 switch (state)
                 {
-                    case RecorderState.ON_POST_RECORD:
+                    case RecorderState.Record:
                         RepContext.Instance.dictationState = DictationState.Recording;
                         break;
-                    case RecorderState.ON_PLAY:
-                    case RecorderState.ON_POST_PLAY:
+                    case RecorderState.Playback:
                         RepContext.Instance.dictationState = DictationState.Playing;
                         break;
-                    case RecorderState.ON_PAUSE:
-                        RepContext.Instance.dictationState = DictationState.Paused;
+                    case RecorderState.FastForward:
+                    case RecorderState.FastRewind:
+                        RepContext.Instance.dictationState = DictationState.Winding;
                         break;
-                    case RecorderState.ON_INITIALIZE:
-                    case RecorderState.ON_STOP:
-                        RepContext.Instance.dictationState = DictationState.Stopped;
+                    case RecorderState.NoSoundBuffer:
+                    case RecorderState.Stop:
+                        RepContext.Instance.dictationState = DictationState.Idle;
                         break;
                     default:
                         return;
@@ -1027,7 +1027,7 @@ namespace REPEDIT
         {
             switch (state)
             {
-                case RecorderState.ON_INITIALIZE:
+                case RecorderState.NoSoundBuffer:
                     BarModel.SetEnabled("reporting.play", true);
                     BarModel.SetEnabled("reporting.forward", true);
                     BarModel.SetEnabled("reporting.rewind", true);
@@ -1038,7 +1038,7 @@ namespace REPEDIT
 
                     unregister_volume_events();
                     break;
-                case RecorderState.ON_POST_RECORD:
+                case RecorderState.Record:
                     BarModel.SetEnabled("reporting.play", false);
                     BarModel.SetEnabled("reporting.forward", false);
                     BarModel.SetEnabled("reporting.rewind", false);
@@ -1047,11 +1047,11 @@ namespace REPEDIT
                     BarModel.SetEnabled("reporting.save", false);
                     BarModel.SetEnabled("reporting.slider", false);
                     // Volume and buffer events are only wanted while audio is active, and
-                    // ON_INITIALIZE unsubscribes them.
+                    // NoSoundBuffer unsubscribes them.
                     register_volume_events();
                     BarModel.SetEnabled("status.record.indicator", true);
                     break;
-                case RecorderState.ON_PAUSE:
+                case RecorderState.FastRewind:
                     BarModel.SetEnabled("reporting.play", false);
                     BarModel.SetEnabled("reporting.forward", true);
                     BarModel.SetEnabled("reporting.rewind", true);
@@ -1061,7 +1061,7 @@ namespace REPEDIT
                     BarModel.SetEnabled("reporting.slider", false);
                     register_volume_events();
                     break;
-                case RecorderState.ON_PLAY:
+                case RecorderState.Playback:
                     BarModel.SetEnabled("reporting.play", true);
                     BarModel.SetEnabled("reporting.forward", true);
                     BarModel.SetEnabled("reporting.rewind", true);
@@ -1071,7 +1071,7 @@ namespace REPEDIT
                     BarModel.SetEnabled("reporting.slider", false);
                     register_volume_events();
                     break;
-                case RecorderState.ON_POST_PLAY:
+                case RecorderState.FastForward:
                     BarModel.SetEnabled("reporting.play", true);
                     BarModel.SetEnabled("reporting.forward", true);
                     BarModel.SetEnabled("reporting.rewind", true);
@@ -1084,9 +1084,9 @@ namespace REPEDIT
                 default:
                     break;
             }
-            // The record indicator is lit only in ON_POST_RECORD and turned off for every other
+            // The record indicator is lit only in Record and turned off for every other
             // state, including unknown ones.
-            if (state != RecorderState.ON_POST_RECORD)
+            if (state != RecorderState.Record)
             {
                 BarModel.SetEnabled("status.record.indicator", false);
             }
@@ -1159,7 +1159,7 @@ namespace REPEDIT
                     // success result is not used here.
                     DictateReport(m_currentStudy, out success);
                     e.handled = true;
-                    Log.Notice(PackageID.REPEDIT_COMMON, "Resuming dictation command");
+                    Log.Notice(PackageID.REPEDIT, "Resuming dictation command");
                     break;
                 case "reporting.toggle.recording.mode":
                     toggle_recording_mode();
@@ -1170,7 +1170,7 @@ namespace REPEDIT
                     // In admin mode while idle, a click on the reporting tab is turned into a
                     // dictate click. The flag tells start_recording_after_dictate_completes not to
                     // force the UI for it.
-                    if ((this.m_initMode == EditorMode.EM_ADMIN) && (appState == WL_ApplicationState.WLAPP_IDLE))
+                    if ((this.m_initMode == EditorMode.Admin) && (appState == WL_ApplicationState.WL_APP_IDLE))
                     {
                         m_bSimulatingDictateOnReportingTabClick = true;
                         WNDM_UiEventArgs args = new WNDM_UiEventArgs();
@@ -1253,7 +1253,7 @@ namespace REPEDIT
 
             // In admin mode while idle, every audio device key becomes a dictate request. The
             // original key is kept by ui_device_oncommand and replayed after the load.
-            if ((this.m_initMode == EditorMode.EM_ADMIN) && (appState == WL_ApplicationState.WLAPP_IDLE))
+            if ((this.m_initMode == EditorMode.Admin) && (appState == WL_ApplicationState.WL_APP_IDLE))
             {
                 switch (e.cmdId)
                 {
@@ -1275,7 +1275,7 @@ namespace REPEDIT
                 }
             }
 
-            Log.Debug(PackageID.REPEDIT_COMMON, String.Format("ui_device_translate cmdId = {0} ", uiCmdID));
+            Log.Debug(PackageID.REPEDIT, String.Format("ui_device_translate cmdId = {0} ", uiCmdID));
 
             return uiCmdID;
         }
@@ -1288,7 +1288,7 @@ namespace REPEDIT
         {
             WL_ApplicationState appState = m_uiStates.state;
 
-            if ((this.m_initMode == EditorMode.EM_ADMIN) && (appState == WL_ApplicationState.WLAPP_IDLE))
+            if ((this.m_initMode == EditorMode.Admin) && (appState == WL_ApplicationState.WL_APP_IDLE))
             {
                 switch (cmdId)
                 {
@@ -1309,7 +1309,7 @@ namespace REPEDIT
                         break;
                 }
             }
-            Log.Debug(PackageID.REPEDIT_COMMON, string.Format("ui_device_oncommand m_MicOpAfterImageLoad = {0}", m_MicOpAfterImageLoad));
+            Log.Debug(PackageID.REPEDIT, string.Format("ui_device_oncommand m_MicOpAfterImageLoad = {0}", m_MicOpAfterImageLoad));
         }
 
         /// <summary>
@@ -1333,7 +1333,7 @@ namespace REPEDIT
                 {
                     m_bSimulatingDictateOnReportingTabClick = false;
                 }
-                else if ((this.m_initMode == EditorMode.EM_ADMIN) && (appState == WL_ApplicationState.WLAPP_IDLE))
+                else if ((this.m_initMode == EditorMode.Admin) && (appState == WL_ApplicationState.WL_APP_IDLE))
                 {
                     // A dictate started in admin mode while idle forces the UI for this load. The
                     // flag is cleared in EditorDictation_DocumentLoaded.
@@ -1345,16 +1345,16 @@ namespace REPEDIT
 
         private void EditorDictation_DocumentLoaded(object sender, EventArgs e)
         {
-            Log.Debug(PackageID.REPEDIT_COMMON, "EditorDictation.EditorDictation_DocumentLoaded() started");
+            Log.Debug(PackageID.REPEDIT, "EditorDictation.EditorDictation_DocumentLoaded() started");
 
-            Log.Debug(PackageID.REPEDIT_COMMON, "EditorDictation_DocumentLoaded entered, m_MicOpAfterImageLoad = " + m_MicOpAfterImageLoad);
+            Log.Debug(PackageID.REPEDIT, "EditorDictation_DocumentLoaded entered, m_MicOpAfterImageLoad = " + m_MicOpAfterImageLoad);
             // The handler removes itself first, so each subscription handles exactly one load.
             DocumentLoaded -= new EventHandler(EditorDictation_DocumentLoaded);
 
             DocumentLoadedArgs args = e as DocumentLoadedArgs;
             // The args are cast without a check. If the load fails, the pending operation is
             // dropped, and both flags are still reset below.
-            if (args.status == Status.NO_ERROR)
+            if (args.status == Status.SUCCESS)
             {
                 switch (m_MicOpAfterImageLoad)
                 {
@@ -1379,7 +1379,7 @@ namespace REPEDIT
             m_MicOpAfterImageLoad = enMicOpAfterImageLoad.NONE;
             m_bForceDisplayUI = false;
 
-            Log.Debug(PackageID.REPEDIT_COMMON, "EditorDictation.EditorDictation_DocumentLoaded() ended");
+            Log.Debug(PackageID.REPEDIT, "EditorDictation.EditorDictation_DocumentLoaded() ended");
         }
 
         protected override bool ShouldDisplayUI
@@ -1436,7 +1436,7 @@ namespace REPEDIT
                 // it fires once per hold.
                 AudioFactory.Instance.Recorder.ResumeEvent += OnResumeHandler;
 
-                Log.Notice(PackageID.REPEDIT_COMMON, "Entering hold on the dictation command");
+                Log.Notice(PackageID.REPEDIT, "Entering hold on the dictation command");
                 return true;
             }
             return false;
@@ -1456,11 +1456,11 @@ namespace REPEDIT
 
         protected override void OnRecord()
         {
-            Log.Debug(PackageID.REPEDIT_COMMON, "EditorDictation.OnRecord() started");
+            Log.Debug(PackageID.REPEDIT, "EditorDictation.OnRecord() started");
 
             start_recording();
 
-            Log.Debug(PackageID.REPEDIT_COMMON, "EditorDictation.OnRecord() exit");
+            Log.Debug(PackageID.REPEDIT, "EditorDictation.OnRecord() exit");
         }
 
         protected override void post_init_audio_document()
@@ -1476,7 +1476,7 @@ namespace REPEDIT
         /// </summary>
         protected virtual void toggle_recording_mode()
         {
-            Log.Debug(PackageID.REPEDIT_COMMON, "toggle_recording_mode entered.");
+            Log.Debug(PackageID.REPEDIT, "toggle_recording_mode entered.");
 
             try
             {
@@ -1486,15 +1486,15 @@ namespace REPEDIT
                 // still refreshed.
                 if (recorder.RecordingMode == RecordingMode.Insert)
                 {
-                    recorder.RecordingMode = RecordingMode.Overwright;
+                    recorder.RecordingMode = RecordingMode.Overwrite;
                 }
-                else if (recorder.RecordingMode == RecordingMode.Overwright)
+                else if (recorder.RecordingMode == RecordingMode.Overwrite)
                 {
                     recorder.RecordingMode = RecordingMode.Insert;
                 }
                 else
                 {
-                    Log.Error(PackageID.REPEDIT_COMMON, String.Format("toggle_recording_mode: illegal recording mode '{0}'.", recorder.RecordingMode));
+                    Log.Error(PackageID.REPEDIT, String.Format("toggle_recording_mode: illegal recording mode '{0}'.", recorder.RecordingMode));
                 }
 
                 // update text data
@@ -1502,9 +1502,9 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(PackageID.REPEDIT_COMMON, "toggle_recording_mode failed.", ex);
+                Log.Error(PackageID.REPEDIT, "toggle_recording_mode failed.", ex);
             }
-            Log.Debug(PackageID.REPEDIT_COMMON, "toggle_recording_mode exit.");
+            Log.Debug(PackageID.REPEDIT, "toggle_recording_mode exit.");
         }
 
         /// <summary>
@@ -1605,9 +1605,9 @@ namespace REPEDIT
             string audioDataLocation = Path.Combine(path, DocumentDictation.SerializedAudioDocumentName);
             if (!File.Exists(audioDataLocation))
             {
-                Log.Error(PackageID.REPEDIT_COMMON, "Deserialize failed to deserialize - cannot find audio data");
+                Log.Error(PackageID.REPEDIT, "Deserialize failed to deserialize - cannot find audio data");
                 // NO_ERROR - 1 is used as a generic failure status that differs from NO_ERROR.
-                return Status.NO_ERROR - 1;
+                return Status.SUCCESS - 1;
             }
 
             RawData audioData;
@@ -1617,8 +1617,8 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(PackageID.REPEDIT_COMMON, "load_from_path failed to load audio.", ex);
-                return Status.NO_ERROR - 1;
+                Log.Error(PackageID.REPEDIT, "load_from_path failed to load audio.", ex);
+                return Status.SUCCESS - 1;
             }
 
             // Deserialize the text
@@ -1634,8 +1634,8 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(PackageID.REPEDIT_COMMON, "load_from_path failed to load text.", ex);
-                return Status.NO_ERROR - 1;
+                Log.Error(PackageID.REPEDIT, "load_from_path failed to load text.", ex);
+                return Status.SUCCESS - 1;
             }
 
             // The report is updated only after both audio and text have loaded, so a failed load
@@ -1643,7 +1643,7 @@ namespace REPEDIT
             m_editedReport.AudioData = audioData;
             m_editedReport.TextData = textRawData;
 
-            return Status.NO_ERROR;
+            return Status.SUCCESS;
         }
 
         #endregion protected methods

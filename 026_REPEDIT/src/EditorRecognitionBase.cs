@@ -8,7 +8,6 @@ using REPCORE;
 using REPUI;
 using UILib;
 
-using Infra = Qualerex.Wnd;
 using Qualerex.Infra.LogMinfra.Replacement;
 using Talredex;
 

@@ -10,7 +10,6 @@ using IGALib;
 using AWINLib;
 using LNGM;
 using UPLib;
-using REPEDIT.Wnd;
 using UTL2Lib;
 using CFGLib;
 using UILib;
@@ -75,7 +74,7 @@ namespace REPEDIT
             /// </summary>
             public void Start(IntPtr parentHandle)
             {
-                Infra.Log.Debug((Infra.PackageID)ReportFormPackage.IGA_ID_EDITOR, "AccuracyTrainerProgressBar - Start Entered");
+                Infra.Log.Debug((Infra.PackageID)PackageID.REPEDIT, "AccuracyTrainerProgressBar - Start Entered");
 
                 m_accuracyTrainerWindowTitle = REPINFRA.AudioFactory.Instance.Speech.AccuracyTrainerWindowTitle;
 
@@ -99,12 +98,12 @@ namespace REPEDIT
 
                 m_progressBar.Show();
 
-                Infra.Log.Debug((Infra.PackageID)ReportFormPackage.IGA_ID_EDITOR, "AccuracyTrainerProgressBar - Start Left");
+                Infra.Log.Debug((Infra.PackageID)PackageID.REPEDIT, "AccuracyTrainerProgressBar - Start Left");
             }
 
             private void AdvanceProgressBar()
             {
-                Infra.Log.Debug((Infra.PackageID)ReportFormPackage.IGA_ID_EDITOR, "AccuracyTrainerProgressBar - AdvanceProgressBar entered, previous value is " + dCurrentProgress);
+                Infra.Log.Debug((Infra.PackageID)PackageID.REPEDIT, "AccuracyTrainerProgressBar - AdvanceProgressBar entered, previous value is " + dCurrentProgress);
 
                 // Steps left at the current rate, compared with 10 (10% of 100). Once fewer than
                 // 10 steps remain, the step shrinks to a fifth. Starting at 0 with step 1, at 91
@@ -113,18 +112,18 @@ namespace REPEDIT
                 if (((iMaximumPercentage - dCurrentProgress) / dAdvanceProgress) < (iMaximumPercentage * 0.1))
                 {
                     dAdvanceProgress = dAdvanceProgress * 0.2;
-                    Infra.Log.Debug((Infra.PackageID)ReportFormPackage.IGA_ID_EDITOR, "AccuracyTrainerProgressBar - AdvanceProgressBar adjusted the progress rate");
+                    Infra.Log.Debug((Infra.PackageID)PackageID.REPEDIT, "AccuracyTrainerProgressBar - AdvanceProgressBar adjusted the progress rate");
                 }
 
                 dCurrentProgress = dCurrentProgress + dAdvanceProgress;
                 m_progressBar.Progress = (int)dCurrentProgress;
 
-                Infra.Log.Debug((Infra.PackageID)ReportFormPackage.IGA_ID_EDITOR, "AccuracyTrainerProgressBar - AdvanceProgressBar Left");
+                Infra.Log.Debug((Infra.PackageID)PackageID.REPEDIT, "AccuracyTrainerProgressBar - AdvanceProgressBar Left");
             }
 
             public void AccuracyTrainerProgressBarTimer_Tick(object o, EventArgs e)
             {
-                Infra.Log.Debug((Infra.PackageID)ReportFormPackage.IGA_ID_EDITOR, "AccuracyTrainerProgressBarTimer_Tick entered");
+                Infra.Log.Debug((Infra.PackageID)PackageID.REPEDIT, "AccuracyTrainerProgressBarTimer_Tick entered");
 
                 // The timer is stopped while the tick's work runs, so ticks do not pile up. It is
                 // restarted only if the trainer window has not appeared yet.
@@ -141,14 +140,14 @@ namespace REPEDIT
                 catch (Exception ex)
                 {
                     handle = IntPtr.Zero;
-                    Infra.Log.Error((Infra.PackageID)ReportFormPackage.IGA_ID_EDITOR, "AccuracyTrainerProgressBarTimer_Tick - exception while trying to find accuracy trainer window", ex);
+                    Infra.Log.Error((Infra.PackageID)PackageID.REPEDIT, "AccuracyTrainerProgressBarTimer_Tick - exception while trying to find accuracy trainer window", ex);
                 }
 
                 // The trainer window's title is used to detect that the trainer is up. Then the
                 // bar is forced to 100 and closed, and it is not polled again.
                 if (handle != IntPtr.Zero)
                 {
-                    Infra.Log.Debug((Infra.PackageID)ReportFormPackage.IGA_ID_EDITOR, "AccuracyTrainerProgressBarTimer_Tick - found accuracy trainer window, hWnd = " + handle);
+                    Infra.Log.Debug((Infra.PackageID)PackageID.REPEDIT, "AccuracyTrainerProgressBarTimer_Tick - found accuracy trainer window, hWnd = " + handle);
 
                     m_timer.Stop();
                     m_timer.Tick -= new EventHandler(AccuracyTrainerProgressBarTimer_Tick);
@@ -157,14 +156,14 @@ namespace REPEDIT
                     m_progressBar.Close();
                     m_progressBar.Dispose();
 
-                    Infra.Log.Debug((Infra.PackageID)ReportFormPackage.IGA_ID_EDITOR, "AccuracyTrainerProgressBarTimer_Tick - stopped the progress bar and search window timer");
+                    Infra.Log.Debug((Infra.PackageID)PackageID.REPEDIT, "AccuracyTrainerProgressBarTimer_Tick - stopped the progress bar and search window timer");
                 }
                 else
                 {
                     m_timer.Start();
                 }
 
-                Infra.Log.Debug((Infra.PackageID)ReportFormPackage.IGA_ID_EDITOR, "AccuracyTrainerProgressBarTimer_Tick left");
+                Infra.Log.Debug((Infra.PackageID)PackageID.REPEDIT, "AccuracyTrainerProgressBarTimer_Tick left");
             }
 
         }
@@ -258,7 +257,7 @@ namespace REPEDIT
 
         private void show_init_error_message(string err_string, bool is_full_message)
         {
-            Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR,
+            Log.Error(PackageID.REPEDIT,
                 string.Format("do_speech_init_stage {0} failed. {1}. ", m_SpeechInitStage.ToString(), err_string));
 
             m_bInitFailedErrorMessage = err_string;
@@ -271,7 +270,7 @@ namespace REPEDIT
                     msg = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_SPEECH_INIT_FAILED"), err_string);
                 }
                 int iActionTken = 0;
-                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTken);
+                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)eMessageBoxType.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTken);
             }
             catch
             { }
@@ -281,7 +280,7 @@ namespace REPEDIT
         protected override void set_idle_mic_mapping()
         {
             //editor's mapping, while it is not active. (for example : result window)
-            REPINFRA.MicManager.Instance.mapper.recognizer = RecognizerType.REC_CommandAndControl;
+            REPINFRA.MicManager.Instance.mapper.recognizer = RecognizerType.Command;
         }
 
         private delegate void do_speech_init_stage_delegate(object sender, SpeechAsyncEventArgs args);
@@ -300,7 +299,7 @@ namespace REPEDIT
             // the audio wizard. Any other failure ends initialization.
             if (args.Result != SpeechAsyncEventArgs.enOperationResult.SUCCESS)
             {
-                if (args.Result == SpeechAsyncEventArgs.enOperationResult.LOGON_FAILED_EXCEPTION
+                if (args.Result == SpeechAsyncEventArgs.enOperationResult.FAILURE
                     && m_bReSyncPerformed == false)
                 {
                     m_bReSyncPerformed = true;
@@ -311,7 +310,7 @@ namespace REPEDIT
                     && (m_SpeechInitStage != SpeechInitStage.FINALIZE_OPEN_SESSION)
                     && (m_SpeechInitStage != SpeechInitStage.FINAL))
                 {
-                    Log.Warning((PackageID)ReportFormPackage.IGA_ID_EDITOR, "do_speech_init_stage ignoring error in speech initialization: " + args.ErrorMessage);
+                    Log.Warning(PackageID.REPEDIT, "do_speech_init_stage ignoring error in speech initialization: " + args.ErrorMessage);
                     m_SpeechInitStage = SpeechInitStage.RUN_AUDIO_WIZARD;
                 }
                 else
@@ -322,7 +321,7 @@ namespace REPEDIT
                 }
             }
 
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "do_speech_init_stage stage = " + m_SpeechInitStage);
+            Log.Debug(PackageID.REPEDIT, "do_speech_init_stage stage = " + m_SpeechInitStage);
 
             bool bContinue = true;
             // Each pass of the loop runs one stage. A stage that starts asynchronous work stores
@@ -409,7 +408,7 @@ namespace REPEDIT
                                     }
                                     else if (network_config.IsStreamingMode() == 1)
                                     {
-                                        if (ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.OfflineSyncMode == VoiceProfileOfflineSyncMode.VOS_NETWORK)
+                                        if (ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.OfflineSyncMode == VoiceProfileOfflineSyncMode.ALWAYS_ONLINE)
                                         {
                                             //
                                             // display an ok/skip dialog 
@@ -431,7 +430,7 @@ namespace REPEDIT
                         }
                         else
                         {
-                            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "do_speech_init_stage skip synchronization (second session).");
+                            Log.Debug(PackageID.REPEDIT, "do_speech_init_stage skip synchronization (second session).");
                             m_SpeechInitStage = SpeechInitStage.START_AUDIO_WIZARD;
                         }
                         break;
@@ -611,13 +610,13 @@ namespace REPEDIT
 
         private bool initialize_speech(out bool bAsync, out string errorMessage)
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "initialize_speech Started.");
+            Log.Notice(PackageID.REPEDIT, "initialize_speech Started.");
 
             CFG_ITree CFG_Local = new UPLib.UP_ManagerClass();
             // The key defaults to 0, so second-session sync is off unless configured.
             m_bShouldSynchronizeSecondSession = Convert.ToBoolean(CFG_Local.get_DefaultIntValue("reports\\speech\\should_synchronize_second_session", 0));
 
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "initialize_speech m_bShouldSynchronizeSecondSession = " + m_bShouldSynchronizeSecondSession);
+            Log.Debug(PackageID.REPEDIT, "initialize_speech m_bShouldSynchronizeSecondSession = " + m_bShouldSynchronizeSecondSession);
 
             errorMessage = string.Empty;
             bAsync = false;
@@ -634,7 +633,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "Error while getting speech engine username from CFG. Will use PACS username.", ex);
+                Log.Error(PackageID.REPEDIT, "Error while getting speech engine username from CFG. Will use PACS username.", ex);
                 m_SpeechLoginName = string.Empty;
             }
 
@@ -642,7 +641,7 @@ namespace REPEDIT
             // when reading it throws.
             if ((m_SpeechLoginName == null) || (m_SpeechLoginName == string.Empty))
             {
-                Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "Using PACS username for speech engine.");
+                Log.Debug(PackageID.REPEDIT, "Using PACS username for speech engine.");
                 m_SpeechLoginName = userDetails.LoginName();
             }
 
@@ -657,31 +656,31 @@ namespace REPEDIT
                 errorMessage = ex.Message;
                 if (ex.InnerException != null)
                 {
-                    Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "initialize_speech failed.", ex.InnerException);
+                    Log.Error(PackageID.REPEDIT, "initialize_speech failed.", ex.InnerException);
                 }
                 return false;
             }
             catch (Exception ex)
             {
                 errorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_SPEECH_INIT_ERROR");
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "initialize_speech failed.", ex);
+                Log.Error(PackageID.REPEDIT, "initialize_speech failed.", ex);
                 return false;
             }
 
             // The spooler is started before the spooler process is set up, and both before any
             // document. A failure at either step ends speech init.
-            if (Spooler.Instance.Init() != Infra.Status.OK)
+            if (Spooler.Instance.Init() != Infra.Status.SUCCESS)
             {
                 errorMessage = LanguageSupport.Instance.GetMsgString("IDS_REP_SPOOLER_START_FAILED");
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "initialize_speech Spooler.Instance.Init() failed.");
+                Log.Error(PackageID.REPEDIT, "initialize_speech Spooler.Instance.Init() failed.");
                 return false;
             }
 
             if (SpoolerProcess.Instance.Init(m_SpeechLoginName,GetCFGPathExtension())
-                != Infra.Status.OK)
+                != Infra.Status.SUCCESS)
             {
                 errorMessage = LanguageSupport.Instance.GetMsgString("IDS_REP_SPOOLER_INIT_FAILED");
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "initialize_speech m_SpoolerProcess.Init failed.");
+                Log.Error(PackageID.REPEDIT, "initialize_speech m_SpoolerProcess.Init failed.");
                 return false;
             }
 
@@ -696,14 +695,14 @@ namespace REPEDIT
                 errorMessage = ex.Message;
                 if (ex.InnerException != null)
                 {
-                    Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "initialize_speech failed.", ex.InnerException);
+                    Log.Error(PackageID.REPEDIT, "initialize_speech failed.", ex.InnerException);
                 }
                 return false;
             }
             catch (Exception ex)
             {
                 errorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_EDITOR_INIT_FAILED");
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "initialize_speech failed.", ex);
+                Log.Error(PackageID.REPEDIT, "initialize_speech failed.", ex);
                 return false;
             }
 
@@ -716,7 +715,7 @@ namespace REPEDIT
             catch (Exception ex)
             {
                 errorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_SYNCH_MANAGER_INIT_FAILED");
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "initialize_speech failed.", ex);
+                Log.Error(PackageID.REPEDIT, "initialize_speech failed.", ex);
                 return false;
             }
 
@@ -727,10 +726,10 @@ namespace REPEDIT
             catch (Exception ex)
             {
                 errorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_OFFLINE_SYNCH_MANAGER_INIT_FAILED");
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "initialize_speech failed.", ex);
+                Log.Error(PackageID.REPEDIT, "initialize_speech failed.", ex);
                 return false;
             }
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "initialize_speech Ended.");
+            Log.Notice(PackageID.REPEDIT, "initialize_speech Ended.");
             return true;
         }
 
@@ -741,7 +740,7 @@ namespace REPEDIT
 
         private bool set_folder_path()
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "set_folder_path path = " + OfflineSyncDialog.OfflineSyncPath);
+            Log.Notice(PackageID.REPEDIT, "set_folder_path path = " + OfflineSyncDialog.OfflineSyncPath);
             try
             {
                 REPINFRA.AudioFactory.Instance.Speech.OfflineSynchronizationManager.FolderPath = OfflineSyncDialog.OfflineSyncPath;
@@ -749,7 +748,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "set_folder_path failed.", ex);
+                Log.Error(PackageID.REPEDIT, "set_folder_path failed.", ex);
                 return false;
             }
 
@@ -765,10 +764,10 @@ namespace REPEDIT
         /// </summary>
         private enSynchronizationMethod get_synchronization_method(bool bSynchronizationRequired)
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "get_synchronization_method Started.");
+            Log.Notice(PackageID.REPEDIT, "get_synchronization_method Started.");
             try
             {
-                if (ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.OfflineSyncMode == VoiceProfileOfflineSyncMode.VOS_OFFLINE)
+                if (ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.OfflineSyncMode == VoiceProfileOfflineSyncMode.ALWAYS_OFFLINE)
                 {
                     if (OfflineSyncDialog.ShowFolderBrowser(LanguageSupport.Instance.GetGeneralString("IDS_REP_OFFLINE_SYNCH_SELECT_FOLDER")) !=
                         System.Windows.Forms.DialogResult.OK)
@@ -785,11 +784,11 @@ namespace REPEDIT
                     }
                     return enSynchronizationMethod.OFFLINE;
                 }
-                else if (ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.OfflineSyncMode == VoiceProfileOfflineSyncMode.VOS_NETWORK)
+                else if (ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.OfflineSyncMode == VoiceProfileOfflineSyncMode.ALWAYS_ONLINE)
                 {
                     return enSynchronizationMethod.NETWORK;
                 }
-                else if (ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.OfflineSyncMode == VoiceProfileOfflineSyncMode.VOS_SKIP)
+                else if (ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.OfflineSyncMode == VoiceProfileOfflineSyncMode.ALWAYS_SKIP)
                 {
                     // A required sync falls through to the dialog even in skip mode.
                     if (bSynchronizationRequired == false)
@@ -806,13 +805,13 @@ namespace REPEDIT
                     switch (OfflineSyncDialog.SynchronizationMethod)
                     {
                         case enSynchronizationMethod.OFFLINE:
-                            ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.WriteOfflineSyncMode(VoiceProfileOfflineSyncMode.VOS_OFFLINE);
+                            ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.WriteOfflineSyncMode(VoiceProfileOfflineSyncMode.ALWAYS_OFFLINE);
                             break;
                         case enSynchronizationMethod.NETWORK:
-                            ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.WriteOfflineSyncMode(VoiceProfileOfflineSyncMode.VOS_NETWORK);
+                            ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.WriteOfflineSyncMode(VoiceProfileOfflineSyncMode.ALWAYS_ONLINE);
                             break;
                         case enSynchronizationMethod.SKIP:
-                            ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.WriteOfflineSyncMode(VoiceProfileOfflineSyncMode.VOS_SKIP);
+                            ComponentInfra.Instance.IEditorConfiguration.DictationConfiguration.WriteOfflineSyncMode(VoiceProfileOfflineSyncMode.ALWAYS_SKIP);
                             break;
                     }
                 }
@@ -820,7 +819,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "get_synchronization_method failed.", ex);
+                Log.Error(PackageID.REPEDIT, "get_synchronization_method failed.", ex);
                 if (bSynchronizationRequired)
                 {
                     show_init_error_message(LanguageSupport.Instance.GetGeneralString("IDS_REP_OFFLINE_SYNC_MISSING_INFO"));
@@ -835,7 +834,7 @@ namespace REPEDIT
 
         private bool query_synchronization_attributes()
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "query_synchronization_attributes Started.");
+            Log.Notice(PackageID.REPEDIT, "query_synchronization_attributes Started.");
             // The handlers are added before the call, since completion may come back during it.
             // They are removed again by handle_query_synchronization or in the catch below.
             m_SynchronizationManager.QuerySynchronizationEvent += new QuerySynchronizationEventHandler(SynchronizationManager_QuerySynchronizationEvent);
@@ -852,12 +851,12 @@ namespace REPEDIT
                 m_SynchronizationManager.
                     SynchronizationProgressEvent -= new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "open_session failed to QuerySynchronizationAttributes.", ex);
+                Log.Error(PackageID.REPEDIT, "open_session failed to QuerySynchronizationAttributes.", ex);
                 show_init_error_message(LanguageSupport.Instance.GetGeneralString("IDS_REP_QUERY_SYNCHRONIZATION_FAILED"));
                 return false;
             }
 
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "query_synchronization_attributes Ended.");
+            Log.Notice(PackageID.REPEDIT, "query_synchronization_attributes Ended.");
             return true;
         }
 
@@ -878,19 +877,19 @@ namespace REPEDIT
 
         private void handle_query_synchronization(object sender, QuerySynchronizationEventArgs args)
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_query_synchronization Started.");
+            Log.Notice(PackageID.REPEDIT, "handle_query_synchronization Started.");
             m_SynchronizationManager.QuerySynchronizationEvent -= new QuerySynchronizationEventHandler(SynchronizationManager_QuerySynchronizationEvent);
             m_SynchronizationManager.SynchronizationProgressEvent -= new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
             SyncProgress.Hide();
             do_speech_init_stage(sender, args);
 
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_query_synchronization Ended.");
+            Log.Notice(PackageID.REPEDIT, "handle_query_synchronization Ended.");
         }
 
         private bool select_input_channel(QuerySynchronizationEventArgs args)
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "select_input_channel Started.");
+            Log.Notice(PackageID.REPEDIT, "select_input_channel Started.");
             try
             {
                 // With exactly one channel, it is picked without asking. An empty list throws on
@@ -904,21 +903,21 @@ namespace REPEDIT
                     m_InputChannelsDialog.InputChannels = args.InputChannels;
                     m_InputChannelsDialog.ShowDialog();
                     m_SynchronizationManager.SelectedInputChannel = m_InputChannelsDialog.SelectedInputChannel;
-                    Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "select_input_channel user selected channel: " + m_InputChannelsDialog.SelectedInputChannel);
+                    Log.Debug(PackageID.REPEDIT, "select_input_channel user selected channel: " + m_InputChannelsDialog.SelectedInputChannel);
                 }
                 else
                 {
                     m_SynchronizationManager.SelectedInputChannel = args.InputChannels[0];
-                    Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "select_input_channel system selected channel: " + args.InputChannels[0]);
+                    Log.Debug(PackageID.REPEDIT, "select_input_channel system selected channel: " + args.InputChannels[0]);
                 }
             }
             catch (Exception ex)
             {
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "select_input_channel failed.", ex);
+                Log.Error(PackageID.REPEDIT, "select_input_channel failed.", ex);
                 return false;
             }
 
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "select_input_channel Ended.");
+            Log.Notice(PackageID.REPEDIT, "select_input_channel Ended.");
             return true;
         }
 
@@ -939,7 +938,7 @@ namespace REPEDIT
         }
         private bool synchronize()
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "synchronize Started.");
+            Log.Notice(PackageID.REPEDIT, "synchronize Started.");
             m_SynchronizationManager.SynchronizationCompleteEvent += new SynchronizationEventHandler(Speech_SynchronizationCompleteEvent);
             m_SynchronizationManager.SynchronizationProgressEvent += new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
             // The progress window opens only for the first-time or manual sync. A login sync after
@@ -963,14 +962,14 @@ namespace REPEDIT
                 m_SynchronizationManager.SynchronizationCompleteEvent -= new SynchronizationEventHandler(Speech_SynchronizationCompleteEvent);
                 m_SynchronizationManager.SynchronizationProgressEvent -= new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "synchronize failed.", ex);
+                Log.Error(PackageID.REPEDIT, "synchronize failed.", ex);
                 // The message is passed as already complete, so it is not wrapped in the
                 // speech-init-failed text.
                 show_init_error_message(LanguageSupport.Instance.GetGeneralString("IDS_REP_SYNCHRONIZATION_FAILED"), true);
                 return false;
             }
 
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "synchronize Ended.");
+            Log.Notice(PackageID.REPEDIT, "synchronize Ended.");
             return true;
         }
 
@@ -980,7 +979,7 @@ namespace REPEDIT
         /// </summary>
         private bool synchronize_initial_training()
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "synchronize_initial_training Started.");
+            Log.Notice(PackageID.REPEDIT, "synchronize_initial_training Started.");
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationCompleteEvent += new SynchronizationEventHandler(Speech_SynchronizationCompleteEvent);
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationProgressEvent += new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
@@ -1000,12 +999,12 @@ namespace REPEDIT
                 REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationCompleteEvent -= new SynchronizationEventHandler(Speech_SynchronizationCompleteEvent);
                 REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationProgressEvent -= new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "synchronize_initial_training failed.", ex);
+                Log.Error(PackageID.REPEDIT, "synchronize_initial_training failed.", ex);
                 show_init_error_message(LanguageSupport.Instance.GetGeneralString("IDS_REP_UPLOAD_INITIAL_TRAINING_FAILED"));
                 return false;
             }
 
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "synchronize_initial_training Ended.");
+            Log.Notice(PackageID.REPEDIT, "synchronize_initial_training Ended.");
             return true;
         }
 
@@ -1037,7 +1036,7 @@ namespace REPEDIT
 
         private void handle_synchronization_complete(object o, SynchronizationEventArgs args)
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_synchronization_complete Started.");
+            Log.Notice(PackageID.REPEDIT, "handle_synchronization_complete Started.");
             m_SynchronizationManager.SynchronizationCompleteEvent -= new SynchronizationEventHandler(Speech_SynchronizationCompleteEvent);
             m_SynchronizationManager.SynchronizationProgressEvent -= new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
@@ -1065,9 +1064,9 @@ namespace REPEDIT
                 // by fresh args, so that init is not stopped. A first-time failure is passed
                 // through and is handled by do_speech_init_stage.
                 if (!m_bFirstTimeSynchronization && (args.Result ==
-                    SpeechAsyncEventArgs.enOperationResult.FAIL))
+                    SpeechAsyncEventArgs.enOperationResult.FAILURE))
                 {
-                    Log.Warning((PackageID)ReportFormPackage.IGA_ID_EDITOR,
+                    Log.Warning(PackageID.REPEDIT,
                         "handle_synchronization_complete failed: " + args.ErrorMessage);
 
                     // we force starting the editor even if we
@@ -1078,12 +1077,12 @@ namespace REPEDIT
 
                 do_speech_init_stage(o, args);
             }
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_synchronization_complete Ended.");
+            Log.Notice(PackageID.REPEDIT, "handle_synchronization_complete Ended.");
         }
 
         private bool start_audio_wizard()
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "start_audio_wizard Started.");
+            Log.Notice(PackageID.REPEDIT, "start_audio_wizard Started.");
 
             REPINFRA.AudioFactory.Instance.Recorder.AudioWizard.AudioWizardCompleteEvent += new AudioWizardEventHandler(Speech_AudioWizardCompleteEvent);
 
@@ -1095,14 +1094,14 @@ namespace REPEDIT
             {
                 REPINFRA.AudioFactory.Instance.Recorder.AudioWizard.AudioWizardCompleteEvent -= new AudioWizardEventHandler(Speech_AudioWizardCompleteEvent);
                 show_init_error_message(LanguageSupport.Instance.GetGeneralString("IDS_REP_AUDIO_WIZARD_FAILED"));
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "Speech_SynchronizationCompleteEvent failed to start audio wizard.", ex);
+                Log.Error(PackageID.REPEDIT, "Speech_SynchronizationCompleteEvent failed to start audio wizard.", ex);
                 return false;
             }
             if (null != BarModel)
             {
                 BarModel.SetEnabled("reporting.audio.wizard", false);
             }
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "start_audio_wizard Ended.");
+            Log.Notice(PackageID.REPEDIT, "start_audio_wizard Ended.");
             return true;
         }
 
@@ -1118,7 +1117,7 @@ namespace REPEDIT
 
         private void handle_audio_wizard(object sender, AudioWizardEventArgs e)
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_audio_wizard Started.");
+            Log.Notice(PackageID.REPEDIT, "handle_audio_wizard Started.");
             if (null != BarModel)
             {
                 BarModel.SetEnabled("reporting.audio.wizard", true);
@@ -1130,12 +1129,12 @@ namespace REPEDIT
             // active whatever the outcome.
             if (e.Result == SpeechAsyncEventArgs.enOperationResult.CANCEL)
             {
-                Log.Warning((PackageID)ReportFormPackage.IGA_ID_EDITOR, "Audio Wizard was cancelled.");
+                Log.Warning(PackageID.REPEDIT, "Audio Wizard was cancelled.");
                 //First time, after exiting AW cancelled, display a warning.
                 try
                 {
                     int iActionTken = 0;
-                    UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_AUDIO_WIZARD_DEFAULT"), (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref iActionTken);
+                    UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_AUDIO_WIZARD_DEFAULT"), (int)eMessageBoxType.OK, SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref iActionTken);
                 }
                 catch
                 {
@@ -1152,7 +1151,7 @@ namespace REPEDIT
                 do_speech_init_stage(sender, e);
             }
 
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_audio_wizard Ended.");
+            Log.Notice(PackageID.REPEDIT, "handle_audio_wizard Ended.");
         }
 
         private class WorkflowAeShownArgs : REPINFRA.BaseEventArgs
@@ -1171,7 +1170,7 @@ namespace REPEDIT
         {
             if (!UIHelper.Instance.IsParentWindowInitialized)
             {
-                Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "wait_for_show_ae need to wait.");
+                Log.Notice(PackageID.REPEDIT, "wait_for_show_ae need to wait.");
 
                 // wait until ae is initialized. we can get ae's handle only 
                 // after ae is initialized.
@@ -1179,14 +1178,14 @@ namespace REPEDIT
 
                 return true;
             }
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "wait_for_show_ae no need to wait.");
+            Log.Notice(PackageID.REPEDIT, "wait_for_show_ae no need to wait.");
 
             return false;
         }
 
         private void Instance_ParentWindowInitialized(object sender, EventArgs e)
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "Instance_ParentWindowInitialized Started.");
+            Log.Notice(PackageID.REPEDIT, "Instance_ParentWindowInitialized Started.");
 
             // The handler is removed at once, so it fires only once.
             UIHelper.Instance.ParentWindowInitialized -= Instance_ParentWindowInitialized;
@@ -1196,7 +1195,7 @@ namespace REPEDIT
 
         private bool start_initial_training()
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "start_initial_training Started.");
+            Log.Notice(PackageID.REPEDIT, "start_initial_training Started.");
             // The next stage is set first so that, on success, the loop goes on to upload the
             // training. The cancel path below overwrites it with OPEN_SESSION.
             m_SpeechInitStage = SpeechInitStage.UPLOAD_INITIAL_TRAINING;
@@ -1213,7 +1212,7 @@ namespace REPEDIT
             catch (Exception ex)
             {
                 show_init_error_message(LanguageSupport.Instance.GetGeneralString("IDS_REP_INITIAL_TRAINING_FAILED"));
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "start_initial_training failed to start initial training.", ex);
+                Log.Error(PackageID.REPEDIT, "start_initial_training failed to start initial training.", ex);
                 return false;
             }
             REPINFRA.AudioFactory.Instance.Mic.Activate();
@@ -1223,11 +1222,11 @@ namespace REPEDIT
                 try
                 {
                     int iActionTken = 0;
-                    UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_INITIAL_TRAINING_CANCELLED"), (int)(enMessageBoxStyle.Custom1 | enMessageBoxStyle.YesNo), SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, ref iActionTken);
+                    UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_INITIAL_TRAINING_CANCELLED"), (int)eMessageBoxType.YESNO, SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, ref iActionTken);
 
                     // Answering No marks initial training as done, so later sessions do not offer
                     // it again. With either answer, this session opens without it.
-                    if (iActionTken == (int)enMessageBoxResult.No)
+                    if (iActionTken == (int)eDialogResult.NO)
                     {
                         REPINFRA.AudioFactory.Instance.Speech.InitialTrainingPerformed = true;
                     }
@@ -1241,7 +1240,7 @@ namespace REPEDIT
                 }
             }
 
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_initial_training Ended.");
+            Log.Notice(PackageID.REPEDIT, "handle_initial_training Ended.");
             if (args.Result == SpeechAsyncEventArgs.enOperationResult.SUCCESS)
             {
                 return true;
@@ -1254,7 +1253,7 @@ namespace REPEDIT
 
         private bool start_upload_initial_training()
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "start_upload_initial_training Started.");
+            Log.Notice(PackageID.REPEDIT, "start_upload_initial_training Started.");
 
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.UploadInitialTrainingCompleteEvent += new UploadInitialTrainingEventHandler(SynchronizationManager_UploadInitialTrainingCompleteEvent);
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationProgressEvent += new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
@@ -1272,10 +1271,10 @@ namespace REPEDIT
                 SyncProgress.Hide();
 
                 show_init_error_message(LanguageSupport.Instance.GetGeneralString("IDS_REP_UPLOAD_INITIAL_TRAINING_FAILED"));
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "Speech_SynchronizationCompleteEvent failed to upload initial training.", ex);
+                Log.Error(PackageID.REPEDIT, "Speech_SynchronizationCompleteEvent failed to upload initial training.", ex);
                 return false;
             }
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "start_upload_initial_training Ended.");
+            Log.Notice(PackageID.REPEDIT, "start_upload_initial_training Ended.");
             return true;
         }
         private void SynchronizationManager_UploadInitialTrainingCompleteEvent(object sender, UploadInitialTrainingEventArgs args)
@@ -1289,16 +1288,16 @@ namespace REPEDIT
         }
         private void handle_upload_initial_training_complete(object sender, UploadInitialTrainingEventArgs args)
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_upload_initial_training_complete Started.");
+            Log.Notice(PackageID.REPEDIT, "handle_upload_initial_training_complete Started.");
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.UploadInitialTrainingCompleteEvent -= new UploadInitialTrainingEventHandler(SynchronizationManager_UploadInitialTrainingCompleteEvent);
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationProgressEvent -= new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
-            if (args.Result == SpeechAsyncEventArgs.enOperationResult.FAIL)
+            if (args.Result == SpeechAsyncEventArgs.enOperationResult.FAILURE)
             {
                 SyncProgress.Hide();
 
                 show_init_error_message(LanguageSupport.Instance.GetGeneralString("IDS_REP_UPLOAD_INITIAL_TRAINING_FAILED"));
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_upload_initial_training_complete failed to start upload initial training: " + args.ErrorMessage);
+                Log.Error(PackageID.REPEDIT, "handle_upload_initial_training_complete failed to start upload initial training: " + args.ErrorMessage);
             }
             else
             {
@@ -1307,12 +1306,12 @@ namespace REPEDIT
             // On failure the args still carry FAIL, so do_speech_init_stage ends initialization
             // through its error branch. On success it goes on to SYNCHRONIZE_INITIAL_TRAINING.
             do_speech_init_stage(sender, args);
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_upload_initial_training_complete Ended.");
+            Log.Notice(PackageID.REPEDIT, "handle_upload_initial_training_complete Ended.");
         }
 
         private bool start_speech_session()
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "start_speech_session Started.");
+            Log.Notice(PackageID.REPEDIT, "start_speech_session Started.");
             REPINFRA.AudioFactory.Instance.Speech.OpenSessionProgressEvent += new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
             REPINFRA.AudioFactory.Instance.Speech.OpenSessionCompleteEvent += new OpenSessionEventHandler(Speech_OpenSessionCompleteEvent);
 
@@ -1329,10 +1328,10 @@ namespace REPEDIT
                 SyncProgress.Hide();
 
                 show_init_error_message(LanguageSupport.Instance.GetGeneralString("IDS_REP_OPEN_SESSION_FAILED"));
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "Speech_SynchronizationCompleteEvent failed to open session.", ex);
+                Log.Error(PackageID.REPEDIT, "Speech_SynchronizationCompleteEvent failed to open session.", ex);
                 return false;
             }
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "start_speech_session Ended.");
+            Log.Notice(PackageID.REPEDIT, "start_speech_session Ended.");
             return true;
         }
 
@@ -1349,14 +1348,14 @@ namespace REPEDIT
             // the database was initialized and the command was performed 
             // successfully
             //
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "Speech_OpenSessionCompleteEvent send ProduceCommand.");
+            Log.Debug(PackageID.REPEDIT, "Speech_OpenSessionCompleteEvent send ProduceCommand.");
             ProduceCommand(sender, args);
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "Speech_OpenSessionCompleteEvent after send ProduceCommand.");
+            Log.Debug(PackageID.REPEDIT, "Speech_OpenSessionCompleteEvent after send ProduceCommand.");
         }
 
         private void handle_open_session_complete(object sender, OpenSessionEventArgs args)
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_open_session_complete started.");
+            Log.Debug(PackageID.REPEDIT, "handle_open_session_complete started.");
             REPINFRA.AudioFactory.Instance.Speech.OpenSessionCompleteEvent -= new OpenSessionEventHandler(Speech_OpenSessionCompleteEvent);
             REPINFRA.AudioFactory.Instance.Speech.OpenSessionProgressEvent -= new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
             // The first-time initialization warning gets no message box. Only other warnings are
@@ -1366,7 +1365,7 @@ namespace REPEDIT
                 handle_open_session_complete_warnings(args);
             }
             do_speech_init_stage(sender, args);
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_open_session_complete exit.");
+            Log.Debug(PackageID.REPEDIT, "handle_open_session_complete exit.");
         }
 
         private void handle_open_session_complete_warnings(OpenSessionEventArgs args)
@@ -1376,7 +1375,7 @@ namespace REPEDIT
             {
                 case OpenSessionEventArgs.enWarningType.PORTABLE_STUDY_RECOVERED:
                     {
-                        UIHelper.Instance.MessageBox(string.Empty, 0, args.ErrorMessage, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref iUserActionTaken);
+                        UIHelper.Instance.MessageBox(string.Empty, 0, args.ErrorMessage, (int)eMessageBoxType.OK, SEVERITY_LEVEL_TYPE.SEVERITY_WARNING, ref iUserActionTaken);
                     }
                     break;
             }
@@ -1384,7 +1383,7 @@ namespace REPEDIT
 
         private bool finalize_open_session()
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "finalize_open_session Started.");
+            Log.Notice(PackageID.REPEDIT, "finalize_open_session Started.");
             try
             {
                 // Engine events and state changes are hooked before the state is set to STOP, so
@@ -1392,20 +1391,20 @@ namespace REPEDIT
                 RegisterSpeechEvents();
                 RepContext.Instance.StateChanged += new StateChangedHandler(Context_StateChanged);
 
-                RepContext.Instance.dictationState = REPINFRA.DictationState.STOP;
+                RepContext.Instance.dictationState = REPINFRA.DictationState.Idle;
 
                 init_completed();
             }
             catch (Exception ex)
             {
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "finalize_open_session Failed.", ex);
+                Log.Error(PackageID.REPEDIT, "finalize_open_session Failed.", ex);
                 SyncProgress.Hide();
                 show_init_error_message(LanguageSupport.Instance.GetGeneralString("IDS_REP_OPEN_SESSION_FAILED"));
                 return false;
             }
             // The success message stays up for 3 seconds, against 9 seconds for sync and upload.
             SyncProgress.TimerShow(3000, LanguageSupport.Instance.GetGeneralString("IDS_REP_OPEN_SESSION_COMPLETE"), 100);
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "finalize_open_session Finished.");
+            Log.Notice(PackageID.REPEDIT, "finalize_open_session Finished.");
             return true;
         }
 
@@ -1422,7 +1421,7 @@ namespace REPEDIT
 
         protected override void first_time_dictation_init(IDocument document)
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "first_time_dictation_init started.");
+            Log.Debug(PackageID.REPEDIT, "first_time_dictation_init started.");
             // These temp folders are created before the first speech document, which relies on
             // them.
             TempFileManager.Instance.CreateTempDir("speech_temp");
@@ -1434,7 +1433,7 @@ namespace REPEDIT
             }
             catch (System.Exception e)
             {
-                Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR,
+                Log.Debug(PackageID.REPEDIT,
                     "document_init CreateDocument failed.", e);
                 // A failure here is only logged. Editor init is not stopped.
                 return;
@@ -1446,10 +1445,10 @@ namespace REPEDIT
             }
             catch (System.Exception e)
             {
-                Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR,
+                Log.Debug(PackageID.REPEDIT,
                     "document_init CloseDocument failed.", e);
             }
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "first_time_dictation_init ended.");
+            Log.Debug(PackageID.REPEDIT, "first_time_dictation_init ended.");
 
 
         }
@@ -1475,7 +1474,7 @@ namespace REPEDIT
                 m_bDictationPending = false;
                 m_uiStates.InitializationFinished();
 
-                Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_dictation_pending dictation was pending, starting dictation.");
+                Log.Notice(PackageID.REPEDIT, "handle_dictation_pending dictation was pending, starting dictation.");
 
                 bool bIsDictationPending;
 
@@ -1498,13 +1497,13 @@ namespace REPEDIT
         protected override void init_completed()
         {
             // The spooler starts and the editor is marked ready only when the dictation state is
-            // past UNDEFINED and INITIALIZING. Otherwise only an error is logged.
-            if (RepContext.Instance.dictationState != REPINFRA.DictationState.UNDEFINED &&
-                    RepContext.Instance.dictationState != REPINFRA.DictationState.INITIALIZING)
+            // past Undefined and Uninitialized. Otherwise only an error is logged.
+            if (RepContext.Instance.dictationState != REPINFRA.DictationState.Undefined &&
+                    RepContext.Instance.dictationState != REPINFRA.DictationState.Uninitialized)
             {
-                if (SpoolerProcess.Instance.Start() != Status.OK)
+                if (SpoolerProcess.Instance.Start() != Status.SUCCESS)
                 {
-                    Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "init_completed SpoolerProcess.Instance.Start() failed.");
+                    Log.Error(PackageID.REPEDIT, "init_completed SpoolerProcess.Instance.Start() failed.");
                 }
 
                 // handle_dictation_pending has already marked the editor ready when it starts
@@ -1517,7 +1516,7 @@ namespace REPEDIT
             }
             else
             {
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "init_completed Speech is not initialized!");
+                Log.Error(PackageID.REPEDIT, "init_completed Speech is not initialized!");
             }
         }
         #endregion
@@ -1538,7 +1537,7 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "close_session() failed.", ex);
+                    Log.Error(PackageID.REPEDIT, "close_session() failed.", ex);
                 }
             }
 
@@ -1558,7 +1557,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "Close failed to deactivate recognizer", ex);
+                Log.Error(PackageID.REPEDIT, "Close failed to deactivate recognizer", ex);
             }
 
             try
@@ -1567,14 +1566,14 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "Close UnregisterDocumentSpeechEvents failed.", ex);
+                Log.Error(PackageID.REPEDIT, "Close UnregisterDocumentSpeechEvents failed.", ex);
             }
         }
 
 
         protected override void stop_timers()
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "StopAllTimers() entered");
+            Log.Debug(PackageID.REPEDIT, "StopAllTimers() entered");
             REPINFRA.AudioFactory.Instance.Recorder.StopVolumeEvents();
             REPINFRA.AudioFactory.Instance.Recorder.StopBufferEvents();
             if (REPINFRA.AudioFactory.Instance.Speech.UnprocessedAudio != null)
@@ -1583,7 +1582,7 @@ namespace REPEDIT
 
         protected override bool continue_state_changed_handler()
         {
-            Log.Info((PackageID)ReportFormPackage.IGA_ID_EDITOR, "continue_state_changed_handler started.");
+            Log.Info(PackageID.REPEDIT, "continue_state_changed_handler started.");
 
             // This undoes the protection set in on_after_recording_started.
             if (REPINFRA.AudioFactory.Instance.Speech.ProtectWindowDuringDictation)
@@ -1594,13 +1593,13 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "continue_state_changed_handler failed to remove protection.", ex);
+                    Log.Error(PackageID.REPEDIT, "continue_state_changed_handler failed to remove protection.", ex);
                 }
             }
 
             base.continue_state_changed_handler();
 
-            Log.Info((PackageID)ReportFormPackage.IGA_ID_EDITOR, "continue_state_changed_handler exit.");
+            Log.Info(PackageID.REPEDIT, "continue_state_changed_handler exit.");
             return true;
         }
 
@@ -1616,10 +1615,10 @@ namespace REPEDIT
         /// </summary>
         protected void UpdatePlaybackButtons(DictationState state)
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "UpdatePlaybackButtons started.");
+            Log.Debug(PackageID.REPEDIT, "UpdatePlaybackButtons started.");
             switch (state)
             {
-                case DictationState.RECORDING_STOPPED:
+                case DictationState.Idle:
                     BarModel.SetEnabled("reporting.play", true);
                     BarModel.SetEnabled("reporting.forward", true);
                     BarModel.SetEnabled("reporting.rewind", true);
@@ -1627,7 +1626,7 @@ namespace REPEDIT
                     BarModel.SetEnabled("reporting.record", true);
                     update_recording_actions(false);
                     break;
-                case DictationState.RECORDING:
+                case DictationState.Recording:
                     BarModel.SetEnabled("reporting.play", false);
                     BarModel.SetEnabled("reporting.forward", false);
                     BarModel.SetEnabled("reporting.rewind", false);
@@ -1635,14 +1634,14 @@ namespace REPEDIT
                     BarModel.SetEnabled("reporting.record", false);
                     update_recording_actions(true);
                     break;
-                case DictationState.PLAYBACK_START_MARKER_PLAY:
+                case DictationState.Playing:
                     BarModel.SetEnabled("reporting.play", false);
                     BarModel.SetEnabled("reporting.forward", false);
                     BarModel.SetEnabled("reporting.rewind", false);
                     BarModel.SetEnabled("reporting.stop", true);
                     BarModel.SetEnabled("reporting.record", true);
                     break;
-                case DictationState.PLAYBACK_MARKER_PLAY:
+                case DictationState.Winding:
                     BarModel.SetEnabled("reporting.play", true);
                     BarModel.SetEnabled("reporting.forward", true);
                     BarModel.SetEnabled("reporting.rewind", true);
@@ -1650,7 +1649,7 @@ namespace REPEDIT
                     BarModel.SetEnabled("reporting.record", true);
                     break;
             }
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "UpdatePlaybackButtons exit.");
+            Log.Debug(PackageID.REPEDIT, "UpdatePlaybackButtons exit.");
         }
 
         private void update_recording_actions(bool bEnable)
@@ -1694,7 +1693,7 @@ namespace REPEDIT
 
         protected override void register_document_events()
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "RegisterSpeechEvents() entered");
+            Log.Debug(PackageID.REPEDIT, "RegisterSpeechEvents() entered");
             base.register_document_events();
 
             if (REPINFRA.AudioFactory.Instance.Speech.UnprocessedAudio != null)
@@ -1706,7 +1705,7 @@ namespace REPEDIT
             RegisterRecorderEvents();
 
             //editor's mapping -> when dictation (the editor) is active
-            REPINFRA.MicManager.Instance.mapper.recognizer = REPINFRA.RecognizerType.REC_Dictation;
+            REPINFRA.MicManager.Instance.mapper.recognizer = REPINFRA.RecognizerType.Dictation;
         }
 
         /// <summary>
@@ -1715,7 +1714,7 @@ namespace REPEDIT
         /// </summary>
         private void UnregisterDocumentSpeechEvents()
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "UnregisterSpeechEvents() entered");
+            Log.Debug(PackageID.REPEDIT, "UnregisterSpeechEvents() entered");
             UnregisterRecorderEvents();
             if (REPINFRA.AudioFactory.Instance.Speech.UnprocessedAudio != null)
             {
@@ -1723,7 +1722,7 @@ namespace REPEDIT
                     new AudioEventHandler(Speech_UnprocessedAudioLengthEvent);
             }
 
-            REPINFRA.MicManager.Instance.mapper.recognizer = RecognizerType.REC_CommandAndControl;
+            REPINFRA.MicManager.Instance.mapper.recognizer = RecognizerType.Command;
 
             REPINFRA.AudioFactory.Instance.Speech.ActivateDefaultCommandRecognizer();
         }
@@ -1741,13 +1740,13 @@ namespace REPEDIT
 
         private void StateChanged(DictationState state)
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "StateChanged() state = " + state);
+            Log.Debug(PackageID.REPEDIT, "StateChanged() state = " + state);
 
             StateChangedHandler();
 
             UpdatePlaybackButtons(state);
 
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "StateChanged() exit.");
+            Log.Debug(PackageID.REPEDIT, "StateChanged() exit.");
         }
 
         private void Speech_OnWarning(object sender, SpeechWarningEventArgs args)
@@ -1772,7 +1771,7 @@ namespace REPEDIT
 
         protected override void on_after_recording_started()
         {
-            Log.Info((PackageID)ReportFormPackage.IGA_ID_EDITOR, "on_after_recording_started started.");
+            Log.Info(PackageID.REPEDIT, "on_after_recording_started started.");
 
             if (REPINFRA.AudioFactory.Instance.Speech.UnprocessedAudio != null)
             {
@@ -1782,12 +1781,12 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "on_after_recording_started failed to start unprocessed audio.", ex);
+                    Log.Error(PackageID.REPEDIT, "on_after_recording_started failed to start unprocessed audio.", ex);
                 }
             }
 
             // A text-only editor is never protected while recording.
-            if (m_initMode != EditorMode.TEXT_DATA && 
+            if (m_initMode != EditorMode.TextData && 
                     REPINFRA.AudioFactory.Instance.Speech.ProtectWindowDuringDictation)
             {
                 try
@@ -1796,11 +1795,11 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "on_after_recording_started Protect failed.", ex);
+                    Log.Error(PackageID.REPEDIT, "on_after_recording_started Protect failed.", ex);
                 }
             }
 
-            Log.Info((PackageID)ReportFormPackage.IGA_ID_EDITOR, "on_after_recording_started finished.");
+            Log.Info(PackageID.REPEDIT, "on_after_recording_started finished.");
         }
 
         /// <summary>
@@ -1809,7 +1808,7 @@ namespace REPEDIT
         /// <returns></returns>
         public override REPINFRA.enReportingApplicationType GetCFGPathExtension()
         {
-            return REPINFRA.enReportingApplicationType.RAT_SPEECH;
+            return REPINFRA.enReportingApplicationType.recognition;
         }
 
         protected override void initialize_editor_ui()
@@ -1819,16 +1818,16 @@ namespace REPEDIT
 
         protected override void update_workflow_buttons(bool bEnable, bool bIsWorklist)
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "update_workflow_buttons entered");
+            Log.Debug(PackageID.REPEDIT, "update_workflow_buttons entered");
 
             // Preliminary sign needs full sign to be available as well. The "end" variants also
             // need the worklist.
-            if (bEnable && m_initMode != EditorMode.TEXT_DATA)
+            if (bEnable && m_initMode != EditorMode.TextData)
             {
-                bool bSignEnabled = Workflow.Workflow.Instance.IsTransitionAvailable((TransitionID)IGAWorkflow.FTR_SIGN);
-                bool bPrelSignEnabled = bSignEnabled && Workflow.Workflow.Instance.IsTransitionAvailable((TransitionID)IGAWorkflow.FTR_PRELIMINARY_SIGN);
+                bool bSignEnabled = Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS);
+                bool bPrelSignEnabled = bSignEnabled && Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.PRELIMINARY_SIGN_TRNS);
 
-                Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, string.Format("update_workflow_buttons sign/confirm={0} prelim sign={1} isworklist={2}", bSignEnabled, bPrelSignEnabled, bIsWorklist));
+                Log.Debug(PackageID.REPEDIT, string.Format("update_workflow_buttons sign/confirm={0} prelim sign={1} isworklist={2}", bSignEnabled, bPrelSignEnabled, bIsWorklist));
 
                 m_WorkflowBarModel.SetEnabled("scn.sign", bSignEnabled);
                 m_WorkflowBarModel.SetEnabled("scn.confirm", bSignEnabled);
@@ -1844,24 +1843,24 @@ namespace REPEDIT
         /// </summary>
         protected override Infra.TransitionID get_allowed_workflow_operation(WLLib.WL_IContext context)
         {
-            if (Workflow.Workflow.Instance.IsTransitionAvailable((TransitionID)IGAWorkflow.FTR_SIGN, context.ID))
+            if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS, Convert.ToInt32(context.ID)))
             {
-                return (TransitionID)IGAWorkflow.FTR_SIGN;
+                return TransitionID.SIGN_TRNS;
             }
             else
             {
-                return (TransitionID)IGAWorkflow.FTR_PRELIMINARY_SIGN;
+                return TransitionID.PRELIMINARY_SIGN_TRNS;
             }
         }
 
         private void stop_recording()
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "stop_dictation started");
+            Log.Debug(PackageID.REPEDIT, "stop_dictation started");
 
             // kill current dictation
-            if (RepContext.Instance.dictationState == REPINFRA.DictationState.RECORDING ||
-                    RepContext.Instance.dictationState == REPINFRA.DictationState.PLAYBACK_START_MARKER_PLAY ||
-                        RepContext.Instance.dictationState == REPINFRA.DictationState.PLAYBACK_MARKER_PLAY)
+            if (RepContext.Instance.dictationState == REPINFRA.DictationState.Recording ||
+                    RepContext.Instance.dictationState == REPINFRA.DictationState.Playing ||
+                        RepContext.Instance.dictationState == REPINFRA.DictationState.Winding)
             {
                 try
                 {
@@ -1869,11 +1868,11 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "CreateDocument(): Exception while issuing AudioFactory.Instance.Speech.Stop().", ex);
+                    Log.Debug(PackageID.REPEDIT, "CreateDocument(): Exception while issuing AudioFactory.Instance.Speech.Stop().", ex);
                 }
             }
 
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "stop_dictation ended");
+            Log.Debug(PackageID.REPEDIT, "stop_dictation ended");
         }
 
         private void manual_synchronization()
@@ -1903,14 +1902,14 @@ namespace REPEDIT
 
         private void show_manual_synchronize_adaptation_message(string err_string)
         {
-            Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR,
+            Log.Error(PackageID.REPEDIT,
                 string.Format("show_manual_synchronize_adaptation_message failed {0}. ",  err_string));
 
             try
             {
                 string msg = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_SYNCH_ADAPT_FAILED"), err_string);
                 int iActionTken = 0;
-                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTken);
+                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)eMessageBoxType.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTken);
             }
             catch
             { }
@@ -1918,7 +1917,7 @@ namespace REPEDIT
 
         private bool manual_synchronize_adaptation()
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "manual_synchronize_adaptation Started.");
+            Log.Notice(PackageID.REPEDIT, "manual_synchronize_adaptation Started.");
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizeAdaptationCompleteEvent += new SynchronizeAdaptationEventHandler(SynchronizationManager_SynchronizeAdaptationCompleteEvent);
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationProgressEvent += new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
@@ -1937,12 +1936,12 @@ namespace REPEDIT
                 REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizeAdaptationCompleteEvent -= new SynchronizeAdaptationEventHandler(SynchronizationManager_SynchronizeAdaptationCompleteEvent);
                 REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationProgressEvent -= new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "synchronize failed.", ex);
+                Log.Error(PackageID.REPEDIT, "synchronize failed.", ex);
                 show_init_error_message(LanguageSupport.Instance.GetGeneralString("IDS_REP_SYNCH_ADAPT_FAILED"), true);
                 return false;
             }
 
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "manual_synchronize_adaptation Ended.");
+            Log.Notice(PackageID.REPEDIT, "manual_synchronize_adaptation Ended.");
             return true;
         }
 
@@ -1958,7 +1957,7 @@ namespace REPEDIT
 
         private void handle_synchronize_adaptation_complete(object o, SynchronizeAdaptationEventArgs args)
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_synchronization_complete Started.");
+            Log.Notice(PackageID.REPEDIT, "handle_synchronization_complete Started.");
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizeAdaptationCompleteEvent -= new SynchronizeAdaptationEventHandler(SynchronizationManager_SynchronizeAdaptationCompleteEvent);
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationProgressEvent -= new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
@@ -1972,19 +1971,19 @@ namespace REPEDIT
                 SyncProgress.Hide();
                 show_manual_synchronize_adaptation_message(args.ErrorMessage);
             }
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_synchronization_complete Ended.");
+            Log.Notice(PackageID.REPEDIT, "handle_synchronization_complete Ended.");
         }
 
         private void show_manual_export_message(string path, string err_string)
         {
-            Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR,
+            Log.Error(PackageID.REPEDIT,
                 string.Format("show_manual_export_message path: {0} failed. {1}. ", path, err_string));
 
             try
             {
                 string msg = string.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_EXPORT_VOICE_PROFILE_FAILED"), path, err_string);
                 int iActionTken = 0;
-                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTken);
+                UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)eMessageBoxType.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTken);
             }
             catch
             { }
@@ -1992,7 +1991,7 @@ namespace REPEDIT
 
         private bool manual_export()
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "manual_export Started.");
+            Log.Notice(PackageID.REPEDIT, "manual_export Started.");
 
             if (OfflineSyncDialog.ShowFolderBrowser(LanguageSupport.Instance.GetGeneralString("IDS_REP_OFFLINE_SYNCH_EXPORT_FOLDER")) !=
                 System.Windows.Forms.DialogResult.OK)
@@ -2018,12 +2017,12 @@ namespace REPEDIT
                 REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.ExportProfileCompleteEvent -= new ExportProfileEventHandler(SynchronizationManager_ExportProfileCompleteEvent);
                 REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationProgressEvent -= new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "synchronize failed.", ex);
+                Log.Error(PackageID.REPEDIT, "synchronize failed.", ex);
                 show_manual_export_message(OfflineSyncDialog.OfflineSyncPath, LanguageSupport.Instance.GetGeneralString("IDS_REP_VOICE_PROFILE_EXPORT_FAILED_TO_START"));
                 return false;
             }
 
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "manual_export Ended.");
+            Log.Notice(PackageID.REPEDIT, "manual_export Ended.");
             return true;
         }
 
@@ -2039,7 +2038,7 @@ namespace REPEDIT
 
         private void handle_export_complete(object o, ExportProfileEventArgs args)
         {
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_export_complete Started.");
+            Log.Notice(PackageID.REPEDIT, "handle_export_complete Started.");
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.ExportProfileCompleteEvent -= new ExportProfileEventHandler(SynchronizationManager_ExportProfileCompleteEvent);
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationProgressEvent -= new SynchronizationProgressHandler(Speech_SynchronizationProgressEvent);
 
@@ -2054,7 +2053,7 @@ namespace REPEDIT
                 SyncProgress.Hide();
                 show_manual_export_message(OfflineSyncDialog.OfflineSyncPath, args.ErrorMessage);
             }
-            Log.Notice((PackageID)ReportFormPackage.IGA_ID_EDITOR, "handle_export_complete Ended.");
+            Log.Notice(PackageID.REPEDIT, "handle_export_complete Ended.");
         }
 
         protected override bool can_activate_mic()
@@ -2075,7 +2074,7 @@ namespace REPEDIT
                 out audioData, 
                 out syncData, 
                 out speechMetaData, 
-                bTransactionEncrypted) == Status.OK)
+                bTransactionEncrypted) == Status.SUCCESS)
             {
                 try
                 {
@@ -2086,12 +2085,12 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "load_from_path failed.", ex);
-                    return Status.FAILED;
+                    Log.Error(PackageID.REPEDIT, "load_from_path failed.", ex);
+                    return Status.FAILURE;
                 }
-                return Status.OK;
+                return Status.SUCCESS;
             }
-            return Status.FAILED;
+            return Status.FAILURE;
         }
 
         public override void HandleCommand(object o, BaseEventArgs e)
@@ -2189,27 +2188,27 @@ namespace REPEDIT
                     e.handled = true;
                     break;
                 case "reporting.switch.to.command.dropdownitem":
-                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.REC_CommandAndControl);
+                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.Command);
                     e.handled = true;
                     break;
                 case "reporting.switch.to.dictation.dropdownitem":
-                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.REC_Dictation);
+                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.Dictation);
                     e.handled = true;
                     break;
                 case "reporting.switch.to.spelling.dropdownitem":
-                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.REC_Spelling);
+                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.Spelling);
                     e.handled = true;
                     break;
                 case "reporting.switch.to.combined.dropdownitem":
-                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.REC_Combined);
+                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.Combined);
                     e.handled = true;
                     break;
                 case "reporting.switch.to.template.command.dropdownitem":
-                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.REC_TemplateCommand);
+                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.TemplateCommand);
                     e.handled = true;
                     break;
                 case "reporting.switch.to.pacs.command.dropdownitem":
-                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.REC_PACSCommand);
+                    REPINFRA.AudioFactory.Instance.Speech.ActivateRecognizer(REPINFRA.RecognizerType.PACSCommand);
                     e.handled = true;
                     break;
             }
@@ -2225,7 +2224,7 @@ namespace REPEDIT
 
         protected override void open_report(bool bReplaceTemplate)
         {
-            Log.Info((PackageID)ReportFormPackage.IGA_ID_EDITOR, "open_report started");
+            Log.Info(PackageID.REPEDIT, "open_report started");
 
             base.open_report(bReplaceTemplate);
 
@@ -2240,12 +2239,12 @@ namespace REPEDIT
                 }
             }
 
-            Log.Info((PackageID)ReportFormPackage.IGA_ID_EDITOR, "open_report ended");
+            Log.Info(PackageID.REPEDIT, "open_report ended");
         }
 
         protected override Infra.Status CloseTextDocument(bool bReplaceTags)
         {
-            Log.Info((PackageID)ReportFormPackage.IGA_ID_EDITOR, "CloseTextDocument started");
+            Log.Info(PackageID.REPEDIT, "CloseTextDocument started");
 
             if(REPINFRA.AudioFactory.Instance.Speech.IsAccuracyTrainingEnabled )
             {
@@ -2261,7 +2260,7 @@ namespace REPEDIT
 
         protected void ActivateAccuracyTraining()
         {
-            Log.Info((PackageID)ReportFormPackage.IGA_ID_EDITOR, "ActivateAccuracyTraining started");
+            Log.Info(PackageID.REPEDIT, "ActivateAccuracyTraining started");
             // m_bAccuracyTrainingActive is set only inside activate_accuracy_training. A second
             // request queued before the pool thread starts can pass this check.
             if (m_bAccuracyTrainingActive == false )
@@ -2279,12 +2278,12 @@ namespace REPEDIT
                     activate_accuracy_training(m_form.Handle.ToInt32());
                 }
             }
-            Log.Info((PackageID)ReportFormPackage.IGA_ID_EDITOR, "ActivateAccuracyTraining ended");
+            Log.Info(PackageID.REPEDIT, "ActivateAccuracyTraining ended");
         }
 
         protected void activate_accuracy_training(object parentHandle)
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "activate_accuracy_training started");
+            Log.Debug(PackageID.REPEDIT, "activate_accuracy_training started");
 
             int hwnd = (int)parentHandle;
             // This flag makes PreCancel refuse to dismiss the editor while training runs. It is
@@ -2338,7 +2337,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error((PackageID)ReportFormPackage.IGA_ID_EDITOR, "accuracy trainer failed, reason: " + ex.Message);
+                Log.Error(PackageID.REPEDIT, "accuracy trainer failed, reason: " + ex.Message);
                 if (REPINFRA.AudioFactory.Instance.Speech.IsOutProcess)
                 {
                     m_form.Invoke(new AccuracyTrainingErrorHandler(show_accuracy_training_error));
@@ -2359,7 +2358,7 @@ namespace REPEDIT
                 HandleAccuracyTrainingCompleted();
             }
             m_bAccuracyTrainingActive = false;
-            Log.Info((PackageID)ReportFormPackage.IGA_ID_EDITOR, "activate_accuracy_training ended");
+            Log.Info(PackageID.REPEDIT, "activate_accuracy_training ended");
         }
 
         public void ActivateAccuracyTrainerProgressBar(IntPtr iParentHandle)
@@ -2376,20 +2375,20 @@ namespace REPEDIT
         private void show_accuracy_training_error()
         {
             int iActionTaken = 0;
-            UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_ACCURACY_TRAINING_ERROR"), (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, ref iActionTaken);
+            UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_ACCURACY_TRAINING_ERROR"), (int)eMessageBoxType.OK, SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, ref iActionTaken);
         }
         private void show_accuracy_training_info()
         {
             int iActionTaken = 0;
-            UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_ACCURACY_TRAINING_INFO"), (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, ref iActionTaken);
+            UIHelper.Instance.MessageBox(string.Empty, 0, LanguageSupport.Instance.GetMsgString("IDS_REP_ACCURACY_TRAINING_INFO"), (int)eMessageBoxType.OK, SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, ref iActionTaken);
         }
         private void T_UploadAccuracyTraining(object dummy)
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "UploadAccuracyTrainer entered");
+            Log.Debug(PackageID.REPEDIT, "UploadAccuracyTrainer entered");
 
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.UploadAccuracyTraining();
 
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "UploadAccuracyTrainer exit");
+            Log.Debug(PackageID.REPEDIT, "UploadAccuracyTrainer exit");
         }
 
         private void HandleAccuracyTrainingStarted ()
@@ -2410,7 +2409,7 @@ namespace REPEDIT
             // A WAV-based report with no sync data opens as a typing document, unless
             // configuration says to ignore WAV serialization errors.
             if (!ComponentInfra.Instance.IEditorConfiguration.WorkflowConfiguration.IgnoreErrorsInWAVSerialization &&
-                    m_initMode == EditorMode.FROM_WAV && m_editedReport.SyncData == RawData.Empty)
+                    m_initMode == EditorMode.FromWav && m_editedReport.SyncData == RawData.Empty)
             {
                 return new DocumentTyping(m_initMode,
                     m_IEditor,
@@ -2424,7 +2423,7 @@ namespace REPEDIT
                     CurrentAddendumMasterTemplate,
                     CurrentPreliminaryMasterTemplate,
                     m_TemplateManager.MasterTemplateContainer,
-                    enReportingApplicationType.RAT_TYPING);
+                    enReportingApplicationType.typing);
             }
             
             return new DocumentSpeechRecognition(m_initMode,
@@ -2455,7 +2454,7 @@ namespace REPEDIT
                 {
                     string msg = LanguageSupport.Instance.GetMsgString("IDS_REP_ACCURACY_TRAINING_EXIT");
                     int iActionTaken = 0;
-                    UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)enMessageBoxStyle.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTaken);
+                    UIHelper.Instance.MessageBox(string.Empty, 0, msg, (int)eMessageBoxType.OK, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref iActionTaken);
                 }
                 catch
                 { }
@@ -2463,7 +2462,7 @@ namespace REPEDIT
                 // Cancel is refused during accuracy training. The user is told first, then the
                 // exception aborts the workflow operation, and base.PreCancel is not reached.
                 throw new Workflow.WorkflowException(LanguageSupport.Instance.GetGeneralString("IDS_REP_DISMISS_CANCELLED"),
-                    Workflow.WorkflowReasonCode.OPERATION_CANCELLED, m_form.Handle.ToInt32());
+                    Workflow.WorkflowReasonCode.USER_ABORT, m_form.Handle.ToInt32());
             }
             base.PreCancel(ref bPending);
         }
@@ -2487,7 +2486,7 @@ namespace REPEDIT
             {
                 if (RawData.Empty == textData || textData.length == 0)
                 {
-                    m_initMode = EditorMode.NEW_REPORT;
+                    m_initMode = EditorMode.CreateNewReport;
                     choose_template();
                 }
             }
@@ -2495,7 +2494,7 @@ namespace REPEDIT
 
         protected override DictationState GetLastRecordingState()
         {
-            return DictationState.RECORDING_PAUSED;
+            return DictationState.RecordStandby;
         }
 
         /// <summary>
@@ -2505,19 +2504,19 @@ namespace REPEDIT
         /// </summary>
         protected void OnEditorConfigurationResettingToSystem(object sender, EventArgs e)
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "OnEditorConfigurationResettingToSystem started.");
+            Log.Debug(PackageID.REPEDIT, "OnEditorConfigurationResettingToSystem started.");
             m_bInitialTrainingPerformed = REPINFRA.AudioFactory.Instance.Speech.InitialTrainingPerformed;
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, string.Format("OnEditorConfigurationResettingToSystem ended, InitialTrainingPerformed = {0}.", m_bInitialTrainingPerformed));
+            Log.Debug(PackageID.REPEDIT, string.Format("OnEditorConfigurationResettingToSystem ended, InitialTrainingPerformed = {0}.", m_bInitialTrainingPerformed));
         }
 
         protected void OnEditorConfigurationResetToSystem(object sender, EventArgs e)
         {
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, string.Format("OnEditorConfigurationResetToSystem started, InitialTrainingPerformed = {0}.", m_bInitialTrainingPerformed));
+            Log.Debug(PackageID.REPEDIT, string.Format("OnEditorConfigurationResetToSystem started, InitialTrainingPerformed = {0}.", m_bInitialTrainingPerformed));
             if (m_bInitialTrainingPerformed)
             {
                 REPINFRA.AudioFactory.Instance.Speech.InitialTrainingPerformed = true;
             }
-            Log.Debug((PackageID)ReportFormPackage.IGA_ID_EDITOR, "OnEditorConfigurationResetToSystem ended.");
+            Log.Debug(PackageID.REPEDIT, "OnEditorConfigurationResetToSystem ended.");
         }
 
         protected override void start_buffer_events()

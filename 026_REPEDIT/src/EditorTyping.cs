@@ -28,10 +28,10 @@ namespace REPEDIT {
          string errorMessage = string.Empty;
 
          Status stat = Spooler.Instance.Init();
-         if (stat != Status.OK)
+         if (stat != Status.SUCCESS)
          {
             errorMessage = LanguageSupport.Instance.GetMsgString("IDS_REP_SPOOLER_START_FAILED");
-            Log.Error(PackageID.PKG_EDITOR, "open_session Spooler.Instance.Init() failed.");
+            Log.Error(PackageID.REPEDIT, "open_session Spooler.Instance.Init() failed.");
             show_init_error_message(errorMessage);
             return;
          }
@@ -39,10 +39,10 @@ namespace REPEDIT {
          // The editor's own application type is passed so that the spooler process uses this
          // editor's configuration.
          stat = SpoolerProcess.Instance.Init("None", GetCFGPathExtension());
-         if (stat != Status.OK)
+         if (stat != Status.SUCCESS)
          {
             errorMessage = LanguageSupport.Instance.GetMsgString("IDS_REP_SPOOLER_INIT_FAILED");
-            Log.Error(PackageID.PKG_EDITOR, "open_session m_SpoolerProcess.Init failed.");
+            Log.Error(PackageID.REPEDIT, "open_session m_SpoolerProcess.Init failed.");
             show_init_error_message(errorMessage);
             return;
          }
@@ -61,13 +61,13 @@ namespace REPEDIT {
             errorMessage = exc.Message;
             if (exc.InnerException != null)
             {
-               Log.Error(PackageID.PKG_EDITOR, "initialize_speech failed.", exc.InnerException);
+               Log.Error(PackageID.REPEDIT, "initialize_speech failed.", exc.InnerException);
             }
          }
          catch (Exception err)
          {
             errorMessage = LanguageSupport.Instance.GetGeneralString("IDS_REP_EDITOR_INIT_FAILED");
-            Log.Error(PackageID.PKG_EDITOR, "initialize_speech failed.", err);
+            Log.Error(PackageID.REPEDIT, "initialize_speech failed.", err);
          }
 
          // A non-empty message means one of the catch blocks ran, so the document is not set up.
@@ -87,8 +87,8 @@ namespace REPEDIT {
 
       protected override void OnFirstTimeDocumentClosedEvent()
       {
-         // Set before init_completed, so dictation is already BLOCKED while completion runs.
-         RepContext.Instance.dictationState = DictationState.BLOCKED;
+         // Set before init_completed, so dictation is already Uninitialized while completion runs.
+         RepContext.Instance.dictationState = DictationState.Uninitialized;
          init_completed();
       }
 
@@ -127,16 +127,16 @@ namespace REPEDIT {
 
 
       /// <summary>
-      /// Sign is used when it is available for this context. Otherwise FIN is returned.
+      /// Sign is used when it is available for this context. Otherwise SAVE_TRNS is returned.
       /// </summary>
       protected override TransitionID get_allowed_workflow_operation(WL_IContext context)
       {
-         if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS, context.ID))
+         if (Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS, Convert.ToInt32(context.ID)))
          {
             return TransitionID.SIGN_TRNS;
          }
 
-         return TransitionID.FIN;
+         return TransitionID.SAVE_TRNS;
       }
 
       protected override void handle_layout_changed(LayoutManager.LayoutChangedEventArgs e)
@@ -146,9 +146,9 @@ namespace REPEDIT {
 
       protected override void update_workflow_buttons(bool bEnable, bool bIsWorklist)
       {
-         // When bEnable is false or the mode is Displayed, the buttons keep their current state.
+         // When bEnable is false or the mode is View, the buttons keep their current state.
          // They are not disabled.
-         if ((bEnable) && (m_initMode != EditorMode.Displayed))
+         if ((bEnable) && (m_initMode != EditorMode.View))
          {
             bool isTranscribeAvailable = Workflow.Workflow.Instance.IsTransitionAvailable(TransitionID.SIGN_TRNS);
             // Preliminary sign is enabled only if plain sign is also available.
@@ -172,8 +172,8 @@ namespace REPEDIT {
          {
             if ((data == RawData.Empty) || (data.length == 0))
             {
-               // The mode is switched to FirstCommitted before the template chooser runs.
-               m_initMode = EditorMode.FirstCommitted;
+               // The mode is switched to CreateNewReport before the template chooser runs.
+               m_initMode = EditorMode.CreateNewReport;
                choose_template();
             }
          }
@@ -187,18 +187,18 @@ namespace REPEDIT {
 
       public override enReportingApplicationType GetCFGPathExtension()
       {
-         return enReportingApplicationType.REPORTING_EDITOR_RAPIDTEXT;
+         return enReportingApplicationType.typing;
       }
       protected override Status load_from_path(string path, bool bTransactionEncrypted)
       {
-         Log.Debug(PackageID.PKG_EDITOR, string.Format("load_from_path path({0}) bTransactionEncrypted({1})", path, bTransactionEncrypted));
+         Log.Debug(PackageID.REPEDIT, string.Format("load_from_path path({0}) bTransactionEncrypted({1})", path, bTransactionEncrypted));
          // The folder must contain the serialized text document. If it is missing, the call
          // returns FAIL and the report is not touched.
          string textFullPath = Path.Combine(path, DocumentTyping.SerializedTextDocumentName);
          if (!File.Exists(textFullPath))
          {
-            Log.Error(PackageID.PKG_EDITOR, "load_from_path failed - cannot find text data");
-            return Status.FAIL;
+            Log.Error(PackageID.REPEDIT, "load_from_path failed - cannot find text data");
+            return Status.FAILURE;
          }
 
          RawData rawDoc;
@@ -212,14 +212,14 @@ namespace REPEDIT {
          }
          catch (Exception ex)
          {
-            Log.Error(PackageID.PKG_EDITOR, "load_from_path failed.", ex);
-            return Status.FAIL;
+            Log.Error(PackageID.REPEDIT, "load_from_path failed.", ex);
+            return Status.FAILURE;
          }
 
          // Assigned only after a successful load, so a failure leaves the previous text in place.
          m_editedReport.TextData = rawDoc;
 
-         return Status.OK;
+         return Status.SUCCESS;
       }
       
       /// <summary>

@@ -34,7 +34,7 @@ namespace REPEDIT
 				int button = 0;
 				string titleTranslation = String.Empty;
 
-				if (Title != UserInterfaceTitleTag.NONE)
+				if (Title != UserInterfaceTitleTag.EMPTY)
 					titleTranslation = LanguageSupport.Instance.GetGeneralString("IDS_" + Title);
 
 				string messageTranslation = LanguageSupport.Instance.GetMsgString("IDS_" + MessageTag);
@@ -44,7 +44,7 @@ namespace REPEDIT
 				if (sUntranslatedMessages != null)
 					messageTranslation = string.Format(messageTranslation, sUntranslatedMessages);
 				
-				m_UI.MessageBox(titleTranslation, iMsgid, messageTranslation, (int)ButtonOptions, SeverityLevel, ref button);
+				m_UI.MessageBox(titleTranslation, iMsgid, messageTranslation, (int)ButtonOptions, ToUISeverity(SeverityLevel), ref button);
                 // The button code from the UI layer is cast straight to ButtonOptions, so both
                 // must use the same numbering.
                 ret = (ButtonOptions)button;
@@ -57,5 +57,17 @@ namespace REPEDIT
 		}
 
         #endregion
+
+        /// <summary>The viewer's severity for a REPINFRA severity (the two enums number them differently).</summary>
+        private static SEVERITY_LEVEL_TYPE ToUISeverity(SeverityLevelType severity)
+        {
+            switch (severity)
+            {
+                case SeverityLevelType.QUESTION: return SEVERITY_LEVEL_TYPE.SEVERITY_QUESTION;
+                case SeverityLevelType.WARNING: return SEVERITY_LEVEL_TYPE.SEVERITY_WARNING;
+                case SeverityLevelType.ERROR: return SEVERITY_LEVEL_TYPE.SEVERITY_ERROR;
+                default: return SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL;
+            }
+        }
     }
 }

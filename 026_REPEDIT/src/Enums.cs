@@ -35,7 +35,10 @@ namespace REPEDIT
     /// </summary>
     NONE,
     FILE,
-    SPOOL
+    SPOOL,
+    SERVER,
+    MASTER_TEMPLATE,
+    ADDENDUM_TEMPLATE
   }
 
   public enum enRecoveryMode

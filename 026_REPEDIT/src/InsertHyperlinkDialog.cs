@@ -63,19 +63,19 @@ namespace REPEDIT
 
             // Insert DICOM fields
             this.AddFieldsFromSchema(SchemaNames.DICOM);
-            Log.Debug(PackageID.REP_EDIT, "InsertHyperlinkDialog() - added DICOM fields.");
+            Log.Debug(PackageID.REPEDIT, "InsertHyperlinkDialog() - added DICOM fields.");
 
             // Insert UM fields
             this.AddFieldsFromSchema(SchemaNames.UM);
-            Log.Debug(PackageID.REP_EDIT, "InsertHyperlinkDialog() - added UM fields.");
+            Log.Debug(PackageID.REPEDIT, "InsertHyperlinkDialog() - added UM fields.");
 
             // Insert CUSTOM fields
             this.AddFieldsFromSchema(SchemaNames.CUSTOM);
-            Log.Debug(PackageID.REP_EDIT, "InsertHyperlinkDialog() - added CUSTOM fields.");
+            Log.Debug(PackageID.REPEDIT, "InsertHyperlinkDialog() - added CUSTOM fields.");
 
             // Insert RIS fields
             this.AddFieldsFromSchema(SchemaNames.RIS);
-            Log.Debug(PackageID.REP_EDIT, "InsertHyperlinkDialog() - added RIS fields.");
+            Log.Debug(PackageID.REPEDIT, "InsertHyperlinkDialog() - added RIS fields.");
 
             // Sort
             this.m_fieldDataList.Sort();
@@ -91,7 +91,7 @@ namespace REPEDIT
             // decides which way to toggle by comparing against the localized "more options"
             // string.
             this.m_bShowDataFieldsOptionsByDefault = ComponentInfra.Instance.IEditorConfiguration.HyperlinksConfiguration.ShowDataFieldsOptionsByDefault;
-            Log.Debug(PackageID.REP_EDIT, "InsertHyperlinkDialog() - m_bShowDataFieldsOptionsByDefault = " + this.m_bShowDataFieldsOptionsByDefault.ToString());
+            Log.Debug(PackageID.REPEDIT, "InsertHyperlinkDialog() - m_bShowDataFieldsOptionsByDefault = " + this.m_bShowDataFieldsOptionsByDefault.ToString());
             if (!this.m_bShowDataFieldsOptionsByDefault)
             {
                 this.m_OptionsLabel.Text = LanguageSupport.Instance.GetGeneralString("IDS_MORE_OPTIONS");
@@ -256,7 +256,7 @@ namespace REPEDIT
 
         private void m_OptionsButton_Click(object sender, System.EventArgs e)
         {
-            Log.Debug(PackageID.REP_EDIT, "m_OptionsButton_Click() event - entered");
+            Log.Debug(PackageID.REPEDIT, "m_OptionsButton_Click() event - entered");
             // The toggle state is taken from the label text, so that text must stay in sync with
             // the visibility of the list.
             if (this.m_OptionsLabel.Text == LanguageSupport.Instance.GetGeneralString("IDS_MORE_OPTIONS"))
@@ -266,7 +266,7 @@ namespace REPEDIT
                 this.m_OptionsButton.Image = this.m_imageList.Images[1];
                 this.m_HyperlinkDataFieldsLabel.Visible = true;
                 this.m_DataFieldsListBox.Visible = true;
-                Log.Debug(PackageID.REP_EDIT, "m_OptionsButton_Click() event - closing options control");
+                Log.Debug(PackageID.REPEDIT, "m_OptionsButton_Click() event - closing options control");
             }
             else
             {
@@ -275,7 +275,7 @@ namespace REPEDIT
                 this.m_OptionsButton.Image = this.m_imageList.Images[0];
                 this.m_HyperlinkDataFieldsLabel.Visible = false;
                 this.m_DataFieldsListBox.Visible = false;
-                Log.Debug(PackageID.REP_EDIT, "m_OptionsButton_Click() event - opening options control");
+                Log.Debug(PackageID.REPEDIT, "m_OptionsButton_Click() event - opening options control");
             }
         }
 

@@ -69,6 +69,8 @@ namespace REPEDIT
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            if (this.imageList1.Images.Count == 0) // the art is absent: blank placeholders
+                for (int i = 0; i < 2; i++) this.imageList1.Images.Add(new System.Drawing.Bitmap(24, 24));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "reporting.template.editor.up.arrow.png");
             this.imageList1.Images.SetKeyName(1, "reporting.template.editor.down.arrow.png");

@@ -11,7 +11,7 @@ namespace REPEDIT
     {
         private void HandleInsertTemplate(object sender, EventArgs e, bool bReplaceTags, bool bApplyColorCoding)
         {
-            Infra.Log.Info(Infra.PackageID.REPORTING_EDITOR, "HandleInsertTemplate started.");
+            Infra.Log.Info(Infra.PackageID.REPEDIT, "HandleInsertTemplate started.");
             // This is a hard cast, so passing args of any other type throws InvalidCastException
             // outside the try block.
             TemplatesControlEventArgs args = (TemplatesControlEventArgs)e;
@@ -21,9 +21,9 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "Failed to insert template", ex);
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "Failed to insert template", ex);
             }
-            Infra.Log.Info(Infra.PackageID.REPORTING_EDITOR, "HandleInsertTemplate exit.");
+            Infra.Log.Info(Infra.PackageID.REPEDIT, "HandleInsertTemplate exit.");
         }
 
         private void HandleInsertAutoText(object sender, EventArgs e, bool bReplaceTags, bool bApplyColorCoding)
@@ -48,7 +48,7 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "Failed to insert auto text", ex);
+                    Infra.Log.Error(Infra.PackageID.REPEDIT, "Failed to insert auto text", ex);
                 }
             }
             finally
@@ -62,7 +62,7 @@ namespace REPEDIT
 
         private void HandleInsertCommunityTemplate(EventArgs e, bool bReplaceTags)
         {
-            Infra.Log.Info(Infra.PackageID.REPORTING_EDITOR, "HandleInsertCommunityTemplate started.");
+            Infra.Log.Info(Infra.PackageID.REPEDIT, "HandleInsertCommunityTemplate started.");
             // A soft cast: with args of any other type the method only logs entry and exit.
             TemplatesControlEventArgs args = e as TemplatesControlEventArgs;
             if (args != null)
@@ -79,15 +79,15 @@ namespace REPEDIT
                 }
                 else
                 {
-                    Infra.Log.Info(Infra.PackageID.REPORTING_EDITOR, "HandleInsertCommunityTemplate Cannot find template with name \"" + args.templateName + "\"");
+                    Infra.Log.Info(Infra.PackageID.REPEDIT, "HandleInsertCommunityTemplate Cannot find template with name \"" + args.templateName + "\"");
                 }
             }
-            Infra.Log.Info(Infra.PackageID.REPORTING_EDITOR, "HandleInsertCommunityTemplate exit.");
+            Infra.Log.Info(Infra.PackageID.REPEDIT, "HandleInsertCommunityTemplate exit.");
         }
 
         private void HandleInsertCommunityAutoText(EventArgs e, bool bReplaceTags, bool bApplyColorCoding)
         {
-            Infra.Log.Info(Infra.PackageID.REPORTING_EDITOR, "HandleInsertCommunityAutoText started.");
+            Infra.Log.Info(Infra.PackageID.REPEDIT, "HandleInsertCommunityAutoText started.");
             TemplatesControlEventArgs args = e as TemplatesControlEventArgs;
             if (args != null)
             {
@@ -109,7 +109,7 @@ namespace REPEDIT
                             REPINFRA.IDocument document = m_IEditor.ActiveDocument;
                             if (document == null)
                             {
-                                Infra.Log.Error(Infra.PackageID.REPORTING_DOCUMENT, "HandleInsertCommunityAutoText document is null.");
+                                Infra.Log.Error(Infra.PackageID.REPEDIT, "HandleInsertCommunityAutoText document is null.");
                                 // Returning from inside the try still runs the finally block, so
                                 // screen updating is restored.
                                 return;
@@ -117,7 +117,7 @@ namespace REPEDIT
                             REPINFRA.IRange selection = document.Selection;
                             if (selection == null)
                             {
-                                Infra.Log.Error(Infra.PackageID.REPORTING_DOCUMENT, "HandleInsertCommunityAutoText selection is null.");
+                                Infra.Log.Error(Infra.PackageID.REPEDIT, "HandleInsertCommunityAutoText selection is null.");
                                 return;
                             }
                             // Inserting through the active document's default inserter at the
@@ -128,7 +128,7 @@ namespace REPEDIT
                         }
                         catch (Exception ex)
                         {
-                            Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "Failed to insert community auto text", ex);
+                            Infra.Log.Error(Infra.PackageID.REPEDIT, "Failed to insert community auto text", ex);
                         }
                     }
                     finally
@@ -141,10 +141,10 @@ namespace REPEDIT
                 }
                 else
                 {
-                    Infra.Log.Info(Infra.PackageID.REPORTING_EDITOR, "HandleInsertCommunityAutoText Cannot find autotext with name \"" + args.templateName + "\"");
+                    Infra.Log.Info(Infra.PackageID.REPEDIT, "HandleInsertCommunityAutoText Cannot find autotext with name \"" + args.templateName + "\"");
                 }
             }
-            Infra.Log.Info(Infra.PackageID.REPORTING_EDITOR, "HandleInsertCommunityAutoText exit.");
+            Infra.Log.Info(Infra.PackageID.REPEDIT, "HandleInsertCommunityAutoText exit.");
         }
 
         protected virtual void restore_editor_focus()
@@ -157,9 +157,9 @@ namespace REPEDIT
             // The two flags are exclusive, and most buttons need one of them. Remove buttons also
             // need the matching copied flag, so they stay disabled until content was actually
             // copied in.
-            bool studySelected = state == WLLib.WL_ApplicationState.WL_STUDY_SELECTED;
-            bool studyLoaded = state == WLLib.WL_ApplicationState.WL_STUDY_LOADED;
-            bool addendumMode = m_initMode == REPINFRA.EditorMode.Addendum;
+            bool studySelected = state == WLLib.WL_ApplicationState.WL_APP_STUDY_SELECTED;
+            bool studyLoaded = state == WLLib.WL_ApplicationState.WL_APP_STUDY_LOADED;
+            bool addendumMode = m_initMode == REPINFRA.EditorMode.AppendReport;
             // A scope of zero means the user may not add templates in any scope.
             bool templateScopeAllowed = Infra.SecurityInterface.Instance.AllowedTemplateScope != 0;
             BarModel.SetEnabled("reporting.load.study", studySelected);
@@ -201,9 +201,9 @@ namespace REPEDIT
             m_WorkflowBarModel.SetEnabled("scn.load.and.dictate", true);
             // The warning is shown only during an editor session (mode not None), after an
             // add-images operation that left the session with more than one patient.
-            if (m_initMode != REPINFRA.EditorMode.None && op == WLLib.WL_OperationType.WL_OP_ADD_IMAGES && m_session_context.IsMultiPatient == 1)
+            if (m_initMode != REPINFRA.EditorMode.NoReport && op == WLLib.WL_OperationType.WL_OP_ADD_IMAGES && m_session_context.IsMultiPatient == 1)
             {
-                Infra.Log.Warning(Infra.PackageID.REPORTING_EDITOR, "Add Images results in multiple patients during dictation session.");
+                Infra.Log.Warning(Infra.PackageID.REPEDIT, "Add Images results in multiple patients during dictation session.");
                 // A failure to show the warning box is swallowed, so it cannot break the
                 // end-of-operation handling.
                 try
@@ -219,7 +219,7 @@ namespace REPEDIT
 
         public void InitializationFinished()
         {
-            Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "InitializationFinished() started.");
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, "InitializationFinished() started.");
             // Without a workflow bar model the buttons cannot be set yet, so this defers to
             // InitButtonsEvent, whose handler calls back here after removing itself.
             if (m_WorkflowBarModel == null)
@@ -233,7 +233,7 @@ namespace REPEDIT
                 WLLib.WL_ApplicationState state = m_uiStates.state;
                 // Dictation buttons are updated only when the application is idle or a study is
                 // loaded. In other states they stay as they are.
-                if (state == WLLib.WL_ApplicationState.WL_IDLE || state == WLLib.WL_ApplicationState.WL_STUDY_LOADED)
+                if (state == WLLib.WL_ApplicationState.WL_APP_IDLE || state == WLLib.WL_ApplicationState.WL_APP_STUDY_LOADED)
                 {
                     UpdateDictationButtons(true);
                 }
@@ -426,12 +426,12 @@ namespace REPEDIT
                 BarModel.SetChecked("reporting.sign.immediate", m_DocumentManager.SignImmediate);
                 return;
             }
-            Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "ToggleSignImmediate document manager is null.");
+            Infra.Log.Error(Infra.PackageID.REPEDIT, "ToggleSignImmediate document manager is null.");
         }
 
         private void ShowFailedReportsMonitor()
         {
-            Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "ShowFailedReportsMonitor started.");
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, "ShowFailedReportsMonitor started.");
             try
             {
                 try
@@ -449,13 +449,13 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "ShowFailedReportsMonitor failed.", ex);
+                    Infra.Log.Error(Infra.PackageID.REPEDIT, "ShowFailedReportsMonitor failed.", ex);
                 }
             }
             finally
             {
                 m_SpoolerWatchDog.Start();
-                Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "ShowFailedReportsMonitor ended.");
+                Infra.Log.Debug(Infra.PackageID.REPEDIT, "ShowFailedReportsMonitor ended.");
             }
         }
 
@@ -473,7 +473,7 @@ namespace REPEDIT
             {
                 // The component infrastructure is re-initialized with the new configuration only
                 // on OK. Cancelling leaves the current configuration untouched.
-                REPINFRA.ComponentInfra.Instance.Initialize(editorConfigurationBuilder.BuildEditorConfiguration(REPINFRA.ConfigurationUserRole.User, loginName, groupName), new EditorLanguage(), new EditorUserInterface(m_UI), applicationConfigurationBuilder.BuildApplicationConfiguration());
+                REPINFRA.ComponentInfra.Instance.Initialize(editorConfigurationBuilder.BuildEditorConfiguration(REPINFRA.ConfigurationUserRole.USER, loginName, groupName), new EditorLanguage(), new EditorUserInterface(m_UI), applicationConfigurationBuilder.BuildApplicationConfiguration());
                 update_editor_configuration();
             }
             // The form is disposed before ApplicationSettingsClosed, so handlers of that
@@ -496,7 +496,7 @@ namespace REPEDIT
 
         private void m_Browser_EditorPrintingPressed(bool bQuickPrinting, System.Windows.Forms.Form browserParentForm, Infra.RawData data)
         {
-            Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "Entered EditorPrintingPressed");
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, "Entered EditorPrintingPressed");
             InitPrintPreviewDialog();
             m_reportPrintPreviewDialog.PrepareExportedReport(data, browserParentForm);
             if (bQuickPrinting)
@@ -511,7 +511,7 @@ namespace REPEDIT
 
         private void RunInternalPrintPreview()
         {
-            Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "RunInternalPrintPreview started.");
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, "RunInternalPrintPreview started.");
             REPINFRA.IProcessingDocument processingDocument = null;
             try
             {
@@ -539,7 +539,7 @@ namespace REPEDIT
                 }
                 catch (Exception ex)
                 {
-                    Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "RunPrintPreview failed:", ex);
+                    Infra.Log.Error(Infra.PackageID.REPEDIT, "RunPrintPreview failed:", ex);
                     // If the error box itself fails, that failure is swallowed so the finally
                     // block still disposes the processing document.
                     try
@@ -561,12 +561,21 @@ namespace REPEDIT
                     ((IDisposable)processingDocument).Dispose();
                 }
             }
-            Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "RunInternalPrintPreview ended.");
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, "RunInternalPrintPreview ended.");
+        }
+
+        /// <summary>
+        /// "What can I say": shows the commands the user can give, the reporting ribbon's commands.
+        /// </summary>
+        protected virtual void OnWCIS()
+        {
+            int result = 0;
+            UIHelper.Instance.MessageBox(string.Empty, 0, string.Join(Environment.NewLine, m_form.Ribbon.CommandTexts), 0, UILib.SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref result);
         }
 
         private void InitPrintPreviewDialog()
         {
-            Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "Entered InitPrintPreviewDialog");
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, "Entered InitPrintPreviewDialog");
             // The preview dialog is created lazily, once, and reused. The event is subscribed only
             // at creation, so it is never attached twice.
             if (m_reportPrintPreviewDialog == null)
@@ -607,7 +616,7 @@ namespace REPEDIT
 
         protected void RemoveKeyImages()
         {
-            Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "RemoveKeyImages started.");
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, "RemoveKeyImages started.");
             Talredex.Wnd_UiServices.Instance.ShowStatusBarMsg(LanguageSupport.Instance.GetMsgString("IDS_REP_REMOVE_IMAGES_FROM_EDITOR"), 5000);
             try
             {
@@ -624,15 +633,15 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "RemoveKeyImages failed:", ex);
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "RemoveKeyImages failed:", ex);
                 Talredex.Wnd_UiServices.Instance.ShowStatusBarMsg(LanguageSupport.Instance.GetMsgString("IDS_REP_REMOVE_IMAGES_FROM_EDITOR_FAILED"), 5000);
             }
-            Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "RemoveKeyImages ended.");
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, "RemoveKeyImages ended.");
         }
 
         protected void RemoveAnalysisReport()
         {
-            Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "RemoveAnalysisReport started.");
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, "RemoveAnalysisReport started.");
             Talredex.Wnd_UiServices.Instance.ShowStatusBarMsg(LanguageSupport.Instance.GetMsgString("IDS_REP_REMOVE_REPORT_FROM_EDITOR"), 5000);
             try
             {
@@ -648,10 +657,10 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "RemoveAnalysisReport failed:", ex);
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "RemoveAnalysisReport failed:", ex);
                 Talredex.Wnd_UiServices.Instance.ShowStatusBarMsg(LanguageSupport.Instance.GetMsgString("IDS_REP_REMOVE_REPORT_FROM_EDITOR_FAILED"), 5000);
             }
-            Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "RemoveAnalysisReport ended.");
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, "RemoveAnalysisReport ended.");
         }
 
         public WNDM.WNDM_DefaultBarModel BarModel
@@ -673,7 +682,7 @@ namespace REPEDIT
 
         public void InitHandler()
         {
-            Infra.Log.Notice(Infra.PackageID.REPORTING_EDITOR, "InitHandler() started.");
+            Infra.Log.Notice(Infra.PackageID.REPEDIT, "InitHandler() started.");
             m_Handler.InitHandler();
             // The editor becomes the producer before the sub-managers are wired. Each manager gets
             // its bar model and producer before its own InitHandler runs.
@@ -698,7 +707,7 @@ namespace REPEDIT
             m_TextEntryManager.BarModel = BarModel;
             m_TextEntryManager.Producer = this;
             m_TextEntryManager.InitHandler();
-            Infra.Log.Notice(Infra.PackageID.REPORTING_EDITOR, "InitHandler() ended.");
+            Infra.Log.Notice(Infra.PackageID.REPEDIT, "InitHandler() ended.");
         }
 
         public void Browse(Infra.IOD_MsgWrapper selected_study, bool exclude_selected)
@@ -711,7 +720,7 @@ namespace REPEDIT
             // toggled.
             if (editedStudyUid != selectedStudyUid && editedAccession != selectedAccession)
             {
-                Infra.Log.Warning(Infra.PackageID.REPORTING_EDITOR, "Browse not allowed to show other patients reports.");
+                Infra.Log.Warning(Infra.PackageID.REPEDIT, "Browse not allowed to show other patients reports.");
             }
             ToggleBrowser();
         }
@@ -721,7 +730,7 @@ namespace REPEDIT
             DockPanel panel = m_form.dockingForm.GetPanel(REPUI.BrowserControl.GUID);
             if (panel == null)
             {
-                Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "Browse failed to locate browser panel.");
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "Browse failed to locate browser panel.");
                 return;
             }
             bool shownBeforeBrowse = false;
@@ -755,7 +764,7 @@ namespace REPEDIT
                 DockPanel panel = m_form.dockingForm.GetPanel(REPUI.BrowserControl.GUID);
                 if (panel == null)
                 {
-                    Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "IsVisible failed to locate browser panel.");
+                    Infra.Log.Error(Infra.PackageID.REPEDIT, "IsVisible failed to locate browser panel.");
                     return false;
                 }
                 return panel.Visibility == DockVisibility.Visible;
@@ -767,7 +776,7 @@ namespace REPEDIT
             DockPanel panel = m_form.dockingForm.GetPanel(REPUI.BrowserControl.GUID);
             if (panel == null)
             {
-                Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "Show failed to locate browser panel.");
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "Show failed to locate browser panel.");
                 return;
             }
             panel.Show();
@@ -783,7 +792,7 @@ namespace REPEDIT
             DockPanel panel = m_form.dockingForm.GetPanel(REPUI.BrowserControl.GUID);
             if (panel == null)
             {
-                Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "Hide failed to locate browser panel.");
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "Hide failed to locate browser panel.");
                 return;
             }
             panel.HideImmediately();
@@ -794,7 +803,7 @@ namespace REPEDIT
             DockPanel panel = m_form.dockingForm.GetPanel(REPUI.BrowserControl.GUID);
             if (panel == null)
             {
-                Infra.Log.Error(Infra.PackageID.REPORTING_EDITOR, "Hide failed to locate browser panel.");
+                Infra.Log.Error(Infra.PackageID.REPEDIT, "Hide failed to locate browser panel.");
                 return;
             }
             // A panel that holds focus counts as open even if it is not marked visible, so the
@@ -877,7 +886,7 @@ namespace REPEDIT
                 ProduceCommandEvent(sender, e);
                 return;
             }
-            Infra.Log.Debug(Infra.PackageID.REPORTING_EDITOR, "ProduceCommand no registered client, loop back into EditorBase.");
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, "ProduceCommand no registered client, loop back into EditorBase.");
             HandleCommand(sender, e);
         }
 
@@ -896,7 +905,7 @@ namespace REPEDIT
 
         private void LoadLocal()
         {
-            Infra.Log.Notice(Infra.PackageID.REPORTING_EDITOR, "LoadLocal Started.");
+            Infra.Log.Notice(Infra.PackageID.REPEDIT, "LoadLocal Started.");
             FolderBrowserDialog folderDialog = new FolderBrowserDialog();
             folderDialog.Description = LanguageSupport.Instance.GetGeneralString("IDS_REP_LOAD_LOCAL_FOLDER");
             if (folderDialog.ShowDialog() == DialogResult.OK)
@@ -907,7 +916,7 @@ namespace REPEDIT
                 m_LoadLocalStage = ReplaceStage.INITIAL;
                 load_local(this, new AsyncStageArgs());
             }
-            Infra.Log.Notice(Infra.PackageID.REPORTING_EDITOR, "LoadLocal ended.");
+            Infra.Log.Notice(Infra.PackageID.REPEDIT, "LoadLocal ended.");
         }
     }
 }

@@ -474,19 +474,19 @@ namespace REPEDIT
                 return;
             }
 
-            if (tmp.procedureList == null)
+            if (tmp.listOfProcedures == null)
             {
                 Log.Debug(REPConstants.REP_PACKAGE_ID, "ProceduresArrivedHandler got null procedure list.");
                 return;
             }
 
-            if (tmp.procedureList.Count == 0)
+            if (tmp.listOfProcedures.Count == 0)
             {
                 Log.Debug(REPConstants.REP_PACKAGE_ID, "ProceduresArrivedHandler no procedures exist.");
                 return;
             }
 
-            m_procedureList = tmp.procedureList;
+            m_procedureList = tmp.listOfProcedures;
 
             int nNumberOfProcedures = m_procedureList.Count;
             Log.Debug(REPConstants.REP_PACKAGE_ID, string.Format("ProceduresArrivedHandler() there are {0} procedures.", nNumberOfProcedures));
@@ -607,8 +607,8 @@ namespace REPEDIT
                     iod_msg_wrapper_list.Add(p.IODMsg);
                     // In addendum and correction modes, the existing reports of each linked study
                     // are fetched as well, and the handler stores them on the matching procedure.
-                    if (m_initMode == EditorMode.addendum ||
-                        m_initMode == EditorMode.correction)
+                    if (m_initMode == EditorMode.AppendReport ||
+                        m_initMode == EditorMode.EditReport)
                     {
                         ReportStorage.Instance.FetchReports(p.IODMsg, new EventHandler(ReportsArrivedHandler));
                     }
@@ -683,7 +683,7 @@ namespace REPEDIT
             if (result == DialogResult.OK)
             {
                 lstMultipleProcedureInfo = m_LoadDialog.MultipleProcedureInfo;
-                if (Log.GetMsgLevel(REPConstants.REP_PACKAGE_ID) == LogLevel.LOG_DEBUG)
+                if (Log.GetMsgLevel(REPConstants.REP_PACKAGE_ID) == LogLevel.Debug)
                 {
                     print_selected_procedures(lstMultipleProcedureInfo, "handle_linked_studies_load_dialog()");
                 }
@@ -720,7 +720,7 @@ namespace REPEDIT
             // A draft is assumed to exist in addendum mode or once a save has succeeded in this
             // session. Only then can the setting stop the user from removing studies from the
             // group.
-            bool bHasDraft = m_initMode == EditorMode.addendum || m_bDraftWasSaved;
+            bool bHasDraft = m_initMode == EditorMode.AppendReport || m_bDraftWasSaved;
             bool bPreventRemovalFromLinkedStudiesGroup = bHasDraft && m_bPreventRemovalFromLinkedStudiesGroupWithDraft;
             Log.Debug(REPConstants.REP_PACKAGE_ID, string.Format("handle_show_dialog() m_bDraftWasSaved={0} bHasDraft={1} bPreventRemovalFromLinkedStudiesGroup={2}", m_bDraftWasSaved, bHasDraft, bPreventRemovalFromLinkedStudiesGroup));
 
@@ -728,7 +728,7 @@ namespace REPEDIT
             if (result == DialogResult.OK)
             {
                 m_lstMultipleProcedureInfo = m_dialog.MultipleProcedureInfo;
-                if (Log.GetMsgLevel(REPConstants.REP_PACKAGE_ID) == LogLevel.LOG_DEBUG)
+                if (Log.GetMsgLevel(REPConstants.REP_PACKAGE_ID) == LogLevel.Debug)
                 {
                     print_selected_procedures(m_lstMultipleProcedureInfo, "handle_show_dialog()");
                 }
@@ -915,7 +915,7 @@ namespace REPEDIT
                 {
                     // The session context returns the workitem ID of the new group. A null or
                     // empty result counts as failure and leaves the previous group unchanged.
-                    m_WorkitemID = m_SessionContext.LinkStudies(iod_msg_wrapper_list.GetNativeList());
+                    m_WorkitemID = m_SessionContext.LinkStudies(iod_msg_wrapper_list.GetNativeList(), string.Empty);
                     if (!string.IsNullOrEmpty(m_WorkitemID))
                     {
                         m_bLinkedInCurrentSession = true;
@@ -1248,11 +1248,11 @@ namespace REPEDIT
                 {
                     if (bSuccess)
                     {
-                        Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_ALERT_TYPE_INFORMATION, "IDS_REP_LINK_STUDIES_WITH_SAME_ACCESSION_SUCCESS", LanguageSupport.Instance.GetMsgString("IDS_REP_LINKED_STUDIES_TITLE"), LanguageSupport.Instance.GetMsgString("IDS_REP_LINK_STUDIES_WITH_SAME_ACCESSION_SUCCESS"), 5);
+                        Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_AM_INFO, "IDS_REP_LINK_STUDIES_WITH_SAME_ACCESSION_SUCCESS", LanguageSupport.Instance.GetMsgString("IDS_REP_LINKED_STUDIES_TITLE"), LanguageSupport.Instance.GetMsgString("IDS_REP_LINK_STUDIES_WITH_SAME_ACCESSION_SUCCESS"), 5);
                     }
                     else
                     {
-                        Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_ALERT_TYPE_WARNING, "IDS_REP_LINK_STUDIES_WITH_SAME_ACCESSION_FAILURE", LanguageSupport.Instance.GetMsgString("IDS_REP_LINKED_STUDIES_TITLE"), LanguageSupport.Instance.GetMsgString("IDS_REP_LINK_STUDIES_WITH_SAME_ACCESSION_FAILURE"), 5);
+                        Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_AM_WARNING, "IDS_REP_LINK_STUDIES_WITH_SAME_ACCESSION_FAILURE", LanguageSupport.Instance.GetMsgString("IDS_REP_LINKED_STUDIES_TITLE"), LanguageSupport.Instance.GetMsgString("IDS_REP_LINK_STUDIES_WITH_SAME_ACCESSION_FAILURE"), 5);
                     }
                 }
                 catch (Exception ex)
@@ -1272,7 +1272,7 @@ namespace REPEDIT
         {
             // The command needs the feature to be on, linking to be allowed in this session, and
             // normal or addendum mode. Correction mode never enables it.
-            bool bShouldEnable = enable && m_bAllowMultipleAccessions && m_bAllowLinkingInSession && (m_initMode == EditorMode.normal || m_initMode == EditorMode.addendum);
+            bool bShouldEnable = enable && m_bAllowMultipleAccessions && m_bAllowLinkingInSession && ((m_initMode == EditorMode.CreateNewReport || m_initMode == EditorMode.EditReport) || m_initMode == EditorMode.AppendReport);
             BarModel.SetEnabled(REPConstants.REP_MULTIPLE_ACCESSIONS_COMMAND, bShouldEnable);
         }
 

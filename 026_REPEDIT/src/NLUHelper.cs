@@ -58,7 +58,7 @@ namespace REPEDIT
             m_nTimerInterval = up.get_DefaultIntValue("reports\\nlp\\request_timer_interval", m_nTimerInterval);
             m_nFindTextOffset = up.get_DefaultIntValue("reports\\nlp\\find_text_offset", m_nFindTextOffset);
             m_strServiceAddress = up.get_DefaultValue("reports\\nlp\\service_address", m_strServiceAddress);
-            Log.Debug(PackageID.CFG, $"read NLP configuration: service_address <{m_strServiceAddress}>, request_timer_interval <{m_nTimerInterval}>, " +
+            Log.Debug(PackageID.REPEDIT, $"read NLP configuration: service_address <{m_strServiceAddress}>, request_timer_interval <{m_nTimerInterval}>, " +
                 $"max_concurrent_threads <{m_nMaxConcurrentThreads}>, find_text_offset <{m_nFindTextOffset}>");
 
             if(m_nTimerInterval > 0)
@@ -68,7 +68,7 @@ namespace REPEDIT
                 m_NLUTimer.Enabled = false;
                 // Seconds to milliseconds, e.g. 3 becomes 3000.
                 m_NLUTimer.Interval = m_nTimerInterval * 1000;
-                Log.Debug(PackageID.CFG, $"NLU timer timer created");
+                Log.Debug(PackageID.REPEDIT, $"NLU timer timer created");
             }
         }
 
@@ -96,7 +96,7 @@ namespace REPEDIT
             // the latest request id, so it passes the staleness check.
             if (string.IsNullOrWhiteSpace(request.Data.ReportText))
             {
-                Log.Debug(PackageID.CFG, "Document text is empty. Simulating 0 alerts response without sending the request to server.\n");
+                Log.Debug(PackageID.REPEDIT, "Document text is empty. Simulating 0 alerts response without sending the request to server.\n");
                 SendZeroAlertsResponse(request);
                 Interlocked.Decrement(ref m_numOfThreadsInUse);
                 return;
@@ -116,7 +116,7 @@ namespace REPEDIT
             {
                 using (StreamWriter httpRequestWriter = new StreamWriter(httpRequest.GetRequestStream()))
                 {
-                    Log.Debug(PackageID.CFG, $"(NLP) Sending JSON string to server, requestID = {request.Data.RequestID}");
+                    Log.Debug(PackageID.REPEDIT, $"(NLP) Sending JSON string to server, requestID = {request.Data.RequestID}");
 
                     httpRequestWriter.Write(requestString);
                     httpRequestWriter.Flush();
@@ -132,7 +132,7 @@ namespace REPEDIT
                             NLPResponseData dataResponse = DeserializeJson<NLPResponseData>(
                                 httpResponseReader.ReadToEnd());
 
-                            Log.Debug(PackageID.CFG, $"(NLP) Received JSON response from server <{m_strServiceAddress}>, responseID = {dataResponse.RequestID}, number of alerts = {dataResponse.Alerts.Length}");
+                            Log.Debug(PackageID.REPEDIT, $"(NLP) Received JSON response from server <{m_strServiceAddress}>, responseID = {dataResponse.RequestID}, number of alerts = {dataResponse.Alerts.Length}");
 
                             // Stored so the next request can send the alerts it is replacing.
                             m_prevAlerts = dataResponse.Alerts;
@@ -151,7 +151,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(PackageID.CFG, ex.Message);
+                Log.Error(PackageID.REPEDIT, ex.Message);
                 SendZeroAlertsResponse(request, NLPResponseCode.FAIL, ex.Message);
             }
 
@@ -208,7 +208,7 @@ namespace REPEDIT
                     /// If not forcing request, check document text hasn't changed since last request
                     if(!bForce && m_prevRepText == currRepText)
                     {
-                        Log.Debug(PackageID.CFG, "Document text is did not change since last request to server. New request will not be sent.\n");
+                        Log.Debug(PackageID.REPEDIT, "Document text is did not change since last request to server. New request will not be sent.\n");
                         return false;
                     }
 
@@ -248,7 +248,7 @@ namespace REPEDIT
             }
             else
             {
-                Log.Debug(PackageID.CFG, "NLP processing request will not be sent, maximum quota has been reached");
+                Log.Debug(PackageID.REPEDIT, "NLP processing request will not be sent, maximum quota has been reached");
             }
 
             return true;

@@ -14,6 +14,9 @@ using Workflow;
 using WLLib;
 
 using Qualerex.Infra.LogMinfra.Replacement;
+using Log = Qualerex.Infra.LogMinfra.Replacement.Log;
+using PackageID = Qualerex.Infra.LogMinfra.Replacement.PackageID;
+using LogLevel = Qualerex.Infra.LogMinfra.Replacement.LogLevel;
 
 
 namespace REPEDIT
@@ -28,7 +31,7 @@ namespace REPEDIT
         #region Ctor and Dtor
         public NonReportingMediator()
         {
-            Log.Info(PackageID.Rep, "Entered NonReportingMediator constructor");
+            Log.Info(PackageID.REPEDIT, "Entered NonReportingMediator constructor");
 
             m_SECMBManager = new SECMBManager(false);
             m_CFGManager = new CFGManager();
@@ -69,7 +72,7 @@ namespace REPEDIT
                                                 sGroupName,
                                                 m_SECMBManager.ActiveSECMB.UserDetails.FullQualifiedLoginName);
 
-            Log.Info(PackageID.Rep, "Left NonReportingMediator constructor");
+            Log.Info(PackageID.REPEDIT, "Left NonReportingMediator constructor");
 
         }
         #endregion
@@ -82,7 +85,7 @@ namespace REPEDIT
         /// <returns></returns>
         public bool NewSession(object storage)
         {
-            Log.Notice(PackageID.Rep, "Started");
+            Log.Notice(PackageID.REPEDIT, "Started");
             try
             {
                 m_Storage = storage as ReportStorage;
@@ -125,12 +128,12 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.Rep, "Failure", e);
+                Log.Error(PackageID.REPEDIT, "Failure", e);
 
                 return false;
             }
 
-            Log.Notice(PackageID.Rep, "Ended");
+            Log.Notice(PackageID.REPEDIT, "Ended");
 
             return true;
         }
@@ -141,7 +144,7 @@ namespace REPEDIT
         public void EndSession()
         {
 
-            Log.Notice(PackageID.Rep, "Started");
+            Log.Notice(PackageID.REPEDIT, "Started");
 
             #region Clean up
 
@@ -153,7 +156,7 @@ namespace REPEDIT
             }
 
             #endregion
-            Log.Notice(PackageID.Rep, "Ended");
+            Log.Notice(PackageID.REPEDIT, "Ended");
         }
 
         /// <summary>
@@ -161,7 +164,7 @@ namespace REPEDIT
         /// </summary>
         public void EnableEditorPrinting(object initData)
         {
-            Log.Info(PackageID.Rep, "Entered NonReportingMediator EnableEditorPrinting");
+            Log.Info(PackageID.REPEDIT, "Entered NonReportingMediator EnableEditorPrinting");
 
             //Init browser.
             m_Browser = Browser.Instance;
@@ -175,7 +178,7 @@ namespace REPEDIT
             // click, because Close removes only one subscription.
             m_Browser.EditorPrintingPressed += new Browser.EditorPrintingPressedHandler(m_Browser_EditorPrintingPressed);
 
-            Log.Info(PackageID.Rep, "Left NonReportingMediator EnableEditorPrinting");
+            Log.Info(PackageID.REPEDIT, "Left NonReportingMediator EnableEditorPrinting");
         }
 
         /// <summary>
@@ -220,7 +223,7 @@ namespace REPEDIT
         {
             // This must run before RegenerateReport, which casts m_ParentForm to ReportingForm and
             // uses the editor, template and recovery objects created here.
-            Log.Debug(PackageID.Rep, "EnableReportRegeneration started.");
+            Log.Debug(PackageID.REPEDIT, "EnableReportRegeneration started.");
 
             string loginName = m_SECMBManager.ActiveSECMB.UserDetails.LoginName;
             string groupName = m_SECMBManager.ActiveSECMB.UserDetails.GroupName;
@@ -280,17 +283,17 @@ namespace REPEDIT
 
             m_DigitalSignatureManager = new DigitalSignatureManager(m_SECMBManager, parentReportingForm);
 
-            Log.Debug(PackageID.Rep, "EnableReportRegeneration ended.");
+            Log.Debug(PackageID.REPEDIT, "EnableReportRegeneration ended.");
         }
 
         public void RegenerateReport()
         {
-            Log.Debug(PackageID.Rep, "RegenerateReport started.");
+            Log.Debug(PackageID.REPEDIT, "RegenerateReport started.");
 
             //Init report regeneration.
             if (m_ReportRegenerationManager == null)
             {
-                Log.Debug(PackageID.Rep, "RegenerateReport: Creating ReportRegenerationManager.");                
+                Log.Debug(PackageID.REPEDIT, "RegenerateReport: Creating ReportRegenerationManager.");                
 
                 // The manager is created once and reused on later calls. Objects from a later
                 // EnableReportRegeneration are not picked up until Close clears it.
@@ -313,14 +316,14 @@ namespace REPEDIT
                 m_ReportRegenerationManager.RegenerateReport(bIgnoreStudyLocked);
             }
 
-            Log.Debug(PackageID.Rep, "RegenerateReport ended.");
+            Log.Debug(PackageID.REPEDIT, "RegenerateReport ended.");
         }
 
         public bool LinkStudies(string sAccessionList, string sPID, string sIssuer, string sWorkitemId, out string sResultText)
         {
             // The PID and issuer are only logged. Linking works from the accession list and the
             // workitem only.
-            Log.Debug(PackageID.Rep, string.Format("LinkStudies sAccessionList({0}) sWorkitemId({1}) sPID({2}) sIssuer({3})", sAccessionList, sWorkitemId, sPID, sIssuer));
+            Log.Debug(PackageID.REPEDIT, string.Format("LinkStudies sAccessionList({0}) sWorkitemId({1}) sPID({2}) sIssuer({3})", sAccessionList, sWorkitemId, sPID, sIssuer));
 
 
             if (m_MultipleAccessionsManager != null)
@@ -330,7 +333,7 @@ namespace REPEDIT
                 return m_MultipleAccessionsManager.ExternalLinkStudies(sAccessionList, sWorkitemId, out sResultText);
             }
 
-            Log.Debug(PackageID.Rep, String.Format("m_MultipleAccessionsManager is NULL"));
+            Log.Debug(PackageID.REPEDIT, String.Format("m_MultipleAccessionsManager is NULL"));
 
             sResultText = LanguageSupport.Instance.GetMsgString(Messages.IDS_REP_LINK_STUDIES_FAILURE);
             return false;
@@ -338,7 +341,7 @@ namespace REPEDIT
 
         public bool UnlinkStudies(string sAccessionList, string sPID, string sIssuer, string sWorkitemId, out string sResultText)
         {
-            Log.Debug(PackageID.Rep, string.Format("UnlinkStudies sAccessionList({0}) sWorkitemId({1}) sPID({2}) sIssuer({3})", sAccessionList, sWorkitemId, sPID, sIssuer));
+            Log.Debug(PackageID.REPEDIT, string.Format("UnlinkStudies sAccessionList({0}) sWorkitemId({1}) sPID({2}) sIssuer({3})", sAccessionList, sWorkitemId, sPID, sIssuer));
 
 
             if (m_MultipleAccessionsManager != null)
@@ -352,7 +355,7 @@ namespace REPEDIT
                 }
                 catch
                 {
-                    Log.Debug(PackageID.Rep, "Failed to extract the accession of the primary study.");
+                    Log.Debug(PackageID.REPEDIT, "Failed to extract the accession of the primary study.");
 
                     sResultText = LanguageSupport.Instance.GetMsgString(Messages.IDS_REP_UNLINK_STUDIES_FAILURE);
                     return false;
@@ -367,13 +370,13 @@ namespace REPEDIT
                     return m_MultipleAccessionsManager.ExternalUnlinkStudies(sAccessionList, sWorkitemId, out sResultText);
                 }
 
-                Log.Debug(PackageID.Rep, string.Format("Try to unlink the primary study [acc: {0}] - Ignoring the unlink", sPrimaryStudyAccession));
+                Log.Debug(PackageID.REPEDIT, string.Format("Try to unlink the primary study [acc: {0}] - Ignoring the unlink", sPrimaryStudyAccession));
 
                 sResultText = LanguageSupport.Instance.GetMsgString(Messages.IDS_REP_UNLINK_PRIMARY_STUDY);
                 return false;
             }
 
-            Log.Debug(PackageID.Rep, String.Format("m_MultipleAccessionsManager is NULL"));
+            Log.Debug(PackageID.REPEDIT, String.Format("m_MultipleAccessionsManager is NULL"));
 
             sResultText = LanguageSupport.Instance.GetMsgString(Messages.IDS_REP_UNLINK_STUDIES_FAILURE);
             return false;
@@ -387,7 +390,7 @@ namespace REPEDIT
         /// <param name="e"></param>
         private void m_Browser_EditorPrintingPressed(bool bQuickPrinting, Form browserParentForm, RawData data)
         {
-            Log.Info(PackageID.Rep, "Entered NonReportingMediator EditorPrintingPressed");
+            Log.Info(PackageID.REPEDIT, "Entered NonReportingMediator EditorPrintingPressed");
 
             // The dialog is created lazily on the first print and reused for later prints.
             InitPrintPreviewDialog();
@@ -410,7 +413,7 @@ namespace REPEDIT
         /// </summary>
         private void InitPrintPreviewDialog()
         {
-            Log.Info(PackageID.Rep, "Entered NonReportingMediator InitPrintPreviewDialog");
+            Log.Info(PackageID.REPEDIT, "Entered NonReportingMediator InitPrintPreviewDialog");
 
             if (m_reportPrintPreviewDialog == null)
             {
@@ -440,7 +443,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.Rep, string.Format("CreateUPObject: Failed creating object using path '{0}'.", sUPPath), e);
+                Log.Error(PackageID.REPEDIT, string.Format("CreateUPObject: Failed creating object using path '{0}'.", sUPPath), e);
             }
 
             return result;

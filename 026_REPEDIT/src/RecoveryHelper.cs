@@ -27,7 +27,7 @@ namespace REPEDIT
         private UI_IUI m_UI = null;
         private string m_userId = null;
         private SpoolTransaction m_spoolTransaction = null;
-        private EditorMode m_editorMode = EditorMode.NONE;
+        private EditorMode m_editorMode = EditorMode.NoReport;
         private string m_studyInstanceUID = string.Empty;
         private string m_accessionNumber = string.Empty;
         private bool m_bRecoverOnStopRecording = true;
@@ -104,7 +104,7 @@ namespace REPEDIT
            
             // write on confirm configuration
             m_bWriteOnConfirm = Convert.ToBoolean(hive.get_DefaultIntValue("reports\\editor\\recovery\\write_on_confirm", 1));            
-            Log.Debug(PackageLog.REPEDIT, string.Format(
+            Log.Debug(PackageID.REPEDIT, string.Format(
                 "RecoveryHelper m_bRecoverOnStopRecording={0}, m_WriteOnStopRecordingInterval={1}, m_bWriteOnConfirm={2}",
                 m_bRecoverOnStopRecording.ToString(),
                 m_WriteOnStopRecordingInterval.ToString(),
@@ -146,7 +146,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Warning(PackageLog.REPEDIT, "GetLinkedStudiesUIDs did not succeeded, Exception is: ", e);
+                Log.Warning(PackageID.REPEDIT, "GetLinkedStudiesUIDs did not succeeded, Exception is: ", e);
                 return null;
             }
         }
@@ -160,14 +160,14 @@ namespace REPEDIT
 
         public void WriteRecoveryOnLinkedStudiesChanged(EditorMode mode, DocumentManagerBase documentManager, List<string> sStudyInstanceUIDsForRemoval)
         {
-            Log.Debug(PackageLog.REPEDIT, "WriteRecoveryOnLinkedStudiesChanged entered");
+            Log.Debug(PackageID.REPEDIT, "WriteRecoveryOnLinkedStudiesChanged entered");
 
             // remove removed linked study recovery
             Spooler.Instance.RemoveLinkedStudiesRecovery( sStudyInstanceUIDsForRemoval );
 
             WriteRecovery(mode, documentManager, m_context.CurrentStatus, GetPrimaryStudy(), GetLinkedStudiesUIDs());
 
-            Log.Debug(PackageLog.REPEDIT, "WriteRecoveryOnLinkedStudiesChanged exit");
+            Log.Debug(PackageID.REPEDIT, "WriteRecoveryOnLinkedStudiesChanged exit");
         }
 
         public void HandleRecoveryOnConfirm(EditorMode mode, DocumentManagerBase documentManager)
@@ -181,23 +181,23 @@ namespace REPEDIT
 
         public void WriteRecoveryOnConfirm(EditorMode mode, DocumentManagerBase documentManager)
         {
-            Log.Debug(PackageLog.REPEDIT, "WriteRecoveryOnConfirm entered");
+            Log.Debug(PackageID.REPEDIT, "WriteRecoveryOnConfirm entered");
 
             if (ShouldWriteOnConfirm)
             {
-                Log.Debug(PackageLog.REPEDIT, "WriteRecoveryOnConfirm writing recovery");
+                Log.Debug(PackageID.REPEDIT, "WriteRecoveryOnConfirm writing recovery");
                 WriteRecovery(mode, documentManager, m_context.CurrentStatus, GetPrimaryStudy(), GetLinkedStudiesUIDs(), true);
             }
-            Log.Debug(PackageLog.REPEDIT, "WriteRecoveryOnConfirm exit");
+            Log.Debug(PackageID.REPEDIT, "WriteRecoveryOnConfirm exit");
         }
 
         public void WriteRecoveryOnTimer(EditorMode mode, DocumentManagerBase documentManager)
         {
-            Log.Debug(PackageLog.REPEDIT, "WriteRecoveryOnTimer entered");
+            Log.Debug(PackageID.REPEDIT, "WriteRecoveryOnTimer entered");
 
             if (m_bDisableWriteRecovery)
             {
-                Log.Debug(PackageLog.REPEDIT, "WriteRecoveryOnTimer recovery disabled.");
+                Log.Debug(PackageID.REPEDIT, "WriteRecoveryOnTimer recovery disabled.");
                 return;
             }
 
@@ -214,10 +214,10 @@ namespace REPEDIT
             }
             catch (System.Exception e)
             {
-                Log.Error(PackageLog.REPEDIT, "WriteRecoveryOnTimer failed.", e);
+                Log.Error(PackageID.REPEDIT, "WriteRecoveryOnTimer failed.", e);
             }
 
-            Log.Debug(PackageLog.REPEDIT, "WriteRecoveryOnTimer exit");
+            Log.Debug(PackageID.REPEDIT, "WriteRecoveryOnTimer exit");
         }
         private Boolean ShouldWriteRecoveryOnStopRecording
         {
@@ -259,7 +259,7 @@ namespace REPEDIT
 
         public void WriteRecoveryOnStopRecording(EditorMode mode, DocumentManagerBase documentManager)
         {
-            Log.Debug(PackageLog.REPEDIT, "WriteRecoveryOnStopRecording entered");
+            Log.Debug(PackageID.REPEDIT, "WriteRecoveryOnStopRecording entered");
 
             // check the interval, to avoid writing too many times while dictating
             if (ShouldWriteRecoveryOnStopRecording)
@@ -267,7 +267,7 @@ namespace REPEDIT
                 ThreadPool.QueueUserWorkItem(T_WriteRecovery, new WriteRecoveryOnStopRecordingParams(mode, documentManager, m_context.CurrentStatus, false, GetPrimaryStudy(), GetLinkedStudiesUIDs()));   
             }
 
-            Log.Debug(PackageLog.REPEDIT, "WriteRecoveryOnStopRecording exit");
+            Log.Debug(PackageID.REPEDIT, "WriteRecoveryOnStopRecording exit");
         }
 
         // called async for writing recovery on stop recording
@@ -298,7 +298,7 @@ namespace REPEDIT
                         }
                         catch (System.Exception e)
                         {
-                            Log.Error(PackageLog.REPEDIT, "T_WriteRecoveryOnStopRecording failed.", e);
+                            Log.Error(PackageID.REPEDIT, "T_WriteRecoveryOnStopRecording failed.", e);
                         }
                         finally
                         {
@@ -307,7 +307,7 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Log.Notice(PackageLog.REPEDIT, "T_WriteRecoveryOnStopRecording cannot write recovery failed to enter critical section while recording.");
+                        Log.Notice(PackageID.REPEDIT, "T_WriteRecoveryOnStopRecording cannot write recovery failed to enter critical section while recording.");
                     }
                 }
             }
@@ -338,10 +338,10 @@ namespace REPEDIT
         /// </summary>
         private bool WriteRecovery(EditorMode mode, DocumentManagerBase documentManager, string status, IOD_MsgWrapper primaryStudyIOD, List<string> linkedStudiesUIDs, bool bWriteRecoveryOnConfirm)
         {
-            Log.Debug(PackageLog.REPEDIT, "WriteRecovery started");
+            Log.Debug(PackageID.REPEDIT, "WriteRecovery started");
 
             //Don't write recovery if dictating
-            if (RepContext.Instance.dictationState == DictationState.STOPPED)
+            if (RepContext.Instance.dictationState == DictationState.Idle)
             {
                 try
                 {
@@ -366,21 +366,21 @@ namespace REPEDIT
                         primaryStudyIOD,
                         linkedStudiesUIDs);
 
-                    Log.Debug(PackageLog.REPEDIT, "write_recovery after WriteRecovery");
+                    Log.Debug(PackageID.REPEDIT, "write_recovery after WriteRecovery");
                 }
                 catch (System.Exception e)
                 {
-                    Log.Error(PackageLog.REPEDIT, "WriteRecovery failed.", e);
+                    Log.Error(PackageID.REPEDIT, "WriteRecovery failed.", e);
                     return false;
                 }
             }
             else
             {
-                Log.Debug(PackageLog.REPEDIT, string.Format("WriteRecovery will not be performed, dictatation state is {0}.", RepContext.Instance.dictationState));
+                Log.Debug(PackageID.REPEDIT, string.Format("WriteRecovery will not be performed, dictatation state is {0}.", RepContext.Instance.dictationState));
                 return false;
             }
 
-            Log.Debug(PackageLog.REPEDIT, "WriteRecovery ended");
+            Log.Debug(PackageID.REPEDIT, "WriteRecovery ended");
             return true;
         }
 
@@ -426,7 +426,7 @@ namespace REPEDIT
                     case enRecoveryFrom.SPOOL:
                         return m_editorMode;
                     default:
-                        return EditorMode.NONE;
+                        return EditorMode.NoReport;
                 }
             }
         }
@@ -447,7 +447,7 @@ namespace REPEDIT
 
         public bool NewSession(string recoveryFileName)
         {
-            Log.Debug(PackageLog.REPEDIT, "NewSession() started.");
+            Log.Debug(PackageID.REPEDIT, "NewSession() started.");
 
             // This guards against re-entry. A second call made while one is still running gets
             // false, which the caller treats as "do not start the workflow".
@@ -487,7 +487,7 @@ namespace REPEDIT
                     m_accessionNumber = report.GetTag("ACCESSION_NUMBER");
                     string tamarWorkItemId = report.GetTag("TAMAR_WORKITEM_ID");
 
-                    Log.Debug(PackageLog.REPEDIT, string.Format("NewSession() SIUID({0}) ACC#({1})", m_studyInstanceUID, m_accessionNumber));
+                    Log.Debug(PackageID.REPEDIT, string.Format("NewSession() SIUID({0}) ACC#({1})", m_studyInstanceUID, m_accessionNumber));
 
 		            // Get a linked recovery meta data to check if it exists even before we lock the transaction
                     LinkedRecoveryMetaData linkedMetaData;
@@ -505,7 +505,7 @@ namespace REPEDIT
                         String patients_name = report.GetTag("PATIENTS_NAME");
                         String patient_id = report.GetTag("PATIENT_ID");
                         show_error_message("IDS_REP_PROCESSING_TRANSACTION", new object[] { m_accessionNumber, patient_id, patients_name });
-                        Log.Debug(PackageLog.REPEDIT, "NewSession() exit lock failed");
+                        Log.Debug(PackageID.REPEDIT, "NewSession() exit lock failed");
                         return false;
                     }
                     
@@ -515,7 +515,7 @@ namespace REPEDIT
                     bool bIsProcessing = Workflow.Workflow.Instance.HasProgressIndicator(m_context.CurrentStatus);
                     bool bHasRecoveryFile = Spooler.Instance.HasRecovery(m_studyInstanceUID, m_userId, RecoveryFileName);
                     bHasSpoolTransaction = (m_spoolTransaction != null);
-                    Log.Debug(PackageLog.REPEDIT, string.Format(
+                    Log.Debug(PackageID.REPEDIT, string.Format(
                         "NewSession() bHasReport({0}) bIsProcessing({1}) bHasRecoveryFile({2}) bHasSpoolTransaction({3}) bPending({4})",
                         bHasReport, bIsProcessing, bHasRecoveryFile, bHasSpoolTransaction, bPending));
 
@@ -531,7 +531,7 @@ namespace REPEDIT
                         // paths.
                         if (m_recoveryMetaData == null)
                         {
-                            Log.Error(PackageLog.REPEDIT, string.Format("NewSession() failed to ReadRecovery SIUID({0}) ACC#({1})", m_studyInstanceUID, m_accessionNumber));
+                            Log.Error(PackageID.REPEDIT, string.Format("NewSession() failed to ReadRecovery SIUID({0}) ACC#({1})", m_studyInstanceUID, m_accessionNumber));
                             bHasRecoveryFile = false;
                         }
                     }
@@ -543,14 +543,14 @@ namespace REPEDIT
                         // together with a status revert.
                         if (bPending)
                         {
-                            Log.Debug(PackageLog.REPEDIT, "ReadRecovery() - during grace period.");
+                            Log.Debug(PackageID.REPEDIT, "ReadRecovery() - during grace period.");
                             m_recoveryMetaData = Spooler.Instance.ReadRecovery(m_studyInstanceUID, m_recoveryFileName);
                             bPending = false;
                             bIsProcessing = true;
 
                             if (m_recoveryMetaData == null)
                             {
-                                Log.Error(PackageLog.REPEDIT, string.Format("NewSession() failed to ReadRecovery SIUID({0}) ACC#({1})", m_studyInstanceUID, m_accessionNumber));
+                                Log.Error(PackageID.REPEDIT, string.Format("NewSession() failed to ReadRecovery SIUID({0}) ACC#({1})", m_studyInstanceUID, m_accessionNumber));
                                 bHasRecoveryFile = false;
                             }
                         }
@@ -585,12 +585,12 @@ namespace REPEDIT
                         {
                             switch (m_recoveryMetaData.EditorType)
                             {
-                                case EditorMode.REPORTING: bStartWorkflow = recover_from_recovery_file_or_new(); break;
-                                case EditorMode.EDIT: bStartWorkflow = recover_from_recovery_file_or_edit(); break;
-                                case EditorMode.APPEND: bStartWorkflow = recover_from_recovery_file_or_append(); break;
+                                case EditorMode.CreateNewReport: bStartWorkflow = recover_from_recovery_file_or_new(); break;
+                                case EditorMode.EditReport: bStartWorkflow = recover_from_recovery_file_or_edit(); break;
+                                case EditorMode.AppendReport: bStartWorkflow = recover_from_recovery_file_or_append(); break;
                                 // An unknown editor type cancels the session instead of showing a
                                 // dialog.
-                                case EditorMode.NONE: bStartWorkflow = false; break;
+                                case EditorMode.NoReport: bStartWorkflow = false; break;
                             }
                         }
                     }
@@ -607,10 +607,10 @@ namespace REPEDIT
                         m_editorMode = get_original_init_mode();
                         switch (m_editorMode)
                         {
-                            case EditorMode.REPORTING: bStartWorkflow = recover_from_spool_or_new(); break;
-                            case EditorMode.EDIT: bStartWorkflow = recover_from_spool_or_edit(); break;
-                            case EditorMode.APPEND: bStartWorkflow = recover_from_spool_or_append(); break;
-                            case EditorMode.NONE: bStartWorkflow = false; break;
+                            case EditorMode.CreateNewReport: bStartWorkflow = recover_from_spool_or_new(); break;
+                            case EditorMode.EditReport: bStartWorkflow = recover_from_spool_or_edit(); break;
+                            case EditorMode.AppendReport: bStartWorkflow = recover_from_spool_or_append(); break;
+                            case EditorMode.NoReport: bStartWorkflow = false; break;
                         }
                     }
                     else if (!bHasReport && bIsProcessing && !bHasRecoveryFile && !bHasSpoolTransaction)
@@ -631,10 +631,10 @@ namespace REPEDIT
                         {
                             switch (m_recoveryMetaData.EditorType)
                             {
-                                case EditorMode.REPORTING: bStartWorkflow = recover_and_revert_or_new(); break;
-                                case EditorMode.EDIT: bStartWorkflow = recover_and_revert_or_edit(); break;
-                                case EditorMode.APPEND: bStartWorkflow = recover_and_revert_or_append(); break;
-                                case EditorMode.NONE: bStartWorkflow = false; break;
+                                case EditorMode.CreateNewReport: bStartWorkflow = recover_and_revert_or_new(); break;
+                                case EditorMode.EditReport: bStartWorkflow = recover_and_revert_or_edit(); break;
+                                case EditorMode.AppendReport: bStartWorkflow = recover_and_revert_or_append(); break;
+                                case EditorMode.NoReport: bStartWorkflow = false; break;
                             }
                         }
                     }
@@ -652,12 +652,12 @@ namespace REPEDIT
                         new_session_cleanup(bHasSpoolTransaction);
                     }
 
-                    Log.Notice(PackageLog.REPEDIT, string.Format("NewSession() bStartWorkflow({0})", bStartWorkflow));
+                    Log.Notice(PackageID.REPEDIT, string.Format("NewSession() bStartWorkflow({0})", bStartWorkflow));
                     return bStartWorkflow;
                 }
                 catch (System.Exception e)
                 {
-                    Log.Error(PackageLog.REPEDIT, "NewSession() error", e);
+                    Log.Error(PackageID.REPEDIT, "NewSession() error", e);
 
                     // in case of an exception start a new session
                     new_session_cleanup(bHasSpoolTransaction);
@@ -695,14 +695,14 @@ namespace REPEDIT
             }
             catch (System.Exception e)
             {
-                Log.Error(PackageLog.REPEDIT, "new_session_cleanup failed!", e);
+                Log.Error(PackageID.REPEDIT, "new_session_cleanup failed!", e);
                 // ignore
             }
         }
 
         public void Dismiss()
         {
-            Log.Debug(PackageLog.REPEDIT, "Dismiss() started.");
+            Log.Debug(PackageID.REPEDIT, "Dismiss() started.");
 
             try
             {
@@ -711,12 +711,12 @@ namespace REPEDIT
                     // dispose if message wrapper contains data
                     m_recoveryMetaData.Data.Dispose();
                     m_recoveryMetaData = null;
-                    Log.Debug(PackageLog.REPEDIT, "Dismiss() recovery data disposed");
+                    Log.Debug(PackageID.REPEDIT, "Dismiss() recovery data disposed");
                 }
             }
             catch (System.Exception e)
             {
-                Log.Error(PackageLog.REPEDIT, "Dismiss() failed to dispose recovery data!", e);
+                Log.Error(PackageID.REPEDIT, "Dismiss() failed to dispose recovery data!", e);
                 // ignore
             }
             
@@ -724,14 +724,14 @@ namespace REPEDIT
             {
                 if (m_spoolTransaction != null)
                 {
-                    Log.Debug(PackageLog.REPEDIT, "Dismiss() before UnlockTransaction");
+                    Log.Debug(PackageID.REPEDIT, "Dismiss() before UnlockTransaction");
                     Spooler.Instance.UnlockTransaction(m_spoolTransaction);
-                    Log.Debug(PackageLog.REPEDIT, "Dismiss() after UnlockTransaction");
+                    Log.Debug(PackageID.REPEDIT, "Dismiss() after UnlockTransaction");
                 }
             }
             catch (System.Exception e)
             {
-                Log.Error(PackageLog.REPEDIT, "Dismiss() failed to unlock transaction!", e);
+                Log.Error(PackageID.REPEDIT, "Dismiss() failed to unlock transaction!", e);
                 // ignore
             }
 
@@ -745,11 +745,11 @@ namespace REPEDIT
                 try
                 {
                     m_sessionContext.UndoRevertToOriginalStatus();
-                    Log.Debug(PackageLog.REPEDIT, "Dismiss() after UndoRevertToOriginalStatus");
+                    Log.Debug(PackageID.REPEDIT, "Dismiss() after UndoRevertToOriginalStatus");
                 }
                 catch (System.Exception e)
                 {
-                    Log.Error(PackageLog.REPEDIT, "Dismiss()  failed.", e);
+                    Log.Error(PackageID.REPEDIT, "Dismiss()  failed.", e);
                     // ignore
                 }
             }
@@ -758,11 +758,11 @@ namespace REPEDIT
                 try
                 {
                     Spooler.Instance.RemoveRecovery(m_studyInstanceUID, GetLinkedStudiesUIDs());
-                    Log.Debug(PackageLog.REPEDIT, "Dismiss() after RemoveRecovery");
+                    Log.Debug(PackageID.REPEDIT, "Dismiss() after RemoveRecovery");
                 }
                 catch (System.Exception e)
                 {
-                    Log.Error(PackageLog.REPEDIT, "Dismiss() failed to remove recovery files", e);
+                    Log.Error(PackageID.REPEDIT, "Dismiss() failed to remove recovery files", e);
                     // ignore
                 }
             }
@@ -772,12 +772,12 @@ namespace REPEDIT
             {
                 m_WriteRecoveryTimer.Enabled = false;
             }
-            Log.Debug(PackageLog.REPEDIT, "Dismiss() ended.");
+            Log.Debug(PackageID.REPEDIT, "Dismiss() ended.");
         }
 
         public void Confirm()
         {
-            Log.Debug(PackageLog.REPEDIT, "Confirm() started.");
+            Log.Debug(PackageID.REPEDIT, "Confirm() started.");
 
             try
             {
@@ -790,7 +790,7 @@ namespace REPEDIT
             }
             catch (System.Exception e)
             {
-                Log.Error(PackageLog.REPEDIT, "Confirm() failed to dispose recovery data!", e);
+                Log.Error(PackageID.REPEDIT, "Confirm() failed to dispose recovery data!", e);
                 // ignore
             }
 
@@ -799,13 +799,13 @@ namespace REPEDIT
                 // remove transction (in grace period for example)
                 if (m_enRecoveryFrom == enRecoveryFrom.SPOOL && Spooler.Instance.IsTransactionInError(m_spoolTransaction))
                 {
-                    Log.Debug(PackageLog.REPEDIT, "Confirm() before remove transaction");
+                    Log.Debug(PackageID.REPEDIT, "Confirm() before remove transaction");
                     Spooler.Instance.RemoveTransaction(m_spoolTransaction, Spooler.RemoveTransactionOptions.FORCE_IF_IN_ERROR);
                 }
             }
             catch (System.Exception e)
             {
-                Log.Error(PackageLog.REPEDIT, "Dismiss() failed to remove transaction", e);
+                Log.Error(PackageID.REPEDIT, "Dismiss() failed to remove transaction", e);
                 // ignore
             }
 
@@ -813,7 +813,7 @@ namespace REPEDIT
             {
                 m_WriteRecoveryTimer.Enabled = false;
             }
-            Log.Debug(PackageLog.REPEDIT, "Confirm() ended.");
+            Log.Debug(PackageID.REPEDIT, "Confirm() ended.");
         }
 
         private void show_error_message(string errorId)
@@ -836,7 +836,7 @@ namespace REPEDIT
 
         private EditorMode get_original_init_mode()
         {
-            EditorMode mode = EditorMode.NONE;
+            EditorMode mode = EditorMode.NoReport;
             
             try
             {
@@ -847,13 +847,13 @@ namespace REPEDIT
             }
             catch (System.Exception e)
             {
-                Log.Error(PackageLog.REPEDIT, "get_original_init_mode failed.", e);
+                Log.Error(PackageID.REPEDIT, "get_original_init_mode failed.", e);
                 show_error_message("IDS_REP_FAILED_TO_READ_RECOVERY_FILE");
 
-                return EditorMode.NONE;
+                return EditorMode.NoReport;
             }
 
-            Log.Debug(PackageLog.REPEDIT, string.Format("get_original_init_mode returned {0}", mode.ToString()));
+            Log.Debug(PackageID.REPEDIT, string.Format("get_original_init_mode returned {0}", mode.ToString()));
             return mode;
         }
 
@@ -872,14 +872,14 @@ namespace REPEDIT
 
         private bool linked_cancel_or_new(LinkedRecoveryMetaData linkedMetaData, bool bIsProcessing)
         {
-            Log.Debug(PackageLog.REPEDIT, "linked_cancel_or_new started");
+            Log.Debug(PackageID.REPEDIT, "linked_cancel_or_new started");
 
             m_recoveryDialog.LinkedCancelOrNew(linkedMetaData);
             if (m_recoveryDialog.RecoveryMode == enRecoveryMode.New)
             {
                 /* we send signal to listening object from the editor basic and linked recoveries removal manager.
                    the existing linked recoveries will be removed upon study change or editing confirmation. */
-                Log.Debug(PackageLog.REPEDIT, "linked_cancel_or_new ended (new)");
+                Log.Debug(PackageID.REPEDIT, "linked_cancel_or_new ended (new)");
                 this.m_bIsRecoveryNew = true;
                 // This flag stays set until RemoveLinkedRecovery is called, which signals that the
                 // old linked recovery still has to be removed.
@@ -888,101 +888,101 @@ namespace REPEDIT
                 // the session does not start, even though New was chosen.
                 if (bIsProcessing && !revert_to_original_status())
                 {
-                    Log.Error(PackageLog.REPEDIT, "linked_cancel_or_new- new failed cannot revert to original status");
+                    Log.Error(PackageID.REPEDIT, "linked_cancel_or_new- new failed cannot revert to original status");
                     return false;
                 }
 
                 return true;
             }
 
-            Log.Debug(PackageLog.REPEDIT, "linked_cancel_or_new ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "linked_cancel_or_new ended (cancel)");
             return false;
         }
 
         private bool recover_from_recovery_file_or_new()
         {
-            Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_new started");
+            Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_new started");
 
 			// The dialog sets RecoveryMode. Any result other than Recover or New counts as cancel.
 			m_recoveryDialog.RecoverFromRecoveryFileOrNew();
 			if (m_recoveryDialog.RecoveryMode == enRecoveryMode.Recover)
 			{
 				this.m_enRecoveryFrom = enRecoveryFrom.FILE;
-                Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_new ended (recover)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_new ended (recover)");
                 return true;
 			}
 			else if (m_recoveryDialog.RecoveryMode == enRecoveryMode.New)
 			{
 				this.m_bIsRecoveryNew = true;
-                Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_new ended (new)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_new ended (new)");
                 return true;
 			}
 
-            Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_new ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_new ended (cancel)");
             return false;
         }
 
         private bool recover_from_recovery_file_or_edit()
         {
-            Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_edit started");
+            Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_edit started");
 
 			m_recoveryDialog.RecoverFromRecoveryFileOrEdit();
 			if (m_recoveryDialog.RecoveryMode == enRecoveryMode.Recover)
 			{
 				this.m_enRecoveryFrom = enRecoveryFrom.FILE;
-                Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_edit ended (recover)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_edit ended (recover)");
                 return true;
 			}
 			else if (m_recoveryDialog.RecoveryMode == enRecoveryMode.New)
 			{
 				this.m_bIsRecoveryNew = true;
-                Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_edit ended (new)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_edit ended (new)");
                 return true;
 			}
 
-            Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_edit ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_edit ended (cancel)");
             return false;
         }
 
         private bool recover_from_recovery_file_or_append()
         {
-            Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_append started");
+            Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_append started");
 
 			m_recoveryDialog.RecoverFromRecoveryFileOrAppend();
 			if (m_recoveryDialog.RecoveryMode == enRecoveryMode.Recover)
 			{
 				this.m_enRecoveryFrom = enRecoveryFrom.FILE;
-                Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_append ended (recover)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_append ended (recover)");
                 return true;
 			}
 			else if (m_recoveryDialog.RecoveryMode == enRecoveryMode.New)
 			{
 				this.m_bIsRecoveryNew = true;
-                Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_append ended (new)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_append ended (new)");
                 return true;
 			}
 
-            Log.Debug(PackageLog.REPEDIT, "recover_from_recovery_file_or_append ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "recover_from_recovery_file_or_append ended (cancel)");
             return false;
         }
 
         private bool revert_to_original_status()
         {
-            Log.Debug(PackageLog.REPEDIT, "revert_to_original_status started");
+            Log.Debug(PackageID.REPEDIT, "revert_to_original_status started");
 
             try
             {
                 m_sessionContext.RevertToOriginalStatus();
-                Log.Debug(PackageLog.REPEDIT, "revert_to_original_status after RevertToOriginalStatus");
+                Log.Debug(PackageID.REPEDIT, "revert_to_original_status after RevertToOriginalStatus");
             }
             catch (System.Exception e)
             {
-                Log.Error(PackageLog.REPEDIT, "revert_to_original_status failed.", e);
+                Log.Error(PackageID.REPEDIT, "revert_to_original_status failed.", e);
                 show_error_message("IDS_REP_FAILED_TO_RESET_STUDY");
                 return false;
             }
 
-            Log.Debug(PackageLog.REPEDIT, "revert_to_original_status ended");
+            Log.Debug(PackageID.REPEDIT, "revert_to_original_status ended");
             
             // the status was reverted
             m_bStatusReverted = true;
@@ -992,7 +992,7 @@ namespace REPEDIT
 
         private bool recover_from_spool_or_new()
         {
-            Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_new started");
+            Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_new started");
 
 			// This uses the same dialog as the file path. It differs only in reverting the status
 			// first and marking the source as SPOOL.
@@ -1002,10 +1002,10 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_enRecoveryFrom = enRecoveryFrom.SPOOL;
-                    Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_new ended (recover)");
+                    Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_new ended (recover)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_new ended (recover - revert failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_new ended (recover - revert failed)");
 				return false;
 			}
 			else if (m_recoveryDialog.RecoveryMode == enRecoveryMode.New)
@@ -1013,20 +1013,20 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_bIsRecoveryNew = true;
-                    Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_new ended (new)");
+                    Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_new ended (new)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_new ended (new - revert failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_new ended (new - revert failed)");
                 return false;
 			}
 
-            Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_new ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_new ended (cancel)");
             return false;
         }
 
         private bool recover_from_spool_or_edit()
         {
-            Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_edit started");
+            Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_edit started");
 
 			m_recoveryDialog.RecoverFromRecoveryFileOrEdit();
 			if (m_recoveryDialog.RecoveryMode == enRecoveryMode.Recover)
@@ -1034,10 +1034,10 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_enRecoveryFrom = enRecoveryFrom.SPOOL;
-                    Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_edit ended (recover)");
+                    Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_edit ended (recover)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_edit ended (recover - revert failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_edit ended (recover - revert failed)");
                 return false;
 			}
 			else if (m_recoveryDialog.RecoveryMode == enRecoveryMode.New)
@@ -1045,20 +1045,20 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_bIsRecoveryNew = true;
-                    Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_edit ended (new)");
+                    Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_edit ended (new)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_edit ended (new - revert failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_edit ended (new - revert failed)");
                 return false;
 			}
 
-            Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_edit ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_edit ended (cancel)");
             return false;
         }
 
         private bool recover_from_spool_or_append()
         {
-            Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_append started");
+            Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_append started");
 
 			m_recoveryDialog.RecoverFromRecoveryFileOrAppend();
 			if (m_recoveryDialog.RecoveryMode == enRecoveryMode.Recover)
@@ -1066,10 +1066,10 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_enRecoveryFrom = enRecoveryFrom.SPOOL;
-                    Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_append ended (recover)");
+                    Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_append ended (recover)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_append ended (recover - revert failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_append ended (recover - revert failed)");
                 return false;
 			}
 			else if (m_recoveryDialog.RecoveryMode == enRecoveryMode.New)
@@ -1077,20 +1077,20 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_bIsRecoveryNew = true;
-                    Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_append ended (new)");
+                    Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_append ended (new)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_append ended (new - revert failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_append ended (new - revert failed)");
                 return false;
 			}
 
-            Log.Debug(PackageLog.REPEDIT, "recover_from_spool_or_append ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "recover_from_spool_or_append ended (cancel)");
             return false;
         }
 
         private bool recover_state()
         {
-            Log.Debug(PackageLog.REPEDIT, "recover_state started");
+            Log.Debug(PackageID.REPEDIT, "recover_state started");
 
             // Choosing Recover here only reverts the status. The recovery source stays NONE, so
             // IsRecoverySession stays false.
@@ -1099,20 +1099,20 @@ namespace REPEDIT
             {
                 if (revert_to_original_status())
                 {
-                    Log.Debug(PackageLog.REPEDIT, "recover_state ended (recover)");
+                    Log.Debug(PackageID.REPEDIT, "recover_state ended (recover)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_state ended (recover failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_state ended (recover failed)");
                 return false;
             }
 
-            Log.Debug(PackageLog.REPEDIT, "recover_state ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "recover_state ended (cancel)");
             return false;
         }
 
         private bool recover_from_db()
         {
-            Log.Debug(PackageLog.REPEDIT, "recover_from_db started");
+            Log.Debug(PackageID.REPEDIT, "recover_from_db started");
 
             // As in recover_state, a successful recover only reverts the status and does not set a
             // recovery source.
@@ -1121,20 +1121,20 @@ namespace REPEDIT
             {
                 if (revert_to_original_status())
                 {
-                    Log.Debug(PackageLog.REPEDIT, "recover_from_db ended (recover)");
+                    Log.Debug(PackageID.REPEDIT, "recover_from_db ended (recover)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_from_db ended (recover failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_from_db ended (recover failed)");
                 return false;
             }
 
-            Log.Debug(PackageLog.REPEDIT, "recover_from_db ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "recover_from_db ended (cancel)");
             return false;
         }
 
         private bool recover_and_revert_or_new()
         {
-            Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_new started");
+            Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_new started");
 
 			m_recoveryDialog.RecoverFromRecoveryFileOrNew();
 			if (m_recoveryDialog.RecoveryMode == enRecoveryMode.Recover)
@@ -1142,10 +1142,10 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_enRecoveryFrom = enRecoveryFrom.FILE;
-                    Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_new ended (recover)");
+                    Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_new ended (recover)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_new ended (recover - revert failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_new ended (recover - revert failed)");
                 return false;
 			}
 			else if (m_recoveryDialog.RecoveryMode == enRecoveryMode.New)
@@ -1153,20 +1153,20 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_bIsRecoveryNew = true;
-                    Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_new ended (new)");
+                    Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_new ended (new)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_new ended (new - revert failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_new ended (new - revert failed)");
                 return false;
 			}
 
-            Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_new ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_new ended (cancel)");
             return false;
         }
 
         private bool recover_and_revert_or_edit()
         {
-            Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_edit started");
+            Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_edit started");
 
 			m_recoveryDialog.RecoverFromRecoveryFileOrEdit();
 			if (m_recoveryDialog.RecoveryMode == enRecoveryMode.Recover)
@@ -1174,10 +1174,10 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_enRecoveryFrom = enRecoveryFrom.FILE;
-                    Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_edit ended (recover)");
+                    Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_edit ended (recover)");
 				    return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_edit ended (recover failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_edit ended (recover failed)");
                 return false;
 			}
 			else if (m_recoveryDialog.RecoveryMode == enRecoveryMode.New)
@@ -1185,19 +1185,19 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_bIsRecoveryNew = true;
-                    Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_edit ended (new)");
+                    Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_edit ended (new)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_edit ended (new failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_edit ended (new failed)");
                 return false;
 			}
-            Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_edit ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_edit ended (cancel)");
             return false;
         }
 
         private bool recover_and_revert_or_append()
         {
-            Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_append started");
+            Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_append started");
 
 			m_recoveryDialog.RecoverFromRecoveryFileOrAppend();
 			if (m_recoveryDialog.RecoveryMode == enRecoveryMode.Recover)
@@ -1205,10 +1205,10 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_enRecoveryFrom = enRecoveryFrom.FILE;
-                    Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_append ended (recover)");
+                    Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_append ended (recover)");
 				    return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_append ended (recover failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_append ended (recover failed)");
                 return false;
 			}
 			else if (m_recoveryDialog.RecoveryMode == enRecoveryMode.New)
@@ -1216,20 +1216,20 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
 				    this.m_bIsRecoveryNew = true;
-                    Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_append ended (new)");
+                    Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_append ended (new)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_append ended (new failed)");
+                Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_append ended (new failed)");
                 return false;
 			}
 
-            Log.Debug(PackageLog.REPEDIT, "recover_and_revert_or_append ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "recover_and_revert_or_append ended (cancel)");
             return false;
         }
 
         private bool handle_grace_period()
         {
-            Log.Debug(PackageLog.REPEDIT, "handle_grace_period entered.");
+            Log.Debug(PackageID.REPEDIT, "handle_grace_period entered.");
 
             // With no spool transaction during the grace period there is nothing to recover, so an
             // error is shown and the study is not opened.
@@ -1237,7 +1237,7 @@ namespace REPEDIT
             {
                 int result = 0;
                 UIHelper.Instance.MessageBox(string.Empty, 0, LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_TRANSACTION_PENDING"), 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref result);
-                Log.Debug(PackageLog.REPEDIT, "handle_grace_period ended (no spool transaction).");
+                Log.Debug(PackageID.REPEDIT, "handle_grace_period ended (no spool transaction).");
                 return false;
             }
 
@@ -1250,14 +1250,14 @@ namespace REPEDIT
                 if (revert_to_original_status())
                 {
                     this.m_enRecoveryFrom = enRecoveryFrom.SPOOL;
-                    Log.Debug(PackageLog.REPEDIT, "handle_grace_period ended (recover)");
+                    Log.Debug(PackageID.REPEDIT, "handle_grace_period ended (recover)");
                     return true;
                 }
-                Log.Debug(PackageLog.REPEDIT, "handle_grace_period ended (recover failed)");
+                Log.Debug(PackageID.REPEDIT, "handle_grace_period ended (recover failed)");
                 return false;
             }
 
-            Log.Debug(PackageLog.REPEDIT, "handle_grace_period ended (cancel)");
+            Log.Debug(PackageID.REPEDIT, "handle_grace_period ended (cancel)");
             return false;
         }
     }

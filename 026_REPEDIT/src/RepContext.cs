@@ -189,7 +189,7 @@ namespace REPEDIT
           IntPtr primaryStudy = (m_context as WL_ISessionContext).PrimaryStudy;
 
           //Create A C# object from native handle
-          IOD_MsgWrapper l_ret_val = new IOD_MsgWrapper(primaryStudy, CopyFlag.CloneMsg);
+          IOD_MsgWrapper l_ret_val = new IOD_MsgWrapper(primaryStudy, CopyFlag.COPY);
           
           return l_ret_val;
       }                                                                               

@@ -4,6 +4,9 @@ using REPINFRA;
 using REPCORE;
 
 using Qualerex.Infra.LogMinfra.Replacement;
+using Log = Qualerex.Infra.LogMinfra.Replacement.Log;
+using PackageID = Qualerex.Infra.LogMinfra.Replacement.PackageID;
+using LogLevel = Qualerex.Infra.LogMinfra.Replacement.LogLevel;
 using Infra;
 
 namespace REPEDIT
@@ -36,7 +39,7 @@ namespace REPEDIT
 			DigitalSignatureManager digitalSignatureManager, SECMBManager secmbManager, REPSTOR.ReportStorage reportStorage, CFGLib.CFG_ITree upManager,
 			IEditorConfiguration editorConfiguration)
 		{
-			Log.Debug(PackageID.REPORTING, $"InitializeDocumentManager started. [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
+			Log.Debug(PackageID.REPEDIT, $"InitializeDocumentManager started. [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
 
 			bool bSuccess = true;
 
@@ -66,7 +69,7 @@ namespace REPEDIT
 					// Must be stored before InitTextDocument and SetReportSaveToken, since both
 					// read it back from reportProcessingData.
 					reportProcessingData.DocumentManager = documentManager;
-					Log.Debug(PackageID.REPORTING, $"InitializeDocumentManager: Document manager created [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
+					Log.Debug(PackageID.REPEDIT, $"InitializeDocumentManager: Document manager created [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
 				}
 			}
 			catch (Exception ex)
@@ -92,7 +95,7 @@ namespace REPEDIT
 					{
 						InitTextDocument(reportProcessingData);
 					}
-					Log.Debug(PackageID.REPORTING, $"InitializeDocumentManager: InitTextDocument completed [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
+					Log.Debug(PackageID.REPEDIT, $"InitializeDocumentManager: InitTextDocument completed [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
 				}
 				catch (Exception ex)
 				{
@@ -107,14 +110,14 @@ namespace REPEDIT
 				{
 					// Any status other than OK counts as a failure, even when no exception is
 					// thrown.
-					if (reportProcessingData.DocumentManager.SetReportSaveToken(reportProcessingData.StudyIODMessage) != Status.OK)
+					if (reportProcessingData.DocumentManager.SetReportSaveToken(reportProcessingData.StudyIODMessage) != Status.SUCCESS)
 					{
 						OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.SET_REPORT_TOKEN_FAILED);
 						bSuccess = false;
 					}
 					else
 					{
-						Log.Debug(PackageID.REPORTING, $"InitializeDocumentManager: SetReportSaveToken completed [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
+						Log.Debug(PackageID.REPEDIT, $"InitializeDocumentManager: SetReportSaveToken completed [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
 					}
 				}
 				catch (Exception ex)
@@ -124,7 +127,7 @@ namespace REPEDIT
 				}
 			}
 
-			Log.Debug(PackageID.REPORTING, $"InitializeDocumentManager ended {(bSuccess ? "successfully" : "with failure")}.");
+			Log.Debug(PackageID.REPEDIT, $"InitializeDocumentManager ended {(bSuccess ? "successfully" : "with failure")}.");
 
 			return bSuccess;
 		}
@@ -135,7 +138,7 @@ namespace REPEDIT
 		/// </summary>
 		public bool RenderReports(ReportProcessingData reportProcessingData, string sNextStatus, bool bIsRegeneratedReport, bool bIsGracePeriod)
 		{
-			Log.Debug(PackageID.REPORTING, $"RenderReports started. [StudyInstanceUID={reportProcessingData.StudyInstanceUID}], sNextStatus='{sNextStatus}', bIsRegeneratedReport='{bIsRegeneratedReport}'.");
+			Log.Debug(PackageID.REPEDIT, $"RenderReports started. [StudyInstanceUID={reportProcessingData.StudyInstanceUID}], sNextStatus='{sNextStatus}', bIsRegeneratedReport='{bIsRegeneratedReport}'.");
 
 			bool bSuccess = true;
 
@@ -147,9 +150,9 @@ namespace REPEDIT
 				// RENDER_REPORTS_FAILED.
 				Status status = ((DocumentManager)reportProcessingData.DocumentManager).RenderReports(reportProcessingData.SessionContext, reportProcessingData.SessionContext.User, sNextStatus, true, bIsRegeneratedReport, new DocumentManagerBase.ServerGracePeriodParam(false, -1), out workflowReasonCode);
 
-				Log.Debug(PackageID.REPORTING, $"RenderReports: ReasonCode='{workflowReasonCode}' [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
+				Log.Debug(PackageID.REPEDIT, $"RenderReports: ReasonCode='{workflowReasonCode}' [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
 
-				if (status != Status.OK)
+				if (status != Status.SUCCESS)
 				{
 					// A new enum value is the enum's zero member. It stays that way when the
 					// reason code is None, so OnError then gets that default value, not a specific
@@ -197,7 +200,7 @@ namespace REPEDIT
 						case Workflow.WorkflowReasonCode.PrintReportFailedGeneric:
 							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_GENERIC;
 							break;
-						case Workflow.WorkflowReasonCode.None:
+						case Workflow.WorkflowReasonCode.SUCCESS:
 							break;
 						// Any workflow reason code not listed here maps to the generic render
 						// failure.
@@ -216,7 +219,7 @@ namespace REPEDIT
 				bSuccess = false;
 			}
 
-			Log.Debug(PackageID.REPORTING,$"RenderReports ended {(bSuccess ? "successfully" : "with failure")}.");
+			Log.Debug(PackageID.REPEDIT,$"RenderReports ended {(bSuccess ? "successfully" : "with failure")}.");
 
 			return bSuccess;
 		}
@@ -236,7 +239,7 @@ namespace REPEDIT
 		/// </summary>
 		private void InitTextDocument(ReportProcessingData reportProcessingData)
 		{
-			Log.Debug(PackageID.REPORTING, $"InitTextDocument started. [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
+			Log.Debug(PackageID.REPEDIT, $"InitTextDocument started. [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
 
 			((DocumentManager)reportProcessingData.DocumentManager).InitTextDocument(
 				true,  //bInsertTemplate
@@ -247,7 +250,7 @@ namespace REPEDIT
 
 			((DocumentManager)reportProcessingData.DocumentManager).OnShown();
 
-			Log.Debug(PackageID.REPORTING, "InitTextDocument ended.");
+			Log.Debug(PackageID.REPEDIT, "InitTextDocument ended.");
 		}
 
 		#endregion Private Methods

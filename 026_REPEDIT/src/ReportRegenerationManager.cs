@@ -610,7 +610,7 @@ namespace REPEDIT
                 // Load linked studies and link the current session context with the linked studies
                 if (bSuccess)
                 {
-                    bSuccess = m_ReportProcessingHelper.LoadLinkedStudies(reportProcessingData, m_MultipleAccessionsManager, m_Storage, REPINFRA.EditorMode.REPORT_EDIT, false, true, true);
+                    bSuccess = m_ReportProcessingHelper.LoadLinkedStudies(reportProcessingData, m_MultipleAccessionsManager, m_Storage, REPINFRA.EditorMode.EditReport, false, true, true);
                 }
 
                 // Report progress
@@ -628,7 +628,7 @@ namespace REPEDIT
                         reportProcessingData.Report.TextData = reportProcessingData.Report.EditorData;
                     }
                     bSuccess = m_ReportProcessingHelper.InitializeDocumentManager(reportProcessingData,
-                        REPINFRA.EditorMode.REPORT_EDIT, m_IEditor, m_ReportingForm, m_TemplateManager,
+                        REPINFRA.EditorMode.EditReport, m_IEditor, m_ReportingForm, m_TemplateManager,
                         string.Empty, m_RecoveryHelper, "typing", (bool?)null,
                         null, m_DigitalSignatureManager, m_SECMBManager, m_Storage, m_upManager, REPINFRA.ComponentInfra.Instance.IEditorConfiguration);
                 }

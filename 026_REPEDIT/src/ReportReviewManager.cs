@@ -29,17 +29,17 @@ namespace REPEDIT
 		/// </summary>
 		public override void InitHandler()
 		{
-			Log.Notice(PackageID.REPORTING, "InitHandler() started.");
+			Log.Notice(PackageID.REPEDIT, "InitHandler() started.");
 
 			base.InitHandler();
 			SetReviewButtons();
 
-			Log.Notice(PackageID.REPORTING, "InitHandler() ended.");
+			Log.Notice(PackageID.REPEDIT, "InitHandler() ended.");
 		}
 
 		public void SetReviewButtons()
 		{
-			Log.Debug(PackageID.REPORTING, "SetReviewButtons() started");
+			Log.Debug(PackageID.REPEDIT, "SetReviewButtons() started");
 
 			// Visibility comes from each score's Enabled flag. A null DisplayText keeps the
 			// button's existing caption.
@@ -50,7 +50,7 @@ namespace REPEDIT
 					BarModel.SetText(score.Tag, score.DisplayText);
 			}
 
-			Log.Debug(PackageID.REPORTING, "SetReviewButtons() ended");
+			Log.Debug(PackageID.REPEDIT, "SetReviewButtons() ended");
 		}
 
 		#endregion Public Methods

@@ -32,7 +32,7 @@ namespace REPEDIT
             /// Configuration value
             CFG_ITree cfgManager = ((CFGLib.CFG_ITree)(new UPLib.UP_Manager()));
             m_bPromptReportWithoutLoading = Convert.ToBoolean(cfgManager.get_DefaultIntValue("reports\\editor\\prompt_report_without_loading", 1));
-            Log.Debug(Constants.PackageID, String.Format("prompt_report_without_loading = {0}.",
+            Infra.Log.Debug(Infra.PackageID.REPEDIT, String.Format("prompt_report_without_loading = {0}.",
                 m_bPromptReportWithoutLoading));
             m_uiStates = uiStates;
         }
@@ -45,7 +45,7 @@ namespace REPEDIT
         /// </summary>
         public ReportWithoutLoadResult IsEditingAllowed()
         {
-            if ((m_uiStates.nextState == WL_ApplicationState.enmESReportWithoutLoading))
+            if ((m_uiStates.nextState == WL_ApplicationState.WL_APP_REPORT_WITHOUT_LOADING))
             {
                 if (!SecurityInterface.Instance.AllowReportCreationWithoutLoadingImages)
                 {

@@ -41,6 +41,9 @@ namespace REPEDIT
 
         private IEditor m_IEditor;
 
+        /// <summary>The ribbon of the form.</summary>
+        public RibbonControl RibbonControl { get; set; }
+
         //Gets the IEditor associated with this form.
         public IEditor Editor
         {
@@ -280,7 +283,7 @@ namespace REPEDIT
                 this.m_WndMultiMon.Breakable = 1;
                 this.m_WndMultiMon.ClippingType = (AWINLib.AWIN_ClippingType)0;
                 this.m_WndMultiMon.ManageMultiplePositions = true;
-                this.m_WndMultiMon.UIPosition = (UILib.UI_Position)UILib.UI_Position.CENTER;
+                this.m_WndMultiMon.UIPosition = (UILib.UI_Position)UILib.UI_Position.UI_POSITION_CENTER;
 
                 // Initialize the UI Components (Those things are generated in the designer...)  
                 InitializeComponent();
@@ -432,7 +435,7 @@ namespace REPEDIT
             this.statusLabel = new DevComponents.DotNetBar.LabelItem();
             this.appStatusProgressBar = new DevComponents.DotNetBar.ProgressBarItem();
             this.reportingRibbon1 = new REPEDIT.ReportingRibbon();
-            this.statusBar = new Talredex.WND_StatusBar(UPLib.MONITOR_RESOLUTION.NORMAL, UPLib.GRAPHIC_CONTEXT_TYPE.ASSOCIATED);
+            this.statusBar = new Talredex.WND_StatusBar(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM, UPLib.GRAPHIC_CONTEXT_TYPE.GCT_COLOR);
             ((System.ComponentModel.ISupportInitialize)(this.defaultBarAndDockingController1.Controller)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dockManager1)).BeginInit();
             this.SuspendLayout();

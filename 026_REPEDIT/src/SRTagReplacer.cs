@@ -42,7 +42,7 @@ namespace REPEDIT
 			}
 			catch (Exception ex)
 			{
-				Infra.Log.Error(PackageID.ReportEditor, "SRTagReplacer failed to parse replace_missing_data_field", ex);
+				Infra.Log.Error(PackageID.REPEDIT, "SRTagReplacer failed to parse replace_missing_data_field", ex);
 
 			}
         }
@@ -75,21 +75,21 @@ namespace REPEDIT
 			m_bInitialized = false;
 			if (editedReport == null)
 			{
-                Infra.Log.Debug(PackageID.ReportEditor, "SRTagReplacer got null edited report.");
+                Infra.Log.Debug(PackageID.REPEDIT, "SRTagReplacer got null edited report.");
 				return;
 			}
 
 			Procedure procedure = editedReport.parentProcedure;
 			if (procedure == null)
 			{
-                Infra.Log.Debug(PackageID.ReportEditor, "SRTagReplacer got null procedure.");
+                Infra.Log.Debug(PackageID.REPEDIT, "SRTagReplacer got null procedure.");
 				return;
 			}
 
 			ReportList reportList = procedure.reportList;
 			if (reportList == null)
 			{
-                Infra.Log.Debug(PackageID.ReportEditor, "SRTagReplacer got null reportList.");
+                Infra.Log.Debug(PackageID.REPEDIT, "SRTagReplacer got null reportList.");
 				return;
 			}
 
@@ -127,7 +127,7 @@ namespace REPEDIT
 		{
 			get
 			{
-				return TagReplacerType.SR;
+				return TagReplacerType.SRTagReplacer;
 			}
 		}
 
@@ -162,7 +162,7 @@ namespace REPEDIT
 					if (nodeValue != null && nodeValue.Length > 0)
 					{
 						inserter.InsertText(nodeValue);
-						Infra.Log.Debug(PackageID.ReportEditor, "SRTagReplacer.replace inserted in tag = " + tag + " val = " + nodeValue);
+						Infra.Log.Debug(PackageID.REPEDIT, "SRTagReplacer.replace inserted in tag = " + tag + " val = " + nodeValue);
 						return true;						
 					}
 				}

@@ -37,7 +37,7 @@ namespace REPEDIT
         /// <param name="parentForm">The parent form object</param>
         public SaveProgressManager(Form parentForm, int iWaitBeforeShowMs = 3000, int iExpectedDurationMs = 5000, int iIntervalDurationMs = 1000)
         {
-            Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, string.Format("SaveProgressManager ctor iWaitBeforeShowMs({0}) iExpectedDurationMs({1}) iIntervalDurationMs({2})", iWaitBeforeShowMs, iExpectedDurationMs, iIntervalDurationMs));
+            Log.Debug(PackageID.REPEDIT, string.Format("SaveProgressManager ctor iWaitBeforeShowMs({0}) iExpectedDurationMs({1}) iIntervalDurationMs({2})", iWaitBeforeShowMs, iExpectedDurationMs, iIntervalDurationMs));
 
             m_progressBar = new SyncProgressBar(
                 LanguageSupport.Instance.GetGeneralString("IDS_REP_PROGRESS_TITLE"),
@@ -68,7 +68,7 @@ namespace REPEDIT
         /// </summary>
         public void Start()
         {
-            Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "Start entered.");
+            Log.Debug(PackageID.REPEDIT, "Start entered.");
 
             m_progressBar.Progress = 0;
             // The first tick fires after the show delay, and that tick shows the bar. Later ticks
@@ -84,7 +84,7 @@ namespace REPEDIT
         /// </summary>
         public void Stop()
         {
-            Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "Stop entered.");
+            Log.Debug(PackageID.REPEDIT, "Stop entered.");
 
             m_timer.Stop();
 
@@ -108,7 +108,7 @@ namespace REPEDIT
         /// </summary>
         public void DisableAbortButton()
         {
-            Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "DisableAbortButton entered.");
+            Log.Debug(PackageID.REPEDIT, "DisableAbortButton entered.");
             m_progressBar.DisableButton();
         }
 
@@ -121,12 +121,12 @@ namespace REPEDIT
             // the current abort state.
             if (m_bInProgress)
             {
-                Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "UpdateProgress in progress, calling internal update method.");
+                Log.Debug(PackageID.REPEDIT, "UpdateProgress in progress, calling internal update method.");
                 UpdateProgress(false);
             }
             else
             {
-                Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "UpdateProgress not in progress, not calling internal update method.");
+                Log.Debug(PackageID.REPEDIT, "UpdateProgress not in progress, not calling internal update method.");
             }
             return m_enAbortState;
         }
@@ -157,7 +157,7 @@ namespace REPEDIT
             m_timer.Stop();
             TimeSpan tsDelta = new TimeSpan(DateTime.Now.Ticks) - m_tsStart;
 
-            Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, string.Format("UpdateProgress entered. bIsTick({0}) tsDelta({1})", bIsTick, tsDelta.TotalMilliseconds));
+            Log.Debug(PackageID.REPEDIT, string.Format("UpdateProgress entered. bIsTick({0}) tsDelta({1})", bIsTick, tsDelta.TotalMilliseconds));
 
             if (!m_bProgressShown)
             {
@@ -165,7 +165,7 @@ namespace REPEDIT
                 // has passed since Start.
                 if (bIsTick || tsDelta.TotalMilliseconds > m_iWaitBeforeShowMs)
                 {
-                    Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "UpdateProgress starting showing the progress bar.");
+                    Log.Debug(PackageID.REPEDIT, "UpdateProgress starting showing the progress bar.");
 
                     // Start showing the progress bar and change the refresh interval.
                     m_progressBar.Show();
@@ -174,7 +174,7 @@ namespace REPEDIT
                 }
                 else
                 {
-                    Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "UpdateProgress pre-show stage, not expired yet.");
+                    Log.Debug(PackageID.REPEDIT, "UpdateProgress pre-show stage, not expired yet.");
                 }
             }
             else
@@ -188,18 +188,18 @@ namespace REPEDIT
 
                     int iProgress = (int)(((double)m_iIntervalProgressMs / (double)m_iExpectedDurationMs) * 100);
 
-                    Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, string.Format("UpdateProgress updating, progress({0}).", iProgress));
+                    Log.Debug(PackageID.REPEDIT, string.Format("UpdateProgress updating, progress({0}).", iProgress));
 
                     m_progressBar.Progress = iProgress;
                 }
                 else
                 {
-                    Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "UpdateProgress interval not expired.");
+                    Log.Debug(PackageID.REPEDIT, "UpdateProgress interval not expired.");
                 }
             }
 
             m_timer.Start();
-            Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "UpdateProgress restarting timer.");
+            Log.Debug(PackageID.REPEDIT, "UpdateProgress restarting timer.");
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace REPEDIT
         private void m_progressBar_ButtonClick(object sender, EventArgs e)
         {
             // Only records the request. The save itself must poll UpdateProgress to act on it.
-            Log.Debug(LNGM.Infra_Packages.DOCUMENT_MANAGER, "UpdateProgress ABORT was clicked.");
+            Log.Debug(PackageID.REPEDIT, "UpdateProgress ABORT was clicked.");
             m_enAbortState = enAbortState.ABORT;
         }
     }

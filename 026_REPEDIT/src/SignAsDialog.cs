@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using Qualerex.Infra.LogMinfra.Replacement;
 
 using CFGLib;
 using DevComponents.DotNetBar;
@@ -91,7 +90,7 @@ namespace REPEDIT
             m_sServerName = string.Empty;
             m_sClientIP = string.Empty;
             m_sConfigurationName = string.Empty;
-            m_TransitionID = TransitionID.Null;
+            m_TransitionID = TransitionID.UNKNOWN_TRNS;
             m_okButtonIcon = string.Empty;
 
             SuspendLayout();
@@ -176,11 +175,11 @@ namespace REPEDIT
 
         private void update_ok_button_icon(MONITOR_RESOLUTION resolution)
         {
-            Log.Debug(PackageID.REP_EDIT, "update_ok_button_icon() - entered");
+            Log.Debug(PackageID.REPEDIT, "update_ok_button_icon() - entered");
 
             if (!string.IsNullOrEmpty(m_okButtonIcon))
             {
-                Log.Debug(PackageID.REP_EDIT, "update_ok_button_icon() - will use icon name "+ m_okButtonIcon);
+                Log.Debug(PackageID.REPEDIT, "update_ok_button_icon() - will use icon name "+ m_okButtonIcon);
                 Image imageSelectedIcon = Wnd_UiServices.Instance.GetLargeImage((int)resolution, m_okButtonIcon);
                 if (imageSelectedIcon != null)
                 {
@@ -193,21 +192,21 @@ namespace REPEDIT
                     }
                     catch (Exception exc)
                     {
-                        Log.Error(PackageID.REP_EDIT, "update_ok_button_icon() - fail to set selected icon image ontop ok button.", exc);
+                        Log.Error(PackageID.REPEDIT, "update_ok_button_icon() - fail to set selected icon image ontop ok button.", exc);
                     }
                 }
                 else
                 {
-                    Log.Error(PackageID.REP_EDIT, "update_ok_button_icon() - fail to get selected icon image.");
+                    Log.Error(PackageID.REPEDIT, "update_ok_button_icon() - fail to get selected icon image.");
                 }
             }
 
-            Log.Debug(PackageID.REP_EDIT, "update_ok_button_icon() - complete");
+            Log.Debug(PackageID.REPEDIT, "update_ok_button_icon() - complete");
         }
 
         private void update_transitions_icons(MONITOR_RESOLUTION resolution)
         {
-            Log.Debug(PackageID.REP_EDIT, "update_transitions_icons() - entered");
+            Log.Debug(PackageID.REPEDIT, "update_transitions_icons() - entered");
 
             try
             {
@@ -245,10 +244,10 @@ namespace REPEDIT
             }
             catch (Exception exc)
             {
-                Log.Error(PackageID.REP_EDIT, "update_transitions_icons() - failed to set transition buttons icon.", exc);
+                Log.Error(PackageID.REPEDIT, "update_transitions_icons() - failed to set transition buttons icon.", exc);
             }
             
-            Log.Debug(PackageID.REP_EDIT, "update_transitions_icons() - complete");
+            Log.Debug(PackageID.REPEDIT, "update_transitions_icons() - complete");
         }
 
 
@@ -316,7 +315,7 @@ namespace REPEDIT
 
         protected override void UIFactorChanged(float nFontSize, string sName, MONITOR_RESOLUTION eRes, double nFactor, double nOldFactor, int nMonitor)
         {
-            Log.Debug(PackageID.REP_EDIT, "UIFactorChanged() - entered");
+            Log.Debug(PackageID.REPEDIT, "UIFactorChanged() - entered");
 
             // The base class adjusts the layout first. The icons are then reloaded for the new
             // resolution, and the OK icon size depends on the button height at that moment.
@@ -324,7 +323,7 @@ namespace REPEDIT
             update_transitions_icons(eRes);
             update_ok_button_icon(eRes);
 
-            Log.Debug(PackageID.REP_EDIT, "UIFactorChanged() - complete");
+            Log.Debug(PackageID.REPEDIT, "UIFactorChanged() - complete");
         }
 
         protected override void OnShown(EventArgs e)
@@ -385,7 +384,7 @@ namespace REPEDIT
                     // The localized message is formatted with a newline as its argument. The
                     // dialog then closes with Abort so the caller can tell it apart from a user
                     // Cancel.
-                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, sMessage, 1, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, this.Handle, out ret);
+                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, sMessage, 1, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, this.Handle, ref ret);
                     DialogResult = DialogResult.Abort;
                     Close();
                     break;
@@ -405,7 +404,7 @@ namespace REPEDIT
                 {
                     int ret = 0;
                     string sMessage = LNGM.LanguageSupport.Instance.GetMsgString("IDS_REP_SIGN_AS_NO_TRANSITIONS");
-                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, sMessage, 1, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, this.Handle, out ret);
+                    UIHelper.Instance.MessageBoxWithParent(string.Empty, 0, sMessage, 1, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, this.Handle, ref ret);
                     DialogResult = DialogResult.Abort;
                     Close();
                     break;
@@ -437,21 +436,21 @@ namespace REPEDIT
         /// </summary>
         private UserValidationErrorCode validate_parameters()
         {
-            Log.Debug(PackageID.REP_EDIT, "validate_parameters() - entered");
+            Log.Debug(PackageID.REPEDIT, "validate_parameters() - entered");
 
             UserValidationErrorCode ret = UserValidationErrorCode.Validated;
 
             // Both outputs are reset before each attempt, so a failed or repeated attempt never
             // reports the configuration or transition left over from an earlier one.
             m_sConfigurationName = string.Empty;
-            m_TransitionID = TransitionID.Null;
+            m_TransitionID = TransitionID.UNKNOWN_TRNS;
 
             // A secondary session is opened under the typed user's own name, beside the current
             // session context. Every failing branch below releases it again, so a failed attempt
             // never leaves a second user logged in.
             if(m_SECMBManager.InitializeSecondarySECMB(m_sClientIP, userNameTextBox.Text, passwordTextBox.Text, m_sServerName, m_iServerPort))
             {
-                Log.Debug(PackageID.REP_EDIT, "validate_parameters() - user " + userNameTextBox.Text + " successfully logged in to SECMB interface.");
+                Log.Debug(PackageID.REPEDIT, "validate_parameters() - user " + userNameTextBox.Text + " successfully logged in to SECMB interface.");
 
                 // The configuration is read for the user who just logged in, not for the current
                 // session's user. That way the permitted transitions follow the signing user's own
@@ -464,14 +463,16 @@ namespace REPEDIT
                 m_sConfigurationName = configHelper.GetDefaltValue("applications\\default\\worklist11\\configurations\\default", "default");
                 m_sConfigurationName = Path.Combine("configurations", m_sConfigurationName);
 
-                Log.Debug(PackageID.REP_EDIT, "validate_parameters() - selected user configuration name is - " + m_sConfigurationName);
+                Log.Debug(PackageID.REPEDIT, "validate_parameters() - selected user configuration name is - " + m_sConfigurationName);
 
                 if (Workflow.Workflow.Instance.InitConfiguration(m_sConfigurationName))
                 {
                     // The context ID is taken from the session context the dialog was opened with.
                     // Transitions are therefore judged against the report being edited, under the
                     // signing user's configuration.
-                    initialize_transition_buttons(m_sConfigurationName, ((WL_IContext)m_SessionContext).ID);
+                    // The context keeps the workflow's number of it as text (-1: not numbered).
+                    int contextId;
+                    initialize_transition_buttons(m_sConfigurationName, int.TryParse(((WL_IContext)m_SessionContext).ID, out contextId) ? contextId : -1);
 
                     if(m_VisiableTransitions.Count > 0)
                     {
@@ -484,14 +485,14 @@ namespace REPEDIT
                             transitionsLabel.Visible = true;
                             transitionsFlowLayoutPanel.Visible = true;
                             ret = UserValidationErrorCode.ValidatedSelectTransition;
-                            Log.Debug(PackageID.REP_EDIT, "validate_parameters() - pass validation with configuration name " + m_sConfigurationName + ", waiting for user to select transition.");
+                            Log.Debug(PackageID.REPEDIT, "validate_parameters() - pass validation with configuration name " + m_sConfigurationName + ", waiting for user to select transition.");
                         }
                         else
                         {
                             // transition is only one, lets set it as selected to dialog result.
                             m_TransitionID = m_VisiableTransitions[0];
                             ret = UserValidationErrorCode.Validated;
-                            Log.Debug(PackageID.REP_EDIT, "validate_parameters() - pass validation with configuration name " + m_sConfigurationName + " and transition id "+ m_TransitionID.ToString());
+                            Log.Debug(PackageID.REPEDIT, "validate_parameters() - pass validation with configuration name " + m_sConfigurationName + " and transition id "+ m_TransitionID.ToString());
                         }
                     }
                     else
@@ -500,24 +501,24 @@ namespace REPEDIT
                         // released before the caller is told to abort.
                         m_SECMBManager.ReleaseSecondarySECMB((WL_IContext)m_SessionContext, false, false, false, string.Empty, false);
                         ret = UserValidationErrorCode.NoTransitions;
-                        Log.Debug(PackageID.REP_EDIT, "validate_parameters() - there are no sign as transitions available in configuration name " + m_sConfigurationName);
+                        Log.Debug(PackageID.REPEDIT, "validate_parameters() - there are no sign as transitions available in configuration name " + m_sConfigurationName);
                     }
                 }
                 else
                 {
                     m_SECMBManager.ReleaseSecondarySECMB((WL_IContext)m_SessionContext, false, false, false, string.Empty, false);
                     ret = UserValidationErrorCode.FailToInitializeConfiguration;
-                    Log.Error(PackageID.REP_EDIT, "validate_parameters() - failed to initialize configuration for selected user.");
+                    Log.Error(PackageID.REPEDIT, "validate_parameters() - failed to initialize configuration for selected user.");
                 }
             }
             else
             {
                 m_SECMBManager.ReleaseSecondarySECMB((WL_IContext)m_SessionContext, false, false, false, string.Empty, false);
                 ret = UserValidationErrorCode.InvalidUserNameOrPassword;
-                Log.Error(PackageID.REP_EDIT, "validate_parameters() - failed to login selected user.");
+                Log.Error(PackageID.REPEDIT, "validate_parameters() - failed to login selected user.");
             }
 
-            Log.Debug(PackageID.REP_EDIT, "validate_parameters() - complete");
+            Log.Debug(PackageID.REPEDIT, "validate_parameters() - complete");
 
             return ret;
         }
@@ -528,7 +529,7 @@ namespace REPEDIT
         /// </summary>
         private void initialize_transition_buttons(string configurationName, int contextId)
         {
-            Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - entered with configuration name " + configurationName);
+            Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - entered with configuration name " + configurationName);
 
             // The list and the button visibility are rebuilt on every successful login. A second
             // login with different settings then never keeps buttons or entries from the first.
@@ -541,7 +542,7 @@ namespace REPEDIT
             {
                 btnSign.Visible = true;
                 m_VisiableTransitions.Add(TransitionID.SIGN_TRNS);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.SIGN_TRNS.ToString() + " is available for sign as.");
+                Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - " + TransitionID.SIGN_TRNS.ToString() + " is available for sign as.");
             }
 
             btnPreliminarySign.Visible = false;
@@ -549,31 +550,31 @@ namespace REPEDIT
             {
                 btnPreliminarySign.Visible = true;
                 m_VisiableTransitions.Add(TransitionID.PRELIMINARY_SIGN_TRNS);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.PRELIMINARY_SIGN_TRNS.ToString() + " is available for sign as.");
+                Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - " + TransitionID.PRELIMINARY_SIGN_TRNS.ToString() + " is available for sign as.");
             }
 
             btnWetRead.Visible = false;
-            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.eWetRead, contextId, configurationName))
+            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.WET_READ, contextId, configurationName))
             {
                 btnWetRead.Visible = true;
-                m_VisiableTransitions.Add(TransitionID.eWetRead);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.eWetRead.ToString() + " is available for sign as.");
+                m_VisiableTransitions.Add(TransitionID.WET_READ);
+                Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - " + TransitionID.WET_READ.ToString() + " is available for sign as.");
             }
 
             btnApprove.Visible = false;
-            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.eApprove, contextId, configurationName))
+            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.ApprovedSign, contextId, configurationName))
             {
                 btnApprove.Visible = true;
-                m_VisiableTransitions.Add(TransitionID.eApprove);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.eApprove.ToString() + " is available for sign as.");
+                m_VisiableTransitions.Add(TransitionID.ApprovedSign);
+                Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - " + TransitionID.ApprovedSign.ToString() + " is available for sign as.");
             }
 
             btnCorrect.Visible = false;
-            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.eCorrect, contextId, configurationName))
+            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.CORRECT, contextId, configurationName))
             {
                 btnCorrect.Visible = true;
-                m_VisiableTransitions.Add(TransitionID.eCorrect);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.eCorrect.ToString() + " is available for sign as.");
+                m_VisiableTransitions.Add(TransitionID.CORRECT);
+                Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - " + TransitionID.CORRECT.ToString() + " is available for sign as.");
             }
 
             btnTranscribe.Visible = false;
@@ -581,31 +582,31 @@ namespace REPEDIT
             {
                 btnTranscribe.Visible = true;
                 m_VisiableTransitions.Add(TransitionID.TRANSCRIBE_TRNS);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.TRANSCRIBE_TRNS.ToString() + " is available for sign as.");
+                Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - " + TransitionID.TRANSCRIBE_TRNS.ToString() + " is available for sign as.");
             }
 
             btnReturn.Visible = false;
-            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.eReturn, contextId, configurationName))
+            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.RETURN, contextId, configurationName))
             {
                 btnReturn.Visible = true;
-                m_VisiableTransitions.Add(TransitionID.eReturn);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.eReturn.ToString() + " is available for sign as.");
+                m_VisiableTransitions.Add(TransitionID.RETURN);
+                Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - " + TransitionID.RETURN.ToString() + " is available for sign as.");
             }
 
             btnReviewed.Visible = false;
-            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.eReviewed, contextId, configurationName))
+            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.REVIEWED, contextId, configurationName))
             {
                 btnReviewed.Visible = true;
-                m_VisiableTransitions.Add(TransitionID.eReviewed);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.eReviewed.ToString() + " is available for sign as.");
+                m_VisiableTransitions.Add(TransitionID.REVIEWED);
+                Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - " + TransitionID.REVIEWED.ToString() + " is available for sign as.");
             }
 
             btnDoneCorrect.Visible = false;
-            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.eDoneCorrect, contextId, configurationName))
+            if (Workflow.Workflow.Instance.IsTransitionAvailableForSignAs(TransitionID.DONE_CORRECT, contextId, configurationName))
             {
                 btnDoneCorrect.Visible = true;
-                m_VisiableTransitions.Add(TransitionID.eDoneCorrect);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.eDoneCorrect.ToString() + " is available for sign as.");
+                m_VisiableTransitions.Add(TransitionID.DONE_CORRECT);
+                Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - " + TransitionID.DONE_CORRECT.ToString() + " is available for sign as.");
             }
 
             btnDoneTranscribe.Visible = false;
@@ -613,10 +614,10 @@ namespace REPEDIT
             {
                 btnDoneTranscribe.Visible = true;
                 m_VisiableTransitions.Add(TransitionID.DONETRANSCRIBE_TRNS);
-                Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - " + TransitionID.DONETRANSCRIBE_TRNS.ToString() + " is available for sign as.");
+                Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - " + TransitionID.DONETRANSCRIBE_TRNS.ToString() + " is available for sign as.");
             }
 
-            Log.Debug(PackageID.REP_EDIT, "initialize_transition_buttons() - complete");
+            Log.Debug(PackageID.REPEDIT, "initialize_transition_buttons() - complete");
         }
 
         private void btnSign_Click(object sender, EventArgs e)
@@ -631,17 +632,17 @@ namespace REPEDIT
 
         private void btnWetRead_Click(object sender, EventArgs e)
         {
-            set_transition_and_close_dialog(TransitionID.eWetRead);
+            set_transition_and_close_dialog(TransitionID.WET_READ);
         }
 
         private void btnApprove_Click(object sender, EventArgs e)
         {
-            set_transition_and_close_dialog(TransitionID.eApprove);
+            set_transition_and_close_dialog(TransitionID.ApprovedSign);
         }
 
         private void btnCorrect_Click(object sender, EventArgs e)
         {
-            set_transition_and_close_dialog(TransitionID.eCorrect);
+            set_transition_and_close_dialog(TransitionID.CORRECT);
         }
 
         private void btnTranscribe_Click(object sender, EventArgs e)
@@ -651,17 +652,17 @@ namespace REPEDIT
 
         private void btnReturn_Click(object sender, EventArgs e)
         {
-            set_transition_and_close_dialog(TransitionID.eReturn);
+            set_transition_and_close_dialog(TransitionID.RETURN);
         }
 
         private void btnReviewed_Click(object sender, EventArgs e)
         {
-            set_transition_and_close_dialog(TransitionID.eReviewed);
+            set_transition_and_close_dialog(TransitionID.REVIEWED);
         }
 
         private void btnDoneCorrect_Click(object sender, EventArgs e)
         {
-            set_transition_and_close_dialog(TransitionID.eDoneCorrect);
+            set_transition_and_close_dialog(TransitionID.DONE_CORRECT);
         }
 
         private void btnDoneTranscribe_Click(object sender, EventArgs e)
@@ -675,7 +676,7 @@ namespace REPEDIT
         /// </summary>
         private void set_transition_and_close_dialog(TransitionID transitionId)
         {
-            Log.Debug(PackageID.REP_EDIT, "set_transition_and_close_dialog() - selected transition name - " + transitionId.ToString());
+            Log.Debug(PackageID.REPEDIT, "set_transition_and_close_dialog() - selected transition name - " + transitionId.ToString());
 
             m_TransitionID = transitionId;
             DialogResult = DialogResult.OK;

@@ -32,7 +32,7 @@ namespace REPEDIT {
 		private bool m_bIsOnSignAsOperation = false;
 		public bool IsOnSignAsOperation { get { return m_bIsOnSignAsOperation; } }
 
-		private enSigningMode m_eCurrentSignAsOperationSigningMode = enSigningMode.PRELIMINARY_SIGN;
+		private enSigningMode m_eCurrentSignAsOperationSigningMode = enSigningMode.INVALID_SIGNING_MODE;
 		public enSigningMode CurrentSignAsOperationSigningMode { get { return m_eCurrentSignAsOperationSigningMode; } }
 
 		public SignAsManager(ReportingForm reportingForm, WL_IContext sessionContext, SECMBManager secmbManager) {
@@ -48,7 +48,7 @@ namespace REPEDIT {
 		/// bShouldShowErrorMessage is false only on success and on user cancel.
 		/// </summary>
 		public bool InitiateSignAsOperation(enSigningMode currentSignAsOperationSigningMode, out string errorMessage, out bool bShouldShowErrorMessage) {
-			LogMinfra.Log.Debug(LogConsts.ReportSignAs,
+			LogMinfra.Log.Debug(LogMinfra.PackageID.REPEDIT,
 				"InitiateSignAsOperation() - entered");
 
 			m_eCurrentSignAsOperationSigningMode = currentSignAsOperationSigningMode;
@@ -65,20 +65,20 @@ namespace REPEDIT {
 				m_sOriginalConfigurationName = Workflow.Workflow.Instance.CurrentConfigurationName;
 				if (string.IsNullOrEmpty(m_sOriginalConfigurationName)) {
 					errorMessage = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_AS_FAILED_TO_RETRIEVE_CURRENT_WORKFLOW_CONFIGURATION");
-					LogMinfra.Log.Error(LogConsts.ReportSignAs,
+					LogMinfra.Log.Error(LogMinfra.PackageID.REPEDIT,
 						"InitiateSignAsOperation() - failed to retrieve current workflow configuration name.");
 					bShouldShowErrorMessage = true;
 					return false;
 				}
 				else {
-					LogMinfra.Log.Debug(LogConsts.ReportSignAs,
+					LogMinfra.Log.Debug(LogMinfra.PackageID.REPEDIT,
 						String.Concat("InitiateSignAsOperation() - current workflow configuration name is ",
 						m_sOriginalConfigurationName));
 				}
 			} catch (Exception ex) {
 				m_sOriginalConfigurationName = string.Empty;
 				errorMessage = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_AS_FAILED_TO_RETRIEVE_CURRENT_WORKFLOW_CONFIGURATION");
-				LogMinfra.Log.Error(LogConsts.ReportSignAs,
+				LogMinfra.Log.Error(LogMinfra.PackageID.REPEDIT,
 					"InitiateSignAsOperation() - failed to retrieve current workflow configuration name.", ex);
 				bShouldShowErrorMessage = true;
 				return false;
@@ -90,13 +90,13 @@ namespace REPEDIT {
 				int iErr = ((WL_ISessionContext)m_SessionContext).GetStudyAssignees(ref m_sOriginalAssigneesList);
 				if (iErr == 0) {
 					errorMessage = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_AS_FAILED_TO_RETRIEVE_CURRENT_ASSIGNEES");
-					LogMinfra.Log.Error(LogConsts.ReportSignAs,
+					LogMinfra.Log.Error(LogMinfra.PackageID.REPEDIT,
 						"InitiateSignAsOperation() - failed to get study current assignees ... aborting operation.");
 					bShouldShowErrorMessage = true;
 					return false;
 				}
 				else {
-					LogMinfra.Log.Debug(LogConsts.ReportSignAs,
+					LogMinfra.Log.Debug(LogMinfra.PackageID.REPEDIT,
 						String.Concat("InitiateSignAsOperation() - current study assignees ",
 						m_sOriginalAssigneesList));
 				}
@@ -105,7 +105,7 @@ namespace REPEDIT {
 				// Unlike the other failure paths, this one leaves errorMessage empty while still
 				// asking for it to be shown.
 				errorMessage = "";
-				LogMinfra.Log.Error(LogConsts.ReportSignAs,
+				LogMinfra.Log.Error(LogMinfra.PackageID.REPEDIT,
 					"InitiateSignAsOperation() - failed to get study current assignees ... aborting operation.", ex);
 				bShouldShowErrorMessage = true;
 				return false;
@@ -124,7 +124,7 @@ namespace REPEDIT {
 						// aborts the operation, after the secondary SECMB switch has already been
 						// made.
 						switch (m_oSignAsDialog.TransitionID) {
-							case Infra.TransitionID.ADD_TERMINAL_STATUS:
+							case Infra.TransitionID.ApprovedSign:
 								clickArgs.ToolID = "scn.approve";
 								break;
 							case Infra.TransitionID.CORRECT:
@@ -133,7 +133,7 @@ namespace REPEDIT {
 							case Infra.TransitionID.DONE_CORRECT:
 								clickArgs.ToolID = "scn.done.correct";
 								break;
-							case Infra.TransitionID.PRELIMINARY:
+							case Infra.TransitionID.PRELIMINARY_SIGN_TRNS:
 								clickArgs.ToolID = "scn.preliminary.sign";
 								break;
 							case Infra.TransitionID.RETURN:
@@ -164,20 +164,20 @@ namespace REPEDIT {
 							// configuration and releases the secondary SECMB. That method does
 							// nothing while the flag is false.
 							m_bIsOnSignAsOperation = true;
-							LogMinfra.Log.Debug(LogConsts.ReportSignAs,
+							LogMinfra.Log.Debug(LogMinfra.PackageID.REPEDIT,
 								String.Concat("InitiateSignAsOperation() - producing click for command id ",
 								clickArgs.ToolID));
 
 							if (!Workflow.Workflow.Instance.SwitchConfiguration(m_oSignAsDialog.ConfigurationName)) {
 								errorMessage = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_AS_FAILED_TO_SWITCH_WORKFLOW_CONFIGURATION");
-								LogMinfra.Log.Error(LogConsts.ReportSignAs,
+								LogMinfra.Log.Error(LogMinfra.PackageID.REPEDIT,
 									String.Concat("InitiateSignAsOperation() - failed to switch workflow configuration to ",
 									m_oSignAsDialog.ConfigurationName));
 								bShouldShowErrorMessage = true;
 								resultVal = false;
 							}
 							else {
-								LogMinfra.Log.Debug(LogConsts.ReportSignAs,
+								LogMinfra.Log.Debug(LogMinfra.PackageID.REPEDIT,
 									String.Concat("InitiateSignAsOperation() - switched workflow to configuration name ",
 									m_oSignAsDialog.ConfigurationName));
 								// sync session context to new workflow configuration
@@ -191,7 +191,7 @@ namespace REPEDIT {
 						}
 						else {
 							errorMessage = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_AS_TRANSITION_IS_NOT_SUPPORTED");
-							LogMinfra.Log.Error(LogConsts.ReportSignAs,
+							LogMinfra.Log.Error(LogMinfra.PackageID.REPEDIT,
 								"InitiateSignAsOperation() - transition " + m_oSignAsDialog.TransitionID + " is not supported.");
 							bShouldShowErrorMessage = true;
 							resultVal = false;
@@ -199,7 +199,7 @@ namespace REPEDIT {
 					}
 					else {
 						errorMessage = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_AS_FAILED_TO_SWITCH_SECONDARY_SECMB");
-						LogMinfra.Log.Error(LogConsts.ReportSignAs,
+						LogMinfra.Log.Error(LogMinfra.PackageID.REPEDIT,
 							"InitiateSignAsOperation() - failed switching to secondary SECMB interface.");
 						bShouldShowErrorMessage = true;
 						resultVal = false;
@@ -207,7 +207,7 @@ namespace REPEDIT {
 				}
 				else {
 					errorMessage = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_AS_USER_CANCELED");
-					LogMinfra.Log.Debug(LogConsts.ReportSignAs,
+					LogMinfra.Log.Debug(LogMinfra.PackageID.REPEDIT,
 						"InitiateSignAsOperation() - user canceled operation.");
 					bShouldShowErrorMessage = false;
 					resultVal = false;
@@ -217,7 +217,7 @@ namespace REPEDIT {
 			}
 			catch (Exception ex) {
 				errorMessage = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_AS_GENERAL_ERROR");
-				LogMinfra.Log.Error(LogConsts.ReportSignAs,
+				LogMinfra.Log.Error(LogMinfra.PackageID.REPEDIT,
 					"InitiateSignAsOperation() - failed to perform sign as.", ex);
 				bShouldShowErrorMessage = true;
 				resultVal = false;
@@ -238,7 +238,7 @@ namespace REPEDIT {
 		/// restoreStudyAssignTo is false, so a later call with true can still restore them.
 		/// </summary>
 		public void SignAsOperationComplete(bool restoreStudyAssignTo, bool shouldUnlockContextBefore, bool shouldLockContextAfter) {
-			LogMinfra.Log.Debug(LogConsts.ReportSignAs,
+			LogMinfra.Log.Debug(LogMinfra.PackageID.REPEDIT,
 				"SignAsOperationComplete() - entered.");
 
 			if (m_bIsOnSignAsOperation) {
@@ -249,25 +249,25 @@ namespace REPEDIT {
 				// switch back workflow to original configuration
 				if (!string.IsNullOrEmpty(m_sOriginalConfigurationName)) {
 					if (!Workflow.Workflow.Instance.SwitchConfiguration(m_sOriginalConfigurationName)) {
-						LogMinfra.Log.Error(LogConsts.ReportSignAs,
+						LogMinfra.Log.Error(LogMinfra.PackageID.REPEDIT,
 							"SignAsOperationComplete() - failed to roll back the original workflow configuration.");
 					}
 					else {
-						LogMinfra.Log.Debug(LogConsts.ReportSignAs,
+						LogMinfra.Log.Debug(LogMinfra.PackageID.REPEDIT,
 							"SignAsOperationComplete() - rolled back to the original workflow configuration.");
 						// sync session context to original workflow configuration
 						m_SessionContext.ActiveDefaultOrSecondaryPath = m_sOriginalConfigurationName;
 					}
 				}
 				else {
-					LogMinfra.Log.Debug(LogConsts.ReportSignAs,
+					LogMinfra.Log.Debug(LogMinfra.PackageID.REPEDIT,
 						"SignAsOperationComplete() - original workflow configuration is empty, current workflow configuration will be preserved.");
 			}
 				m_sOriginalConfigurationName = string.Empty;
 
 				// Runs even if the configuration rollback failed.
 				m_SECMBManager.ReleaseSecondarySECMB(m_SessionContext, shouldUnlockContextBefore, false, restoreStudyAssignTo, m_sOriginalAssigneesList, shouldLockContextAfter);
-				LogMinfra.Log.Debug(LogConsts.ReportSignAs,
+				LogMinfra.Log.Debug(LogMinfra.PackageID.REPEDIT,
 					"SignAsOperationComplete() - released secondary SECMB.");
 				if (restoreStudyAssignTo) {
 					m_sOriginalAssigneesList = String.Empty;
@@ -276,7 +276,7 @@ namespace REPEDIT {
 					OnSignAsOperationComplete();
 				}
 			}
-			LogMinfra.Log.Debug(LogConsts.ReportSignAs,
+			LogMinfra.Log.Debug(LogMinfra.PackageID.REPEDIT,
 				"SignAsOperationComplete() - complete.");
 	}
 }

@@ -129,10 +129,10 @@ namespace REPEDIT
                 }
                 try
                 {
-                    // A throwaway context is enough here because training runs in application mode
-                    // and is not tied to a document.
+                    // A throwaway context is enough here because training is not tied to a
+                    // document.
                     REPINFRA.IRepContext repContext = new REPINFRA.DummyContext();
-                    REPINFRA.AudioFactory.Instance.Speech.InitSpeech(repContext, userName, null, this, REPINFRA.SpeechDocumentMode.Application);
+                    REPINFRA.AudioFactory.Instance.Speech.InitSpeech(repContext, userName, this);
                 }
 
                 catch (REPINFRA.SpeechException speechException)
@@ -187,7 +187,7 @@ namespace REPEDIT
             {
                 // The form's window handle is passed in, and the method returns only after
                 // training has finished or been canceled.
-                arg = REPINFRA.AudioFactory.Instance.Speech.StartInitialTraining(Handle);
+                arg = REPINFRA.AudioFactory.Instance.Speech.StartInitialTraining(REPINFRA.AudioFactory.Instance.Speech.User, Handle.ToInt32());
             }
             catch (Exception startEx)
             {
@@ -198,13 +198,13 @@ namespace REPEDIT
 
             // A canceled or failed training closes the dialog without an error box; only the error
             // text is logged.
-            if (arg.Result == REPINFRA.SpeechAsyncEventArgs.enOperationResult.WorkCanceled)
+            if (arg.Result == REPINFRA.SpeechAsyncEventArgs.enOperationResult.CANCEL)
             {
                 Log.Notice((PackageID)4810000, "user canceled the operation.");
                 return false;
             }
 
-            if (arg.Result == REPINFRA.SpeechAsyncEventArgs.enOperationResult.Error)
+            if (arg.Result == REPINFRA.SpeechAsyncEventArgs.enOperationResult.FAILURE)
             {
                 Log.Error((PackageID)4810000, "failed to start initial training with this error: " + arg.ErrorMessage);
                 return false;
@@ -270,7 +270,7 @@ namespace REPEDIT
             REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.SynchronizationProgressEvent -= new REPINFRA.SynchronizationProgressHandler(synchronization_progress_event);
 
             // if the upload failed - show error and close
-           if (args.Result == REPINFRA.SpeechAsyncEventArgs.enOperationResult.Error)
+           if (args.Result == REPINFRA.SpeechAsyncEventArgs.enOperationResult.FAILURE)
             {
                 show_error_message(LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_UPLOAD_INITIAL_TRAINING_FAILED"));
                 Log.Error((PackageID)4810000, "Failed to upload initial training: " + args.ErrorMessage);

@@ -288,7 +288,7 @@ namespace REPEDIT
                     Log.Error(PackageID.REPEDIT, "Run meta data is null.");
                     return Status.FAILURE;
                 }
-                this.m_documentManager = (DocumentManagerBase) SerializationHelper.Deserialize(System.IO.Path.Combine(this.m_Path, "document_manager"), SerializationMethod.XML);
+                this.m_documentManager = (DocumentManagerBase) SerializationHelper.Deserialize(System.IO.Path.Combine(this.m_Path, "document_manager"), SerializationMethod.SOAP);
                 if (this.m_documentManager == null)
                 {
                     Log.Error(PackageID.REPEDIT, "Run failed to create document manager.");

@@ -15,8 +15,8 @@ namespace REPEDIT
     /// </summary>
     public class SpoolTransactionInError :  SpoolTransaction
     {
-        public SpoolTransactionInError( string spool_item_name, string study_instance_uid, string spool_item_path)
-            : base(spool_item_name, study_instance_uid, spool_item_path)
+        public SpoolTransactionInError( string spool_item_name, string study_instance_uid, string sWorkItemID, string spool_item_path)
+            : base(spool_item_name, study_instance_uid, sWorkItemID, spool_item_path)
         {
             // deserialize the study
             try
@@ -28,7 +28,7 @@ namespace REPEDIT
             }
             catch (System.Exception exc) 
             { 
-                Log.Error(WWW.REPEDIT_0000, "SpoolTransactionInError failed to deserialize study.", exc);
+                Log.Error(PackageID.REPEDIT, "SpoolTransactionInError failed to deserialize study.", exc);
                 // On any read failure the study stays null, so the patient and study properties
                 // below return empty strings instead of throwing.
                 m_processed_study = null;

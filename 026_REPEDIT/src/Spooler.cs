@@ -50,7 +50,7 @@ namespace REPEDIT
         /// </summary>
         public Status Init()
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "Init started.");
+            Log.Notice(PackageID.REPEDIT, "Init started.");
             UP_DXAppEnvParams AppEnv = new UP_DXAppEnvParamsClass();
             // All four areas sit under one report_spooler folder in the temp directory. Path
             // checks elsewhere, such as IsToSendPath and IsTransactionInError, test for these
@@ -78,9 +78,9 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR,
+                    Log.Error(PackageID.REPEDIT,
                     string.Format("Init failed to create root directory {0}", m_spooler_path), e);
-                    return Status.UNKNOWN_ERROR;
+                    return Status.FAILURE;
                 }
             }
 
@@ -93,9 +93,9 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR,
+                    Log.Error(PackageID.REPEDIT,
                     string.Format("Init failed to create in-error directory {0}", m_in_error_path), e);
-                    return Status.UNKNOWN_ERROR;
+                    return Status.FAILURE;
                 }
             }
 
@@ -108,9 +108,9 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR,
+                    Log.Error(PackageID.REPEDIT,
                     string.Format("Init failed to create recovery directory {0}", m_recovery_path), e);
-                    return Status.UNKNOWN_ERROR;
+                    return Status.FAILURE;
                 }
             }
 
@@ -123,9 +123,9 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR,
+                    Log.Error(PackageID.REPEDIT,
                     string.Format("Init failed to create signed directory {0}", m_signed_path), e);
-                    return Status.UNKNOWN_ERROR;
+                    return Status.FAILURE;
                 }
             }
             try
@@ -136,9 +136,9 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     "Init failed to create write lock mutex", e);
-                return Status.UNKNOWN_ERROR;
+                return Status.FAILURE;
             }
 
             // CheckRunningTransaction polls at most this many times, sleeping the time below in
@@ -146,9 +146,9 @@ namespace REPEDIT
             m_iWaitForTransactionCount = UPManager.get_DefaultIntValue("reports\\spooler\\wait_for_transaction_count", 5);
             m_iWaitForTransactionTimeout = UPManager.get_DefaultIntValue("reports\\spooler\\wait_for_transaction_time", 200);
 
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "Init exit.");
+            Log.Notice(PackageID.REPEDIT, "Init exit.");
 
-            return Status.OK;
+            return Status.SUCCESS;
         }
 
         /// <summary>
@@ -170,8 +170,8 @@ namespace REPEDIT
             string user_last_name, DocumentManagerBase document_manager, string cfg_path_extension,
             int iGracePeriod, LinkedStudiesInfo linkedStudyInfo)
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "<<<<<<<<< Add Spool Transaction >>>>>>>>>");
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, string.Format("StudyInstanceUID({0}) accessionNumber({1}) method({2}) user({3}) speech_user({4}) group({5}) grace period({6}) group id({7} transactions count {8}",
+            Log.Notice(PackageID.REPEDIT, "<<<<<<<<< Add Spool Transaction >>>>>>>>>");
+            Log.Notice(PackageID.REPEDIT, string.Format("StudyInstanceUID({0}) accessionNumber({1}) method({2}) user({3}) speech_user({4}) group({5}) grace period({6}) group id({7} transactions count {8}",
                 StudyInstanceUID, accessionNumber, method, user, speech_user, group, iGracePeriod, linkedStudyInfo.WorkItemID, linkedStudyInfo.TransactionsCount));
 
             // Build the path
@@ -189,7 +189,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("Failed to check if folder already exists for directory {0} accessionNumber({1}) studyInstanceUID({2})",
                     transaction.Path, accessionNumber, StudyInstanceUID), e);
             }
@@ -206,7 +206,7 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR,
+                    Log.Error(PackageID.REPEDIT,
                         string.Format("SpoolItem ctor failed to create directory {0} accessionNumber({1}) studyInstanceUID({2})",
                         transaction.Path, accessionNumber, StudyInstanceUID), e);
                     if (index == 0)
@@ -225,14 +225,14 @@ namespace REPEDIT
             // Set the meta data           
             bool bEncryptTransaction = ComponentInfra.Instance.IApplicationConfiguration.EncryptionConfiguration.EnableEncryption;
             bool bApplyColorCoding = ComponentInfra.Instance.IEditorConfiguration.ColorCodingConfiguration.ApplyColorCoding;
-            Log.Debug(PackageID.MSC_REPORT_EDITOR, string.Format("bEncryptTransaction({0}) bApplyColorCoding({1})",
+            Log.Debug(PackageID.REPEDIT, string.Format("bEncryptTransaction({0}) bApplyColorCoding({1})",
                 bEncryptTransaction, bApplyColorCoding));
 
             SpoolTransactionMetaData meta_data = new SpoolTransactionMetaData(method, user, speech_user, group, accessionNumber, cfg_path_extension, bEncryptTransaction,
                 iGracePeriod, DateTime.Now, bApplyColorCoding, linkedStudyInfo);
-            if (transaction.SetMetaData(meta_data) != Status.OK)
+            if (transaction.SetMetaData(meta_data) != Status.SUCCESS)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("Add failed to set transaction meta data accessionNumber({0}) studyInstanceUID({1})",
                     accessionNumber, StudyInstanceUID));
                 // The new folder carries the newest timestamp, so NORMAL removal clears it along
@@ -241,15 +241,15 @@ namespace REPEDIT
                 return null;
             }
 
-            if (transaction.SetDocumentManager(document_manager, StudyInstanceUID, linkedStudyInfo) != Status.OK)
+            if (transaction.SetDocumentManager(document_manager, StudyInstanceUID, linkedStudyInfo) != Status.SUCCESS)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("Add failed to set document manager accessionNumber({0}) studyInstanceUID({1})",
                     accessionNumber, StudyInstanceUID));
                 RemoveTransaction(transaction, RemoveTransactionOptions.NORMAL);
                 return null;
             }
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "Add exit.");
+            Log.Notice(PackageID.REPEDIT, "Add exit.");
 
             return transaction;
         }
@@ -302,8 +302,8 @@ namespace REPEDIT
             }
             string timestamp = sourceTransaction.Name;
             string studyPath = sourceTransaction.UIDPath;
-            Status status = Status.OK;
-            Log.Notice(PackageID.MSC_REPORT_EDITOR,
+            Status status = Status.SUCCESS;
+            Log.Notice(PackageID.REPEDIT,
                 string.Format("RemoveTransaction started StudyInstanceUID={0} removeTransactionOptions={1} timestamp={2} path={3}.", sourceTransaction.StudyInstanceUID, removeTransactionOptions, timestamp, studyPath));
 
             if (removeTransactionOptions == RemoveTransactionOptions.REMOVE_ENTIRE_UID_GROUP)
@@ -324,36 +324,36 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR, string.Format("RemoveTransaction GetDirectories failed for dir {0}.", studyPath), e);
-                    status = Status.UNKNOWN_ERROR;
+                    Log.Error(PackageID.REPEDIT, string.Format("RemoveTransaction GetDirectories failed for dir {0}.", studyPath), e);
+                    status = Status.FAILURE;
                 }
 
-                if (status == Status.OK)
+                if (status == Status.SUCCESS)
                 {
                     bool bRemoveStudyFolder = false;
                     // Unless there is no files
                     if (directories != null && directories.Length > 0)
                     {
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR, string.Format("RemoveTransaction GetDirectories returned empty list for dir {0}.", studyPath));
+                        Log.Debug(PackageID.REPEDIT, string.Format("RemoveTransaction GetDirectories returned empty list for dir {0}.", studyPath));
                         int remove_count = 0;
                         // Folder names must be numeric timestamps. A non-numeric name, such as one
                         // holding a marker, throws here and is not caught in this method.
                         long remove_transaction_timestamp = System.Convert.ToInt64(timestamp);
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR, string.Format("RemoveTransaction remove_transaction_timestamp = {0}", remove_transaction_timestamp));
+                        Log.Debug(PackageID.REPEDIT, string.Format("RemoveTransaction remove_transaction_timestamp = {0}", remove_transaction_timestamp));
                         foreach (string directory in directories)
                         {
                             DirectoryInfo directory_info = new DirectoryInfo(directory);
                             string directory_timestamp = directory_info.Name;
                             long transaction_timestamp = System.Convert.ToInt64(directory_timestamp);
-                            Log.Debug(PackageID.MSC_REPORT_EDITOR, string.Format("RemoveTransaction transaction_timestamp = {0}", transaction_timestamp));
+                            Log.Debug(PackageID.REPEDIT, string.Format("RemoveTransaction transaction_timestamp = {0}", transaction_timestamp));
                             // Numeric comparison of timestamps, so this transaction and every
                             // older sibling are removed while newer ones are kept.
                             if (transaction_timestamp <= remove_transaction_timestamp)
                             {
                                 string directory_path = Path.Combine(studyPath, directory);
-                                if (remove_transaction(directory_path, RemovalType.TRANSACTION) != Status.OK)
+                                if (remove_transaction(directory_path, RemovalType.TRANSACTION) != Status.SUCCESS)
                                 {
-                                    status = Status.UNKNOWN_ERROR;
+                                    status = Status.FAILURE;
                                 }
                                 else
                                 {
@@ -366,12 +366,12 @@ namespace REPEDIT
                         // pass. One kept or failed child leaves it in place.
                         if (remove_count == directories.Length)
                         {
-                            Log.Debug(PackageID.MSC_REPORT_EDITOR, string.Format("RemoveTransaction all transactions({0}) were removed", remove_count));
+                            Log.Debug(PackageID.REPEDIT, string.Format("RemoveTransaction all transactions({0}) were removed", remove_count));
                             bRemoveStudyFolder = true;
                         }
                         else
                         {
-                            Log.Debug(PackageID.MSC_REPORT_EDITOR, string.Format("RemoveTransaction ({0}) transactions of ({1}) were removed", remove_count, directories.Length));
+                            Log.Debug(PackageID.REPEDIT, string.Format("RemoveTransaction ({0}) transactions of ({1}) were removed", remove_count, directories.Length));
                         }
                     }
                     else
@@ -379,7 +379,7 @@ namespace REPEDIT
                         // An empty study folder is removed straight away.
                         bRemoveStudyFolder = true;
                     }
-                    if (status == Status.OK)
+                    if (status == Status.SUCCESS)
                     {
                         if (bRemoveStudyFolder)
                         {
@@ -389,7 +389,7 @@ namespace REPEDIT
 
                 }
             }
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, string.Format("Remove exit, status = {0}.", status.ToString()));
+            Log.Notice(PackageID.REPEDIT, string.Format("Remove exit, status = {0}.", status.ToString()));
             return status;
         }
 
@@ -417,9 +417,9 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("Spooler.CreateSignedTransaction failed to create path {0}", destPath), e);
-                return Status.UNKNOWN_ERROR;
+                return Status.FAILURE;
             }
             // Both files are required. If either is missing, the method returns UNKNOWN_ERROR
             // after the destination folder has already been created.
@@ -431,16 +431,16 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR,
+                    Log.Error(PackageID.REPEDIT,
                         string.Format("Spooler.CreateSignedTransaction failed to copy primary_study.dcm file to {0}", destPath), e);
-                    return Status.UNKNOWN_ERROR;
+                    return Status.FAILURE;
                 }
             }
             else
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("Spooler.CreateSignedTransaction cannot find  primary_study.dcm file at {0}", sourcePath));
-                return Status.UNKNOWN_ERROR;
+                return Status.FAILURE;
             }
             if (System.IO.File.Exists(System.IO.Path.Combine(sourcePath, "meta_data.xml")))
             {
@@ -450,16 +450,16 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR,
+                    Log.Error(PackageID.REPEDIT,
                         string.Format("Spooler.CreateSignedTransaction failed to copy meta_data.xml file to {0}", destPath), e);
-                    return Status.UNKNOWN_ERROR;
+                    return Status.FAILURE;
                 }
             }
             else
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("Spooler.CreateSignedTransaction cannot find  meta_data.xml file at {0}", sourcePath));
-                return Status.UNKNOWN_ERROR;
+                return Status.FAILURE;
             }
             SpoolTransaction signed_transaction;
             try
@@ -473,12 +473,12 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     "Spooler.CreateSignedTransaction failed to update copied meta_data.xml", e);
-                return Status.UNKNOWN_ERROR;
+                return Status.FAILURE;
             }
 
-            return Status.OK;
+            return Status.SUCCESS;
         }
         private enum RemovalType
         {
@@ -498,7 +498,7 @@ namespace REPEDIT
         /// </summary>
         private Status remove_transaction(string path, bool bMarkForRemoval, RemovalType removalType)
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "remove_transaction started.");
+            Log.Notice(PackageID.REPEDIT, "remove_transaction started.");
             if (Directory.Exists(path))
             {
                 bool bRemoveSubFolder = true;
@@ -520,11 +520,11 @@ namespace REPEDIT
                         uint hr = (uint)System.Runtime.InteropServices.Marshal.GetHRForException(e);
                         if (hr == DIRECTORY_NOT_EMPTY_EXCEPTION)
                         {
-                            Log.Notice(PackageID.MSC_REPORT_EDITOR, "remove_transaction failed because the study directory contained other folders");
-                            return Status.UNKNOWN_ERROR;
+                            Log.Notice(PackageID.REPEDIT, "remove_transaction failed because the study directory contained other folders");
+                            return Status.FAILURE;
                         }
                     }
-                    Log.Error(PackageID.MSC_REPORT_EDITOR,
+                    Log.Error(PackageID.REPEDIT,
                         string.Format("remove_transaction failed to delete path {0}", path), e);
                     // On other failures a remove marker is written. Later listings skip the folder
                     // and report it in markedForRemoval, so RemoveTransactions can retry the
@@ -533,16 +533,16 @@ namespace REPEDIT
                     {
                         MarkForRemoval(path);
                     }
-                    return Status.UNKNOWN_ERROR;
+                    return Status.FAILURE;
 
                 }
             }
             else
             {
-                Log.Notice(PackageID.MSC_REPORT_EDITOR, string.Format("remove_transaction path {0} does not exist.", path));
+                Log.Notice(PackageID.REPEDIT, string.Format("remove_transaction path {0} does not exist.", path));
             }
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "remove_transaction ended.");
-            return Status.OK;
+            Log.Notice(PackageID.REPEDIT, "remove_transaction ended.");
+            return Status.SUCCESS;
         }
 
         /// <summary>
@@ -554,7 +554,7 @@ namespace REPEDIT
         public BindingList<SpoolTransaction> GetTransactionList(GetTransactionListOption getOption, out List<string> markedForRemoval, out List<string> markedForMove,
             out bool bWaitForRetry)
         {
-            Log.Debug(PackageID.MSC_REPORT_EDITOR,
+            Log.Debug(PackageID.REPEDIT,
                 string.Format("GetSpoolTransactionList started getOption({0}).", getOption));
 
             markedForRemoval = new List<string>();
@@ -569,13 +569,13 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("GetSpoolTransactionList GetDirectories failed for dir {0}.", m_spooler_path), e);
                 return null;
             }
             if (directories == null || directories.Length == 0)
             {
-                Log.Debug(PackageID.MSC_REPORT_EDITOR,
+                Log.Debug(PackageID.REPEDIT,
                     string.Format("GetSpoolTransactionList GetDirectories returned empty list for dir {0}.", m_spooler_path));
                 return null;
             }
@@ -612,13 +612,13 @@ namespace REPEDIT
                     }
                     catch (Exception e)
                     {
-                        Log.Error(PackageID.MSC_REPORT_EDITOR,
+                        Log.Error(PackageID.REPEDIT,
                             string.Format("GetSpoolTransactionList GetDirectories failed for workItemID dir {0}.", groupTransactionsPath), e);
                         continue;
                     }
                     if (transactionsDirs == null || transactionsDirs.Length == 0)
                     {
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR,
+                        Log.Debug(PackageID.REPEDIT,
                             string.Format("GetSpoolTransactionList GetDirectories returned empty list for group dir {0}.", m_spooler_path));
                         // A W.-prefixed group folder with no studies inside is handed back for
                         // removal rather than marked on disk.
@@ -660,13 +660,13 @@ namespace REPEDIT
                     }
                     catch (Exception e)
                     {
-                        Log.Error(PackageID.MSC_REPORT_EDITOR,
+                        Log.Error(PackageID.REPEDIT,
                         string.Format("GetSpoolTransactionList GetDirectories failed for dir {0}.", transactions_path), e);
                         continue;
                     }
                     if (timestamp_directories == null || timestamp_directories.Length == 0)
                     {
-                        Log.Error(PackageID.MSC_REPORT_EDITOR,
+                        Log.Error(PackageID.REPEDIT,
                             string.Format("GetSpoolTransactionList GetDirectories empty dir {0}.", transactions_path));
                         // A study folder with no timestamps is marked on disk and is reported as
                         // markedForRemoval on a later listing.
@@ -723,7 +723,7 @@ namespace REPEDIT
                         if (transaction.IsGracePeriodExpired || (getOption & GetTransactionListOption.PENDING) == GetTransactionListOption.PENDING)
                         {
                             // Found an incomplete transaction - set it to processing
-                            Log.Warning(PackageID.MSC_REPORT_EDITOR,
+                            Log.Warning(PackageID.REPEDIT,
                                 "An incomplete pending transaction was detected, changing status to processing.");
 
                             WL_ISessionContext wlSessionContext = new WL_SessionContextClass();
@@ -733,7 +733,7 @@ namespace REPEDIT
                     }
                 }
             }
-            Log.Debug(PackageID.MSC_REPORT_EDITOR, "GetSpoolTransactionList exit.");
+            Log.Debug(PackageID.REPEDIT, "GetSpoolTransactionList exit.");
             return transactionList;
         }
 
@@ -855,6 +855,19 @@ namespace REPEDIT
             return transactionList.Count;
         }
 
+        /// <summary>
+        /// The number of transactions in to_send still waiting to be sent (the newest of each study).
+        /// </summary>
+        public int ToSendTransactionCount
+        {
+            get
+            {
+                BindingList<SpoolTransactionForAlert> transactionList = new BindingList<SpoolTransactionForAlert>();
+                iterate_transactions(transactionList, m_spooler_path, transaction_condition_all);
+                return transactionList.Count;
+            }
+        }
+
         public int GetAllTransactionsErrorListCount()
         {
             BindingList<SpoolTransactionForAlert> transactionList = new BindingList<SpoolTransactionForAlert>();
@@ -972,7 +985,7 @@ namespace REPEDIT
         /// </summary>
         private void iterate_transactions(BindingList<SpoolTransactionForAlert> output_list, string path, CheckTransactionCondition check_transaction_condition)
         {
-            Log.Debug(PackageID.MSC_REPORT_EDITOR, "iterate_transactions started.");
+            Log.Debug(PackageID.REPEDIT, "iterate_transactions started.");
             // Get an array of the directories and sort by creation time.
             string[] group_directories;
             try
@@ -981,12 +994,12 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR, string.Format("iterate_transactions GetDirectories failed for dir {0}.", path), e);
+                Log.Error(PackageID.REPEDIT, string.Format("iterate_transactions GetDirectories failed for dir {0}.", path), e);
                 return;
             }
             if (group_directories == null || group_directories.Length == 0)
             {
-                Log.Debug(PackageID.MSC_REPORT_EDITOR,
+                Log.Debug(PackageID.REPEDIT,
                     string.Format("iterate_transactions GetDirectories returned empty list for dir {0}.", path));
                 return;
             }
@@ -1012,13 +1025,13 @@ namespace REPEDIT
                     }
                     catch (Exception e)
                     {
-                        Log.Error(PackageID.MSC_REPORT_EDITOR,
+                        Log.Error(PackageID.REPEDIT,
                             string.Format("GetSpoolTransactionList GetDirectories failed for group dir {0}.", group_path), e);
                         continue;
                     }
                     if (transactions_path == null || transactions_path.Length == 0)
                     {
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR,
+                        Log.Debug(PackageID.REPEDIT,
                             string.Format("GetSpoolTransactionList GetDirectories returned empty list for group dir {0}.", m_spooler_path));
                         continue;
                     }
@@ -1045,13 +1058,13 @@ namespace REPEDIT
                     }
                     catch (Exception e)
                     {
-                        Log.Error(PackageID.MSC_REPORT_EDITOR,
+                        Log.Error(PackageID.REPEDIT,
                         string.Format("iterate_transactions GetDirectories failed for dir {0}.", transactions_path), e);
                         continue;
                     }
                     if (timestamp_directories.Length == 0)
                     {
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR,
+                        Log.Debug(PackageID.REPEDIT,
                             "iterate_transactions no transition in:" + transactions_path);
                         continue;
                     }
@@ -1092,7 +1105,7 @@ namespace REPEDIT
                                 }
                                 catch (Exception e)
                                 {
-                                    Log.Error(PackageID.MSC_REPORT_EDITOR, "IsInError failed.", e);
+                                    Log.Error(PackageID.REPEDIT, "IsInError failed.", e);
                                     bIsInError = false;
                                 }
                                 if (bIsInError)
@@ -1102,7 +1115,7 @@ namespace REPEDIT
                             }
                             else
                             {
-                                Log.Debug(PackageID.MSC_REPORT_EDITOR, string.Format("Transaction {0} locked by MP, skip.", Transaction.Path));
+                                Log.Debug(PackageID.REPEDIT, string.Format("Transaction {0} locked by MP, skip.", Transaction.Path));
                             }
                         }
                     }
@@ -1111,7 +1124,7 @@ namespace REPEDIT
                         continue;
                     }
                 }
-                Log.Debug(PackageID.MSC_REPORT_EDITOR, "iterate_transactions exit.");
+                Log.Debug(PackageID.REPEDIT, "iterate_transactions exit.");
             }
         }
 
@@ -1142,12 +1155,12 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Debug(PackageID.MSC_REPORT_EDITOR, "HasTransactions GetDirectories failed", e);
+                    Log.Debug(PackageID.REPEDIT, "HasTransactions GetDirectories failed", e);
                     return false;
                 }
                 if (group_directories == null || group_directories.Length == 0)
                 {
-                    Log.Debug(PackageID.MSC_REPORT_EDITOR, "HasTransactions no directories.");
+                    Log.Debug(PackageID.REPEDIT, "HasTransactions no directories.");
                     return false;
                 }
 
@@ -1156,13 +1169,13 @@ namespace REPEDIT
                     if (IsMarkedForRemoval(group_path))
                     {
                         // Skip marked for removal
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR, "HasTransactions IsMarkedForRemoval.");
+                        Log.Debug(PackageID.REPEDIT, "HasTransactions IsMarkedForRemoval.");
                         continue;
                     }
                     if (IsMarkedForMove(group_path))
                     {
                         // Skip marked for move
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR, "HasTransactions IsMarkedForMove");
+                        Log.Debug(PackageID.REPEDIT, "HasTransactions IsMarkedForMove");
                         continue;
                     }
                     string[] transactions_timestamp;
@@ -1172,12 +1185,12 @@ namespace REPEDIT
                     }
                     catch (Exception e)
                     {
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR, "HasTransactions GetDirectories failed (2)", e);
+                        Log.Debug(PackageID.REPEDIT, "HasTransactions GetDirectories failed (2)", e);
                         continue;
                     }
                     if (transactions_timestamp == null || transactions_timestamp.Length == 0)
                     {
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR, "HasTransactions no transactions (2).");
+                        Log.Debug(PackageID.REPEDIT, "HasTransactions no transactions (2).");
                         continue;
                     }
 
@@ -1187,13 +1200,13 @@ namespace REPEDIT
                     if (IsMarkedForRemoval(transaction))
                     {
                         // Skip marked for removal
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR, "HasTransactions IsMarkedForRemoval(2)");
+                        Log.Debug(PackageID.REPEDIT, "HasTransactions IsMarkedForRemoval(2)");
                         continue;
                     }
                     if (!File.Exists(SpoolTransaction.GetCompletePath(transaction)))
                     {
                         // skip incomplete ones
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR, "HasTransactions incomplete transaction");
+                        Log.Debug(PackageID.REPEDIT, "HasTransactions incomplete transaction");
                         continue;
                     }
 
@@ -1223,7 +1236,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR, "SetLastAccessTime() failed.", e);
+                Log.Error(PackageID.REPEDIT, "SetLastAccessTime() failed.", e);
             }
         }
 
@@ -1240,7 +1253,7 @@ namespace REPEDIT
 
                 if (!System.IO.File.Exists(path))
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR, "IsExpired.get failed to locate last-access-time file.");
+                    Log.Error(PackageID.REPEDIT, "IsExpired.get failed to locate last-access-time file.");
                     return true;
                 }
 
@@ -1251,27 +1264,27 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR, "IsExpired.get failed.", e);
+                    Log.Error(PackageID.REPEDIT, "IsExpired.get failed.", e);
                     return false;
                 }
 
                 if (lastAccessRead == null || lastAccessRead == string.Empty)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR, "IsExpired.get last_access_time is empty.");
+                    Log.Error(PackageID.REPEDIT, "IsExpired.get last_access_time is empty.");
                     return false;
                 }
-                Log.Debug(PackageID.MSC_REPORT_EDITOR, "IsExpired.get last_access_time = " + lastAccessRead);
+                Log.Debug(PackageID.REPEDIT, "IsExpired.get last_access_time = " + lastAccessRead);
 
                 TimeSpan lastAccessTime;
                 if (!TimeSpan.TryParse(lastAccessRead, out lastAccessTime))
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR, "IsExpired.get failed to parse last_access_time.");
+                    Log.Error(PackageID.REPEDIT, "IsExpired.get failed to parse last_access_time.");
                     return false;
                 }
 
                 TimeSpan now = new TimeSpan(DateTime.Now.Ticks);
                 TimeSpan delta_time = now - lastAccessTime;
-                Log.Debug(PackageID.MSC_REPORT_EDITOR, "IsExpired.get delta_time = " + delta_time);
+                Log.Debug(PackageID.REPEDIT, "IsExpired.get delta_time = " + delta_time);
 
 
                 if (delta_time > m_spooler_expired_timeout)
@@ -1308,7 +1321,7 @@ namespace REPEDIT
         /// </summary>
         private SpoolTransaction get_transaction(string study_instance_uid, string sWorkItemID, bool bGetFromInError)
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "get_transaction entered");
+            Log.Notice(PackageID.REPEDIT, "get_transaction entered");
             string source_path = m_spooler_path;
 
             string path = GetStudyTransactionsPath(study_instance_uid, sWorkItemID);
@@ -1316,22 +1329,22 @@ namespace REPEDIT
             {
                 if (bGetFromInError)
                 {
-                    Log.Debug(PackageID.MSC_REPORT_EDITOR, "get_transaction transaction does not exists in to_send, checking in_error folder");
+                    Log.Debug(PackageID.REPEDIT, "get_transaction transaction does not exists in to_send, checking in_error folder");
                     source_path = m_in_error_path;
                     path = GetStudyTransactionsPathInError(study_instance_uid, sWorkItemID);
                     if (!Directory.Exists(path))
                     {
-                        Log.Notice(PackageID.MSC_REPORT_EDITOR, "get_transaction exit (folder not found)");
+                        Log.Notice(PackageID.REPEDIT, "get_transaction exit (folder not found)");
                         return null;
                     }
                 }
                 else
                 {
-                    Log.Notice(PackageID.MSC_REPORT_EDITOR, "get_transaction exit (folder not found - skip in-error)");
+                    Log.Notice(PackageID.REPEDIT, "get_transaction exit (folder not found - skip in-error)");
                     return null;
                 }
             }
-            Log.Debug(PackageID.MSC_REPORT_EDITOR, string.Format("get_transaction path = {0}", path));
+            Log.Debug(PackageID.REPEDIT, string.Format("get_transaction path = {0}", path));
 
             // Get an array of the directories and sort by creation time.
             string[] directories;
@@ -1341,24 +1354,24 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("HasTransaction GetDirectories failed for dir {0}.", path), e);
                 return null;
             }
             if (directories == null || directories.Length == 0)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("HasTransaction GetDirectories empty dir {0}.", path));
                 return null;
             }
 
             sort_directories_by_creation_time(directories);
             string transaction_path = directories[directories.Length - 1];
-            Log.Debug(PackageID.MSC_REPORT_EDITOR, string.Format("get_transaction last transaction path = {0}", transaction_path));
+            Log.Debug(PackageID.REPEDIT, string.Format("get_transaction last transaction path = {0}", transaction_path));
             if (IsMarkedForRemoval(transaction_path))
             {
                 // Skip marked for removal
-                Log.Notice(PackageID.MSC_REPORT_EDITOR, "get_transaction exit (transaction marked for removal)");
+                Log.Notice(PackageID.REPEDIT, "get_transaction exit (transaction marked for removal)");
                 return null;
             }
             DirectoryInfo transaction_directory_info = new DirectoryInfo(transaction_path);
@@ -1369,18 +1382,18 @@ namespace REPEDIT
             SpoolTransaction transaction = new SpoolTransaction(timestamp, study_instance_uid, sWorkItemID, source_path);
             if (transaction.IsComplete)
             {
-                Log.Notice(PackageID.MSC_REPORT_EDITOR,
+                Log.Notice(PackageID.REPEDIT,
                     string.Format("get_transaction exit transaction path = {0}", transaction_path));
                 return transaction;
             }
-            Log.Debug(PackageID.MSC_REPORT_EDITOR, string.Format("get_transaction transaction {0} is incomplete", transaction_path));
+            Log.Debug(PackageID.REPEDIT, string.Format("get_transaction transaction {0} is incomplete", transaction_path));
             return null;
         }
 
         public void RemoveTransactions(List<string> markedForRemoval)
         {
             // Go over each of the marked items and delete them
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "RemoveTransactions started.");
+            Log.Notice(PackageID.REPEDIT, "RemoveTransactions started.");
             foreach (string transaction_path in markedForRemoval)
             {
                 if (Directory.Exists(transaction_path))
@@ -1393,18 +1406,18 @@ namespace REPEDIT
                     }
                     catch (Exception e)
                     {
-                        Log.Error(PackageID.MSC_REPORT_EDITOR,
+                        Log.Error(PackageID.REPEDIT,
                             string.Format("Remove failed to delete path {0}", transaction_path), e);
                         MarkForRemoval(transaction_path);
                     }
                 }
                 else
                 {
-                    Log.Notice(PackageID.MSC_REPORT_EDITOR,
+                    Log.Notice(PackageID.REPEDIT,
                         string.Format("Remove path {0} does not exist.", transaction_path));
                 }
             }
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "RemoveTransactions ended.");
+            Log.Notice(PackageID.REPEDIT, "RemoveTransactions ended.");
         }
 
         /// <summary>
@@ -1414,11 +1427,11 @@ namespace REPEDIT
         /// </summary>
         public Status MoveToInError(SpoolTransaction spool_transaction)
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "MoveToInError started");
+            Log.Notice(PackageID.REPEDIT, "MoveToInError started");
             string source_path = GetMainFolderOfRelatedTransactions(m_spooler_path, spool_transaction.StudyInstanceUID, spool_transaction.WorkItemID);
             string dest_path = GetMainFolderOfRelatedTransactions(m_in_error_path, spool_transaction.StudyInstanceUID, spool_transaction.WorkItemID);
 
-            Log.Error(PackageID.MSC_REPORT_EDITOR,
+            Log.Error(PackageID.REPEDIT,
                 string.Format("MoveToInError started, source_path({0}) dest_path({1})", source_path, dest_path));
             bool bMoveSucceeded = false;
             // Directory.Move fails when the destination exists, so an old in-error copy must be
@@ -1434,10 +1447,10 @@ namespace REPEDIT
             if (!bMoveSucceeded)
             {
                 MarkForMove(source_path);
-                return Status.UNKNOWN_ERROR;
+                return Status.FAILURE;
             }
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "MoveToInError exit.");
-            return Status.OK;
+            Log.Notice(PackageID.REPEDIT, "MoveToInError exit.");
+            return Status.SUCCESS;
         }
 
         private void delete_move_file(string path)
@@ -1452,7 +1465,7 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR, "delete_move_file failed.", e);
+                    Log.Error(PackageID.REPEDIT, "delete_move_file failed.", e);
                 }
             }
         }
@@ -1471,7 +1484,7 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR,
+                    Log.Error(PackageID.REPEDIT,
                     string.Format("delete_directory_if_exists could not remove dest_path({0}).", path), e);
                     // If the destination directory has mp lock, move directory will fail so no move will occur. 
                     return false;
@@ -1489,7 +1502,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("MoveTransactions failed source = {0} dest = {1}.", source_path, dest_path),
                     e);
                 return false;
@@ -1535,7 +1548,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR, "reset_moved_directory failed", e);
+                Log.Error(PackageID.REPEDIT, "reset_moved_directory failed", e);
             }
         }
 
@@ -1557,10 +1570,10 @@ namespace REPEDIT
         public void MoveTransactions(List<string> markedForMove)
         {
             // Go over each of the marked items and move them
-            Log.Info(PackageID.MSC_REPORT_EDITOR, "entered MoveTransactions");
+            Log.Info(PackageID.REPEDIT, "entered MoveTransactions");
             foreach (string source_path in markedForMove)
             {
-                Log.Info(PackageID.MSC_REPORT_EDITOR, string.Format("MoveTransactions with {0}", source_path));
+                Log.Info(PackageID.REPEDIT, string.Format("MoveTransactions with {0}", source_path));
                 DirectoryInfo directory_info = new DirectoryInfo(source_path);
                 string folder_name = directory_info.Name;
                 string source_path_workItemID = GetWorkItemIDFromPath(source_path);
@@ -1585,7 +1598,7 @@ namespace REPEDIT
                         }
                         else
                         {
-                            Log.Error(PackageID.MSC_REPORT_EDITOR, string.Format("MoveTransactions got a workitemID folder with no transactions- {0}", source_path));
+                            Log.Error(PackageID.REPEDIT, string.Format("MoveTransactions got a workitemID folder with no transactions- {0}", source_path));
                             continue;
                         }
                     }
@@ -1613,7 +1626,7 @@ namespace REPEDIT
                 }
 
             }
-            Log.Info(PackageID.MSC_REPORT_EDITOR, "left MoveTransactions");
+            Log.Info(PackageID.REPEDIT, "left MoveTransactions");
         }
 
         /// <summary>
@@ -1626,14 +1639,14 @@ namespace REPEDIT
             string user_id, REPINFRA.EditorMode mode, DocumentManagerBase documentManager,
             bool bIsWriteOnConfirm, Infra.IOD_MsgWrapper primaryStudyIOD, List<string> linkedStudiesUIDs)
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "WriteRecovery started.");
+            Log.Notice(PackageID.REPEDIT, "WriteRecovery started.");
             string recoveryPath = GetRecoveryPath(studyInstanceUID);
 
             PrepareCleanDirectory(recoveryPath);
 
             // Serialize the document.            
             bool bEncryptedFile;
-            Log.Debug(PackageID.MSC_REPORT_EDITOR, "WriteRecovery serialize from document.");
+            Log.Debug(PackageID.REPEDIT, "WriteRecovery serialize from document.");
             documentManager.SaveRecoveryDocumentData(recoveryPath, out bEncryptedFile, bIsWriteOnConfirm);
 
             // Serialize the meta data.
@@ -1642,18 +1655,18 @@ namespace REPEDIT
 
             if (linkedStudiesUIDs != null && linkedStudiesUIDs.Count != 0)
             {
-                Log.Info(PackageID.MSC_REPORT_EDITOR, "Writing Recovery files for linked studies");
+                Log.Info(PackageID.REPEDIT, "Writing Recovery files for linked studies");
                 //Create the linkedMetadata
                 string sDate = string.Empty, sTime = string.Empty;
                 // A failed conversion only logs a warning, and the date or time stays empty.
-                if (TextReplaceUtil.ConvertTag("STUDY_DATE", m_sDefaultDateFormat, primaryStudyIOD, ref sDate) != Status.OK)
+                if (TextReplaceUtil.ConvertTag("STUDY_DATE", m_sDefaultDateFormat, primaryStudyIOD, ref sDate) != Status.SUCCESS)
                 {
-                    Log.Warning(PackageID.MSC_REPORT_EDITOR,
+                    Log.Warning(PackageID.REPEDIT,
                         string.Format("Failed to convert date tag in linked studies recovery using formatter {0}.", m_sDefaultDateFormat));
                 }
-                if (TextReplaceUtil.ConvertTag("STUDY_TIME", m_sDefaultTimeFormat, primaryStudyIOD, ref sTime) != Status.OK)
+                if (TextReplaceUtil.ConvertTag("STUDY_TIME", m_sDefaultTimeFormat, primaryStudyIOD, ref sTime) != Status.SUCCESS)
                 {
-                    Log.Warning(PackageID.MSC_REPORT_EDITOR,
+                    Log.Warning(PackageID.REPEDIT,
                         string.Format("Failed to convert time tag in linked studies recovery using formatter {0}.", m_sDefaultTimeFormat));
                 }
                 string primaryStudyDescription = GetValueOrNA(primaryStudyIOD.GetTag("STUDY_DESCRIPTION"));
@@ -1670,7 +1683,7 @@ namespace REPEDIT
                 }
             }
 
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "WriteRecovery ended.");
+            Log.Notice(PackageID.REPEDIT, "WriteRecovery ended.");
         }
 
         /// <summary>
@@ -1696,7 +1709,7 @@ namespace REPEDIT
         /// </summary>
         private void PrepareCleanDirectory(string path)
         {
-            Log.Info(PackageID.MSC_REPORT_EDITOR, "Entered PrepareCleanDirectory with path " + path);
+            Log.Info(PackageID.REPEDIT, "Entered PrepareCleanDirectory with path " + path);
             // Create the directory, or delete the files it already contains
             if (!Directory.Exists(path))
             {
@@ -1714,11 +1727,11 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR,
+                    Log.Error(PackageID.REPEDIT,
                     "Could not delete existing files from directory" + path, e);
                 }
             }
-            Log.Info(PackageID.MSC_REPORT_EDITOR, "Left PrepareCleanDirectory");
+            Log.Info(PackageID.REPEDIT, "Left PrepareCleanDirectory");
         }
         /// <summary>
         /// Returns the draft meta data with the document loaded into Data, or null when the folder,
@@ -1728,7 +1741,7 @@ namespace REPEDIT
         public RecoveryMetaData ReadRecovery(string studyInstanceUID, string recoveryFileName)
         {
             string recoveryPath = GetRecoveryPath(studyInstanceUID);
-            Log.Notice(PackageID.MSC_REPORT_EDITOR,
+            Log.Notice(PackageID.REPEDIT,
                 string.Format("ReadRecovery started, path({0})", recoveryPath));
 
             if (!Directory.Exists(recoveryPath))
@@ -1743,7 +1756,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("ReadRecovery failed to get meta data, path({0})", System.IO.Path.Combine(recoveryPath, "metadata")), e);
                 return null;
             }
@@ -1760,7 +1773,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("ReadRecovery failed to get document data, path({0})", System.IO.Path.Combine(recoveryPath, recoveryFileName)), e);
                 rawData.Dispose();
                 return null;
@@ -1776,7 +1789,7 @@ namespace REPEDIT
         public Status RemoveRecovery(string StudyInstanceUID, List<string> linkedStudiesUIDS)
         {
             string recoveryPath = GetRecoveryPath(StudyInstanceUID);
-            Log.Notice(PackageID.MSC_REPORT_EDITOR,
+            Log.Notice(PackageID.REPEDIT,
                 string.Format("RemoveRecovery started, path({0})", recoveryPath));
             try
             {
@@ -1792,17 +1805,17 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("RemoveRecovery failed, path({0})", recoveryPath), e);
-                return Status.UNKNOWN_ERROR;
+                return Status.FAILURE;
             }
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "RemoveRecovery ended");
-            return Status.OK;
+            Log.Notice(PackageID.REPEDIT, "RemoveRecovery ended");
+            return Status.SUCCESS;
         }
 
         public Status RemoveLinkedStudiesRecovery(List<string> linkedStudiesUIDS)
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR,
+            Log.Notice(PackageID.REPEDIT,
                 "RemoveLinkedStudiesRecovery started");
             try
             {
@@ -1821,11 +1834,11 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR, "RemoveLikedStudiesRecovery failed", e);
-                return Status.UNKNOWN_ERROR;
+                Log.Error(PackageID.REPEDIT, "RemoveLikedStudiesRecovery failed", e);
+                return Status.FAILURE;
             }
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "RemoveLikedStudiesRecovery ended");
-            return Status.OK;
+            Log.Notice(PackageID.REPEDIT, "RemoveLikedStudiesRecovery ended");
+            return Status.SUCCESS;
         }
 
         /// <summary>
@@ -1835,7 +1848,7 @@ namespace REPEDIT
         public bool HasRecovery(string studyInstanceUID, string user_id, string recoveryFileName)
         {
             string recoveryPath = GetRecoveryPath(studyInstanceUID);
-            Log.Notice(PackageID.MSC_REPORT_EDITOR,
+            Log.Notice(PackageID.REPEDIT,
                 string.Format("HasRecovery started, path({0})", recoveryPath));
 
             if (!Directory.Exists(recoveryPath))
@@ -1866,25 +1879,25 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("HasRecovery failed to read meta data, path({0})", recoveryMetaDataPath), e);
                 return false;
             }
 
             if (user_id != recoveryMetaData.UserId)
             {
-                Log.Debug(PackageID.MSC_REPORT_EDITOR, "HasRecovery ended - study has recovery data for a different user");
+                Log.Debug(PackageID.REPEDIT, "HasRecovery ended - study has recovery data for a different user");
                 return false;
             }
 
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "HasRecovery ended - study has recovery");
+            Log.Notice(PackageID.REPEDIT, "HasRecovery ended - study has recovery");
             return true;
         }
 
         public LinkedRecoveryMetaData GetLinkedRecoveryMetaData(string studyInstanceUID, string sUserId)
         {
             string recoveryPath = GetRecoveryPath(studyInstanceUID);
-            Log.Notice(PackageID.MSC_REPORT_EDITOR,
+            Log.Notice(PackageID.REPEDIT,
                 string.Format("GetLinkedRecoveryMetaData started, path({0})", recoveryPath));
 
             if (!Directory.Exists(recoveryPath))
@@ -1906,18 +1919,18 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR,
+                Log.Error(PackageID.REPEDIT,
                     string.Format("GetLinkedRecoveryMetaData failed to read meta data, path({0})", recoveryMetaDataPath), e);
                 return null;
             }
 
             if (sUserId != linkedRecoveryMetaData.UserId)
             {
-                Log.Debug(PackageID.MSC_REPORT_EDITOR, "GetLinkedRecoveryMetaData - study has linked recovery data for a different user");
+                Log.Debug(PackageID.REPEDIT, "GetLinkedRecoveryMetaData - study has linked recovery data for a different user");
                 return null;
             }
 
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "GetLinkedRecoveryMetaData- returns information");
+            Log.Notice(PackageID.REPEDIT, "GetLinkedRecoveryMetaData- returns information");
             return linkedRecoveryMetaData;
         }
 
@@ -1928,13 +1941,13 @@ namespace REPEDIT
         /// </summary>
         public bool LockTransaction(SpoolTransaction transaction)
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, string.Format("LockTransaction started. path = {0}", transaction.Path));
+            Log.Notice(PackageID.REPEDIT, string.Format("LockTransaction started. path = {0}", transaction.Path));
 
             bool retVal = false;
             SpoolerWriteLock writeLockAcquired = AcquireWriteLock();
             if (writeLockAcquired == null)
             {
-                Log.Notice(PackageID.MSC_REPORT_EDITOR, string.Format("LockTransaction ended - Can't acquire write lock (retVal={0})", retVal.ToString()));
+                Log.Notice(PackageID.REPEDIT, string.Format("LockTransaction ended - Can't acquire write lock (retVal={0})", retVal.ToString()));
                 return retVal;
             }
 
@@ -1947,10 +1960,10 @@ namespace REPEDIT
                 }
                 else
                 {
-                    Log.Debug(PackageID.MSC_REPORT_EDITOR, string.Format("LockTransaction ended - transaction locked (retVal={0})", retVal.ToString()));
+                    Log.Debug(PackageID.REPEDIT, string.Format("LockTransaction ended - transaction locked (retVal={0})", retVal.ToString()));
                 }
             }
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, string.Format("LockTransaction ended (retVal={0})", retVal.ToString()));
+            Log.Notice(PackageID.REPEDIT, string.Format("LockTransaction ended (retVal={0})", retVal.ToString()));
             return retVal;
 
         }
@@ -1961,13 +1974,13 @@ namespace REPEDIT
         /// </summary>
         public bool CheckRunningTransaction(string studyInstanceUID, string sWorkItemID)
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR,
+            Log.Notice(PackageID.REPEDIT,
                 "CheckRunningTransaction started.");
             bool bFound = TransactionExistsInStudyOrWOrkItemID(studyInstanceUID, sWorkItemID);
             int iWaitCount = 0;
             while ((iWaitCount < m_iWaitForTransactionCount) && (bFound != false))
             {
-                Log.Debug(PackageID.MSC_REPORT_EDITOR,
+                Log.Debug(PackageID.REPEDIT,
                     string.Format("CheckRunningTransaction loop iteration({0}).", iWaitCount));
                 System.Threading.Thread.Sleep(m_iWaitForTransactionTimeout);
                 bFound = TransactionExistsInStudyOrWOrkItemID(studyInstanceUID, sWorkItemID);
@@ -1975,13 +1988,13 @@ namespace REPEDIT
             }
             if (bFound)
             {
-                Log.Warning(PackageID.MSC_REPORT_EDITOR,
+                Log.Warning(PackageID.REPEDIT,
                     "CheckRunningTransaction transaction still running.");
                 return true;
             }
             else
             {
-                Log.Notice(PackageID.MSC_REPORT_EDITOR,
+                Log.Notice(PackageID.REPEDIT,
                     "CheckRunningTransaction transaction not running.");
                 return false;
             }
@@ -1993,7 +2006,7 @@ namespace REPEDIT
         /// </summary>
         private bool TransactionExistsInStudyOrWOrkItemID(string studyInstanceUID, string sWorkItemID)
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR,
+            Log.Notice(PackageID.REPEDIT,
                 string.Format("TransactionExistsInStudyOrWOrkItemID entered with study uid {0} and workItemID {1}", studyInstanceUID, sWorkItemID));
 
             List<string> transactions_path_array = new List<string>();
@@ -2006,13 +2019,13 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Info(PackageID.MSC_REPORT_EDITOR,
+                    Log.Info(PackageID.REPEDIT,
                         string.Format("TransactionExistsInStudyOrWOrkItemID GetDirectories failed for workItemID dir {0}, exception is {1}", sWorkItemID, e));
                     return false;
                 }
                 if (transactions_path == null || transactions_path.Length == 0)
                 {
-                    Log.Info(PackageID.MSC_REPORT_EDITOR,
+                    Log.Info(PackageID.REPEDIT,
                         string.Format("TransactionExistsInStudyOrWOrkItemID GetDirectories returned empty list for group dir {0}.", sWorkItemID));
                     return false;
                 }
@@ -2029,7 +2042,7 @@ namespace REPEDIT
             }
             foreach (string transactions_path in transactions_path_array)
             {
-                Log.Debug(PackageID.MSC_REPORT_EDITOR, "TransactionExistsInStudyOrWOrkItemID going over transaction " + transactions_path);
+                Log.Debug(PackageID.REPEDIT, "TransactionExistsInStudyOrWOrkItemID going over transaction " + transactions_path);
                 DirectoryInfo transactions_dir_info = new DirectoryInfo(transactions_path);
                 // The folder name is used as the study UID, so get_transaction rebuilds the same
                 // path from it and the work item id.
@@ -2037,12 +2050,12 @@ namespace REPEDIT
                 SpoolTransaction transaction = get_transaction(study_instance_uid, sWorkItemID, false);
                 if (transaction != null)
                 {
-                    Log.Info(PackageID.MSC_REPORT_EDITOR,
+                    Log.Info(PackageID.REPEDIT,
                         string.Format("TransactionExistsInStudyOrWOrkItemID found transaction for study instance UID {0} and workItemID {1}", study_instance_uid, sWorkItemID));
                     return true;
                 }
             }
-            Log.Notice(PackageID.MSC_REPORT_EDITOR,
+            Log.Notice(PackageID.REPEDIT,
                 "TransactionExistsInStudyOrWOrkItemID Left");
             return false;
         }
@@ -2055,7 +2068,7 @@ namespace REPEDIT
         /// </summary>
         public SpoolTransaction GetAndLockTransaction(string study_instance_uid, string workItemID, out bool bLockFailed)
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR,
+            Log.Notice(PackageID.REPEDIT,
                 string.Format("GetAndLockTransaction started. study_instance_uid = {0}", study_instance_uid));
 
             bLockFailed = false;
@@ -2064,7 +2077,7 @@ namespace REPEDIT
             if (writeLockAcquired == null)
             {
                 bLockFailed = true;
-                Log.Notice(PackageID.MSC_REPORT_EDITOR,
+                Log.Notice(PackageID.REPEDIT,
                     "GetAndLockTransaction ended - Can't acquire write lock");
                 return transaction;
             }
@@ -2074,7 +2087,7 @@ namespace REPEDIT
                 transaction = get_transaction(study_instance_uid, workItemID);
                 if (transaction != null)
                 {
-                    Log.Debug(PackageID.MSC_REPORT_EDITOR,
+                    Log.Debug(PackageID.REPEDIT,
                         string.Format("GetAndLockTransaction transaction found (path={0})", transaction.Path));
                     // Check if it's not locked
                     bLockFailed = IsMarkedLocked(transaction.Path, transaction.MetaData.LinkedStudyInfo.WorkItemID);
@@ -2084,18 +2097,18 @@ namespace REPEDIT
                     }
                     else
                     {
-                        Log.Debug(PackageID.MSC_REPORT_EDITOR, "GetAndLockTransaction transaction locked");
+                        Log.Debug(PackageID.REPEDIT, "GetAndLockTransaction transaction locked");
                         transaction = null;
                     }
                 }
                 else
                 {
-                    Log.Debug(PackageID.MSC_REPORT_EDITOR, "GetAndLockTransaction transaction was not found");
+                    Log.Debug(PackageID.REPEDIT, "GetAndLockTransaction transaction was not found");
                     // Because no trasaction was found
                     bLockFailed = IsMarkedLockedAsLinked(workItemID);
                 }
             }
-            Log.Notice(PackageID.MSC_REPORT_EDITOR,
+            Log.Notice(PackageID.REPEDIT,
                 "GetAndLockTransaction ended");
             return transaction;
         }
@@ -2106,7 +2119,7 @@ namespace REPEDIT
         /// </summary>
         private SpoolerWriteLock AcquireWriteLock()
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "AcquireWriteLock started");
+            Log.Notice(PackageID.REPEDIT, "AcquireWriteLock started");
 
             SpoolerWriteLock writeLockAcquired = null;
             try
@@ -2116,33 +2129,33 @@ namespace REPEDIT
                     try
                     {
                         writeLockAcquired = new SpoolerWriteLock(m_writeLock);
-                        Log.Notice(PackageID.MSC_REPORT_EDITOR, "AcquireWriteLock lock was created");
+                        Log.Notice(PackageID.REPEDIT, "AcquireWriteLock lock was created");
                     }
                     catch (Exception e)
                     {
                         m_writeLock.ReleaseMutex();
                         writeLockAcquired = null;
-                        Log.Error(PackageID.MSC_REPORT_EDITOR, "AcquireWriteLock error creating SpoolerWriteLock!", e);
+                        Log.Error(PackageID.REPEDIT, "AcquireWriteLock error creating SpoolerWriteLock!", e);
                     }
                 }
             }
             catch (AbandonedMutexException amex)
             {
-                Log.Warning(PackageID.MSC_REPORT_EDITOR, "AcquireWriteLock got AbandonedMutexException when acquiring mutex lock", amex);
+                Log.Warning(PackageID.REPEDIT, "AcquireWriteLock got AbandonedMutexException when acquiring mutex lock", amex);
                 try
                 {
                     writeLockAcquired = new SpoolerWriteLock(m_writeLock);
-                    Log.Notice(PackageID.MSC_REPORT_EDITOR, "AcquireWriteLock lock was created");
+                    Log.Notice(PackageID.REPEDIT, "AcquireWriteLock lock was created");
                 }
                 catch (Exception e)
                 {
                     m_writeLock.ReleaseMutex();
                     writeLockAcquired = null;
-                    Log.Error(PackageID.MSC_REPORT_EDITOR, "AcquireWriteLock error creating SpoolerWriteLock!", e);
+                    Log.Error(PackageID.REPEDIT, "AcquireWriteLock error creating SpoolerWriteLock!", e);
                 }
             }
 
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "AcquireWriteLock ended");
+            Log.Notice(PackageID.REPEDIT, "AcquireWriteLock ended");
             return writeLockAcquired;
         }
 
@@ -2222,7 +2235,7 @@ namespace REPEDIT
                     }
                     catch
                     {
-                        Log.Warning(PackageID.MSC_REPORT_EDITOR, "IsMarkedLocked failed to read counter");
+                        Log.Warning(PackageID.REPEDIT, "IsMarkedLocked failed to read counter");
                     }
                 }
             }
@@ -2294,7 +2307,7 @@ namespace REPEDIT
         /// </summary>
         private void unlock_transaction(string path, string workItemID)
         {
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "unlock_transaction started.");
+            Log.Notice(PackageID.REPEDIT, "unlock_transaction started.");
 
             string lock_file = GetLockPath(path);
             if (File.Exists(lock_file))
@@ -2305,7 +2318,7 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(PackageID.MSC_REPORT_EDITOR,
+                    Log.Error(PackageID.REPEDIT,
                             string.Format("unlock_transaction Error unlocking transaction ({0})", lock_file), e);
                 }
             }
@@ -2313,7 +2326,7 @@ namespace REPEDIT
             //The group directory is locked
             UnlockLinkedTransaction(workItemID);
 
-            Log.Notice(PackageID.MSC_REPORT_EDITOR, "unlock_transaction ended.");
+            Log.Notice(PackageID.REPEDIT, "unlock_transaction ended.");
         }
 
         public void UnlockLinkedTransaction(string workItemID)
@@ -2329,7 +2342,7 @@ namespace REPEDIT
                     }
                     catch (Exception e)
                     {
-                        Log.Error(PackageID.MSC_REPORT_EDITOR,
+                        Log.Error(PackageID.REPEDIT,
                             string.Format("unlock_transaction Error unlocking linked transaction ({0})", linkedLockFile), e);
                     }
                 }
@@ -2354,7 +2367,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR, string.Format("MarkForRemoval failed for path ({0})", path), e);
+                Log.Error(PackageID.REPEDIT, string.Format("MarkForRemoval failed for path ({0})", path), e);
             }
         }
 
@@ -2380,7 +2393,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(PackageID.MSC_REPORT_EDITOR, string.Format("MarkForMove failed for path ({0})", path), e);
+                Log.Error(PackageID.REPEDIT, string.Format("MarkForMove failed for path ({0})", path), e);
             }
         }
 

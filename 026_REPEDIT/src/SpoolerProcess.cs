@@ -45,7 +45,7 @@ namespace REPEDIT
           // enabled.
           m_bStartSpooler = Convert.ToBoolean(m_up_manager.get_DefaultIntValue("reports\\spooler\\start_spooler", 1));
 
-          return Status.NO_ERROR;
+          return Status.SUCCESS;
       }
 
 
@@ -85,10 +85,18 @@ namespace REPEDIT
       /// </summary>
       public Status Start(bool bRestartIfExpired)
       {
-         if(m_bStartSpooler == false)
+         return Start(bRestartIfExpired, false);
+      }
+      /// <summary>
+      /// bForceRun starts the helper even where configuration bypasses it (a signing mode that
+      /// waits for the spooler).
+      /// </summary>
+      public Status Start(bool bRestartIfExpired, bool bForceRun)
+      {
+         if(m_bStartSpooler == false && bForceRun == false)
          {
-            Log.Debug(PackageID.REPORTING, "Spooler process not started, bypassed by CFG flag.");
-            return Status.NO_ERROR;
+            Log.Debug(PackageID.REPEDIT, "Spooler process not started, bypassed by CFG flag.");
+            return Status.SUCCESS;
          }
 
          if(IsProcessStarted(ProcessName) == false)
@@ -103,25 +111,25 @@ namespace REPEDIT
                {
                   if(Spooler.Instance.HasTransactions == true)
                   {
-                     Log.Error(PackageID.REPORTING, "Start spooler is expired and has transactions, try to restart.");
+                     Log.Error(PackageID.REPEDIT, "Start spooler is expired and has transactions, try to restart.");
                      return Restart();
                   }
                   else
                   {
-                     Log.Debug(PackageID.REPORTING, "Start spooler is expired but does not have transactions.");
+                     Log.Debug(PackageID.REPEDIT, "Start spooler is expired but does not have transactions.");
                   }
                }
                else
                {
-                  Log.Debug(PackageID.REPORTING, "Start spooler is not expired.");
+                  Log.Debug(PackageID.REPEDIT, "Start spooler is not expired.");
                }
             }
             else
             {
-               Log.Debug(PackageID.REPORTING, "Start process already started.");
+               Log.Debug(PackageID.REPEDIT, "Start process already started.");
             }
          }
-         return Status.NO_ERROR;
+         return Status.SUCCESS;
       }
 
       //It will return true when a Process with the specified process name and same path is up and running
@@ -146,7 +154,7 @@ namespace REPEDIT
                      //char(0) not chars
                      if (p.ProcessName.Contains(otherProcessName))
                      {
-                         Log.Debug(PackageID.REPORTING, "IsProcessStarted find process in dev environment, process name = " + p.ProcessName);
+                         Log.Debug(PackageID.REPEDIT, "IsProcessStarted find process in dev environment, process name = " + p.ProcessName);
                          // The list is rebuilt from the name actually found, so the folder check
                          // below runs against that process and only the first name that matches is
                          // used.
@@ -161,13 +169,13 @@ namespace REPEDIT
              }
              if (!found)
              {
-                 Log.Debug(PackageID.REPORTING, string.Format("IsProcessStarted() Process {0} is not up.", otherProcessName));
+                 Log.Debug(PackageID.REPEDIT, string.Format("IsProcessStarted() Process {0} is not up.", otherProcessName));
                  return false;
              }
          }
 
          string my_process_path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-         Log.Debug(PackageID.REPORTING, string.Format("IsProcessStarted() myProcessPath = {0}.", my_process_path));
+         Log.Debug(PackageID.REPEDIT, string.Format("IsProcessStarted() myProcessPath = {0}.", my_process_path));
          foreach (Process p in other_processes)
          {
             ProcessModule main_module = null;
@@ -179,31 +187,31 @@ namespace REPEDIT
             }
             catch( System.Exception ex)
             {
-               Log.Debug(PackageID.REPORTING, "IsProcessStarted() failed to get process main module. Continue searching for an active process.",ex);
+               Log.Debug(PackageID.REPEDIT, "IsProcessStarted() failed to get process main module. Continue searching for an active process.",ex);
                //access denied
                continue;
             }
             if (main_module == null)
             {
-               Log.Debug(PackageID.REPORTING, "IsProcessStarted() failed to get process main module. Continue searching for an active process.");
+               Log.Debug(PackageID.REPEDIT, "IsProcessStarted() failed to get process main module. Continue searching for an active process.");
                continue;
             }
             string main_module_file_name = main_module.FileName;
             if (string.IsNullOrEmpty(main_module_file_name))
             {
-               Log.Debug(PackageID.REPORTING, "IsProcessStarted() failed to get process main module file name. Continue searching for an active process.");
+               Log.Debug(PackageID.REPEDIT, "IsProcessStarted() failed to get process main module file name. Continue searching for an active process.");
                continue;
             }
             string other_process_path = Path.GetDirectoryName(main_module_file_name);
-            Log.Debug(PackageID.REPORTING, string.Format("IsProcessStarted() otherProcessPath = {0} mainModuleFileName = {1}.", other_process_path, main_module_file_name));
+            Log.Debug(PackageID.REPEDIT, string.Format("IsProcessStarted() otherProcessPath = {0} mainModuleFileName = {1}.", other_process_path, main_module_file_name));
             // Folders are compared ignoring case, since Windows paths are not case sensitive.
             if (string.Compare(my_process_path, other_process_path, true) == 0)
             {
-               Log.Debug(PackageID.REPORTING, "IsProcessStarted() process already up.");
+               Log.Debug(PackageID.REPEDIT, "IsProcessStarted() process already up.");
                return true;
             }
          }
-         Log.Debug(PackageID.REPORTING, "IsProcessStarted() process not up, could not find in process list.");
+         Log.Debug(PackageID.REPEDIT, "IsProcessStarted() process not up, could not find in process list.");
          return false;
       }
       
@@ -247,18 +255,18 @@ namespace REPEDIT
 			// The helper is started from the same folder as this assembly, which is the folder
 			// IsProcessStarted checks.
 			string sDrarelixRoot = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), ProcessName);
-         Log.Notice(PackageID.REPORTING, string.Format("Start spooler_process_name = {0} spooler_arguments = {1}", sDrarelixRoot,sArgs));
+         Log.Notice(PackageID.REPEDIT, string.Format("Start spooler_process_name = {0} spooler_arguments = {1}", sDrarelixRoot,sArgs));
 			try
 			{
 				Process.Start(sDrarelixRoot + ".EXE", sArgs);
 			}
 			catch(Exception ex)
 			{
-            Log.Error(PackageID.REPORTING,"Start failed to start spooler!",ex);
-				return Status.ERROR;
+            Log.Error(PackageID.REPEDIT,"Start failed to start spooler!",ex);
+				return Status.FAILURE;
 			}
-         Log.Notice(PackageID.REPORTING, "Start exit.");
-         return Status.NO_ERROR;
+         Log.Notice(PackageID.REPEDIT, "Start exit.");
+         return Status.SUCCESS;
       }
 
       //Will first STOP the REPSPOOL Process and then START it again
@@ -266,67 +274,67 @@ namespace REPEDIT
       {
          if (m_bStartSpooler == false)
          {
-            Log.Debug(PackageID.REPORTING, "Spooler process not started, bypassed by CFG flag.");
-            return Status.NO_ERROR;
+            Log.Debug(PackageID.REPEDIT, "Spooler process not started, bypassed by CFG flag.");
+            return Status.SUCCESS;
          }
 
-         Log.Notice(PackageID.REPORTING, "Restart started.");
+         Log.Notice(PackageID.REPEDIT, "Restart started.");
 
          // Stop returns NO_ERROR even when it skips work, so the process list is checked again
          // below; start runs only once no helper of that name is left, whatever its folder.
-         if(Stop() == Status.ERROR)
+         if(Stop() == Status.FAILURE)
          {
-            Log.Error(PackageID.REPORTING, "Restart failed to stop spooler process.");
-            return Status.ERROR;
+            Log.Error(PackageID.REPEDIT, "Restart failed to stop spooler process.");
+            return Status.FAILURE;
          }
          Process[] processes = Process.GetProcessesByName(ProcessName);
          if (processes == null || processes.Length == 0)
          {
-            if (start() == Status.ERROR)
+            if (start() == Status.FAILURE)
             {
-               Log.Error(PackageID.REPORTING, "Restart failed to start spooler process.");
-               return Status.ERROR;
+               Log.Error(PackageID.REPEDIT, "Restart failed to start spooler process.");
+               return Status.FAILURE;
             }
          }
          else
          {
-            Log.Error(PackageID.REPORTING, "Restart failed to stop spooler process, it is still up.");
-            return Status.ERROR;
+            Log.Error(PackageID.REPEDIT, "Restart failed to stop spooler process, it is still up.");
+            return Status.FAILURE;
          }
 
-         Log.Notice(PackageID.REPORTING, "Restart exit.");
-         return Status.NO_ERROR;
+         Log.Notice(PackageID.REPEDIT, "Restart exit.");
+         return Status.SUCCESS;
       }
 
       //Will try to close the REPSPOOL Process in normal way,
       //If Normal Way Fails will kill the Process
       public Status Stop()
 		{
-         Log.Notice(PackageID.REPORTING, "Stop started.");
+         Log.Notice(PackageID.REPEDIT, "Stop started.");
 
          // While two or more sessions are listed under "all_mp", the helper is left running for
          // the others and success is returned.
          if(m_Utl2Context.ListSize("all_mp") >= 2)
          {
-            Log.Notice(PackageID.REPORTING, "Stop was called during multiple sessions.");
-            return Status.NO_ERROR;
+            Log.Notice(PackageID.REPEDIT, "Stop was called during multiple sessions.");
+            return Status.SUCCESS;
          }
 
-         Log.Debug(PackageID.REPORTING, "Stop get process names.");
+         Log.Debug(PackageID.REPEDIT, "Stop get process names.");
          Process[] processes = Process.GetProcessesByName(ProcessName);
 			if(processes == null || processes.Length == 0)
 			{
-            Log.Notice(PackageID.REPORTING, string.Format("Stop did not find process name({0}).", ProcessName));
-            return Status.NO_ERROR;
+            Log.Notice(PackageID.REPEDIT, string.Format("Stop did not find process name({0}).", ProcessName));
+            return Status.SUCCESS;
 			}
 
          //Close all active processes
-         Log.Debug(PackageID.REPORTING, "Stop before loop.");
+         Log.Debug(PackageID.REPEDIT, "Stop before loop.");
          // First pass asks each helper to close through its main window; a helper with no window,
          // or one that refuses, returns false and is left for the kill pass.
          foreach(Process p in processes)
          {
-            Log.Notice(PackageID.REPORTING, string.Format("Kill process name({0}) id({1})", ProcessName, p.Id));
+            Log.Notice(PackageID.REPEDIT, string.Format("Kill process name({0}) id({1})", ProcessName, p.Id));
 
             bool closed = false;
             try
@@ -335,7 +343,7 @@ namespace REPEDIT
             }
             catch(Exception ex)
             {
-               Log.Debug(PackageID.REPORTING, string.Format("Failed to CloseMainWindow name({0}) id({1})", ProcessName, p.Id),ex);
+               Log.Debug(PackageID.REPEDIT, string.Format("Failed to CloseMainWindow name({0}) id({1})", ProcessName, p.Id),ex);
             }
             if(closed == true)
             {
@@ -347,7 +355,7 @@ namespace REPEDIT
                }
                catch(Exception ex)
                {
-                  Log.Error(PackageID.REPORTING, string.Format("Refresh Failed process name({0}) id({1})", ProcessName, p.Id),ex);
+                  Log.Error(PackageID.REPEDIT, string.Format("Refresh Failed process name({0}) id({1})", ProcessName, p.Id),ex);
                }
 
                try
@@ -356,7 +364,7 @@ namespace REPEDIT
                }
                catch(Exception ex)
                {
-                  Log.Error(PackageID.REPORTING, string.Format("Close Failed process name({0}) id({1})", ProcessName, p.Id),ex);
+                  Log.Error(PackageID.REPEDIT, string.Format("Close Failed process name({0}) id({1})", ProcessName, p.Id),ex);
                }
 
                try
@@ -365,23 +373,23 @@ namespace REPEDIT
                }
                catch(Exception ex)
                {
-                  Log.Error(PackageID.REPORTING, string.Format("Dispose Failed process name({0}) id({1})", ProcessName, p.Id),ex);
+                  Log.Error(PackageID.REPEDIT, string.Format("Dispose Failed process name({0}) id({1})", ProcessName, p.Id),ex);
                }
             }
          }
-         Log.Debug(PackageID.REPORTING, "Stop after loop.");
+         Log.Debug(PackageID.REPEDIT, "Stop after loop.");
 
 	      // Anything still present right after the close requests is killed, including a helper
 	      // that accepted the close but has not yet exited.
 	      processes = Process.GetProcessesByName(ProcessName);
 			if(processes == null || processes.Length == 0)
 			{
-            Log.Notice(PackageID.REPORTING, string.Format("Stop all processes were terminated successfully({0}).", ProcessName));
-            return Status.NO_ERROR;
+            Log.Notice(PackageID.REPEDIT, string.Format("Stop all processes were terminated successfully({0}).", ProcessName));
+            return Status.SUCCESS;
 			}
 
          //Kill all active processes
-         Log.Error(PackageID.REPORTING, string.Format("Stop about to kill process({0})", ProcessName));
+         Log.Error(PackageID.REPEDIT, string.Format("Stop about to kill process({0})", ProcessName));
          foreach(Process p in processes)
          {
             try
@@ -392,7 +400,7 @@ namespace REPEDIT
             }
             catch(Exception ex)
             {
-               Log.Error(PackageID.REPORTING, string.Format("Failed to kill process name({0}) id({1})", ProcessName, p.Id), ex);
+               Log.Error(PackageID.REPEDIT, string.Format("Failed to kill process name({0}) id({1})", ProcessName, p.Id), ex);
                continue;
             }
 
@@ -404,12 +412,12 @@ namespace REPEDIT
             }
             catch(Exception ex)
             {
-               Log.Error(PackageID.REPORTING, string.Format("WaitForExit Failed process name({0}) id({1})", ProcessName, p.Id), ex);
+               Log.Error(PackageID.REPEDIT, string.Format("WaitForExit Failed process name({0}) id({1})", ProcessName, p.Id), ex);
             }
          }
 
-         Log.Notice(PackageID.REPORTING, "Stop exit.");
-         return Status.NO_ERROR;
+         Log.Notice(PackageID.REPEDIT, "Stop exit.");
+         return Status.SUCCESS;
       }
 	}
 }

@@ -68,7 +68,7 @@ namespace REPEDIT
             }
             catch
             {
-                Log.Notice(Category.General, "SpoolerWatchDog initialized, fail to parse transactions alerts retry ids (" + sTransactionsAlertsRetryIds + ") from CFG, set to default 4,8.");
+                Log.Notice(PackageID.REPEDIT, "SpoolerWatchDog initialized, fail to parse transactions alerts retry ids (" + sTransactionsAlertsRetryIds + ") from CFG, set to default 4,8.");
                 m_lTransactionsAlertsRetryIds = new List<int> { 4, 8 };
             }
 
@@ -93,7 +93,7 @@ namespace REPEDIT
             m_timerInterval = m_regularTimerInterval;
             // Created without a due time, so nothing runs until Start.
             m_timer = new System.Threading.Timer(timer_Tick);
-            Log.Notice(Category.General, "SpoolerWatchDog initialized, watch_dog_interval = " + m_timerInterval);
+            Log.Notice(PackageID.REPEDIT, "SpoolerWatchDog initialized, watch_dog_interval = " + m_timerInterval);
         }
 
         public void Start()
@@ -107,7 +107,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(Category.General, "Start failed.", e);
+                Log.Error(PackageID.REPEDIT, "Start failed.", e);
             }
         }
 
@@ -119,7 +119,7 @@ namespace REPEDIT
             }
             catch (Exception e)
             {
-                Log.Error(Category.General, "Stop failed.", e);
+                Log.Error(PackageID.REPEDIT, "Stop failed.", e);
             }
         }
 
@@ -167,7 +167,7 @@ namespace REPEDIT
                         }
                         catch (Exception e)
                         {
-                            Log.Error(Category.General, "timer_Tick OnTransactionsCountChanged failed.", e);
+                            Log.Error(PackageID.REPEDIT, "timer_Tick OnTransactionsCountChanged failed.", e);
                         }
                     }
                 }
@@ -184,7 +184,7 @@ namespace REPEDIT
                         }
                         catch (Exception e)
                         {
-                            Log.Error(Category.General, "timer_Tick OnTransactionError failed.", e);
+                            Log.Error(PackageID.REPEDIT, "timer_Tick OnTransactionError failed.", e);
                         }
 
                         // change the timer for one more cycle
@@ -208,7 +208,7 @@ namespace REPEDIT
                         }
                         catch (Exception e)
                         {
-                            Log.Error(Category.General, "timer_Tick OnTransactionRetry failed.", e);
+                            Log.Error(PackageID.REPEDIT, "timer_Tick OnTransactionRetry failed.", e);
                         }
 
                         // change the timer 
@@ -232,7 +232,7 @@ namespace REPEDIT
                         }
                         catch (Exception e)
                         {
-                            Log.Error(Category.General, "timer_Tick OnTransactionComplete failed.", e);
+                            Log.Error(PackageID.REPEDIT, "timer_Tick OnTransactionComplete failed.", e);
                         }
 
                         // change the timer 
@@ -253,7 +253,7 @@ namespace REPEDIT
                         }
                         catch (Exception e)
                         {
-                            Log.Error(Category.General, "timer_Tick OnTransactionFailure failed.", e);
+                            Log.Error(PackageID.REPEDIT, "timer_Tick OnTransactionFailure failed.", e);
                         }
 
                         // change the timer 
@@ -286,14 +286,14 @@ namespace REPEDIT
 
                         try
                         {
-                            if (Spooler.Instance.RemoveTransaction(signedTransaction, Spooler.RemoveTransactionOptions.NORMAL) != Status.OK)
+                            if (Spooler.Instance.RemoveTransaction(signedTransaction, Spooler.RemoveTransactionOptions.NORMAL) != Status.SUCCESS)
                             {
-                                Log.Debug(Category.General, "timer_Tick remove shown signed transactions failed.", null);
+                                Log.Debug(PackageID.REPEDIT, "timer_Tick remove shown signed transactions failed.", null);
                             }
                         }
                         catch (Exception e)
                         {
-                            Log.Debug(Category.General, String.Format("timer_Tick remove shown signed transaction failed for transaction StudyInstanceUID = {0} Name = {1}.", signedTransaction.StudyInstanceUID, signedTransaction.Name), e);
+                            Log.Debug(PackageID.REPEDIT, String.Format("timer_Tick remove shown signed transaction failed for transaction StudyInstanceUID = {0} Name = {1}.", signedTransaction.StudyInstanceUID, signedTransaction.Name), e);
                         }
                     }
 
@@ -308,7 +308,7 @@ namespace REPEDIT
                         }
                         catch (Exception e)
                         {
-                            Log.Debug(Category.General, String.Format("timer_Tick remove shown work item for WorkItemID = {0}.", path), e);
+                            Log.Debug(PackageID.REPEDIT, String.Format("timer_Tick remove shown work item for WorkItemID = {0}.", path), e);
                         }
                     }
                 }
@@ -320,7 +320,7 @@ namespace REPEDIT
             {
                 // An exception skips the reset, so the interval keeps its previous value. The
                 // timer is still restarted below.
-                Log.Error(Category.General, "timer_Tick failed.", e);
+                Log.Error(PackageID.REPEDIT, "timer_Tick failed.", e);
             }
 
             // Always reached, so polling continues after a failed pass.

@@ -32,6 +32,7 @@ namespace REPEDIT
 
 		private IAutoTextTemplateContainer m_autotextTemplateContainer;	
 		private IProcessingDocumentFactory m_processingDocumentFactory;	
+		private bool m_bSetLocation;
 		
 		/// <summary>
 		/// Method to popunate autotextbox with contents
@@ -39,7 +40,7 @@ namespace REPEDIT
 		/// <param name="autoTextName"></param>
         private void SetAutoTextContent(String autoTextName)
         {
-            Log.Info((PackageID)PACKAGE_ID.REPEDIT, "SetAutoTextContent started.");
+            Log.Info(PackageID.REPEDIT, "SetAutoTextContent started.");
 
             IAutoTextTemplate currentTemplate = m_autotextTemplateContainer.Find(autoTextName) as IAutoTextTemplate;
             if (currentTemplate != null)
@@ -49,13 +50,13 @@ namespace REPEDIT
                 IProcessingDocument processingDocument = m_processingDocumentFactory.CreateProcessingDocument(Infra.RawData.Empty, REPINFRA.ComponentInfra.Instance.IEditorConfiguration);
 				if (processingDocument != null)
 				{
-					IAutoTextInserter inserter = processingDocument.GetAutoTextDefaultInserter();
+					IAutoTextInserter inserter = ((IDocument)processingDocument).GetDefaultInserter(false, false);
 					currentTemplate.InsertAutoText(inserter);
 				}
-                autoTextBox.Text = processingDocument.Text;
+                autoTextBox.Text = ((IDocument)processingDocument).Text;
                 processingDocument.Dispose();
             }
-            Log.Info((PackageID)PACKAGE_ID.REPEDIT, "SetAutoTextContent ended.");
+            Log.Info(PackageID.REPEDIT, "SetAutoTextContent ended.");
         }
 
         /// <summary>
@@ -63,7 +64,7 @@ namespace REPEDIT
         /// </summary>
         private void PopulateAutotext()
         {
-            Log.Info((PackageID)PACKAGE_ID.REPEDIT, "PopulateAutotext started.");
+            Log.Info(PackageID.REPEDIT, "PopulateAutotext started.");
        
             // Nodes are keyed by Name, so ContainsKey finds an existing modality or body part node
             // and a template reuses it rather than adding a duplicate branch.
@@ -106,7 +107,7 @@ namespace REPEDIT
             treeView.Sort();
             treeView.EndUpdate();
 
-            Log.Info((PackageID)PACKAGE_ID.REPEDIT, "PopulateAutotext exit.");
+            Log.Info(PackageID.REPEDIT, "PopulateAutotext exit.");
         }
 
         /// <summary>
@@ -326,7 +327,7 @@ namespace REPEDIT
         /// <returns></returns>
         public bool PopulateStructuredFieldOptionPopUp(StructuredFieldOption currOption)
         {
-            Log.Info((PackageID)PACKAGE_ID.REPEDIT, "PopulateStructuredFieldOptionPopUp started.");
+            Log.Info(PackageID.REPEDIT, "PopulateStructuredFieldOptionPopUp started.");
 
             this.CurrentStructuredFieldOption = currOption;
             // When the feature is off, an autotext option returns false so the caller does not
@@ -346,7 +347,7 @@ namespace REPEDIT
                 }
                 else
                 {
-                    Log.Debug((PackageID)PACKAGE_ID.REPEDIT, "enable_autotext_feature is set to 0(false) in CFG, popup will not shown for " + this.CurrentStructuredFieldOption.AutoTextName);
+                    Log.Debug(PackageID.REPEDIT, "enable_autotext_feature is set to 0(false) in CFG, popup will not shown for " + this.CurrentStructuredFieldOption.AutoTextName);
                     openPopup = false;
                 }
             }
@@ -358,7 +359,7 @@ namespace REPEDIT
             {
                 this.DisableAutotext();
             }
-            Log.Info((PackageID)PACKAGE_ID.REPEDIT, "PopulateStructuredFieldOptionPopUp exit.");
+            Log.Info(PackageID.REPEDIT, "PopulateStructuredFieldOptionPopUp exit.");
             return openPopup;
         }
 

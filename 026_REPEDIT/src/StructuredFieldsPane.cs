@@ -32,7 +32,7 @@ namespace REPEDIT
         public StructuredFieldsPane()
         {
             this.InitializeComponent();
-            Talredex.WND_BaseForm.InitControlUI(this);
+            this.Font = new System.Drawing.Font(WND_AppearanceObj.Instance.FontName, this.Font.Size);
 
             m_structuredFieldsList = new System.ComponentModel.BindingList<REPINFRA.IStructuredField>();
             m_currentFieldOptions = new System.ComponentModel.BindingList<REPINFRA.StructuredFieldOption>();
@@ -65,7 +65,7 @@ namespace REPEDIT
         #region Public Functions
         public void InitSession(REPINFRA.IStructuredFieldManager structuredFieldManager, bool jumpWhenChoosingAnOption)
         {
-            Log.Notice(LoggerSections.m_381_V62_Editor, "InitSession entered");
+            Log.Notice(PackageID.REPEDIT, "InitSession entered");
 
             m_structuredFieldManager = structuredFieldManager;
             m_bJumpWhenChoosingAnOption = jumpWhenChoosingAnOption;
@@ -85,39 +85,39 @@ namespace REPEDIT
                 m_structuredFieldManager.StructuredFieldOptionsChanged += new REPINFRA.StructuredFieldEventHandler(StructuredFieldManager_FieldOptionsChanged);
             }
 
-            Log.Notice(LoggerSections.m_381_V62_Editor, "InitSession exit");
+            Log.Notice(PackageID.REPEDIT, "InitSession exit");
         }
         #endregion //Public Functions
 
         #region Structured Fields manager Events Handling
         private void StructuredFieldManager_FieldAdded(object sender, REPINFRA.StructuredFieldEventArgs e)
         {
-            Log.Notice(LoggerSections.m_381_V62_Editor, "StructuredFieldManager_FieldAdded entered");
+            Log.Notice(PackageID.REPEDIT, "StructuredFieldManager_FieldAdded entered");
 
             update_list();
 
-            Log.Notice(LoggerSections.m_381_V62_Editor, "StructuredFieldManager_FieldAdded exit");
+            Log.Notice(PackageID.REPEDIT, "StructuredFieldManager_FieldAdded exit");
         }
 
         private void StructuredFieldManager_FieldDeleted(object sender, System.EventArgs e)
         {
-            Log.Notice(LoggerSections.m_381_V62_Editor, "StructuredFieldManager_FieldDeleted entered");
+            Log.Notice(PackageID.REPEDIT, "StructuredFieldManager_FieldDeleted entered");
 
             update_list();
 
-            Log.Notice(LoggerSections.m_381_V62_Editor, "StructuredFieldManager_FieldDeleted exit");
+            Log.Notice(PackageID.REPEDIT, "StructuredFieldManager_FieldDeleted exit");
         }
 
         private void StructuredFieldManager_FieldUpdated(object sender, REPINFRA.StructuredFieldChangedEventArgs e)
         {
-            Log.Notice(LoggerSections.m_381_V62_Editor, "StructuredFieldManager_PropertyUpdate entered");
+            Log.Notice(PackageID.REPEDIT, "StructuredFieldManager_PropertyUpdate entered");
 
             update_list();
             // After the rebuild nothing is selected. Reselecting by ID goes through the normal
             // handler, which reloads that field's options and moves the editor to it.
             fieldsList.SelectedIndex = GetFieldIndexByID(e.Field.ID);
 
-            Log.Notice(LoggerSections.m_381_V62_Editor, "StructuredFieldManager_PropertyUpdate exit");
+            Log.Notice(PackageID.REPEDIT, "StructuredFieldManager_PropertyUpdate exit");
         }
 
         private void StructuredFieldManager_FieldEntered(object sender, REPINFRA.StructuredFieldEventArgs e)
@@ -197,7 +197,7 @@ namespace REPEDIT
         #region UI Events Handling
         private void StructuredFields_SelectionChanged(object sender, System.EventArgs e)
         {
-            Log.Notice(LoggerSections.m_381_V62_Editor, "StructuredFields_SelectionChanged entered");
+            Log.Notice(PackageID.REPEDIT, "StructuredFields_SelectionChanged entered");
 
             if (this.fieldsList.SelectedItem != null) //Else an object field is selected
             {
@@ -235,12 +235,12 @@ namespace REPEDIT
                 m_currentFieldOptions.Clear();
             }
 
-            Log.Notice(LoggerSections.m_381_V62_Editor, "StructuredFields_SelectionChanged exit");
+            Log.Notice(PackageID.REPEDIT, "StructuredFields_SelectionChanged exit");
         }
 
         private void FieldsOptions_SelectionChanged(object sender, System.EventArgs e)
         {
-            Log.Notice(LoggerSections.m_381_V62_Editor, "FieldsOptions_SelectionChanged entered");
+            Log.Notice(PackageID.REPEDIT, "FieldsOptions_SelectionChanged entered");
 
             if (this.selectedFieldOptions.SelectedItem != null)
             {
@@ -271,14 +271,14 @@ namespace REPEDIT
                     PostponeFieldOptionsResponsiveness();
                 }
             }
-            Log.Notice(LoggerSections.m_381_V62_Editor, "FieldsOptions_SelectionChanged exit");
+            Log.Notice(PackageID.REPEDIT, "FieldsOptions_SelectionChanged exit");
         }
         #endregion //UI Events Handling
 
         #region Private Functions
         private void update_list()
         {
-            Log.Notice(LoggerSections.m_381_V62_Editor, "UpdateList entered");
+            Log.Notice(PackageID.REPEDIT, "UpdateList entered");
 
             // Manager events can arrive off the GUI thread, for example from the document change
             // thread. The rebuild is marshalled with a blocking Invoke that re-enters this method
@@ -302,7 +302,7 @@ namespace REPEDIT
                 this.fieldsList.SelectedIndexChanged += StructuredFields_SelectionChanged;
             }
 
-            Log.Notice(LoggerSections.m_381_V62_Editor, "UpdateList exit");
+            Log.Notice(PackageID.REPEDIT, "UpdateList exit");
         }
 
         private void ClearFieldsListSelection()
@@ -348,8 +348,8 @@ namespace REPEDIT
             // Check whether the item is selected or focused
             if ((e.State & DrawItemState.Focus) != 0 || (e.State & DrawItemState.Selected) != 0)
             {
-                e.Appearance.BackColor = WND_AppearanceObj.Instance.getColorByModule(WND_AppearanceObj.COLOR_MAP_MODULE.gallery, "grid_selected_row_backcolor");
-                e.Appearance.ForeColor = WND_AppearanceObj.Instance.getColorByModule(WND_AppearanceObj.COLOR_MAP_MODULE.gallery, "grid_selected_row_forecolor");
+                e.Appearance.BackColor = WND_AppearanceObj.Instance.getColorByModule(WND_AppearanceObj.COLOR_MAP_MODULE.MP_COLOR_MAP, "grid_selected_row_backcolor");
+                e.Appearance.ForeColor = WND_AppearanceObj.Instance.getColorByModule(WND_AppearanceObj.COLOR_MAP_MODULE.MP_COLOR_MAP, "grid_selected_row_forecolor");
             }
         }
 

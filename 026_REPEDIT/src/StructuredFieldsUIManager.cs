@@ -151,17 +151,17 @@ namespace REPEDIT
             {
                 if (m_templateManager.ActiveEditor == null)
                 {
-                    Log.Error(Constants.PackageID, "StructuredFieldManager.get active editor is null.");
+                    Infra.Log.Error(Constants.PackageID, "StructuredFieldManager.get active editor is null.");
                     return null;
                 }
                 if (m_templateManager.ActiveEditor.ActiveDocument == null)
                 {
-                    Log.Error(Constants.PackageID, "StructuredFieldManager.get failed, active document is null.");
+                    Infra.Log.Error(Constants.PackageID, "StructuredFieldManager.get failed, active document is null.");
                     return null;
                 }
                 else if (m_templateManager.ActiveEditor.ActiveDocument.StructuredFieldManager == null)
                 {
-                    Log.Error(Constants.PackageID, "StructuredFieldManager.get failed, Structured fields manager is null.");
+                    Infra.Log.Error(Constants.PackageID, "StructuredFieldManager.get failed, Structured fields manager is null.");
                     return null;
                 }
 
@@ -210,7 +210,7 @@ namespace REPEDIT
             {
                 // The focused field is passed to the wizard here, while insert passes null.
                 using (StructuredFieldsWizardDialog strcuturedFieldsWizardDialog = new StructuredFieldsWizardDialog(m_mainReportingForm, m_bSpeechRecognitionSession,
-                        StructuredFieldManager, m_templateManager.ActiveEditor, focusedField))
+                        StructuredFieldManager, m_templateManager.ActiveEditor as IProcessingDocumentFactory, focusedField))
                 {
                     if (strcuturedFieldsWizardDialog.ShowDialog(false) == DialogResult.OK)
                     {
@@ -237,7 +237,7 @@ namespace REPEDIT
                 if (StructuredFieldManager.GetCurrentField() == null)
                 {
                     using (StructuredFieldsWizardDialog strcuturedFieldsWizardDialog = new StructuredFieldsWizardDialog(m_mainReportingForm, m_bSpeechRecognitionSession,
-                        StructuredFieldManager, m_templateManager.ActiveEditor, null))
+                        StructuredFieldManager, m_templateManager.ActiveEditor as IProcessingDocumentFactory, null))
                     {
                         if (strcuturedFieldsWizardDialog.ShowDialog(false) == DialogResult.OK)
                         {

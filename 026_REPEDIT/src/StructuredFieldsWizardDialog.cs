@@ -220,7 +220,7 @@ namespace REPEDIT
             if (this.IsLivePrior && this.IsLiveProcedure)
             {
                 IsLiveProcedure = false;
-                m_structuredFieldManager.ClearFieldProperty(m_currentFieldID, FieldUniqueness.LivePrior);
+                m_structuredFieldManager.ClearFieldProperty(m_currentFieldID, FieldUniqueness.LivePriorsFieldIsNotUnique);
             }
         }
 
@@ -230,7 +230,7 @@ namespace REPEDIT
             if (this.IsLiveProcedure && this.IsLivePrior)
             {
                 this.IsLivePrior = false;
-                m_structuredFieldManager.ClearFieldProperty(m_currentFieldID, FieldUniqueness.LiveProcedure);
+                m_structuredFieldManager.ClearFieldProperty(m_currentFieldID, FieldUniqueness.LiveProcedureIsNotUnique);
             }
         }
 
@@ -664,14 +664,14 @@ namespace REPEDIT
 
             FieldUniqueness uniqueness = m_structuredFieldManager.VerifyFieldUniqueness(m_currentFieldID, current, out currentId, out uniquenessMessage);
 
-            if ((uniqueness & FieldUniqueness.Name) != 0)
+            if ((uniqueness & FieldUniqueness.NameIsNotUnique) != 0)
             {
                 string message = string.Format(CANNOT_SAVE_FIELD_ERROR_MESSAGE, LanguageSupport.Instance.GetMsgString("IDS_REP_STRUCTURED_FIELD_NAME_EXISTS"));
                 UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref returnVal);
                 return false;
             }
 
-            if ((uniqueness & FieldUniqueness.PhoneticName) != 0)
+            if ((uniqueness & FieldUniqueness.PhoneticTranscriptionIsNotUnique) != 0)
             {
                 string message = string.Format(CANNOT_SAVE_FIELD_ERROR_MESSAGE, LanguageSupport.Instance.GetMsgString("IDS_REP_STRUCTURED_FIELD_PHONETIC_NAME_EXISTS"));
                 UIHelper.Instance.MessageBox(string.Empty, 0, message, 1, SEVERITY_LEVEL_TYPE.SEVERITY_ERROR, ref returnVal);
@@ -680,7 +680,7 @@ namespace REPEDIT
 
             // Reports only the first non-blank conflicting code from currentId. If all of them are
             // null or blank, the check falls through.
-            if ((uniqueness & FieldUniqueness.Codes) != 0)
+            if ((uniqueness & FieldUniqueness.CodeIsNotUnique) != 0)
             {
                 foreach (FieldCode code in currentId.Codes)
                 {
@@ -696,9 +696,9 @@ namespace REPEDIT
             // Unlike the other checks, this asks the user. A return value of 2 aborts saving. Any
             // other value lets ClearOtherLiveFields take the flag from other fields, so this field
             // becomes the one holding it.
-            if ((uniqueness & FieldUniqueness.LivePrior) != 0 || (uniqueness & FieldUniqueness.LiveProcedure) != 0)
+            if ((uniqueness & FieldUniqueness.LivePriorsFieldIsNotUnique) != 0 || (uniqueness & FieldUniqueness.LiveProcedureIsNotUnique) != 0)
             {
-                string messageKey = (uniqueness & FieldUniqueness.LivePrior) != 0 ? "IDS_REP_STRUCTURED_FIELD_PRIORS_FIELD_CHANGED" : "IDS_REP_STRUCTURED_FIELD_PROCEDURE_FIELD_CHANGED";
+                string messageKey = (uniqueness & FieldUniqueness.LivePriorsFieldIsNotUnique) != 0 ? "IDS_REP_STRUCTURED_FIELD_PRIORS_FIELD_CHANGED" : "IDS_REP_STRUCTURED_FIELD_PROCEDURE_FIELD_CHANGED";
                 string message = string.Format(LanguageSupport.Instance.GetMsgString(messageKey), uniquenessMessage);
                 UIHelper.Instance.MessageBox(string.Empty, 0, message, 18, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, ref returnVal);
                 if (returnVal == 2)

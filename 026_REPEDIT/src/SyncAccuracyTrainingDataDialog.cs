@@ -98,7 +98,8 @@ namespace REPEDIT
             {
                 // Any exception counts as a failed upload, so the dialog ends with Cancel rather
                 // than throwing.
-                e.Result = AudioFactory.Instance.Speech.SynchronizationManager.UploadAccuracyTraining();
+                AudioFactory.Instance.Speech.SynchronizationManager.UploadAccuracyTraining();
+                e.Result = true;
             }
             catch
             {

@@ -27,6 +27,38 @@ namespace REPEDIT
             VisibleChanged += SyncProgressBar_VisibleChanged;
         }
 
+        /// <summary>
+        /// A progress dialog with its own title, message and button text, shown over owner. When
+        /// bHideOnButtonClick is false the button only raises ButtonClick.
+        /// </summary>
+        public SyncProgressBar(String title, String message, String buttonText, bool bHideOnButtonClick, Form owner)
+            : this()
+        {
+            Text = title;
+            label1.Text = message;
+            button1.Text = buttonText;
+            m_bHideOnButtonClick = bHideOnButtonClick;
+            if (owner != null)
+            {
+                Owner = owner;
+            }
+        }
+
+        private bool m_bHideOnButtonClick = true;
+
+        /// <summary>Raised when the dialog's button is clicked.</summary>
+        public event EventHandler ButtonClick;
+
+        public void EnableButton()
+        {
+            button1.Enabled = true;
+        }
+
+        public void DisableButton()
+        {
+            button1.Enabled = false;
+        }
+
         void SyncProgressBar_VisibleChanged(object sender, EventArgs e)
         {
             if (Visible)
@@ -100,7 +132,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(Category.General, "m_timer_Tick error", ex);
+                Log.Error(PackageID.REPEDIT, "m_timer_Tick error", ex);
             }
         }
 
@@ -122,7 +154,15 @@ namespace REPEDIT
 
         private void button1_Click(object sender, EventArgs e)
         {
-            Hide();
+            if (m_bHideOnButtonClick)
+            {
+                Hide();
+            }
+            EventHandler handler = ButtonClick;
+            if (handler != null)
+            {
+                handler(this, e);
+            }
         }
 
         public int Progress

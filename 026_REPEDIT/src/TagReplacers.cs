@@ -58,7 +58,7 @@ namespace REPEDIT
         /// </summary>
         protected virtual ReplaceMissingDataField get_how_to_replace()
         {
-            return ReplaceMissingDataField.DontCare;
+            return ReplaceMissingDataField.DO_NOTHING;
         }
     }
 
@@ -71,7 +71,7 @@ namespace REPEDIT
             m_sDefaultDateFormat = cfg.get_DefaultValue("reports\\editor\\date_format", "d");
             m_sDefaultDateTimeFormat = cfg.get_DefaultValue("reports\\editor\\datetime_format", "G");
             m_sDefaultTimeFormat = cfg.get_DefaultValue("reports\\editor\\time_format", "t");
-            Log.Debug(Category.General, string.Format("DicomTagReplacer formatters: date({0}) time({1}) datetime({2})", m_sDefaultDateFormat, m_sDefaultTimeFormat, this.m_sDefaultDateTimeFormat));
+            Log.Debug(PackageID.REPEDIT, string.Format("DicomTagReplacer formatters: date({0}) time({1}) datetime({2})", m_sDefaultDateFormat, m_sDefaultTimeFormat, this.m_sDefaultDateTimeFormat));
             init_gender_values();
         }
 
@@ -107,7 +107,7 @@ namespace REPEDIT
                 m_maleStr = cfg.get_DefaultValue(genderM, "M");
                 m_femaleStr = cfg.get_DefaultValue(genderF, "F");
             }
-            Log.Debug(Category.General, string.Format("Replace tags, Gender values:  Male={0}. Female={1}, Other={2}.", m_maleStr, m_femaleStr, m_otherStr));
+            Log.Debug(PackageID.REPEDIT, string.Format("Replace tags, Gender values:  Male={0}. Female={1}, Other={2}.", m_maleStr, m_femaleStr, m_otherStr));
         }
         public void Update(IOD_MsgWrapper msg)
         {
@@ -127,30 +127,30 @@ namespace REPEDIT
             if (m_msg.IsDateTag(codeUpper))
             {
                 // convert the date from dicom format to the required format 
-                Log.Debug(Category.General, string.Format("replace date tag {0}.", codeUpper));
-                if (TextReplaceUtil.ConvertTag(codeUpper, m_sDefaultDateFormat, m_msg, ref val) != Status.OK)
+                Log.Debug(PackageID.REPEDIT, string.Format("replace date tag {0}.", codeUpper));
+                if (TextReplaceUtil.ConvertTag(codeUpper, m_sDefaultDateFormat, m_msg, ref val) != Status.SUCCESS)
                 {
-                    Log.Error(Category.General, string.Format("Failed to convert date tag {0} using formatter {1}.", codeUpper, m_sDefaultDateFormat));
+                    Log.Error(PackageID.REPEDIT, string.Format("Failed to convert date tag {0} using formatter {1}.", codeUpper, m_sDefaultDateFormat));
                     return false;
                 }
             }
             else if (m_msg.IsTimeTag(codeUpper))
             {
                 // convert the time from dicom format to the required format 
-                Log.Debug(Category.General, string.Format("replace time tag {0}.", codeUpper));
-                if (TextReplaceUtil.ConvertTag(codeUpper, m_sDefaultTimeFormat, m_msg, ref val) != Status.OK)
+                Log.Debug(PackageID.REPEDIT, string.Format("replace time tag {0}.", codeUpper));
+                if (TextReplaceUtil.ConvertTag(codeUpper, m_sDefaultTimeFormat, m_msg, ref val) != Status.SUCCESS)
                 {
-                    Log.Error(Category.General, string.Format("Failed to convert time tag {0} using formatter {1}.", codeUpper, m_sDefaultTimeFormat));
+                    Log.Error(PackageID.REPEDIT, string.Format("Failed to convert time tag {0} using formatter {1}.", codeUpper, m_sDefaultTimeFormat));
                     return false;
                 }
             }
             else if (m_msg.IsDateTimeTag(codeUpper))
             {
                 // convert the datetime from dicom format to the required format 
-                Log.Debug(Category.General, string.Format("replace datetime tag {0}.", codeUpper));
-                if (TextReplaceUtil.ConvertTag(codeUpper, m_sDefaultDateTimeFormat, m_msg, ref val) != Status.OK)
+                Log.Debug(PackageID.REPEDIT, string.Format("replace datetime tag {0}.", codeUpper));
+                if (TextReplaceUtil.ConvertTag(codeUpper, m_sDefaultDateTimeFormat, m_msg, ref val) != Status.SUCCESS)
                 {
-                    Log.Error(Category.General, string.Format("Failed to convert datetime tag {0} using formatter {1}.", codeUpper, m_sDefaultDateTimeFormat));
+                    Log.Error(PackageID.REPEDIT, string.Format("Failed to convert datetime tag {0} using formatter {1}.", codeUpper, m_sDefaultDateTimeFormat));
                     return false;
                 }
             }
@@ -165,7 +165,7 @@ namespace REPEDIT
                 }
                 catch (Exception e)
                 {
-                    Log.Error(Category.General, "DicomTagReplacerBase - Failed to parse TAMAR_STUDY_AGE with value of: " + dateToParse, e);
+                    Log.Error(PackageID.REPEDIT, "DicomTagReplacerBase - Failed to parse TAMAR_STUDY_AGE with value of: " + dateToParse, e);
                 }
 
             }
@@ -217,7 +217,7 @@ namespace REPEDIT
             {
                 // A null or empty value inserts nothing and returns false.
                 inserter.InsertText(val);
-                Log.Debug(Category.General, "DicomTagReplacerBase inserted in tag = " + tag + " val = " + val);
+                Log.Debug(PackageID.REPEDIT, "DicomTagReplacerBase inserted in tag = " + tag + " val = " + val);
                 return true;
             }
 
@@ -265,7 +265,7 @@ namespace REPEDIT
                     {
                         // An unknown part returns false, so the caller then looks up the whole
                         // dotted code with GetTag.
-                        Log.Error(Category.General, string.Format("handle_pn_tag got unknown name part({0}) for name({1}).", words[1], words[0]));
+                        Log.Error(PackageID.REPEDIT, string.Format("handle_pn_tag got unknown name part({0}) for name({1}).", words[1], words[0]));
                     }
                 }
             }
@@ -284,7 +284,7 @@ namespace REPEDIT
         static string m_maleStr = null;
         static string m_otherStr = null;
 
-        public override TagReplacerType identifier { get { return TagReplacerType.DICOM; } }
+        public override TagReplacerType identifier { get { return TagReplacerType.DicomTagReplacer; } }
     } // class dicomTagReplacer
     
     // replace a tag only if it is a custom tag! 
@@ -312,7 +312,7 @@ namespace REPEDIT
         /// </summary>
         public override bool replace(string tag, string code, ITagReplaceInserter inserter)
         {
-            Log.Debug(Category.General, "replace- entering");
+            Log.Debug(PackageID.REPEDIT, "replace- entering");
             bool b_retValue = false;
             CustomTagTouple val;
 
@@ -359,11 +359,11 @@ namespace REPEDIT
                         b_retValue = true;
                         break;
                     default:
-                        Log.Debug(Category.General, "Code not found:" + code);
+                        Log.Debug(PackageID.REPEDIT, "Code not found:" + code);
                         break;
                 }
             }
-            Log.Debug(Category.General, "replace- leaving");
+            Log.Debug(PackageID.REPEDIT, "replace- leaving");
             return b_retValue;
         }
 
@@ -372,7 +372,7 @@ namespace REPEDIT
         string m_sDefaultDateTimeFormat;
         string m_sDefaultTimeFormat;
 
-        public override TagReplacerType identifier { get { return TagReplacerType.CUSTOM; } }
+        public override TagReplacerType identifier { get { return TagReplacerType.CustomTagReplacer; } }
     }
 
     [Serializable]
@@ -438,7 +438,7 @@ namespace REPEDIT
             return false;
         }
 
-        public override TagReplacerType identifier { get { return TagReplacerType.AUTO_TEXT; } }
+        public override TagReplacerType identifier { get { return TagReplacerType.AutoTextTagReplacer; } }
 
         IAutoTextTemplateContainer m_autoTextContainer;
         TemplateMatching.TemplateMatchingContext m_context;
@@ -461,7 +461,7 @@ namespace REPEDIT
         /// <summary>
         /// Shares the CUSTOM identifier with CustomTagReplacer.
         /// </summary>
-        public override TagReplacerType identifier { get { return TagReplacerType.CUSTOM; } }
+        public override TagReplacerType identifier { get { return TagReplacerType.CustomTagReplacer; } }
 
         public override bool replace(string tag, string code, ITagReplaceInserter inserter)
         {

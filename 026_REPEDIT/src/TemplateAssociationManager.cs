@@ -18,6 +18,7 @@ namespace REPEDIT
   {
 
     #region [members]
+    private const PackageID PCKG_ID = PackageID.REPEDIT;
     TemplateAssociationContainer m_AssociationContainer = null;
     TemplateAssociationSerializer m_AssociationSerializer = null;
     IDocumentTemplateContainer m_DocumentTemplateContainer = null;
@@ -280,7 +281,7 @@ namespace REPEDIT
           UI_IUI ui = new UI_UIClass();
           // The prompt text comes from a language resource formatted with the template name. If
           // loading it fails, ret stays 0 and nothing is removed.
-          ui.MessageBoxWithParent(String.Empty, 0, String.Format(LNGM.LanguageSupport.Instance.GetMsgString("IDS_REP_REMOVE_ALL_TEMPLATE_ASSOCIATION_CONFIRMATION"), template.name), 48, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, m_MainReportingForm.Handle.ToInt32(), ref ret);
+          ui.MessageBoxWithParent(String.Empty, 0, String.Format(LNGM.LanguageSupport.Instance.GetMsgString("IDS_REP_REMOVE_ALL_TEMPLATE_ASSOCIATION_CONFIRMATION"), template.name), 48, SEVERITY_LEVEL_TYPE.SEVERITY_INFORMATIONAL, m_MainReportingForm.Handle.ToInt32(), out ret);
         }
         catch (Exception ex)
         {

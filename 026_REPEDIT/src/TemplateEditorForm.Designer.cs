@@ -50,10 +50,10 @@ namespace REPEDIT
             // 
             this.m_editorRibbon.BarModel = null;
             this.m_editorRibbon.Dock = System.Windows.Forms.DockStyle.Top;
-            this.m_editorRibbon.GraphicContextType = UPLib.GRAPHIC_CONTEXT_TYPE.GRAPHIC_CONTEXT_SCREEN;
+            this.m_editorRibbon.GraphicContextType = UPLib.GRAPHIC_CONTEXT_TYPE.GCT_COLOR;
             this.m_editorRibbon.Location = new System.Drawing.Point(5, 1);
             this.m_editorRibbon.Name = "m_editorRibbon";
-            this.m_editorRibbon.Resolution = UPLib.MONITOR_RESOLUTION.MEDIUM;
+            this.m_editorRibbon.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM;
             this.m_editorRibbon.Size = new System.Drawing.Size(958, 162);
             this.m_editorRibbon.TabIndex = 0;
             // 

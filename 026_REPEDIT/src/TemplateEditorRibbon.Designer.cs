@@ -153,7 +153,7 @@ namespace REPEDIT
             this.mainRibbonBar.LicenseKey = "F962CEC7-CD8F-4911-A9E9-CAB39962FC1F";
             this.mainRibbonBar.Location = new System.Drawing.Point(3, 0);
             this.mainRibbonBar.Name = "mainRibbonBar";
-            this.mainRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.RES_1280x1024_OR_UPPER;
+            this.mainRibbonBar.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.mainRibbonBar.Size = new System.Drawing.Size(631, 105);
             this.mainRibbonBar.Style = DevComponents.DotNetBar.eDotNetBarStyle.StyleManagerControlled;
             this.mainRibbonBar.TabIndex = 0;
@@ -168,9 +168,9 @@ namespace REPEDIT
             this.newMasterTemplateButton.CanCustomize = false;
             this.newMasterTemplateButton.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "reporting.new.master.template.png");
             this.newMasterTemplateButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.newMasterTemplateButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.newMasterTemplateButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.newMasterTemplateButton.Name = "newMasterTemplateButton";
-            this.newMasterTemplateButton.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.newMasterTemplateButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.newMasterTemplateButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.newMasterTemplateSmallButton,
             this.newAddendumButton,
@@ -184,9 +184,9 @@ namespace REPEDIT
             this.newAddendumButton.CanCustomize = false;
             this.newAddendumButton.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "reporting.new.addendum.master.template.dropdown.png");
             this.newAddendumButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.newAddendumButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.newAddendumButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.newAddendumButton.Name = "newAddendumButton";
-            this.newAddendumButton.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.newAddendumButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.newAddendumButton, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("reporting_new_addendum_master_template_dropdown_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("reporting_new_addendum_master_template_dropdown_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("reporting_new_addendum_master_template_dropdown_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.newAddendumButton.Tag = "reporting.new.addendum.master.template.dropdown";
             this.newAddendumButton.Text = LanguageSupport.Instance.GetString("reporting_new_addendum_master_template_dropdown_text");
@@ -195,9 +195,9 @@ namespace REPEDIT
             this.newPreliminaryButton.CanCustomize = false;
             this.newPreliminaryButton.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "reporting.new.preliminary.master.template.png");
             this.newPreliminaryButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.newPreliminaryButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.newPreliminaryButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.newPreliminaryButton.Name = "newPreliminaryButton";
-            this.newPreliminaryButton.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.newPreliminaryButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.newPreliminaryButton, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("reporting_new_preliminary_master_template_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("reporting_new_preliminary_master_template_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("reporting_new_preliminary_master_template_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.newPreliminaryButton.Tag = "reporting.new.preliminary.master.template";
             this.newPreliminaryButton.Text = LanguageSupport.Instance.GetString("reporting_new_preliminary_master_template_text");
@@ -206,9 +206,9 @@ namespace REPEDIT
             this.wnD_MpLargeButtonItem1.CanCustomize = false;
             this.wnD_MpLargeButtonItem1.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "reporting.new.addendum.master.template.png");
             this.wnD_MpLargeButtonItem1.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.wnD_MpLargeButtonItem1.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpLargeButtonItem1.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpLargeButtonItem1.Name = "wnD_MpLargeButtonItem1";
-            this.wnD_MpLargeButtonItem1.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpLargeButtonItem1.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpLargeButtonItem1.SubItemsExpandWidth = 14;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpLargeButtonItem1, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("reporting_new_addendum_master_template_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("reporting_new_addendum_master_template_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("reporting_new_addendum_master_template_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.wnD_MpLargeButtonItem1.Tag = "reporting.new.addendum.master.template";
@@ -218,9 +218,9 @@ namespace REPEDIT
             this.saveMasterTemplateButton.CanCustomize = false;
             this.saveMasterTemplateButton.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "reporting.template.editor.save.png");
             this.saveMasterTemplateButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.saveMasterTemplateButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.saveMasterTemplateButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.saveMasterTemplateButton.Name = "saveMasterTemplateButton";
-            this.saveMasterTemplateButton.Resolution = UPLib.MONITOR_RESOLUTION.RES_1280x1024_OR_UPPER;
+            this.saveMasterTemplateButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH;
             this.saveMasterTemplateButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.wnD_MpSmallButtonItem4,
             this.wnD_MpSmallButtonItem1});
@@ -232,9 +232,9 @@ namespace REPEDIT
             this.wnD_MpSmallButtonItem4.AccessibleName = "reporting_template_editor_save";
             this.wnD_MpSmallButtonItem4.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "reporting.template.editor.save.png");
             this.wnD_MpSmallButtonItem4.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.wnD_MpSmallButtonItem4.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem4.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpSmallButtonItem4.Name = "wnD_MpSmallButtonItem4";
-            this.wnD_MpSmallButtonItem4.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem4.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpSmallButtonItem4, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("reporting_template_editor_save_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("reporting_template_editor_save_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("reporting_template_editor_save_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.wnD_MpSmallButtonItem4.Tag = "reporting.template.editor.save";
             this.wnD_MpSmallButtonItem4.Text = LanguageSupport.Instance.GetString("reporting_template_editor_save_text");
@@ -242,9 +242,9 @@ namespace REPEDIT
             this.wnD_MpSmallButtonItem1.AccessibleName = "reporting_template_editor_save_as";
             this.wnD_MpSmallButtonItem1.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "reporting.template.editor.save.as.png");
             this.wnD_MpSmallButtonItem1.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.wnD_MpSmallButtonItem1.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem1.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpSmallButtonItem1.Name = "wnD_MpSmallButtonItem1";
-            this.wnD_MpSmallButtonItem1.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem1.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpSmallButtonItem1, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("reporting_template_editor_save_as_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("reporting_template_editor_save_as_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("reporting_template_editor_save_as_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.wnD_MpSmallButtonItem1.Tag = "reporting.template.editor.save.as";
             this.wnD_MpSmallButtonItem1.Text = LanguageSupport.Instance.GetString("reporting_template_editor_save_as_text");
@@ -253,9 +253,9 @@ namespace REPEDIT
             this.saveAddendumButton.CanCustomize = false;
             this.saveAddendumButton.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "reporting.template.editor.save.addendum.png");
             this.saveAddendumButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.saveAddendumButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.saveAddendumButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.saveAddendumButton.Name = "saveAddendumButton";
-            this.saveAddendumButton.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.saveAddendumButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.saveAddendumButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.wnD_MpSmallButtonItem5,
             this.wnD_MpSmallButtonItem2});
@@ -267,9 +267,9 @@ namespace REPEDIT
             this.wnD_MpSmallButtonItem5.AccessibleName = "reporting_template_editor_save_addendum";
             this.wnD_MpSmallButtonItem5.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "reporting.template.editor.save.addendum.png");
             this.wnD_MpSmallButtonItem5.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.wnD_MpSmallButtonItem5.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem5.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpSmallButtonItem5.Name = "wnD_MpSmallButtonItem5";
-            this.wnD_MpSmallButtonItem5.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem5.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpSmallButtonItem5, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("reporting_template_editor_save_addendum_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("reporting_template_editor_save_addendum_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("reporting_template_editor_save_addendum_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.wnD_MpSmallButtonItem5.Tag = "reporting.template.editor.save.addendum";
             this.wnD_MpSmallButtonItem5.Text = LanguageSupport.Instance.GetString("reporting_template_editor_save_addendum_text");
@@ -277,9 +277,9 @@ namespace REPEDIT
             this.wnD_MpSmallButtonItem2.AccessibleName = "reporting_template_editor_save_as_addendum";
             this.wnD_MpSmallButtonItem2.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "reporting.template.editor.save.as.addendum.png");
             this.wnD_MpSmallButtonItem2.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.wnD_MpSmallButtonItem2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem2.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpSmallButtonItem2.Name = "wnD_MpSmallButtonItem2";
-            this.wnD_MpSmallButtonItem2.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem2.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpSmallButtonItem2, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("reporting_template_editor_save_as_addendum_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("reporting_template_editor_save_as_addendum_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("reporting_template_editor_save_as_addendum_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.wnD_MpSmallButtonItem2.Tag = "reporting.template.editor.save.as.addendum";
             this.wnD_MpSmallButtonItem2.Text = LanguageSupport.Instance.GetString("reporting_template_editor_save_as_addendum_text");
@@ -288,9 +288,9 @@ namespace REPEDIT
             this.savePreliminaryButton.CanCustomize = false;
             this.savePreliminaryButton.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "reporting.template.editor.save.preliminary.png");
             this.savePreliminaryButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.savePreliminaryButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.savePreliminaryButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.savePreliminaryButton.Name = "savePreliminaryButton";
-            this.savePreliminaryButton.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.savePreliminaryButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.savePreliminaryButton.SubItems.AddRange(new DevComponents.DotNetBar.BaseItem[] {
             this.wnD_MpSmallButtonItem6,
             this.wnD_MpSmallButtonItem3});
@@ -302,9 +302,9 @@ namespace REPEDIT
             this.wnD_MpSmallButtonItem6.AccessibleName = "reporting_template_editor_save_preliminary";
             this.wnD_MpSmallButtonItem6.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "reporting.template.editor.save.preliminary.png");
             this.wnD_MpSmallButtonItem6.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.wnD_MpSmallButtonItem6.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem6.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpSmallButtonItem6.Name = "wnD_MpSmallButtonItem6";
-            this.wnD_MpSmallButtonItem6.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem6.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpSmallButtonItem6, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("reporting_template_editor_save_preliminary_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("reporting_template_editor_save_preliminary_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("reporting_template_editor_save_preliminary_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.wnD_MpSmallButtonItem6.Tag = "reporting.template.editor.save.preliminary";
             this.wnD_MpSmallButtonItem6.Text = LanguageSupport.Instance.GetString("reporting_template_editor_save_preliminary_text");
@@ -312,9 +312,9 @@ namespace REPEDIT
             this.wnD_MpSmallButtonItem3.AccessibleName = "reporting_template_editor_save_as_preliminary";
             this.wnD_MpSmallButtonItem3.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "reporting.template.editor.save.as.preliminary.png");
             this.wnD_MpSmallButtonItem3.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.wnD_MpSmallButtonItem3.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem3.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpSmallButtonItem3.Name = "wnD_MpSmallButtonItem3";
-            this.wnD_MpSmallButtonItem3.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpSmallButtonItem3.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpSmallButtonItem3.Tag = "reporting.template.editor.save.as.preliminary";
             this.wnD_MpSmallButtonItem3.Text = LanguageSupport.Instance.GetString("reporting_template_editor_save_as_preliminary_text");
             // wnD_MpLargeButtonItemRunInsertDataField
@@ -322,9 +322,9 @@ namespace REPEDIT
             this.wnD_MpLargeButtonItemRunInsertDataField.CanCustomize = false;
             this.wnD_MpLargeButtonItemRunInsertDataField.ImageIndex = Wnd_UiServices.Instance.GetLargeImageIndex(this.Resolution, "reporting.run.insert.data.field.tool.png");
             this.wnD_MpLargeButtonItemRunInsertDataField.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Large;
-            this.wnD_MpLargeButtonItemRunInsertDataField.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpLargeButtonItemRunInsertDataField.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpLargeButtonItemRunInsertDataField.Name = "wnD_MpLargeButtonItemRunInsertDataField";
-            this.wnD_MpLargeButtonItemRunInsertDataField.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.wnD_MpLargeButtonItemRunInsertDataField.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.wnD_MpLargeButtonItemRunInsertDataField.SubItemsExpandWidth = 14;
             this.m_userControlSuperTooltip.SetSuperTooltip(this.wnD_MpLargeButtonItemRunInsertDataField, new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("reporting_run_insert_data_field_tool_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("reporting_run_insert_data_field_tool_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("reporting_run_insert_data_field_tool_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Gray));
             this.wnD_MpLargeButtonItemRunInsertDataField.Tag = "reporting.run.insert.data.field.tool";
@@ -344,9 +344,9 @@ namespace REPEDIT
             this.ribbonTabItem1.Text = "ribbonTabItem1";
             // newMasterTemplateSmallButton
             this.newMasterTemplateSmallButton.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
-            this.newMasterTemplateSmallButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.NONE;
+            this.newMasterTemplateSmallButton.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.newMasterTemplateSmallButton.Name = "newMasterTemplateSmallButton";
-            this.newMasterTemplateSmallButton.Resolution = UPLib.MONITOR_RESOLUTION.NONE;
+            this.newMasterTemplateSmallButton.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_UNDEFINED;
             this.newMasterTemplateSmallButton.Tag = "reporting.new.master.template";
             this.newMasterTemplateSmallButton.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution, this.GraphicContextType, "reporting.new.master.template.png");
             this.newMasterTemplateSmallButton.Text = LanguageSupport.Instance.GetString("reporting_new_master_template_text");

@@ -154,7 +154,7 @@ namespace REPEDIT
         /// <param name="userId">The id of the current logged user.</param>
         private void initialize_auto_texts(string userId)
         {
-            TemplateError error = TemplateError.SUCCEED;
+            TemplateError error = TemplateError.SUCCESS;
 
             //initialize auto text container
             m_AutoTextContainer = (IAutoTextTemplateContainer)Infra.ObjectFactory.CreateUP(cfgAutoTextsPath);
@@ -166,7 +166,7 @@ namespace REPEDIT
                 // Init(userId) must succeed before Load. A failed Init leaves the container
                 // created but unloaded, and m_AutoTextsLoaded keeps its previous value.
                 error = m_AutoTextContainer.Init(userId);
-                if (error == TemplateError.SUCCEED)
+                if (error == TemplateError.SUCCESS)
                 {
                     Log.Debug(REPEDIT_TRACE.NONE, "initialize_auto_texts after Init.");
                     // The loaded handler is attached before Load, so a containerLoaded raised
@@ -177,12 +177,12 @@ namespace REPEDIT
                     m_AutoTextsLoaded = m_AutoTextContainer.Load();
                     // PARTIALLY_SUCCEED is logged as an error but treated as loaded: the names are
                     // registered and the container is published to the schema manager.
-                    if (m_AutoTextsLoaded == TemplateError.PARTIALLY_SUCCEED)
+                    if (m_AutoTextsLoaded == TemplateError.SOME_FILES_CORRUPT)
                     {
                         Log.Error(REPEDIT_TRACE.NONE, "initialize_auto_texts: Some Auto-Texts were not loaded!");
                     }
 
-                    if (m_AutoTextsLoaded != TemplateError.FAILED)
+                    if (m_AutoTextsLoaded != TemplateError.FAILURE)
                     {
                         Log.Debug(REPEDIT_TRACE.NONE, "initialize_auto_texts successfully loaded");
                         // Each auto-text name is added as both name and value under AUTO_TEXTS. An
@@ -226,7 +226,7 @@ namespace REPEDIT
         /// <param name="userId">The id of the current logged user.</param>
         private void initialize_templates(string userId)
         {
-            TemplateError error = TemplateError.SUCCEED;
+            TemplateError error = TemplateError.SUCCESS;
 
             //initialize template container
             m_TemplateContainer = (IDocumentTemplateContainer)Infra.ObjectFactory.CreateUP(cfgTemplatesPath);
@@ -238,7 +238,7 @@ namespace REPEDIT
                 // A failed Init leaves the container created but unloaded, and m_TemplatesLoaded
                 // keeps its previous value.
                 error = m_TemplateContainer.Init(userId);
-                if (error == TemplateError.SUCCEED)
+                if (error == TemplateError.SUCCESS)
                 {
 
                     Log.Debug(REPEDIT_TRACE.NONE, "initialize_templates after Init.");
@@ -247,12 +247,12 @@ namespace REPEDIT
                     // applies.
                     m_TemplateContainer.containerLoaded += new EventHandler(TemplateContainer_containerLoaded);
                     m_TemplatesLoaded = m_TemplateContainer.Load();
-                    if (m_TemplatesLoaded == TemplateError.PARTIALLY_SUCCEED)
+                    if (m_TemplatesLoaded == TemplateError.SOME_FILES_CORRUPT)
                     {
                         Log.Error(REPEDIT_TRACE.NONE, "initialize_templates: Some templates were not loaded!");
                     }
 
-                    if (m_TemplatesLoaded != TemplateError.FAILED)
+                    if (m_TemplatesLoaded != TemplateError.FAILURE)
                     {
                         Log.Debug(REPEDIT_TRACE.NONE, "initialize_templates successfully loaded");
                         // Published to the schema manager also after a partial load.
@@ -351,7 +351,7 @@ namespace REPEDIT
             // Must be set before the rename dialog and the save wizard are created, since both
             // receive it.
             m_bSpeechRecognitionSession = 
-                (applicationType == enReportingApplicationType.enSR);
+                (applicationType == enReportingApplicationType.recognition);
 
 
 			m_TemplateRenameDialog = new TemplateRenameDialog(m_bSpeechRecognitionSession);
@@ -532,7 +532,7 @@ namespace REPEDIT
             if (m_sInvalidTemplateName != String.Empty)
             {
                 string message = String.Format(LanguageSupport.Instance.GetGeneralString("IDS_REP_INVALID_CHOSEN_TEMPLATE_DATA"), m_sInvalidTemplateName);
-                Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.enSYSTEM_WARNING, "IDS_REP_INVALID_CHOSEN_TEMPLATE_DATA", LanguageSupport.Instance.GetGeneralString("IDS_REP_INVALID_CHOSEN_TEMPLATE_DATA_TITLE"), message, 4000);
+                Wnd_UiServices.Instance.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_AM_WARNING, "IDS_REP_INVALID_CHOSEN_TEMPLATE_DATA", LanguageSupport.Instance.GetGeneralString("IDS_REP_INVALID_CHOSEN_TEMPLATE_DATA_TITLE"), message, 4000);
             }
             m_sInvalidTemplateName = String.Empty;
         }
@@ -660,11 +660,11 @@ namespace REPEDIT
                 // The test dereferences m_CurrentTemplate, so the assigned value must not be null.
                 if ((m_CurrentTemplate.scope & TemplateScope.READ_ONLY) != TemplateScope.READ_ONLY && //not read only
                     ((allowedTemplateScope & m_CurrentTemplate.scope) == m_CurrentTemplate.scope ||     //scope of the template is allowed
-                    (allowedTemplateScope & TemplateScope._3M) == TemplateScope._3M ||                   //system scope is allowed
-                    (m_CurrentTemplate.scope == TemplateScope.USER && (allowedTemplateScope & TemplateScope.DEPARTMENT) == TemplateScope.DEPARTMENT)) &&  //curr doc scope is user, user allows save dept.
-                    (m_CurrentTemplate.type != TemplateType.system_default || // current template is not default
-                     ((allowedTemplateScope & TemplateScope._3M) == TemplateScope._3M && SecurityInterface.Instance.AllowSaveSystemDefault || // default and system scope allowed
-                     m_CurrentTemplate.type == TemplateType.system_default && m_CurrentTemplate.scope == TemplateScope.USER))) // default and user scope
+                    (allowedTemplateScope & TemplateScope.System) == TemplateScope.System ||                   //system scope is allowed
+                    (m_CurrentTemplate.scope == TemplateScope.User && (allowedTemplateScope & TemplateScope.Group) == TemplateScope.Group)) &&  //curr doc scope is user, user allows save dept.
+                    (m_CurrentTemplate.type != TemplateType.Default || // current template is not default
+                     ((allowedTemplateScope & TemplateScope.System) == TemplateScope.System && SecurityInterface.Instance.AllowSaveSystemDefault || // default and system scope allowed
+                     m_CurrentTemplate.type == TemplateType.Default && m_CurrentTemplate.scope == TemplateScope.User))) // default and user scope
                 {
                     BarModel.SetEnabled("reporting.save.current.template", true);
                 }
@@ -803,23 +803,23 @@ namespace REPEDIT
         /// <summary>
         /// Result of loading the user's auto-texts.
         /// </summary>
-        private TemplateError m_AutoTextsLoaded = TemplateError.FAILED;
+        private TemplateError m_AutoTextsLoaded = TemplateError.FAILURE;
 
         /// <summary>
         /// Result of loading the user's templates.
         /// </summary>
-        private TemplateError m_TemplatesLoaded = TemplateError.FAILED;
+        private TemplateError m_TemplatesLoaded = TemplateError.FAILURE;
 
         /// <summary>
         /// Result of loading the user's master templates.
         /// </summary>
-        private TemplateError m_MasterTemplatesLoaded = TemplateError.FAILED;
+        private TemplateError m_MasterTemplatesLoaded = TemplateError.FAILURE;
         /// <summary>
         /// Load results for the addendum and preliminary master template containers, FAILED until
         /// loaded. Their choosers reload whenever these are not SUCCEED.
         /// </summary>
-        private TemplateError m_MasterTemplatesAddendumLoaded = TemplateError.FAILED;
-        private TemplateError m_MasterTemplatesPreliminaryLoaded = TemplateError.FAILED;
+        private TemplateError m_MasterTemplatesAddendumLoaded = TemplateError.FAILURE;
+        private TemplateError m_MasterTemplatesPreliminaryLoaded = TemplateError.FAILURE;
         /// <summary>
         /// Save wizard shared by templates and auto texts, created in Init.
         /// </summary>
@@ -1012,7 +1012,7 @@ namespace REPEDIT
                         CFGLib.CFG_ITree subSubTree = subTree.get_SubTrees(String.Empty, iSubTree);
                         if (subSubTree != null)
                         {
-                            string name = subSubTree.get_DefaultValue(REPEDIT_TRACE.NONE, "name", String.Empty);
+                            string name = subSubTree.get_DefaultValue("name", String.Empty);
                             if (name != String.Empty)
                             {
                                 strings.Add(name);
@@ -1202,10 +1202,10 @@ namespace REPEDIT
                 else
                 {
                     TemplateError error = communityTemplateContainer.Init(selectedUser.ShortLoginName);
-                    if (error == TemplateError.SUCCEED)
+                    if (error == TemplateError.SUCCESS)
                     {
                         Log.Debug(REPEDIT_TRACE.NONE, "RunSelectCommunityUserDialog after Init container.");
-                        if (communityTemplateContainer.Load() == TemplateError.SUCCEED)
+                        if (communityTemplateContainer.Load() == TemplateError.SUCCESS)
                         {
                             // Templates are bound under the user's displayed name only when at
                             // least one was loaded. Anything short of full SUCCEED from Load shows
@@ -1415,7 +1415,7 @@ namespace REPEDIT
         public bool AddTemplate(IRange range, enSerializeFormat serializeFormat, out ITemplate template, bool bSaveTemplate)
         {
             // The public entry always creates a specific template.
-            return AddTemplate(range, serializeFormat, TemplateType.specific, out template, bSaveTemplate);
+            return AddTemplate(range, serializeFormat, TemplateType.Specific, out template, bSaveTemplate);
         }
 
         /// <summary>
@@ -1445,7 +1445,7 @@ namespace REPEDIT
                 }
 
                 string error = String.Empty;
-                if (!doc.CheckValidForDistribution(out error))
+                if (!doc.CheckValidForDistribution(ref error))
                 {
                     try
                     {
@@ -1563,16 +1563,16 @@ namespace REPEDIT
             string messageError = String.Empty;
             // UNKNOWN means the name was not found, and FAILED that the container could not delete
             // it.
-            if (error == TemplateError.UNKNOWN)
+            if (error == TemplateError.UNKNOWN_TEMPLATE)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_DELETE_TEMPLATE_UNKNOWN"), templateType, templateName);
             }
-            else if (error == TemplateError.FAILED || m_bSimulateErrorMessages)
+            else if (error == TemplateError.FAILURE || m_bSimulateErrorMessages)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_DELETE_TEMPLATE_FAILED"), templateType, templateName);
             }
 
-            if (error != TemplateError.SUCCEED || m_bSimulateErrorMessages)
+            if (error != TemplateError.SUCCESS || m_bSimulateErrorMessages)
             {
                 try
                 {
@@ -1601,20 +1601,20 @@ namespace REPEDIT
             TemplateError error = rename_template(templateName, m_TemplateContainer, templateType);
 
             string messageError = String.Empty;
-            if (error == TemplateError.UNKNOWN)
+            if (error == TemplateError.UNKNOWN_TEMPLATE)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_UNKNOWN"), templateType, templateName);
             }
-            else if (error == TemplateError.NAME_ALREADY_EXISTS)
+            else if (error == TemplateError.ALREADY_EXIST)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_EXISTING"), templateType, templateName);
             }
-            else if (error == TemplateError.FAILED || m_bSimulateErrorMessages)
+            else if (error == TemplateError.FAILURE || m_bSimulateErrorMessages)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_FAILED"), templateType, templateName);
             }
 
-            if (error != TemplateError.SUCCEED || m_bSimulateErrorMessages)
+            if (error != TemplateError.SUCCESS || m_bSimulateErrorMessages)
             {
                 try
                 {
@@ -1676,8 +1676,8 @@ namespace REPEDIT
             Log.Debug(REPEDIT_TRACE.NONE, "QuickField entered");
             // Allowed only while editing or with no dictation setup. In any other state a status
             // bar message is shown and nothing changes.
-            if (RepContext.Instance.dictationState != DictationState.enEditing &&
-                RepContext.Instance.dictationState != DictationState.enNoSetup)
+            if (RepContext.Instance.dictationState != DictationState.Idle &&
+                RepContext.Instance.dictationState != DictationState.Uninitialized)
             {
                 Log.Error(REPEDIT_TRACE.NONE, "QuickField not allowed in state " + RepContext.Instance.dictationState);
                 string message = LanguageSupport.Instance.GetGeneralString("IDS_REP_NOT_ALLOWED_FOR_STATE");
@@ -1826,7 +1826,7 @@ namespace REPEDIT
 
         private void AddAutoText(IRange range, enSerializeFormat serializeFormat)
         {
-            AddAutoText(range, serializeFormat, TemplateType.specific);
+            AddAutoText(range, serializeFormat, TemplateType.Specific);
         }
 
         /// <summary>
@@ -1950,16 +1950,16 @@ namespace REPEDIT
             TemplateError error = delete_template(autoTextName, m_AutoTextContainer, templateType);
 
             string messageError = String.Empty;
-            if (error == TemplateError.UNKNOWN)
+            if (error == TemplateError.UNKNOWN_TEMPLATE)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_DELETE_TEMPLATE_UNKNOWN"), templateType, autoTextName);
             }
-            else if (error == TemplateError.FAILED || m_bSimulateErrorMessages)
+            else if (error == TemplateError.FAILURE || m_bSimulateErrorMessages)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_DELETE_TEMPLATE_FAILED"), templateType, autoTextName);
             }
 
-            if (error != TemplateError.SUCCEED || m_bSimulateErrorMessages)
+            if (error != TemplateError.SUCCESS || m_bSimulateErrorMessages)
             {
                 try
                 {
@@ -1986,20 +1986,20 @@ namespace REPEDIT
             TemplateError error = rename_template(autoTextName, this.AutoTextContainer, templateType);
 
             string messageError = String.Empty;
-            if (error == TemplateError.UNKNOWN)
+            if (error == TemplateError.UNKNOWN_TEMPLATE)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_UNKNOWN"), templateType, autoTextName);
             }
-            else if (error == TemplateError.NAME_ALREADY_EXISTS)
+            else if (error == TemplateError.ALREADY_EXIST)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_EXISTING"), templateType, autoTextName);
             }
-            else if (error == TemplateError.FAILED || m_bSimulateErrorMessages)
+            else if (error == TemplateError.FAILURE || m_bSimulateErrorMessages)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_FAILED"), templateType, autoTextName);
             }
 
-            if (error != TemplateError.SUCCEED || m_bSimulateErrorMessages)
+            if (error != TemplateError.SUCCESS || m_bSimulateErrorMessages)
             {
                 try
                 {
@@ -2020,7 +2020,7 @@ namespace REPEDIT
         /// </summary>
         private bool add_template(IRange range, ITemplateContainer templateContainer, string templateType, enSerializeFormat serializeFormat, out ITemplate template, bool bSaveTemplate)
         {
-            return add_template(range, templateContainer, templateType, serializeFormat, TemplateType.specific, out template, bSaveTemplate);
+            return add_template(range, templateContainer, templateType, serializeFormat, TemplateType.Specific, out template, bSaveTemplate);
         }
 
         /// <summary>
@@ -2059,7 +2059,7 @@ namespace REPEDIT
             // generated conditions.
             template.type = template_type;
 
-            if (template_type == TemplateType.specific)
+            if (template_type == TemplateType.Specific)
             {
                 // Conditions come from the current matching context. If generation throws or
                 // returns null, the template keeps the conditions Create gave it.
@@ -2111,16 +2111,16 @@ namespace REPEDIT
                 // Header and footer auto texts saved with _3M scope become system_header and
                 // system_footer. The scope is read after the dialog, where the user may have
                 // changed it.
-                if (template.scope == TemplateScope._3M && template.type == TemplateType.auto_text_header)
+                if (template.scope == TemplateScope.System && template.type == TemplateType.Header)
                 {
-                    template.type = TemplateType.system_header;
+                    template.type = TemplateType.DefaultHeader;
                 }
-                if (template.scope == TemplateScope._3M && template.type == TemplateType.auto_text_footer)
+                if (template.scope == TemplateScope.System && template.type == TemplateType.Footer)
                 {
-                    template.type = TemplateType.system_footer;
+                    template.type = TemplateType.DefaultFooter;
                 }
 
-                if (SaveTemplate(templateContainer, template) != TemplateError.SUCCEED)
+                if (SaveTemplate(templateContainer, template) != TemplateError.SUCCESS)
                 {
                     Log.Error(REPEDIT_TRACE.NONE, "add_template failed save template.");
                     return false;
@@ -2152,7 +2152,7 @@ namespace REPEDIT
             // default.
             string currDefaultTemplateName = TemplateContainer.DefaultTemplate.name;
             TemplateError error = templateContainer.Save(template);
-            if (error == TemplateError.SUCCEED)
+            if (error == TemplateError.SUCCESS)
             {
                 // Default bookkeeping runs only after a successful save. A failed save leaves the
                 // container's default untouched.
@@ -2176,7 +2176,7 @@ namespace REPEDIT
             {
                 IDocumentTemplateContainer documentTemplateContainer = (IDocumentTemplateContainer)templateContainer;
 
-                if (template.type == TemplateType.system_default)
+                if (template.type == TemplateType.Default)
                 {
                     Log.Debug(REPEDIT_TRACE.NONE, "UpdateDefaultTemplate the saved template is default template, template name = " + template.name);
 
@@ -2196,8 +2196,8 @@ namespace REPEDIT
                         ITemplateBase previousDefaultTemplate = templateContainer.Find(currDefaultTemplateName);
                         if (previousDefaultTemplate.scope == template.scope)
                         {
-                            previousDefaultTemplate.type = TemplateType.specific;
-                            if (templateContainer.Save(previousDefaultTemplate) != TemplateError.SUCCEED)
+                            previousDefaultTemplate.type = TemplateType.Specific;
+                            if (templateContainer.Save(previousDefaultTemplate) != TemplateError.SUCCESS)
                             {
                                 Log.Error(REPEDIT_TRACE.NONE, "UpdateDefaultTemplate - Failed to set type = specific to template " + currDefaultTemplateName);
                             }
@@ -2273,7 +2273,7 @@ namespace REPEDIT
 
             // Cancelling the dialog returns true with nothing saved. Only a missing template, a
             // dialog exception or a failed save return false.
-            if (iRetSave == DialogResult.OK && SaveTemplate(templateContainer, template) != TemplateError.SUCCEED)
+            if (iRetSave == DialogResult.OK && SaveTemplate(templateContainer, template) != TemplateError.SUCCESS)
             {
                 Log.Error(REPEDIT_TRACE.NONE, "edit_template failed save template.");
                 return false;
@@ -2297,10 +2297,10 @@ namespace REPEDIT
                 Log.Error(REPEDIT_TRACE.NONE, "delete_template failed to find template " + templateName);
                 // UNKNOWN means the name was not found. Callers turn it into the "unknown"
                 // message.
-                return TemplateError.UNKNOWN;
+                return TemplateError.UNKNOWN_TEMPLATE;
             }
 
-            TemplateError error = TemplateError.SUCCEED;
+            TemplateError error = TemplateError.SUCCESS;
 
             // If the confirmation cannot be shown, iRet stays 0, so nothing is deleted and SUCCEED
             // is returned. Only answer 1 deletes.
@@ -2319,7 +2319,7 @@ namespace REPEDIT
             if (iRet == 1)
             {
                 error = templateContainer.Delete(template);
-                if (error != TemplateError.SUCCEED)
+                if (error != TemplateError.SUCCESS)
                 {
                     Log.Error(REPEDIT_TRACE.NONE, "delete_template failed to delete from container");
                 }
@@ -2441,7 +2441,7 @@ namespace REPEDIT
 				}
 
 				masterTemplate.type = template_type;
-				masterTemplate.scope = TemplateScope._3M;
+				masterTemplate.scope = TemplateScope.System;
 				masterTemplate.Conditions = new TemplateConditionList();
 			}
 
@@ -2495,7 +2495,7 @@ namespace REPEDIT
                         masterTemplate.Index = 0;
                     }
                 }
-                if (masterTemplateContainerBase.Save(masterTemplate) != TemplateError.SUCCEED)
+                if (masterTemplateContainerBase.Save(masterTemplate) != TemplateError.SUCCESS)
                 {
 					Log.Error(REPEDIT_TRACE.NONE, "add_master_template failed save template.");
 					return false;
@@ -2545,7 +2545,7 @@ namespace REPEDIT
 
 			if (iRetSave == DialogResult.OK)
 			{
-				if (masterTemplateContainer.Save(masterTemplate) != TemplateError.SUCCEED)
+				if (masterTemplateContainer.Save(masterTemplate) != TemplateError.SUCCESS)
 				{
 					Log.Error(REPEDIT_TRACE.NONE, "edit_template failed save template.");
 					return false;
@@ -3128,7 +3128,7 @@ namespace REPEDIT
             // it twice for one document subscribes twice.
             document.schemaElementChangedEvent += new SchemaElementChangedHandler(document_schemaElementChangedEvent);
 
-            bool bHasReport = document.HasSchemaElement(SchemaElements.REPORT);
+            bool bHasReport = document.HasSchemaElement(SchemaElements.REPORT.ToString());
             bool bHasHeader = false;
             bool bHasFooter = false;
             bool bHasBody = false;
@@ -3139,10 +3139,10 @@ namespace REPEDIT
             // button is enabled, while section, field and save buttons are disabled.
             if (bHasReport)
             {
-                bHasHeader = document.HasSchemaElement(SchemaElements.HEADER);
-                bHasFooter = document.HasSchemaElement(SchemaElements.FOOTER);
-                bHasBody = document.HasSchemaElement(SchemaElements.BODY);
-                bHasAddendum = document.HasSchemaElement(SchemaElements.ADDENDUM);
+                bHasHeader = document.HasSchemaElement(SchemaElements.HEADER.ToString());
+                bHasFooter = document.HasSchemaElement(SchemaElements.FOOTER.ToString());
+                bHasBody = document.HasSchemaElement(SchemaElements.BODY.ToString());
+                bHasAddendum = document.HasSchemaElement(SchemaElements.ADDENDUM.ToString());
                 bHasEditableElement = bHasHeader || bHasFooter || bHasBody || bHasAddendum;
             }
 
@@ -3481,7 +3481,7 @@ namespace REPEDIT
         {
             // Saves the report body of the editor's document as XML, so an active document is
             // required.
-            AddMasterTemplate(this.ActiveEditor.ActiveDocument.GetReportBody(), enSerializeFormat.serializeFormatXML, bOpenSaveDialog);
+            AddMasterTemplate(this.ActiveEditor.ActiveDocument.GetReportBody(), enSerializeFormat.WordML, bOpenSaveDialog);
         }
 
         /// <summary>
@@ -3492,7 +3492,7 @@ namespace REPEDIT
         /// <param name="userId">The id of the current logged user.</param>
         private void initialize_master_templates(string userId)
         {
-            TemplateError error = TemplateError.SUCCEED;
+            TemplateError error = TemplateError.SUCCESS;
 
             //initialize master template container
             m_MasterTemplateContainer = (IMasterTemplateContainer)Infra.ObjectFactory.CreateUP(cfgMasterTemplatesPath);
@@ -3506,7 +3506,7 @@ namespace REPEDIT
                 // instance.
                 error = m_MasterTemplateContainer.Init(userId);
 
-                if (error == TemplateError.SUCCEED)
+                if (error == TemplateError.SUCCESS)
                 {
                     Log.Debug(REPEDIT_TRACE.NONE, "initialize_master_templates after Init.");
 
@@ -3514,14 +3514,14 @@ namespace REPEDIT
 
                     m_MasterTemplatesLoaded = m_MasterTemplateContainer.Load();
 
-                    if (m_MasterTemplatesLoaded == TemplateError.PARTIALLY_SUCCEED)
+                    if (m_MasterTemplatesLoaded == TemplateError.SOME_FILES_CORRUPT)
                     {
                         Log.Error(REPEDIT_TRACE.NONE, "initialize_master_templates: Some templates were not loaded!");
                     }
 
                     // ContainerChanged is subscribed only after a load that did not fail
                     // completely. The combo box is rebuilt on every later change.
-                    if (m_MasterTemplatesLoaded != TemplateError.FAILED)
+                    if (m_MasterTemplatesLoaded != TemplateError.FAILURE)
                     {
                         Log.Debug(REPEDIT_TRACE.NONE, "initialize_master_templates successfully loaded");
                         m_MasterTemplateContainer.ContainerChanged += new ContainerChangedEventHandler(m_MasterTemplateContainer_ContainerChanged);
@@ -3586,7 +3586,7 @@ namespace REPEDIT
 
                 try
                 {
-                    iret = add_master_template(range, m_MasterTemplateContainer, serializeFormat, TemplateType.specific, templateType, masterTemplateFromEditor, bOpenSaveAsDialog, out masterTemplate);
+                    iret = add_master_template(range, m_MasterTemplateContainer, serializeFormat, TemplateType.Specific, templateType, masterTemplateFromEditor, bOpenSaveAsDialog, out masterTemplate);
                 }
                 catch (Exception ex)
                 {
@@ -3681,7 +3681,7 @@ namespace REPEDIT
             // storage call. All others go through the confirmed deletion, and a name not found
             // comes back as UNKNOWN.
             IMasterTemplateBase template = container.Find(masterTemplateName) as IMasterTemplateBase;
-            TemplateError error = TemplateError.SUCCEED;
+            TemplateError error = TemplateError.SUCCESS;
             // If it's the template that it is opened
             if (template != null && template.IsSelected)
             {
@@ -3700,16 +3700,16 @@ namespace REPEDIT
             }
 
             string messageError = String.Empty;
-            if (error == TemplateError.UNKNOWN)
+            if (error == TemplateError.UNKNOWN_TEMPLATE)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_DELETE_TEMPLATE_UNKNOWN"), templateType, masterTemplateName);
             }
-            else if (error == TemplateError.FAILED || m_bSimulateErrorMessages)
+            else if (error == TemplateError.FAILURE || m_bSimulateErrorMessages)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_DELETE_TEMPLATE_FAILED"), templateType, masterTemplateName);
             }
 
-            if (error != TemplateError.SUCCEED || m_bSimulateErrorMessages)
+            if (error != TemplateError.SUCCESS || m_bSimulateErrorMessages)
             {
                 try
                 {
@@ -3737,7 +3737,7 @@ namespace REPEDIT
                 // and otherwise ignored.
                 IMasterTemplateBase template = ((ITemplateContainerBase) masterTemplateContainer).Find(masterTemplateName) as IMasterTemplateBase;
                 TemplateError error = masterTemplateContainer.ChangeMasterTemplateIndex(template, newIndex);
-                if (error == TemplateError.SUCCEED)
+                if (error == TemplateError.SUCCESS)
                 {
                     m_templateEditorForm.RefreshFilter();
                 }
@@ -3765,20 +3765,20 @@ namespace REPEDIT
             TemplateError error = rename_master_template(masterTemplateName, m_MasterTemplateContainer, templateType);
 
             string messageError = String.Empty;
-            if (error == TemplateError.UNKNOWN)
+            if (error == TemplateError.UNKNOWN_TEMPLATE)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_UNKNOWN"), templateType, masterTemplateName);
             }
-            else if (error == TemplateError.NAME_ALREADY_EXISTS)
+            else if (error == TemplateError.ALREADY_EXIST)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_EXISTING"), templateType, masterTemplateName);
             }
-            else if (error == TemplateError.FAILED || m_bSimulateErrorMessages)
+            else if (error == TemplateError.FAILURE || m_bSimulateErrorMessages)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_FAILED"), templateType, masterTemplateName);
             }
 
-            if (error != TemplateError.SUCCEED || m_bSimulateErrorMessages)
+            if (error != TemplateError.SUCCESS || m_bSimulateErrorMessages)
             {
                 try
                 {
@@ -3803,7 +3803,7 @@ namespace REPEDIT
             if (template == null)
             {
                 Log.Error(REPEDIT_TRACE.NONE, "rename_template failed to find template " + templateName);
-                return TemplateError.UNKNOWN;
+                return TemplateError.UNKNOWN_TEMPLATE;
             }
             DialogResult iRet;
             try
@@ -3813,10 +3813,10 @@ namespace REPEDIT
             catch (Exception ex)
             {
                 Log.Error(REPEDIT_TRACE.NONE, "rename_template failed in show dialog", ex);
-                return TemplateError.FAILED;
+                return TemplateError.FAILURE;
             }
 
-            TemplateError error = TemplateError.SUCCEED;
+            TemplateError error = TemplateError.SUCCESS;
 
             if (iRet == DialogResult.OK)
             {
@@ -3824,7 +3824,7 @@ namespace REPEDIT
                 // name.
                 transcribe_template_name((ITemplate)template);
                 error = templateContainer.Rename(template, m_TemplateRenameDialog.NewValue);
-                if (error != TemplateError.SUCCEED)
+                if (error != TemplateError.SUCCESS)
                 {
                     Log.Error(REPEDIT_TRACE.NONE, "rename_template failed save template.");
                 }
@@ -3846,7 +3846,7 @@ namespace REPEDIT
             if (template == null)
             {
                 Log.Error(REPEDIT_TRACE.NONE, "rename_master_template - rename_template failed to find template " + templateName);
-                return TemplateError.UNKNOWN;
+                return TemplateError.UNKNOWN_TEMPLATE;
             }
             DialogResult iRet;
             try
@@ -3858,15 +3858,15 @@ namespace REPEDIT
             catch (Exception ex)
             {
                 Log.Error(REPEDIT_TRACE.NONE, "rename_master_template failed in show dialog", ex);
-                return TemplateError.FAILED;
+                return TemplateError.FAILURE;
             }
 
-            TemplateError error = TemplateError.SUCCEED;
+            TemplateError error = TemplateError.SUCCESS;
 
             if (iRet == DialogResult.OK)
             {
                 error = templateContainer.Rename(template, m_TemplateRenameDialog.NewValue);
-                if (error != TemplateError.SUCCEED)
+                if (error != TemplateError.SUCCESS)
                 {
                     Log.Error(REPEDIT_TRACE.NONE, "rename_master_template failed save template.");
                 }
@@ -3896,8 +3896,8 @@ namespace REPEDIT
                 name = "New_MasterTemplate" + ++m_newMasterTemplateIndex;
             }
             newMasterTemplate.name = name;
-            newMasterTemplate.scope = TemplateScope._3M;
-            newMasterTemplate.type = TemplateType.specific;
+            newMasterTemplate.scope = TemplateScope.System;
+            newMasterTemplate.type = TemplateType.Specific;
             newMasterTemplate.Index = 0;
             // IsNew makes the first save open the properties dialog, and lets a discard remove the
             // template without confirmation.
@@ -3911,7 +3911,7 @@ namespace REPEDIT
 
         private void AddAddendumMasterTemplate(bool bOpenSaveDialog)
         {
-            AddAddendumMasterTemplate(this.ActiveEditor.ActiveDocument.GetReportBody(), enSerializeFormat.serializeFormatXML, bOpenSaveDialog);
+            AddAddendumMasterTemplate(this.ActiveEditor.ActiveDocument.GetReportBody(), enSerializeFormat.WordML, bOpenSaveDialog);
         }
 
         /// <summary>
@@ -3937,7 +3937,7 @@ namespace REPEDIT
 
                 try
                 {
-                    iret = add_master_template(range, m_AddendumMasterTemplateContainer, serializeFormat, TemplateType.master_template_addendum, templateType, masterTemplateFromEditor, bOpenSaveDialog, out masterTemplate);
+                    iret = add_master_template(range, m_AddendumMasterTemplateContainer, serializeFormat, TemplateType.Addendum, templateType, masterTemplateFromEditor, bOpenSaveDialog, out masterTemplate);
                 }
                 catch (Exception ex)
                 {
@@ -4006,20 +4006,20 @@ namespace REPEDIT
             TemplateError error = rename_master_template(addendumMasterTemplateName, m_AddendumMasterTemplateContainer, templateType);
 
             string messageError = String.Empty;
-            if (error == TemplateError.UNKNOWN)
+            if (error == TemplateError.UNKNOWN_TEMPLATE)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_UNKNOWN"), templateType, addendumMasterTemplateName);
             }
-            else if (error == TemplateError.NAME_ALREADY_EXISTS)
+            else if (error == TemplateError.ALREADY_EXIST)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_EXISTING"), templateType, addendumMasterTemplateName);
             }
-            else if (error == TemplateError.FAILED || m_bSimulateErrorMessages)
+            else if (error == TemplateError.FAILURE || m_bSimulateErrorMessages)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_FAILED"), templateType, addendumMasterTemplateName);
             }
 
-            if (error != TemplateError.SUCCEED || m_bSimulateErrorMessages)
+            if (error != TemplateError.SUCCESS || m_bSimulateErrorMessages)
             {
                 try
                 {
@@ -4048,8 +4048,8 @@ namespace REPEDIT
                 name = "New_Addendum" + ++m_newAddendumMasterTemplateIndex;
             }
             newMasterTemplate.name = name;
-            newMasterTemplate.scope = TemplateScope._3M;
-            newMasterTemplate.type = TemplateType.master_template_addendum;
+            newMasterTemplate.scope = TemplateScope.System;
+            newMasterTemplate.type = TemplateType.Addendum;
             newMasterTemplate.Index = 0;
             newMasterTemplate.IsNew = true;
 
@@ -4123,7 +4123,7 @@ namespace REPEDIT
         /// <param name="userId">The id of the current logged user.</param>
         private void initialize_addendum_master_templates(string userId)
         {
-            TemplateError error = TemplateError.SUCCEED;
+            TemplateError error = TemplateError.SUCCESS;
 
             //initialize master template container
             m_AddendumMasterTemplateContainer = (IAddendumMasterTemplateContainer)Infra.ObjectFactory.CreateUP(cfgMasterTemplatesAddendumPath);
@@ -4135,7 +4135,7 @@ namespace REPEDIT
 
                 error = m_AddendumMasterTemplateContainer.Init(userId);
 
-                if (error == TemplateError.SUCCEED)
+                if (error == TemplateError.SUCCESS)
                 {
                     Log.Debug(REPEDIT_TRACE.NONE, "initialize_master_templates_addendum after Init.");
 
@@ -4143,12 +4143,12 @@ namespace REPEDIT
 
                     m_MasterTemplatesAddendumLoaded = m_AddendumMasterTemplateContainer.Load();
 
-                    if (m_MasterTemplatesAddendumLoaded == TemplateError.PARTIALLY_SUCCEED)
+                    if (m_MasterTemplatesAddendumLoaded == TemplateError.SOME_FILES_CORRUPT)
                     {
                         Log.Error(REPEDIT_TRACE.NONE, "initialize_master_templates_addendum: Some templates were not loaded!");
                     }
 
-                    if (m_MasterTemplatesAddendumLoaded != TemplateError.FAILED)
+                    if (m_MasterTemplatesAddendumLoaded != TemplateError.FAILURE)
                     {
                         Log.Debug(REPEDIT_TRACE.NONE, "initialize_master_templates_addendum successfully loaded");
                     }
@@ -4180,7 +4180,7 @@ namespace REPEDIT
             // Any result other than full SUCCEED, PARTIALLY_SUCCEED included, triggers a complete
             // reload with a new container on every call. The reload uses m_sCurrUser, which only
             // Init sets.
-            if (m_MasterTemplatesAddendumLoaded != TemplateError.SUCCEED)
+            if (m_MasterTemplatesAddendumLoaded != TemplateError.SUCCESS)
             {
                 Log.Warning(REPEDIT_TRACE.NONE, "ChooseAddendumMasterTemplate container was not loaded successfully during system startup, retry loading now.");
                 initialize_addendum_master_templates(m_sCurrUser);
@@ -4203,7 +4203,7 @@ namespace REPEDIT
 
         private void AddPreliminaryMasterTemplate(bool bOpenSaveDialog)
         {
-            AddPreliminaryMasterTemplate(this.ActiveEditor.ActiveDocument.GetReportBody(), enSerializeFormat.serializeFormatXML, bOpenSaveDialog);
+            AddPreliminaryMasterTemplate(this.ActiveEditor.ActiveDocument.GetReportBody(), enSerializeFormat.WordML, bOpenSaveDialog);
         }
 
         /// <summary>
@@ -4271,7 +4271,7 @@ namespace REPEDIT
         /// <param name="userId">The id of the current logged user.</param>
         private void initialize_preliminary_master_templates(string userId)
         {
-            TemplateError error = TemplateError.SUCCEED;
+            TemplateError error = TemplateError.SUCCESS;
 
             //initialize master template container
             m_PreliminaryMasterTemplateContainer = (IPreliminaryMasterTemplateContainer)Infra.ObjectFactory.CreateUP(cfgPreliminaryMasterTemplatesPath);
@@ -4283,7 +4283,7 @@ namespace REPEDIT
 
                 error = m_PreliminaryMasterTemplateContainer.Init(userId);
 
-                if (error == TemplateError.SUCCEED)
+                if (error == TemplateError.SUCCESS)
                 {
                     Log.Debug(REPEDIT_TRACE.NONE, "initialize_master_templates_preliminary after Init.");
 
@@ -4291,12 +4291,12 @@ namespace REPEDIT
 
                     m_MasterTemplatesPreliminaryLoaded = m_PreliminaryMasterTemplateContainer.Load();
 
-                    if (m_MasterTemplatesPreliminaryLoaded == TemplateError.PARTIALLY_SUCCEED)
+                    if (m_MasterTemplatesPreliminaryLoaded == TemplateError.SOME_FILES_CORRUPT)
                     {
                         Log.Error(REPEDIT_TRACE.NONE, "initialize_master_templates_preliminary: Some templates were not loaded!");
                     }
 
-                    if (m_MasterTemplatesPreliminaryLoaded != TemplateError.FAILED)
+                    if (m_MasterTemplatesPreliminaryLoaded != TemplateError.FAILURE)
                     {
                         Log.Debug(REPEDIT_TRACE.NONE, "initialize_master_templates_preliminary successfully loaded");
                     }
@@ -4327,7 +4327,7 @@ namespace REPEDIT
 
             // The same reload rule as for addendum master templates applies: anything other than
             // SUCCEED reloads with m_sCurrUser.
-            if (m_MasterTemplatesPreliminaryLoaded != TemplateError.SUCCEED)
+            if (m_MasterTemplatesPreliminaryLoaded != TemplateError.SUCCESS)
             {
                 Log.Warning(REPEDIT_TRACE.NONE, "ChooseMasterPreliminaryTemplate container was not loaded successfully during system startup, retry loading now.");
                 initialize_preliminary_master_templates(m_sCurrUser);
@@ -4364,7 +4364,7 @@ namespace REPEDIT
 
                 try
                 {
-                    iret = add_master_template(range, m_PreliminaryMasterTemplateContainer, serializeFormat, TemplateType.master_template_preliminary, templateType, masterTemplateFromEditor, bOpenSaveDialog, out masterTemplate);
+                    iret = add_master_template(range, m_PreliminaryMasterTemplateContainer, serializeFormat, TemplateType.Preliminary, templateType, masterTemplateFromEditor, bOpenSaveDialog, out masterTemplate);
                 }
                 catch (Exception ex)
                 {
@@ -4433,20 +4433,20 @@ namespace REPEDIT
             TemplateError error = rename_master_template(preliminaryMasterTemplateName, m_PreliminaryMasterTemplateContainer, templateType);
 
             string messageError = String.Empty;
-            if (error == TemplateError.UNKNOWN)
+            if (error == TemplateError.UNKNOWN_TEMPLATE)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_UNKNOWN"), templateType, preliminaryMasterTemplateName);
             }
-            else if (error == TemplateError.NAME_ALREADY_EXISTS)
+            else if (error == TemplateError.ALREADY_EXIST)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_EXISTING"), templateType, preliminaryMasterTemplateName);
             }
-            else if (error == TemplateError.FAILED || m_bSimulateErrorMessages)
+            else if (error == TemplateError.FAILURE || m_bSimulateErrorMessages)
             {
                 messageError = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_RENAME_TEMPLATE_FAILED"), templateType, preliminaryMasterTemplateName);
             }
 
-            if (error != TemplateError.SUCCEED || m_bSimulateErrorMessages)
+            if (error != TemplateError.SUCCESS || m_bSimulateErrorMessages)
             {
                 try
                 {
@@ -4475,8 +4475,8 @@ namespace REPEDIT
                 name = "New_Preliminary" + ++m_newPreliminaryMasterTemplateIndex;
             }
             newMasterTemplate.name = name;
-            newMasterTemplate.scope = TemplateScope._3M;
-            newMasterTemplate.type = TemplateType.master_template_preliminary;
+            newMasterTemplate.scope = TemplateScope.System;
+            newMasterTemplate.type = TemplateType.Preliminary;
             newMasterTemplate.Index = 0;
             newMasterTemplate.IsNew = true;
 
@@ -4553,7 +4553,7 @@ namespace REPEDIT
                         // With save_auto_text_as_text_only set, snippets are always saved as text.
                         // Otherwise the selection's own format is used. The complex command always
                         // uses XML.
-                        enSerializeFormat serializeFormat = enSerializeFormat.serializeFormatText;
+                        enSerializeFormat serializeFormat = enSerializeFormat.String;
                         if (!m_bSaveAutoTextAsTextOnly)
                         {
                             serializeFormat = this.ActiveEditor.ActiveDocument.Selection.serializeFormat;
@@ -4566,28 +4566,28 @@ namespace REPEDIT
                 case "reporting.add.auto.text.complex":
                     if (this.ActiveEditor.ActiveDocument != null)
                     {
-                        AddAutoText(this.ActiveEditor.ActiveDocument.Selection, enSerializeFormat.serializeFormatXML);
+                        AddAutoText(this.ActiveEditor.ActiveDocument.Selection, enSerializeFormat.WordML);
                     }
                     e.handled = true;
                     break;
                 case "reporting.save.header":
                     if (this.ActiveEditor.ActiveDocument != null)
                     {
-                        AddAutoText(this.ActiveEditor.ActiveDocument.GetHeader(), enSerializeFormat.serializeFormatXML, TemplateType.auto_text_header);
+                        AddAutoText(this.ActiveEditor.ActiveDocument.GetHeader(), enSerializeFormat.WordML, TemplateType.Header);
                     }
                     e.handled = true;
                     break;
                 case "reporting.save.footer":
                     if (this.ActiveEditor.ActiveDocument != null)
                     {
-                        AddAutoText(this.ActiveEditor.ActiveDocument.GetFooter(), enSerializeFormat.serializeFormatXML, TemplateType.auto_text_footer);
+                        AddAutoText(this.ActiveEditor.ActiveDocument.GetFooter(), enSerializeFormat.WordML, TemplateType.Footer);
                     }
                     e.handled = true;
                     break;
                 case "reporting.save.addendum":
                     if (this.ActiveEditor.ActiveDocument != null)
                     {
-                        AddAutoText(this.ActiveEditor.ActiveDocument.GetAddendum(), enSerializeFormat.serializeFormatXML, TemplateType.auto_text_addendum);
+                        AddAutoText(this.ActiveEditor.ActiveDocument.GetAddendum(), enSerializeFormat.WordML, TemplateType.Addendum);
                     }
                     e.handled = true;
                     break;

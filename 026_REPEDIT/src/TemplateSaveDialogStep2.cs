@@ -125,15 +125,15 @@ namespace REPEDIT
             {
                 switch (ts)
                 {
-                    case REPINFRA.TemplateScope.INVALID:
-                    case REPINFRA.TemplateScope.ANY_EXCEPT_PRIVATE:
+                    case REPINFRA.TemplateScope.None:
+                    case REPINFRA.TemplateScope.All:
                         break;
 
                     default:
 
                         // Only scopes whose bits are all set in the allowed mask are offered; for
-                        // example a mask of 6 admits a value of 2 or 4 but not 1 or 3. INVALID and
-                        // ANY_EXCEPT_PRIVATE are never listed.
+                        // example a mask of 6 admits a value of 2 or 4 but not 1 or 3. None and
+                        // All are never listed.
                         if ((value & (int)ts) == (int)ts)
                         {
                             string s = LanguageSupport.Instance.GetGeneralString(string.Format("IDS_REP_{0}", ts.ToString().ToUpper()));
@@ -247,7 +247,7 @@ namespace REPEDIT
                 }
                 else
                 {
-                    checkBoxDefault.Checked = (m_template.type == REPINFRA.TemplateType.DEFAULT_TEMPLATE);
+                    checkBoxDefault.Checked = (m_template.type == REPINFRA.TemplateType.Default);
                 }                                        
                 
                 // The tag field is always hidden, so textBoxTag_TextChanged has no way to be
@@ -411,15 +411,15 @@ namespace REPEDIT
         {
             if (!lock_update)
             {
-                // Unchecking always sets REGULAR_TEMPLATE, whatever type the template had before
+                // Unchecking always sets Specific, whatever type the template had before
                 // it was marked as default.
                 if (checkBoxDefault.Checked)
                 {
-                    m_template.type = REPINFRA.TemplateType.DEFAULT_TEMPLATE;
+                    m_template.type = REPINFRA.TemplateType.Default;
                 }
                 else
                 {
-                    m_template.type = REPINFRA.TemplateType.REGULAR_TEMPLATE;
+                    m_template.type = REPINFRA.TemplateType.Specific;
                 }
             }
         }

@@ -630,7 +630,7 @@ namespace REPEDIT
 					LanguageSupport.Instance.GetMsgString("IDS_REP_TEMPLATE_ILLEGAL_CHARS"), illegal_char);
 
 				WND_BaseForm.m_pUI.MessageBoxWithParent(
-					title, 0, msg, 0, SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, this.Handle.ToInt32(), ref reply);
+					title, 0, msg, 0, SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, this.Handle.ToInt32(), out reply);
 
 				return true;
 			}
@@ -696,7 +696,7 @@ namespace REPEDIT
 					((REPINFRA.IDocumentTemplateContainer)templates).FactoryDefaultTemplateName);
 
 				WND_BaseForm.m_pUI.MessageBoxWithParent(title, 0, description,
-					(int)uiMessageBoxButton.UI_MESSAGEBOX_BUTTON_OK, SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, this.Handle.ToInt32(), ref reply);
+					(int)uiMessageBoxButton.UI_MESSAGEBOX_BUTTON_OK, SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, this.Handle.ToInt32(), out reply);
 				return false;
 			}
 			// Auto-texts and templates without matching only need a unique name. A same-named
@@ -872,7 +872,7 @@ namespace REPEDIT
 				int reply = 0;
 				String title = LanguageSupport.Instance.GetGeneralString("IDS_REP_TEMPLATE_WIZARD");
 				WND_BaseForm.m_pUI.MessageBoxWithParent(title, 0, description, style,
-					(SEVERITY_LEVEL_TYPE)SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, this.Handle.ToInt32(), ref reply);
+					(SEVERITY_LEVEL_TYPE)SEVERITY_LEVEL_TYPE.SEVERITY_FATAL, this.Handle.ToInt32(), out reply);
 
 				// The change is refused after every OK-only message, and when the user picks
 				// Cancel on the confirmation.

@@ -1056,6 +1056,8 @@ namespace REPEDIT
             // imageCollection1
             // 
             this.imageCollection1.ImageStream = ((DevExpress.Utils.ImageCollectionStreamer)(resources.GetObject("imageCollection1.ImageStream")));
+            if (this.imageCollection1.Images.Count == 0) // the art is absent: a blank placeholder
+                this.imageCollection1.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.imageCollection1.Images.SetKeyName(0, "reporting.default.checkmark.png");
             // 
             // TemplatesControl

@@ -168,7 +168,7 @@ namespace REPEDIT
                 if (m_eTemplateViewMode != value)
                 {
                     m_eTemplateViewMode = value;
-                    if (m_eTemplateViewMode == AppearanceConfiguration.enTemplateViewMode.DEFAULT)
+                    if (m_eTemplateViewMode == AppearanceConfiguration.enTemplateViewMode.FLAT_LIST)
                     {
                         bodyPartColumn.GroupIndex = -1;
                         modalityColumn.GroupIndex = -1;
@@ -191,7 +191,7 @@ namespace REPEDIT
         {
             // The new state of this check box comes from the event arguments. The other two flags
             // are read from their check boxes.
-            ChangeScope(e.NewChecked.Checked,
+            ChangeScope(e.NewChecked,
                 groupScopeCheckBoxItem.Checked,
                 userScopeCheckBoxItem.Checked);
         }
@@ -200,7 +200,7 @@ namespace REPEDIT
             CheckBoxChangeEventArgs e)
         {
             ChangeScope(systemScopeCheckBoxItem.Checked,
-                e.NewChecked.Checked,
+                e.NewChecked,
                 userScopeCheckBoxItem.Checked);
         }
 
@@ -209,7 +209,7 @@ namespace REPEDIT
         {
             ChangeScope(systemScopeCheckBoxItem.Checked,
                 groupScopeCheckBoxItem.Checked,
-                e.NewChecked.Checked);
+                e.NewChecked);
         }
 
         private void view_DoubleClick(object sender, EventArgs e)
@@ -266,7 +266,7 @@ namespace REPEDIT
             cond.Column = view.Columns.ColumnByName(
                 "scope");
             cond.Condition = DevExpress.XtraGrid.FormatConditionEnum.Equal;
-            cond.Value1 = TemplateScope.SO_SYSTEM;
+            cond.Value1 = TemplateScope.System;
             view.FormatConditions.Add(cond);
         }
 
@@ -615,7 +615,7 @@ namespace REPEDIT
                 m_ShowActiveFilter = (cfgTree.get_DefaultValue(@"reports\editor\appearance\show_active_filter", "0") == "1");
             }
 
-            m_scope = TemplateScope.SO_SYSTEM_GROUP_USER;
+            m_scope = TemplateScope.All;
 
             MostRelevantPanel.TitleText = LanguageSupport.Instance.GetGeneralString("IDS_REP_MOST_RELEVANT");
             RecentlyUsedPanel.TitleText = LanguageSupport.Instance.GetGeneralString("IDS_REP_RECENTLY_USED");
@@ -902,21 +902,21 @@ namespace REPEDIT
 
                 // The IN list holds enum names made by ToString(). For example, m_scope =
                 // SO_SYSTEM | SO_USER gives scope IN ('SO_SYSTEM', 'SO_USER').
-                if (TemplateScope.SO_NONE == (TemplateScope.SO_NONE & m_scope))
+                if (TemplateScope.None == (TemplateScope.None & m_scope))
                 {
-                    in_scope.Add(TemplateScope.SO_NONE.ToString());
+                    in_scope.Add(TemplateScope.None.ToString());
                 }
-                if (TemplateScope.SO_SYSTEM == (TemplateScope.SO_SYSTEM & m_scope))
+                if (TemplateScope.System == (TemplateScope.System & m_scope))
                 {
-                    in_scope.Add(TemplateScope.SO_SYSTEM.ToString());
+                    in_scope.Add(TemplateScope.System.ToString());
                 }
-                if (TemplateScope.SO_GROUP == (TemplateScope.SO_GROUP & m_scope))
+                if (TemplateScope.Group == (TemplateScope.Group & m_scope))
                 {
-                    in_scope.Add(TemplateScope.SO_GROUP.ToString());
+                    in_scope.Add(TemplateScope.Group.ToString());
                 }
-                if (TemplateScope.SO_USER == (TemplateScope.SO_USER & m_scope))
+                if (TemplateScope.User == (TemplateScope.User & m_scope))
                 {
-                    in_scope.Add(TemplateScope.SO_USER.ToString());
+                    in_scope.Add(TemplateScope.User.ToString());
                 }
 
 
@@ -958,21 +958,21 @@ namespace REPEDIT
         /// </summary>
         private void ChangeScope(bool systemScope, bool groupScope, bool userScope)
         {
-            TemplateScope newScope = TemplateScope.SO_NONE;
+            TemplateScope newScope = TemplateScope.None;
 
             if (systemScope == true)
             {
-                newScope |= TemplateScope.SO_SYSTEM;
+                newScope |= TemplateScope.System;
             }
 
             if (groupScope == true)
             {
-                newScope |= TemplateScope.SO_GROUP;
+                newScope |= TemplateScope.Group;
             }
 
             if (userScope == true)
             {
-                newScope |= TemplateScope.SO_USER;
+                newScope |= TemplateScope.User;
             }
 
             this.FilterScope = newScope;
@@ -1008,7 +1008,7 @@ namespace REPEDIT
                     {
 
 
-                        if (TemplateScope.SO_SYSTEM == (TemplateScope.SO_SYSTEM & m_scope))
+                        if (TemplateScope.System == (TemplateScope.System & m_scope))
                         {
                             systemScopeCheckBoxItem.Checked = true;
                         }
@@ -1017,7 +1017,7 @@ namespace REPEDIT
                             systemScopeCheckBoxItem.Checked = false;
                         }
 
-                        if (TemplateScope.SO_GROUP == (TemplateScope.SO_GROUP & m_scope))
+                        if (TemplateScope.Group == (TemplateScope.Group & m_scope))
                         {
                             groupScopeCheckBoxItem.Checked = true;
                         }
@@ -1026,7 +1026,7 @@ namespace REPEDIT
                             groupScopeCheckBoxItem.Checked = false;
                         }
 
-                        if (TemplateScope.SO_USER == (TemplateScope.SO_USER & m_scope))
+                        if (TemplateScope.User == (TemplateScope.User & m_scope))
                         {
                             userScopeCheckBoxItem.Checked = true;
                         }
@@ -1128,23 +1128,23 @@ namespace REPEDIT
                         // third test.
                         TemplateScope allowedScope = (TemplateScope) Infra.SecurityInterface.Instance.AllowedTemplateScope;
 
-                        if (TemplateScope.SO_NONE != (TemplateScope.SO_NONE & currTemplate.scope))
+                        if (TemplateScope.None != (TemplateScope.None & currTemplate.scope))
                         {
                             if ((((int)allowedScope & (int)currTemplate.scope) == (int)currTemplate.scope)
                                 ||
-                                ((TemplateScope.SO_SYSTEM == (TemplateScope.SO_SYSTEM & allowedScope)))
+                                ((TemplateScope.System == (TemplateScope.System & allowedScope)))
                                 ||
-                                ((TemplateScope.SO_USER == currTemplate.scope) && (TemplateScope.SO_GROUP == (TemplateScope.SO_GROUP & allowedScope)))
+                                ((TemplateScope.User == currTemplate.scope) && (TemplateScope.Group == (TemplateScope.Group & allowedScope)))
                                 )
                             {
 
                                 // A DEFAULT-type template stays editable only for a user with
                                 // SO_SYSTEM scope and AllowSaveSystemDefault, or when the template
                                 // itself is SO_USER. Templates of any other type pass this test.
-                                if ((currTemplate.type != TemplateType.DEFAULT)
+                                if ((currTemplate.type != TemplateType.Default)
                                     || 
-                                    (((TemplateScope.SO_SYSTEM == (TemplateScope.SO_SYSTEM & allowedScope)) && Infra.SecurityInterface.Instance.AllowSaveSystemDefault)
-                                    || (currTemplate.type == TemplateType.DEFAULT && currTemplate.scope == TemplateScope.SO_USER))
+                                    (((TemplateScope.System == (TemplateScope.System & allowedScope)) && Infra.SecurityInterface.Instance.AllowSaveSystemDefault)
+                                    || (currTemplate.type == TemplateType.Default && currTemplate.scope == TemplateScope.User))
                                    )
                                 {
                                     renameToolStripMenuItem.Enabled = true;
@@ -1666,6 +1666,16 @@ namespace REPEDIT
                 }
                 e.Handled = true;
             }
+        }
+
+        /// <summary>
+        /// Cells of the All grid are drawn by the grid itself; the chosen and scope styles come
+        /// from the format conditions added above.
+        /// </summary>
+        private void CustomDrawCell(object sender,
+            DevExpress.XtraGrid.Views.Base.RowCellCustomDrawEventArgs e)
+        {
+            e.Handled = false;
         }
 
         private void allView_CustomDrawGroupRow(object sender,

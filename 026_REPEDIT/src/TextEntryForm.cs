@@ -31,6 +31,7 @@ namespace REPEDIT
     private delegate void StateChangedCallback(object sender, DictationStateEventArgs args);
 
     private OperationType m_OperationType = OperationType.NONE;
+    private bool m_bSetLocation;
 
     private System.ComponentModel.IContainer components = null;
     private System.Windows.Forms.Panel panelDockBottom;
@@ -127,7 +128,7 @@ namespace REPEDIT
     /// </summary>
     private void Context_StateChanged(object sender, DictationStateEventArgs args)
     {
-      Log.Debug(PackageID.REP_EDT,string.Format("Context_StateChanged entered, args.NewState = {0}",args.NewState));
+      Log.Debug(PackageID.REPEDIT,string.Format("Context_StateChanged entered, args.NewState = {0}",args.NewState));
       
       // if dictation finished
       if (args.NewState == DictationState.Idle)

@@ -82,9 +82,9 @@ namespace REPEDIT
     /// </summary>
     public override void InitHandler()
     {
-      Log.Notice(PackageID.REP_EDT, "InitHandler() started.");
+      Log.Notice(PackageID.REPEDIT, "InitHandler() started.");
       base.InitHandler();
-      Log.Notice(PackageID.REP_EDT, "InitHandler() ended.");
+      Log.Notice(PackageID.REPEDIT, "InitHandler() ended.");
     }
 
     protected override void init_button_manager()
@@ -133,14 +133,14 @@ namespace REPEDIT
     {
       if (!IsSpeechInitialized)
       {
-        Log.Warning(PackageID.REP_EDT,"ShowTextEntryForm speech is not initialized.");
+        Log.Warning(PackageID.REPEDIT,"ShowTextEntryForm speech is not initialized.");
         return;
       }
 
       // On either early return nothing has been saved yet, so there is nothing to restore.
       if (!InitializeTextEntryForm())
       {
-        Log.Error(PackageID.REP_EDT,"ShowTextEntryForm failed to initialize form.");
+        Log.Error(PackageID.REPEDIT,"ShowTextEntryForm failed to initialize form.");
         return;
       }
 
@@ -186,7 +186,7 @@ namespace REPEDIT
       }
       catch (Exception ex)
       {
-        Log.Error(PackageID.REP_EDT,"ShowTextEntryForm failed.", ex);
+        Log.Error(PackageID.REPEDIT,"ShowTextEntryForm failed.", ex);
       }
       // Runs after the catch, so the previous documents, recognizer and write recovery come back
       // whether or not the dialog threw.
@@ -249,7 +249,7 @@ namespace REPEDIT
       }
       catch (Exception ex)
       {
-        Log.Error(PackageID.REP_EDT,"InitializeTextEntryForm failed to open new document.", ex);
+        Log.Error(PackageID.REPEDIT,"InitializeTextEntryForm failed to open new document.", ex);
         return false;
       }
       // We must set the view mode before displaying, otherwise the view mode will change afterwards and 
@@ -269,7 +269,7 @@ namespace REPEDIT
       }
       catch (Exception ex)
       {
-        Log.Error(PackageID.REP_EDT,"InitializeTextEntryForm failed to open speech document.", ex);
+        Log.Error(PackageID.REPEDIT,"InitializeTextEntryForm failed to open speech document.", ex);
         return false;
       }
 

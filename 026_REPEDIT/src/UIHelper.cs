@@ -81,6 +81,22 @@ namespace REPEDIT
       m_ptrUI.MessageBoxWithParent(title,msg_id,message,flags,severity,ParentHandle,out result);
     }
 
+    /// <summary>
+    /// The same message box over the given window.
+    /// </summary>
+    public void MessageBoxWithParent
+      (
+      string     title,
+      int        msg_id,
+      string     message,
+      int            flags,
+      SEVERITY_LEVEL_TYPE severity,
+      IntPtr     parent,
+      ref int        result )
+    {
+      m_ptrUI.MessageBoxWithParent(title,msg_id,message,flags,severity,parent.ToInt32(),out result);
+    }
+
     public event EventHandler ParentWindowInitialized;
     private void fireParentWindowInitialized()
     {
@@ -113,7 +129,7 @@ namespace REPEDIT
             }
             else
             {
-              Log.Warning(PackageID.REP_EDT, "ParentHandle.get m_form is null, defaulting to 0.");
+              Log.Warning(PackageID.REPEDIT, "ParentHandle.get m_form is null, defaulting to 0.");
               return 0;
             }
           default:

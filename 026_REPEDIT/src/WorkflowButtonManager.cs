@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Qualerex.Infra.LogMinfra.Replacement;
 using Infra;
 using LNGM;
 using REPINFRA;
@@ -103,22 +102,22 @@ namespace REPEDIT
             m_ButtonMap = new Dictionary<string, ButtonWorkflowItem>();
             // Sign-type buttons need text and RIS sync; the report must meet both flags at once
             // for them to be enabled.
-            m_ButtonMap.Add("scn.sign",           new ButtonWorkflowItem(TransitionID.SignTranscribeReading,     enButtonConstraint.HasText | enButtonConstraint.SynchronizedWithRIS));
-            m_ButtonMap.Add("scn.preliminary.sign", new ButtonWorkflowItem(TransitionID.PreliminaryTranscribeReadingWet, enButtonConstraint.HasText | enButtonConstraint.SynchronizedWithRIS));
-            m_ButtonMap.Add("scn.wet.read",       new ButtonWorkflowItem(TransitionID.WetReading,                enButtonConstraint.HasText | enButtonConstraint.SynchronizedWithRIS));
-            m_ButtonMap.Add("scn.approve",         new ButtonWorkflowItem(TransitionID.Approve,                    enButtonConstraint.HasText | enButtonConstraint.SynchronizedWithRIS));
+            m_ButtonMap.Add("scn.sign",           new ButtonWorkflowItem(TransitionID.SIGN_TRNS,     enButtonConstraint.HasText | enButtonConstraint.SynchronizedWithRIS));
+            m_ButtonMap.Add("scn.preliminary.sign", new ButtonWorkflowItem(TransitionID.PRELIMINARY_SIGN_TRNS, enButtonConstraint.HasText | enButtonConstraint.SynchronizedWithRIS));
+            m_ButtonMap.Add("scn.wet.read",       new ButtonWorkflowItem(TransitionID.WET_READ,                enButtonConstraint.HasText | enButtonConstraint.SynchronizedWithRIS));
+            m_ButtonMap.Add("scn.approve",         new ButtonWorkflowItem(TransitionID.ApprovedSign,                    enButtonConstraint.HasText | enButtonConstraint.SynchronizedWithRIS));
 
-            m_ButtonMap.Add("scn.correct",        new ButtonWorkflowItem(TransitionID.CorrectReading,            enButtonConstraint.HasText));
+            m_ButtonMap.Add("scn.correct",        new ButtonWorkflowItem(TransitionID.CORRECT,            enButtonConstraint.HasText));
 
             // Transcribe only checks for dictation, not for text.
-            m_ButtonMap.Add("scn.transcribe",     new ButtonWorkflowItem(TransitionID.TranscribeReading,         enButtonConstraint.DictationOnly));
+            m_ButtonMap.Add("scn.transcribe",     new ButtonWorkflowItem(TransitionID.TRANSCRIBE_TRNS,         enButtonConstraint.DictationOnly));
 
-            m_ButtonMap.Add("scn.return",         new ButtonWorkflowItem(TransitionID.Return));
-            m_ButtonMap.Add("scn.reviewed",       new ButtonWorkflowItem(TransitionID.Reviewed));
-            m_ButtonMap.Add("scn.done.correct",   new ButtonWorkflowItem(TransitionID.DoneCorrection));
+            m_ButtonMap.Add("scn.return",         new ButtonWorkflowItem(TransitionID.RETURN));
+            m_ButtonMap.Add("scn.reviewed",       new ButtonWorkflowItem(TransitionID.REVIEWED));
+            m_ButtonMap.Add("scn.done.correct",   new ButtonWorkflowItem(TransitionID.DONE_CORRECT));
             m_ButtonMap.Add("scn.done.transcribe",new ButtonWorkflowItem(TransitionID.DONETRANSCRIBE_TRNS));
             // Close goes back to the archive only when the report can be saved.
-            m_ButtonMap.Add("scn.close",          new ButtonWorkflowItem(TransitionID.TransitionBackToArchive, enButtonConstraint.CanSave));
+            m_ButtonMap.Add("scn.close",          new ButtonWorkflowItem(TransitionID.CLOSE_TRNS, enButtonConstraint.CanSave));
 
             // The default list of buttons for sign, this may be overridden
             m_lstSignButtons = REPINFRA.ComponentInfra.Instance.IEditorConfiguration.WorkflowButtonsConfiguration.SignButtonsList;
@@ -215,9 +214,9 @@ namespace REPEDIT
                 if (m_ButtonMap.TryGetValue(sButton, out btn))
                 {
                     // Check if transition is available, if not, move along
-                    if (!Workflow.Workflow.Instance.IsTransitionAvailable(btn.TransitionID, m_SessionContext.ID))
+                    if (!Workflow.Workflow.Instance.IsTransitionAvailable(btn.TransitionID, WorkflowHelper.ContextID(m_SessionContext)))
                         continue;
-                    Log.Debug(PackageID.GUI, $"SetLeadingButton found available transition for button ({sButton})");
+                    Log.Debug(PackageID.REPEDIT, $"SetLeadingButton found available transition for button ({sButton})");
                     SetLeadingButton(sButton, bIsWorklist, buttonConstraint, bEnable, bSetLeadingButton);
                     bFoundAvailableButton = true;
                     break;
@@ -225,14 +224,14 @@ namespace REPEDIT
 
                 // Reached only for ids missing from m_ButtonMap, since available and unavailable
                 // mapped ids both leave through break or continue first.
-                Log.Error(PackageID.GUI, $"SetLeadingButton could not locate a transition for button({sButton}).");
+                Log.Error(PackageID.REPEDIT, $"SetLeadingButton could not locate a transition for button({sButton}).");
             }
 
             if (!bFoundAvailableButton)
             {
                 // The log names the first id, but an empty string is passed, so GetLeadingButton
                 // searches the whole button map. An empty lstCommandIds throws here on the index.
-                Log.Debug(PackageID.GUI, $"SetLeadingButton did not find available transition, using first button ({lstCommandIds[0]})");
+                Log.Debug(PackageID.REPEDIT, $"SetLeadingButton did not find available transition, using first button ({lstCommandIds[0]})");
                 // An empty string is not a map key, so GetLeadingButton falls through to its
                 // search of all buttons.
                 SetLeadingButton(string.Empty, bIsWorklist, buttonConstraint, bEnable, bSetLeadingButton);
@@ -255,7 +254,7 @@ namespace REPEDIT
             // so the leading button is left unchanged.
             if (bEnable && !bSetLeadingButton)
             {
-                Log.Info(PackageID.GUI, $"SetLeadingButton not setting leading button- ris sync in process");
+                Log.Info(PackageID.REPEDIT, $"SetLeadingButton not setting leading button- ris sync in process");
                 return;
             }
 
@@ -291,7 +290,7 @@ namespace REPEDIT
             // Sets the icon of the leading button to match the selected button's icon.
             m_WorkflowBarModel.SetImageIndex("scn.confirm", iImageIndex);
 
-            Log.Debug(PackageID.GUI, $"SetLeadingButton sCommandId({sCommandId}) iImageIndex({iImageIndex})");
+            Log.Debug(PackageID.REPEDIT, $"SetLeadingButton sCommandId({sCommandId}) iImageIndex({iImageIndex})");
 
             // Set the tooltip of the the leading button same of the ui button that corresponds
             ButtonWorkflowItem btn = SetButtonTooltip(sCommandId, sToCommandId: "scn.confirm");
@@ -415,7 +414,7 @@ namespace REPEDIT
             // Constraint check: None passes; otherwise every flag of the button must be in the
             // given set. For example, button HasText|SynchronizedWithRIS (0x5) with given HasText
             // (0x1) gives 0x1, not 0x5, so it fails.
-            return Workflow.Workflow.Instance.IsTransitionAvailable(buttonWorkflowItem.TransitionID, m_SessionContext.ID)
+            return Workflow.Workflow.Instance.IsTransitionAvailable(buttonWorkflowItem.TransitionID, WorkflowHelper.ContextID(m_SessionContext))
                 && (buttonWorkflowItem.ButtonConstraint == enButtonConstraint.None || (buttonWorkflowItem.ButtonConstraint & buttonConstraint) == buttonWorkflowItem.ButtonConstraint);
         }
 
@@ -493,7 +492,7 @@ namespace REPEDIT
                 {
                     sTooltip = lTransitionData.TooltipHeader;
                     sBodyTooltip = lTransitionData.TooltipBody;
-                    Log.Debug(PackageID.GUI, "SetButtonTooltip got info from cfg.");
+                    Log.Debug(PackageID.REPEDIT, "SetButtonTooltip got info from cfg.");
                 }
             }
 
@@ -503,18 +502,18 @@ namespace REPEDIT
                 // Resource keys come from the source command id, not the target, so the leading
                 // button shows the selected button's text.
                 sTooltip = LanguageSupport.Instance.GetString(LanguageSupport.Instance.GetTooltipKeyFromTag(sCommandId));
-                Log.Debug(PackageID.GUI, "SetButtonTooltip got text info from default.");
+                Log.Debug(PackageID.REPEDIT, "SetButtonTooltip got text info from default.");
             }
 
             if (string.IsNullOrEmpty(sBodyTooltip))
             {
                 string sSuperToolTipKey = LanguageSupport.Instance.GetBodySuperTooltipKeyFromTag(sCommandId);
                 sBodyTooltip = LanguageSupport.Instance.GetSuperTooltipString(sSuperToolTipKey);
-                Log.Debug(PackageID.GUI, "SetButtonTooltip got body info from default.");
+                Log.Debug(PackageID.REPEDIT, "SetButtonTooltip got body info from default.");
             }
 
 
-            Log.Debug(PackageID.GUI, $"SetButtonTooltip tooltip text({sTooltip}) tooltip body({sBodyTooltip}).");
+            Log.Debug(PackageID.REPEDIT, $"SetButtonTooltip tooltip text({sTooltip}) tooltip body({sBodyTooltip}).");
             // Set tooltip
             m_WorkflowBarModel.SetTooltip(sCommandId: sToCommandId, sText: sTooltip);
 

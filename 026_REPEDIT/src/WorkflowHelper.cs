@@ -41,19 +41,19 @@ namespace REPEDIT
     /// </summary>
     /// <remarks>
     /// returns mode that editor should use, output param error_code is the action that should be 
-    /// taken by caller when mode returned is EditorMode.NONE, possible error codes are:
-    /// EditorErrorCode.WRONG_UI_STATE (When in a state that doesn't support creating a report)
-    /// EditorErrorCode.UPDATE_FINAL
-    /// EditorErrorCode.NOT_DRAFT_OWNER
-    /// EditorErrorCode.FINAL_DICTATED
+    /// taken by caller when mode returned is EditorMode.NoReport, possible error codes are:
+    /// EditorErrorCode.InvalidState (When in a state that doesn't support creating a report)
+    /// EditorErrorCode.NotAllowedEdit
+    /// EditorErrorCode.NotAllowedDraftByOtherUser
+    /// EditorErrorCode.NotAllowedEdit
     /// </remarks>
     ///
     public EditorMode GetAllowedEditorOperation(Report report, WL_IContext context, out EditorErrorCode error_code)
     {
 			// NONE with error_code NONE is possible, e.g. no report and allowedit not permitted,
 			// or a sealed non-clinical report without addendum rights.
-			EditorMode eAllowedMode = EditorMode.NONE;
-			error_code = EditorErrorCode.NONE;
+			EditorMode eAllowedMode = EditorMode.NoReport;
+			error_code = EditorErrorCode.OK;
 
       string state_type = Workflow.Workflow.Instance.GetStateType(context.CurrentStatus);
 
@@ -61,34 +61,34 @@ namespace REPEDIT
       // is checked.
       if (Workflow.Workflow.Instance.HasPendingIndicator(context.CurrentStatus))
       {
-        eAllowedMode = EditorMode.READONLY;
+        eAllowedMode = EditorMode.View;
       }
       else if (Workflow.Workflow.Instance.HasProgressIndicator(context.CurrentStatus))
       {
-        eAllowedMode = EditorMode.READONLY;
+        eAllowedMode = EditorMode.View;
       }
       else if (!IsAllowedInUIState(context))
       {
-        error_code = EditorErrorCode.WRONG_UI_STATE;
+        error_code = EditorErrorCode.InvalidState;
       }
       else if (!report.HasReport)
       {
         // No report yet: dictating needs allowedit in the current state and the setting that
         // allows creation without images. With allowedit alone it is read-only.
-        if (Workflow.Workflow.Instance.IsCurrentStateActionAllowed("allowedit", context.ID))
+        if (Workflow.Workflow.Instance.IsCurrentStateActionAllowed("allowedit", ContextID(context)))
         {
 			if(m_bAllowReportCreationWithoutImages)
 			{
-				eAllowedMode = EditorMode.DICTATE;
+				eAllowedMode = EditorMode.CreateNewReport;
 			}
 			else
 			{
-				eAllowedMode = EditorMode.READONLY;
+				eAllowedMode = EditorMode.View;
 			}	
         }
         else
         {
-          eAllowedMode = EditorMode.NONE;
+          eAllowedMode = EditorMode.NoReport;
         }
       }
       else
@@ -100,22 +100,22 @@ namespace REPEDIT
         {
 	        // Sealed non-dictation report: clinical reports are read-only, others allow an
 	        // addendum or nothing.
-	        Log.Debug(PackageID.REP_EDT, "GetAllowedEditorOperation not dictation report");
+	        Log.Debug(PackageID.REPEDIT, "GetAllowedEditorOperation not dictation report");
 	        // Clinical reports are shown read-only.
 	        if (report.IsClinicalReport)
 	        {
-		        Log.Debug(PackageID.REP_EDT, "GetAllowedEditorOperation: Obveza clinical report");
-		        eAllowedMode = EditorMode.READONLY;
+		        Log.Debug(PackageID.REPEDIT, "GetAllowedEditorOperation: Obveza clinical report");
+		        eAllowedMode = EditorMode.View;
 	        }
 	        else
 	        {
 		        if (IsAllowedAddendum(context))
 		        {
-			        eAllowedMode = EditorMode.ADDENDUM;
+			        eAllowedMode = EditorMode.AppendReport;
 		        }
 		        else  
 		        {
-			        eAllowedMode = EditorMode.NONE;
+			        eAllowedMode = EditorMode.NoReport;
 		        }
 	        }
         }
@@ -123,57 +123,57 @@ namespace REPEDIT
         {
           // Unsealed changes: FINAL allows only an addendum, attendings and residents get
           // read-only on DICTATED, otherwise dictation continues.
-          Log.Debug(PackageID.REP_EDT, "GetAllowedEditorOperation report not sealed");
+          Log.Debug(PackageID.REPEDIT, "GetAllowedEditorOperation report not sealed");
           if (IsAllowedModification(report))
           {
             if (state_type == "FINAL")
             {
               if (IsAllowedAddendum(context))
               {
-                eAllowedMode = EditorMode.ADDENDUM;
+                eAllowedMode = EditorMode.AppendReport;
               }
               else
               {
-                error_code = EditorErrorCode.UPDATE_FINAL;
+                error_code = EditorErrorCode.NotAllowedEdit;
               }
             }
             else if (ShouldPreventReportEditing(state_type))
             {
-              eAllowedMode = EditorMode.READONLY;
+              eAllowedMode = EditorMode.View;
             }
             else
             {
-              eAllowedMode = EditorMode.DICTATE;
+              eAllowedMode = EditorMode.CreateNewReport;
             }
           }
           else
           {
-            error_code = EditorErrorCode.NOT_DRAFT_OWNER;
+            error_code = EditorErrorCode.NotAllowedDraftByOtherUser;
           }
         }
-        else if (Workflow.Workflow.Instance.IsCurrentStateActionAllowed("allowedit", context.ID))
+        else if (Workflow.Workflow.Instance.IsCurrentStateActionAllowed("allowedit", ContextID(context)))
         {
           // allowedit is checked before FINAL, so a state granting it allows dictation on a sealed
           // report.
-          Log.Debug(PackageID.REP_EDT, "GetAllowedEditorOperation report sealed, edit allowed.");
+          Log.Debug(PackageID.REPEDIT, "GetAllowedEditorOperation report sealed, edit allowed.");
           // Make changes to a decided report.
-          eAllowedMode = EditorMode.DICTATE;
+          eAllowedMode = EditorMode.CreateNewReport;
 		    }
         else if (state_type == "FINAL")
         {
           if (IsAllowedAddendum(context))
           {
-            eAllowedMode = EditorMode.ADDENDUM;
+            eAllowedMode = EditorMode.AppendReport;
           }
           else
           {
-            error_code = EditorErrorCode.UPDATE_FINAL;
+            error_code = EditorErrorCode.NotAllowedEdit;
           }
         }
         else
         {
           // Sealed, not FINAL and allowedit not granted.
-          error_code = EditorErrorCode.FINAL_DICTATED;
+          error_code = EditorErrorCode.NotAllowedEdit;
         }
       }
 	    return eAllowedMode;
@@ -186,8 +186,15 @@ namespace REPEDIT
 		{
       return ((Infra.SecurityInterface.Instance.AllowProxySign) ||
               (report.IsEmptyStudy) || 
-              (report.IsDraftBy(m_UserId)) ||
+              (report.DraftByID == m_UserId) ||
               (Infra.SecurityInterface.Instance.IsTranscriptionistRole));
+    }
+
+    /// <summary>The workflow's id of the context (its ID once the workflow registered it), -1 before.</summary>
+    internal static int ContextID(WL_IContext context)
+    {
+      int id;
+      return int.TryParse(context.ID, out id) ? id : -1;
     }
 
     public bool IsAllowedAddendum(WL_IContext context)
@@ -195,7 +202,7 @@ namespace REPEDIT
       // Needs both the user's addendum permission and the allowaddendum action in the current
       // state.
       return ((Infra.SecurityInterface.Instance.AllowAddendum) &&
-              (Workflow.Workflow.Instance.IsCurrentStateActionAllowed("allowaddendum", context.ID)));
+              (Workflow.Workflow.Instance.IsCurrentStateActionAllowed("allowaddendum", ContextID(context))));
     }
 
     /// <summary>
@@ -204,27 +211,27 @@ namespace REPEDIT
     /// <remarks>
     /// returns wether transition is allowed, output param error_code is the action that should be taken by
     /// caller possible error codes are:
-    /// EditorErrorCode.INVALID_BATCH_SIGN (if the user is not allowed to batch sign)
-    /// EditorErrorCode.BATCH_CONTAINS_FINAL (if some studies are already final)
+    /// EditorErrorCode.NotAllowedBatchSign (if the user is not allowed to batch sign)
+    /// EditorErrorCode.NotAllowedBatchSign (if some studies are already final)
     /// or any error code returned by GetAllowedEditorOperation
     /// </remarks>
     ///
     public bool IsAllowedBatchTransition(Infra.TransitionID transition_id, WL_IContext context, out EditorErrorCode error_code)
 		{
-      error_code = EditorErrorCode.NONE;
+      error_code = EditorErrorCode.OK;
       bool bAllowed = true;
 
       // When the feature is off, the result is false with error_code left as NONE.
       if (!m_bSupportBatchSign)
       {
 				bAllowed = false;
-				Log.Debug(PackageID.REP_EDT, "IsAllowedBatchTransition batch sign feature is not supported.");
+				Log.Debug(PackageID.REPEDIT, "IsAllowedBatchTransition batch sign feature is not supported.");
       }
-      else if (transition_id == Infra.TransitionID.CREATE && !Infra.SecurityInterface.Instance.AllowBatchSign)
+      else if (transition_id == Infra.TransitionID.SIGN_TRNS && !Infra.SecurityInterface.Instance.AllowBatchSign)
       {
 				// The user's batch-sign permission is checked only for CREATE transitions.
-				Log.Debug(PackageID.REP_EDT, "IsAllowedBatchTransition batch sign user not allowed.");
-				error_code = EditorErrorCode.INVALID_BATCH_SIGN;
+				Log.Debug(PackageID.REPEDIT, "IsAllowedBatchTransition batch sign user not allowed.");
+				error_code = EditorErrorCode.NotAllowedBatchSign;
 				bAllowed = false; 
       }
       else
@@ -239,9 +246,9 @@ namespace REPEDIT
           {
             string state_type = Workflow.Workflow.Instance.GetStateType(report.ReportStatus);
 
-			      if ((transition_id == Infra.TransitionID.CREATE) && (state_type == "FINAL"))
+			      if ((transition_id == Infra.TransitionID.SIGN_TRNS) && (state_type == "FINAL"))
 			      {
-                error_code = EditorErrorCode.BATCH_CONTAINS_FINAL;
+                error_code = EditorErrorCode.NotAllowedBatchSign;
                 bAllowed = false;
                 break;
 			      }
@@ -249,7 +256,7 @@ namespace REPEDIT
             // error_code is overwritten for each study. It may be NONE on failure, e.g. when the
             // mode is READONLY.
             EditorMode mode = GetAllowedEditorOperation(report, context, out error_code);
-            if (mode != EditorMode.DICTATE)
+            if (mode != EditorMode.CreateNewReport)
             {
               bAllowed = false;
               break;

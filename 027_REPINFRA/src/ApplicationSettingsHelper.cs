@@ -39,7 +39,8 @@ namespace REPINFRA
 		SYNC			= 0,
 		A_SYNC			= 1,
 		SigningAndDialog,
-		AsynchronousFullBlocking
+		AsynchronousFullBlocking,
+		INVALID_SIGNING_MODE
 	}
 
 	/// <summary>

@@ -92,7 +92,15 @@ namespace REPINFRA
         Normal,
         View,
         Preview,
-        AfterReport
+        AfterReport,
+        Batch,
+        /// <summary>Dictation modes of the older editor: educating, transcribing, administering.</summary>
+        Educate,
+        Transcribe,
+        Admin,
+        /// <summary>Report content kinds the speech editor opens with: text only, or from a WAV dictation.</summary>
+        TextData,
+        FromWav
     }
 
     /// <summary>
@@ -151,6 +159,8 @@ namespace REPINFRA
         Recording, 
         Playing, 
         Winding, 
-        Undefined
+        Undefined,
+        RecordStandby,
+        CommandStandby
     }
 }

@@ -85,7 +85,8 @@ namespace REPINFRA
         recognition,
         typing,
         correction,
-        dictation
+        dictation,
+        IC
     }
 
     public enum enSerializeFormat

@@ -239,6 +239,35 @@ namespace REPINFRA
 			m_bEnableAddReportingCRN = _bEnableAddReportingCRN;
 		}
 
+		/// <summary>
+		/// The report editor's form: the replacers, color coding and CRN as above; the document's own
+		/// behaviour flags and the message filter are kept for the editor component to read.
+		/// </summary>
+		public OpenEditorOptions(bool _bToSplitTablesAtNewline, bool _bEnableFormFields,
+			Dictionary<TagReplacerType, ITagReplacer> _tagReplacers, bool _bApplyColorCoding, bool _bWordwrap,
+			bool _bEnableReportingCRN, bool _bHighlightEditedText, bool _bUsePublicFont, bool _bHonorRepConfig,
+			bool _bEnablePrior, bool _bShowObjectPlaceholders, MessageFilterOptions _msgFilterOptions)
+			: this()
+		{
+			m_tagReplacers = _tagReplacers;
+			m_bApplyColorCoding = _bApplyColorCoding;
+			m_bEnableAddReportingCRN = _bEnableReportingCRN;
+			m_documentFlags = new bool[] { _bToSplitTablesAtNewline, _bEnableFormFields, _bWordwrap, _bHighlightEditedText,
+				_bUsePublicFont, _bHonorRepConfig, _bEnablePrior, _bShowObjectPlaceholders };
+			m_msgFilterOptions = _msgFilterOptions;
+		}
+		private bool[] m_documentFlags = new bool[8];
+		private MessageFilterOptions m_msgFilterOptions;
+		public bool SplitTablesAtNewline { get { return m_documentFlags[0]; } }
+		public bool EnableFormFields { get { return m_documentFlags[1]; } }
+		public bool Wordwrap { get { return m_documentFlags[2]; } }
+		public bool HighlightEditedText { get { return m_documentFlags[3]; } }
+		public bool UsePublicFont { get { return m_documentFlags[4]; } }
+		public bool HonorRepConfig { get { return m_documentFlags[5]; } }
+		public bool EnablePrior { get { return m_documentFlags[6]; } }
+		public bool ShowObjectPlaceholders { get { return m_documentFlags[7]; } }
+		public MessageFilterOptions MsgFilterOptions { get { return m_msgFilterOptions; } }
+
 		public bool UseDocumentPool{	get{	return m_bUseDocumentPool;	}}
 		public bool IntegrateSpellChecker{	get {return m_bIntegrateSpellChecker;} }
 		public bool ApplyColorCoding{ get { return m_bApplyColorCoding;} set { m_bApplyColorCoding = value; } }

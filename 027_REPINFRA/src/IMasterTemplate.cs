@@ -21,6 +21,14 @@ namespace REPINFRA
     /// </summary>
 	/// <see cref="REPINFRA.TextLocationOption"/>
     TextLocationOption PreliminaryLocation { get; set;}
+
+    /// <summary>
+    /// Locations targeted for the wet read, reviewed, approved and final texts
+    /// </summary>
+    TextLocationOption WetreadLocation { get; set; }
+    TextLocationOption ReviewedLocation { get; set; }
+    TextLocationOption ApprovedLocation { get; set; }
+    TextLocationOption FinalLocation { get; set; }
   }
 #endregion
 }

@@ -14,5 +14,9 @@ namespace REPINFRA
         
         event SynchronizeAdaptationEventHandler SynchronizeAdaptationCompleteEvent;
         event ExportProfileEventHandler ExportProfileCompleteEvent;
+        /// <summary>
+        /// Progress of UploadAccuracyTraining.
+        /// </summary>
+        event UploadAccuracyTrainingProgressEventHandler OnUploadAccuracyTrainingProgressChanged;
     }
 }

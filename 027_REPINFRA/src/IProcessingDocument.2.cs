@@ -41,6 +41,27 @@ namespace REPINFRA
 		/// Renders the report in the given format, with options taken from RenderReportParams.
 		/// </summary>
 		Infra.RawData RenderReport(string format, RenderReportParams RenderReportParams);
+
+		/// <summary>
+		/// Renders the report in the given format with the given rendering options.
+		/// </summary>
+		Infra.RawData RenderReport(string format, RenderReportParams RenderReportParams, RenderReportSpecificOptions renderReportSpecificOptions);
+
+		/// <summary>
+		/// Renders the report like RenderReport; a rendering of the same format, parameters and options
+		/// that is still valid is returned again instead of rendering anew.
+		/// </summary>
+		Infra.RawData RenderReportWithCache(string format, RenderReportParams RenderReportParams, RenderReportSpecificOptions renderReportSpecificOptions);
+
+		/// <summary>
+		/// Convert the report content to a certain format, with or without the key images bound in.
+		/// </summary>
+		Infra.RawData Export(string format, ExportMode exportMode);
+
+		/// <summary>
+		/// The structured fields of the report with their values, as XML.
+		/// </summary>
+		Infra.RawData ExportStructuredFieldsXml();
 		/// <summary>
 		/// Concat text in the report.
 		/// </summary>

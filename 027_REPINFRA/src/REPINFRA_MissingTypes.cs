@@ -6,7 +6,7 @@ using Infra;
 namespace REPINFRA
 {
 	/// <summary>The conditions that select a template.</summary>
-	public interface ITemplateConditionList : System.Collections.IList
+	public interface ITemplateConditionList : System.Collections.IList, ICloneable
 	{
 	}
 
@@ -54,8 +54,9 @@ namespace REPINFRA
 		ADDENDUM
 	}
 
-	/// <summary>A schema element was added to or removed from a document.</summary>
-	public class SchemaElementChangedArgs : EventArgs
+	/// <summary>A schema element was added to or removed from a document; the editor forwards it as
+	/// the command "reporting.document.element.changed".</summary>
+	public class SchemaElementChangedArgs : BaseEventArgs
 	{
 		public enum ElementChangedType
 		{
@@ -64,6 +65,7 @@ namespace REPINFRA
 		}
 
 		public SchemaElementChangedArgs(SchemaElements element, ElementChangedType changedType)
+			: base("reporting.document.element.changed")
 		{
 			Element = element;
 			ChangedType = changedType;
@@ -119,5 +121,6 @@ namespace REPINFRA
 	{
 		public const string PLACE_HOLDER = "place_holder";
 		public const string TAG_REPLACED = "tag_replaced";
+		public const string DEFAULT_TEXT = "default_text";
 	}
 }

@@ -208,6 +208,16 @@ namespace REPINFRA
         /// 0x70000000); Default is not part of it.
         /// </summary>
         All			= 0x70000000,
+		/// <summary>
+		/// Marks a template that may be used but not overwritten; ORed onto its scope.
+		/// </summary>
+		READ_ONLY	= 0x04000000,
+		/// <summary>
+		/// Scopes of the template chooser's scope stage; each takes a bit of its own.
+		/// </summary>
+		BangImaging	= 0x02000000,
+		Institution	= 0x01000000,
+		Organization	= 0x00800000,
     }
 
 	public enum TemplateError
@@ -251,7 +261,8 @@ namespace REPINFRA
         MandatoryField = 1,
 		DefaultField = 2,
 		DO_NOTHING = 3,
-		ReplaceWithNAValue = 4
+		ReplaceWithNAValue = 4,
+		NOT_EDITABLE = 5
     };
 	public enum VoiceProfileOfflineSyncMode
 	{

@@ -15,6 +15,7 @@ namespace REPINFRA
         public Infra.RawData DataAnalysis = Infra.RawData.Empty;
         public string AnalysisIdentifier = string.Empty;
 		public bool IsLinkedStudy;
+		public bool IsMultipleReportForStudy;
 
         public RenderReportParams(Infra.RawData dataMasterTemplate, string reportBodyIdentifier,
                                   Infra.RawData dataKeyImages, string keyImagesIdentifier,
@@ -27,6 +28,14 @@ namespace REPINFRA
             DataAnalysis = dataAnalysis;
             AnalysisIdentifier = analysisIdentifier;
 			IsLinkedStudy = bIsLinkedStudy;
+        }
+
+        public RenderReportParams(Infra.RawData dataMasterTemplate, string reportBodyIdentifier,
+                                  Infra.RawData dataKeyImages, string keyImagesIdentifier,
+                                  Infra.RawData dataAnalysis, string analysisIdentifier, bool bIsLinkedStudy, bool bIsMultipleReportForStudy)
+            : this(dataMasterTemplate, reportBodyIdentifier, dataKeyImages, keyImagesIdentifier, dataAnalysis, analysisIdentifier, bIsLinkedStudy)
+        {
+            IsMultipleReportForStudy = bIsMultipleReportForStudy;
         }
 
         /// <summary>

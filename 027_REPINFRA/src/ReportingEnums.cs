@@ -24,7 +24,9 @@ namespace REPINFRA
 		/// mode.
 		/// </summary>
 		Regular, // writes and reads single binary file
-		NoKeyImages // writes and reads an extra folder with files that represents different key image data
-
+		NoKeyImages, // writes and reads an extra folder with files that represents different key image data
+		// export of a report's content: key images bound into the export or left out of it
+		WITH_BOUND_KEY_IMAGES,
+		WITHOUT_BOUND_KEY_IMAGES
 	}
 }

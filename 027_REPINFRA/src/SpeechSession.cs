@@ -12,7 +12,7 @@ namespace REPINFRA
     /// <summary>
     /// Define the Warning types
     /// </summary>
-    public enum enWarningType { ACCURACY_TRAINER_FAILED, NONE};
+    public enum enWarningType { ACCURACY_TRAINER_FAILED, NONE, FIRST_TIME_SPEECH_INITIALIZATION, PORTABLE_STUDY_RECOVERED};
 
     /// <summary>
     /// Stays NONE unless the four-argument constructor supplies a warning.

@@ -10,7 +10,7 @@ namespace REPINFRA
 	/// This enumerator represents the type of update performed on the SelectedOption.
 	/// </summary>
 	public enum PropertyType
-	{ General, SelectedOption, InsertOption };
+	{ General, SelectedOption, InsertOption, Change, Click };
 
 	/// <summary>
 	/// This enumerator represents the kind of default value of a structured field.

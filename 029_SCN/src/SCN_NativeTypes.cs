@@ -77,11 +77,16 @@ internal struct SCN_ButtonPressImitation
 {
     /// <summary>
     /// The viewer presses the button that the shortcut's key is bound to (its stand-in raises
-    /// SCN_Viewer.ButtonPress).
+    /// SCN_Viewer.ButtonPress); the client-tools button of the dictionary maintenance tool opens
+    /// the tool.
     /// </summary>
     public void NotifyPressEvent(int keyCode, bool bShiftPressed, bool bCtrlPressed, bool bAltPressed)
     {
         SCN.SCN_Viewer.RaiseButtonPress(keyCode, bShiftPressed, bCtrlPressed, bAltPressed);
+        if (Talredex.Wnd_ShortcutManager.Instance.GetToolID(keyCode, bShiftPressed, bCtrlPressed, bAltPressed) == Talredex.AECommand.AE_SCN_CLIENT_TOOLS_DICTIONARYMAINTENANCE)
+        {
+            SCN.SCN_ViewerWindows.OpenDictionaryTool();
+        }
     }
 }
 

@@ -338,12 +338,12 @@ namespace REPMAIN
         }
         
         /// <summary>
-        /// This goes to the REPUI browser singleton (through RepMain's LockSpecificStudyMode). The UIDs
+        /// This goes to the REPUI browser singleton directly rather than through RepMain. The UIDs
         /// arrive as one null-terminated ANSI string.
         /// </summary>
         public static unsafe void __SetLockSpecificStudyMode(sbyte* sUIDs)
         {
-            RepMain.Instance.SetLockSpecificStudyMode(new string(sUIDs));
+            REPUI.Browser.Instance.SetLockSpecificStudyMode(new string(sUIDs));
         }
 
 

@@ -48,15 +48,19 @@ namespace REPMAIN
             set { m_editorApp = value; }
         }
 
-        /// <summary>The reports browser (REPUI.Browser.Instance where 002 is in the program).</summary>
+        /// <summary>The reports browser: REPUI.Browser.Instance unless set before.</summary>
         public IHistoryBrowser Browser
         {
-            get { return m_browser; }
+            get
+            {
+                if (m_browser == null)
+                {
+                    m_browser = REPUI.Browser.Instance;
+                }
+                return m_browser;
+            }
             set { m_browser = value; }
         }
-
-        /// <summary>Where the browser's lock-specific-study mode goes (REPUI.Browser.SetLockSpecificStudyMode).</summary>
-        public Action<string> LockSpecificStudyMode;
 
         public NativeListenerProxy Listener
         {
@@ -75,11 +79,22 @@ namespace REPMAIN
 
         #region system
 
+        /// <summary>
+        /// Creates the configured editor application once; where none can be created the module
+        /// runs with the browser alone (logged).
+        /// </summary>
         public void CreateInstance()
         {
             if (m_editorApp == null)
             {
-                m_editorApp = (IEditorApplication)ObjectFactory.CreateUP(cfgApplicationPath);
+                try
+                {
+                    m_editorApp = (IEditorApplication)ObjectFactory.CreateUP(cfgApplicationPath);
+                }
+                catch (ObjectFactoryException ex)
+                {
+                    Log.Error(PackageID.REPMAIN, "CreateInstance: no editor application", ex);
+                }
             }
         }
 
@@ -89,11 +104,34 @@ namespace REPMAIN
             m_browserContextDepth = 0;
         }
 
+        /// <summary>
+        /// Initialises the report storage that the editor and the browser share, then the editor
+        /// application, which initialises the browser; without an editor (none created, or its
+        /// start failed) the browser is initialised on the storage here.
+        /// </summary>
         public void Init(bool bIsInRisIntegration)
         {
             m_bIsInRisIntegration = bIsInRisIntegration;
+            if (REPSTOR.ReportStorage.Instance == null)
+            {
+                new REPSTOR.ReportStorage().Init(REPUI.ReportStorageConfigurationImp.Instance);
+            }
             CreateInstance();
-            m_editorApp.Init();
+            if (m_editorApp != null)
+            {
+                try
+                {
+                    m_editorApp.Init();
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    // An editor that fails to start is dropped, as one that can't be created.
+                    Log.Error(PackageID.REPMAIN, "Init: the editor application failed to start", ex);
+                    m_editorApp = null;
+                }
+            }
+            Browser.InitBrowser(REPSTOR.ReportStorage.Instance);
         }
 
         public void Close()
@@ -108,25 +146,32 @@ namespace REPMAIN
             }
         }
 
+        /// <summary>Shows the browser on the reports of the session's primary study (the browser alone without one).</summary>
         public void ShowReports(int context_id)
         {
             m_currentContextId = context_id;
-            if (m_browser != null)
+            IOD_MsgWrapper primary_study = PrimaryStudy();
+            if (primary_study != null)
             {
-                m_browser.ShowBrowser();
+                Browser.Browse(primary_study, false);
+            }
+            else
+            {
+                Browser.ShowBrowser();
             }
         }
 
         public void ShowSpecificReport(string AccessionNumber, string StudyInstanceUID, string PatientID, bool bFocusOrder)
         {
-            if (m_browser != null)
-            {
-                m_browser.Browse(AccessionNumber, StudyInstanceUID, PatientID, bFocusOrder);
-            }
+            Browser.Browse(AccessionNumber, StudyInstanceUID, PatientID, bFocusOrder);
         }
 
         public Status DictateReportWithoutStudy()
         {
+            if (m_editorApp == null)
+            {
+                return Status.FAILURE;
+            }
             try
             {
                 m_editorApp.CreateReportWithoutStudy();
@@ -145,6 +190,11 @@ namespace REPMAIN
         /// </summary>
         public Status DictateReport(ref bool bIsAsync)
         {
+            if (m_editorApp == null)
+            {
+                Log.Error(PackageID.REPMAIN, "DictateReport: no editor application");
+                return Status.FAILURE;
+            }
             try
             {
                 IOD_MsgWrapper primary_study = PrimaryStudy();
@@ -163,7 +213,7 @@ namespace REPMAIN
             }
         }
 
-        /// <summary>The session's primary study as the viewer keeps it, or a study message named by its UID.</summary>
+        /// <summary>A copy of the session's primary study message as the viewer keeps it, or a study message named by its UID.</summary>
         private static IOD_MsgWrapper PrimaryStudy()
         {
             WLLib.WL_SessionContext session = WLLib.WL_ContextManager.Session;
@@ -171,8 +221,12 @@ namespace REPMAIN
             {
                 return null;
             }
+            if (session.PrimaryStudy != IntPtr.Zero)
+            {
+                return new IOD_MsgWrapper(session.PrimaryStudy, CopyFlag.COPY);
+            }
             IOD_MsgWrapper study = new IOD_MsgWrapper();
-            study.SetTag("StudyInstanceUID", session.PrimaryStudyUID);
+            study.SetTag("STUDY_INSTANCE_UID", session.PrimaryStudyUID);
             return study;
         }
 
@@ -204,23 +258,17 @@ namespace REPMAIN
 
         public bool IsBrowserVisible()
         {
-            return m_browser != null && m_browser.IsBrowserVisible;
+            return Browser.IsBrowserVisible;
         }
 
         public void HideBrowser()
         {
-            if (m_browser != null)
-            {
-                m_browser.HideBrowser();
-            }
+            Browser.HideBrowser();
         }
 
         public void ToggleBrowser()
         {
-            if (m_browser != null)
-            {
-                m_browser.ToggleBrowser();
-            }
+            Browser.ToggleBrowser();
         }
 
         private Form EditorForm
@@ -276,28 +324,40 @@ namespace REPMAIN
 
         public void ToggleEditor()
         {
-            m_editorApp.ToggleEditor();
+            if (m_editorApp != null)
+            {
+                m_editorApp.ToggleEditor();
+            }
         }
 
         public void CopyReport(REPMAIN_Proxy.enDocLocation location, string report_data)
         {
-            // The host's location goes over by its number, as the proxy's other enums do.
-            m_editorApp.CopyReport((enDocumentField)(int)location, report_data);
+            if (m_editorApp != null)
+            {
+                // The host's location goes over by its number, as the proxy's other enums do.
+                m_editorApp.CopyReport((enDocumentField)(int)location, report_data);
+            }
         }
 
+        /// <summary>Without an editor application no report can be edited (NoReport).</summary>
         public Enum GetAllowedEditorOperation(int context_id)
         {
-            return m_editorApp.GetAllowedEditorOperation(context_id);
+            return m_editorApp == null ? EditorMode.NoReport : m_editorApp.GetAllowedEditorOperation(context_id);
         }
 
         public Enum GetAllowedEditorOperation(int context_id, ref EditorErrorCode error_code)
         {
+            if (m_editorApp == null)
+            {
+                error_code = EditorErrorCode.Uninitialized;
+                return EditorMode.NoReport;
+            }
             return m_editorApp.GetAllowedEditorOperation(context_id, out error_code);
         }
 
         public Enum GetAllowedWorkflowOperation(int context_id)
         {
-            return m_editorApp.GetAllowedWorkflowOperation(context_id);
+            return m_editorApp == null ? (Enum)TransitionID.UNKNOWN_TRNS : m_editorApp.GetAllowedWorkflowOperation(context_id);
         }
 
         /// <summary>A command of the host's bar goes to the editor application as a click of its bar.</summary>
@@ -315,7 +375,10 @@ namespace REPMAIN
 
         public void SetBarModels(WNDM.WNDM_IBarModel handlerModel, WNDM.WNDM_IBarModel rootModel, WNDM.WNDM_IBarModel workflowModel)
         {
-            m_editorApp.SetBarModels(handlerModel, rootModel, workflowModel);
+            if (m_editorApp != null)
+            {
+                m_editorApp.SetBarModels(handlerModel, rootModel, workflowModel);
+            }
         }
 
         public EditorMode editorMode
@@ -330,17 +393,26 @@ namespace REPMAIN
 
         public void UpdateWorkflowButtons(bool bEnable, bool bIsWorklist)
         {
-            m_editorApp.UpdateWorkflowButtons(bEnable, bIsWorklist);
+            if (m_editorApp != null)
+            {
+                m_editorApp.UpdateWorkflowButtons(bEnable, bIsWorklist);
+            }
         }
 
         public void UpdateDictationButtons(bool bEnable)
         {
-            m_editorApp.UpdateDictationButtons(bEnable);
+            if (m_editorApp != null)
+            {
+                m_editorApp.UpdateDictationButtons(bEnable);
+            }
         }
 
         public void CheckReportEditorAfterStartup()
         {
-            m_editorApp.CheckReportEditorAfterStartup();
+            if (m_editorApp != null)
+            {
+                m_editorApp.CheckReportEditorAfterStartup();
+            }
         }
 
         public bool IsSavePending()
@@ -350,12 +422,15 @@ namespace REPMAIN
 
         public bool HandleRecovery()
         {
-            return m_editorApp.HandleRecovery();
+            return m_editorApp != null && m_editorApp.HandleRecovery();
         }
 
         public void AddCrnTextToSR(string sCrnText)
         {
-            m_editorApp.AddCrnTextToSR(sCrnText);
+            if (m_editorApp != null)
+            {
+                m_editorApp.AddCrnTextToSR(sCrnText);
+            }
         }
 
         #endregion
@@ -369,10 +444,7 @@ namespace REPMAIN
 
         public void SetBrowserUICFGPath(string path)
         {
-            if (m_browser != null)
-            {
-                m_browser.UICFGPath = path;
-            }
+            Browser.UICFGPath = path;
         }
 
         public void SetEditorParentWindow(int ParentHwnd)
@@ -398,19 +470,12 @@ namespace REPMAIN
             m_bQueryingGlobalPrior = quering_global_prior;
         }
 
+        /// <summary>Drops the procedures and reports that the report storage holds.</summary>
         public void ClearReportCache()
         {
-            if (m_browser != null)
+            if (REPSTOR.ReportStorage.Instance != null)
             {
-                m_browser.CloseBrowser();
-            }
-        }
-
-        public void SetLockSpecificStudyMode(string sUIDs)
-        {
-            if (LockSpecificStudyMode != null)
-            {
-                LockSpecificStudyMode(sUIDs);
+                REPSTOR.ReportStorage.Instance.Clear();
             }
         }
 

@@ -1,13 +1,13 @@
 namespace Talredex
 {
     /// <summary>
-    /// How the GDA strip and the scroll bars of a content window show: hidden, shown on hover
-    /// (free) or always shown (docked).
+    /// How the GDA strip and the scroll bars of a content window show: hidden until the mouse
+    /// hovers (1, the scrollbar's "show on mouse over"), free or docked.
     /// </summary>
     public static class UIConstants
     {
-        public const int WAVING_MODE_HIDDEN = 0;
-        public const int WAVING_MODE_FREE = 1;
+        public const int WAVING_MODE_FREE = 0;
+        public const int WAVING_MODE_HIDDEN = 1;
         public const int WAVING_MODE_DOCKED = 2;
     }
 

@@ -13,6 +13,10 @@ namespace CFGLib
         static readonly Dictionary<string, string> s_properties = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             { "CurrApp", "mediprime" },
+            // The server the viewer is connected to: this machine.
+            { "IMAGINET_REMOTE_SERVER_NAME", "127.0.0.1" },
+            { "IMAGINET_REMOTE_SERVER_PORT", "9" },
+            { "IMAGINET_CONNECTION_TYPE", "tcp" },
         };
 
         public override CFG_Node TreeNode => CFG_Store.Root;

@@ -33,6 +33,9 @@ namespace CFGLib
         void DeleteValue(string path);
         void RenameKey(string path, string newName);
         void InitEmptyTree();
+        // the repository's process-wide properties (CurrUser, CurrGroup, CurrApp, ImaginetRoot), readable from any tree
+        string get_Properties(string name);
+        void set_Properties(string name, string value);
     }
 
     [ComImport, Guid("3C1F0A10-6B7E-4C55-9E1A-0000CF600001"), CoClass(typeof(CFG_SubTreeClass))]

@@ -31,6 +31,16 @@ namespace CFGLib
             return root == null ? null : root.Find(Fix(path));
         }
 
+        public string get_Properties(string name)
+        {
+            return new CFG_CFGClass().get_Properties(name);
+        }
+
+        public void set_Properties(string name, string value)
+        {
+            new CFG_CFGClass().set_Properties(name, value);
+        }
+
         public virtual string KeyName
         {
             get { lock (CFG_Store.SyncRoot) return TreeNode == null ? string.Empty : TreeNode.Name; }

@@ -328,6 +328,15 @@ namespace DevComponents.DotNetBar
         {
             if (m_SubItems.Count == 0) return;
             ClosePopup();
+            // PopupOpen comes first: its handlers may replace the sub-items that the menu shows.
+            DotNetBarManager.PopupOpenEventHandler open = PopupOpen;
+            if (open != null)
+            {
+                PopupOpenEventArgs e = new PopupOpenEventArgs();
+                open(this, e);
+                if (e.Cancel) { m_Expanded = false; return; }
+            }
+            if (m_SubItems.Count == 0) return;
             m_Popup = PopupMenus.Build(m_SubItems);
             m_Popup.Closed += delegate
             {
@@ -335,13 +344,6 @@ namespace DevComponents.DotNetBar
                 m_Expanded = false;
                 EventHandler close = PopupClose; if (close != null) close(this, EventArgs.Empty);
             };
-            DotNetBarManager.PopupOpenEventHandler open = PopupOpen;
-            if (open != null)
-            {
-                PopupOpenEventArgs e = new PopupOpenEventArgs();
-                open(this, e);
-                if (e.Cancel) { m_Popup.Dispose(); m_Popup = null; m_Expanded = false; return; }
-            }
             m_MenuOpen = true;
             m_Popup.Show(p);
         }

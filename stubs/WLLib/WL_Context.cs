@@ -196,8 +196,8 @@ namespace WLLib
         public int STAT { get { return 0; } }
         public WL_SessionMode SessionMode { get { return WL_SessionMode.WL_SESSION_NORMAL; } }
 
-        /// <summary>The configuration path of the workflow ("imaginet\system\applications\mediprime\workflow").</summary>
-        public string WorkFlowPath { get { return "imaginet\\system\\applications\\mediprime\\workflow"; } }
+        /// <summary>The configuration path of the workflow ("workflow", where settings/cfg/root.xml holds it).</summary>
+        public string WorkFlowPath { get { return "workflow"; } }
         public IntPtr CFGSubTree { get { return IntPtr.Zero; } }
         public string ActiveDefaultOrSecondaryPath { get; set; }
         public string ActiveSECMUserTokenId { get; set; }
@@ -430,6 +430,7 @@ namespace WLLib
         WL_IContext SessionContext { get; }
         WL_IContext WorklistContext { get; }
         WL_IExternalContext ExternalContext { get; }
+        WL_IContext ContextByID(int id);
     }
 
     /// <summary>Hands out the process-wide session context.</summary>
@@ -443,6 +444,21 @@ namespace WLLib
         public WL_IContext SessionContext { get { return s_session; } }
         public WL_IContext WorklistContext { get { return s_worklist; } }
         public WL_IExternalContext ExternalContext { get { return new WL_ExternalContext(); } }
+
+        /// <summary>
+        /// The session or worklist context whose ID is id (an ID that is no number, as before the
+        /// workflow registers the context, counts as -1); null for another id.
+        /// </summary>
+        public WL_IContext ContextByID(int id)
+        {
+            foreach (WL_SessionContext context in new[] { s_session, s_worklist })
+            {
+                int contextId;
+                if ((int.TryParse(context.ID, out contextId) ? contextId : -1) == id)
+                    return context;
+            }
+            return null;
+        }
     }
 
     public class WL_ContextManagerClass : WL_ContextManager

@@ -14,7 +14,8 @@ namespace WLLib
         WL_APP_REPORT_WITHOUT_LOADING = 5,
         WL_APP_RIS = 6,
         WL_APP_STANDALONE = 7,
-        WL_APP_STAND_ALONE_RIS = 8
+        WL_APP_STAND_ALONE_RIS = 8,
+        AE = 9
     }
 
     /// <summary>What a commit of the session context may skip.</summary>

@@ -40,10 +40,6 @@ namespace Tests.DictionaryToolControl
             }
             CFG_Store.SettingsFolder = m_settings;
             SECM_UserStore.Reload();
-            CFG_CFGClass cfg = new CFG_CFGClass();
-            cfg.set_Properties("IMAGINET_REMOTE_SERVER_NAME", "127.0.0.1");
-            cfg.set_Properties("IMAGINET_REMOTE_SERVER_PORT", "9");
-            cfg.set_Properties("IMAGINET_CONNECTION_TYPE", "tcp");
         }
 
         static string Here([System.Runtime.CompilerServices.CallerFilePath] string file = null) { return file; }
@@ -53,9 +49,6 @@ namespace Tests.DictionaryToolControl
             UI_Login.LoginHandler = null;
             if (m_form != null) m_form.Dispose();
             SECM_UserStore.SignOut();
-            CFG_CFGClass cfg = new CFG_CFGClass();
-            foreach (string p in new[] { "IMAGINET_REMOTE_SERVER_NAME", "IMAGINET_REMOTE_SERVER_PORT", "IMAGINET_CONNECTION_TYPE" })
-                cfg.set_Properties(p, null);
             CFG_Store.SettingsFolder = null;
             SECM_UserStore.Reload();
             try { Directory.Delete(m_settings, true); } catch { }
@@ -178,6 +171,15 @@ namespace Tests.DictionaryToolControl
             Assert.Equal(new[] { "ALL", "CT", "CR", "MG", "MR", "US" }, Modality.Items.Cast<string>());
             Assert.Equal(new[] { "HEAD|BRAIN|SKULL" }, GroupTips());
             Assert.Equal(new[] { "HEAD", "BRAIN", "SKULL" }, Shown(Active));
+        }
+
+        [Fact]
+        public void Localisation_LabelsComeFromTheLanguageTables()
+        {
+            Open();
+            Assert.Equal("DICOM tag:", C<Control>("lblTag").Text);
+            Assert.Equal("Exit", C<Control>("btnExit").Text);
+            Assert.Equal("Value", Values.Columns[0].HeaderText);
         }
 
         [Fact]

@@ -1,36 +1,47 @@
 using System;
 using System.IO;
+using System.Runtime.CompilerServices;
 using CFGLib;
 using Xunit;
 
 namespace Tests.REPUI_
 {
-    /// <summary>The browser singleton, initialised once from a settings folder with two resolutions.</summary>
     [Collection("CFG store")]
     public class BrowserTests
     {
-        static readonly string Settings = Path.Combine(Path.GetTempPath(), "repui-" + Guid.NewGuid().ToString("N"));
-
-        static global::REPUI.Browser Init()
+        /// <summary>A copy of the shipped settings/cfg that the reporting tests (002, 033) share, with its own archive.</summary>
+        internal static string Settings([CallerFilePath] string sFile = "")
         {
-            const string a = @"applications\mediprime\reports\layout\browser\appearance\";
-            Directory.CreateDirectory(Path.Combine(Settings, "cfg"));
-            File.WriteAllText(Path.Combine(Settings, "cfg", "system.xml"), "<cfg>" +
-                "<value path=\"" + a + "n\\resolution\">normal</value><value path=\"" + a + "n\\font\\font_size\">9</value>" +
-                "<value path=\"" + a + "m\\resolution\">medium</value><value path=\"" + a + "m\\font\\font_size\">11</value>" +
-                "<value path=\"" + a + "m\\layout\\tab_alignment\">Bottom</value></cfg>");
-            CFG_Store.SettingsFolder = Settings;
-            global::Infra.TempFileManager.Instance.Init(Path.Combine(Settings, "temp"));
-            try
+            string settings = Path.Combine(Path.GetTempPath(), "reporting-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+            if (!Directory.Exists(Path.Combine(settings, "cfg")))
+            {
+                Directory.CreateDirectory(Path.Combine(settings, "cfg"));
+                foreach (string f in Directory.GetFiles(Path.Combine(Path.GetDirectoryName(sFile), "..", "..", "settings", "cfg")))
+                    File.WriteAllText(Path.Combine(settings, "cfg", Path.GetFileName(f)), File.ReadAllText(f).Replace("REPEDIT.EditorTyping", "NoEditor"));
+            }
+            return settings;
+        }
+
+        /// <summary>The browser singleton, initialised once on a report storage over the shared settings.</summary>
+        internal static global::REPUI.Browser Init()
+        {
+            CFG_Store.SettingsFolder = Settings();
+            global::Infra.TempFileManager.Instance.Init(Path.Combine(CFG_Store.SettingsFolder, "temp"));
+            if (global::REPUI.Browser.Instance.Form == null)
             {
                 global::REPSTOR.ReportStorage storage = new global::REPSTOR.ReportStorage();
                 storage.Init(global::REPUI.ReportStorageConfigurationImp.Instance);
                 global::REPUI.Browser.Instance.InitBrowser(storage);
             }
-            finally
+
+            // Mono's WebBrowser fails to navigate where its window comes after another
+            // WebBrowser's disposal: the browser window is made at once.
+            if (!global::REPUI.Browser.Instance.Form.IsHandleCreated)
             {
-                CFG_Store.SettingsFolder = null;
+                global::REPUI.Browser.Instance.ShowBrowser();
+                global::REPUI.Browser.Instance.HideBrowser();
             }
+            global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
             return global::REPUI.Browser.Instance;
         }
 
@@ -39,10 +50,10 @@ namespace Tests.REPUI_
         {
             global::REPUI.Browser browser = Init();
             global::REPUI.Browser.LayoutConfiguration medium = browser.GetLayoutConfiguration(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM);
-            Assert.Equal(11, medium.FontSize);
-            Assert.Equal(DevComponents.DotNetBar.eTabStripAlignment.Bottom, medium.TabAlignment);
+            Assert.Equal(10, medium.FontSize);
+            Assert.Equal(DevComponents.DotNetBar.eTabStripAlignment.Top, medium.TabAlignment);
             Assert.Equal(200, medium.MaxSize);
-            Assert.Equal(9, browser.GetLayoutConfiguration(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW).FontSize);
+            Assert.Equal(12, browser.GetLayoutConfiguration(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH).FontSize);
         }
 
         [Fact]
@@ -60,14 +71,16 @@ namespace Tests.REPUI_
             browser.HideBrowser();
         }
 
-        static global::Infra.IOD_MsgWrapper SignedPrior(global::REPSTOR.ReportStorage storage, string uid)
+        internal static global::Infra.IOD_MsgWrapper SignedPrior(global::REPSTOR.ReportStorage storage, string uid, string patient = "P-priors", string type = "")
         {
             global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
             study.SetTag("STUDY_INSTANCE_UID", uid);
-            study.SetTag("PATIENT_ID", "P-priors");
+            study.SetTag("PATIENT_ID", patient);
             storage.CreateAndQueryCurrentProcedure(study, null);
             global::REPSTOR.Report report = storage.currentProcedure.CreateReport();
             report.SetTag("TAMAR_REPORT_SIGNED_BY", "rad1");
+            report.SetTag("TAMAR_REPORT_TYPE", type);
+            report.XmlData = new global::Infra.RawData("<report>" + uid + "</report>", "xml");
             report.ExportedTextData = new global::Infra.RawData("<html><body>Prior " + uid + "</body></html>", "htm");
             Assert.Equal((int)global::REPSTOR.enSaveReportResult.SUCCESS, storage.SaveReport(report, null));
             return study;
@@ -78,7 +91,6 @@ namespace Tests.REPUI_
         {
             global::REPUI.Browser browser = Init();
             global::REPSTOR.ReportStorage storage = global::REPSTOR.ReportStorage.Instance;
-            global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
             SignedPrior(storage, "7.1");
             global::Infra.IOD_MsgWrapper study = SignedPrior(storage, "7.2");
             global::REPUI.BrowserControl control = new global::REPUI.BrowserControl();

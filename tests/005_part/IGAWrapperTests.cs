@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Tests.IGAWrapperPart
 {
+    [Collection("CFG store")]
     public class IGAWrapperTests
     {
         private static string Sample([CallerFilePath] string sSource = "")
@@ -16,6 +17,7 @@ namespace Tests.IGAWrapperPart
         [Fact]
         public void GetAllPredicatesGivesTheSampleValuesByColumnAndSeriesModalityWithHits()
         {
+            CFGLib.CFG_Store.SettingsFolder = null; // the shipped scanned columns
             IGA_RemoteDidbClass.DataFile = Sample();
             List<string> got = new List<string>();
             foreach (ValueRecord r in new IGAWrapper().GetAllPredicates())

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace Tests.REPMAIN
 {
+    [Collection("CFG store")]
     public class RepMainTests
     {
         // The viewer's dictate entry hands the session's primary study to the editor application.
@@ -20,7 +21,23 @@ namespace Tests.REPMAIN
             bool isAsync = false;
             Assert.Equal((int)Status.SUCCESS, REPMAIN_Proxy.__DictateReport(&isAsync));
             Assert.True(isAsync);
-            Assert.Equal("1.2.3", app.Study.GetTag("StudyInstanceUID"));
+            Assert.Equal("1.2.3", app.Study.GetTag("STUDY_INSTANCE_UID"));
+        }
+
+        // Without an editor application (none can be created) the module runs with the browser:
+        // init initialises it on the report storage, dictation fails, and the host's entries
+        // show, toggle and hide the browser.
+        [Fact]
+        public unsafe void WithoutAnEditorTheEntriesDriveTheBrowser()
+        {
+            Reporting.Start();
+            bool isAsync = false;
+            Assert.Equal((int)Status.FAILURE, REPMAIN_Proxy.__DictateReport(&isAsync));
+            Assert.Equal(REPMAIN_Proxy.enEditorMode.EM_NONE, REPMAIN_Proxy.__GetAllowedEditorOperation(0));
+            REPMAIN_Proxy.__ShowReports(0);
+            Assert.True(REPMAIN_Proxy.__IsBrowserVisible());
+            REPMAIN_Proxy.__HideBrowser();
+            Assert.False(REPMAIN_Proxy.__IsBrowserVisible());
         }
 
         // Feature checks answer "not licensed" until the licence has the feature.
@@ -33,7 +50,7 @@ namespace Tests.REPMAIN
             finally { SECMCOMLib.SECM_UserStore.SetFeatureLicensed("DIAGNOSER", false); }
         }
 
-        private class EditorApp : IEditorApplication
+        internal class EditorApp : IEditorApplication
         {
             public IOD_MsgWrapper Study;
             public void Init() { }

@@ -524,6 +524,11 @@ public enum PkgID
     CONN_SNIFFER				= 748*(int)PackageRange.LOG_PACKAGE_RANGE,
 	DICOM_SNIFFER				= 749*(int)PackageRange.LOG_PACKAGE_RANGE,
 
+	// packages of the reporting infrastructure (REPINFRA): configuration access, voice commands, reporting facade
+	DOTNET_CFGMNG				= 496*(int)PackageRange.LOG_PACKAGE_RANGE,
+	Infra_Speech_VoiceCommands	= 497*(int)PackageRange.LOG_PACKAGE_RANGE,
+	REPORTING_FACADE			= 498*(int)PackageRange.LOG_PACKAGE_RANGE,
+
 };
 
 // The following logger implementation is used both by by other qualerex dlls and minfra dlls. Be very careful when editing

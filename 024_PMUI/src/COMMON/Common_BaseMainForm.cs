@@ -17,8 +17,11 @@ namespace COMMON
 		public delegate void WindowClosingHandler(object source);
 		public event WindowClosingHandler WindowClosing;
 
-		[DllImport("user32.dll")]
-		static extern int LockWindowUpdate(IntPtr hWndLock);
+		// Redraw locking goes through Talredex's Win32 services, which do nothing where user32 is absent.
+		static int LockWindowUpdate(IntPtr hWndLock)
+		{
+			return Wnd_Win32NativeServices.LockWindowUpdate(hWndLock) ? 1 : 0;
+		}
 
 		/// <summary>
 		/// Indexed by VIEW_TYPE. It must hold VIEW_TYPE.Num_Views_Types views before Init, ToggleLayout or

@@ -26,7 +26,9 @@ namespace PMUI
 			PMUI_Manager pManager = Start(args.Length > 0 ? args[0] : Path.Combine("sample", "patients.xml"));
 			// The close button only raises WindowClosing; the host then ends the session.
 			pManager.WindowClosing += delegate { pManager.CloseSession(); Application.Exit(); };
-			Application.Run();
+			// The viewer's managed message loop (029 RunManagedApp, with its message filter).
+			Type tWindows = Type.GetType("SCN.SCN_ViewerWindows, SCN");
+			if (tWindows != null) tWindows.GetMethod("Run").Invoke(null, null); else Application.Run();
 		}
 
 		/// <summary>
@@ -62,6 +64,10 @@ namespace PMUI
 			if (tViewer != null) tViewer.GetMethod("Attach").Invoke(null, new object[] { pManager });
 			// The viewer hands the manager's commands (selection, print, ...) back to the manager.
 			if (tViewer != null) tViewer.GetEvent("Command").AddEventHandler(null, new Action<REPINFRA.BaseEventArgs>(pManager.HandleCommand));
+			// The viewer's chat, physical-folder, XDS, screen-share, user-info and DP-editor windows
+			// with the listeners it subscribed to them.
+			Type tWindows = Type.GetType("SCN.SCN_ViewerWindows, SCN");
+			if (tWindows != null) tWindows.GetMethod("Attach").Invoke(null, null);
 
 			pManager.SetAnonymousSession("", false);
 			pManager.StartSession(1, 1);

@@ -243,12 +243,12 @@ namespace TemplateMatching
 
         private double get_priority_value(TemplatePriority priority)
         {
-            // Priority1 and Priority2 both add 0.4.
-            if (priority == TemplatePriority.Priority5) return 1;
-            if (priority == TemplatePriority.Priority4) return 0.8;
-            if (priority == TemplatePriority.Priority3) return 0.6;
-            if (priority == TemplatePriority.Priority2) return 0.4;
-            if (priority == TemplatePriority.Priority1) return 0.4;
+            // VeryLow and Low both add 0.4.
+            if (priority == TemplatePriority.VeryHigh) return 1;
+            if (priority == TemplatePriority.High) return 0.8;
+            if (priority == TemplatePriority.Medium) return 0.6;
+            if (priority == TemplatePriority.Low) return 0.4;
+            if (priority == TemplatePriority.VeryLow) return 0.4;
             return 0;
         }
 

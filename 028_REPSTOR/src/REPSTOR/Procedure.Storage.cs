@@ -85,9 +85,9 @@ namespace REPSTOR
         public string Department { get { return m_IODMsg.GetTag("TAMAR_DEPARTMENT"); } }
         public string OrderStatus { get { return m_IODMsg.GetTag("TAMAR_ORDER_STATUS"); } }
 
-        public int LocationServerVersion
+        public Version LocationServerVersion
         {
-            get { int v; return int.TryParse(m_IODMsg.GetTag("TAMAR_LOCATION_SERVER_VERSION"), out v) ? v : 0; }
+            get { Version v; return Version.TryParse(m_IODMsg.GetTag("TAMAR_LOCATION_SERVER_VERSION"), out v) ? v : new Version(0, 0); }
         }
 
         public bool IsInServerGracePeriod

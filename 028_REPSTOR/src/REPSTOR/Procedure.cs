@@ -431,6 +431,7 @@ namespace REPSTOR
                 string isLinkedStudy = m_IODMsg.GetTag("TAMAR_IS_LINKED_STUDY");
                 return isLinkedStudy;
             }
+            set { m_IODMsg.SetTag("TAMAR_IS_LINKED_STUDY", value); }
         }
 
         public string WorkItemID
@@ -440,6 +441,13 @@ namespace REPSTOR
                 string workItemID = m_IODMsg.GetTag("TAMAR_WORKITEM_ID");
                 return workItemID;
             }
+            set { m_IODMsg.SetTag("TAMAR_WORKITEM_ID", value); }
+        }
+
+        /// <summary>The highest report version the archive holds for the procedure; empty when it keeps none.</summary>
+        public string ReportMaxVersion
+        {
+            get { return m_IODMsg.GetTag("TAMAR_REPORT_MAX_VERSION"); }
         }
 
         #endregion // Tag Access Methods

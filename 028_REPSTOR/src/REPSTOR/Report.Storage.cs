@@ -18,6 +18,12 @@ namespace REPSTOR
             m_cfg = cfg;
         }
 
+        /// <summary>A report over a copy of the message at pMsg (a study's message from the session context).</summary>
+        public unsafe Report(IntPtr pMsg, ReportStorageConfiguration cfg)
+            : this((IOD_Msg*)pMsg, cfg)
+        {
+        }
+
         public unsafe Report(Procedure procedure, IOD_Msg* pMsg, ReportStorageConfiguration cfg)
             : base(pMsg, CopyFlag.COPY)
         {
@@ -120,6 +126,10 @@ namespace REPSTOR
         public RawData ExportedHTMLData { get { return get_data("TAMAR_REPORT_EXPORTED_HTML_DATA"); } set { set_data("TAMAR_REPORT_EXPORTED_HTML_DATA", value); } }
         /// <summary>The dictation's audio; RawData.Empty when the report has none.</summary>
         public RawData AudioData { get { return get_data("TAMAR_REPORT_AUDIO_DATA") ?? RawData.Empty; } set { set_data("TAMAR_REPORT_AUDIO_DATA", value); } }
+        /// <summary>The synchronisation of the dictation's audio with the text.</summary>
+        public RawData SyncData { get { return get_data("TAMAR_REPORT_SYNC_DATA"); } set { set_data("TAMAR_REPORT_SYNC_DATA", value); } }
+        /// <summary>The speech engine's data about the dictation.</summary>
+        public RawData SpeechMetaData { get { return get_data("TAMAR_REPORT_SPEECH_META_DATA"); } set { set_data("TAMAR_REPORT_SPEECH_META_DATA", value); } }
         public RawData ExportedAudioData { get { return get_data("TAMAR_REPORT_EXPORTED_AUDIO_DATA"); } set { set_data("TAMAR_REPORT_EXPORTED_AUDIO_DATA", value); } }
         public RawData ReportReviewData { get { return get_data("TAMAR_REPORT_REVIEW_DATA"); } set { set_data("TAMAR_REPORT_REVIEW_DATA", value); } }
         public RawData LinkedStudiesNotification { get { return get_data("TAMAR_REPORT_LINKED_STUDIES_NOTIFICATION"); } set { set_data("TAMAR_REPORT_LINKED_STUDIES_NOTIFICATION", value); } }
@@ -130,6 +140,29 @@ namespace REPSTOR
         public string MasterTemplateGUID { get { return GetTag("TAMAR_REPORT_MASTER_TEMPLATE_GUID"); } set { SetTag("TAMAR_REPORT_MASTER_TEMPLATE_GUID", value); } }
         public bool HasMasterTemplateGUID { get { return MasterTemplateGUID.Length > 0; } }
         public string DigitalSignCardID { get { return GetTag("TAMAR_REPORT_DIGITAL_SIGN_CARD_ID"); } set { SetTag("TAMAR_REPORT_DIGITAL_SIGN_CARD_ID", value); } }
+        /// <summary>The signer's output for the report's signed tags, and the signed container, each with its type.</summary>
+        public RawData DigitallySignedReportData { get { return get_data("TAMAR_REPORT_DIGITALLY_SIGNED_REPORT_DATA"); } set { set_data("TAMAR_REPORT_DIGITALLY_SIGNED_REPORT_DATA", value); } }
+        public string DigitallySignedReportDataType { get { return GetTag("TAMAR_REPORT_DIGITALLY_SIGNED_REPORT_DATA_TYPE_NAME"); } set { SetTag("TAMAR_REPORT_DIGITALLY_SIGNED_REPORT_DATA_TYPE_NAME", value); } }
+        public RawData DigitallySignedReportContainer { get { return get_data("TAMAR_REPORT_DIGITALLY_SIGNED_REPORT_CONTAINER"); } set { set_data("TAMAR_REPORT_DIGITALLY_SIGNED_REPORT_CONTAINER", value); } }
+        public string DigitallySignedReportContainerType { get { return GetTag("TAMAR_REPORT_DIGITALLY_SIGNED_REPORT_CONTAINER_TYPE_NAME"); } set { SetTag("TAMAR_REPORT_DIGITALLY_SIGNED_REPORT_CONTAINER_TYPE_NAME", value); } }
+
+        /// <summary>Marks the report as carrying a digital signature.</summary>
+        public void SetHasDigitalSignature()
+        {
+            SetTag("TAMAR_REPORT_HAS_DIGITAL_SIGNATURE", "y");
+        }
+
+        /// <summary>Whether the tag holds a data blob (the report's "..._DATA" tags) rather than text.</summary>
+        public bool IsOBTag(string tagName)
+        {
+            return tagName.EndsWith("_DATA", StringComparison.Ordinal);
+        }
+
+        /// <summary>The blob of a data tag; RawData.Empty when the tag is empty.</summary>
+        public RawData GetDicomOBTagData(string tagName)
+        {
+            return get_data(tagName) ?? RawData.Empty;
+        }
         public string PlainTextDataVersion { get { return GetTag("TAMAR_REPORT_PLAIN_TEXT_VERSION"); } set { SetTag("TAMAR_REPORT_PLAIN_TEXT_VERSION", value); } }
 
         public string DraftByID { get { return GetTag("TAMAR_REPORT_DRAFT_BY"); } }
@@ -228,6 +261,50 @@ namespace REPSTOR
             report.SetTag("TAMAR_STUDY_STATUS", status);
             report.SetTag("TAMAR_REPORT_DRAFT_BY", user);
             report.SetTag("TAMAR_REFERENCED_IMAGING_STUDY", "N");
+            return Status.SUCCESS;
+        }
+
+        /// <summary>The workflow status the report is in.</summary>
+        public string ReportStatus
+        {
+            get { return GetTag("TAMAR_STUDY_STATUS"); }
+        }
+
+        /// <summary>A report this session made that is not stored yet (a new version).</summary>
+        public bool IsNewReport
+        {
+            get { return m_bIsNewVersion; }
+        }
+
+        /// <summary>A drafted report that nobody signed yet.</summary>
+        public bool IsModified
+        {
+            get { return !string.IsNullOrEmpty(GetTag("TAMAR_REPORT_DRAFT_BY")) && string.IsNullOrEmpty(GetTag("TAMAR_REPORT_SIGNED_BY")); }
+        }
+
+        /// <summary>
+        /// The older form: outReport becomes a copy of this report (unless it is this report), in
+        /// nextStatus and drafted by user.
+        /// </summary>
+        public unsafe Status PrepareForSave(string user, string firstName, string lastName, string nextStatus, Report outReport)
+        {
+            if (outReport != this)
+            {
+                // the copy is owned by outReport from here on
+                IOD_MsgWrapper copy = new IOD_MsgWrapper(GetMsg(), CopyFlag.COPY, OwnerFlag.NOT_OWNER);
+                outReport.SetMsg(copy.GetMsg());
+            }
+            outReport.SetTag("TAMAR_STUDY_STATUS", nextStatus);
+            outReport.SetTag("TAMAR_REPORT_DRAFT_BY", user);
+            return Status.SUCCESS;
+        }
+
+        /// <summary>The older form: PrepareForSave, then user signs outReport now.</summary>
+        public Status PrepareForSign(string user, string firstName, string lastName, string nextStatus, Report outReport)
+        {
+            PrepareForSave(user, firstName, lastName, nextStatus, outReport);
+            outReport.SetTag("TAMAR_REPORT_SIGNED_BY", user);
+            outReport.SetTag("TAMAR_REPORT_SIGNED_DATE_TIME", DateTime.Now.ToString("yyyyMMddHHmmss"));
             return Status.SUCCESS;
         }
 

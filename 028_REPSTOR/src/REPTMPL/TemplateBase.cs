@@ -216,6 +216,10 @@ namespace REPTMPL
         public bool IsNew { get; set; }
         public TextLocationOption AddendumLocation { get; set; }
         public TextLocationOption PreliminaryLocation { get; set; }
+        public TextLocationOption WetreadLocation { get; set; }
+        public TextLocationOption ReviewedLocation { get; set; }
+        public TextLocationOption ApprovedLocation { get; set; }
+        public TextLocationOption FinalLocation { get; set; }
     }
 
     /// <summary>An auto-text template whose content is raw bytes with meta data.</summary>

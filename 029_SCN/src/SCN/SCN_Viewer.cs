@@ -1,6 +1,9 @@
 using System;
+using Infra;
 using PMUI;
+using REPMAIN;
 using Talredex;
+using XNODELib;
 
 namespace SCN
 {
@@ -29,13 +32,82 @@ namespace SCN
         public static event Action<DPEEventArgs> DPEditorMessage;
 
         /// <summary>
-        /// Hand-off to 033_REPMAIN: opens the report editor for a report command of the Patient
-        /// Manager. The program's start sets it once the report editor is in the build.
+        /// Hand-off to 033_REPMAIN for a Report or Load command of the Patient Manager
+        /// (OpenThroughRepMain unless replaced).
         /// </summary>
-        public static Action<REPINFRA.BaseEventArgs> OpenReportEditor;
+        public static Action<REPINFRA.BaseEventArgs> OpenReportEditor = OpenThroughRepMain;
 
         private static PMUI_Listener s_pmuiListener;
         private static SCN_ShortcutListener s_shortcutListener;
+
+        /// <summary>The study and patient fields that the viewer puts into the session's study message.</summary>
+        private static readonly string[] s_studyTags = {
+            "STUDY_INSTANCE_UID", "ACCESSION_NUMBER", "STUDY_DATE", "STUDY_TIME", "STUDY_DESCRIPTION", "MODALITIES_IN_STUDY",
+            "BODY_PART_EXAMINED", "PATIENT_ID", "PATIENTS_NAME", "PATIENTS_BIRTH_DATE", "PATIENTS_SEX" };
+
+        private static bool s_bReportingStarted;
+        private static IOD_MsgWrapper s_sessionStudy;
+
+        /// <summary>
+        /// What the viewer does on a Report or Load command: it starts the reporting module once
+        /// (REPMAIN create, context, init) and opens the session on the command's study. A Load
+        /// then moves the viewer to "study loaded" (the browser shows itself where configured to);
+        /// a Report dictates the study's report, or shows its reports where no editor dictates.
+        /// </summary>
+        public static unsafe void OpenThroughRepMain(REPINFRA.BaseEventArgs args)
+        {
+            ReportEventArgs report = args as ReportEventArgs;
+            LoadStudyEventArgs load = args as LoadStudyEventArgs;
+            XNODE_INode study = report != null ? report.StudyNode : load != null ? load.StudyNode : null;
+            if (study == null)
+            {
+                return;
+            }
+            try
+            {
+                if (!s_bReportingStarted)
+                {
+                    REPMAIN_Proxy.__CreateInstance();
+                    REPMAIN_Proxy.__CreateContext();
+                    REPMAIN_Proxy.__Init(false);
+                    s_bReportingStarted = true;
+                }
+                OpenSession(study);
+                if (load != null)
+                {
+                    new WLLib.WL_UIStates().SetState(WLLib.WL_ApplicationState.WL_APP_STUDY_LOADED);
+                    return;
+                }
+                bool bIsAsync = false;
+                if (REPMAIN_Proxy.__DictateReport(&bIsAsync) != (int)Status.SUCCESS)
+                {
+                    REPMAIN_Proxy.__ShowReports(0);
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error(PackageID.REPMAIN, "The report command failed", ex);
+            }
+        }
+
+        /// <summary>Makes the study the session's primary study, as a study message with its patient's fields.</summary>
+        private static void OpenSession(XNODE_INode study)
+        {
+            IOD_MsgWrapper msg = new IOD_MsgWrapper();
+            foreach (string tag in s_studyTags)
+            {
+                msg.SetTag(tag, study.get_Field(tag, -1));
+            }
+            unsafe
+            {
+                WLLib.WL_ContextManager.Session.SetPrimaryStudy(msg.GetTag("STUDY_INSTANCE_UID"), new IntPtr(msg.GetMsg()));
+            }
+            if (s_sessionStudy != null)
+            {
+                s_sessionStudy.Dispose();
+            }
+            s_sessionStudy = msg;
+        }
 
         /// <summary>
         /// Creates the Patient Manager's listener and the shortcut listener and subscribes them,
@@ -92,7 +164,7 @@ namespace SCN
 
         internal static void PmaCommand(REPINFRA.BaseEventArgs args)
         {
-            if (args is ReportEventArgs && OpenReportEditor != null)
+            if ((args is ReportEventArgs || args is LoadStudyEventArgs) && OpenReportEditor != null)
             {
                 OpenReportEditor(args);
             }

@@ -1,0 +1,21 @@
+namespace LNGM
+{
+    /// <summary>
+    /// Keys of the message table (LngmMsg) for LanguageSupport.GetMsgString.
+    /// </summary>
+    public static class GuiMessages
+    {
+        public const string IDS_REP_UNLINKABLE_CURRENT_STUDY = "IDS_REP_UNLINKABLE_CURRENT_STUDY";
+        public const string IDS_REP_UNLINKABLE_ALREADY_HAS_REPORT = "IDS_REP_UNLINKABLE_ALREADY_HAS_REPORT";
+        public const string IDS_REP_UNLINKABLE_ALREADY_LINKED = "IDS_REP_UNLINKABLE_ALREADY_LINKED";
+        public const string IDS_REP_UNLINKABLE_INVALID_STATUS = "IDS_REP_UNLINKABLE_INVALID_STATUS";
+        public const string IDS_REP_PROCEDURE_WITH_ACCESSION = "IDS_REP_PROCEDURE_WITH_ACCESSION";
+        public const string IDS_REP_ACCESSION_NOT_FOUND = "IDS_REP_ACCESSION_NOT_FOUND";
+        public const string IDS_REP_EDIT_LINKED_STUDIES_GROUP_FAILURE = "IDS_REP_EDIT_LINKED_STUDIES_GROUP_FAILURE";
+        public const string IDS_REP_UNLINK_STUDIES_FAILURE = "IDS_REP_UNLINK_STUDIES_FAILURE";
+        public const string IDS_REP_LINK_STUDIES_FAILURE = "IDS_REP_LINK_STUDIES_FAILURE";
+        public const string IDS_REP_CREATE_STUDY_FOR_PROCEDURE_FAILED = "IDS_REP_CREATE_STUDY_FOR_PROCEDURE_FAILED";
+        public const string IDS_REP_LINKING_NOT_INITIALIZED = "IDS_REP_LINKING_NOT_INITIALIZED";
+        public const string IDS_REP_NOT_RIS_WITH_PACS_REPORTING = "IDS_REP_NOT_RIS_WITH_PACS_REPORTING";
+    }
+}

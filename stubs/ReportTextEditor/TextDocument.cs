@@ -1,0 +1,610 @@
+// Stand-in for a document of the report editor component (REPINFRA.IDocument, IProcessingDocument):
+// the outside word processor's document is not available, so the document is a Windows Forms
+// RichTextBox. Content is kept as RTF or plain text; replace tags are tagged text "<#name#>" that
+// ReplaceTags hands to the configured tag replacers; headers, sections, structured fields, speech and
+// images of the word processor are absent (their members answer "none").
+using System;
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using Infra;
+using REPINFRA;
+using Talredex;
+
+namespace ReportTextEditor
+{
+    public class TextDocument : IDocument, IProcessingDocument
+    {
+        /// <summary>The file Serialize(path) writes into the folder it is given.</summary>
+        public const string SerializedFileName = "text_document.rtf";
+        public const string LeftTagDelimiter = "<#";
+        public const string RightTagDelimiter = "#>";
+
+        private readonly TextEditor m_editor;
+        private readonly RichTextBox m_box = new RichTextBox();
+        private readonly WND_BaseUserControl m_parent = new WND_BaseUserControl();
+        private Dictionary<TagReplacerType, ITagReplacer> m_tagReplacers;
+        private Dictionary<KeyValuePair<string, string>, KeyValuePair<string, string>> m_replaceTagsFilter;
+        private string m_frozenText = string.Empty;
+        private bool m_bDataChanged;
+
+        public TextDocument(TextEditor editor)
+        {
+            m_editor = editor;
+            m_box.Dock = DockStyle.Fill;
+            m_box.HideSelection = false;
+            m_box.Tag = TextEditor.TextBoxTag;
+            m_parent.Controls.Add(m_box);
+        }
+
+        /// <summary>The text box holding the document.</summary>
+        public RichTextBox Box
+        {
+            get { return m_box; }
+        }
+
+        #region content
+
+        public void Init(RawData docContent, bool bCache, Dictionary<TagReplacerType, ITagReplacer> tagReplacers, Dictionary<KeyValuePair<string, string>, KeyValuePair<string, string>> ReplaceTagsFilter)
+        {
+            m_tagReplacers = tagReplacers;
+            m_replaceTagsFilter = ReplaceTagsFilter;
+            Data = docContent;
+            FreezeUnchangedData();
+            IsInitialized = true;
+        }
+
+        public void Init(string XML)
+        {
+            m_box.Text = XML ?? string.Empty;
+        }
+
+        /// <summary>RTF of the document; setting it loads RTF ("{\rtf") or plain text.</summary>
+        public RawData Data
+        {
+            get { return new RawData(m_box.Rtf, "rtf"); }
+            set
+            {
+                string content = (value == null || value.length == 0) ? string.Empty : value.ToString();
+                if (content.StartsWith("{\\rtf", StringComparison.Ordinal))
+                {
+                    m_box.Rtf = content;
+                    // The RTF the text box writes closes its last paragraph, which reads back as
+                    // one more line end: drop it so that saving and loading keep the text.
+                    if (m_box.Text.EndsWith("\n", StringComparison.Ordinal))
+                    {
+                        m_box.Select(m_box.TextLength - 1, 1);
+                        m_box.SelectedText = string.Empty;
+                        m_box.Select(0, 0);
+                    }
+                }
+                else
+                {
+                    m_box.Text = content;
+                }
+            }
+        }
+
+        public RawData DocContents
+        {
+            get { return Data; }
+        }
+
+        public string Text
+        {
+            get { return m_box.Text; }
+            set { m_box.Text = value ?? string.Empty; }
+        }
+
+        public int Start
+        {
+            get { return 0; }
+        }
+
+        public int End
+        {
+            get { return m_box.TextLength; }
+        }
+
+        public IRange Selection
+        {
+            get { return new TextRange(this, m_box.SelectionStart, m_box.SelectionStart + m_box.SelectionLength); }
+        }
+
+        public IRange GetRange(int start, int end)
+        {
+            return new TextRange(this, start, end);
+        }
+
+        /// <summary>The document has no named parts (focus field, key images, addendum): none is found.</summary>
+        public IRange GetRange(enDocumentField location)
+        {
+            return null;
+        }
+
+        public IRange GetReportBody()
+        {
+            return new TextRange(this, 0, m_box.TextLength);
+        }
+
+        public IRange GetHeader() { return null; }
+        public IRange GetFooter() { return null; }
+        public IRange GetAddendum() { return null; }
+
+        public void InsertText(string text)
+        {
+            if (!m_box.ReadOnly)
+            {
+                m_box.SelectedText = text ?? string.Empty;
+            }
+        }
+
+        public void InsertHtml(string html)
+        {
+            InsertText(html);
+        }
+
+        public IRange InsertXML(string s)
+        {
+            int start = m_box.SelectionStart;
+            InsertText(s);
+            return new TextRange(this, start, m_box.SelectionStart);
+        }
+
+        public void Clear()
+        {
+            m_box.Clear();
+        }
+
+        public void SelectAll() { m_box.SelectAll(); }
+        public void SelectStart() { m_box.Select(0, 0); }
+        public void SelectEnd() { m_box.Select(m_box.TextLength, 0); }
+        public void DeleteSelection() { InsertText(string.Empty); }
+        public void Undo() { m_box.Undo(); }
+        public void Redo() { m_box.Redo(); }
+        public void NewLine() { InsertText("\n"); }
+        public void NewParagraph() { InsertText("\n"); }
+
+        public void Backspace()
+        {
+            if (m_box.SelectionLength == 0 && m_box.SelectionStart > 0)
+            {
+                m_box.Select(m_box.SelectionStart - 1, 1);
+            }
+            DeleteSelection();
+        }
+
+        public void Bold() { ToggleStyle(System.Drawing.FontStyle.Bold); }
+        public void Italic() { ToggleStyle(System.Drawing.FontStyle.Italic); }
+        public void Underline() { ToggleStyle(System.Drawing.FontStyle.Underline); }
+
+        private void ToggleStyle(System.Drawing.FontStyle style)
+        {
+            System.Drawing.Font font = m_box.SelectionFont ?? m_box.Font;
+            m_box.SelectionFont = new System.Drawing.Font(font, font.Style ^ style);
+        }
+
+        public void FindText(string text, enDirection direction)
+        {
+            int at = m_box.Find(text ?? string.Empty, m_box.SelectionStart + m_box.SelectionLength, RichTextBoxFinds.None);
+            if (at >= 0)
+            {
+                m_box.Select(at, text.Length);
+            }
+        }
+
+        #endregion
+
+        #region tags
+
+        /// <summary>
+        /// Each "&lt;#tag#&gt;" is handed to the tag replacers in turn; the first that takes it
+        /// replaces the tag with what it inserts. Tags no replacer takes stay in the text.
+        /// </summary>
+        public void ReplaceTags()
+        {
+            if (m_tagReplacers == null || m_tagReplacers.Count == 0)
+            {
+                return;
+            }
+            string text = m_box.Text;
+            StringBuilder result = new StringBuilder();
+            int pos = 0;
+            bool changed = false;
+            while (true)
+            {
+                int left = text.IndexOf(LeftTagDelimiter, pos, StringComparison.Ordinal);
+                int right = left < 0 ? -1 : text.IndexOf(RightTagDelimiter, left + LeftTagDelimiter.Length, StringComparison.Ordinal);
+                if (left < 0 || right < 0)
+                {
+                    break;
+                }
+                result.Append(text, pos, left - pos);
+                string tag = text.Substring(left + LeftTagDelimiter.Length, right - left - LeftTagDelimiter.Length);
+                TagInserter inserter = new TagInserter();
+                bool replaced = false;
+                foreach (ITagReplacer replacer in m_tagReplacers.Values)
+                {
+                    if (replacer != null && replacer.Replace(tag, string.Empty, inserter))
+                    {
+                        replaced = true;
+                        break;
+                    }
+                }
+                if (replaced)
+                {
+                    result.Append(inserter.Text);
+                    changed = true;
+                }
+                else
+                {
+                    result.Append(text, left, right + RightTagDelimiter.Length - left);
+                }
+                pos = right + RightTagDelimiter.Length;
+            }
+            if (changed)
+            {
+                result.Append(text, pos, text.Length - pos);
+                m_box.Text = result.ToString();
+            }
+        }
+
+        public void FilteredReplaceTags()
+        {
+            ReplaceTags();
+        }
+
+        public void ReplaceAddendumTags(Dictionary<TagReplacerType, ITagReplacer> tagReplacers, bool mergeAddendumToStart)
+        {
+            Dictionary<TagReplacerType, ITagReplacer> saved = m_tagReplacers;
+            m_tagReplacers = tagReplacers;
+            ReplaceTags();
+            m_tagReplacers = saved;
+        }
+
+        public Dictionary<TagReplacerType, ITagReplacer> AutoTextTagReplacers
+        {
+            set { m_tagReplacers = value; }
+        }
+
+        /// <summary>Removes the tags inside the range.</summary>
+        public void DeleteTags(IRange rng)
+        {
+            string text = rng.Text;
+            int left;
+            while ((left = text.IndexOf(LeftTagDelimiter, StringComparison.Ordinal)) >= 0)
+            {
+                int right = text.IndexOf(RightTagDelimiter, left, StringComparison.Ordinal);
+                if (right < 0)
+                {
+                    break;
+                }
+                text = text.Remove(left, right + RightTagDelimiter.Length - left);
+            }
+            rng.Text = text;
+        }
+
+        /// <summary>Collects what a tag replacer inserts for one tag.</summary>
+        private class TagInserter : ITagReplaceInserter
+        {
+            private readonly StringBuilder m_text = new StringBuilder();
+
+            public string Text
+            {
+                get { return m_text.ToString(); }
+            }
+
+            public void InsertText(string s)
+            {
+                m_text.Append(s);
+            }
+
+            public IAutoTextInserter AutoTextInserter
+            {
+                get { return null; }
+            }
+
+            public IAutoTextInserter CustomTagInserter
+            {
+                get { return null; }
+            }
+
+            public void DeleteTag()
+            {
+                m_text.Length = 0;
+            }
+        }
+
+        #endregion
+
+        #region changes, protection, serialization
+
+        public void FreezeUnchangedData()
+        {
+            m_frozenText = m_box.Text;
+            m_bDataChanged = false;
+            ForceDataChanged = false;
+        }
+
+        public bool IsUnchangedData()
+        {
+            return !ForceDataChanged && !m_bDataChanged && m_box.Text == m_frozenText;
+        }
+
+        public void SetDataChanged()
+        {
+            m_bDataChanged = true;
+        }
+
+        public bool ForceDataChanged { get; set; }
+
+        public bool Protected
+        {
+            get { return m_box.ReadOnly; }
+            set { m_box.ReadOnly = value; }
+        }
+
+        public bool ReadOnly
+        {
+            get { return m_box.ReadOnly; }
+            set { m_box.ReadOnly = value; }
+        }
+
+        public bool ReadOnlyDocument
+        {
+            set { m_box.ReadOnly = value; }
+        }
+
+        public void Protect() { Protected = true; }
+        public void Unprotect() { Protected = false; }
+        public void ToggleProtection() { Protected = !Protected; }
+        public void ProtectFields() { }
+        public void UnprotectFields() { }
+
+        public bool IsSelectionEditable
+        {
+            get { return !m_box.ReadOnly; }
+        }
+
+        public RawData Serialize()
+        {
+            return Data;
+        }
+
+        /// <summary>Writes the document's RTF into the folder path.</summary>
+        public Status Serialize(string path)
+        {
+            try
+            {
+                File.WriteAllText(Path.Combine(path, SerializedFileName), m_box.Rtf);
+                return Status.SUCCESS;
+            }
+            catch (IOException)
+            {
+                return Status.FAILURE;
+            }
+        }
+
+        public void StartSerialization() { }
+        public void EndSerialization() { }
+        public void PrepareForSave() { }
+
+        /// <summary>Closing is immediate: the closed event follows at once.</summary>
+        public void Close()
+        {
+            Close(false);
+        }
+
+        public void Close(bool bReplaceTemplate)
+        {
+            IsInitialized = false;
+            ClosedHandler handler = closedEvent;
+            if (handler != null)
+            {
+                handler(this, new ReadyEventArgs(false));
+            }
+        }
+
+        public void Dispose()
+        {
+            m_box.Dispose();
+            m_parent.Dispose();
+        }
+
+        #endregion
+
+        #region export
+
+        public RawData Export(string format)
+        {
+            return Export(format, default(ExportMode));
+        }
+
+        /// <summary>"txt"/"text" gives the plain text, "htm"/"html"/"mht" a plain HTML page, any other format the RTF.</summary>
+        public RawData Export(string format, ExportMode exportMode)
+        {
+            string f = (format ?? string.Empty).TrimStart('.').ToLowerInvariant();
+            if (f == "txt" || f == "text")
+            {
+                return new RawData(m_box.Text, f);
+            }
+            if (f == "htm" || f == "html" || f == "mht")
+            {
+                string body = System.Net.WebUtility.HtmlEncode(m_box.Text).Replace("\n", "<br/>");
+                return new RawData("<html><body>" + body + "</body></html>", f);
+            }
+            return new RawData(m_box.Rtf, string.IsNullOrEmpty(f) ? "rtf" : f);
+        }
+
+        public RawData TrueFormatTextExport() { return Export("rtf"); }
+        public RawData PlainTextExport(string format) { return new RawData(m_box.Text, string.IsNullOrEmpty(format) ? "txt" : format); }
+        public RawData RenderReport(string format, RenderReportParams RenderReportParams) { return Export(format); }
+        public RawData RenderReport(string format, RenderReportParams RenderReportParams, RenderReportSpecificOptions renderReportSpecificOptions) { return Export(format); }
+        public RawData RenderReportWithCache(string format, RenderReportParams RenderReportParams, RenderReportSpecificOptions renderReportSpecificOptions) { return Export(format); }
+        public RawData ExportStructuredFieldsXml() { return new RawData("<structured_fields/>", "xml"); }
+
+        /// <summary>The main text's text with the addendum's text above or below it, as plain text.</summary>
+        public RawData AppendData(string format, RawData addendum, RawData mainText, TextLocationOption location)
+        {
+            string main = PlainTextOf(mainText);
+            string add = PlainTextOf(addendum);
+            string joined = location == TextLocationOption.AboveBody ? add + "\n" + main : main + "\n" + add;
+            return new RawData(joined, "txt");
+        }
+
+        private static string PlainTextOf(RawData data)
+        {
+            if (data == null || data.length == 0)
+            {
+                return string.Empty;
+            }
+            string content = data.ToString();
+            if (!content.StartsWith("{\\rtf", StringComparison.Ordinal))
+            {
+                return content;
+            }
+            using (RichTextBox box = new RichTextBox())
+            {
+                box.Rtf = content;
+                return box.Text;
+            }
+        }
+
+        public Status ImpressionTextExport(string format, string impressionSectionIdentifier, out RawData impressionTextData, out RawData bodyWithoutImpressionTextData)
+        {
+            string text = m_box.Text;
+            int at = string.IsNullOrEmpty(impressionSectionIdentifier) ? -1 : text.IndexOf(impressionSectionIdentifier, StringComparison.OrdinalIgnoreCase);
+            impressionTextData = new RawData(at < 0 ? string.Empty : text.Substring(at), "txt");
+            bodyWithoutImpressionTextData = new RawData(at < 0 ? text : text.Substring(0, at), "txt");
+            return Status.SUCCESS;
+        }
+
+        public IProcessingDocument CreateProcessingDocument()
+        {
+            return CreateProcessingDocument(Data);
+        }
+
+        public IProcessingDocument CreateProcessingDocument(RawData data)
+        {
+            return m_editor.CreateProcessingDocument(data, m_tagReplacers, m_replaceTagsFilter);
+        }
+
+        public void Print(PrintDocument printDoc)
+        {
+        }
+
+        #endregion
+
+        #region view
+
+        public bool IsInitialized { get; private set; }
+        public object Core { get { return m_box; } }
+        public WND_BaseUserControl ParentControl { get { return m_parent; } }
+        public bool WaitForShown { get { return false; } }
+        public void OnShown() { }
+        public void AdjustView() { }
+        public void ScrollIntoView() { m_box.ScrollToCaret(); }
+        public bool ScreenUpdating { set { } }
+        public bool BlockNavigationEvents { set { } }
+        public bool UseContextMenu { set { } }
+        public bool EnableContextMenu { set { } }
+        public bool ShowToolbars { set { } }
+        public string ViewMode { set { } }
+        public bool UseAlternativeCursor { set { } }
+        public bool ShowGridLines { set { } }
+        public int Pages { get { return 1; } }
+        public void GotoPage(int pageNum) { }
+        public int ChangeZoom(int newZoomFactor) { m_box.ZoomFactor = newZoomFactor / 100f; return newZoomFactor; }
+        public bool HeaderVisible { get; set; }
+        public bool FooterVisible { get; set; }
+        public void ToggleHeaderVisibility() { HeaderVisible = !HeaderVisible; }
+        public void ToggleFooterVisibility() { FooterVisible = !FooterVisible; }
+        public bool HasColorCoding { get { return false; } }
+        public void RestoreOriginalColors() { }
+        public void RestoreOriginalColors(bool bForceRestore = false, bool bIncludeNonColorCodingUsers = false, bool turnOffColorCoding = true) { }
+        public void ClearSpecialWordsMarks() { }
+        public void ClearSelectionRestoreMarks() { }
+        public RawData RtfFromClipboard { get { return Clipboard.ContainsText(TextDataFormat.Rtf) ? new RawData(Clipboard.GetText(TextDataFormat.Rtf), "rtf") : null; } }
+        public string GetSelectedTextForCRN() { return m_box.SelectedText; }
+        public void PerformCommand(string cmd) { }
+        public IDocumentCompatibleText CompatibleText { get { return null; } }
+        public ISpeechDocument SpeechDocument { set { } }
+        public void RecordingStarted() { }
+        public void RecordingFinished() { }
+
+        #endregion
+
+        #region word processor parts absent here: fields, sections, structured fields, images
+
+        public IStructuredFieldManager StructuredFieldManager { get { return null; } }
+        public List<PhoneticTranscription> gotoFieldNames { get { return new List<PhoneticTranscription>(); } }
+        public void FieldStart() { }
+        public void FieldEnd() { }
+        public bool HyperlinkToLoadedPriors() { return false; }
+        public void AddMeasurement() { }
+        public void SelectNextWord() { }
+        public void SelectPreviousWord() { }
+        public void PreBackspaceSelection() { }
+        public void RemoveAllStructuredFields() { }
+        public StructuredConverterResult ConvertToStructured(bool duringDocumentInitialization) { return null; }
+        public void SelectTextError(StructuredConverterResult conversionResult) { }
+        public IRange AddField(enDocumentField location) { return null; }
+        public void RemoveField(enDocumentField location) { }
+        public IField GetField(IRange rng) { return null; }
+        public void CreateField(IRange rng, bool isBlockLevel, IDictionary<string, string> fieldProperties, string placeHolderText) { }
+        public void ClearFields() { }
+        public ISection CreateSection(string sectionTitle, string sectionName, bool bIsMandatory, bool bIsRemoveIfEmpty, string sectionStyle, string titleStyle, bool bBreakTitle) { return null; }
+        public ISection GetSection(IRange rng) { return null; }
+        public void CreateHeader() { }
+        public void CreateFooter() { }
+        public void CreateReport() { }
+        public void CreateReportBody() { }
+        public bool HasSchemaElement(string elementName) { return false; }
+        public void ProcessDefaultFields() { }
+        public bool CheckDefaultFields() { return true; }
+        public bool CheckMandatoryFields() { return true; }
+        public bool CheckValidForDistribution(ref string missingSections) { return true; }
+        public IRange CheckValidDocumentStructure() { return null; }
+        public IAutoTextInserter GetDefaultInserter(bool IsReplaceTags, bool IsApplyColorCoding) { return null; }
+        public void FocusInitialDocumentField() { m_box.Focus(); }
+        public void NextField() { }
+        public void PreviousField() { }
+        public void GoToBeginningOfLine() { m_box.Select(m_box.GetFirstCharIndexOfCurrentLine(), 0); }
+        public void GoToEndOfLine() { }
+        public void GoToBeginningOfSentence() { }
+        public void GoToEndOfSentence() { }
+        public void GotoField(string fieldName) { }
+        public void HighlightField() { }
+        public void ApplyBulletList() { m_box.SelectionBullet = !m_box.SelectionBullet; }
+        public void ApplyNumberList() { }
+        public void RemoveKeyImages() { }
+        public void RemoveAnalysisReport() { }
+        public void PrepareStructuredFieldsOnOpening() { }
+        public void PrepareStructuredFieldsOnClosing() { }
+        public void InsertRasterLayout(RasterLayout rasterLayout) { }
+
+        #endregion
+
+        #region events
+
+        public event PriorlinkEventHandler PriorlinkEvent;
+        public event SemanticSearchHandler SemanticSearchEvent;
+        public event StructuredFieldEnteredEventHandler StructuredFieldEnteredEvent;
+        public event EventHandler UpdateHyperlinksEvent;
+        public event EventHandler fieldPropertyAdded;
+        public event EventHandler fieldPropertyChanged;
+        public event EventHandler fieldPropertyRemoved;
+        public event ReportingEventHandler keyboardEvent;
+        public event SchemaElementChangedHandler schemaElementChangedEvent;
+        public event InitializedHandler initializedEvent;
+        public event ClosedHandler closedEvent;
+        public event PrintPreviewShortcutHandler PrintPreviewEvent;
+        public event HyperlinkEventHandler HyperlinkEvent;
+        public event AccuracyTrainerCalledHandler AccuracyTrainerCalled;
+        public event AddReportingCrnHandler AddReportingCrnEvent;
+
+        #endregion
+    }
+}

@@ -1,0 +1,53 @@
+// Stand-in for a text range of the report editor component (REPINFRA.IRange): a span of a
+// TextDocument's RichTextBox.
+using System;
+using Infra;
+using REPINFRA;
+
+namespace ReportTextEditor
+{
+    public class TextRange : IRange
+    {
+        private readonly TextDocument m_document;
+
+        public TextRange(TextDocument document, int start, int end)
+        {
+            m_document = document;
+            Start = Math.Max(0, Math.Min(start, document.Box.TextLength));
+            End = Math.Max(Start, Math.Min(end, document.Box.TextLength));
+        }
+
+        public object Core { get { return m_document; } }
+        public int Start { get; set; }
+        public int End { get; set; }
+        public enSerializeFormat serializeFormat { get; set; }
+
+        public string Text
+        {
+            get { return m_document.Box.Text.Substring(Start, End - Start); }
+            set
+            {
+                m_document.Box.Select(Start, End - Start);
+                m_document.Box.SelectedText = value ?? string.Empty;
+                End = Start + (value ?? string.Empty).Length;
+            }
+        }
+
+        public void Select() { m_document.Box.Select(Start, End - Start); }
+        public void SelectEnd() { m_document.Box.Select(End, 0); }
+        public void InsertAfter(string text) { m_document.Box.Select(End, 0); m_document.Box.SelectedText = text ?? string.Empty; }
+        public void InsertParagraph() { InsertAfter("\n"); }
+        public void InsertXML(string XML) { Text = XML; }
+        public void InsertRtf(string rtf) { m_document.Box.Select(Start, End - Start); m_document.Box.SelectedRtf = rtf; }
+        public void InsertHtml(string html) { Text = html; }
+        public void Protect() { }
+        public void Unprotect() { }
+        public void InsertRasterLayout(RasterLayout rasterLayout) { }
+        public void InsertRasterLayout(RasterLayout rasterLayout, RawData masterTemplateData, string studyInstanceUID) { }
+        public object Serialize(enSerializeFormat serializeFormat) { return Text; }
+        public void Capitalize() { if (End > Start) Text = char.ToUpper(Text[0]) + Text.Substring(1); }
+        public void CapitalizeAll() { Text = Text.ToUpper(); }
+        public void BeforeInsertAutoText() { }
+        public void AfterInsertAutoText() { }
+    }
+}

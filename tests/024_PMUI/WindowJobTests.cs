@@ -1,0 +1,238 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CFGLib;
+using COMMON;
+using DevComponents.DotNetBar;
+using DevExpress.XtraGrid.Views.Grid;
+using PMUI;
+using Talredex;
+using WNDM;
+using Xunit;
+
+namespace Tests.PMUI
+{
+    // The Patient Manager's jobs, each run from the program's start over a copy of the settings
+    // (the layout manager and the window write back to the configuration store).
+    [Collection("CFG store")]
+    public class WindowJobTests : IDisposable
+    {
+        readonly string m_sSettings = Path.Combine(Path.GetTempPath(), "pmui-tests-" + Guid.NewGuid().ToString("N"));
+        PMUI_Manager m_pManager;
+        Common_BaseMainForm m_pForm;
+
+        static string Root([System.Runtime.CompilerServices.CallerFilePath] string sFile = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
+        }
+
+        static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                T found = c as T ?? Find<T>(c);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        void Start(string sData)
+        {
+            foreach (string f in Directory.GetFiles(Path.Combine(Root(), "settings"), "*", SearchOption.AllDirectories))
+            {
+                string to = Path.Combine(m_sSettings, f.Substring(Path.Combine(Root(), "settings").Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(f, to);
+            }
+            CFG_Store.SettingsFolder = m_sSettings;
+            m_pManager = Program.Start(sData);
+            m_pForm = Application.OpenForms.OfType<Common_BaseMainForm>().Last();
+            // The viewer hands the window's commands back; 029's bridge does it for the first
+            // window of a process only, so later windows get the hand-back here and the start's
+            // selection of the primary study again.
+            if (typeof(Common_ManagerViews).GetField("ProduceCommand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_pManager) == null)
+            {
+                m_pManager.ProduceCommand += m_pManager.HandleCommand;
+                GridView rows = (GridView)Find<DevExpress.XtraGrid.GridControl>(Find<PMUI_StudiesListView>(m_pForm)).MainView;
+                rows.ClearSelection();
+                rows.SelectRow(0);
+            }
+        }
+
+        public void Dispose()
+        {
+            m_pManager.CloseSession();
+            m_pForm.Dispose();
+            Directory.Delete(m_sSettings, true);
+        }
+
+        // Print menu: opening the drop-down asks the host for the print state; an item of the menu
+        // then reaches the host through the command event.
+        [Fact]
+        public void PrintMenu_ItemClick_ReachesTheHost()
+        {
+            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            m_pManager.PrinterExists = true;
+            pmui_ItemPanel panel = Find<pmui_ItemPanel>(m_pForm);
+            WNDM_DefaultBarModel bar = (WNDM_DefaultBarModel)panel.BarModel;
+            // The viewer registers the tools of the window in its bar model.
+            foreach (string sTool in new[] { "pmui.print", "pmui.print.group", "pmui.print.group.immediately", "pmui.print.study", "pmui.print.study.immediately" })
+                bar.RegisterPushButton(sTool);
+            string sToolID = null;
+            m_pManager.Click += e => sToolID = e.ToolID;
+
+            ButtonItem print = (ButtonItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.print");
+            print.Popup(0, 0);
+            ButtonItem study = print.SubItems.Cast<BaseItem>().OfType<ButtonItem>().Single(b => (string)b.Tag == "pmui.print.study");
+            Assert.True(study.Enabled && study.Visible);
+            study.RaiseClick();
+            Assert.Equal("pmui.print.study", sToolID);
+        }
+
+        // Layout toggle: the host's "pmui.layout" steps through the configured toggle layouts.
+        [Fact]
+        public void LayoutCommand_TogglesBetweenTheConfiguredLayouts()
+        {
+            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            Control list = Find<PMUI_StudiesListView>(m_pForm);
+            Assert.Equal("horizontal_list_view", m_pForm.LayoutManager.CurrentLayout);
+
+            m_pManager.HandleCommand("pmui.layout");
+            Assert.Equal("vertical_list_view", m_pForm.LayoutManager.CurrentLayout);
+            Assert.Equal(DockStyle.Left, list.Parent.Dock);
+
+            m_pManager.HandleCommand("pmui.layout");
+            Assert.Equal("horizontal_list_view", m_pForm.LayoutManager.CurrentLayout);
+        }
+
+        // Strip mode: a strip per monitor, one tab per study (newest first), sharing one selection;
+        // leaving the strip restores the window.
+        [Fact]
+        public void StripMode_ShowsTheStudiesOnEachMonitorsStrip()
+        {
+            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            m_pManager.CreateStripViews(2);
+            m_pManager.StartStripSession();
+            Common_BaseView series = Find<PMUI_StudiesListView>(m_pForm);
+            Assert.True(series.InNewStripView);
+            for (int i = 0; i < 2; i++)
+            {
+                DevComponents.DotNetBar.TabControl tabs = Find<DevComponents.DotNetBar.TabControl>(m_pManager.GetStudiesStripView(i));
+                Assert.Equal(3, tabs.Tabs.Count);
+                Assert.EndsWith("\nNo Study", tabs.Tabs[0].Text);
+                Assert.EndsWith("\nCHEST", tabs.Tabs[2].Text);
+                Assert.Equal(0, m_pManager.GetStudiesStripView(i) is PMUI_StStudiesStripView s ? s.GetSelectedStudy : -1);
+            }
+            Assert.Null(m_pManager.GetStudiesStripView(2));
+
+            m_pManager.HidePMAStripView();
+            Assert.False(series.InNewStripView);
+        }
+
+        // Mini monitors: the sketch shows a control per desktop, as wide as their monitor columns.
+        [Fact]
+        public void MiniMonitors_SketchTheDesktopsOfTheModel()
+        {
+            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            // The viewer's model: desktops of 2 and 1 monitors, a screen area on each monitor.
+            LM2_MSModelRoot model = new LM2_MSModelRoot();
+            model.Init(2, 2, 1);
+            foreach (int nMonitors in new[] { 2, 1 })
+            {
+                WNDM_MSModelBaseContainer desk = model.CreateChild(nMonitors, (sbyte)'a');
+                for (int i = 0; i < nMonitors; i++)
+                {
+                    WNDM_MSModelMonitor mon = new WNDM_MSModelMonitor();
+                    mon.Init(1);
+                    mon.AddChild(mon.CreateChild(null));
+                    desk.AddChild(mon);
+                }
+                model.AddChild(desk);
+            }
+            m_pManager.MonitorSkecthesModel = model;
+
+            WND_MSMainCtl sketch = Find<WND_MSMainCtl>(Find<PMUI_MiniMonitorsView>(m_pForm));
+            Assert.Equal(2, sketch.Controls.OfType<WND_MSDesktopCtl>().Count());
+            Assert.Equal(750, sketch.Width);
+        }
+
+        static void Raise(Control c, string sMethod, EventArgs e)
+        {
+            typeof(Control).GetMethod(sMethod, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { e });
+        }
+
+        // Studies list: a double-click loads the selected study (the loaded primary study is not
+        // loaded again); a double-click on a series group's thumbnail shows that group.
+        [Fact]
+        public void DoubleClicks_LoadTheStudy_AndTheSeriesGroup()
+        {
+            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            System.Collections.Generic.List<global::REPINFRA.BaseEventArgs> cmds = new System.Collections.Generic.List<global::REPINFRA.BaseEventArgs>();
+            m_pManager.ProduceCommand += e => cmds.Add(e);
+
+            DevExpress.XtraGrid.GridControl grid = Find<DevExpress.XtraGrid.GridControl>(Find<PMUI_StudiesListView>(m_pForm));
+            Raise(grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 50, 60, 0));
+            Assert.Empty(cmds.OfType<LoadStudyEventArgs>());
+            GridView rows = (GridView)grid.MainView;
+            rows.ClearSelection();
+            rows.SelectRow(1);
+            // The viewer's hand-off of a load to the reporting module (029) is not this job's.
+            System.Reflection.FieldInfo handOff = Type.GetType("SCN.SCN_Viewer, SCN")?.GetField("OpenReportEditor");
+            object saved = handOff?.GetValue(null);
+            handOff?.SetValue(null, null);
+            try
+            {
+                Raise(grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 50, 60, 0));
+            }
+            finally
+            {
+                handOff?.SetValue(null, saved);
+            }
+            LoadStudyEventArgs load = cmds.OfType<LoadStudyEventArgs>().Single();
+            Assert.Equal("pmui.load", load.cmdId);
+
+            PMUI_SeriesGroupIconUnit unit = Find<PMUI_SeriesGroupIconUnit>(m_pForm);
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0);
+            Raise(unit, "OnMouseDown", press);
+            Raise(unit, "OnMouseUp", press);
+            Raise(unit, "OnDoubleClick", EventArgs.Empty);
+            Assert.Equal("pmui.load.series", cmds.OfType<LoadSeriesEventArgs>().Single().cmdId);
+        }
+
+        // Filter: the host's filter command filters the studies by the primary study's modality;
+        // "all studies" clears the filter.
+        [Fact]
+        public void FilterCommand_FiltersByThePrimaryStudy()
+        {
+            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            GridView grid = (GridView)Find<DevExpress.XtraGrid.GridControl>(Find<PMUI_StudiesListView>(m_pForm)).MainView;
+            m_pManager.HandleCommand("pmui.filter.modality");
+            Assert.Equal("[MODALITIES_IN_STUDY] Like '%CT%'", grid.ActiveFilterString);
+            m_pManager.HandleCommand("pmui.filter.all_studies");
+            Assert.Equal("", grid.ActiveFilterString);
+        }
+
+        // Studies list: an order without a study shows the no-study text in its modality cell.
+        [Fact]
+        public void StudiesList_OrderRow_ShowsNoStudy()
+        {
+            string sData = Path.Combine(Path.GetTempPath(), "pmui-order-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(sData, "<patients><patient PATIENTS_NAME='Doe^Jane'>" +
+                "<study primary='1' STUDY_DATE='2024-03-12' STUDY_DATE_AND_TIME='2024-03-12 09:30:15' MODALITIES_IN_STUDY='CT'/>" +
+                "<order STUDY_DATE='2024-04-01' STUDY_DESCRIPTION='MR BRAIN'/></patient></patients>");
+            try
+            {
+                Start(sData);
+                GridView grid = (GridView)Find<DevExpress.XtraGrid.GridControl>(Find<PMUI_StudiesListView>(m_pForm)).MainView;
+                string[] cells = Enumerable.Range(0, grid.DataRowCount).Select(r => grid.GetRowCellDisplayText(r, "MODALITIES_IN_STUDY")).ToArray();
+                Assert.Contains("CT", cells);
+                Assert.Contains("No Study", cells);
+            }
+            finally
+            {
+                File.Delete(sData);
+            }
+        }
+    }
+}

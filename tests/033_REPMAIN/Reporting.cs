@@ -1,0 +1,49 @@
+using System.IO;
+using System.Runtime.CompilerServices;
+using CFGLib;
+using REPMAIN;
+
+namespace Tests.REPMAIN
+{
+    /// <summary>The reporting module started over a copy of the shipped settings that names no editor application.</summary>
+    static class Reporting
+    {
+        internal static string Root([CallerFilePath] string sFile = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
+        }
+
+        /// <summary>The settings copy that the reporting tests (002, 033) share, with its own archive.</summary>
+        static string Settings()
+        {
+            string settings = Path.Combine(Path.GetTempPath(), "reporting-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+            if (!Directory.Exists(Path.Combine(settings, "cfg")))
+            {
+                Directory.CreateDirectory(Path.Combine(settings, "cfg"));
+                foreach (string f in Directory.GetFiles(Path.Combine(Root(), "settings", "cfg")))
+                    File.WriteAllText(Path.Combine(settings, "cfg", Path.GetFileName(f)), File.ReadAllText(f).Replace("REPEDIT.EditorTyping", "NoEditor"));
+            }
+            return settings;
+        }
+
+        internal static void Start()
+        {
+            CFG_Store.SettingsFolder = Settings();
+            global::Infra.TempFileManager.Instance.Init(Path.Combine(CFG_Store.SettingsFolder, "temp"));
+            global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
+            if (global::REPUI.Browser.Instance.Form == null)
+                new global::REPSTOR.ReportStorage().Init(global::REPUI.ReportStorageConfigurationImp.Instance);
+            RepMain.Instance.EditorApplication = null;
+            REPMAIN_Proxy.__CreateInstance();
+            REPMAIN_Proxy.__Init(false);
+
+            // Mono's WebBrowser fails to navigate where its window comes after another
+            // WebBrowser's disposal: the browser window is made at once.
+            if (!global::REPUI.Browser.Instance.Form.IsHandleCreated)
+            {
+                global::REPUI.Browser.Instance.ShowBrowser();
+                global::REPUI.Browser.Instance.HideBrowser();
+            }
+        }
+    }
+}

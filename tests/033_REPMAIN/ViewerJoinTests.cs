@@ -1,0 +1,44 @@
+using System.IO;
+using System.Linq;
+using PMUI;
+using SCN;
+using Xunit;
+
+namespace Tests.REPMAIN
+{
+    [Collection("CFG store")]
+    public class ViewerJoinTests
+    {
+        static XNODELib.XNODE_INode SampleStudy()
+        {
+            XNODELib.XNODE_Node patients = XNODELib.XNODE_ModelTree.Load(Path.Combine(Reporting.Root(), "sample", "patients.xml"));
+            patients.Explore(null, null);
+            XNODELib.XNODE_INode patient = patients.get_ChildNode(0);
+            patient.Explore(null, null);
+            return patient.get_ChildNode(0);
+        }
+
+        // The Patient Manager's Report command reaches REPMAIN through the viewer stand-in: the
+        // session opens on the study and, with no editor to dictate, the browser shows the
+        // patient's procedures with that study.
+        [Fact]
+        public void ReportCommandOpensTheStudysReportsThroughRepMain()
+        {
+            Reporting.Start();
+            XNODELib.XNODE_INode study = SampleStudy();
+            SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
+            new PMUI_Listener().ProduceCommand(new ReportEventArgs(study));
+            try
+            {
+                Assert.Equal(study.get_Field("STUDY_INSTANCE_UID", -1), WLLib.WL_ContextManager.Session.PrimaryStudyUID);
+                Assert.True(global::REPMAIN.REPMAIN_Proxy.__IsBrowserVisible());
+                global::REPSTOR.ProcedureList list = (global::REPSTOR.ProcedureList)((global::REPUI.BrowserForm)global::REPUI.Browser.Instance.Form).browserControl.priorsGridView.DataSource;
+                Assert.Contains(list.Cast<global::REPSTOR.Procedure>(), p => p.StudyInstanceUID == study.get_Field("STUDY_INSTANCE_UID", -1));
+            }
+            finally
+            {
+                global::REPMAIN.REPMAIN_Proxy.__HideBrowser();
+            }
+        }
+    }
+}

@@ -1,0 +1,192 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevComponents.DotNetBar;
+using DevExpress.XtraEditors.Repository;
+using Talredex;
+using UPLib;
+using WLManaged;
+using WNDM;
+using Xunit;
+
+namespace Tests.Talredex
+{
+    public class ViewerWindowTests
+    {
+        static void WaitFor(Func<bool> done)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!done() && sw.ElapsedMilliseconds < 3000)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        // GDA strip and scrollbar of a content window: the strip shows in free mode; in hidden
+        // mode the scrollbar shows when the mouse rests at the right edge and hides once it leaves.
+        [Fact]
+        public void ContentWindow_ShowsStrip_AndScrollbarOnHover()
+        {
+            using (Form form = new Form { ClientSize = new Size(400, 300) })
+            {
+                Wnd_ContentProviderWnd cp = new Wnd_ContentProviderWnd();
+                cp.Init((long)MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW, (long)GRAPHIC_CONTEXT_TYPE.GCT_CONTENTPROVIDER);
+                cp.Dock = DockStyle.Fill;
+                form.Controls.Add(cp);
+                form.Show();
+
+                cp.SetGDAStripMode(UIConstants.WAVING_MODE_FREE);
+                Assert.True(cp.GDAStrip.Visible);
+
+                cp.SetScrollbarsMode(UIConstants.WAVING_MODE_HIDDEN);
+                Wnd_ScrollbarControl bar = cp.GetScrollBar();
+                bar.SetScrollRange(0, 100, false);
+                Assert.False(bar.Visible);
+                cp.HandleMouseMove(cp, cp.Width - 2, 50);
+                WaitFor(() => bar.Visible);
+                Assert.True(bar.Visible);
+                cp.HandleMouseLeaveScrollbar();
+                WaitFor(() => !bar.Visible);
+                Assert.False(bar.Visible);
+            }
+        }
+
+        // Image bar of an image window: shown with an image when enabled, moved and put back.
+        [Fact]
+        public void ImageWindow_ShowsImageBar_AndRestoresItsPlace()
+        {
+            using (Form form = new Form { ClientSize = new Size(400, 300) })
+            {
+                Wnd_ImageWnd img = new Wnd_ImageWnd();
+                img.Init((long)MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW, (long)GRAPHIC_CONTEXT_TYPE.GCT_GRAYSCALE);
+                img.Dock = DockStyle.Fill;
+                form.Controls.Add(img);
+                form.Show();
+
+                img.ShowImageBar = true;
+                img.HandleShowUI(true);
+                WND_ImageBar bar = img.ImageBarControl;
+                Assert.True(bar.Visible);
+                Point home = bar.Location;
+                bar.SetLocation(new Point(home.X + 40, 0));
+                bar.SetLocation(new Point(home.X + 80, 0));
+                Assert.Equal(new Point(home.X + 80, home.Y), bar.Location);
+                bar.ResetLocation();
+                Assert.Equal(home, bar.Location);
+
+                img.HandleShowUI(false);
+                Assert.False(bar.Visible);
+            }
+        }
+
+        // Panel window and its status bar: the status message of the UI services shows in the
+        // panel's status bar (26 px in the settings), which the content leaves room for.
+        [Fact]
+        public void PanelWindow_StatusBarShowsTheStatusMessage()
+        {
+            using (Form form = new Form { ClientSize = new Size(400, 300) })
+            {
+                Wnd_PanelWnd panel = new Wnd_PanelWnd();
+                panel.Init((long)MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW, (long)GRAPHIC_CONTEXT_TYPE.GCT_PANEL);
+                panel.Dock = DockStyle.Fill;
+                form.Controls.Add(panel);
+                form.Show();
+                WNDM_DefaultBarModel bar = new WNDM_DefaultBarModel("panel");
+                bar.RegisterLabelElement(Wnd_UiServices.STATUSBAR_MSG);
+                panel.SetBarModel(bar);
+                Wnd_UiServices.Instance.StatusBarMsgModel = bar;
+
+                Wnd_UiServices.Instance.ShowStatusBarMsg("Loading study", 3000, 5000);
+                // The viewer brings its bars up to date with their models.
+                panel.StatusBar.SyncUI();
+
+                BaseItem label = panel.StatusBar.ElementsContainer.GetUiElementExistOnThisElementContainer(Wnd_UiServices.STATUSBAR_MSG);
+                Assert.Equal("Loading study", label.Text);
+                int nBottom = panel.GetUIPadding().Bottom;
+                panel.ShowCustomUIElements = false;
+                Assert.Equal(26, nBottom - panel.GetUIPadding().Bottom);
+            }
+        }
+
+        // Status line of the frame: "new viewer" asks for a viewer panel over the frame's columns;
+        // "close" closes the application picked in the list.
+        [Fact]
+        public void StatusLine_RequestsPanels_AndClosesThePickedOne()
+        {
+            using (Wnd_MDIFrameWnd frame = new Wnd_MDIFrameWnd(2, new Size(800, 600)))
+            {
+                frame.MDIContentView.Size = new Size(800, 600);
+                Wnd_StatusLine line = new Wnd_StatusLine { Monitors = 2 };
+                frame.Controls.Add(line);
+                frame.Show();
+                Wnd_PanelFrameWnd panel = null;
+                line.NewApplicationEvent += (s, e) =>
+                {
+                    EventNewApplicationArgs a = (EventNewApplicationArgs)e;
+                    panel = frame.CreatePanel((PanelTypes)a.type, a.monitors, 0, a.form, true);
+                    line.AddApplicationDesc(panel.ID);
+                };
+                ((Button)line.Controls.Find("newViewer", true)[0]).PerformClick();
+                Assert.Equal(new Rectangle(0, 0, 800, 600), panel.Bounds);
+
+                ((ComboBox)line.Controls.Find("comboBox1", true)[0]).SelectedIndex = 0;
+                ((Button)line.Controls.Find("mClose", true)[0]).PerformClick();
+                Assert.True(panel.IsDisposed);
+            }
+        }
+
+        // Segmentation threshold: a typed minimum is held inside the slider's range, and the
+        // slider's lower thumb sets the minimum in tenths.
+        [Fact]
+        public void SegmentationThreshold_ClampsTheMinimum_AndFollowsTheSlider()
+        {
+            using (WND_SegmentationThresholdDlg dlg = new WND_SegmentationThresholdDlg())
+            {
+                Dictionary<string, bool> allowed = Enum.GetNames(typeof(ThresholdUnits)).ToDictionary(n => n, n => true);
+                dlg.UpdateThresholdUnitsItems(allowed);
+                dlg.ShowDialog(ThresholdUnits.BW, 1, 4f, 10f, 2f, 15f, 100, 100, AnchorStyles.Top | AnchorStyles.Left, null);
+                Assert.Equal(4f, dlg.ThresholdMin);
+                Assert.Equal(15f, dlg.ThresholdMax);
+                Assert.Equal((int)ThresholdUnits.BW, dlg.ThresholdUnits);
+
+                dlg.ThresholdMin = 20f;
+                Assert.Equal(15f, dlg.ThresholdMin);
+                Assert.Equal(150, dlg.rangeTrackBarControl.Value.Minimum);
+
+                dlg.rangeTrackBarControl.Value = new TrackBarRange(37, 150);
+                Assert.Equal(3.7f, dlg.ThresholdMin);
+            }
+        }
+
+        // Assign-to: the dialog opens on the reading-group bridge's users with the study's
+        // assignment checked, and OK hands the assignment back.
+        [Fact]
+        public void AssignTo_OK_ReturnsTheCheckedUsers()
+        {
+            WND_AssignToUIMediator mediator = new WND_AssignToUIMediator();
+            mediator.Create();
+            mediator.AssignToInterface = WL_AssignToUIListener.Instance;
+            mediator.Init(USER_LIST_ORIGIN.LOCAL_LIST, 1, 1, 0);
+            // The worklist hands the dialog its user list, as the viewer did.
+            mediator.DataSource = WL_AssignToUIListener.Instance.LoadUserList(USER_LIST_ORIGIN.LOCAL_LIST, 0);
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Form dlg = Application.OpenForms.OfType<WND_AssignToFrm>().FirstOrDefault(f => f.Visible);
+                if (dlg == null) return;
+                Application.Idle -= idle;
+                ((IButtonControl)dlg.Controls.Find("btnOK", true)[0]).PerformClick();
+            };
+            Application.Idle += idle;
+            long result = mediator.Show(ASSIGN_TO_MODES.WND_ASSIGN_TO_STUDIES, "radiologist", 0, 0);
+            Application.Idle -= idle;
+
+            Assert.Equal(1, result);
+            Assert.Equal("radiologist", mediator.GetAssignedToList());
+        }
+    }
+}
