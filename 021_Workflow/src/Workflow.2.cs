@@ -167,6 +167,20 @@ namespace Workflow
         SectionDialogFailed = 27,
         NoDocumentManager = 28,
         DocumentTypeIsNone = 29,
-        FailedToCreateDocument = 30
+        FailedToCreateDocument = 30,
+        // Reasons of a report rendering for print or distribution that failed.
+        PrintReportFailedNotAllowedState = 31,
+        PrintReportFailedNotSignedStatus = 32,
+        PrintReportFailedServerVersionValidation = 33,
+        PrintReportFailedBackupModeStation = 34,
+        PrintReportFailedMandatoryFields = 35,
+        PrintReportFailedLocalDB = 36,
+        PrintReportFailedSpellCheck = 37,
+        PrintReportFailedValidateReportData = 38,
+        PrintReportFailedPrintingTemplateId = 39,
+        PrintReportFailedUpdateTypingState = 40,
+        PrintReportFailedSaveMessageTaskEvent = 41,
+        PrintReportFailedReadOnlyObjects = 42,
+        PrintReportFailedGeneric = 43
     }
 }

@@ -129,6 +129,21 @@ namespace REPCORE
         FailToSelectApprovedMasterTemplate,
         FailToSelectFinalMasterTemplate,
 
+        /// <summary>
+        /// Render failures with the reason the workflow gave (WorkflowReasonCode.PrintReportFailed*).
+        /// </summary>
+        FailToRenderReport_NotSignedStatus,
+        FailToRenderReport_ServerVersionValidation,
+        FailToRenderReport_BackupModeStation,
+        FailToRenderReport_MandatoryFields,
+        FailToRenderReport_LocalDB,
+        FailToRenderReport_SpellCheck,
+        FailToRenderReport_ValidateReportData,
+        FailToRenderReport_PrintingTemplateId,
+        FailToRenderReport_UpdateTypingState,
+        FailToRenderReport_SaveMessageTaskEvent,
+        FailToRenderReport_ReadOnlyObjects,
+
         UnknownError
     }
 

@@ -167,10 +167,10 @@ namespace REPEDIT {
       protected override void choose_template_if_empty_report()
       {
          // The RawData is disposed when this block ends. An empty report is either RawData.Empty
-         // or data of length zero.
+         // or data of length zero (the report storage gives null for a report without text).
          using (RawData data = m_editedReport.TextData)
          {
-            if ((data == RawData.Empty) || (data.length == 0))
+            if ((data == null) || (data == RawData.Empty) || (data.length == 0))
             {
                // The mode is switched to CreateNewReport before the template chooser runs.
                m_initMode = EditorMode.CreateNewReport;

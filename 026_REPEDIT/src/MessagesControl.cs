@@ -122,9 +122,9 @@ namespace REPEDIT
                 LanguageSupport.Instance.GetGeneralString("IDS_REP_PANE_ALERTS"),
                 nNumberOfAlerts);
 
-            MONITOR_TYPE eMonitorType = MONITOR_TYPE.COLOR;
-            if (m_pMyAppearanceProperties.MonitorType != GRAPHIC_CONTEXT_TYPE.RADIOLOGY)
-                eMonitorType = MONITOR_TYPE.GREY_SCALE;
+            MONITOR_TYPE eMonitorType = MONITOR_TYPE.RGB_TYPE;
+            if (m_pMyAppearanceProperties.MonitorType != GRAPHIC_CONTEXT_TYPE.GCT_GRAYSCALE)
+                eMonitorType = MONITOR_TYPE.PALLETTE_TYPE;
 
             var alertsToUpdate = response.Data.Alerts.Where(a => a.IsTurnedOn).ToArray();
             for (int i = 0; i < alertsToUpdate.Length; ++i)
@@ -201,7 +201,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(4810000, ex.Message);
+                Infra.Log.Error(Infra.PackageID.REPEDIT, ex.Message);
             }
         }
 
@@ -231,19 +231,19 @@ namespace REPEDIT
                 // miss is only logged.
                 if (doc.GetRange(nStartOffset, nEndOffset).FindText(alert.Keywords[0].Text, enDirection.Forward) < 0)
                 {
-                    Log.Debug(4810000, "Keyword not found inside given range. Search again inside a larger range.\n");
+                    Infra.Log.Debug(Infra.PackageID.REPEDIT, "Keyword not found inside given range. Search again inside a larger range.\n");
                     int nRangeToSearch = NLUHelper.FindTextOffset;
                     nEndOffset = (nEndOffset + nRangeToSearch) > doc.End ? doc.End : nEndOffset + nRangeToSearch;
 
                     if (doc.GetRange(nStartOffset, nEndOffset).FindText(alert.Keywords[0].Text, enDirection.Reverse) < 0)
                     {
-                        Log.Error(4810000, "Keyword not found.\n");
+                        Infra.Log.Error(Infra.PackageID.REPEDIT, "Keyword not found.\n");
                     }
                 }
             }
             catch (Exception ex)
             {
-                Log.Error(4810000, ex.Message);
+                Infra.Log.Error(Infra.PackageID.REPEDIT, ex.Message);
             }
             this.ResumeLayout();
         }
@@ -301,7 +301,7 @@ namespace REPEDIT
             }
             catch (Exception ex)
             {
-                Log.Error(4810000, ex.Message);
+                Infra.Log.Error(Infra.PackageID.REPEDIT, ex.Message);
             }
 
             return text;
@@ -354,11 +354,11 @@ namespace REPEDIT
                         // "normal" and "high" map to their slots; any other resolution value fills
                         // MEDIUM.
                         if (resolution.ToLower() == "normal")
-                            m_aFontsSize[(int)MONITOR_RESOLUTION.NORMAL] = fontsize;
+                            m_aFontsSize[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW] = fontsize;
                         else if (resolution.ToLower() == "high")
-                            m_aFontsSize[(int)MONITOR_RESOLUTION.MEDIUM5MP] = fontsize;
+                            m_aFontsSize[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH] = fontsize;
                         else
-                            m_aFontsSize[(int)MONITOR_RESOLUTION.MEDIUM] = fontsize;
+                            m_aFontsSize[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM] = fontsize;
 
 
                     }
@@ -366,22 +366,22 @@ namespace REPEDIT
             }
             // Missing sizes fall back in a chain: NORMAL to 10, MEDIUM to NORMAL, and MEDIUM5MP to
             // MEDIUM. That order is why MEDIUM must be filled before MEDIUM5MP.
-            if (m_aFontsSize[(int)MONITOR_RESOLUTION.NORMAL] == 0)
+            if (m_aFontsSize[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW] == 0)
             {
-                Log.Debug(4050000, "No Normal CFG font size");
-                m_aFontsSize[(int)MONITOR_RESOLUTION.NORMAL] = 10;
+                Infra.Log.Debug(Infra.PackageID.WND, "No Normal CFG font size");
+                m_aFontsSize[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW] = 10;
             }
-            if (m_aFontsSize[(int)MONITOR_RESOLUTION.MEDIUM] == 0)
+            if (m_aFontsSize[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM] == 0)
             {
-                Log.Debug(4050000, "No Medium CFG font size. Take normal font for the medium");
-                m_aFontsSize[(int)MONITOR_RESOLUTION.MEDIUM] =
-                    m_aFontsSize[(int)MONITOR_RESOLUTION.NORMAL];
+                Infra.Log.Debug(Infra.PackageID.WND, "No Medium CFG font size. Take normal font for the medium");
+                m_aFontsSize[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM] =
+                    m_aFontsSize[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW];
             }
-            if (m_aFontsSize[(int)MONITOR_RESOLUTION.MEDIUM5MP] == 0)
+            if (m_aFontsSize[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH] == 0)
             {
-                Log.Debug(4050000, "No HIGH_5MP CFG font size");
-                m_aFontsSize[(int)MONITOR_RESOLUTION.MEDIUM5MP] =
-                    m_aFontsSize[(int)MONITOR_RESOLUTION.MEDIUM];
+                Infra.Log.Debug(Infra.PackageID.WND, "No HIGH_5MP CFG font size");
+                m_aFontsSize[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_HIGH] =
+                    m_aFontsSize[(int)MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM];
             }
         }
 
@@ -421,9 +421,9 @@ namespace REPEDIT
                             // Hashtable.Add throws on a duplicate key, so two schemes of the same
                             // kind in config make construction fail.
                             if (type.ToLower() == "rgb")
-                                m_hashColors.Add(MONITOR_TYPE.COLOR, colors);
+                                m_hashColors.Add(MONITOR_TYPE.RGB_TYPE, colors);
                             else
-                                m_hashColors.Add(MONITOR_TYPE.GREY_SCALE, colors);
+                                m_hashColors.Add(MONITOR_TYPE.PALLETTE_TYPE, colors);
                         }
                     }
                 }
@@ -455,13 +455,13 @@ namespace REPEDIT
 
         public override void MonitorTypeChanged(int nNewMonitor, int nOldMonitor, GRAPHIC_CONTEXT_TYPE eNewType)
         {
-            if (eNewType == GRAPHIC_CONTEXT_TYPE.RADIOLOGY)
+            if (eNewType == GRAPHIC_CONTEXT_TYPE.GCT_GRAYSCALE)
             {
-                ApplyColors(MONITOR_TYPE.COLOR);
+                ApplyColors(MONITOR_TYPE.RGB_TYPE);
             }
             else
             {
-                ApplyColors(MONITOR_TYPE.GREY_SCALE);
+                ApplyColors(MONITOR_TYPE.PALLETTE_TYPE);
             }
         }
 

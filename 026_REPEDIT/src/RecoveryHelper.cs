@@ -179,6 +179,38 @@ namespace REPEDIT
             Spooler.Instance.UnlockLinkedTransaction(documentManager.WorkItemID);
         }
 
+        /// <summary>
+        /// The same for the document manager on REPCORE's base.
+        /// </summary>
+        public void HandleRecoveryOnConfirm(EditorMode mode, DocumentManager documentManager)
+        {
+            if (ShouldWriteOnConfirm)
+            {
+                Log.Debug(PackageID.REPEDIT, "HandleRecoveryOnConfirm writing recovery");
+                if (RepContext.Instance.dictationState == DictationState.Idle)
+                {
+                    try
+                    {
+                        string headerAutotext = string.Empty;
+                        string footerAutotext = string.Empty;
+                        if (m_templateManager.CurrentTemplate != null)
+                        {
+                            headerAutotext = m_templateManager.CurrentTemplate.headerAutoTextName;
+                            footerAutotext = m_templateManager.CurrentTemplate.footerAutoTextName;
+                        }
+                        Spooler.Instance.WriteRecovery(m_studyInstanceUID, m_accessionNumber, m_context.CurrentStatus, headerAutotext, footerAutotext,
+                            m_userId, mode, documentManager, GetPrimaryStudy(), GetLinkedStudiesUIDs());
+                    }
+                    catch (System.Exception e)
+                    {
+                        Log.Error(PackageID.REPEDIT, "WriteRecovery failed.", e);
+                    }
+                }
+            }
+
+            Spooler.Instance.UnlockLinkedTransaction(documentManager.WorkItemID);
+        }
+
         public void WriteRecoveryOnConfirm(EditorMode mode, DocumentManagerBase documentManager)
         {
             Log.Debug(PackageID.REPEDIT, "WriteRecoveryOnConfirm entered");

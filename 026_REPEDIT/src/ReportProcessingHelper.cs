@@ -46,7 +46,7 @@ namespace REPEDIT
 			try
 			{
 				// init the document manager object
-				DocumentManager documentManager = new DocumentTyping(
+				DocumentManager documentManager = new DocumentManager(
 					new DocumentManager.DocumentManagerParameters(reportProcessingData.WorkflowEngine,
 					initMode, editor, reportProcessingData.Report, form, templateManager.AutoTextContainer, loadLocalPath, recoveryHelper,
 					reportProcessingData.MultipleAccessionsManager, templateManager.CurrentMasterTemplate,
@@ -55,13 +55,13 @@ namespace REPEDIT
 					templateManager.CurrentApprovedMasterTemplate, templateManager.CurrentFinalMasterTemplate,
 					templateManager.MasterTemplateContainer, audioObjectExtension, bRISWithPACSReporting,
 					workflowButtonManager, digitalSignatureManager, secmbManager, templateManager, reportStorage,
-					upManager, editorConfiguration
+					upManager, editorConfiguration, null
 					));
 				// A constructor call never returns null, so in practice creation failures arrive
 				// through the catch below.
 				if (documentManager == null)
 				{
-					OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.CREATE_DOCUMENT_MANAGER_FAILED);
+					OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.FailToInitializeDocumentManager, null);
 					bSuccess = false;
 				}
 				else
@@ -74,7 +74,7 @@ namespace REPEDIT
 			}
 			catch (Exception ex)
 			{
-				OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.CREATE_DOCUMENT_MANAGER_FAILED, ex);
+				OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.FailToInitializeDocumentManager, ex);
 				bSuccess = false;
 			}
 
@@ -99,7 +99,7 @@ namespace REPEDIT
 				}
 				catch (Exception ex)
 				{
-					OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.INIT_TEXT_DOCUMENT_FAILED, ex);
+					OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.FailToInitializeTextDocument, ex);
 					bSuccess = false;
 				}
 			}
@@ -112,7 +112,7 @@ namespace REPEDIT
 					// thrown.
 					if (reportProcessingData.DocumentManager.SetReportSaveToken(reportProcessingData.StudyIODMessage) != Status.SUCCESS)
 					{
-						OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.SET_REPORT_TOKEN_FAILED);
+						OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.FailToSetSaveToken, null);
 						bSuccess = false;
 					}
 					else
@@ -122,7 +122,7 @@ namespace REPEDIT
 				}
 				catch (Exception ex)
 				{
-					OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.SET_REPORT_TOKEN_FAILED, ex);
+					OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.FailToSetSaveToken, ex);
 					bSuccess = false;
 				}
 			}
@@ -147,8 +147,8 @@ namespace REPEDIT
 				Workflow.WorkflowReasonCode workflowReasonCode;
 				// The cast assumes DocumentManager was set by InitializeDocumentManager. If it is
 				// null or another type, the exception goes to the catch and is reported as
-				// RENDER_REPORTS_FAILED.
-				Status status = ((DocumentManager)reportProcessingData.DocumentManager).RenderReports(reportProcessingData.SessionContext, reportProcessingData.SessionContext.User, sNextStatus, true, bIsRegeneratedReport, new DocumentManagerBase.ServerGracePeriodParam(false, -1), out workflowReasonCode);
+				// FailToRenderReport.
+				Status status = ((DocumentManager)reportProcessingData.DocumentManager).RenderReports(reportProcessingData.SessionContext, reportProcessingData.SessionContext.User, sNextStatus, true, bIsRegeneratedReport, new REPCORE.DocumentManagerBase.ServerGracePeriodParam(false, -1), out workflowReasonCode);
 
 				Log.Debug(PackageID.REPEDIT, $"RenderReports: ReasonCode='{workflowReasonCode}' [StudyInstanceUID={reportProcessingData.StudyInstanceUID}].");
 
@@ -162,60 +162,60 @@ namespace REPEDIT
 					switch (workflowReasonCode)
 					{
 						case Workflow.WorkflowReasonCode.PrintReportFailedNotAllowedState:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_NOT_ALLOWED_STATE;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_NotAllowed;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedNotSignedStatus:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_NOT_SIGNED_STATUS;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_NotSignedStatus;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedServerVersionValidation:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_SERVER_VERSION_VALIDATION;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_ServerVersionValidation;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedBackupModeStation:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_BACKUP_MODE_STATION;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_BackupModeStation;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedMandatoryFields:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_MANDATORY_FIELDS;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_MandatoryFields;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedLocalDB:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_LOCAL_DB;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_LocalDB;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedSpellCheck:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_SPELL_CHECK;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_SpellCheck;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedValidateReportData:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_VALIDATE_REPORT_DATA;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_ValidateReportData;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedPrintingTemplateId:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_PRINTING_TEMPLATE_ID;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_PrintingTemplateId;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedUpdateTypingState:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_UPDATE_TYPING_STATE;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_UpdateTypingState;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedSaveMessageTaskEvent:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_SAVE_MESSAGE_TASK_EVENT;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_SaveMessageTaskEvent;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedReadOnlyObjects:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_READ_ONLY_OBJECTS;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_ReadOnlyObjects;
 							break;
 						case Workflow.WorkflowReasonCode.PrintReportFailedGeneric:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_GENERIC;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_OtherFailure;
 							break;
 						case Workflow.WorkflowReasonCode.SUCCESS:
 							break;
 						// Any workflow reason code not listed here maps to the generic render
 						// failure.
 						default:
-							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED_GENERIC;
+							reasonCodeEnum = ReportProcessingErrorReasonCodeEnum.FailToRenderReport_OtherFailure;
 							break;
 					}
 
-					OnError(reportProcessingData, reasonCodeEnum);
+					OnError(reportProcessingData, reasonCodeEnum, null);
 					bSuccess = false;
 				}
 			}
 			catch (Exception ex)
 			{
-				OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.RENDER_REPORTS_FAILED, ex);
+				OnError(reportProcessingData, ReportProcessingErrorReasonCodeEnum.FailToRenderReport, ex);
 				bSuccess = false;
 			}
 
@@ -246,7 +246,7 @@ namespace REPEDIT
 				false, //blockUserInput
 				false, //bEnableEmptyWarning
 				false, //bReadOnly
-				MessageFilterOptions.None);  // whether to dislay messages or not
+				MessageFilterOptions.DoNothing);  // whether to dislay messages or not
 
 			((DocumentManager)reportProcessingData.DocumentManager).OnShown();
 

@@ -269,6 +269,16 @@ namespace REPEDIT
             }
         }
 
+        private ContextPaneControl m_ContextPaneControl = new ContextPaneControl();
+
+        public ContextPaneControl ContextPaneControl
+        {
+            get
+            {
+                return this.m_ContextPaneControl;
+            }
+        }
+
         private void Initialize()
         {
             Init();

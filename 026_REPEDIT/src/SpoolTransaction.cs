@@ -353,6 +353,23 @@ namespace REPEDIT
             return this.m_documentManager.Serialize(this.m_Path, studyInstanceUID, linkedStudyInfo);
         }
 
+        /// <summary>
+        /// The document manager on REPCORE's base writes itself into the transaction; a failed step throws.
+        /// </summary>
+        public Status SetDocumentManager(DocumentManager document_manager, string studyInstanceUID, LinkedStudiesInfo linkedStudyInfo)
+        {
+            try
+            {
+                document_manager.Serialize(this.m_Path, studyInstanceUID, linkedStudyInfo);
+                return Status.SUCCESS;
+            }
+            catch (Exception e)
+            {
+                Log.Error(PackageID.REPEDIT, "SetDocumentManager failed to serialize the document manager.", e);
+                return Status.FAILURE;
+            }
+        }
+
         public Status SetMetaData(SpoolTransactionMetaData meta_data)
         {
             this.m_metaData = meta_data;

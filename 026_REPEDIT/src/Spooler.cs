@@ -170,6 +170,31 @@ namespace REPEDIT
             string user_last_name, DocumentManagerBase document_manager, string cfg_path_extension,
             int iGracePeriod, LinkedStudiesInfo linkedStudyInfo)
         {
+            return AddTransaction(StudyInstanceUID, accessionNumber, method, user, speech_user, group, user_first_name, user_last_name,
+                delegate(SpoolTransaction t) { return t.SetDocumentManager(document_manager, StudyInstanceUID, linkedStudyInfo); },
+                cfg_path_extension, iGracePeriod, linkedStudyInfo);
+        }
+
+        /// <summary>
+        /// The same for the document manager on REPCORE's base; workflowReasonCode is FAILURE when no transaction was made.
+        /// </summary>
+        public SpoolTransaction AddTransaction(string StudyInstanceUID, string accessionNumber,
+            string method, string user, string speech_user, string group, string user_first_name,
+            string user_last_name, DocumentManager document_manager, string cfg_path_extension,
+            int iGracePeriod, LinkedStudiesInfo linkedStudyInfo, out Workflow.WorkflowReasonCode workflowReasonCode)
+        {
+            SpoolTransaction transaction = AddTransaction(StudyInstanceUID, accessionNumber, method, user, speech_user, group, user_first_name, user_last_name,
+                delegate(SpoolTransaction t) { return t.SetDocumentManager(document_manager, StudyInstanceUID, linkedStudyInfo); },
+                cfg_path_extension, iGracePeriod, linkedStudyInfo);
+            workflowReasonCode = transaction != null ? Workflow.WorkflowReasonCode.SUCCESS : Workflow.WorkflowReasonCode.OTHER_FAILURE;
+            return transaction;
+        }
+
+        private SpoolTransaction AddTransaction(string StudyInstanceUID, string accessionNumber,
+            string method, string user, string speech_user, string group, string user_first_name,
+            string user_last_name, Func<SpoolTransaction, Status> setDocumentManager, string cfg_path_extension,
+            int iGracePeriod, LinkedStudiesInfo linkedStudyInfo)
+        {
             Log.Notice(PackageID.REPEDIT, "<<<<<<<<< Add Spool Transaction >>>>>>>>>");
             Log.Notice(PackageID.REPEDIT, string.Format("StudyInstanceUID({0}) accessionNumber({1}) method({2}) user({3}) speech_user({4}) group({5}) grace period({6}) group id({7} transactions count {8}",
                 StudyInstanceUID, accessionNumber, method, user, speech_user, group, iGracePeriod, linkedStudyInfo.WorkItemID, linkedStudyInfo.TransactionsCount));
@@ -241,7 +266,7 @@ namespace REPEDIT
                 return null;
             }
 
-            if (transaction.SetDocumentManager(document_manager, StudyInstanceUID, linkedStudyInfo) != Status.SUCCESS)
+            if (setDocumentManager(transaction) != Status.SUCCESS)
             {
                 Log.Error(PackageID.REPEDIT,
                     string.Format("Add failed to set document manager accessionNumber({0}) studyInstanceUID({1})",
@@ -1639,15 +1664,38 @@ namespace REPEDIT
             string user_id, REPINFRA.EditorMode mode, DocumentManagerBase documentManager,
             bool bIsWriteOnConfirm, Infra.IOD_MsgWrapper primaryStudyIOD, List<string> linkedStudiesUIDs)
         {
+            WriteRecovery(studyInstanceUID, accession, status, header_autotext, footer_autotext, user_id, mode,
+                delegate(string path) { bool bEncrypted; documentManager.SaveRecoveryDocumentData(path, out bEncrypted, bIsWriteOnConfirm); return bEncrypted; },
+                primaryStudyIOD, linkedStudiesUIDs);
+        }
+
+        /// <summary>
+        /// The same for the document manager on REPCORE's base.
+        /// </summary>
+        public void WriteRecovery(string studyInstanceUID, string accession, string status, string header_autotext, string footer_autotext,
+            string user_id, REPINFRA.EditorMode mode, DocumentManager documentManager,
+            Infra.IOD_MsgWrapper primaryStudyIOD, List<string> linkedStudiesUIDs)
+        {
+            WriteRecovery(studyInstanceUID, accession, status, header_autotext, footer_autotext, user_id, mode,
+                delegate(string path) { bool bEncrypted; documentManager.SaveRecoveryDocumentData(path, out bEncrypted); return bEncrypted; },
+                primaryStudyIOD, linkedStudiesUIDs);
+        }
+
+        /// <summary>
+        /// saveDocumentData writes the document into the recovery folder and tells whether it was encrypted.
+        /// </summary>
+        private void WriteRecovery(string studyInstanceUID, string accession, string status, string header_autotext, string footer_autotext,
+            string user_id, REPINFRA.EditorMode mode, Func<string, bool> saveDocumentData,
+            Infra.IOD_MsgWrapper primaryStudyIOD, List<string> linkedStudiesUIDs)
+        {
             Log.Notice(PackageID.REPEDIT, "WriteRecovery started.");
             string recoveryPath = GetRecoveryPath(studyInstanceUID);
 
             PrepareCleanDirectory(recoveryPath);
 
             // Serialize the document.            
-            bool bEncryptedFile;
             Log.Debug(PackageID.REPEDIT, "WriteRecovery serialize from document.");
-            documentManager.SaveRecoveryDocumentData(recoveryPath, out bEncryptedFile, bIsWriteOnConfirm);
+            bool bEncryptedFile = saveDocumentData(recoveryPath);
 
             // Serialize the meta data.
             RecoveryMetaData recoveryMetaData = new RecoveryMetaData(mode, accession, status, header_autotext, footer_autotext, user_id, bEncryptedFile);

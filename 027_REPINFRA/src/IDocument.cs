@@ -276,6 +276,17 @@ namespace REPINFRA
         /// </summary>
         Infra.Status Serialize(string path);
 
+        /// <summary>
+        /// Serializes the entire contents of the doc in the given format; the Invoke form runs on the UI thread.
+        /// </summary>
+        Infra.RawData SerializeFormatted(string format);
+        Infra.RawData SerializeFormattedInvoke(string format);
+
+        /// <summary>
+        /// True when the document is a form-based template.
+        /// </summary>
+        bool IsFormBased { get; }
+
         void PrepareForSave();
         /// <summary>
         /// The overloads create a processing document from this document or from the given raw

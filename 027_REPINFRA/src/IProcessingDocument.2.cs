@@ -96,6 +96,16 @@ namespace REPINFRA
         void InsertRasterLayout(RasterLayout rasterLayout);
 
 		/// <summary>
+		/// Insert a raster layout in the document, using the master template data and the study instance UID.
+		/// </summary>
+        void InsertRasterLayout(RasterLayout rasterLayout, RawData masterTemplateData, string studyInstanceUID);
+
+		/// <summary>
+		/// Print the document on the default printer.
+		/// </summary>
+        void Print();
+
+		/// <summary>
 		/// Insert HTML in the document
 		/// </summary>
         void InsertHtml(string html);

@@ -69,6 +69,12 @@ namespace REPINFRA
 		void InsertRtf(string rtf);
 
 		/// <summary>
+		/// Searches the text inside this range in the given direction and selects it.
+		/// </summary>
+		/// <returns>The position of the text in the document, or a negative value when not found.</returns>
+		int FindText(string text, enDirection direction);
+
+		/// <summary>
 		/// Insert HTML as range
 		/// </summary>
 		/// <param name="html">html to insert</param>

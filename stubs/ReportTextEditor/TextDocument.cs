@@ -387,6 +387,22 @@ namespace ReportTextEditor
             }
         }
 
+        /// <summary>The document's content in the given format (see Export).</summary>
+        public RawData SerializeFormatted(string format)
+        {
+            return Export(format);
+        }
+
+        /// <summary>SerializeFormatted run on the text box's UI thread.</summary>
+        public RawData SerializeFormattedInvoke(string format)
+        {
+            if (m_box.InvokeRequired)
+            {
+                return (RawData)m_box.Invoke(new Func<string, RawData>(SerializeFormatted), format);
+            }
+            return SerializeFormatted(format);
+        }
+
         public void StartSerialization() { }
         public void EndSerialization() { }
         public void PrepareForSave() { }
@@ -495,6 +511,25 @@ namespace ReportTextEditor
         {
         }
 
+        /// <summary>Prints the document's text on the default printer, page by page.</summary>
+        public void Print()
+        {
+            using (PrintDocument printDoc = new PrintDocument())
+            {
+                string rest = m_box.Text;
+                printDoc.DocumentName = "Report";
+                printDoc.PrintPage += delegate(object sender, PrintPageEventArgs e)
+                {
+                    int chars, lines;
+                    e.Graphics.MeasureString(rest, m_box.Font, e.MarginBounds.Size, System.Drawing.StringFormat.GenericTypographic, out chars, out lines);
+                    e.Graphics.DrawString(rest.Substring(0, chars), m_box.Font, System.Drawing.Brushes.Black, e.MarginBounds, System.Drawing.StringFormat.GenericTypographic);
+                    rest = rest.Substring(chars);
+                    e.HasMorePages = chars > 0 && rest.Length > 0;
+                };
+                printDoc.Print();
+            }
+        }
+
         #endregion
 
         #region view
@@ -584,6 +619,9 @@ namespace ReportTextEditor
         public void PrepareStructuredFieldsOnOpening() { }
         public void PrepareStructuredFieldsOnClosing() { }
         public void InsertRasterLayout(RasterLayout rasterLayout) { }
+        /// <summary>The text box holds no images: the key images are not inserted.</summary>
+        public void InsertRasterLayout(RasterLayout rasterLayout, RawData masterTemplateData, string studyInstanceUID) { }
+        public bool IsFormBased { get { return false; } }
 
         #endregion
 

@@ -10,7 +10,7 @@ using REPINFRA;
 
 namespace ReportTextEditor
 {
-    public class TextEditor : IEditor
+    public class TextEditor : IEditor, IProcessingDocumentFactory
     {
         private Form m_parentForm;
         private readonly List<TextDocument> m_documents = new List<TextDocument>();
@@ -189,6 +189,21 @@ namespace ReportTextEditor
             TextDocument doc = new TextDocument(this);
             doc.Init(data, false, ReplaceTagsDictionary, ReplaceTagsFilter);
             return doc;
+        }
+
+        public IProcessingDocument CreateProcessingDocument(RawData data, IEditorConfiguration editorConfiguration)
+        {
+            return CreateProcessingDocument(data, null, null, false);
+        }
+
+        public IProcessingDocument CreateProcessingDocument(RawData data, Dictionary<TagReplacerType, ITagReplacer> ReplaceTagsDictionary, Dictionary<KeyValuePair<string, string>, KeyValuePair<string, string>> ReplaceTagsFilter, IEditorConfiguration editorConfiguration)
+        {
+            return CreateProcessingDocument(data, ReplaceTagsDictionary, ReplaceTagsFilter, false);
+        }
+
+        public IProcessingDocument CreateProcessingDocument(RawData data, Dictionary<TagReplacerType, ITagReplacer> ReplaceTagsDictionary, Dictionary<KeyValuePair<string, string>, KeyValuePair<string, string>> ReplaceTagsFilter, bool bApplyColorCoding, IEditorConfiguration editorConfiguration)
+        {
+            return CreateProcessingDocument(data, ReplaceTagsDictionary, ReplaceTagsFilter, bApplyColorCoding);
         }
 
         /// <summary>Text and RTF content is valid; an empty packet is valid too.</summary>

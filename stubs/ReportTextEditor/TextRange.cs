@@ -45,6 +45,24 @@ namespace ReportTextEditor
         public void InsertRasterLayout(RasterLayout rasterLayout) { }
         public void InsertRasterLayout(RasterLayout rasterLayout, RawData masterTemplateData, string studyInstanceUID) { }
         public object Serialize(enSerializeFormat serializeFormat) { return Text; }
+
+        /// <summary>Finds the text inside the range (from its start, or back from its end) and selects it; -1 when absent.</summary>
+        public int FindText(string text, enDirection direction)
+        {
+            if (string.IsNullOrEmpty(text))
+            {
+                return -1;
+            }
+            int at = direction == enDirection.Reverse
+                ? Text.LastIndexOf(text, StringComparison.OrdinalIgnoreCase)
+                : Text.IndexOf(text, StringComparison.OrdinalIgnoreCase);
+            if (at < 0)
+            {
+                return -1;
+            }
+            m_document.Box.Select(Start + at, text.Length);
+            return Start + at;
+        }
         public void Capitalize() { if (End > Start) Text = char.ToUpper(Text[0]) + Text.Substring(1); }
         public void CapitalizeAll() { Text = Text.ToUpper(); }
         public void BeforeInsertAutoText() { }

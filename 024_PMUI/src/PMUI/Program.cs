@@ -45,6 +45,12 @@ namespace PMUI
 			pManager.Init();
 			// SetBarModel must follow Init: the filters are read from the organizer tree Init loads.
 			WNDM_DefaultBarModel pBarModel = new WNDM_DefaultBarModel("pmui");
+			// The viewer registers the window's tools (the toolbar items' tags) before handing the model over.
+			foreach (string sTool in new[] { "pmui.global.prior", "pmui.load", "pmui.report", "pmui.order", "pmui.sticky.notes", "pmui.print", "pmui.print.group", "pmui.print.group.immediately", "pmui.print.study", "pmui.print.study.immediately", "pmui.viewtypes", "pmui.icon.size", "pmui.show.loaded.only", "pmui.expand.all", "pmui.collapse.all", "pmui.layout", "pmui.strip", "pmui.showapplication" })
+				pBarModel.RegisterPushButton(sTool);
+			foreach (string sTool in new[] { "pmui.thumbnails.view", "pmui.text.view", "pmui.report.view", "pmui.icon.small", "pmui.icon.standard", "pmui.icon.large", "pmui.study.refresh" })
+				pBarModel.RegisterCheckButton(sTool);
+			pBarModel.RegisterComboBox("pmui.filter");
 			Wnd_UiServices.Instance.StatusBarMsgModel = pBarModel;
 			pManager.SetBarModel(pBarModel, pSceneModel);
 			LM2_MSModelRoot pMonitors = new LM2_MSModelRoot();
@@ -69,10 +75,20 @@ namespace PMUI
 			Type tWindows = Type.GetType("SCN.SCN_ViewerWindows, SCN");
 			if (tWindows != null) tWindows.GetMethod("Attach").Invoke(null, null);
 
+			// The viewer brings every bar up to its model whenever the message loop goes idle.
+			Application.Idle -= SyncBars;
+			Application.Idle += SyncBars;
+
 			pManager.SetAnonymousSession("", false);
 			pManager.StartSession(1, 1);
 			pManager.OpenForm(true);
 			return pManager;
+		}
+
+		static void SyncBars(object sender, EventArgs e)
+		{
+			foreach (WNDM_IElementsContainer pContainer in WNDM_ContainersRegistry.GetInstance().ActiveElementsContainers)
+				pContainer.SyncUI();
 		}
 	}
 }

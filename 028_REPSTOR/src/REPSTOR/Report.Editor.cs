@@ -46,6 +46,20 @@ namespace REPSTOR
             return PlainText != null;
         }
 
+        /// <summary>
+        /// Before signing, a report of another dictation system is fixed up the same way as for an
+        /// addendum; this needs the right to edit external reports or to add addenda to them.
+        /// True when the report then has plain text.
+        /// </summary>
+        public bool FixExternalSR(bool allowAddendumCreation, bool allowEdit)
+        {
+            if (!allowAddendumCreation && !allowEdit)
+            {
+                return false;
+            }
+            return FixExternalSRForAddendum();
+        }
+
         /// <summary>True when the study's modalities include SR (a structured report).</summary>
         public static bool HasModalitySR(IOD_MsgWrapper study)
         {

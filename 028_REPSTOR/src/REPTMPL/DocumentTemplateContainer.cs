@@ -41,6 +41,14 @@ namespace REPTMPL
             return "document_templates";
         }
 
+        /// <summary>Loads the templates and selects the default one among them.</summary>
+        public override TemplateError Load()
+        {
+            TemplateError error = base.Load();
+            SelectDefaultTemplate();
+            return error;
+        }
+
         public void SelectDefaultTemplate()
         {
             DefaultTemplate = null;

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using Infra;
 using PMUI;
 using REPMAIN;
@@ -67,9 +68,13 @@ namespace SCN
             {
                 if (!s_bReportingStarted)
                 {
+                    // The viewer sets the object factory's user profile before it loads the modules.
+                    CFGLib.CFG_CFGClass cfg = new CFGLib.CFG_CFGClass();
+                    ObjectFactory.InitCFG(null, cfg.get_Properties("CurrApp"), cfg.get_Properties("CurrMachine"), cfg.get_Properties("CurrUser"), cfg.get_Properties("CurrGroup"));
                     REPMAIN_Proxy.__CreateInstance();
                     REPMAIN_Proxy.__CreateContext();
                     REPMAIN_Proxy.__Init(false);
+                    SetBarModels();
                     s_bReportingStarted = true;
                 }
                 OpenSession(study);
@@ -88,6 +93,22 @@ namespace SCN
             {
                 Log.Error(PackageID.REPMAIN, "The report command failed", ex);
             }
+        }
+
+        /// <summary>
+        /// Hands the reporting module the viewer's handler, root and workflow bar models, each in
+        /// a native wrapper holding the model's GC handle 8 bytes in (the handles stay allocated).
+        /// </summary>
+        private static unsafe void SetBarModels()
+        {
+            long* wrappers = stackalloc long[6];
+            string[] names = { "reporting", "reporting.root", "reporting.workflow" };
+            for (int i = 0; i < 3; i++)
+            {
+                GCHandle handle = GCHandle.Alloc(new WNDM.WNDM_DefaultBarModel(names[i]));
+                *(int*)((byte*)(wrappers + 2 * i) + 8) = (int)GCHandle.ToIntPtr(handle);
+            }
+            REPMAIN_Proxy.__SetBarModels((WNDM_BarModelWrapper*)wrappers, (WNDM_BarModelWrapper*)(wrappers + 2), (WNDM_BarModelWrapper*)(wrappers + 4));
         }
 
         /// <summary>Makes the study the session's primary study, as a study message with its patient's fields.</summary>

@@ -1,0 +1,69 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.PMUI_bar
+{
+    // The toolbar follows the bar model that the start registers the window's tools in, synced
+    // when the message loop goes idle.
+    [Collection("CFG store")]
+    public class BarModelStartTests
+    {
+        static string Root([System.Runtime.CompilerServices.CallerFilePath] string sFile = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Start_ReportFollowsTheLicence_AndFillsTheFilterCombo(bool bLicensed)
+        {
+            string sSettings = Path.Combine(Path.GetTempPath(), "pmui-bar-" + Guid.NewGuid().ToString("N"));
+            foreach (string f in Directory.GetFiles(Path.Combine(Root(), "settings"), "*", SearchOption.AllDirectories))
+            {
+                string to = Path.Combine(sSettings, f.Substring(Path.Combine(Root(), "settings").Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(f, to);
+            }
+            global::CFGLib.CFG_Store.SettingsFolder = sSettings;
+            global::SECMCOMLib.SECM_UserStore.SetFeatureLicensed("VIEW_REPORT", bLicensed);
+            global::PMUI.PMUI_Manager pManager = global::PMUI.Program.Start(Path.Combine(Root(), "sample", "patients.xml"));
+            Form form = Application.OpenForms.OfType<global::COMMON.Common_BaseMainForm>().Last();
+            try
+            {
+                // One turn of the message loop: the viewer's idle sync runs.
+                ApplicationContext ctx = new ApplicationContext();
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += delegate { t.Stop(); ctx.ExitThread(); };
+                t.Start();
+                Application.Run(ctx);
+
+                global::Talredex.WND_UserControl panel = FindPanel(form);
+                var report = (global::DevComponents.DotNetBar.BaseItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.report");
+                var filter = (global::DevComponents.DotNetBar.ComboBoxItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.filter");
+                Assert.Equal(bLicensed, report.Visible);
+                Assert.NotEmpty(filter.Items);
+            }
+            finally
+            {
+                global::SECMCOMLib.SECM_UserStore.SetFeatureLicensed("VIEW_REPORT", false);
+                pManager.CloseSession();
+                form.Dispose();
+                Directory.Delete(sSettings, true);
+            }
+        }
+
+        static global::PMUI.pmui_ItemPanel FindPanel(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                global::PMUI.pmui_ItemPanel found = c as global::PMUI.pmui_ItemPanel ?? FindPanel(c);
+                if (found != null) return found;
+            }
+            return null;
+        }
+    }
+}
