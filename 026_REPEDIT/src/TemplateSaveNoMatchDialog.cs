@@ -17,10 +17,16 @@ namespace REPEDIT
 		private Button btnCancel;
 
 		public TemplateSaveNoMatchDialog()
+			: this("IDS_REP_NO_MATCH_DLG_TEXT1")
+		{
+		}
+
+		/// <summary>The same dialog with another first line (TemplateSaveWithSameConditionsDialog).</summary>
+		protected TemplateSaveNoMatchDialog(string sText1Key)
 		{
 			InitializeComponent();
 			this.Text = LanguageSupport.Instance.GetGeneralString("IDS_REP_TEMPLATE_WIZARD");
-			this.labelText1.Text = LanguageSupport.Instance.GetGeneralString("IDS_REP_NO_MATCH_DLG_TEXT1");
+			this.labelText1.Text = LanguageSupport.Instance.GetGeneralString(sText1Key);
 			this.btnOK.Text = LanguageSupport.Instance.GetGeneralString("IDS_OK");
 			this.btnCancel.Text = LanguageSupport.Instance.GetGeneralString("IDS_CANCEL");
 		}
