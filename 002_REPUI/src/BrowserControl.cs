@@ -87,6 +87,9 @@ namespace REPUI
             this.priorsGridView.CustomRowFilter += new DevExpress.XtraGrid.Views.Base.RowFilterEventHandler(this.priorsGridView_CustomRowFilter);
             this.priorsWebBrowser.DocumentCompleted += new System.Windows.Forms.WebBrowserDocumentCompletedEventHandler(this.web_browser_DocumentCompleted);
             this.priorsWebBrowser.Navigating += new System.Windows.Forms.WebBrowserNavigatingEventHandler(this.priorsWebBrowser_Navigating);
+            // Mono's WebBrowser raises no DocumentCompleted and has no document whose ContextMenuShowing
+            // opens the menu: there the menu is the web browser control's own.
+            this.priorsWebBrowser.ContextMenuStrip = this.contextMenuStrip1;
 
             this.priorsTabControl.SelectedTabChanged += new DevComponents.DotNetBar.TabStrip.SelectedTabChangedEventHandler(this.priorsTabControl_SelectedTabChanged);
 
@@ -1163,7 +1166,15 @@ namespace REPUI
         public void ShowPrintDialog()
         {
             // This shows the browser's own print dialog for the current document.
-            priorsWebBrowser.ShowPrintDialog();
+            try
+            {
+                priorsWebBrowser.ShowPrintDialog();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono's WebBrowser does not print: the report's text is printed, after the print dialog.
+                print_text(true);
+            }
         }
         private void quickPrintToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -1181,7 +1192,52 @@ namespace REPUI
         public void Print()
         {
             // This prints the current document with the browser's print command.
-            priorsWebBrowser.Print();
+            try
+            {
+                priorsWebBrowser.Print();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono's WebBrowser does not print: the report's text is printed.
+                print_text(false);
+            }
+        }
+
+        /// <summary>
+        /// Prints the text of the selected tab's report (its browser file without markup) page by
+        /// page, after the print dialog when bDialog; a failure (e.g. no printer) is logged.
+        /// </summary>
+        private void print_text(bool bDialog)
+        {
+            string file = priorsTabControl.SelectedTab.Tag as string;
+            if (string.IsNullOrEmpty(file) || !System.IO.File.Exists(file))
+                return;
+            string html = Regex.Replace(System.IO.File.ReadAllText(file), @"<(head|style|script)\b.*?</\1>", string.Empty, RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            html = Regex.Replace(Regex.Replace(html, @"\s+", " "), @"<(br|/p|/div|/tr|/h\d)\b[^>]*>", "\n", RegexOptions.IgnoreCase);
+            string text = System.Net.WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]*>", string.Empty)).Trim();
+            int printed = 0;
+            try
+            {
+                using (System.Drawing.Printing.PrintDocument document = new System.Drawing.Printing.PrintDocument())
+                using (PrintDialog dialog = new PrintDialog())
+                {
+                    document.PrintPage += delegate(object sender, System.Drawing.Printing.PrintPageEventArgs e)
+                    {
+                        int chars, lines;
+                        e.Graphics.MeasureString(text.Substring(printed), Font, e.MarginBounds.Size, StringFormat.GenericTypographic, out chars, out lines);
+                        e.Graphics.DrawString(text.Substring(printed, chars), Font, Brushes.Black, e.MarginBounds, StringFormat.GenericTypographic);
+                        printed += chars;
+                        e.HasMorePages = chars > 0 && printed < text.Length;
+                    };
+                    dialog.Document = document;
+                    if (!bDialog || dialog.ShowDialog(this) == DialogResult.OK)
+                        document.Print();
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.Error((PackageID)REPINFRA.InfraDefs.InfraID.BROWSER_CONTROL, "print_text failed", ex);
+            }
         }
 
         private bool CanPrintReportInEditor()

@@ -29,6 +29,8 @@ namespace REPUI
             this.Size = new System.Drawing.Size(600, 500);
             this.browserControl = new BrowserControl();
             this.browserControl.Dock = DockStyle.Fill;
+            // As in the editor's window: the control takes its fonts and grid row heights from the window's appearance.
+            this.browserControl.SetAppearanceProperties(new Talredex.WND_AppearanceProperties(this));
             this.Controls.Add(this.browserControl);
         }
 

@@ -244,6 +244,12 @@ namespace Workflow
 			return transition != null && transition.BatchSignWithDraft && WF_Workflow.LeadsFrom(transition, status_name);
 		}
 
+		/// <summary>Whether the configuration's transition leads out of the named state (a study that is not the current context's).</summary>
+		public bool IsTransitionAvailable(TransitionID transition_id, string status_name)
+		{
+			return WF_Workflow.LeadsFrom(Engine.FindTransition(transition_id), status_name);
+		}
+
 		/// <summary>
 		/// Query if the named state's configured policies support the custom action (a study that
 		/// is not the current context's, e.g. one of a batch sign).

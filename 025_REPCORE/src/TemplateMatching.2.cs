@@ -1029,7 +1029,7 @@ namespace REPCORE
             foreach (IMasterTemplateBase def_master_template in masterTemplates)
             {
                 bool contained = true;
-                foreach (ITemplateCondition condition in def_master_template.Conditions)
+                foreach (ITemplateCondition condition in def_master_template.Conditions ?? new TemplateConditionList())
                 {
                     if (context.ContainsKey(condition.tag))
                     {

@@ -125,7 +125,8 @@ namespace REPEDIT
           }
         }
 
-        String sMessage = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_VALIDATE_CONTEXT"), sParams);
+        // The message takes the failed checks and a result code (none here: 0).
+        String sMessage = String.Format(LanguageSupport.Instance.GetMsgString("IDS_REP_VALIDATE_CONTEXT"), sParams, 0);
 
         try
         {

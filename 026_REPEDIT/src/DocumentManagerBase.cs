@@ -3167,7 +3167,11 @@ namespace REPEDIT {
             initialize_autotext_tag_replacers(m_report);
 
             //Templates
-            m_MasterTemplateData = RawData.Load(Path.Combine(path, MasterTemplateFileName), MasterTemplateFileType, false/*compressed*/);
+            // Serialize writes the master template only when the report has one.
+            string sMaster = Path.Combine(path, MasterTemplateFileName);
+            if(System.IO.File.Exists(sMaster)) {
+                m_MasterTemplateData = RawData.Load(sMaster, MasterTemplateFileType, false/*compressed*/);
+            }
             string sAddendum = Path.Combine(path, AddendumMasterTemplateFileName);
             if(System.IO.File.Exists(sAddendum)) {
                 m_AddendumMasterTemplateData = RawData.Load(sAddendum, MasterTemplateFileType, false/*compressed*/);

@@ -17,12 +17,12 @@ namespace REPEDIT
         {
         }
 
-        public DocumentSpeechCorrection(DocumentManager.DocumentManagerParameters parameters)
-            : base(parameters)
+        public DocumentSpeechCorrection(EditorMode initMode, IEditor editor, REPSTOR.Report report, ReportingForm form, IAutoTextTemplateContainer autoTextContainer, string LoadLocalPath, RecoveryHelper recoveryHelper, MultipleAccessionsManager multipleAccessionsManager, IMasterTemplate masterTemplate, IAddendumMasterTemplate addendumMasterTemplate, IPreliminaryMasterTemplate preliminaryMasterTemplate, IMasterTemplateContainer MasterTemplateContainer, enReportingApplicationType applicationType)
+            : base(initMode, editor, report, form, autoTextContainer, LoadLocalPath, recoveryHelper, multipleAccessionsManager, masterTemplate, addendumMasterTemplate, preliminaryMasterTemplate, MasterTemplateContainer, applicationType)
         {
         }
 
-        protected override void initialized_handler(DocumentManager.InitAudioDocumentHandler initAudioDocumentHandler)
+        protected override void initialized_handler(InitAudioDocumentHandler initAudioDocumentHandler)
         {
             // since this implementation takes place when voice recognition is on
             // the base is in charge of reporting correctly to vr.
@@ -46,7 +46,7 @@ namespace REPEDIT
         {
             // Only the first Paused state is handled. The handler unsubscribes itself, so the
             // buffer reset happens once per rewind.
-            if (args.NewState == DictationState.Paused)
+            if (args.NewState == DictationState.Idle)
             {
                 Log.Debug(PackageID.REPEDIT, "initialized_handler dummy FastRewind completed, setting BufferPosition to 0.");
 

@@ -674,8 +674,7 @@ namespace REPEDIT
                 StreamWriter streamWriter = new StreamWriter(outputStream, System.Text.Encoding.UTF8);
 
                 xcTransform.Transform(wordMlDocument, null, streamWriter);
-                // The writer is not flushed before the stream is rewound and read, so the result
-                // depends on what StreamWriter has already written to the stream.
+                streamWriter.Flush();
                 StreamReader strReader = new StreamReader(outputStream);
                 strReader.BaseStream.Position = 0;
                 string strResult = strReader.ReadToEnd();

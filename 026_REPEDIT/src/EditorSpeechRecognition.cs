@@ -2484,7 +2484,7 @@ namespace REPEDIT
             // new report from a template.
             using (RawData textData = m_editedReport.TextData)
             {
-                if (RawData.Empty == textData || textData.length == 0)
+                if (textData == null || RawData.Empty == textData || textData.length == 0)
                 {
                     m_initMode = EditorMode.CreateNewReport;
                     choose_template();

@@ -154,11 +154,6 @@ namespace REPEDIT
 
         public void StateChanged(WLLib.WL_ApplicationState state)
         {
-            // As in InitializationFinished: before SetBarModels there are no buttons to set.
-            if (BarModel == null)
-            {
-                return;
-            }
             // The two flags are exclusive, and most buttons need one of them. Remove buttons also
             // need the matching copied flag, so they stay disabled until content was actually
             // copied in.

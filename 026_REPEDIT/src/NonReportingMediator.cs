@@ -46,13 +46,13 @@ namespace REPEDIT
             m_up_manager = new UPLib.UP_ManagerClass();
 
             EditorConfigurationBuilder editorConfigurationBuilder = new EditorConfigurationBuilder();
-            ApplicationConfigurationBuilder applicationConfigurationBuilder = new ApplicationConfigurationBuilder((CFG_ITree)m_up_manager);
+            ApplicationConfigurationBuilder applicationConfigurationBuilder = new ApplicationConfigurationBuilder();
 
             // Component infrastructure must be initialized before anything reads
             // ComponentInfra.Instance.IEditorConfiguration, which EnableEditorPrinting and the
             // speech correction code do. No user interface is passed, so nothing here may rely on
             // one.
-            ComponentInfra.Instance.Initialize(editorConfigurationBuilder.BuildEditorConfiguration(ConfigurationLevel.Public, sLoginName, sGroupName),
+            ComponentInfra.Instance.Initialize(editorConfigurationBuilder.BuildEditorConfiguration(ConfigurationUserRole.USER, sLoginName, sGroupName),
                                                 new EditorLanguage(),
                                                 null, // No UserInterface required.
                                                 applicationConfigurationBuilder.BuildApplicationConfiguration());
@@ -63,14 +63,12 @@ namespace REPEDIT
             m_oBouncerHandle = m_ParentForm.Handle;
 
             //Init multi access manager
-            m_MultipleAccessionsManager = new MultipleAccessionsManager();
+            m_MultipleAccessionsManager = new MultipleAccessionsManagerBase();
             // The accessions manager gets this placeholder form. EnableReportRegeneration later
             // swaps in the real reporting form.
-            m_MultipleAccessionsManager.Init(m_ParentForm,
-                                                m_CFGManager,
+            m_MultipleAccessionsManager.Init(m_CFGManager,
                                                 sLoginName,
-                                                sGroupName,
-                                                m_SECMBManager.ActiveSECMB.UserDetails.FullQualifiedLoginName);
+                                                sGroupName);
 
             Log.Info(PackageID.REPEDIT, "Left NonReportingMediator constructor");
 
@@ -121,7 +119,7 @@ namespace REPEDIT
                                                        false /*sendConcatenate*/,
                                                        true/* forceExternalStudies*/,
                                                        false /*isOffLine*/,
-                                                       EditorMode.Online,
+                                                       EditorMode.NoReport,
                                                        null/*externalContext*/,
                                                        false/*updateSessionContextForExternalStudies*/);
 
@@ -171,9 +169,7 @@ namespace REPEDIT
             // If the factory cannot be created, CreateUPObject returns null. The browser then
             // receives null instead of an exception being thrown here.
             m_Browser.InitBrowserFromEditor(initData,
-                                            DocumentManagerBase.InternalEditorFormat,
-                                            CreateUPObject(cfgProcessingDocumentFactoryPath) as IProcessingDocumentFactory,
-                                            ComponentInfra.Instance.IEditorConfiguration);
+                                            DocumentManagerBase.InternalEditorFormat);
             // Each call adds another handler. Calling this twice would open the preview twice per
             // click, because Close removes only one subscription.
             m_Browser.EditorPrintingPressed += new Browser.EditorPrintingPressedHandler(m_Browser_EditorPrintingPressed);
@@ -255,16 +251,9 @@ namespace REPEDIT
 
             m_Editor.Init(sField,
                           parentReportingForm,
-                          bEnableCommandToolStrip,
-                          bEnableHighlightingToolStrip,
-                          false/*BouncerMode*/,
-                          null/*sErrorEbbedded*/,
-                          m_TemplateManager.TemplateContainer,
-                          m_TemplateManager.AutoTextContainer,
-                          sApplication,
-                          loginName,
-                          groupName,
-                          false/*disable checks*/);
+                          false/*background task*/,
+                          false/*handle application setting changes*/,
+                          DocumentManagerBase.LateReplaceDictionary);
 
             WL_IContextManager contextManager = new WL_ContextManagerClass();
             UI_IUI ui = new UI_UIClass();
@@ -272,14 +261,13 @@ namespace REPEDIT
                                                   contextManager.SessionContext as WL_ISessionContext,
                                                   ui,
                                                   loginName,
-                                                  m_TemplateManager,
+                                                  null/*the older TemplateManager: this session has REPCORE's*/,
                                                   false/*editor close mode*/,
                                                   parentReportingForm);
 
 
-            // The accessions manager is re-parented so that its dialogs are owned by the reporting
-            // form and not the hidden placeholder.
-            m_MultipleAccessionsManager.ParentForm = parentReportingForm;
+            // The accessions manager (REPCORE's) shows no dialogs of its own: it raises them as
+            // events, so it takes no parent form.
 
             m_DigitalSignatureManager = new DigitalSignatureManager(m_SECMBManager, parentReportingForm);
 
@@ -335,7 +323,7 @@ namespace REPEDIT
 
             Log.Debug(PackageID.REPEDIT, String.Format("m_MultipleAccessionsManager is NULL"));
 
-            sResultText = LanguageSupport.Instance.GetMsgString(Messages.IDS_REP_LINK_STUDIES_FAILURE);
+            sResultText = LanguageSupport.Instance.GetMsgString(GuiMessages.IDS_REP_LINK_STUDIES_FAILURE);
             return false;
         }
 
@@ -357,7 +345,7 @@ namespace REPEDIT
                 {
                     Log.Debug(PackageID.REPEDIT, "Failed to extract the accession of the primary study.");
 
-                    sResultText = LanguageSupport.Instance.GetMsgString(Messages.IDS_REP_UNLINK_STUDIES_FAILURE);
+                    sResultText = LanguageSupport.Instance.GetMsgString(GuiMessages.IDS_REP_UNLINK_STUDIES_FAILURE);
                     return false;
 
                 }
@@ -372,13 +360,13 @@ namespace REPEDIT
 
                 Log.Debug(PackageID.REPEDIT, string.Format("Try to unlink the primary study [acc: {0}] - Ignoring the unlink", sPrimaryStudyAccession));
 
-                sResultText = LanguageSupport.Instance.GetMsgString(Messages.IDS_REP_UNLINK_PRIMARY_STUDY);
+                sResultText = LanguageSupport.Instance.GetMsgString("IDS_REP_UNLINK_PRIMARY_STUDY");
                 return false;
             }
 
             Log.Debug(PackageID.REPEDIT, String.Format("m_MultipleAccessionsManager is NULL"));
 
-            sResultText = LanguageSupport.Instance.GetMsgString(Messages.IDS_REP_UNLINK_STUDIES_FAILURE);
+            sResultText = LanguageSupport.Instance.GetMsgString(GuiMessages.IDS_REP_UNLINK_STUDIES_FAILURE);
             return false;
         }
         #endregion
@@ -463,7 +451,7 @@ namespace REPEDIT
 
         RecoveryHelper m_RecoveryHelper;
 
-        MultipleAccessionsManager m_MultipleAccessionsManager;
+        MultipleAccessionsManagerBase m_MultipleAccessionsManager;
 
         DigitalSignatureManager m_DigitalSignatureManager;
 

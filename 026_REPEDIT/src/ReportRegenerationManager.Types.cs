@@ -54,7 +54,7 @@ namespace REPEDIT
             {
                 Log.Debug((PackageID)4810000, "PerformSign pre_sign.");
 
-                if (m_ReportProcessingData.DocumentManager.VerifyLinkedStudiesStatus(m_ReportProcessingData.SessionContext.SessionContext, m_ReportProcessingData.WorkflowEngine) == false)
+                if (m_ReportProcessingData.DocumentManager.VerifyLinkedStudiesStatus((WLLib.WL_ISessionContext)m_ReportProcessingData.SessionContext.SessionContext, m_ReportProcessingData.WorkflowEngine) == false)
                 {
                     Log.Error((PackageID)4810000, string.Format("PerformSign pre_sign - VerifyLinkedStudiesStatus failure"));
                     throw new System.Exception("pre_sign - VerifyLinkedStudiesStatus failure");
@@ -96,21 +96,21 @@ namespace REPEDIT
                 // it with the executer id. This is set even when SignReportAsync fails to start,
                 // so in that case nothing would resume the transition.
                 bPending = true;
-                bool bSuccess = m_ReportRegenerationManager.SignReportAsync(m_ReportProcessingData, INFRA.TransitionID.STAND_BY);
+                bool bSuccess = m_ReportRegenerationManager.SignReportAsync(m_ReportProcessingData, INFRA.TransitionID.SIGN_TRNS);
                 Log.Debug((PackageID)4810000, string.Format("PerformSign ended {0}.", bSuccess ? "successfully" : "with failure"));
             }
             public override void PerformPreliminarySign(bool state_type_final, ref bool bPending)
             {
                 Log.Debug((PackageID)4810000, "PerformPreliminarySign started.");
                 bPending = true;
-                bool bSuccess = m_ReportRegenerationManager.SignReportAsync(m_ReportProcessingData, INFRA.TransitionID.STAND_BY_APPROVED_TO_APPROVED);
+                bool bSuccess = m_ReportRegenerationManager.SignReportAsync(m_ReportProcessingData, INFRA.TransitionID.PRELIMINARY_SIGN_TRNS);
                 Log.Debug((PackageID)4810000, string.Format("PerformPreliminarySign ended {0}.", bSuccess ? "successfully" : "with failure"));
             }
             public override void PerformApprovedSign(bool state_type_final, ref bool bPending)
             {
                 Log.Debug((PackageID)4810000, "PerformApprovedSign started.");
                 bPending = true;
-                bool bSuccess = m_ReportRegenerationManager.SignReportAsync(m_ReportProcessingData, INFRA.TransitionID.APPROVE_TO_APPROVED_REGENERATION);
+                bool bSuccess = m_ReportRegenerationManager.SignReportAsync(m_ReportProcessingData, INFRA.TransitionID.ApprovedSign);
                 Log.Debug((PackageID)4810000, string.Format("PerformApprovedSign ended {0}.", bSuccess ? "successfully" : "with failure"));
             }
             public override void PerformConfirm(ref bool bPending) { }

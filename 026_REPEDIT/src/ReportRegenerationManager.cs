@@ -38,7 +38,7 @@ namespace REPEDIT
         private REPINFRA.IEditor m_IEditor;
         private REPCORE.TemplateManagerBase m_TemplateManager;
         private RecoveryHelper m_RecoveryHelper;
-        private MultipleAccessionsManager m_MultipleAccessionsManager;
+        private MultipleAccessionsManagerBase m_MultipleAccessionsManager;
         private DigitalSignatureManager m_DigitalSignatureManager;
         private string m_ReportRegenerationCustomTagName;
         private string m_ReportRegenerationCustomTagValue;
@@ -91,7 +91,7 @@ namespace REPEDIT
             REPINFRA.IEditor editor,
             REPCORE.TemplateManagerBase templateManager,
             RecoveryHelper recoveryHelper,
-            MultipleAccessionsManager multipleAccessionsManager,
+            MultipleAccessionsManagerBase multipleAccessionsManager,
             DigitalSignatureManager digitalSignatureManager)
         {
             Log.Debug((PackageID)4810000, "ReportRegenerationManager constructor started.");
@@ -477,12 +477,12 @@ namespace REPEDIT
             // Workflow executer is added here and not in the preparation phase,
             // so that this executer wont be called twice - once from the dialog OK button
             // and later on from the task_done which is called at the end of the scope.
-            bSuccess = m_ReportProcessingHelper.AddWorkflowExecuter(reportProcessingData, new ReportRegenerationExecuter(this, reportProcessingData), out m_ExecuterId);
+            bSuccess = m_ReportProcessingHelper.AddWorkflowExecuter(reportProcessingData, new ReportRegenerationExecuter(this, reportProcessingData), ref m_ExecuterId);
 
             if (bSuccess)
             {
                 bool bPending = false;
-                bSuccess = m_ReportProcessingHelper.PerformWorkflowTransition(reportProcessingData, INFRA.TransitionID.REPORT_REGENERATION, out bPending);
+                bSuccess = m_ReportProcessingHelper.PerformWorkflowTransition(reportProcessingData, INFRA.TransitionID.REPORT_REGENERATION, ref bPending, null, true);
             }
 
             Log.Debug((PackageID)4810000, string.Format("GenerateReport ended {0}.", bSuccess ? "successfully" : "with failure"));
@@ -579,7 +579,7 @@ namespace REPEDIT
                     {
                         // The procedure loaded into the private storage is copied into the global
                         // storage so that code using the shared storage sees the same procedure.
-                        m_GlobalStorage.CreateCurrentProcedure(m_Storage.currentProcedure, null);
+                        m_GlobalStorage.CreateAndQueryCurrentProcedure(m_Storage.currentProcedure.IODMsg, null);
                     }
                 }
 
@@ -663,7 +663,7 @@ namespace REPEDIT
             REPCORE.ReportProcessingData reportProcessingData = e.Result as REPCORE.ReportProcessingData;
 
             // Check for success
-            bool bSuccess = (reportProcessingData.ErrorReasonCode == REPCORE.ReportProcessingErrorReasonCodeEnum.SUCCESS);
+            bool bSuccess = (reportProcessingData.ErrorReasonCode == REPCORE.ReportProcessingErrorReasonCodeEnum.None);
             string progressMessage = bSuccess ?
                 LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_PREVIEW_PREPARATION_PROGRESS_MESSAGE") :
                 string.Format("{0} {1}",
@@ -787,7 +787,7 @@ namespace REPEDIT
                 try
                 {
                     INFRA.Audit.NotifyAudit(string.Format("{0} Started (In Report Regeneration Mode)", reportProcessingData.WorkflowEngine.GetTransitionName(nTransitionId)),
-                        reportProcessingData.Report, INFRA.AuditStatus.APPLICATION_ATTEMPT, string.Empty, m_SECMBManager.ActiveSECMB.UserDetails.LoginName);
+                        reportProcessingData.Report, INFRA.AuditStatus.Success, string.Empty, m_SECMBManager.ActiveSECMB.UserDetails.LoginName);
                     bAuditNotified = true;
                 }
                 catch (Exception ex)
@@ -821,12 +821,12 @@ namespace REPEDIT
                     if (bSuccess)
                     {
                         INFRA.Audit.NotifyAudit(string.Format("{0} Completed (In Report Regeneration Mode)", reportProcessingData.WorkflowEngine.GetTransitionName(nTransitionId)),
-                            reportProcessingData.Report, INFRA.AuditStatus.SUCCESS, string.Empty, m_SECMBManager.ActiveSECMB.UserDetails.LoginName);
+                            reportProcessingData.Report, INFRA.AuditStatus.Success, string.Empty, m_SECMBManager.ActiveSECMB.UserDetails.LoginName);
                     }
                     else
                     {
                         INFRA.Audit.NotifyAudit(string.Format("{0} Failed (In Report Regeneration Mode)", reportProcessingData.WorkflowEngine.GetTransitionName(nTransitionId)),
-                            reportProcessingData.Report, INFRA.AuditStatus.FAILURE, string.Empty, m_SECMBManager.ActiveSECMB.UserDetails.LoginName);
+                            reportProcessingData.Report, INFRA.AuditStatus.Failure, string.Empty, m_SECMBManager.ActiveSECMB.UserDetails.LoginName);
                     }
                 }
                 catch (Exception ex)
@@ -855,7 +855,7 @@ namespace REPEDIT
             REPCORE.ReportProcessingData reportProcessingData = e.Result as REPCORE.ReportProcessingData;
 
             // Check for success
-            bool bSuccess = (reportProcessingData.ErrorReasonCode == REPCORE.ReportProcessingErrorReasonCodeEnum.SUCCESS);
+            bool bSuccess = (reportProcessingData.ErrorReasonCode == REPCORE.ReportProcessingErrorReasonCodeEnum.None);
             string progressMessage = bSuccess ?
                 LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_REPORT_REGENERATION_SUCCESS_MESSAGE") :
                 string.Format("{0} {1}",

@@ -55,10 +55,10 @@ namespace REPEDIT
             // All four areas sit under one report_spooler folder in the temp directory. Path
             // checks elsewhere, such as IsToSendPath and IsTransactionInError, test for these
             // prefixes with Contains.
-            m_spooler_path = string.Concat(AppEnv.DXTempDirectory, "\\report_spooler\\to_send");
-            m_in_error_path = string.Concat(AppEnv.DXTempDirectory, "\\report_spooler\\in_error");
-            m_recovery_path = string.Concat(AppEnv.DXTempDirectory, "\\report_spooler\\recovery");
-            m_signed_path = string.Concat(AppEnv.DXTempDirectory, "\\report_spooler\\signed");
+            m_spooler_path = Path.Combine(AppEnv.DXTempDirectory, "report_spooler", "to_send");
+            m_in_error_path = Path.Combine(AppEnv.DXTempDirectory, "report_spooler", "in_error");
+            m_recovery_path = Path.Combine(AppEnv.DXTempDirectory, "report_spooler", "recovery");
+            m_signed_path = Path.Combine(AppEnv.DXTempDirectory, "report_spooler", "signed");
             UP_ManagerClass UPManager = new UP_ManagerClass();
             // The "1" is the fallback used when the setting is absent.
             m_retryBaseWaitTime = UPManager.get_DefaultIntValue("reports\\spooler\\base_wait_time", 1);

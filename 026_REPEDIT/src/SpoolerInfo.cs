@@ -257,13 +257,15 @@ namespace REPEDIT
             info.AddValue("SpoolTransactionMetaData.m_group", m_group);
             info.AddValue("SpoolTransactionMetaData.m_nRetries", m_nRetries);
             info.AddValue("SpoolTransactionMetaData.m_accessionNumber", m_accessionNumber);
-            info.AddValue("SpoolTransactionMetaData.m_lastRetry", m_lastRetry);
+            // Dates are written as round-trip text, which GetDateTime reads back: Mono's SOAP formatter
+            // cannot read an xsd:dateTime member back.
+            info.AddValue("SpoolTransactionMetaData.m_lastRetry", m_lastRetry.ToString("o"));
             info.AddValue("SpoolTransactionMetaData.m_bNotificationShown", m_bNotificationShown);
             info.AddValue("SpoolTransactionMetaData.m_bAlertShown", m_bAlertShown);
             info.AddValue("SpoolTransactionMetaData.m_cfgPathExtension", m_cfgPathExtension);
             info.AddValue("SpoolTransactionMetaData.m_bTransactionEncrypted", m_bTransactionEncrypted);
             info.AddValue("SpoolTransactionMetaData.m_iGracePeriod", m_iGracePeriod);
-            info.AddValue("SpoolTransactionMetaData.m_CreationTime", m_CreationTime);
+            info.AddValue("SpoolTransactionMetaData.m_CreationTime", m_CreationTime.ToString("o"));
             info.AddValue("SpoolTransactionMetaData.m_bApplyColorCoding", m_bApplyColorCoding);
 
             info.AddValue("SpoolTransactionMetaData.m_linkedStudyInfo.WorkItemID", m_linkedStudyInfo.WorkItemID);

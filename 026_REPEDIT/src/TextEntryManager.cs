@@ -105,13 +105,13 @@ namespace REPEDIT
       if (m_document != null)
       {
         m_document.Close();
-        m_document = null;
       }
       if (m_editor != null)
 			{
         m_editor.Remove(m_document);
         m_editor = null;
 			}
+      m_document = null;
 
 			if (m_speechDocument != null)
 			{
@@ -273,7 +273,7 @@ namespace REPEDIT
         return false;
       }
 
-
+      m_bInitialized = true;
       return true;
     }
     /// <summary>

@@ -339,10 +339,26 @@ namespace REPMAIN
             }
         }
 
+        /// <summary>
+        /// The editor's mode as the host names it (the proxy passes it on by number): a new or
+        /// edited report is reporting, an addendum is addendum, viewing is view.
+        /// </summary>
+        private static REPMAIN_Proxy.enEditorMode HostMode(EditorMode mode)
+        {
+            switch (mode)
+            {
+                case EditorMode.NoReport: return REPMAIN_Proxy.enEditorMode.EM_NONE;
+                case EditorMode.AppendReport: return REPMAIN_Proxy.enEditorMode.EM_ADDENDUM;
+                case EditorMode.View:
+                case EditorMode.Preview: return REPMAIN_Proxy.enEditorMode.EM_VIEW;
+                default: return REPMAIN_Proxy.enEditorMode.EM_REPORTING;
+            }
+        }
+
         /// <summary>Without an editor application no report can be edited (NoReport).</summary>
         public Enum GetAllowedEditorOperation(int context_id)
         {
-            return m_editorApp == null ? EditorMode.NoReport : m_editorApp.GetAllowedEditorOperation(context_id);
+            return HostMode(m_editorApp == null ? EditorMode.NoReport : m_editorApp.GetAllowedEditorOperation(context_id));
         }
 
         public Enum GetAllowedEditorOperation(int context_id, ref EditorErrorCode error_code)
@@ -350,9 +366,9 @@ namespace REPMAIN
             if (m_editorApp == null)
             {
                 error_code = EditorErrorCode.Uninitialized;
-                return EditorMode.NoReport;
+                return HostMode(EditorMode.NoReport);
             }
-            return m_editorApp.GetAllowedEditorOperation(context_id, out error_code);
+            return HostMode(m_editorApp.GetAllowedEditorOperation(context_id, out error_code));
         }
 
         public Enum GetAllowedWorkflowOperation(int context_id)
@@ -381,9 +397,9 @@ namespace REPMAIN
             }
         }
 
-        public EditorMode editorMode
+        public REPMAIN_Proxy.enEditorMode editorMode
         {
-            get { return m_editorApp == null ? EditorMode.NoReport : m_editorApp.editorMode; }
+            get { return HostMode(m_editorApp == null ? EditorMode.NoReport : m_editorApp.editorMode); }
         }
 
         public bool IsAllowedLoadingImages()

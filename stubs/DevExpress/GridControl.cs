@@ -151,6 +151,7 @@ namespace DevExpress.XtraGrid
 		internal void RaiseMouseWheel(MouseEventArgs e) { OnMouseWheel(e); }
 		internal void RaiseClick(EventArgs e) { OnClick(e); }
 		internal void RaiseDoubleClick(EventArgs e) { OnDoubleClick(e); }
+		internal void RaiseMouseDoubleClick(MouseEventArgs e) { OnMouseDoubleClick(e); }
 		internal void RaiseKeyDown(KeyEventArgs e) { OnKeyDown(e); }
 
 		protected override void Dispose(bool disposing)

@@ -319,6 +319,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			bound.MouseLeave += Grid_MouseLeave;
 			bound.Click += Grid_Click;
 			bound.DoubleClick += Grid_DoubleClick;
+			bound.MouseDoubleClick += Grid_MouseDoubleClick;
 			bound.KeyDown += Grid_KeyDown;
 			bound.KeyUp += Grid_KeyUp;
 			bound.GotFocus += Grid_GotFocus;
@@ -347,6 +348,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			bound.MouseLeave -= Grid_MouseLeave;
 			bound.Click -= Grid_Click;
 			bound.DoubleClick -= Grid_DoubleClick;
+			bound.MouseDoubleClick -= Grid_MouseDoubleClick;
 			bound.KeyDown -= Grid_KeyDown;
 			bound.KeyUp -= Grid_KeyUp;
 			bound.GotFocus -= Grid_GotFocus;
@@ -438,6 +440,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 							rowsArr[h] = r;
 						}
 						bound.Rows.AddRange(rowsArr);
+						try { bound.FirstDisplayedScrollingRowIndex = 0; } catch (InvalidOperationException) { } // Mono keeps the old scroll position past the new rows
 					}
 				}
 			}
@@ -625,6 +628,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 		void Grid_MouseLeave(object sender, EventArgs e) { RaiseMouseLeave(e); }
 		void Grid_Click(object sender, EventArgs e) { RaiseClick(e); GridControl?.RaiseClick(e); }
 		void Grid_DoubleClick(object sender, EventArgs e) { RaiseDoubleClick(e); GridControl?.RaiseDoubleClick(e); }
+		void Grid_MouseDoubleClick(object sender, MouseEventArgs e) { GridControl?.RaiseMouseDoubleClick(e); }
 		void Grid_KeyDown(object sender, KeyEventArgs e) { RaiseKeyDown(e); GridControl?.RaiseKeyDown(e); }
 		void Grid_KeyUp(object sender, KeyEventArgs e) { RaiseKeyUp(e); }
 		void Grid_GotFocus(object sender, EventArgs e) { RaiseGotFocus(e); }

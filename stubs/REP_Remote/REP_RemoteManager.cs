@@ -3,11 +3,18 @@
 //   <archive>/<study instance uid>/procedure          the procedure's message
 //   <archive>/<study instance uid>/reports/<report>   one file per report (version)
 // The archive folder is settings/archive (the settings folder of stubs/CFGLib) unless given.
-// The files' content is written and read by the caller.
+// The files' content is written and read by the caller. That default archive is seeded from the sample
+// archive (sample/archive.xml, beside the sample patient data file, found walking up from this assembly,
+// the settings folder and the current folder): each sample study that the folder lacks is written to it,
+// its procedure and reports as messages (Infra's IOD_MsgWrapper), a <data> element's text as its data tag.
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Xml.Linq;
 using CFGLib;
+using Infra;
 
 namespace REP_Remote
 {
@@ -18,6 +25,7 @@ namespace REP_Remote
         public REP_RemoteManager()
             : this(Path.Combine(CFG_Store.SettingsFolder, "archive"))
         {
+            seed(sample_archive());
         }
 
         public REP_RemoteManager(string folder)
@@ -28,6 +36,56 @@ namespace REP_Remote
         public string Folder
         {
             get { return m_folder; }
+        }
+
+        /// <summary>sample/archive.xml found walking up from this assembly, the settings folder and the current folder; null when there is none.</summary>
+        private static string sample_archive()
+        {
+            foreach (string start in new[] { Path.GetDirectoryName(typeof(REP_RemoteManager).Assembly.Location), CFG_Store.SettingsFolder, Directory.GetCurrentDirectory() })
+            {
+                for (DirectoryInfo d = string.IsNullOrEmpty(start) ? null : new DirectoryInfo(start); d != null; d = d.Parent)
+                {
+                    string s = Path.Combine(d.FullName, "sample", "archive.xml");
+                    if (File.Exists(s))
+                        return s;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>Writes each study of the sample archive that this archive lacks: its reports, then its procedure.</summary>
+        private void seed(string sampleFile)
+        {
+            if (sampleFile == null)
+                return;
+            foreach (XElement study in XDocument.Load(sampleFile).Root.Elements("study"))
+            {
+                string uid = (string)study.Attribute("STUDY_INSTANCE_UID");
+                if (HasProcedure(uid))
+                    continue;
+                foreach (XElement report in study.Elements("report"))
+                    write(ReportFile(uid, (string)report.Attribute("TAMAR_REPORT_UID")), study, report);
+                write(ProcedureFile(uid), study);
+            }
+        }
+
+        /// <summary>Writes the message of the elements' attributes (later ones win) and data tags (base64, type in "&lt;tag&gt;_TYPE").</summary>
+        private static void write(string path, params XElement[] elements)
+        {
+            using (IOD_MsgWrapper msg = new IOD_MsgWrapper())
+            {
+                foreach (XElement element in elements)
+                {
+                    foreach (XAttribute a in element.Attributes())
+                        msg.SetTag(a.Name.LocalName, a.Value);
+                    foreach (XElement data in element.Elements("data"))
+                    {
+                        msg.SetTag((string)data.Attribute("tag"), Convert.ToBase64String(Encoding.UTF8.GetBytes(data.Value)));
+                        msg.SetTag((string)data.Attribute("tag") + "_TYPE", (string)data.Attribute("type"));
+                    }
+                }
+                IOD_MsgWrapper.Serialize(msg, path, false);
+            }
         }
 
         private static string safe(string name)

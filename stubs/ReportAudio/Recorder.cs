@@ -24,7 +24,7 @@ namespace ReportAudio
         public int VolumeInterval { get; set; }
         public int Volume { get; set; }
         public RecordingMode RecordingMode { get; set; }
-        public IAudioWizard AudioWizard { get { return null; } }
+        public IAudioWizard AudioWizard { get; } = new AudioWizard();
         public bool HasUnsavedData { get; set; }
 
         public event BufferEventHandler BufferEvent;

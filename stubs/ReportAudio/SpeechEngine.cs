@@ -1,6 +1,7 @@
 // Stand-in for the speech recognition engine (REPINFRA.ISpeech) found through REPINFRA.AudioFactory:
-// no engine is installed, so it recognises nothing. Sessions open and close at once (their completion
-// events follow immediately), documents get an empty speech document, and training is not possible.
+// no engine is installed, so it recognises nothing. Sessions open and close at once (a session's opening
+// and a document's creation are reported once the call has returned), documents get an empty speech
+// document, training is not possible and there is no voice profile to synchronise.
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Infra;
@@ -21,8 +22,9 @@ namespace ReportAudio
         public string AccuracyTrainerWindowTitle { get { return string.Empty; } }
         public bool IsAccuracyTrainingEnabled { get { return false; } }
         public IUnprocessedAudio UnprocessedAudio { get { return null; } }
-        public INetworkSynchronizationManager SynchronizationManager { get { return null; } }
-        public IOfflineSynchronizationManager OfflineSynchronizationManager { get { return null; } }
+        private readonly SynchronizationManager m_synchronizationManager = new SynchronizationManager();
+        public INetworkSynchronizationManager SynchronizationManager { get { return m_synchronizationManager; } }
+        public IOfflineSynchronizationManager OfflineSynchronizationManager { get { return m_synchronizationManager; } }
         public string User { get; private set; }
         public bool ProtectWindowDuringDictation { get { return false; } }
         public int PreferredProcesser { get; set; }
@@ -66,11 +68,14 @@ namespace ReportAudio
         public void OpenSession(ITemplateContainer templates, ITemplateContainer autoTexts)
         {
             IsSessionOpen = true;
-            OpenSessionEventHandler handler = OpenSessionCompleteEvent;
-            if (handler != null)
+            Completion.Post(delegate
             {
-                handler(this, new OpenSessionEventArgs(SpeechAsyncEventArgs.enOperationResult.SUCCESS, string.Empty));
-            }
+                OpenSessionEventHandler handler = OpenSessionCompleteEvent;
+                if (handler != null)
+                {
+                    handler(this, new OpenSessionEventArgs(SpeechAsyncEventArgs.enOperationResult.SUCCESS, string.Empty));
+                }
+            });
         }
 
         public void CloseSession()
@@ -96,11 +101,14 @@ namespace ReportAudio
         public ISpeechDocument CreateDocument(IDocument text_document)
         {
             ActiveDocument = new SilentSpeechDocument();
-            SpeechAsyncEventHandler handler = CreateDocumentCompleteEvent;
-            if (handler != null)
+            Completion.Post(delegate
             {
-                handler(this, new SpeechAsyncEventArgs(SpeechAsyncEventArgs.enOperationResult.SUCCESS, string.Empty));
-            }
+                SpeechAsyncEventHandler handler = CreateDocumentCompleteEvent;
+                if (handler != null)
+                {
+                    handler(this, new SpeechAsyncEventArgs(SpeechAsyncEventArgs.enOperationResult.SUCCESS, string.Empty));
+                }
+            });
             return ActiveDocument;
         }
 

@@ -227,7 +227,7 @@ namespace ReportTextEditor
                 bool replaced = false;
                 foreach (ITagReplacer replacer in m_tagReplacers.Values)
                 {
-                    if (replacer != null && replacer.Replace(tag, string.Empty, inserter))
+                    if (replacer != null && replacer.Replace(tag, tag, inserter))
                     {
                         replaced = true;
                         break;

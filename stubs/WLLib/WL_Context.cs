@@ -131,6 +131,14 @@ namespace WLLib
             }
         }
 
+        /// <summary>Opens the session on a primary study in its workflow status, which is also the status a revert goes back to.</summary>
+        public void SetPrimaryStudy(string sStudyInstanceUID, IntPtr pStudy, string sStatus)
+        {
+            SetPrimaryStudy(sStudyInstanceUID, pStudy);
+            lock (m_lock)
+                m_sStatus = m_sOriginalStatus = sStatus ?? "";
+        }
+
         public string PrimaryStudyUID { get { lock (m_lock) return m_sPrimaryUID; } }
 
         public IList<string> LinkedStudyUIDs { get { lock (m_lock) return m_linked.ToList(); } }
@@ -309,9 +317,13 @@ namespace WLLib
             return c;
         }
 
+        /// <summary>A session on the study; a study of this context's selection keeps its message and status, as the viewer's session on it.</summary>
         public WL_ISessionContext CreateContextFromStudyInstanceUID(string sStudyInstanceUID)
         {
-            return CreateContextFromLinkedStudy(sStudyInstanceUID);
+            WL_SessionContext c = new WL_SessionContext();
+            lock (m_lock)
+                c.SetPrimaryStudy(sStudyInstanceUID, sStudyInstanceUID == m_sPrimaryUID ? m_pPrimary : IntPtr.Zero, m_sStatus);
+            return c;
         }
 
         public void GetStudyContext(IntPtr pIODMsg, ref IntPtr pUpdateTagsMsg, ref IntPtr pUpdateTagsCondition)
@@ -390,17 +402,24 @@ namespace WLLib
             lock (m_lock)
                 new XElement("session",
                     new XAttribute("id", ID ?? ""), new XAttribute("status", m_sStatus), new XAttribute("primary", m_sPrimaryUID),
-                    m_linked.Select(u => new XElement("linked", u))).Save(sPath);
+                    m_linked.Select(u => new XElement("linked", u))).Save(ContextFile(sPath));
+        }
+
+        /// <summary>The viewer writes the context into the given (spool) folder, as context_properties.txt.</summary>
+        private static string ContextFile(string sPath)
+        {
+            return Directory.Exists(sPath) ? Path.Combine(sPath, "context_properties.txt") : sPath;
         }
 
         public void SerializeLinkedStudy(string sStudyInstanceUID, string sPath, int bEncrypt)
         {
             new XElement("session", new XAttribute("id", ID ?? ""), new XAttribute("status", CurrentStatus),
-                new XAttribute("primary", sStudyInstanceUID ?? "")).Save(sPath);
+                new XAttribute("primary", sStudyInstanceUID ?? "")).Save(ContextFile(sPath));
         }
 
         public void Deserialize(string sPath, int bEncrypt)
         {
+            sPath = ContextFile(sPath);
             if (!File.Exists(sPath))
                 return;
             XElement e = XElement.Load(sPath);

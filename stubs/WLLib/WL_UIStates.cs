@@ -1,6 +1,7 @@
 // Stand-in for the viewer's WLLib type library: the application's UI states. The host (the viewer)
 // moves the state and reports operations; the listeners are called on each change.
 using System.Collections.Generic;
+using System.Threading;
 
 namespace WLLib
 {
@@ -35,12 +36,19 @@ namespace WLLib
                 return s_listeners.ToArray();
         }
 
-        /// <summary>Initialisation is over: the state becomes idle and the listeners are told.</summary>
+        /// <summary>
+        /// Initialisation is over: the listeners are told, and the state becomes idle after this call
+        /// returns, as the host posts it to its UI thread (at once when the caller has no UI thread).
+        /// </summary>
         public void InitializationFinished()
         {
             foreach (WL_IUIStatesListener l in Listeners())
                 l.InitializationFinished();
-            SetState(WL_ApplicationState.WL_APP_IDLE);
+            SynchronizationContext ui = SynchronizationContext.Current;
+            if (ui != null)
+                ui.Post(delegate { SetState(WL_ApplicationState.WL_APP_IDLE); }, null);
+            else
+                SetState(WL_ApplicationState.WL_APP_IDLE);
         }
 
         /// <summary>Moves to a state (the host's call) and tells the listeners.</summary>

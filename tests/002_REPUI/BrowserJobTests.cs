@@ -136,6 +136,50 @@ namespace Tests.REPUI_
             });
         }
 
+        // Mono's WebBrowser has no document to open the menu from: a right click on the report
+        // (the control's context-menu message) opens the browser's own menu.
+        [Fact]
+        public void RightClickOnTheReportOpensTheMenu()
+        {
+            Run((browser, control) =>
+            {
+                WebBrowser web = Member<WebBrowser>(control, "priorsWebBrowser");
+                ContextMenuStrip menu = Member<ContextMenuStrip>(control, "contextMenuStrip1");
+                const int WM_CONTEXTMENU = 0x7B;
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(web, new object[] { Message.Create(web.Handle, WM_CONTEXTMENU, web.Handle, IntPtr.Zero) });
+                try
+                {
+                    Assert.True(menu.Visible);
+                    Assert.NotNull(menu.Items["Google"]);
+                }
+                finally { menu.Close(); }
+            });
+        }
+
+        // The program's archive is seeded from the sample archive: browsing the sample patient's
+        // study as REPMAIN's ShowReports does lists its prior, whose signed report shows as a tab.
+        [Fact]
+        public void ShowsTheSamplePatientsPriorReport()
+        {
+            Browser browser = BrowserTests.Init();
+            global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
+            study.SetTag("STUDY_INSTANCE_UID", "1.2.826.0.1.3680043.8.498.1001");
+            study.SetTag("PATIENT_ID", "P0001");
+            browser.Browse(study, false);
+            try
+            {
+                BrowserControl control = ((global::REPUI.BrowserForm)browser.Form).browserControl;
+                global::REPSTOR.Procedure prior = null;
+                int index = ((ProcedureList)control.priorsGridView.DataSource).Find(null, "1.2.826.0.1.3680043.8.498.1002", ref prior);
+                control.priorsGridView.FocusedRowHandle = control.priorsGridView.GetRowHandle(index);
+                DevComponents.DotNetBar.TabItem tab = Member<DevComponents.DotNetBar.TabControl>(control, "priorsTabControl").SelectedTab;
+                Assert.StartsWith("Final,", tab.Text);
+                Assert.Contains("The lungs are clear.", System.IO.File.ReadAllText((string)tab.Tag));
+            }
+            finally { browser.HideBrowser(); }
+        }
+
         // When the viewer reports a study loaded and autodisplay is set, the browser shows the
         // session study's priors by itself.
         [Fact]

@@ -49,7 +49,8 @@ namespace Tests.REPCORE
         }
 
         // In a session on an unread study, another unread study of the patient is linked by its
-        // accession number; the current study's own accession is refused with its reason.
+        // accession number and a linked report is created for it; the current study's own
+        // accession is refused with its reason.
         [Fact]
         public void OtherStudyOfThePatientIsLinkedByAccession()
         {
@@ -71,6 +72,9 @@ namespace Tests.REPCORE
             string text;
             Assert.True(accessions.ExternalLinkStudies("ACC2", "W1", out text), text);
             Assert.Equal("1.2.7.2", Assert.Single(accessions.GetLinkedProcedureList(false)).StudyInstanceUID);
+            Report linked = accessions.CreateLinkedReport("1.2.7.2", "W1", new Procedure(current, storage.Configuration).CreateReport(), current.GetCore(), false);
+            Assert.Equal("1.2.7.2", linked.parentProcedure.StudyInstanceUID);
+            Assert.Equal("Y", linked.GetTag("TAMAR_IS_LINKED_STUDY"));
             Assert.False(accessions.ExternalLinkStudies("ACC1", "W1", out text));
             Assert.Equal("The procedure with accession number ACC1 cannot be linked: It is the current study.", text);
         }

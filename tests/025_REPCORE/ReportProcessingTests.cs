@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Infra;
-using Moq;
 using REPCORE;
 using REPINFRA;
 using REPSTOR;
@@ -22,20 +21,9 @@ namespace Tests.REPCORE
                 Directory.Delete(m_folder, true);
         }
 
-        // The editor's processing document renders whatever it is asked for as one HTML text.
-        static IProcessingDocumentFactory Editor()
-        {
-            var document = new Mock<IProcessingDocument>();
-            document.SetReturnsDefault(new RawData("<p>Normal chest.</p>", "html"));
-            var factory = new Mock<IProcessingDocumentFactory>();
-            factory.Setup(f => f.CreateProcessingDocument(It.IsAny<RawData>(), It.IsAny<Dictionary<TagReplacerType, ITagReplacer>>(),
-                It.IsAny<Dictionary<KeyValuePair<string, string>, KeyValuePair<string, string>>>(), It.IsAny<bool>(), It.IsAny<IEditorConfiguration>()))
-                .Returns(document.Object);
-            return factory.Object;
-        }
-
-        // A new report of the session's study is rendered for signing and saved with the status that
-        // the workflow gives the sign transition, the session ends; the archive then holds it.
+        // A new report of the session's study is rendered for signing by the editor that settings name
+        // and saved with the status that the workflow gives the sign transition, the session ends;
+        // the archive then holds it as HTML and plain text.
         [Fact]
         public void NewReportIsRenderedAndSavedWithTheSignedStatus()
         {
@@ -59,7 +47,8 @@ namespace Tests.REPCORE
             MultipleAccessionsManagerBase accessions = new MultipleAccessionsManagerBase();
             accessions.Init(new CFGManager(), "user1", "group1");
             Assert.True(helper.LoadLinkedStudies(data, accessions, storage, EditorMode.CreateNewReport));
-            Assert.True(helper.InitializeDocumentManager(data, EditorMode.CreateNewReport, Editor(), new TemplateManagerBase(), new SECMBManager(false), storage, new global::UPLib.UP_Manager(), configuration));
+            IProcessingDocumentFactory editor = (IProcessingDocumentFactory)ObjectFactory.CreateUP(@"reports\objects\editor", "mediprime", "user1", "group1");
+            Assert.True(helper.InitializeDocumentManager(data, EditorMode.CreateNewReport, editor, new TemplateManagerBase(), new SECMBManager(false), storage, new global::UPLib.UP_Manager(), configuration));
             string next;
             Assert.True(helper.GetNextStatusForTransition(data, TransitionID.SIGN_TRNS, out next));
             Assert.Equal("FINAL", next);
@@ -78,6 +67,67 @@ namespace Tests.REPCORE
             fetched.FetchedProcedure.reportList.GetLatestReport(ref latest, ref index);
             Assert.Equal("FINAL", latest.GetTag("TAMAR_STUDY_STATUS"));
             Assert.Contains("Normal chest.", latest.ExportedHTMLData.ToString());
+            Assert.Equal("Normal chest.", latest.BodyTextData.ToString());
+        }
+
+        // The batch job (ReportProcessingManagerBase.ProcessReport) creates and signs a report of a CT
+        // study: the template manager builds the master-template containers that settings name, and
+        // the matching engine chooses the CT master template saved for the user over the default one.
+        [Fact]
+        public void BatchJobChoosesMasterTemplateForTheStudy()
+        {
+            string settings = Path.Combine(m_folder, "settings"), source = CFGLib.CFG_Store.ConfigFolder;
+            foreach (string file in Directory.GetFiles(source, "*.xml", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(settings, "cfg", file.Substring(source.Length).TrimStart('/', '\\'));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            File.Copy(Path.Combine(source, "..", "users.xml"), Path.Combine(settings, "users.xml"));
+            CFGLib.CFG_Store.SettingsFolder = settings;
+            try
+            {
+                SECMBManager user = new SECMBManager(false);
+                Assert.True(user.ActiveSECMB.Initialize("127.0.0.1", 0, new global::SECM_Bridge.SECMB_CallBackBridge("mediprime", "127.0.0.1", "radiologist", "rad1", false, ""), false));
+                Assert.True(user.ActiveSECMB.Login("mp"));
+                global::REPTMPL.MasterTemplateContainer saved = new global::REPTMPL.MasterTemplateContainer();
+                saved.Init("mediprime", "radiologist", "radiologists");
+                saved.TemplateConditionSerializer = new TemplateConditionCFGSerializer();
+                ITemplateBase ct = saved.Create(enSerializeFormat.String);
+                ct.name = "CT";
+                ct.Conditions = new TemplateConditionList { new TemplateCondition("equal", new List<string> { "CT" }, "MODALITIES_IN_STUDY", true) };
+                saved.Add(ct, null);
+                ITemplateBase general = saved.Create(enSerializeFormat.String);
+                general.name = "General";
+                general.scope = TemplateScope.Default;
+                saved.Add(general, null);
+
+                IOD_MsgWrapper study = new IOD_MsgWrapper();
+                study.SetTag("STUDY_INSTANCE_UID", "1.2.840.10");
+                study.SetTag("MODALITIES_IN_STUDY", "CT");
+                WL_SessionContext session = new WL_SessionContext();
+                session.SetPrimaryStudy("1.2.840.10", study.GetCore());
+                session.CurrentStatus = "UNREAD";
+                IEditorConfiguration configuration = new EditorConfigurationBuilder().BuildEditorConfiguration(ConfigurationLevel.USER, "radiologist", "radiologists");
+                ComponentInfra.Instance.Initialize(configuration, null, null, null);
+                TemplateManagerBase templates = new TemplateManagerBase();
+                templates.Init("mediprime", "radiologist", "radiologists", true);
+                MultipleAccessionsManagerBase accessions = new MultipleAccessionsManagerBase();
+                accessions.Init(new CFGManager(), "radiologist", "radiologists");
+
+                ReportProcessingManagerBase batch = new ReportProcessingManagerBase(ReportProcessingType.ReportCreation, new SessionContextWrapper(session), null,
+                    user, new ReportStorageConfiguration { ArchiveFolder = m_folder }, configuration, (IProcessingDocumentFactory)ObjectFactory.CreateUP(@"reports\objects\editor", "mediprime", "radiologist", "radiologists"), templates, accessions,
+                    TransitionID.SIGN_TRNS, "Normal chest.", string.Empty, session.WorkFlowPath, false, 5000);
+                Assert.Equal(ReportProcessingErrorReasonCodeEnum.None, batch.ProcessReport());
+                Assert.Equal("CT", templates.CurrentMasterTemplate.name);
+                Assert.Equal("General", templates.MasterTemplateContainer.DefaultMasterTemplate.name);
+            }
+            finally
+            {
+                global::SECMCOMLib.SECM_UserStore.SignOut();
+                ComponentInfra.Instance.Initialize(null, null, null, null);
+                CFGLib.CFG_Store.SettingsFolder = null;
+            }
         }
     }
 }

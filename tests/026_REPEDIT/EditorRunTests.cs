@@ -50,6 +50,7 @@ namespace Tests.REPEDIT_run
             Assert.NotNull(loaded);
             Assert.Equal(global::Infra.Status.SUCCESS, loaded.status);
             Assert.True(RepMain.Instance.EditorApplication.editorForm.Visible);
+            REPMAIN_Proxy.__Close(); // the module's close takes the editor out of the workflow
             RepMain.Instance.EditorApplication.editorForm.Dispose(); // leaves ComponentInfra's events for later tests
             RepMain.Instance.EditorApplication = null;
             CFGLib.CFG_Store.SettingsFolder = null;

@@ -129,6 +129,8 @@ namespace Tests.REPINFRA
         public void AudioFactory_FindsTheConfiguredMicrophone_AndReportsTheMissingInterfaces()
         {
             m_cfg.set_Value(@"imaginet\system\applications\mediprime\reports\audio\mic\class", typeof(FakeMic).FullName);
+            foreach (string field in new[] { "m_Mic", "m_Recorder", "m_Speech", "m_Transcriber" }) // the process's editors found theirs before
+                typeof(AudioFactory).GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(AudioFactory.Instance, null);
 
             AudioFactory.Instance.Init(@"reports\audio", "ann", "radiology", "mediprime");
 

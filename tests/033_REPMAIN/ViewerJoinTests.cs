@@ -27,6 +27,8 @@ namespace Tests.REPMAIN
             Reporting.Start();
             XNODELib.XNODE_INode study = SampleStudy();
             SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
+            SECMCOMLib.SECM_UserStore.SignOut(); // the viewer signs its user in first
+            UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return true; };
             new PMUI_Listener().ProduceCommand(new ReportEventArgs(study));
             try
             {
@@ -37,6 +39,7 @@ namespace Tests.REPMAIN
             }
             finally
             {
+                UILib.UI_Login.LoginHandler = null;
                 global::REPMAIN.REPMAIN_Proxy.__HideBrowser();
             }
         }

@@ -255,9 +255,17 @@ namespace REPSTOR
             return Status.SUCCESS;
         }
 
-        /// <summary>A report stored without an imaging study: its status, its author, and no referenced study.</summary>
+        /// <summary>
+        /// A report stored without an imaging study: its status, its author, no referenced study, and
+        /// a study instance UID of its own (under the UUID root) where it has none, by which it is stored.
+        /// </summary>
         public Status PrepareForStoreReportWithoutStudy(string user, string status, Report report)
         {
+            if (report.GetTag("STUDY_INSTANCE_UID").Length == 0)
+            {
+                byte[] uuid = Guid.NewGuid().ToByteArray();
+                report.SetTag("STUDY_INSTANCE_UID", "2.25." + BitConverter.ToUInt64(uuid, 0) + BitConverter.ToUInt64(uuid, 8));
+            }
             report.SetTag("TAMAR_STUDY_STATUS", status);
             report.SetTag("TAMAR_REPORT_DRAFT_BY", user);
             report.SetTag("TAMAR_REFERENCED_IMAGING_STUDY", "N");
@@ -286,17 +294,22 @@ namespace REPSTOR
         /// The older form: outReport becomes a copy of this report (unless it is this report), in
         /// nextStatus and drafted by user.
         /// </summary>
-        public unsafe Status PrepareForSave(string user, string firstName, string lastName, string nextStatus, Report outReport)
+        public Status PrepareForSave(string user, string firstName, string lastName, string nextStatus, Report outReport)
         {
             if (outReport != this)
             {
-                // the copy is owned by outReport from here on
-                IOD_MsgWrapper copy = new IOD_MsgWrapper(GetMsg(), CopyFlag.COPY, OwnerFlag.NOT_OWNER);
-                outReport.SetMsg(copy.GetMsg());
+                CopyTo(outReport);
             }
             outReport.SetTag("TAMAR_STUDY_STATUS", nextStatus);
             outReport.SetTag("TAMAR_REPORT_DRAFT_BY", user);
             return Status.SUCCESS;
+        }
+
+        /// <summary>outReport becomes a copy of this report (the copy is owned by outReport).</summary>
+        private unsafe Report CopyTo(Report outReport)
+        {
+            outReport.SetMsg(new IOD_MsgWrapper(GetMsg(), CopyFlag.COPY, OwnerFlag.NOT_OWNER).GetMsg());
+            return outReport;
         }
 
         /// <summary>The older form: PrepareForSave, then user signs outReport now.</summary>
@@ -312,10 +325,13 @@ namespace REPSTOR
 
         /// <summary>
         /// Sets the status the report is saved in, who drafted it (or, in a transcription state,
-        /// transcribed it), the pending indicator and the voice-recognition tags.
+        /// transcribed it), the pending indicator and the voice-recognition tags; on param.ResultMsg,
+        /// made a copy of this report, where it is another report.
         /// </summary>
         public int PrepareForSave(SaveReportParam param)
         {
+            if (param.ResultMsg is Report && param.ResultMsg != this)
+                return CopyTo((Report)param.ResultMsg).PrepareForSave(param);
             SetTag("TAMAR_STUDY_STATUS", param.Status);
             SetTag("TAMAR_REPORT_STATUS_TYPE", param.StatusType);
             SetTag(string.Equals(param.StatusType, "TRANSCRIBED", StringComparison.OrdinalIgnoreCase) ? "TAMAR_REPORT_TRANSCRIBED_BY" : "TAMAR_REPORT_DRAFT_BY", param.UserId);
@@ -336,6 +352,8 @@ namespace REPSTOR
         /// </summary>
         public int PrepareForSign(SignReportParam param)
         {
+            if (param.ResultMsg is Report && param.ResultMsg != this)
+                return CopyTo((Report)param.ResultMsg).PrepareForSign(param);
             PrepareForSave(param);
             SetTag(param.IsAddendum ? "TAMAR_REPORT_ADDENDUM_BY" : "TAMAR_REPORT_SIGNED_BY", param.UserId);
             if (param.SignDigitally)

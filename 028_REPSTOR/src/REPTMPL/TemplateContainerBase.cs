@@ -9,7 +9,7 @@ namespace REPTMPL
     /// <summary>
     /// Templates of one kind, kept in the configuration tree under
     /// imaginet\users\&lt;user&gt;\applications\&lt;application&gt;\reports\templates\&lt;get_cfg_path()&gt;
-    /// (one key per template); Load reads them, Save/Delete/Rename/Add write at once.
+    /// (one key per template, its matching conditions under it); Load reads them, Save/Delete/Rename/Add write at once.
     /// </summary>
     public abstract class TemplateContainerBase : BindingList<TemplateBase>, ITemplateContainer
     {
@@ -68,6 +68,8 @@ namespace REPTMPL
                 templateName = templateName.Substring(templateName.LastIndexOf('\\') + 1);
                 TemplateBase template = create_object(enSerializeFormat.String);
                 template.read(cfg, ContainerPath, templateName);
+                if (TemplateConditionSerializer != null)
+                    template.Conditions = TemplateConditionSerializer.Read(template.FullPath);
                 base.InsertItem(Count, template);
                 handle_new_item(template);
             }
@@ -82,6 +84,7 @@ namespace REPTMPL
             if (t == null)
                 return TemplateError.FAILURE;
             t.write(new CFG_CFGClass(), ContainerPath);
+            write_conditions(t);
             changed(t, ListChangedType.ItemChanged);
             return TemplateError.SUCCESS;
         }
@@ -96,7 +99,10 @@ namespace REPTMPL
             if (!string.IsNullOrEmpty(guid))
                 t.GUID = guid;
             if (m_bInitialized)
+            {
                 t.write(new CFG_CFGClass(), ContainerPath);
+                write_conditions(t);
+            }
             base.InsertItem(Count, t);
             handle_new_item(t);
             changed(t, ListChangedType.ItemAdded);
@@ -187,6 +193,13 @@ namespace REPTMPL
                 handle_remove_item(t);
             ClearItems();
             return TemplateError.SUCCESS;
+        }
+
+        /// <summary>Keeps the template's matching conditions under its key, through the serializer the manager gives.</summary>
+        private void write_conditions(TemplateBase t)
+        {
+            if (TemplateConditionSerializer != null && t.Conditions != null)
+                TemplateConditionSerializer.Write(t.FullPath, t.Conditions);
         }
 
         private void changed(TemplateBase t, ListChangedType change)

@@ -48,6 +48,7 @@ namespace SCN
 
         private static bool s_bReportingStarted;
         private static IOD_MsgWrapper s_sessionStudy;
+        private static WNDM.WNDM_DefaultBarModel s_workflowBar;
 
         /// <summary>
         /// What the viewer does on a Report or Load command: it starts the reporting module once
@@ -70,11 +71,21 @@ namespace SCN
                 {
                     // The viewer sets the object factory's user profile before it loads the modules.
                     CFGLib.CFG_CFGClass cfg = new CFGLib.CFG_CFGClass();
+                    if (string.IsNullOrEmpty(cfg.get_Properties("CurrUser")) && !SignIn())
+                    {
+                        return;
+                    }
                     ObjectFactory.InitCFG(null, cfg.get_Properties("CurrApp"), cfg.get_Properties("CurrMachine"), cfg.get_Properties("CurrUser"), cfg.get_Properties("CurrGroup"));
                     REPMAIN_Proxy.__CreateInstance();
                     REPMAIN_Proxy.__CreateContext();
                     REPMAIN_Proxy.__Init(false);
                     SetBarModels();
+                    // The viewer's session context is the workflow's default context; the module's clicks come up to the viewer.
+                    REPCORE.SessionContextWrapper.CreateWrapper(WLLib.WL_ContextManager.Session).RegisterContext(Workflow.Workflow.Instance, true);
+                    if (RepMain.Instance.EditorApplication != null)
+                    {
+                        RepMain.Instance.EditorApplication.ProduceClickEvent += ReportingClick;
+                    }
                     s_bReportingStarted = true;
                 }
                 OpenSession(study);
@@ -88,11 +99,35 @@ namespace SCN
                 {
                     REPMAIN_Proxy.__ShowReports(0);
                 }
+                else
+                {
+                    REPMAIN_Proxy.__UpdateWorkflowButtons(true, false); // a Patient Manager session, not a worklist's
+                }
             }
             catch (Exception ex)
             {
                 Log.Error(PackageID.REPMAIN, "The report command failed", ex);
             }
+        }
+
+        /// <summary>
+        /// The viewer's own sign-in, which it does before it loads the modules: the login dialog
+        /// until the security manager accepts the user; false when the dialog is cancelled.
+        /// </summary>
+        private static bool SignIn()
+        {
+            SECMCOMLib.CComSecurityManager secm = new SECMCOMLib.CComSecurityManager();
+            UILib.UI_ILogin login = new UILib.UI_Login();
+            login.Init(0);
+            while (login.Login() != 0)
+            {
+                if (secm.Login(login.User, login.Password, false, "mediprime"))
+                {
+                    return true;
+                }
+                login.UpdateErrorMessage(secm.GetLastErrorCode());
+            }
+            return false;
         }
 
         /// <summary>
@@ -105,13 +140,39 @@ namespace SCN
             string[] names = { "reporting", "reporting.root", "reporting.workflow" };
             for (int i = 0; i < 3; i++)
             {
-                GCHandle handle = GCHandle.Alloc(new WNDM.WNDM_DefaultBarModel(names[i]));
+                WNDM.WNDM_DefaultBarModel model = new WNDM.WNDM_DefaultBarModel(names[i]);
+                GCHandle handle = GCHandle.Alloc(model);
                 *(int*)((byte*)(wrappers + 2 * i) + 8) = (int)GCHandle.ToIntPtr(handle);
+                s_workflowBar = model; // the last is the workflow bar
             }
+            // The viewer's workflow bar holds the sign button, which the module enables and the viewer handles (ReportingClick).
+            s_workflowBar.RegisterPushButton("scn.sign");
             REPMAIN_Proxy.__SetBarModels((WNDM_BarModelWrapper*)wrappers, (WNDM_BarModelWrapper*)(wrappers + 2), (WNDM_BarModelWrapper*)(wrappers + 4));
         }
 
-        /// <summary>Makes the study the session's primary study, as a study message with its patient's fields.</summary>
+        /// <summary>
+        /// A click that the reporting module passes up to the viewer: the workflow bar's sign, where
+        /// the bar has it enabled, runs the workflow's sign transition on the session; the module's
+        /// own commands (reporting.*) go back to its handler.
+        /// </summary>
+        private static void ReportingClick(object source, WNDM.WNDM_UiEventArgs e)
+        {
+            if (e.ToolID == "scn.sign" && s_workflowBar.GetEnabled(e.ToolID))
+            {
+                bool bPending = false;
+                int contextId;
+                Workflow.Workflow.Instance.PerformSign(ref bPending, null, int.TryParse(WLLib.WL_ContextManager.Session.ID, out contextId) ? contextId : -1);
+            }
+            else if (e.ToolID != null && e.ToolID.StartsWith("reporting.", StringComparison.Ordinal))
+            {
+                RepMain.Instance.HandleCommand(e.ToolID); // the module's own bar commands go back to its handler
+            }
+        }
+
+        /// <summary>
+        /// Makes the study the session's primary study, as a study message with its patient's fields,
+        /// in the workflow status whose display name the study's status is.
+        /// </summary>
         private static void OpenSession(XNODE_INode study)
         {
             IOD_MsgWrapper msg = new IOD_MsgWrapper();
@@ -121,7 +182,8 @@ namespace SCN
             }
             unsafe
             {
-                WLLib.WL_ContextManager.Session.SetPrimaryStudy(msg.GetTag("STUDY_INSTANCE_UID"), new IntPtr(msg.GetMsg()));
+                WLLib.WL_ContextManager.Session.SetPrimaryStudy(msg.GetTag("STUDY_INSTANCE_UID"), new IntPtr(msg.GetMsg()),
+                    Workflow.Workflow.Instance.GetStateName(study.get_Field("EVVINEX_STUDY_STATUS", -1)));
             }
             if (s_sessionStudy != null)
             {
