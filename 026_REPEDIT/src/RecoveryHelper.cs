@@ -191,13 +191,8 @@ namespace REPEDIT
                 {
                     try
                     {
-                        string headerAutotext = string.Empty;
-                        string footerAutotext = string.Empty;
-                        if (m_templateManager.CurrentTemplate != null)
-                        {
-                            headerAutotext = m_templateManager.CurrentTemplate.headerAutoTextName;
-                            footerAutotext = m_templateManager.CurrentTemplate.footerAutoTextName;
-                        }
+                        string headerAutotext, footerAutotext;
+                        GetTemplateAutoTexts(out headerAutotext, out footerAutotext);
                         Spooler.Instance.WriteRecovery(m_studyInstanceUID, m_accessionNumber, m_context.CurrentStatus, headerAutotext, footerAutotext,
                             m_userId, mode, documentManager, GetPrimaryStudy(), GetLinkedStudiesUIDs());
                     }
@@ -377,13 +372,8 @@ namespace REPEDIT
             {
                 try
                 {
-                    string headerAutotext = string.Empty;
-                    string footerAutotext = string.Empty;
-                    if (m_templateManager.CurrentTemplate != null)
-                    {
-                        headerAutotext = m_templateManager.CurrentTemplate.headerAutoTextName;
-                        footerAutotext = m_templateManager.CurrentTemplate.footerAutoTextName;
-                    }
+                    string headerAutotext, footerAutotext;
+                    GetTemplateAutoTexts(out headerAutotext, out footerAutotext);
 
                     Spooler.Instance.WriteRecovery(
                         m_studyInstanceUID,
@@ -414,6 +404,18 @@ namespace REPEDIT
 
             Log.Debug(PackageID.REPEDIT, "WriteRecovery ended");
             return true;
+        }
+
+        /// <summary>The header and footer auto-texts of the current template (empty without one).</summary>
+        private void GetTemplateAutoTexts(out string headerAutotext, out string footerAutotext)
+        {
+            headerAutotext = string.Empty;
+            footerAutotext = string.Empty;
+            if (m_templateManager.CurrentTemplate != null)
+            {
+                headerAutotext = m_templateManager.CurrentTemplate.headerAutoTextName;
+                footerAutotext = m_templateManager.CurrentTemplate.footerAutoTextName;
+            }
         }
 
         public enRecoveryFrom RecoveryFrom

@@ -121,6 +121,7 @@ namespace DevComponents.DotNetBar
             m_Title.Height = 16;
             Controls.Add(m_Title);
             AutoOverflowEnabled = true;
+            AutoSize = true; // as wide as its items where docked beside other bars
         }
 
         public override string Text { get { return base.Text; } set { base.Text = value; m_Title.Text = value; } }

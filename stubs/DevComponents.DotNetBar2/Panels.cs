@@ -235,6 +235,9 @@ namespace DevComponents.DotNetBar
         public bool CaptionVisible { get; set; } = true;
         public Font CaptionFont { get; set; }
         public ElementStyle TitleStyle { get; } = new ElementStyle();
+
+        /// <summary>A hidden form's window is created unshown (Mono shows a handle recreated by ShowInTaskbar, unpainted).</summary>
+        protected override CreateParams CreateParams { get { CreateParams cp = base.CreateParams; if (!Visible) cp.Style &= ~0x10000000; return cp; } }
     }
 
     /// <summary>A form that hosts a ribbon in its caption.</summary>

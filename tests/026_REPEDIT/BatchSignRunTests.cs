@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using global::REPMAIN;
 using Xunit;
+using static Tests.SettingsCopy;
 
 namespace Tests.REPEDIT_batchsign
 {
@@ -14,18 +15,6 @@ namespace Tests.REPEDIT_batchsign
     public class BatchSignRunTests
     {
         const string StudyUid = "1.2.826.0.1.3680043.8.498.1001";
-
-        static void CopyTree(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
-            foreach (string d in Directory.GetDirectories(from)) CopyTree(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
-        static string Root([System.Runtime.CompilerServices.CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
 
         static global::REPSTOR.Report Latest(global::REPSTOR.ReportStorage storage, global::Infra.IOD_MsgWrapper study, bool signedOnly)
         {

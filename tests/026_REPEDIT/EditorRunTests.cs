@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using global::REPMAIN;
 using Xunit;
+using static Tests.SettingsCopy;
 
 namespace Tests.REPEDIT_run
 {
@@ -10,18 +11,6 @@ namespace Tests.REPEDIT_run
     [Collection("CFG store")]
     public class EditorRunTests
     {
-        static void CopyTree(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
-            foreach (string d in Directory.GetDirectories(from)) CopyTree(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
-        static string Root([System.Runtime.CompilerServices.CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
-
         // The viewer's start of the reporting module creates the configured typing editor, which
         // initialises; dictating the sample study's report loads it into the editor window.
         [Fact]

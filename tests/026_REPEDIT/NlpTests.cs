@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Xunit;
+using static Tests.SettingsCopy;
 
 namespace Tests.REPEDIT_nlp
 {
@@ -13,18 +14,6 @@ namespace Tests.REPEDIT_nlp
     public class NlpTests
     {
         const string StudyUID = "1.2.826.0.1.3680043.8.498.1001";
-
-        static void CopyTree(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
-            foreach (string d in Directory.GetDirectories(from)) CopyTree(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
-        static string Root([System.Runtime.CompilerServices.CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
 
         static int FreePort()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using Xunit;
+using static Tests.SettingsCopy;
 
 namespace Tests.REPEDIT_regeneration
 {
@@ -9,18 +10,6 @@ namespace Tests.REPEDIT_regeneration
     public class RegenerationTests
     {
         const string PrimaryUID = "1.2.826.0.1.3680043.8.498.1001";
-
-        static void CopyTree(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
-            foreach (string d in Directory.GetDirectories(from)) CopyTree(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
-        static string Root([System.Runtime.CompilerServices.CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
 
         // Signed in over the sample settings, with the sample patient's primary study in the session;
         // the mediator is internal: the viewer reaches it through the interface only.

@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using global::REPMAIN;
 using Xunit;
+using static Tests.SettingsCopy;
 
 namespace Tests.REPEDIT_savesign
 {
@@ -14,18 +15,6 @@ namespace Tests.REPEDIT_savesign
     public class SaveSignTests
     {
         const string StudyUid = "1.2.826.0.1.3680043.8.498.1001";
-
-        static void CopyTree(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
-            foreach (string d in Directory.GetDirectories(from)) CopyTree(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
-        static string Root([System.Runtime.CompilerServices.CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
 
         static void Pump(Func<bool> done, int seconds)
         {

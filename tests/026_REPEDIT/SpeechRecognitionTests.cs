@@ -3,6 +3,7 @@ using System.IO;
 using System.Windows.Forms;
 using global::REPMAIN;
 using Xunit;
+using static Tests.SettingsCopy;
 
 namespace Tests.REPEDIT_speech
 {
@@ -10,18 +11,6 @@ namespace Tests.REPEDIT_speech
     [Collection("CFG store")]
     public class SpeechRecognitionTests
     {
-        static void CopyTree(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
-            foreach (string d in Directory.GetDirectories(from)) CopyTree(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
-        static string Root([System.Runtime.CompilerServices.CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
-
         static void Pump(Func<bool> done)
         {
             for (int i = 0; i < 100 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }

@@ -46,6 +46,13 @@ namespace SCN
             "STUDY_INSTANCE_UID", "ACCESSION_NUMBER", "STUDY_DATE", "STUDY_TIME", "STUDY_DESCRIPTION", "MODALITIES_IN_STUDY",
             "BODY_PART_EXAMINED", "PATIENT_ID", "PATIENTS_NAME", "PATIENTS_BIRTH_DATE", "PATIENTS_SEX" };
 
+        /// <summary>The tools of the reporting window's ribbon (026 ReportingRibbon), registered in the handler model.</summary>
+        private static readonly string[] s_reportingTools = {
+            "reporting.save", "reporting.clear.report", "reporting.toggle.protection", "reporting.print.preview", "reporting.sign.immediate",
+            "reporting.default.template", "reporting.insert.template", "reporting.insert.macro", "reporting.add.template", "reporting.template.editor.form.run",
+            "reporting.play", "reporting.rewind", "reporting.forward", "reporting.record", "reporting.stop",
+            "reporting.tools.save.local", "reporting.load.local", "reporting.create.report.without.study", "reporting.failed.reports.monitor", "reporting.application.settings" };
+
         private static bool s_bReportingStarted;
         private static IOD_MsgWrapper s_sessionStudy;
         private static WNDM.WNDM_DefaultBarModel s_workflowBar;
@@ -138,15 +145,19 @@ namespace SCN
         {
             long* wrappers = stackalloc long[6];
             string[] names = { "reporting", "reporting.root", "reporting.workflow" };
+            WNDM.WNDM_AggregateBarModel root = new WNDM.WNDM_AggregateBarModel(names[1]); // the window's bars show the handler's and the workflow's tools
             for (int i = 0; i < 3; i++)
             {
-                WNDM.WNDM_DefaultBarModel model = new WNDM.WNDM_DefaultBarModel(names[i]);
+                WNDM.WNDM_IBarModel model = i == 1 ? (WNDM.WNDM_IBarModel)root : new WNDM.WNDM_DefaultBarModel(names[i]);
                 GCHandle handle = GCHandle.Alloc(model);
                 *(int*)((byte*)(wrappers + 2 * i) + 8) = (int)GCHandle.ToIntPtr(handle);
-                s_workflowBar = model; // the last is the workflow bar
+                if (i != 1) root.AddBarModel(model);
+                s_workflowBar = model as WNDM.WNDM_DefaultBarModel; // the last is the workflow bar
             }
             // The viewer's workflow bar holds the sign button, which the module enables and the viewer handles (ReportingClick).
             s_workflowBar.RegisterPushButton("scn.sign");
+            // The handler model holds the reporting window's ribbon tools, which the module enables and handles.
+            foreach (string tool in s_reportingTools) ((WNDM.WNDM_DefaultBarModel)root.GetBarModelByName(names[0])).RegisterPushButton(tool);
             REPMAIN_Proxy.__SetBarModels((WNDM_BarModelWrapper*)wrappers, (WNDM_BarModelWrapper*)(wrappers + 2), (WNDM_BarModelWrapper*)(wrappers + 4));
         }
 
