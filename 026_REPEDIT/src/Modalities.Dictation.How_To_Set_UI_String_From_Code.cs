@@ -520,7 +520,7 @@ namespace REPEDIT
                     processingDocument = PreparePrintPreviewDocument();
                     // This defaults to the current master template. GetMasterTemplateFromReport
                     // overwrites it through the ref argument when the report carries its own.
-                    Infra.RawData masterTemplateData = CurrentMasterTemplate.data;
+                    Infra.RawData masterTemplateData = CurrentMasterTemplate == null ? Infra.RawData.Empty : CurrentMasterTemplate.data;
                     string masterTemplateName = string.Empty;
                     bool reportHasMasterTemplate = m_DocumentManager.GetMasterTemplateFromReport(m_DocumentManager.Report, ref masterTemplateData, ref masterTemplateName);
                     InitPrintPreviewDialog();

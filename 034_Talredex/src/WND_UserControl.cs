@@ -70,6 +70,14 @@ namespace Talredex
 			elementsContainer.SetSuperTooltip(m_userControlSuperTooltip);
 		}
 
+		/// <summary>An auto-sized control only grows in GrowOnly mode, as Windows Forms' own UserControl does.</summary>
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			Size preferred = base.GetPreferredSize(proposedSize);
+			if (AutoSizeMode == AutoSizeMode.GrowOnly) preferred = new Size(Math.Max(preferred.Width, Width), Math.Max(preferred.Height, Height));
+			return preferred;
+		}
+
 		public virtual bool UseRootWnd()
 		{
 			return true;

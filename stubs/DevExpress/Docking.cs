@@ -44,10 +44,11 @@ namespace DevExpress.XtraBars.Docking
 		public bool FloatOnDblClick { get; set; } = true;
 	}
 
-	/// <summary>The panel inside a dock panel that holds the docked control.</summary>
+	/// <summary>The panel inside a dock panel that holds the docked control. It has the skin's panel colour, as
+	/// DevExpress's does, so the docked control doesn't take the form's back colour.</summary>
 	public class ControlContainer : Panel
 	{
-		public ControlContainer() { Dock = DockStyle.Fill; }
+		public ControlContainer() { Dock = DockStyle.Fill; BackColor = SystemColors.Control; }
 	}
 
 	/// <summary>A docked panel with a caption, showing its control.</summary>
