@@ -474,9 +474,8 @@ namespace REPEDIT
 				// A FLUSH with no earlier capture writes nothing.
 				if (m_LayoutMemoryStream != null)
 				{
-					// Written under "<cfgPath>\layout". LoadLayout reads
-					// "<cfgPath>\layout\contents".
-					Infra.CFGHelperImp.WriteBlobFromData(cfgPath + "\\layout", m_LayoutMemoryStream.ToArray());
+					// Written to "<cfgPath>\layout\contents", where LoadLayout reads it.
+					Infra.CFGHelperImp.WriteBlobFromData(cfgPath + "\\layout\\contents", m_LayoutMemoryStream.ToArray());
 				}
 				else
 				{
