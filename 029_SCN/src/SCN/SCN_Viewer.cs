@@ -144,20 +144,21 @@ namespace SCN
         private static unsafe void SetBarModels()
         {
             long* wrappers = stackalloc long[6];
-            string[] names = { "reporting", "reporting.root", "reporting.workflow" };
-            WNDM.WNDM_AggregateBarModel root = new WNDM.WNDM_AggregateBarModel(names[1]); // the window's bars show the handler's and the workflow's tools
-            for (int i = 0; i < 3; i++)
-            {
-                WNDM.WNDM_IBarModel model = i == 1 ? (WNDM.WNDM_IBarModel)root : new WNDM.WNDM_DefaultBarModel(names[i]);
-                GCHandle handle = GCHandle.Alloc(model);
-                *(int*)((byte*)(wrappers + 2 * i) + 8) = (int)GCHandle.ToIntPtr(handle);
-                if (i != 1) root.AddBarModel(model);
-                s_workflowBar = model as WNDM.WNDM_DefaultBarModel; // the last is the workflow bar
-            }
+            WNDM.WNDM_DefaultBarModel handler = new WNDM.WNDM_DefaultBarModel("reporting");
+            s_workflowBar = new WNDM.WNDM_DefaultBarModel("reporting.workflow");
+            WNDM.WNDM_AggregateBarModel root = new WNDM.WNDM_AggregateBarModel("reporting.root"); // the window's bars show the handler's and the workflow's tools
+            root.AddBarModel(handler);
+            root.AddBarModel(s_workflowBar);
+            // The handler model holds the reporting window's ribbon tools, which the module enables and handles.
+            foreach (string tool in s_reportingTools) handler.RegisterPushButton(tool);
             // The viewer's workflow bar holds the sign button, which the module enables and the viewer handles (ReportingClick).
             s_workflowBar.RegisterPushButton("scn.sign");
-            // The handler model holds the reporting window's ribbon tools, which the module enables and handles.
-            foreach (string tool in s_reportingTools) ((WNDM.WNDM_DefaultBarModel)root.GetBarModelByName(names[0])).RegisterPushButton(tool);
+            WNDM.WNDM_IBarModel[] models = { handler, root, s_workflowBar };
+            for (int i = 0; i < 3; i++)
+            {
+                GCHandle handle = GCHandle.Alloc(models[i]);
+                *(int*)((byte*)(wrappers + 2 * i) + 8) = (int)GCHandle.ToIntPtr(handle);
+            }
             REPMAIN_Proxy.__SetBarModels((WNDM_BarModelWrapper*)wrappers, (WNDM_BarModelWrapper*)(wrappers + 2), (WNDM_BarModelWrapper*)(wrappers + 4));
         }
 
