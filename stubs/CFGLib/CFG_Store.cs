@@ -64,16 +64,25 @@ namespace CFGLib
             try { starts.Add(Path.GetDirectoryName(typeof(CFG_Store).Assembly.Location)); } catch { }
             starts.Add(AppDomain.CurrentDomain.BaseDirectory);
             starts.Add(Directory.GetCurrentDirectory());
+            return FindUp("settings", starts.ToArray()) ?? Path.Combine(Directory.GetCurrentDirectory(), "settings");
+        }
+
+        /// <summary>
+        /// The first folder or file at relativePath under one of the starts or a folder above it, trying
+        /// each start (null or empty ones skipped) from itself upwards; null when there is none.
+        /// </summary>
+        public static string FindUp(string relativePath, params string[] starts)
+        {
             foreach (string start in starts)
             {
                 for (DirectoryInfo d = string.IsNullOrEmpty(start) ? null : new DirectoryInfo(start); d != null; d = d.Parent)
                 {
-                    string s = Path.Combine(d.FullName, "settings");
-                    if (Directory.Exists(s))
+                    string s = Path.Combine(d.FullName, relativePath);
+                    if (Directory.Exists(s) || File.Exists(s))
                         return s;
                 }
             }
-            return Path.Combine(Directory.GetCurrentDirectory(), "settings");
+            return null;
         }
 
         /// <summary>The whole tree (its top node has no name), loaded on first use.</summary>

@@ -104,16 +104,7 @@ namespace IGALib
             starts.Add(CFG_Store.SettingsFolder);
             starts.Add(AppDomain.CurrentDomain.BaseDirectory);
             starts.Add(Directory.GetCurrentDirectory());
-            foreach (string start in starts)
-            {
-                for (DirectoryInfo d = string.IsNullOrEmpty(start) ? null : new DirectoryInfo(start); d != null; d = d.Parent)
-                {
-                    string s = Path.Combine(Path.Combine(d.FullName, "sample"), "patients.xml");
-                    if (File.Exists(s))
-                        return s;
-                }
-            }
-            return Path.Combine(Path.Combine(Directory.GetCurrentDirectory(), "sample"), "patients.xml");
+            return CFG_Store.FindUp(Path.Combine("sample", "patients.xml"), starts.ToArray()) ?? Path.Combine(Path.Combine(Directory.GetCurrentDirectory(), "sample"), "patients.xml");
         }
     }
 }

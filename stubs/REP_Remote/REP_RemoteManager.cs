@@ -41,16 +41,7 @@ namespace REP_Remote
         /// <summary>sample/archive.xml found walking up from this assembly, the settings folder and the current folder; null when there is none.</summary>
         private static string sample_archive()
         {
-            foreach (string start in new[] { Path.GetDirectoryName(typeof(REP_RemoteManager).Assembly.Location), CFG_Store.SettingsFolder, Directory.GetCurrentDirectory() })
-            {
-                for (DirectoryInfo d = string.IsNullOrEmpty(start) ? null : new DirectoryInfo(start); d != null; d = d.Parent)
-                {
-                    string s = Path.Combine(d.FullName, "sample", "archive.xml");
-                    if (File.Exists(s))
-                        return s;
-                }
-            }
-            return null;
+            return CFG_Store.FindUp(Path.Combine("sample", "archive.xml"), Path.GetDirectoryName(typeof(REP_RemoteManager).Assembly.Location), CFG_Store.SettingsFolder, Directory.GetCurrentDirectory());
         }
 
         /// <summary>Writes each study of the sample archive that this archive lacks: its reports, then its procedure.</summary>
