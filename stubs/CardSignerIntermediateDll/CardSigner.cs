@@ -1,9 +1,12 @@
 // Stand-in for the smart-card signer's intermediate library (CardSignerIntermediateDll): a signing
-// device. No card reader is attached unless a test attaches one (CardSigner.Attach); with a reader
-// attached, signing asks the PIN through the callback and answers each item with its SHA-256 digest.
+// device. No card reader is attached unless a test attaches one (CardSigner.Attach); the attached card
+// holds an RSA key pair. Signing asks the PIN through the callback and answers each item "K" with
+// "K_SignedData" (its RSA/SHA-256 signature by the card's key), "K_SignedDataType", "K_SignedContainer"
+// (the signed content), "K_SignedContainerType", plus the card's "CardID".
 using System.Collections.Generic;
 using System.IO;
 using System.Security.Cryptography;
+using System.Text;
 
 namespace CardSignerIntermediateDll
 {
@@ -19,12 +22,17 @@ namespace CardSignerIntermediateDll
         private static string s_cardId;
         private static string s_pin;
         private static IManagedCardSignerCallback s_callback;
+        private static RSACryptoServiceProvider s_key;
+
+        /// <summary>The public key of the attached card (its certificate's key), as XML; null with no card.</summary>
+        public static string PublicKeyXml { get { return s_key == null ? null : s_key.ToXmlString(false); } }
 
         /// <summary>For tests: attaches a reader holding a card (null card id: detaches it).</summary>
         public static void Attach(string cardId, string pin)
         {
             s_cardId = cardId;
             s_pin = pin;
+            s_key = cardId == null ? null : new RSACryptoServiceProvider(2048);
         }
 
         public static bool IsEnabled()
@@ -70,11 +78,15 @@ namespace CardSignerIntermediateDll
                 return false;
             if (signedItems == null)
                 signedItems = new Dictionary<string, MemoryStream>();
-            using (SHA256 sha = SHA256.Create())
+            foreach (KeyValuePair<string, MemoryStream> item in items)
             {
-                foreach (KeyValuePair<string, MemoryStream> item in items)
-                    signedItems[item.Key] = new MemoryStream(sha.ComputeHash(item.Value.ToArray()));
+                byte[] content = item.Value.ToArray();
+                signedItems[item.Key + "_SignedData"] = new MemoryStream(s_key.SignData(content, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
+                signedItems[item.Key + "_SignedDataType"] = new MemoryStream(Encoding.UTF8.GetBytes("RSA-SHA256"));
+                signedItems[item.Key + "_SignedContainer"] = new MemoryStream(content);
+                signedItems[item.Key + "_SignedContainerType"] = new MemoryStream(Encoding.UTF8.GetBytes("content"));
             }
+            signedItems["CardID"] = new MemoryStream(Encoding.UTF8.GetBytes(s_cardId));
             return true;
         }
 

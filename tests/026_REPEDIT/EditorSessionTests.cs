@@ -23,10 +23,9 @@ namespace Tests.REPEDIT_session
         }
 
         /// <summary>A copy of the shipped settings with the given system values added.</summary>
-        static string Settings(params string[] pathValues)
+        internal static string Settings(params string[] pathValues)
         {
-            string settings = Path.Combine(Path.GetTempPath(), "editorsession-" + Guid.NewGuid().ToString("N"));
-            CopyTree(Path.Combine(Root(), "settings"), settings);
+            string settings = NewSettings("editorsession");
             AddValues(Path.Combine(settings, "cfg", "system.xml"), pathValues);
             return settings;
         }
@@ -44,35 +43,13 @@ namespace Tests.REPEDIT_session
         {
             if (settings == null)
                 settings = Settings();
-            global::Infra.ObjectFactory.InitCFG(settings, "mediprime", "host", "radiologist", "radiologists");
-            global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
-            SECMCOMLib.SECM_UserStore.Reload();
-            Assert.True(SECMCOMLib.SECM_UserStore.SignIn("radiologist", "rad1"));
-            global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
+            SignIn(settings);
             if (global::Talredex.Wnd_UiServices.Instance.StatusBarMsgModel == null)
                 global::Talredex.Wnd_UiServices.Instance.StatusBarMsgModel = new global::WNDM.WNDM_DefaultBarModel("pmui"); // as the viewer's start sets it
             // Message boxes are answered OK (their texts kept) so that none blocks the test.
             s_messages.Clear();
             global::UILib.UI_UI.MessageBoxHandler = (title, text, flags) => { s_messages.Add(title + ": " + text); return global::UILib.UI_UI.IDOK; };
-
-            RepMain.Instance.EditorApplication = null;
-            REPMAIN_Proxy.__CreateInstance();
-            REPMAIN_Proxy.__Init(false);
-            RepMain.Instance.SetBarModels(new global::WNDM.WNDM_DefaultBarModel("reporting"), new global::WNDM.WNDM_DefaultBarModel("root"), new global::WNDM.WNDM_DefaultBarModel("workflow"));
-            return (global::REPEDIT.EditorBase)RepMain.Instance.EditorApplication;
-        }
-
-        /// <summary>Dictates the sample study's report as the viewer's Report command does, and waits for it.</summary>
-        static unsafe global::REPEDIT.EditorBase.DocumentLoadedArgs Dictate(global::REPEDIT.EditorBase app)
-        {
-            global::REPEDIT.EditorBase.DocumentLoadedArgs loaded = null;
-            EventHandler handler = (s, e) => loaded = (global::REPEDIT.EditorBase.DocumentLoadedArgs)e;
-            app.DocumentLoaded += handler;
-            bool isAsync = false;
-            Assert.Equal((int)global::Infra.Status.SUCCESS, REPMAIN_Proxy.__DictateReport(&isAsync));
-            Pump(() => loaded != null);
-            app.DocumentLoaded -= handler;
-            return loaded;
+            return StartModule();
         }
 
         static global::Infra.IOD_MsgWrapper s_study;
@@ -122,7 +99,8 @@ namespace Tests.REPEDIT_session
         static readonly System.Collections.Generic.List<string> s_messages = new System.Collections.Generic.List<string>();
         static readonly System.Collections.Generic.List<Timer> s_timers = new System.Collections.Generic.List<Timer>();
 
-        static void Stop(global::REPEDIT.EditorBase app)
+        /// <summary>The session's end: the module closed, the editor window let go, answers not given stopped, the session's study and state cleared.</summary>
+        internal static void Stop(global::REPEDIT.EditorBase app)
         {
             if (app != null && app.editorMode != global::REPINFRA.EditorMode.NoReport)
                 REPMAIN_Proxy.__Close(); // the viewer's close: the session ends, the audio devices are let go
@@ -147,7 +125,7 @@ namespace Tests.REPEDIT_session
             try
             {
                 OpenSession();
-                Assert.Equal(global::Infra.Status.SUCCESS, Dictate(app).status);
+                Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);
                 Assert.NotEqual(REPMAIN_Proxy.enEditorMode.EM_NONE, REPMAIN_Proxy.EditMode);
 
                 REPMAIN_Proxy.__Close();
@@ -206,7 +184,7 @@ namespace Tests.REPEDIT_session
                 WLLib.WL_ContextManager.Session.CurrentStatus = "UNREAD";
                 // The viewer's worklist registers its session context with the workflow.
                 new global::REPCORE.SessionContextWrapper(WLLib.WL_ContextManager.Session).RegisterContext(global::Workflow.Workflow.Instance, true);
-                Assert.Equal(global::Infra.Status.SUCCESS, Dictate(app).status);
+                Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);
 
                 Assert.Equal(REPMAIN_Proxy.enEditorMode.EM_REPORTING, REPMAIN_Proxy.__GetAllowedEditorOperation(1));
                 Assert.Equal(global::Infra.TransitionID.SIGN_TRNS, REPMAIN_Proxy.__GetAllowedWorkflowOperation(1));
@@ -237,7 +215,7 @@ namespace Tests.REPEDIT_session
             try
             {
                 OpenSession();
-                Assert.Equal(global::Infra.Status.SUCCESS, Dictate(app).status);
+                Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);
                 global::WNDM.WNDM_DefaultBarModel bar = app.BarModel;
                 Assert.False(bar.GetEnabled("reporting.remove.vessel.report"));
 
@@ -263,7 +241,7 @@ namespace Tests.REPEDIT_session
 
                 OpenSession();
                 Assert.True(REPMAIN_Proxy.__HandleRecovery());
-                Assert.Equal(global::Infra.Status.SUCCESS, Dictate(app).status);
+                Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);
                 Assert.Equal(REPMAIN_Proxy.enEditorMode.EM_REPORTING, REPMAIN_Proxy.EditMode);
             }
             finally { Stop(app); }
@@ -308,7 +286,7 @@ namespace Tests.REPEDIT_session
             try
             {
                 OpenSession();
-                Assert.Equal(global::Infra.Status.SUCCESS, Dictate(app).status);
+                Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);
                 global::REPINFRA.TextEntryResponseEventArgs response = null;
                 app.ProduceCommandEvent += (s, e) => { if (e is global::REPINFRA.TextEntryResponseEventArgs) response = (global::REPINFRA.TextEntryResponseEventArgs)e; };
                 Answer<global::REPEDIT.TextEntryForm>(f =>
@@ -348,7 +326,7 @@ namespace Tests.REPEDIT_session
                 {
                     OpenSession();
                     Assert.True(REPMAIN_Proxy.__HandleRecovery());
-                    Assert.Equal(global::Infra.Status.SUCCESS, Dictate(app).status);
+                    Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);
                     ReportBox(app.editorForm).AppendText(" Unsaved finding 42.");
                     Pump(() => false, 30); // past the interval between recovery writes
                     global::REPINFRA.IBaseHandler handler = (global::REPINFRA.IBaseHandler)app;
@@ -368,7 +346,7 @@ namespace Tests.REPEDIT_session
                     Answer<global::REPEDIT.RecoveryDialog>(d => { offered = true; ((Button)d.Controls.Find("btnRecover", true)[0]).PerformClick(); });
                     Assert.True(REPMAIN_Proxy.__HandleRecovery());
                     Assert.True(offered);
-                    Assert.Equal(global::Infra.Status.SUCCESS, Dictate(app).status);
+                    Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);
                 }
                 finally { Stop(app); }
             }

@@ -1,6 +1,3 @@
-using System;
-using System.IO;
-using System.Windows.Forms;
 using global::REPMAIN;
 using Xunit;
 using static Tests.SettingsCopy;
@@ -16,27 +13,11 @@ namespace Tests.REPEDIT_layout
         [Fact]
         public unsafe void SavedLayoutIsStoredForTheUserAndPutsAPaneBack()
         {
-            string settings = Path.Combine(Path.GetTempPath(), "layout-" + Guid.NewGuid().ToString("N"));
-            CopyTree(Path.Combine(Root(), "settings"), settings);
-            global::Infra.ObjectFactory.InitCFG(settings, "mediprime", "host", "radiologist", "radiologists");
-            global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
-            SECMCOMLib.SECM_UserStore.Reload();
-            Assert.True(SECMCOMLib.SECM_UserStore.SignIn("radiologist", "rad1"));
-            global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
-
-            RepMain.Instance.EditorApplication = null;
-            REPMAIN_Proxy.__CreateInstance();
-            REPMAIN_Proxy.__Init(false);
+            SignIn(NewSettings("layout"));
+            StartModule();
             try
             {
-                RepMain.Instance.SetBarModels(new global::WNDM.WNDM_DefaultBarModel("reporting"), new global::WNDM.WNDM_DefaultBarModel("root"), new global::WNDM.WNDM_DefaultBarModel("workflow"));
-                global::REPEDIT.EditorBase.DocumentLoadedArgs loaded = null;
-                RepMain.Instance.EditorApplication.DocumentLoaded += (s, e) => loaded = (global::REPEDIT.EditorBase.DocumentLoadedArgs)e;
-                WLLib.WL_ContextManager.Session.SetPrimaryStudy("1.2.826.0.1.3680043.8.498.1001", IntPtr.Zero);
-                bool isAsync = false;
-                Assert.Equal((int)global::Infra.Status.SUCCESS, REPMAIN_Proxy.__DictateReport(&isAsync));
-                for (int i = 0; i < 100 && loaded == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                Assert.NotNull(loaded);
+                DictateSampleStudy();
 
                 var order = ((global::REPEDIT.ReportingForm)RepMain.Instance.EditorApplication.editorForm).dockingForm.GetPanel(global::REPEDIT.ReportingForm.OrderGUID);
                 Assert.NotEqual(DevExpress.XtraBars.Docking.DockVisibility.Hidden, order.Visibility);
@@ -54,11 +35,7 @@ namespace Tests.REPEDIT_layout
             }
             finally
             {
-                REPMAIN_Proxy.__Close();
-                if (RepMain.Instance.EditorApplication != null)
-                    RepMain.Instance.EditorApplication.editorForm.Dispose();
-                RepMain.Instance.EditorApplication = null;
-                CFGLib.CFG_Store.SettingsFolder = null;
+                CloseModule();
             }
         }
     }

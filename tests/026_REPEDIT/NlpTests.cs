@@ -31,8 +31,7 @@ namespace Tests.REPEDIT_nlp
         public void ReportTextIsPostedAndTheServicesAlertsComeBack()
         {
             int port = FreePort();
-            string settings = Path.Combine(Path.GetTempPath(), "nlp-" + Guid.NewGuid().ToString("N"));
-            CopyTree(Path.Combine(Root(), "settings"), settings);
+            string settings = NewSettings("nlp");
             string system = Path.Combine(settings, "cfg", "system.xml");
             File.WriteAllText(system, File.ReadAllText(system).Replace("</cfg>",
                 "  <value path=\"applications\\mediprime\\reports\\nlp\\service_address\">http://127.0.0.1:" + port + "/nlp/</value>\n</cfg>"));

@@ -1,4 +1,3 @@
-using System;
 using System.IO;
 using System.Windows.Forms;
 using global::REPMAIN;
@@ -14,63 +13,19 @@ namespace Tests.REPEDIT_savesign
     [Collection("CFG store")]
     public class SaveSignTests
     {
-        const string StudyUid = "1.2.826.0.1.3680043.8.498.1001";
-
-        static void Pump(Func<bool> done, int seconds)
-        {
-            for (int i = 0; i < seconds * 20 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-        }
-
-        static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                T found = c as T ?? Find<T>(c);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
         // The viewer's start of the reporting module, its session on the sample study (a study not yet
         // reported is UNREAD) and the Report command; the user then types into the report.
-        static unsafe global::REPEDIT.EditorBase OpenReport(string settings)
+        static global::REPEDIT.EditorBase OpenReport()
         {
-            CopyTree(Path.Combine(Root(), "settings"), settings);
-            global::Infra.ObjectFactory.InitCFG(settings, "mediprime", "host", "radiologist", "radiologists");
-            global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
-            SECMCOMLib.SECM_UserStore.Reload();
-            Assert.True(SECMCOMLib.SECM_UserStore.SignIn("radiologist", "rad1"));
-            global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
+            SignIn(NewSettings("savesign"));
             global::UILib.UI_UI.MessageBoxHandler = (title, message, flags) => 1;
-
-            RepMain.Instance.EditorApplication = null;
-            global::Workflow.Workflow.Instance.RemoveAllExecuters(); // editors other tests left open leave the shared workflow
-            REPMAIN_Proxy.__CreateInstance();
-            REPMAIN_Proxy.__Init(false);
+            global::REPEDIT.EditorBase app = StartModule();
             string spooled = global::REPEDIT.Spooler.Instance.GetStudyTransactionsPath(StudyUid, "");
             if (Directory.Exists(spooled)) Directory.Delete(spooled, true); // left by an earlier run
-            RepMain.Instance.SetBarModels(new global::WNDM.WNDM_DefaultBarModel("reporting"), new global::WNDM.WNDM_DefaultBarModel("root"), new global::WNDM.WNDM_DefaultBarModel("workflow"));
-            global::REPEDIT.EditorBase.DocumentLoadedArgs loaded = null;
-            RepMain.Instance.EditorApplication.DocumentLoaded += (s, e) => loaded = (global::REPEDIT.EditorBase.DocumentLoadedArgs)e;
-            WLLib.WL_ContextManager.Session.SetPrimaryStudy(StudyUid, IntPtr.Zero);
             WLLib.WL_ContextManager.Session.CurrentStatus = "UNREAD";
-            bool isAsync = false;
-            Assert.Equal((int)global::Infra.Status.SUCCESS, REPMAIN_Proxy.__DictateReport(&isAsync));
-            Pump(() => loaded != null, 5);
-            Assert.NotNull(loaded);
-            global::REPEDIT.EditorBase app = (global::REPEDIT.EditorBase)RepMain.Instance.EditorApplication;
+            DictateSampleStudy();
             Find<RichTextBox>(app.editorForm).SelectedText = "Impression: no acute findings.";
             return app;
-        }
-
-        static void Close()
-        {
-            REPMAIN_Proxy.__Close(); // the module's close takes the editor out of the workflow
-            if (RepMain.Instance.EditorApplication != null)
-                RepMain.Instance.EditorApplication.editorForm.Dispose();
-            RepMain.Instance.EditorApplication = null;
-            global::UILib.UI_UI.MessageBoxHandler = null;
-            CFGLib.CFG_Store.SettingsFolder = null;
         }
 
         // The spooler process (REPSPOOL.EXE, not in the repository) runs each complete spooled transaction
@@ -116,7 +71,7 @@ namespace Tests.REPEDIT_savesign
         [Fact]
         public unsafe void SaveCommandStoresTheTypedReport()
         {
-            OpenReport(Path.Combine(Path.GetTempPath(), "savesign-" + Guid.NewGuid().ToString("N")));
+            OpenReport();
             try
             {
                 fixed (char* cmd = "reporting.save")
@@ -127,7 +82,7 @@ namespace Tests.REPEDIT_savesign
                 Assert.Contains("Impression: no acute findings.", saved.TextData.ToString());
                 Assert.Equal("UNREAD", saved.GetTag("EVVINEX_STUDY_STATUS"));
             }
-            finally { Close(); }
+            finally { CloseModule(); }
         }
 
         // The viewer's workflow signs the session's report: the editor spools the sign, the spooled sign
@@ -135,25 +90,12 @@ namespace Tests.REPEDIT_savesign
         [Fact]
         public void SignTransitionStoresTheReportSigned()
         {
-            global::REPEDIT.EditorBase app = OpenReport(Path.Combine(Path.GetTempPath(), "savesign-" + Guid.NewGuid().ToString("N")));
+            global::REPEDIT.EditorBase app = OpenReport();
             int contextId = -1;
             try
             {
                 global::Workflow.Workflow.Instance.RegisterContext(new global::REPEDIT.RepContextInstance(WLLib.WL_ContextManager.Session), ref contextId, true);
-                // The configuration asks for the user's password on sign: the user types it and confirms.
-                var answer = new Timer { Interval = 100 };
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        var confirm = f as global::REPEDIT.ConfirmSignDialog;
-                        if (confirm == null || !confirm.Visible) continue;
-                        confirm.Password = "rad1";
-                        ((Button)confirm.Controls["btnOK"]).PerformClick();
-                        return;
-                    }
-                };
-                answer.Start();
+                var answer = AnswerSignPassword();
                 bool pending = false;
                 global::Workflow.Workflow.Instance.PerformSign(ref pending, null, contextId);
                 answer.Dispose();
@@ -167,7 +109,7 @@ namespace Tests.REPEDIT_savesign
             finally
             {
                 global::Workflow.Workflow.Instance.UnRegisterContext(contextId);
-                Close();
+                CloseModule();
             }
         }
     }

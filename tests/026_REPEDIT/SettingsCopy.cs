@@ -1,11 +1,20 @@
+using System;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Xunit;
 
 namespace Tests
 {
-    /// <summary>The repository's root and copies of its settings, for the editor tests that start the reporting module over a copy.</summary>
+    /// <summary>
+    /// The repository's root and copies of its settings, for the editor tests that start the reporting module over a copy;
+    /// and the start-up and close those tests share (tests/033_REPMAIN builds this file in too).
+    /// </summary>
     static class SettingsCopy
     {
+        /// <summary>The sample patient's first study.</summary>
+        internal const string StudyUid = "1.2.826.0.1.3680043.8.498.1001";
+
         internal static void CopyTree(string from, string to)
         {
             Directory.CreateDirectory(to);
@@ -16,6 +25,102 @@ namespace Tests
         internal static string Root([CallerFilePath] string sFile = "")
         {
             return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
+        }
+
+        /// <summary>A new copy of the repository's settings in the temporary folder, its name starting with prefix.</summary>
+        internal static string NewSettings(string prefix)
+        {
+            string settings = Path.Combine(Path.GetTempPath(), prefix + "-" + Guid.NewGuid().ToString("N"));
+            CopyTree(Path.Combine(Root(), "settings"), settings);
+            return settings;
+        }
+
+        /// <summary>The configuration store opened on the settings for the radiologist, who signs in; the viewer's shared popups made.</summary>
+        internal static void SignIn(string settings)
+        {
+            global::Infra.ObjectFactory.InitCFG(settings, "mediprime", "host", "radiologist", "radiologists");
+            global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
+            SECMCOMLib.SECM_UserStore.Reload();
+            Assert.True(SECMCOMLib.SECM_UserStore.SignIn("radiologist", "rad1"));
+            global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
+        }
+
+        /// <summary>The viewer's start of the reporting module: REPMAIN creates and initialises the configured editor application, which gets the bar models (new ones where none are given).</summary>
+        internal static global::REPEDIT.EditorBase StartModule(global::WNDM.WNDM_DefaultBarModel reporting = null, global::WNDM.WNDM_IBarModel root = null, global::WNDM.WNDM_IBarModel workflow = null)
+        {
+            global::REPMAIN.RepMain.Instance.EditorApplication = null;
+            global::Workflow.Workflow.Instance.RemoveAllExecuters(); // editors other tests left open leave the shared workflow
+            global::REPMAIN.REPMAIN_Proxy.__CreateInstance();
+            global::REPMAIN.REPMAIN_Proxy.__Init(false);
+            global::REPMAIN.RepMain.Instance.SetBarModels(reporting ?? new global::WNDM.WNDM_DefaultBarModel("reporting"), root ?? new global::WNDM.WNDM_DefaultBarModel("root"), workflow ?? new global::WNDM.WNDM_DefaultBarModel("workflow"));
+            return global::REPMAIN.RepMain.Instance.EditorApplication as global::REPEDIT.EditorBase;
+        }
+
+        /// <summary>The viewer's Report command on the sample study, made the session's primary study; the editor loads its report.</summary>
+        internal static global::REPEDIT.EditorBase.DocumentLoadedArgs DictateSampleStudy()
+        {
+            WLLib.WL_ContextManager.Session.SetPrimaryStudy(StudyUid, IntPtr.Zero);
+            return Dictate();
+        }
+
+        /// <summary>The viewer's Report command on the session's primary study; waits (5 s at most) for the editor to load the report.</summary>
+        internal static unsafe global::REPEDIT.EditorBase.DocumentLoadedArgs Dictate()
+        {
+            global::REPEDIT.EditorBase.DocumentLoadedArgs loaded = null;
+            EventHandler handler = (s, e) => loaded = (global::REPEDIT.EditorBase.DocumentLoadedArgs)e;
+            global::REPMAIN.RepMain.Instance.EditorApplication.DocumentLoaded += handler;
+            bool isAsync = false;
+            Assert.Equal((int)global::Infra.Status.SUCCESS, global::REPMAIN.REPMAIN_Proxy.__DictateReport(&isAsync));
+            Pump(() => loaded != null, 5);
+            global::REPMAIN.RepMain.Instance.EditorApplication.DocumentLoaded -= handler;
+            Assert.NotNull(loaded);
+            return loaded;
+        }
+
+        /// <summary>The module's close (it takes the editor out of the workflow), the editor window let go, the store back on the shipped settings.</summary>
+        internal static void CloseModule()
+        {
+            global::REPMAIN.REPMAIN_Proxy.__Close();
+            if (global::REPMAIN.RepMain.Instance.EditorApplication != null)
+                global::REPMAIN.RepMain.Instance.EditorApplication.editorForm.Dispose(); // leaves ComponentInfra's events for later tests
+            global::REPMAIN.RepMain.Instance.EditorApplication = null;
+            global::UILib.UI_UI.MessageBoxHandler = null;
+            CFGLib.CFG_Store.SettingsFolder = null;
+        }
+
+        /// <summary>Answers the sign's confirmation (the configuration asks for the user's password on sign) once it shows: the user types it and confirms. The caller disposes the timer.</summary>
+        internal static Timer AnswerSignPassword()
+        {
+            var answer = new Timer { Interval = 100 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    var confirm = f as global::REPEDIT.ConfirmSignDialog;
+                    if (confirm == null || !confirm.Visible) continue;
+                    confirm.Password = "rad1";
+                    ((Button)confirm.Controls["btnOK"]).PerformClick();
+                    return;
+                }
+            };
+            answer.Start();
+            return answer;
+        }
+
+        /// <summary>Runs the message loop until done or the seconds are over.</summary>
+        internal static void Pump(Func<bool> done, int seconds = 5)
+        {
+            for (int i = 0; i < seconds * 20 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+        }
+
+        internal static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                T found = c as T ?? Find<T>(c);
+                if (found != null) return found;
+            }
+            return null;
         }
     }
 }

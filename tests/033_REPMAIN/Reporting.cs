@@ -1,18 +1,13 @@
 using System.IO;
-using System.Runtime.CompilerServices;
 using CFGLib;
 using REPMAIN;
+using static Tests.SettingsCopy;
 
 namespace Tests.REPMAIN
 {
     /// <summary>The reporting module started over a copy of the shipped settings that names no editor application.</summary>
     static class Reporting
     {
-        internal static string Root([CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
-
         /// <summary>The settings copy that the reporting tests (002, 033) share, with its own archive.</summary>
         static string Settings()
         {
@@ -44,6 +39,16 @@ namespace Tests.REPMAIN
                 global::REPUI.Browser.Instance.ShowBrowser();
                 global::REPUI.Browser.Instance.HideBrowser();
             }
+        }
+
+        /// <summary>The sample patient's first study (Unread), from the sample patient data.</summary>
+        internal static XNODELib.XNODE_INode SampleStudy()
+        {
+            XNODELib.XNODE_Node patients = XNODELib.XNODE_ModelTree.Load(Path.Combine(Root(), "sample", "patients.xml"));
+            patients.Explore(null, null);
+            XNODELib.XNODE_INode patient = patients.get_ChildNode(0);
+            patient.Explore(null, null);
+            return patient.get_ChildNode(0);
         }
     }
 }

@@ -1,4 +1,3 @@
-using System.IO;
 using System.Linq;
 using PMUI;
 using SCN;
@@ -9,15 +8,6 @@ namespace Tests.REPMAIN
     [Collection("CFG store")]
     public class ViewerJoinTests
     {
-        static XNODELib.XNODE_INode SampleStudy()
-        {
-            XNODELib.XNODE_Node patients = XNODELib.XNODE_ModelTree.Load(Path.Combine(Reporting.Root(), "sample", "patients.xml"));
-            patients.Explore(null, null);
-            XNODELib.XNODE_INode patient = patients.get_ChildNode(0);
-            patient.Explore(null, null);
-            return patient.get_ChildNode(0);
-        }
-
         // The Patient Manager's Report command reaches REPMAIN through the viewer stand-in: the
         // session opens on the study and, with no editor to dictate, the browser shows the
         // patient's procedures with that study.
@@ -25,7 +15,7 @@ namespace Tests.REPMAIN
         public void ReportCommandOpensTheStudysReportsThroughRepMain()
         {
             Reporting.Start();
-            XNODELib.XNODE_INode study = SampleStudy();
+            XNODELib.XNODE_INode study = Reporting.SampleStudy();
             SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
             SECMCOMLib.SECM_UserStore.SignOut(); // the viewer signs its user in first
             UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return true; };

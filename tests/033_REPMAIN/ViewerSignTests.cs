@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -6,6 +5,7 @@ using System.Windows.Forms;
 using PMUI;
 using SCN;
 using Xunit;
+using static Tests.SettingsCopy;
 
 namespace Tests.REPMAIN
 {
@@ -16,28 +16,6 @@ namespace Tests.REPMAIN
     [Collection("CFG store")]
     public class ViewerSignTests
     {
-        static void CopyTree(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
-            foreach (string d in Directory.GetDirectories(from)) CopyTree(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
-        static void Pump(Func<bool> done, int seconds)
-        {
-            for (int i = 0; i < seconds * 20 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-        }
-
-        static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                T found = c as T ?? Find<T>(c);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
         static string Spooled(string uid)
         {
             return global::REPEDIT.Spooler.Instance.GetStudyTransactionsPath(uid, "");
@@ -46,8 +24,7 @@ namespace Tests.REPMAIN
         /// <summary>The viewer not yet started, nobody signed in; the sample patient's first study (Unread).</summary>
         static XNODELib.XNODE_INode Start()
         {
-            string settings = Path.Combine(Path.GetTempPath(), "viewer-" + Guid.NewGuid().ToString("N"));
-            CopyTree(Path.Combine(Reporting.Root(), "settings"), settings);
+            string settings = NewSettings("viewer");
             CFGLib.CFG_Store.SettingsFolder = settings;
             SECMCOMLib.SECM_UserStore.Reload();
             global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
@@ -59,12 +36,7 @@ namespace Tests.REPMAIN
             SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
             SECMCOMLib.SECM_UserStore.SignOut(); // the viewer signs its user in first
             UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return true; };
-
-            XNODELib.XNODE_Node patients = XNODELib.XNODE_ModelTree.Load(Path.Combine(Reporting.Root(), "sample", "patients.xml"));
-            patients.Explore(null, null);
-            XNODELib.XNODE_INode patient = patients.get_ChildNode(0);
-            patient.Explore(null, null);
-            return patient.get_ChildNode(0);
+            return Reporting.SampleStudy();
         }
 
         /// <summary>The Report command on the study; the user types into the editor that opens.</summary>
@@ -94,11 +66,7 @@ namespace Tests.REPMAIN
 
         static void Close(string uid)
         {
-            global::REPMAIN.REPMAIN_Proxy.__Close();
-            if (global::REPMAIN.RepMain.Instance.EditorApplication != null)
-                global::REPMAIN.RepMain.Instance.EditorApplication.editorForm.Dispose();
-            global::REPMAIN.RepMain.Instance.EditorApplication = null;
-            global::UILib.UI_UI.MessageBoxHandler = null;
+            CloseModule();
             UILib.UI_Login.LoginHandler = null;
             if (Directory.Exists(Spooled(uid))) Directory.Delete(Spooled(uid), true); // the spooler process would send and remove it
         }
@@ -110,31 +78,19 @@ namespace Tests.REPMAIN
         {
             XNODELib.XNODE_INode study = Start();
             string uid = study.get_Field("STUDY_INSTANCE_UID", -1);
-            var answer = new Timer { Interval = 100 };
+            Timer answer = null;
             try
             {
                 global::REPEDIT.EditorBase app = OpenAndType(study);
                 Assert.Equal("UNREAD", WLLib.WL_ContextManager.Session.CurrentStatus);
 
-                // The configuration asks for the user's password on sign: the user types it and confirms.
-                answer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        var confirm = f as global::REPEDIT.ConfirmSignDialog;
-                        if (confirm == null || !confirm.Visible) continue;
-                        confirm.Password = "rad1";
-                        ((Button)confirm.Controls["btnOK"]).PerformClick();
-                        return;
-                    }
-                };
-                answer.Start();
+                answer = AnswerSignPassword();
                 app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.sign" });
                 Assert.Equal("Sign", SpooledTransaction(uid).MetaData.Method);
             }
             finally
             {
-                answer.Dispose();
+                if (answer != null) answer.Dispose();
                 Close(uid);
             }
         }

@@ -101,6 +101,11 @@ namespace SCN
                     new WLLib.WL_UIStates().SetState(WLLib.WL_ApplicationState.WL_APP_STUDY_LOADED);
                     return;
                 }
+                // The editor first checks the session's context and offers to recover unsaved work; where it refuses, no report opens.
+                if (RepMain.Instance.EditorApplication != null && !REPMAIN_Proxy.__HandleRecovery())
+                {
+                    return;
+                }
                 bool bIsAsync = false;
                 if (REPMAIN_Proxy.__DictateReport(&bIsAsync) != (int)Status.SUCCESS)
                 {
