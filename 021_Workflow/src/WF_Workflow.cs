@@ -395,6 +395,8 @@ namespace Workflow
 			Transition transition = FindTransition(m_transition);
 			State next = FindState(m_nextStatus);
 			bool final = next != null && string.Equals(next.Type, WorkflowConstants.s_strStatusFinal, StringComparison.OrdinalIgnoreCase);
+			// A report regeneration signs the report again in the status it keeps: the executers run its sign steps.
+			TransitionID step = m_transition != TransitionID.REPORT_REGENERATION ? m_transition : final ? TransitionID.SIGN_TRNS : TransitionID.PRELIMINARY_SIGN_TRNS;
 			try
 			{
 				while (m_phase != Phase.Post)
@@ -410,11 +412,11 @@ namespace Workflow
 						{
 							foreach (KeyValuePair<string, Dictionary<string, string>> activity in transition.PreActivities)
 								executer.PerformPreTransitionActivity(activity.Key, activity.Value, ref pending);
-							CallPre(executer, m_transition, ref pending);
+							CallPre(executer, step, ref pending);
 						}
 						else
 						{
-							CallPerform(executer, m_transition, final, ref pending);
+							CallPerform(executer, step, final, ref pending);
 						}
 						if (pending)
 						{

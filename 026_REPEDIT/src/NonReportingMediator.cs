@@ -208,6 +208,8 @@ namespace REPEDIT
                 m_MultipleAccessionsManager = null;
             }
 
+            // The reporting form of EnableReportRegeneration listens to the component infrastructure until disposed.
+            m_ParentForm.Dispose();
         }
 
         /// <summary>

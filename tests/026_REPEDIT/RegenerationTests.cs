@@ -1,5 +1,6 @@
 using System;
-using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using static Tests.SettingsCopy;
 
@@ -15,12 +16,7 @@ namespace Tests.REPEDIT_regeneration
         // the mediator is internal: the viewer reaches it through the interface only.
         static global::REPINFRA.INonReportingMediator StartSession()
         {
-            string settings = Path.Combine(Path.GetTempPath(), "nonreporting-" + Guid.NewGuid().ToString("N"));
-            CopyTree(Path.Combine(Root(), "settings"), settings);
-            global::Infra.ObjectFactory.InitCFG(settings, "mediprime", "host", "radiologist", "radiologists");
-            global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
-            SECMCOMLib.SECM_UserStore.Reload();
-            Assert.True(SECMCOMLib.SECM_UserStore.SignIn("radiologist", "rad1"));
+            SignIn(NewSettings("nonreporting"));
 
             global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
             study.SetTag("STUDY_INSTANCE_UID", PrimaryUID);
@@ -34,6 +30,34 @@ namespace Tests.REPEDIT_regeneration
             storage.Init(new global::REPSTOR.ReportStorageConfiguration());
             Assert.True(mediator.NewSession(storage));
             return mediator;
+        }
+
+        // Regeneration enabled over the configured report storage, which the test reads back from.
+        static global::REPSTOR.ReportStorage EnableRegeneration(global::REPINFRA.INonReportingMediator mediator)
+        {
+            global::REPSTOR.ReportStorage storage = new global::REPSTOR.ReportStorage();
+            storage.Init(global::REPUI.ReportStorageConfigurationImp.Instance);
+            mediator.EnableReportRegeneration(storage);
+            return storage;
+        }
+
+        // The worklist's selection: the sample patient's study in the given status (the message stays the selection's).
+        static unsafe global::Infra.IOD_MsgWrapper SelectInWorklist(WLLib.WL_SessionContext worklist, string uid, string status)
+        {
+            global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
+            study.SetTag("STUDY_INSTANCE_UID", uid);
+            study.SetTag("PATIENT_ID", "P0001");
+            study.SetTag("TAMAR_STUDY_STATUS", status);
+            worklist.SetPrimaryStudy(uid, new IntPtr(study.GetMsg()), status);
+            return study;
+        }
+
+        // The mediator closed, the component infrastructure and the store back as they were.
+        static void EndSession(global::REPINFRA.INonReportingMediator mediator)
+        {
+            mediator.Close();
+            global::REPINFRA.ComponentInfra.Instance.Initialize(null, null, null, null);
+            CFGLib.CFG_Store.SettingsFolder = null;
         }
 
         // Linking studies from outside a reporting session goes to the accessions manager, which
@@ -53,9 +77,7 @@ namespace Tests.REPEDIT_regeneration
             }
             finally
             {
-                mediator.Close();
-                global::REPINFRA.ComponentInfra.Instance.Initialize(null, null, null, null);
-                CFGLib.CFG_Store.SettingsFolder = null;
+                EndSession(mediator);
             }
         }
 
@@ -72,9 +94,110 @@ namespace Tests.REPEDIT_regeneration
             }
             finally
             {
-                mediator.Close();
-                global::REPINFRA.ComponentInfra.Instance.Initialize(null, null, null, null);
-                CFGLib.CFG_Store.SettingsFolder = null;
+                EndSession(mediator);
+            }
+        }
+
+        // The worklist selection is the sample patient's prior study, whose report is signed (FINAL);
+        // the host regenerates its report: the preview dialog opens, the user clicks Generate, waits
+        // for the progress dialog to tell the outcome and closes the preview. The report reads back
+        // as a new version, signed again, carrying the regeneration tag.
+        [Fact]
+        public unsafe void RegenerateReportStoresANewSignedVersionOfTheSignedReport()
+        {
+            const string PriorUID = "1.2.826.0.1.3680043.8.498.1002";
+            global::REPINFRA.INonReportingMediator mediator = StartSession();
+            global::UILib.UI_UI.MessageBoxHandler = (title, text, flags) => 1;
+            WLLib.WL_SessionContext worklist = (WLLib.WL_SessionContext)new WLLib.WL_ContextManager().WorklistContext;
+            Timer user = new Timer { Interval = 100 };
+            try
+            {
+                global::REPSTOR.ReportStorage storage = EnableRegeneration(mediator);
+                global::Infra.IOD_MsgWrapper prior = SelectInWorklist(worklist, PriorUID, "FINAL");
+                prior.SetTag("ACCESSION_NUMBER", "ACC1002");
+
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                string outcome = null;
+                global::REPEDIT.ReportRegenerationForm dialog = null;
+                DateTime deadline = DateTime.Now.AddSeconds(90); // the run must not hang the test
+                user.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.OfType<Form>().ToList())
+                    {
+                        if (DateTime.Now > deadline) { if (f.Modal) f.Dispose(); continue; }
+                        var preview = f as global::REPEDIT.ReportRegenerationForm;
+                        var generate = preview == null ? null : (ToolStripButton)typeof(global::REPEDIT.ReportRegenerationForm).GetField("toolStripButtonGenerateReport", flags).GetValue(preview);
+                        if (dialog == null && generate != null && preview.Visible && generate.Enabled)
+                        {
+                            dialog = preview;
+                            generate.PerformClick();
+                            return;
+                        }
+                        // the progress dialog ends with the outcome in its message; under Mono the modal preview keeps
+                        // it disabled, so the user closes the preview rather than through the progress dialog's button
+                        var progress = f as global::REPEDIT.SyncProgressBar;
+                        string message = progress == null ? null : ((Label)typeof(global::REPEDIT.SyncProgressBar).GetField("label1", flags).GetValue(progress)).Text;
+                        if (dialog != null && outcome == null && progress != null && progress.Visible
+                            && message != global::LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_REPORT_REGENERATION_PROGRESS_MESSAGE"))
+                        {
+                            outcome = message;
+                            dialog.Close();
+                            return;
+                        }
+                    }
+                };
+                user.Start();
+                mediator.RegenerateReport();
+                while (DateTime.Now < deadline.AddSeconds(5) && (outcome == null || dialog.Visible))
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.Equal(global::LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_REPORT_REGENERATION_SUCCESS_MESSAGE"), outcome);
+
+                global::REPSTOR.ReportsFetchedEventArgs fetched = null;
+                Assert.True(storage.FetchReports(prior, (s, e) => fetched = (global::REPSTOR.ReportsFetchedEventArgs)e));
+                for (int i = 0; i < 100 && fetched == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                global::REPSTOR.Report latest = null;
+                int index = 0;
+                fetched.FetchedProcedure.reportList.GetLatestReport(ref latest, ref index, false, true, string.Empty, true);
+                Assert.Equal("2", latest.GetTag("TAMAR_REPORT_VERSION"));
+                Assert.Equal("Y", latest.GetTag("TAMAR_REPORT_IS_REGENERATED"));
+                Assert.Equal("radiologist", latest.SignedByID);
+            }
+            finally
+            {
+                user.Dispose();
+                worklist.SetPrimaryStudy("", IntPtr.Zero); // no selection left
+                global::UILib.UI_UI.MessageBoxHandler = null;
+                EndSession(mediator);
+            }
+        }
+
+        // Regeneration is a workflow transition out of the signed statuses only: a report still
+        // dictated is refused with the user told why, and no preview opens.
+        [Fact]
+        public unsafe void RegeneratingAReportNotSignedIsRefused()
+        {
+            global::REPINFRA.INonReportingMediator mediator = StartSession();
+            string told = null;
+            global::UILib.UI_UI.MessageBoxHandler = (title, text, flags) => { told = text; return 1; };
+            WLLib.WL_SessionContext worklist = (WLLib.WL_SessionContext)new WLLib.WL_ContextManager().WorklistContext;
+            try
+            {
+                EnableRegeneration(mediator);
+                SelectInWorklist(worklist, PrimaryUID, "DICTATED");
+
+                mediator.RegenerateReport();
+                Application.DoEvents();
+                Assert.Equal(global::LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_REPORT_REGENERATION_STATUS_NOT_ALLOWED_MESSAGE"), told);
+                Assert.Empty(Application.OpenForms.OfType<global::REPEDIT.ReportRegenerationForm>());
+            }
+            finally
+            {
+                worklist.SetPrimaryStudy("", IntPtr.Zero); // no selection left
+                global::UILib.UI_UI.MessageBoxHandler = null;
+                EndSession(mediator);
             }
         }
     }
