@@ -382,7 +382,7 @@ namespace WLLib
         {
             lock (m_lock)
                 sAssignees = m_sAssignees;
-            return 0;
+            return 1; // a BOOL: the list was read
         }
 
         public void SetStudyAssignees(string sAssignees)
