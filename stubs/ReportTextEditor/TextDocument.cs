@@ -1,8 +1,8 @@
 // Stand-in for a document of the report editor component (REPINFRA.IDocument, IProcessingDocument):
 // the outside word processor's document is not available, so the document is a Windows Forms
 // RichTextBox. Content is kept as RTF or plain text; replace tags are tagged text "<#name#>" that
-// ReplaceTags hands to the configured tag replacers; headers, sections, structured fields, speech and
-// images of the word processor are absent (their members answer "none").
+// ReplaceTags hands to the configured tag replacers; structured fields are spans of the text (TextStructuredFields.cs);
+// headers, sections, speech and images of the word processor are absent (their members answer "none").
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
@@ -29,6 +29,7 @@ namespace ReportTextEditor
         private Dictionary<KeyValuePair<string, string>, KeyValuePair<string, string>> m_replaceTagsFilter;
         private string m_frozenText = string.Empty;
         private bool m_bDataChanged;
+        private TextStructuredFieldManager m_fieldManager;
 
         public TextDocument(TextEditor editor)
         {
@@ -571,9 +572,10 @@ namespace ReportTextEditor
 
         #endregion
 
-        #region word processor parts absent here: fields, sections, structured fields, images
+        public IStructuredFieldManager StructuredFieldManager { get { return m_fieldManager ?? (m_fieldManager = new TextStructuredFieldManager(this)); } }
 
-        public IStructuredFieldManager StructuredFieldManager { get { return null; } }
+        #region word processor parts absent here: fields, sections, images
+
         public List<PhoneticTranscription> gotoFieldNames { get { return new List<PhoneticTranscription>(); } }
         public void FieldStart() { }
         public void FieldEnd() { }

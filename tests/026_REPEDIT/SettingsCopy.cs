@@ -107,6 +107,24 @@ namespace Tests
             return answer;
         }
 
+        /// <summary>Answers the first visible form of type T once it shows (answer returns true when it did); the caller disposes the timer.</summary>
+        internal static Timer Answer<T>(Func<T, bool> answer) where T : Form
+        {
+            var timer = new Timer { Interval = 100 };
+            DateTime deadline = DateTime.Now.AddSeconds(30); // a dialog left open must not hang the test
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    var form = f as T;
+                    if (form != null && form.Visible && answer(form)) return;
+                }
+                if (DateTime.Now > deadline) { timer.Stop(); foreach (Form f in Application.OpenForms) if (f is T) { f.Close(); return; } }
+            };
+            timer.Start();
+            return timer;
+        }
+
         /// <summary>Runs the message loop until done or the seconds are over.</summary>
         internal static void Pump(Func<bool> done, int seconds = 5)
         {

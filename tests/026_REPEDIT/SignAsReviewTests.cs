@@ -24,24 +24,6 @@ namespace Tests.REPEDIT_signasreview
             DictateSampleStudy();
         }
 
-        /// <summary>Answers the first visible form of type T once it shows (answer returns true when it did); the caller disposes the timer.</summary>
-        static Timer Answer<T>(Func<T, bool> answer) where T : Form
-        {
-            var timer = new Timer { Interval = 100 };
-            DateTime deadline = DateTime.Now.AddSeconds(30); // a dialog left open must not hang the test
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    var form = f as T;
-                    if (form != null && form.Visible && answer(form)) return;
-                }
-                if (DateTime.Now > deadline) { timer.Stop(); foreach (Form f in Application.OpenForms) if (f is T) { f.Close(); return; } }
-            };
-            timer.Start();
-            return timer;
-        }
-
         // The user signs the open report as another user: in the sign-as dialog the admin logs in on
         // the secondary session and picks Sign among the transitions its configuration offers; the
         // manager switches to the secondary session and clicks scn.sign, and the completion puts the
