@@ -473,6 +473,8 @@ namespace REPEDIT
             // m_imageList
             // 
             this.m_imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("m_imageList.ImageStream")));
+            if (this.m_imageList.Images.Count == 0) // the art is absent: blank placeholders
+                for (int i = 0; i < 2; i++) this.m_imageList.Images.Add(new System.Drawing.Bitmap(16, 16));
             this.m_imageList.TransparentColor = System.Drawing.Color.Transparent;
             this.m_imageList.Images.SetKeyName(0, "reporting.template.editor.down.arrow.png");
             this.m_imageList.Images.SetKeyName(1, "reporting.template.editor.up.arrow.png");

@@ -5,7 +5,8 @@
 //           first="Jane" last="Doe" middle="" title="Dr." signature_text="..." speech_name="..."
 //           permissions="STICKY_VIEW WFLW_VIEW_REPORTS ..." />
 //   </users>
-// A signed-in user is process-wide, as the viewer's session is; sign-in also sets the configuration
+// A signed-in user is process-wide, as the viewer's session is (Authenticate checks a password without
+// signing in, for the security broker's other sessions); sign-in also sets the configuration
 // properties CurrUser and CurrGroup, so the user profile (UPLib) reads that user's levels.
 using System;
 using System.Collections.Generic;
@@ -121,11 +122,18 @@ namespace SECMCOMLib
             }
         }
 
+        /// <summary>The listed user whose password matches (null: unknown user or wrong password); signs nobody in.</summary>
+        public static SECM_User Authenticate(string sLogin, string sPassword)
+        {
+            SECM_User u = Find(sLogin);
+            return u != null && u.PasswordHash.Length > 0 && u.PasswordHash == Hash(sPassword) ? u : null;
+        }
+
         /// <summary>Signs in when the user is listed and the password matches; else signs nobody in.</summary>
         public static bool SignIn(string sLogin, string sPassword)
         {
-            SECM_User u = Find(sLogin);
-            bool ok = u != null && u.PasswordHash.Length > 0 && u.PasswordHash == Hash(sPassword);
+            SECM_User u = Authenticate(sLogin, sPassword);
+            bool ok = u != null;
             lock (s_lock)
                 s_current = ok ? u : null;
             CFG_CFGClass cfg = new CFG_CFGClass();

@@ -174,6 +174,53 @@ namespace Tests.REPEDIT_regeneration
             }
         }
 
+        // With editor printing enabled, Print on the reports browser's tab of a signed dictation
+        // report hands the report's data to the mediator, which shows it in the print preview.
+        [Fact]
+        public void PrintFromTheReportsBrowserShowsTheReportInThePreview()
+        {
+            global::REPINFRA.INonReportingMediator mediator = StartSession();
+            global::REPUI.Browser browser = global::REPUI.Browser.Instance;
+            var control = new global::REPUI.BrowserControl(); // the browser control in the viewer's window
+            Form host = new Form();
+            string shown = null;
+            Timer user = Answer<global::REPEDIT.ReportPrintPreviewForm>(f => { shown = f.PreviewText; f.Close(); return true; });
+            try
+            {
+                global::REPSTOR.ReportStorage storage = new global::REPSTOR.ReportStorage();
+                storage.Init(global::REPUI.ReportStorageConfigurationImp.Instance);
+                mediator.EnableEditorPrinting(storage);
+
+                // the dictated report, signed, in the archive the browser reads (the storage it was first given)
+                var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var archive = (global::REPSTOR.ReportStorage)typeof(global::REPUI.Browser).GetField("m_storage", flags).GetValue(browser);
+                global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
+                study.SetTag("STUDY_INSTANCE_UID", "1.2.826.0.1.3680043.8.498.1001." + DateTime.Now.Ticks);
+                study.SetTag("PATIENT_ID", "P0001");
+                archive.CreateAndQueryCurrentProcedure(study, null);
+                global::REPSTOR.Report report = archive.currentProcedure.CreateReport();
+                report.SetTag("TAMAR_REPORT_SIGNED_BY", "radiologist");
+                report.SetTag("TAMAR_REPORT_TYPE", "DICTATION");
+                report.XmlData = new global::Infra.RawData("<report>Impression: no acute findings.</report>", "xml");
+                report.ExportedTextData = new global::Infra.RawData("<html><body>Impression: no acute findings.</body></html>", "htm");
+                Assert.Equal((int)global::REPSTOR.enSaveReportResult.SUCCESS, archive.SaveReport(report, null));
+
+                host.Controls.Add(control);
+                host.Show();
+                browser.Browse(study, false, control);
+                ((ToolStripMenuItem)typeof(global::REPUI.BrowserControl).GetField("printToolStripMenuItem1", flags).GetValue(control)).PerformClick();
+                Pump(() => shown != null);
+                Assert.Equal("<report>Impression: no acute findings.</report>", shown);
+            }
+            finally
+            {
+                user.Dispose();
+                browser.Close(control);
+                host.Dispose();
+                EndSession(mediator);
+            }
+        }
+
         // Regeneration is a workflow transition out of the signed statuses only: a report still
         // dictated is refused with the user told why, and no preview opens.
         [Fact]

@@ -62,11 +62,14 @@ namespace Tests.REPEDIT_signasreview
                 Assert.Equal("scn.sign", clicked);
                 Assert.Equal("admin", signedAs);
                 Assert.True(manager.IsOnSignAsOperation);
+                Assert.Equal("admin", secmb.SecondarySECMB.UserDetails.LoginName);
+                Assert.Equal("radiologist", secmb.PrimarySECMB.UserDetails.LoginName); // the secondary login leaves the viewer's user signed in
 
                 manager.SignAsOperationComplete(true, true, true);
                 Assert.False(manager.IsOnSignAsOperation);
                 Assert.Same(secmb.PrimarySECMB, secmb.ActiveSECMB);
                 Assert.Null(secmb.SecondarySECMB);
+                Assert.Equal("radiologist", secmb.PrimarySECMB.UserDetails.LoginName);
                 Assert.Equal(@"configurations\default", global::Workflow.Workflow.Instance.CurrentConfigurationName);
             }
             finally

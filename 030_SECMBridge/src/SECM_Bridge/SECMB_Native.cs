@@ -1,6 +1,9 @@
 // The managed half of the bridge whose native (C++/CLI) half is absent: the security manager
 // calls go to the viewer's security manager (SECMCOMLib), the card-signer calls to the card
 // signer library (CardSignerIntermediateDll), encryption is done here (AES-256, see Encrypt).
+// A bridge's session is named by its user token id: token "0" is the viewer's own session (its
+// sign-in is the security manager's one signed-in user); any other token is a session of its own,
+// whose login, logout, user details and permissions leave the viewer's signed-in user as it is.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -146,14 +149,38 @@ namespace SECM_Bridge
 		private SECMB_CallBackBridge m_callback;
 		private ErrorContextWrapper m_lastError = new ErrorContextWrapper(0, null);
 		private SECMB_SessionInfo m_session;
+		private string m_userToken;
+
+		/// <summary>The token of the viewer's own session.</summary>
+		private const string VIEWER_USER_TOKEN = "0";
+		/// <summary>The user signed in on each session other than the viewer's, by user token id.</summary>
+		private static readonly Dictionary<string, SECM_User> s_sessionUsers = new Dictionary<string, SECM_User>();
+
+		private bool own_session
+		{
+			get { return m_userToken != VIEWER_USER_TOKEN; }
+		}
+
+		/// <summary>The user signed in on this bridge's session (null when nobody is).</summary>
+		private SECM_User signed_in_user()
+		{
+			if (!own_session)
+				return SECM_UserStore.Current;
+			lock (s_sessionUsers)
+			{
+				SECM_User user;
+				return s_sessionUsers.TryGetValue(m_userToken, out user) ? user : null;
+			}
+		}
 
 		public static void SetProxyVersion(bool proxyVersion)
 		{
 			s_proxyVersion = proxyVersion;
 		}
 
-		private static unsafe SecurityManagerInterface* getSecurityManagerInterface(sbyte* token, uint interfaceId)
+		private unsafe SecurityManagerInterface* getSecurityManagerInterface(sbyte* token, uint interfaceId)
 		{
+			m_userToken = token == null ? VIEWER_USER_TOKEN : new string(token);
 			SecurityManagerInterface* p = (SecurityManagerInterface*)Marshal.AllocHGlobal(sizeof(SecurityManagerInterface)).ToPointer();
 			p->InterfaceId = interfaceId;
 			return p;
@@ -180,7 +207,16 @@ namespace SECM_Bridge
 				set_last_error((int)ErrorTypes.SECMB_SECM_MISSING_AUTHENTICATION_DETAILS);
 				return false;
 			}
-			bool ok = m_manager.Login(m_callback.LoginUserName, m_callback.LoginPassword, true, appName);
+			bool ok;
+			if (own_session)
+			{
+				SECM_User user = SECM_UserStore.Authenticate(m_callback.LoginUserName, m_callback.LoginPassword);
+				lock (s_sessionUsers)
+					s_sessionUsers[m_userToken] = user;
+				ok = user != null;
+			}
+			else
+				ok = m_manager.Login(m_callback.LoginUserName, m_callback.LoginPassword, true, appName);
 			set_last_error(ok ? 0 : (int)ErrorTypes.SECMB_SECM_AUTHENTICATION_FAILED);
 			if (ok)
 				m_session = new SECMB_SessionInfo { SessionId = GenerateSessionId(), UserName = m_callback.LoginUserName, LoginTime = DateTime.Now };
@@ -189,7 +225,12 @@ namespace SECM_Bridge
 
 		public bool Logout()
 		{
-			if (m_session != null)
+			if (m_session != null && own_session)
+			{
+				lock (s_sessionUsers)
+					s_sessionUsers.Remove(m_userToken);
+			}
+			else if (m_session != null)
 				SECM_UserStore.SignOut();
 			m_session = null;
 			return true;
@@ -220,7 +261,7 @@ namespace SECM_Bridge
 		/// <summary>The signed-in user (null when nobody is signed in).</summary>
 		public SECMB_UserDetailsInformation UserDetails
 		{
-			get { return SECMB_UserDetailsInformation.From(m_manager.GetUserDetails()); }
+			get { return SECMB_UserDetailsInformation.From(own_session ? new CUserDetails(signed_in_user()) : m_manager.GetUserDetails()); }
 		}
 
 		public SECMB_UserDetailsInformation GetUserDetailsInterfaceById(string userId)
@@ -238,6 +279,11 @@ namespace SECM_Bridge
 			if (resource == NS_ACTIVE_FEATURE)
 				return m_manager.IsAllow().FEATURE(name);
 			string key = string.IsNullOrEmpty(name) ? resource : resource + "/" + name;
+			if (own_session)
+			{
+				SECM_User user = signed_in_user();
+				return user != null && (user.Permissions.Contains(key) || user.Permissions.Contains(key + ":" + flag));
+			}
 			IComAllow allow = m_manager.IsAllow();
 			return allow.IsPermitted(key) || allow.IsPermitted(key + ":" + flag);
 		}
@@ -274,7 +320,7 @@ namespace SECM_Bridge
 		private void initializePermissionsList()
 		{
 			m_permissionsList = new List<SECMB_Permission>();
-			SECM_User user = SECM_UserStore.Current;
+			SECM_User user = signed_in_user();
 			if (user == null)
 				return;
 			foreach (string p in user.Permissions)
