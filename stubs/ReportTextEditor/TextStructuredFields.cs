@@ -62,8 +62,7 @@ namespace ReportTextEditor
         {
             string text = string.IsNullOrEmpty(properties.DefaultValue) ? "[" + properties.Name + "]" : properties.DefaultValue;
             int start = m_document.Box.SelectionStart;
-            Shift(start + m_document.Box.SelectionLength, text.Length - m_document.Box.SelectionLength);
-            m_document.Box.SelectedText = text;
+            Replace(start, m_document.Box.SelectionLength, text);
             TextStructuredField field = new TextStructuredField(this, m_nextId++, start, text.Length, properties);
             m_fields.Add(field);
             StructuredFieldAdded?.Invoke(this, new StructuredFieldEventArgs(field));
@@ -81,9 +80,7 @@ namespace ReportTextEditor
         {
             if (m_fields.Remove(field))
             {
-                m_document.Box.Select(field.Start, field.Length);
-                m_document.Box.SelectedText = string.Empty;
-                Shift(field.Start + field.Length, -field.Length);
+                Replace(field.Start, field.Length, string.Empty);
                 StructuredFieldDeleted?.Invoke(this, EventArgs.Empty);
             }
         }
@@ -165,12 +162,14 @@ namespace ReportTextEditor
             get { return m_document; }
         }
 
-        /// <summary>Moves the fields starting at or after the position by delta characters.</summary>
-        internal void Shift(int position, int delta)
+        /// <summary>Puts text in place of the span; the fields starting at or after the span's end move with the text after it.</summary>
+        internal void Replace(int start, int length, string text)
         {
-            foreach (TextStructuredField f in m_fields.OfType<TextStructuredField>().Where(f => f.Start >= position))
+            m_document.Box.Select(start, length);
+            m_document.Box.SelectedText = text;
+            foreach (TextStructuredField f in m_fields.OfType<TextStructuredField>().Where(f => f.Start >= start + length))
             {
-                f.Move(delta);
+                f.Move(text.Length - length);
             }
         }
 
@@ -216,9 +215,7 @@ namespace ReportTextEditor
             set
             {
                 string text = value ?? string.Empty;
-                m_manager.Document.Box.Select(Start, Length);
-                m_manager.Document.Box.SelectedText = text;
-                m_manager.Shift(Start + Length, text.Length - Length);
+                m_manager.Replace(Start, Length, text);
                 Length = text.Length;
             }
         }

@@ -12,17 +12,6 @@ namespace Tests.REPEDIT_batchsign
     [Collection("CFG store")]
     public class BatchSignRunTests
     {
-        internal static global::REPSTOR.Report Latest(global::REPSTOR.ReportStorage storage, global::Infra.IOD_MsgWrapper study, bool signedOnly)
-        {
-            global::REPSTOR.ReportsFetchedEventArgs fetched = null;
-            Assert.True(storage.FetchReports(study, (s, e) => fetched = (global::REPSTOR.ReportsFetchedEventArgs)e));
-            Pump(() => fetched != null);
-            global::REPSTOR.Report latest = null;
-            int index = 0;
-            fetched.FetchedProcedure.reportList.GetLatestReport(ref latest, ref index, false, signedOnly, string.Empty, true);
-            return latest;
-        }
-
         /// <summary>The radiologist signed in on a new copy of the settings, with batch sign supported in configuration and granted to the user; message boxes answered.</summary>
         internal static void AllowBatchSign(string prefix)
         {

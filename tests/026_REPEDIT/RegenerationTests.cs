@@ -148,19 +148,10 @@ namespace Tests.REPEDIT_regeneration
                 };
                 user.Start();
                 mediator.RegenerateReport();
-                while (DateTime.Now < deadline.AddSeconds(5) && (outcome == null || dialog.Visible))
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(50);
-                }
+                Pump(() => outcome != null && !dialog.Visible, 95); // the user's 90 seconds and the close
                 Assert.Equal(global::LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_REPORT_REGENERATION_SUCCESS_MESSAGE"), outcome);
 
-                global::REPSTOR.ReportsFetchedEventArgs fetched = null;
-                Assert.True(storage.FetchReports(prior, (s, e) => fetched = (global::REPSTOR.ReportsFetchedEventArgs)e));
-                for (int i = 0; i < 100 && fetched == null; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                global::REPSTOR.Report latest = null;
-                int index = 0;
-                fetched.FetchedProcedure.reportList.GetLatestReport(ref latest, ref index, false, true, string.Empty, true);
+                global::REPSTOR.Report latest = Latest(storage, prior, true);
                 Assert.Equal("2", latest.GetTag("TAMAR_REPORT_VERSION"));
                 Assert.Equal("Y", latest.GetTag("TAMAR_REPORT_IS_REGENERATED"));
                 Assert.Equal("radiologist", latest.SignedByID);

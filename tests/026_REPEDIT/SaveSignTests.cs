@@ -55,15 +55,9 @@ namespace Tests.REPEDIT_savesign
 
         static global::REPSTOR.Report ReadBack(bool signedOnly)
         {
-            global::REPSTOR.ReportsFetchedEventArgs fetched = null;
             var study = new global::Infra.IOD_MsgWrapper();
             study.SetTag("STUDY_INSTANCE_UID", StudyUid);
-            Assert.True(global::REPSTOR.ReportStorage.Instance.FetchReports(study, (s, e) => fetched = (global::REPSTOR.ReportsFetchedEventArgs)e));
-            Pump(() => fetched != null, 5);
-            global::REPSTOR.Report latest = null;
-            int index = 0;
-            fetched.FetchedProcedure.reportList.GetLatestReport(ref latest, ref index, false, signedOnly, string.Empty, true);
-            return latest;
+            return Latest(global::REPSTOR.ReportStorage.Instance, study, signedOnly);
         }
 
         // The editor's save command spools the report; the spooled save runs the workflow's save

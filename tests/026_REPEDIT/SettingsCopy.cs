@@ -125,6 +125,18 @@ namespace Tests
             return timer;
         }
 
+        /// <summary>The study's latest report (signedOnly: its latest signed one), as the storage reads it back.</summary>
+        internal static global::REPSTOR.Report Latest(global::REPSTOR.ReportStorage storage, global::Infra.IOD_MsgWrapper study, bool signedOnly)
+        {
+            global::REPSTOR.ReportsFetchedEventArgs fetched = null;
+            Assert.True(storage.FetchReports(study, (s, e) => fetched = (global::REPSTOR.ReportsFetchedEventArgs)e));
+            Pump(() => fetched != null);
+            global::REPSTOR.Report latest = null;
+            int index = 0;
+            fetched.FetchedProcedure.reportList.GetLatestReport(ref latest, ref index, false, signedOnly, string.Empty, true);
+            return latest;
+        }
+
         /// <summary>Runs the message loop until done or the seconds are over.</summary>
         internal static void Pump(Func<bool> done, int seconds = 5)
         {

@@ -261,7 +261,7 @@ namespace SECM_Bridge
 		/// <summary>The signed-in user (null when nobody is signed in).</summary>
 		public SECMB_UserDetailsInformation UserDetails
 		{
-			get { return SECMB_UserDetailsInformation.From(own_session ? new CUserDetails(signed_in_user()) : m_manager.GetUserDetails()); }
+			get { return SECMB_UserDetailsInformation.From(new CUserDetails(signed_in_user())); }
 		}
 
 		public SECMB_UserDetailsInformation GetUserDetailsInterfaceById(string userId)
@@ -279,13 +279,8 @@ namespace SECM_Bridge
 			if (resource == NS_ACTIVE_FEATURE)
 				return m_manager.IsAllow().FEATURE(name);
 			string key = string.IsNullOrEmpty(name) ? resource : resource + "/" + name;
-			if (own_session)
-			{
-				SECM_User user = signed_in_user();
-				return user != null && (user.Permissions.Contains(key) || user.Permissions.Contains(key + ":" + flag));
-			}
-			IComAllow allow = m_manager.IsAllow();
-			return allow.IsPermitted(key) || allow.IsPermitted(key + ":" + flag);
+			SECM_User user = signed_in_user();
+			return user != null && (user.Permissions.Contains(key) || user.Permissions.Contains(key + ":" + flag));
 		}
 
 		public bool IsAllow(string resource, int flag)
