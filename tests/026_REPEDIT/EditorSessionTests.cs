@@ -104,6 +104,7 @@ namespace Tests.REPEDIT_session
         {
             if (app != null && app.editorMode != global::REPINFRA.EditorMode.NoReport)
                 REPMAIN_Proxy.__Close(); // the viewer's close: the session ends, the audio devices are let go
+            StopRecoveryTimer(app);
             if (app != null && app.editorForm != null)
                 app.editorForm.Dispose(); // leaves ComponentInfra's events for later tests
             RepMain.Instance.EditorApplication = null;

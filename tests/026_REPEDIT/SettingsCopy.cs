@@ -81,11 +81,24 @@ namespace Tests
         internal static void CloseModule()
         {
             global::REPMAIN.REPMAIN_Proxy.__Close();
+            StopRecoveryTimer(global::REPMAIN.RepMain.Instance.EditorApplication as global::REPEDIT.EditorBase);
             if (global::REPMAIN.RepMain.Instance.EditorApplication != null)
                 global::REPMAIN.RepMain.Instance.EditorApplication.editorForm.Dispose(); // leaves ComponentInfra's events for later tests
             global::REPMAIN.RepMain.Instance.EditorApplication = null;
             global::UILib.UI_UI.MessageBoxHandler = null;
             CFGLib.CFG_Store.SettingsFolder = null;
+        }
+
+        /// <summary>
+        /// Stops the closed editor's recovery timer, as the viewer's exit does: the module's close leaves it
+        /// running, and it would go on writing recovery for its last study into later tests' sessions.
+        /// </summary>
+        internal static void StopRecoveryTimer(global::REPEDIT.EditorBase app)
+        {
+            var helper = app == null ? null : (global::REPEDIT.RecoveryHelper)typeof(global::REPEDIT.EditorBase)
+                .GetField("m_recoveryHelper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(app);
+            if (helper != null && helper.WriteRecoveryTimer != null)
+                helper.WriteRecoveryTimer.Enabled = false;
         }
 
         /// <summary>Answers the sign's confirmation (the configuration asks for the user's password on sign) once it shows: the user types it and confirms. The caller disposes the timer.</summary>

@@ -51,6 +51,7 @@ namespace Tests.REPEDIT_speech
             finally
             {
                 global::REPEDIT.RepContext.Instance.dictationState = global::REPINFRA.DictationState.Idle;
+                StopRecoveryTimer(app);
                 if (app != null && app.editorForm != null)
                     app.editorForm.Dispose(); // leaves ComponentInfra's events for later tests
                 RepMain.Instance.EditorApplication = null;

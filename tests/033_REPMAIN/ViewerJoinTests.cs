@@ -17,8 +17,9 @@ namespace Tests.REPMAIN
             Reporting.Start();
             XNODELib.XNODE_INode study = Reporting.SampleStudy();
             SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
-            SECMCOMLib.SECM_UserStore.SignOut(); // the viewer signs its user in first
-            UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return true; };
+            SECMCOMLib.SECM_UserStore.Reload(); // the settings' users, nobody signed in: the viewer signs its user in first
+            int logins = 0;
+            UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return logins++ == 0; }; // a refused login must not loop
             new PMUI_Listener().ProduceCommand(new ReportEventArgs(study));
             try
             {
