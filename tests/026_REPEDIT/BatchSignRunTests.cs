@@ -71,13 +71,8 @@ namespace Tests.REPEDIT_batchsign
                     {
                         if (answerFirst != null && answerFirst(f))
                             return;
-                        var confirm = f as global::REPEDIT.ConfirmSignDialog;
-                        if (confirm != null && confirm.Visible)
-                        {
-                            confirm.Password = "rad1";
-                            ((Button)confirm.Controls["btnOK"]).PerformClick();
+                        if (ConfirmSign(f))
                             return;
-                        }
                         var progress = f as global::REPEDIT.BatchSignDialog;
                         Button ok = progress == null ? null : (Button)typeof(global::REPEDIT.BatchSignDialog).GetField("m_okButton", flags).GetValue(progress);
                         if (ok != null && progress.Visible && ok.Enabled)

@@ -17,11 +17,6 @@ namespace Tests.REPEDIT_session
     {
         const string StudyUID = "1.2.826.0.1.3680043.8.498.1001";
 
-        static void Pump(Func<bool> done, int tries = 100)
-        {
-            for (int i = 0; i < tries && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-        }
-
         /// <summary>A copy of the shipped settings with the given system values added.</summary>
         internal static string Settings(params string[] pathValues)
         {
@@ -80,22 +75,6 @@ namespace Tests.REPEDIT_session
             }
         }
 
-        /// <summary>Answers the next form of type T with the given action once it shows.</summary>
-        static void Answer<T>(Action<T> action) where T : Form
-        {
-            Timer timer = new Timer { Interval = 100 };
-            s_timers.Add(timer);
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                timer.Stop();
-                timer.Dispose();
-                action(dialog);
-            };
-            timer.Start();
-        }
-
         static readonly System.Collections.Generic.List<string> s_messages = new System.Collections.Generic.List<string>();
         static readonly System.Collections.Generic.List<Timer> s_timers = new System.Collections.Generic.List<Timer>();
 
@@ -104,10 +83,7 @@ namespace Tests.REPEDIT_session
         {
             if (app != null && app.editorMode != global::REPINFRA.EditorMode.NoReport)
                 REPMAIN_Proxy.__Close(); // the viewer's close: the session ends, the audio devices are let go
-            StopRecoveryTimer(app);
-            if (app != null && app.editorForm != null)
-                app.editorForm.Dispose(); // leaves ComponentInfra's events for later tests
-            RepMain.Instance.EditorApplication = null;
+            ReleaseEditor(app);
             global::UILib.UI_UI.MessageBoxHandler = null;
             foreach (Timer t in s_timers) t.Dispose(); // answers not given stop here
             s_timers.Clear();
@@ -147,7 +123,7 @@ namespace Tests.REPEDIT_session
             {
                 bool accepted = false;
                 int messagesOnFirstTry = -1;
-                Answer<global::REPEDIT.ReportWithoutStudyDialog>(d =>
+                s_timers.Add(Answer<global::REPEDIT.ReportWithoutStudyDialog>(d =>
                 {
                     d.Controls.Find("PatientIDTextBox", true)[0].Text = "P-NS-1";
                     d.Controls.Find("PatientFirstNameTextBox", true)[0].Text = "Jane";
@@ -158,7 +134,8 @@ namespace Tests.REPEDIT_session
                     d.Controls.Find("AccessionTextBox", true)[0].Text = "ACC-NS-1";
                     create.PerformClick();
                     accepted = d.DialogResult == DialogResult.OK && !d.Visible;
-                });
+                    return true;
+                }));
 
                 REPMAIN_Proxy.__DictateReportWithoutStudy();
 
@@ -290,12 +267,13 @@ namespace Tests.REPEDIT_session
                 Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);
                 global::REPINFRA.TextEntryResponseEventArgs response = null;
                 app.ProduceCommandEvent += (s, e) => { if (e is global::REPINFRA.TextEntryResponseEventArgs) response = (global::REPINFRA.TextEntryResponseEventArgs)e; };
-                Answer<global::REPEDIT.TextEntryForm>(f =>
+                s_timers.Add(Answer<global::REPEDIT.TextEntryForm>(f =>
                 {
                     RichTextBox box = Descendants(f).OfType<RichTextBox>().First();
                     box.Text = "Impression: normal study";
                     ((Button)f.Controls.Find("buttonOK", true)[0]).PerformClick();
-                });
+                    return true;
+                }));
 
                 global::REPINFRA.TextEntryEventArgs request = new global::REPINFRA.TextEntryEventArgs("impression", "Impression", new System.Drawing.Point(10, 10), "Impression:");
                 ((global::REPINFRA.IBaseHandler)app).HandleCommand(app, request);
@@ -329,12 +307,12 @@ namespace Tests.REPEDIT_session
                     Assert.True(REPMAIN_Proxy.__HandleRecovery());
                     Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);
                     ReportBox(app.editorForm).AppendText(" Unsaved finding 42.");
-                    Pump(() => false, 30); // past the interval between recovery writes
+                    Pump(() => false, 1.5); // past the interval between recovery writes
                     global::REPINFRA.IBaseHandler handler = (global::REPINFRA.IBaseHandler)app;
                     handler.HandleCommand(app, new global::REPINFRA.BaseEventArgs("reporting.record"));
-                    Pump(() => false, 10);
+                    Pump(() => false, 0.5);
                     handler.HandleCommand(app, new global::REPINFRA.BaseEventArgs("reporting.stop"));
-                    Pump(() => false, 30); // the recovery is written on a pool thread
+                    Pump(() => false, 1.5); // the recovery is written on a pool thread
                     REPMAIN_Proxy.__Close(); // the viewer closes with the report unsaved
                 }
                 finally { Stop(app); }
@@ -344,7 +322,7 @@ namespace Tests.REPEDIT_session
                 {
                     OpenSession();
                     bool offered = false;
-                    Answer<global::REPEDIT.RecoveryDialog>(d => { offered = true; ((Button)d.Controls.Find("btnRecover", true)[0]).PerformClick(); });
+                    s_timers.Add(Answer<global::REPEDIT.RecoveryDialog>(d => { offered = true; ((Button)d.Controls.Find("btnRecover", true)[0]).PerformClick(); return true; }));
                     Assert.True(REPMAIN_Proxy.__HandleRecovery());
                     Assert.True(offered);
                     Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);

@@ -81,40 +81,46 @@ namespace Tests
         internal static void CloseModule()
         {
             global::REPMAIN.REPMAIN_Proxy.__Close();
-            StopRecoveryTimer(global::REPMAIN.RepMain.Instance.EditorApplication as global::REPEDIT.EditorBase);
-            if (global::REPMAIN.RepMain.Instance.EditorApplication != null)
-                global::REPMAIN.RepMain.Instance.EditorApplication.editorForm.Dispose(); // leaves ComponentInfra's events for later tests
-            global::REPMAIN.RepMain.Instance.EditorApplication = null;
+            ReleaseEditor(global::REPMAIN.RepMain.Instance.EditorApplication as global::REPEDIT.EditorBase);
             global::UILib.UI_UI.MessageBoxHandler = null;
             CFGLib.CFG_Store.SettingsFolder = null;
         }
 
         /// <summary>
-        /// Stops the closed editor's recovery timer, as the viewer's exit does: the module's close leaves it
-        /// running, and it would go on writing recovery for its last study into later tests' sessions.
+        /// The closed editor let go, as the viewer's exit lets it go: its recovery timer stopped (the module's
+        /// close leaves it running, and it would go on writing recovery for its last study into later tests'
+        /// sessions), its window disposed (which leaves ComponentInfra's events for later tests), no editor left.
         /// </summary>
-        internal static void StopRecoveryTimer(global::REPEDIT.EditorBase app)
+        internal static void ReleaseEditor(global::REPEDIT.EditorBase app)
         {
             var helper = app == null ? null : (global::REPEDIT.RecoveryHelper)typeof(global::REPEDIT.EditorBase)
                 .GetField("m_recoveryHelper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(app);
             if (helper != null && helper.WriteRecoveryTimer != null)
                 helper.WriteRecoveryTimer.Enabled = false;
+            if (app != null && app.editorForm != null)
+                app.editorForm.Dispose();
+            global::REPMAIN.RepMain.Instance.EditorApplication = null;
         }
 
-        /// <summary>Answers the sign's confirmation (the configuration asks for the user's password on sign) once it shows: the user types it and confirms. The caller disposes the timer.</summary>
+        /// <summary>Answers the sign's confirmation (the configuration asks for the user's password on sign) where f is it and shows: the user types it and confirms; true when it did.</summary>
+        internal static bool ConfirmSign(Form f)
+        {
+            var confirm = f as global::REPEDIT.ConfirmSignDialog;
+            if (confirm == null || !confirm.Visible)
+                return false;
+            confirm.Password = "rad1";
+            ((Button)confirm.Controls["btnOK"]).PerformClick();
+            return true;
+        }
+
+        /// <summary>Answers the sign's confirmation (ConfirmSign) once it shows. The caller disposes the timer.</summary>
         internal static Timer AnswerSignPassword()
         {
             var answer = new Timer { Interval = 100 };
             answer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms)
-                {
-                    var confirm = f as global::REPEDIT.ConfirmSignDialog;
-                    if (confirm == null || !confirm.Visible) continue;
-                    confirm.Password = "rad1";
-                    ((Button)confirm.Controls["btnOK"]).PerformClick();
-                    return;
-                }
+                    if (ConfirmSign(f)) return;
             };
             answer.Start();
             return answer;
@@ -151,7 +157,7 @@ namespace Tests
         }
 
         /// <summary>Runs the message loop until done or the seconds are over.</summary>
-        internal static void Pump(Func<bool> done, int seconds = 5)
+        internal static void Pump(Func<bool> done, double seconds = 5)
         {
             for (int i = 0; i < seconds * 20 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
         }

@@ -51,10 +51,7 @@ namespace Tests.REPEDIT_speech
             finally
             {
                 global::REPEDIT.RepContext.Instance.dictationState = global::REPINFRA.DictationState.Idle;
-                StopRecoveryTimer(app);
-                if (app != null && app.editorForm != null)
-                    app.editorForm.Dispose(); // leaves ComponentInfra's events for later tests
-                RepMain.Instance.EditorApplication = null;
+                ReleaseEditor(app);
                 global::UILib.UI_UI.MessageBoxHandler = null;
                 WLLib.WL_ContextManager.Session.SetPrimaryStudy("", IntPtr.Zero);
                 CFGLib.CFG_Store.SettingsFolder = null;

@@ -42,6 +42,13 @@ namespace Tests.REPMAIN
             }
         }
 
+        /// <summary>The viewer's login dialog answered once, as the radiologist: a refused login must not loop.</summary>
+        internal static void AnswerLoginOnce()
+        {
+            int logins = 0;
+            UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return logins++ == 0; };
+        }
+
         /// <summary>The sample patient's first study (Unread), from the sample patient data.</summary>
         internal static XNODELib.XNODE_INode SampleStudy()
         {

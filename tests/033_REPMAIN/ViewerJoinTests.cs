@@ -18,8 +18,7 @@ namespace Tests.REPMAIN
             XNODELib.XNODE_INode study = Reporting.SampleStudy();
             SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
             SECMCOMLib.SECM_UserStore.Reload(); // the settings' users, nobody signed in: the viewer signs its user in first
-            int logins = 0;
-            UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return logins++ == 0; }; // a refused login must not loop
+            Reporting.AnswerLoginOnce();
             new PMUI_Listener().ProduceCommand(new ReportEventArgs(study));
             try
             {

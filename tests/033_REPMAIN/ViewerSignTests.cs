@@ -35,8 +35,7 @@ namespace Tests.REPMAIN
             typeof(SCN_Viewer).GetField("s_bReportingStarted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
             SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
             SECMCOMLib.SECM_UserStore.SignOut(); // the viewer signs its user in first
-            int logins = 0;
-            UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return logins++ == 0; }; // a refused login must not loop
+            Reporting.AnswerLoginOnce();
             return Reporting.SampleStudy();
         }
 
