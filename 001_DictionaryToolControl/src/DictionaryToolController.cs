@@ -854,7 +854,7 @@ namespace DictionaryToolControl
         public void Dispose()
         {
             // The viewer stand-in's CFG is no COM object and has nothing to release.
-            if (m_cfg != null && Marshal.IsComObject(m_cfg))
+            if (Marshal.IsComObject(m_cfg))
                 Marshal.ReleaseComObject(m_cfg);
         }
 

@@ -589,8 +589,8 @@ namespace REPEDIT
             EnableSpeller = bEnableSpeller;
             ShowSuggestions = bShowSuggestions;
             DictionaryPath = sDictionaryPath;
-            OpenOfficeDictionaries = OpenOfficeDictionaries;
-            CustomUserDictionaries = CustomUserDictionaries;
+            this.OpenOfficeDictionaries = OpenOfficeDictionaries;
+            this.CustomUserDictionaries = CustomUserDictionaries;
             MedicalSuffix = sMedicalSuffix;
             IgnoreCaseOptions = sIgnoreCaseOptions;
             IgnoreWordOptions = sIgnoreWordOptions;
@@ -698,10 +698,10 @@ namespace REPEDIT
             MaxZoom = iMaxZoom;
             DefaultZoom = iDefaultZoom;
             ShowWhiteSpaceCharacters = bShowWhiteSpaceCharacters;
-            HighLightColor = HighLightColor;
-            PenColor = PenColor;
-            ForeColor = ForeColor;
-            BackColor = BackColor;
+            this.HighLightColor = HighLightColor;
+            this.PenColor = PenColor;
+            this.ForeColor = ForeColor;
+            this.BackColor = BackColor;
             DefaultFont = sDefaultFont;
             TextPrecursorInList = sTextPrecursorInList;
 

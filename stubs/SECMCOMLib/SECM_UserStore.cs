@@ -129,17 +129,18 @@ namespace SECMCOMLib
             return u != null && u.PasswordHash.Length > 0 && u.PasswordHash == Hash(sPassword) ? u : null;
         }
 
-        /// <summary>Signs in when the user is listed and the password matches; else signs nobody in.</summary>
+        /// <summary>Signs in when the user is listed and the password matches; a failed check leaves the signed-in user as it was.</summary>
         public static bool SignIn(string sLogin, string sPassword)
         {
             SECM_User u = Authenticate(sLogin, sPassword);
-            bool ok = u != null;
+            if (u == null)
+                return false;
             lock (s_lock)
-                s_current = ok ? u : null;
+                s_current = u;
             CFG_CFGClass cfg = new CFG_CFGClass();
-            cfg.set_Properties("CurrUser", ok ? u.Login : null);
-            cfg.set_Properties("CurrGroup", ok ? u.Group : null);
-            return ok;
+            cfg.set_Properties("CurrUser", u.Login);
+            cfg.set_Properties("CurrGroup", u.Group);
+            return true;
         }
 
         public static void SignOut()

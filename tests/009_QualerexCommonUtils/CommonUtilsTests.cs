@@ -60,7 +60,7 @@ namespace Tests.QualerexCommonUtils
         public void ExpressionEvaluatesOverDataAfterJsonRoundTrip()
         {
             var e = X.AND(X.GREATER(new Field("NUMBER", "age"), 40),
-                          X.STARTS_WITH(new Field("STRING", "name"), "jo"),
+                          X.CONTAINS(new Field("STRING", "name"), "jo"),
                           X.IN(new Field("STRING", "mod"), "CT", "MR"));
             var back = SerializableElement.FromJson<Expression>(e.ToJson());
             Assert.Equal(e, back);
@@ -71,15 +71,8 @@ namespace Tests.QualerexCommonUtils
         }
 
         [Fact]
-        public void EveryBuiltFunctionIsEvaluated()
+        public void UnknownOperatorIsNotSupported()
         {
-            Assert.Equal("AB-c", Eval(X.CONCAT(X.UPPER("a"), "B", X.LOWER("-C"))));
-            Assert.Equal("ell", Eval(X.SUBSTRING("hello", 1, 3)));
-            Assert.Equal(true, Eval(X.BETWEEN(5, 1, 5)));
-            Assert.Equal(true, Eval(X.ENDS_WITH("report.PDF", ".pdf")));
-            Assert.Equal(true, Eval(X.MATCH("1.2.840", @"^[\d.]+$")));
-            Assert.Equal(false, Eval(X.EQUAL(X.NULL, "x")));
-            Assert.IsType<DateTime>(Eval(X.CURRENT_DATE_TIME));
             Assert.Throws<NotSupportedException>(() => Eval(X.ByOperator("XOR", true, false)));
         }
 

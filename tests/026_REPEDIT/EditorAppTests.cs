@@ -44,8 +44,7 @@ namespace Tests.REPEDIT_editorA
                 dialog.Password = "wrong";
                 Assert.False(dialog.VerifyPassword());
             }
-            // A failed sign-in of the stand-in signs the user out: sign back in for later tests.
-            SECMCOMLib.SECM_UserStore.SignIn("radiologist", "rad1");
+            Assert.Equal("radiologist", SECMCOMLib.SECM_UserStore.Current.Login); // a mistyped password signs nobody out
         }
 
         // The recovery question leaves the user's answer in RecoveryMode for the recovery helper.

@@ -42,6 +42,13 @@ namespace Tests.REPMAIN
             }
         }
 
+        /// <summary>The reporting module's licence (VIEW_REPORT, DIAGNOSER), given or taken back by the security stand-in's test call.</summary>
+        internal static void License(bool bLicensed)
+        {
+            SECMCOMLib.SECM_UserStore.SetFeatureLicensed("VIEW_REPORT", bLicensed);
+            SECMCOMLib.SECM_UserStore.SetFeatureLicensed("DIAGNOSER", bLicensed);
+        }
+
         /// <summary>The viewer's login dialog answered once, as the radiologist: a refused login must not loop.</summary>
         internal static void AnswerLoginOnce()
         {

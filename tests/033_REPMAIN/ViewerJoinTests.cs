@@ -19,6 +19,7 @@ namespace Tests.REPMAIN
             SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
             SECMCOMLib.SECM_UserStore.Reload(); // the settings' users, nobody signed in: the viewer signs its user in first
             Reporting.AnswerLoginOnce();
+            Reporting.License(true);
             new PMUI_Listener().ProduceCommand(new ReportEventArgs(study));
             try
             {
@@ -30,8 +31,23 @@ namespace Tests.REPMAIN
             finally
             {
                 UILib.UI_Login.LoginHandler = null;
+                Reporting.License(false);
                 global::REPMAIN.REPMAIN_Proxy.__HideBrowser();
             }
+        }
+
+        // Without the module's licence the viewer stand-in goes no further: the Report command (the study list's report
+        // icon raises it whatever the toolbar shows) neither opens the session on the study nor shows its reports.
+        [Fact]
+        public void ReportCommandWithoutTheLicenceLeavesTheModuleAlone()
+        {
+            Reporting.Start();
+            XNODELib.XNODE_INode study = Reporting.SampleStudy();
+            SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
+            WLLib.WL_ContextManager.Session.SetPrimaryStudy("0", System.IntPtr.Zero);
+            new PMUI_Listener().ProduceCommand(new ReportEventArgs(study));
+            Assert.Equal("0", WLLib.WL_ContextManager.Session.PrimaryStudyUID);
+            Assert.False(global::REPMAIN.REPMAIN_Proxy.__IsBrowserVisible());
         }
     }
 }

@@ -36,6 +36,7 @@ namespace Tests.REPMAIN
             SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
             SECMCOMLib.SECM_UserStore.SignOut(); // the viewer signs its user in first
             Reporting.AnswerLoginOnce();
+            Reporting.License(true);
             return Reporting.SampleStudy();
         }
 
@@ -68,6 +69,7 @@ namespace Tests.REPMAIN
         {
             CloseModule();
             UILib.UI_Login.LoginHandler = null;
+            Reporting.License(false);
             if (Directory.Exists(Spooled(uid))) Directory.Delete(Spooled(uid), true); // the spooler process would send and remove it
         }
 

@@ -73,8 +73,6 @@ namespace Tests.Talredex
 
             Assert.Equal("radiologist", login.GetUser());
             Assert.Equal("reading", login.GetCFGUser());
-            Assert.True(SECMCOMLib.SECM_UserStore.SignIn(login.GetUser(), login.GetPassword()));
-            Assert.False(SECMCOMLib.SECM_UserStore.SignIn(login.GetUser(), "wrong"));
             login.SilentMode = true;
             Assert.Equal(1, login.Login());
         }

@@ -58,7 +58,7 @@ namespace SCN
         private static WNDM.WNDM_DefaultBarModel s_workflowBar;
 
         /// <summary>
-        /// What the viewer does on a Report or Load command: it starts the reporting module once
+        /// What the viewer does on a Report or Load command, where the module's licence allows: it starts the reporting module once
         /// (REPMAIN create, context, init) and opens the session on the command's study. A Load
         /// then moves the viewer to "study loaded" (the browser shows itself where configured to);
         /// a Report dictates the study's report, or shows its reports where no editor dictates.
@@ -68,7 +68,8 @@ namespace SCN
             ReportEventArgs report = args as ReportEventArgs;
             LoadStudyEventArgs load = args as LoadStudyEventArgs;
             XNODE_INode study = report != null ? report.StudyNode : load != null ? load.StudyNode : null;
-            if (study == null)
+            // The module runs only where its reports feature is licensed (VIEW_REPORT), as the viewer asked before it started or used it.
+            if (study == null || !REPMAIN_Proxy.__IsFeatureAvailable())
             {
                 return;
             }
@@ -106,8 +107,9 @@ namespace SCN
                 {
                     return;
                 }
+                // Dictating a report needs the module's authorisation (DIAGNOSER); without it the study's reports show.
                 bool bIsAsync = false;
-                if (REPMAIN_Proxy.__DictateReport(&bIsAsync) != (int)Status.SUCCESS)
+                if (!REPMAIN_Proxy.__IsFeatureAuthorized() || REPMAIN_Proxy.__DictateReport(&bIsAsync) != (int)Status.SUCCESS)
                 {
                     REPMAIN_Proxy.__ShowReports(0);
                 }

@@ -99,15 +99,6 @@ namespace Qualerex.Common.Utils.Serializable.Expressions
         public object EvaluateFunction(string returnType, string name, object[] arguments, Dictionary<string, object> data)
         {
             object result = null;
-            // NULL and CURRENT_DATE_TIME are built by SimpleExpressions as plain named functions.
-            if ("NULL".Equals(name) && arguments.Length == 0)
-            {
-                return null;
-            }
-            if ("CURRENT_DATE_TIME".Equals(name) && arguments.Length == 0)
-            {
-                return DateTime.Now;
-            }
             // Operators are chosen by name, and also need the matching return type; a name that
             // fits no branch, or any operator returning null for bad arguments, ends in
             // NotSupportedException.
@@ -372,76 +363,6 @@ namespace Qualerex.Common.Utils.Serializable.Expressions
                         return ((string)arguments[0]).ToUpper().Contains(((string)arguments[1]).ToUpper());
                     }
                     return null;
-                case SimpleExpressions.SimpleFunction.STARTS_WITH:
-                case SimpleExpressions.SimpleFunction.ENDS_WITH:
-                    if (!SimpleExpressions.ReturningType.BOOLEAN.ToString().Equals(returnType))
-                    {
-                        return null;
-                    }
-                    // Like CONTAINS, the match ignores case by upper-casing both sides.
-                    if (arguments.Length == 2 && arguments[0] is string && arguments[1] is string)
-                    {
-                        string text = ((string)arguments[0]).ToUpper(), part = ((string)arguments[1]).ToUpper();
-                        return func == SimpleExpressions.SimpleFunction.STARTS_WITH ? text.StartsWith(part) : text.EndsWith(part);
-                    }
-                    return null;
-                case SimpleExpressions.SimpleFunction.SUBSTRING:
-                    if (!SimpleExpressions.ReturningType.STRING.ToString().Equals(returnType))
-                    {
-                        return null;
-                    }
-                    // SUBSTRING(text, start, length), cut to the end of the text.
-                    if (arguments.Length == 3 && arguments[0] is string && arguments[1] is decimal && arguments[2] is decimal)
-                    {
-                        string text = (string)arguments[0];
-                        int start = Math.Min(Math.Max((int)(decimal)arguments[1], 0), text.Length);
-                        return text.Substring(start, Math.Min(Math.Max((int)(decimal)arguments[2], 0), text.Length - start));
-                    }
-                    return null;
-                case SimpleExpressions.SimpleFunction.BETWEEN:
-                    if (!SimpleExpressions.ReturningType.BOOLEAN.ToString().Equals(returnType))
-                    {
-                        return null;
-                    }
-                    // BETWEEN(value, low, high) includes both ends, over numbers or date-times.
-                    if (arguments.Length == 3 && arguments.All(a => a is decimal))
-                    {
-                        return (decimal)arguments[1] <= (decimal)arguments[0] && (decimal)arguments[0] <= (decimal)arguments[2];
-                    }
-                    if (arguments.Length == 3 && arguments.All(a => a is DateTime))
-                    {
-                        return (DateTime)arguments[1] <= (DateTime)arguments[0] && (DateTime)arguments[0] <= (DateTime)arguments[2];
-                    }
-                    return null;
-                case SimpleExpressions.SimpleFunction.MATCH:
-                    if (!SimpleExpressions.ReturningType.BOOLEAN.ToString().Equals(returnType))
-                    {
-                        return null;
-                    }
-                    // MATCH(text, regular expression).
-                    if (arguments.Length == 2 && arguments[0] is string && arguments[1] is string)
-                    {
-                        return System.Text.RegularExpressions.Regex.IsMatch((string)arguments[0], (string)arguments[1]);
-                    }
-                    return null;
-                case SimpleExpressions.SimpleFunction.UPPER:
-                case SimpleExpressions.SimpleFunction.LOWER:
-                    if (!SimpleExpressions.ReturningType.STRING.ToString().Equals(returnType))
-                    {
-                        return null;
-                    }
-                    if (arguments.Length == 1 && arguments[0] is string)
-                    {
-                        return func == SimpleExpressions.SimpleFunction.UPPER ? ((string)arguments[0]).ToUpper() : ((string)arguments[0]).ToLower();
-                    }
-                    return null;
-                case SimpleExpressions.SimpleFunction.CONCAT:
-                    if (!SimpleExpressions.ReturningType.STRING.ToString().Equals(returnType))
-                    {
-                        return null;
-                    }
-                    // Null pieces add nothing.
-                    return String.Concat(arguments);
                 case SimpleExpressions.SimpleFunction.SPLIT:
                     if (!SimpleExpressions.ReturningType.STRING_ARRAY.ToString().Equals(returnType))
                     {
