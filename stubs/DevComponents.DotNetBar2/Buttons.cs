@@ -91,7 +91,6 @@ namespace DevComponents.DotNetBar
             set { TextAlign = value == StringAlignment.Center ? ContentAlignment.MiddleCenter : value == StringAlignment.Far ? ContentAlignment.MiddleRight : ContentAlignment.MiddleLeft; }
         }
         public event MarkupLinkClickEventHandler MarkupLinkClick;
-        protected void OnMarkupLinkClick(MarkupLinkClickEventArgs e) { MarkupLinkClickEventHandler h = MarkupLinkClick; if (h != null) h(this, e); }
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
@@ -174,8 +173,6 @@ namespace DevComponents.DotNetBar
         public ImageList ImagesMedium { get; set; }
         public ImageList ImagesLarge { get; set; }
 
-        protected void OnPopupOpen(PopupOpenEventArgs e) { PopupOpenEventHandler h = PopupOpen; if (h != null) h(this, e); }
-        protected void OnItemClick(object sender) { EventHandler h = ItemClick; if (h != null) h(sender, EventArgs.Empty); }
     }
 
     /// <summary>The bars of a manager.</summary>

@@ -132,7 +132,6 @@ namespace DevComponents.DotNetBar
         public string DialogLauncherAccessibleName { get; set; }
         /// <summary>Raised when the dialog launcher button of the title is pressed.</summary>
         public event EventHandler DialogLauncherMouseDown;
-        protected void OnDialogLauncherMouseDown() { EventHandler h = DialogLauncherMouseDown; if (h != null) h(this, EventArgs.Empty); }
         public bool AutoOverflowEnabled { get; set; }
         public bool AutoSizeItems { get; set; } = true;
         public bool ResizeItemsToFit { get; set; } = true;

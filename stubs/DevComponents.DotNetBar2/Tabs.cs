@@ -132,8 +132,6 @@ namespace DevComponents.DotNetBar
             return new Rectangle(Width - w, 0, w, Height);
         }
 
-        protected void OnNavigateBack(TabStripActionEventArgs e) { UserActionEventHandler h = NavigateBack; if (h != null) h(this, e); }
-        protected void OnNavigateForward(TabStripActionEventArgs e) { UserActionEventHandler h = NavigateForward; if (h != null) h(this, e); }
 
         public TabsCollection Tabs { get { return m_Tabs; } }
         public eTabStripStyle Style { get; set; }

@@ -225,7 +225,6 @@ namespace DevComponents.DotNetBar
             Controls.Add(m_Caption);
         }
 
-        public string CaptionText { get { return m_Caption.Text; } set { m_Caption.Text = value; } }
         public override string Text { get { return m_Text.Text; } set { m_Text.Text = value; base.Text = value; } }
         public Font CaptionFont { get { return m_Caption.Font; } set { m_Caption.Font = value; } }
         public eBallonStyle Style { get; set; }

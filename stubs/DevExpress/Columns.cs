@@ -34,7 +34,6 @@ namespace DevExpress.XtraGrid.Columns
 	{
 		public bool AllowAutoFilter { get; set; } = true;
 		public bool AllowFilter { get; set; } = true;
-		public bool ImmediateUpdateAutoFilter { get; set; } = true;
 	}
 
 	/// <summary>A column's filter: a criterion over the row (kept as text).</summary>
@@ -54,7 +53,6 @@ namespace DevExpress.XtraGrid.Columns
 		public string FilterString { get; private set; }
 		public string DisplayText { get; private set; }
 		public object Value { get; private set; }
-		public DevExpress.Data.Filtering.CriteriaOperator FilterCriteria { get { return DevExpress.Data.Filtering.CriteriaOperator.Parse(FilterString); } }
 		public override string ToString() { return FilterString; }
 	}
 
@@ -76,13 +74,10 @@ namespace DevExpress.XtraGrid.Columns
 
 		public string Name { get; set; } = "";
 		public string Caption { get; set; } = "";
-		public string CustomizationCaption { get; set; } = "";
 		public string ToolTip { get; set; } = "";
 		public object Tag { get; set; }
 		public string FieldName { get { return fieldName; } set { fieldName = value ?? ""; Changed(); } }
-		public string FieldNameSortGroup { get; set; } = "";
 		public UnboundColumnType UnboundType { get; set; }
-		public string UnboundExpression { get; set; } = "";
 		public int MinWidth { get; set; } = 20;
 		public int MaxWidth { get; set; }
 		public StringAlignment ImageAlignment { get; set; }
@@ -92,20 +87,16 @@ namespace DevExpress.XtraGrid.Columns
 		public ColumnGroupInterval GroupInterval { get; set; }
 		public string GroupFormat { get; set; }
 		public FormatInfo DisplayFormat { get; } = new FormatInfo();
-		public FormatInfo GroupFormatInfo { get; } = new FormatInfo();
 		public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
 		public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
 		public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
 		public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
 		public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
 		public ColumnView View { get { return view; } }
-		public int AbsoluteIndex { get { return view == null ? -1 : view.Columns.IndexOf(this); } }
-		public int ColumnHandle { get { return AbsoluteIndex; } }
 		public Type ColumnType { get { return view == null ? typeof(object) : view.GetColumnType(this); } }
 		public bool IsVisible { get { return Visible; } }
 
 		public DevExpress.XtraEditors.Repository.RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; Changed(); } }
-		public DevExpress.XtraEditors.Repository.RepositoryItem RealColumnEdit { get { return columnEdit; } }
 
 		public int Width { get { return width; } set { width = value; if (view != null) view.ColumnWidthChanged(this); } }
 		public void BestFit() { }
@@ -170,7 +161,6 @@ namespace DevExpress.XtraGrid.Columns
 		public void ClearFilter() { FilterInfo = ColumnFilterInfo.Empty; }
 
 		internal string GetTextCaption() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
-		public string GetCaption() { return GetTextCaption(); }
 
 		void Changed() { if (view != null) view.LayoutChanged(); }
 		void SortChanged() { if (view != null) view.SortChanged(); }
@@ -304,7 +294,6 @@ namespace DevExpress.XtraGrid.Columns
 			}
 			finally { view.EndSort(); }
 		}
-		public void ClearAndAddRange(GridColumnSortInfo[] infos) { view.BeginSort(); try { Clear(); AddRange(infos); } finally { view.EndSort(); } }
 		public IEnumerator GetEnumerator() { foreach (var c in Sorted()) yield return new GridColumnSortInfo(c, c.SortOrder); }
 	}
 }

@@ -38,10 +38,6 @@ namespace DevExpress.XtraBars.Docking
 	public class DockPanelOptions
 	{
 		public bool ShowCloseButton { get; set; } = true;
-		public bool ShowAutoHideButton { get; set; } = true;
-		public bool ShowMaximizeButton { get; set; } = true;
-		public bool AllowFloating { get; set; } = true;
-		public bool FloatOnDblClick { get; set; } = true;
 	}
 
 	/// <summary>The panel inside a dock panel that holds the docked control. It has the skin's panel colour, as
@@ -76,7 +72,6 @@ namespace DevExpress.XtraBars.Docking
 		public DockPanel ParentPanel { get; internal set; }
 		public DockPanel RootPanel { get { var p = this; while (p.ParentPanel != null) p = p.ParentPanel; return p; } }
 		public Size FloatSize { get; set; } = new Size(200, 200);
-		public Point FloatLocation { get; set; }
 
 		public override string Text { get { return base.Text; } set { base.Text = value; caption.Text = value; } }
 
@@ -128,8 +123,6 @@ namespace DevExpress.XtraBars.Docking
 			Manager?.RaiseEndDocking(this);
 		}
 
-		public void DockTo(DockingStyle style) { Dock = style; Manager?.RaiseEndDocking(this); }
-		public void MakeFloat() { Dock = DockingStyle.Float; Manager?.RaiseEndDocking(this); }
 	}
 
 	public class DockPanelCollection : ReadOnlyCollectionBase
@@ -156,7 +149,6 @@ namespace DevExpress.XtraBars.Docking
 				if (form != null) foreach (DockPanel p in Panels) if (p.ParentPanel == null && p.Parent != form) form.Controls.Add(p);
 			}
 		}
-		public ContainerControl HostControl { get { return form as ContainerControl; } }
 		public DockPanelCollection Panels { get; } = new DockPanelCollection();
 		public DockPanelCollection RootPanels
 		{
@@ -166,7 +158,6 @@ namespace DevExpress.XtraBars.Docking
 		public int DockModeVS2005FadeSpeed { get; set; }
 		public DevExpress.XtraBars.DefaultBarAndDockingController Controller { get; set; }
 		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-		public DockPanel ActivePanel { get; set; }
 
 		public DockPanel AddPanel(DockingStyle dock)
 		{
@@ -212,8 +203,6 @@ namespace DevExpress.XtraBars.Docking
 			}
 		}
 
-		public void SaveLayoutToXml(string path) { using (var s = File.Create(path)) SaveLayoutToStream(s); }
-		public void RestoreLayoutFromXml(string path) { using (var s = File.OpenRead(path)) RestoreLayoutFromStream(s); }
 
 		internal void RaiseEndDocking(DockPanel panel) { EndDocking?.Invoke(this, new EndDockingEventArgs(panel, panel.Dock == DockingStyle.Float)); }
 

@@ -67,13 +67,11 @@ namespace DevExpress.XtraEditors
 
 		public virtual void SetEditValue(object value) { EditValue = value; }
 		public bool IsModified { get; set; }
-		public string ErrorText { get; set; }
 		public bool ReadOnly { get { return Properties.ReadOnly; } set { Properties.ReadOnly = value; } }
 		public BorderStyles BorderStyle { get; set; }
 		public ToolTipController ToolTipController { get; set; }
 		public string ToolTip { get; set; }
 		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-		public virtual bool DoValidate() { return true; }
 
 		public event EventHandler EditValueChanged;
 	}
@@ -183,8 +181,6 @@ namespace DevExpress.XtraEditors
 		}
 
 		public virtual void ClosePopup() { if (dropDown != null) dropDown.Close(); }
-		public void CancelPopup() { ClosePopup(); }
-		public bool IsPopupOpen { get { return PopupOpen; } }
 
 		public event EventHandler Popup;
 		public event ClosedEventHandler Closed;
@@ -242,7 +238,6 @@ namespace DevExpress.XtraEditors
 		}
 
 		public void RefreshEditValue() { EditValue = Properties.GetCheckedItems(); }
-		public void CheckAll() { foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue(); }
 
 		protected override Control CreatePopupControl()
 		{
@@ -271,8 +266,6 @@ namespace DevExpress.XtraEditors
 		public new AppearanceObject Appearance { get; } = new AppearanceObject();
 		public BorderStyles BorderStyle { get; set; }
 		public new event ListBoxDrawItemEventHandler DrawItem;
-		public bool HotTrackItems { get; set; }
-		public object GetItem(int index) { return Items[index]; }
 		public string GetItemText(int index) { return GetItemText(Items[index]); }
 		protected override void OnDrawItem(DrawItemEventArgs e)
 		{
@@ -332,7 +325,6 @@ namespace DevExpress.XtraEditors
 		public new SplitGroupPanel Panel2 { get; } = new SplitGroupPanel { Dock = DockStyle.Fill };
 		public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
 		public int SplitterPosition { get { return SplitterDistance; } set { try { SplitterDistance = value; } catch (Exception) { } } }
-		public SplitFixedPanel FixedPanel2 { get; set; }
 		public new SplitFixedPanel FixedPanel { get { return base.FixedPanel == System.Windows.Forms.FixedPanel.Panel1 ? SplitFixedPanel.Panel1 : base.FixedPanel == System.Windows.Forms.FixedPanel.Panel2 ? SplitFixedPanel.Panel2 : SplitFixedPanel.None; } set { base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None; } }
 		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
 		public bool ShowCaption { get; set; }

@@ -142,16 +142,11 @@ namespace DevExpress.XtraEditors.Repository
 		public bool ReadOnly { get { return readOnly; } set { readOnly = value; Apply(); } }
 		bool readOnly;
 		public bool AutoHeight { get; set; } = true;
-		public bool AllowFocused { get; set; } = true;
 		public BorderStyles BorderStyle { get; set; }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
-		public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-		public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-		public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
 		public object Tag { get; set; }
 		public string NullText { get; set; } = "";
 		public FormatInfo DisplayFormat { get; } = new FormatInfo();
-		public FormatInfo EditFormat { get; } = new FormatInfo();
 		public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
 		public void BeginInit() { }
 		public void EndInit() { Apply(); }
@@ -188,7 +183,6 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemPopupBase : RepositoryItemButtonEdit
 	{
 		public int DropDownRows { get; set; } = 7;
-		public bool ShowPopupShadow { get; set; } = true;
 		public DevExpress.XtraEditors.PopupCloseMode CloseUpKey { get; set; }
 		public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
 		public event ClosedEventHandler Closed;
@@ -199,7 +193,6 @@ namespace DevExpress.XtraEditors.Repository
 	{
 		public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
 		public bool Sorted { get; set; }
-		public bool AutoComplete { get; set; } = true;
 	}
 
 	public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
@@ -207,7 +200,6 @@ namespace DevExpress.XtraEditors.Repository
 		public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
 		public char SeparatorChar { get; set; } = ',';
 		public bool SelectAllItemVisible { get; set; } = true;
-		public string SelectAllItemCaption { get; set; } = "(Select All)";
 		public bool SynchronizeEditValueWithCheckedItems { get; set; } = true;
 		public object DataSource { get; set; }
 		public string DisplayMember { get; set; } = "";
@@ -258,8 +250,6 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemPictureEdit : RepositoryItem
 	{
 		public PictureSizeMode SizeMode { get; set; }
-		public bool ShowMenu { get; set; } = true;
-		public HorzAlignment PictureAlignment { get; set; }
 		public int CustomHeight { get; set; }
 	}
 
@@ -280,7 +270,6 @@ namespace DevExpress.XtraEditors.Repository
 		public int SmallChange { get; set; } = 1;
 		public int LargeChange { get; set; } = 5;
 		public TickStyle TickStyle { get; set; } = TickStyle.BottomRight;
-		public int TickFrequency { get; set; } = 1;
 		public Orientation Orientation { get; set; }
 		public event EventHandler ValueChanged;
 		internal void RaiseValueChanged(object sender) { ValueChanged?.Invoke(sender, EventArgs.Empty); }

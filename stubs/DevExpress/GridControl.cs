@@ -21,7 +21,6 @@ namespace DevExpress.XtraGrid
 	public class GridControl : UserControl, ISupportInitialize
 	{
 		public const int InvalidRowHandle = int.MinValue;
-		public const int NewItemRowHandle = int.MinValue + 1;
 		public const int AutoFilterRowHandle = int.MinValue + 2;
 
 		object dataSource;
@@ -29,7 +28,6 @@ namespace DevExpress.XtraGrid
 		BaseView mainView;
 		InfoCollection availableViews;
 		internal readonly DataGridView Grid;
-		internal bool Filling;
 
 		public GridControl()
 		{
@@ -98,7 +96,6 @@ namespace DevExpress.XtraGrid
 
 		internal bool HasMainView { get { return mainView != null; } }
 		public BaseView DefaultView { get { return MainView; } }
-		public BaseView FocusedView { get { return MainView; } set { } }
 		public ViewRepositoryCollection ViewCollection { get; private set; }
 		public ViewRepositoryCollection Views { get; private set; }
 		public GridLevelNode LevelTree { get; private set; }
@@ -140,7 +137,6 @@ namespace DevExpress.XtraGrid
 		public void EndUpdate() { if (updateCount > 0 && --updateCount == 0 && MainView != null) MainView.RefreshData(); }
 		public void BeginInit() { }
 		public void EndInit() { if (MainView != null) MainView.RefreshData(); }
-		public bool IsUpdateLocked { get { return updateCount > 0; } }
 
 		/// <summary>True when the grid (its shown table) has the focus.</summary>
 		public override bool Focused { get { return base.Focused || Grid.Focused; } }
@@ -179,8 +175,6 @@ namespace DevExpress.XtraGrid
 		public NavigatorButton Prev { get; } = new NavigatorButton();
 		public NavigatorButton Next { get; } = new NavigatorButton();
 		public NavigatorButton Last { get; } = new NavigatorButton();
-		public NavigatorButton NextPage { get; } = new NavigatorButton();
-		public NavigatorButton PrevPage { get; } = new NavigatorButton();
 		public NavigatorButton Append { get; } = new NavigatorButton();
 		public NavigatorButton Remove { get; } = new NavigatorButton();
 		public NavigatorButton Edit { get; } = new NavigatorButton();
@@ -290,10 +284,8 @@ namespace DevExpress.LookAndFeel
 	public class UserLookAndFeel
 	{
 		public bool UseDefaultLookAndFeel { get; set; } = true;
-		public bool UseWindowsXPTheme { get; set; }
 		public LookAndFeelStyle Style { get; set; }
 		public string SkinName { get; set; } = "";
-		public void SetSkinStyle(string skinName) { SkinName = skinName; }
 		public void SetOffice2003Style() { UseDefaultLookAndFeel = false; Style = LookAndFeelStyle.Office2003; }
 	}
 }

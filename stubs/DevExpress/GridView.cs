@@ -49,14 +49,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public AppearanceObject FilterPanel { get; } = new AppearanceObject();
 		public AppearanceObject FilterCloseButton { get; } = new AppearanceObject();
 		public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
-		public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
 		public AppearanceObject FooterPanel { get; } = new AppearanceObject();
 		public AppearanceObject FixedLine { get; } = new AppearanceObject();
 		public AppearanceObject Preview { get; } = new AppearanceObject();
 		public AppearanceObject RowSeparator { get; } = new AppearanceObject();
 		public AppearanceObject TopNewRow { get; } = new AppearanceObject();
-		public AppearanceObject DetailTip { get; } = new AppearanceObject();
-		public AppearanceObject CustomizationFormHint { get; } = new AppearanceObject();
 		public AppearanceObject ViewCaption { get; } = new AppearanceObject();
 	}
 
@@ -71,15 +68,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public bool ShowGroupExpandCollapseButtons { get; set; } = true;
 		public bool ShowGroupedColumns { get; set; }
 		public bool ShowChildrenInGroupPanel { get; set; }
-		public bool ShowHorzLines { get; set; } = true;
-		public bool ShowVertLines { get; set; } = true;
-		public bool ShowPreview { get; set; }
 		public bool EnableAppearanceEvenRow { get; set; }
 		public bool EnableAppearanceOddRow { get; set; }
 		public bool ColumnAutoWidth { get; set; } = true;
 		public bool RowAutoHeight { get; set; }
 		public bool AllowHtmlDrawGroups { get; set; } = true;
-		public bool AllowCellMerge { get; set; }
 		public GroupDrawMode GroupDrawMode { get; set; }
 		public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
 		public DevExpress.XtraEditors.Controls.FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
@@ -144,8 +137,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public int FooterPanelHeight { get; set; } = -1;
 		public int FixedLineWidth { get; set; } = 2;
 		public int HorzScrollStep { get; set; }
-		public int LevelIndent { get; set; } = -1;
-		public int RowSeparatorHeight { get; set; }
 		public ScrollVisibility HorzScrollVisibility { get; set; } = ScrollVisibility.Auto;
 		public ScrollVisibility VertScrollVisibility { get; set; } = ScrollVisibility.Auto;
 		public ScrollStyleFlags ScrollStyle { get; set; }
@@ -223,17 +214,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public string GetGroupSummaryText(int rowHandle) { return ""; }
 		public object GetGroupRowValue(int rowHandle, GridColumn column) { return null; }
 		public int GetChildRowCount(int rowHandle) { return 0; }
-		public int GetChildRowHandle(int rowHandle, int childIndex) { return GridControl.InvalidRowHandle; }
 		public int GetParentRowHandle(int rowHandle) { return GridControl.InvalidRowHandle; }
-		public bool GetRowExpanded(int rowHandle) { return true; }
 		public void SetRowExpanded(int rowHandle, bool expanded) { }
 		public void SetRowExpanded(int rowHandle, bool expanded, bool recursive) { }
 		public void ExpandGroupRow(int rowHandle) { }
 		public void ExpandGroupRow(int rowHandle, bool recursive) { }
-		public void CollapseGroupRow(int rowHandle) { }
 		public void CollapseAllGroups() { }
-		public void ExpandAllGroups() { }
-		public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
 
 		public RowVisibleState IsRowVisible(int rowHandle)
 		{
@@ -247,15 +233,11 @@ namespace DevExpress.XtraGrid.Views.Grid
 				try { bound.FirstDisplayedScrollingRowIndex = rowHandle; } catch (InvalidOperationException) { }
 		}
 		public void InvalidateRow(int rowHandle) { if (bound != null && rowHandle >= 0 && rowHandle < bound.RowCount) bound.InvalidateRow(rowHandle); }
-		public void InvalidateRows() { Invalidate(); }
-		public void RefreshRow(int rowHandle) { OnRowChanged(rowHandle); }
-		public void BestFitColumns() { }
 		public int CalcColumnBestWidth(GridColumn column) { return column.Width; }
 		public void ShowEditor() { if (bound != null && bound.CurrentCell != null) bound.BeginEdit(true); }
 		public void CloseEditor() { if (bound != null) bound.EndEdit(); }
 		public void HideEditor() { if (bound != null) bound.CancelEdit(); }
 		public bool PostEditor() { if (bound != null) bound.EndEdit(); return true; }
-		public void UpdateCurrentRow() { PostEditor(); }
 		public override bool IsEditing { get { return bound != null && bound.IsCurrentCellInEditMode; } }
 		public override object EditingValue { get { return bound != null && bound.IsCurrentCellInEditMode ? bound.CurrentCell.EditedFormattedValue : GetFocusedRowCellValue(FocusedColumn); } }
 
@@ -286,7 +268,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 			foreach (GridColumn c in Columns) if (!c.Visible && c.OptionsColumn.ShowInCustomizationForm) lb.Items.Add(c);
 		}
 
-		public void HideCustomization() { if (CustomizationForm != null) customizationForm.Hide(); }
 
 		// ---- the shown grid ----
 		protected override void OnGridControlChanged()
@@ -671,7 +652,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 		public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
 		public int RowHandle { get; private set; }
 		public AppearanceObject Appearance { get; private set; }
-		public bool HighPriority { get; set; }
 	}
 	public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
 
@@ -720,12 +700,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 		public GridColumn Column { get; internal set; }
 		public bool InRow { get { return HitTest == GridHitTest.Row || HitTest == GridHitTest.RowCell || HitTest == GridHitTest.RowIndicator; } }
 		public bool InRowCell { get { return HitTest == GridHitTest.RowCell; } }
-		public bool InDataRow { get { return InRow && RowHandle >= 0; } }
-		public bool InGroupRow { get { return false; } }
-		public bool InColumn { get { return HitTest == GridHitTest.Column; } }
 		public bool InColumnPanel { get { return HitTest == GridHitTest.Column || HitTest == GridHitTest.ColumnPanel || HitTest == GridHitTest.ColumnEdge; } }
-		public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
-		public bool InFilterPanel { get { return HitTest == GridHitTest.FilterPanel; } }
 		public bool IsValid { get { return HitTest != GridHitTest.None; } }
 	}
 
@@ -743,7 +718,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 		public object EditValue { get; set; }
 		public string GroupText { get; set; } = "";
 		public GridColumn Column { get; set; }
-		public int GroupValueContentBounds { get; set; }
 	}
 
 	public class GridDataRowInfo : DevExpress.Utils.Drawing.ObjectInfoArgs

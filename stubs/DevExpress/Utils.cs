@@ -69,8 +69,6 @@ namespace DevExpress.Utils
 		public AppearanceOptions Options { get; } = new AppearanceOptions();
 		public bool IsFontSet { get { return font != null; } }
 		public Font GetFont() { return Font; }
-		public Color GetForeColor() { return ForeColor; }
-		public Color GetBackColor() { return BackColor; }
 		public virtual void Assign(AppearanceObject source)
 		{
 			if (source == null) return;
@@ -112,11 +110,8 @@ namespace DevExpress.Utils
 		public int AutoPopDelay { get { return tip.AutoPopDelay; } set { tip.AutoPopDelay = value; } }
 		public int ReshowDelay { get { return tip.ReshowDelay; } set { tip.ReshowDelay = value; } }
 		public bool Rounded { get; set; }
-		public bool ShowBeak { get; set; }
 		public bool Active { get { return tip.Active; } set { tip.Active = value; } }
 		public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
-		public void HideHint() { }
-		public void ShowHint(string text, Point location) { }
 		internal ToolTipControlInfo QueryInfo(Control control, Point p)
 		{
 			if (GetActiveObjectInfo == null) return null;

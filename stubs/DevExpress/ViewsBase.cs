@@ -27,10 +27,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public string Name { get; set; } = "";
 		public object Tag { get; set; }
 		public string ViewCaption { get; set; } = "";
-		public string LevelName { get; set; } = "";
 		public DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; } = new DevExpress.XtraGrid.Views.Grid.GridViewAppearances();
-		public DevExpress.XtraGrid.Views.Grid.GridViewAppearances PaintAppearance { get { return Appearance; } }
-		public DevExpress.XtraGrid.Views.Grid.GridViewAppearances AppearancePrint { get; } = new DevExpress.XtraGrid.Views.Grid.GridViewAppearances();
 
 		public virtual GridControl GridControl
 		{
@@ -54,8 +51,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		/// <summary>The mouse position in screen coordinates.</summary>
 		protected static Point MousePosition { get { return Control.MousePosition; } }
 
-		public bool IsFocusedView { get { return gridControl != null && gridControl.MainView == this; } }
-		public virtual bool IsLoading { get { return initCount > 0; } }
 
 		int initCount;
 		public virtual void BeginInit() { initCount++; }
@@ -64,8 +59,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		int updateCount;
 		public virtual void BeginUpdate() { updateCount++; }
 		public virtual void EndUpdate() { if (updateCount > 0 && --updateCount == 0) RefreshData(); }
-		public virtual void BeginDataUpdate() { BeginUpdate(); }
-		public virtual void EndDataUpdate() { EndUpdate(); }
 		protected bool IsLockUpdate { get { return updateCount > 0 || initCount > 0; } }
 
 		public abstract void RefreshData();
@@ -192,13 +185,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			return p == null ? typeof(object) : p.PropertyType;
 		}
 
-		/// <summary>Value of a field of the data source row.</summary>
-		public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName)
-		{
-			GridColumn c = Columns.ColumnByFieldName(fieldName);
-			if (c != null) return GetListValue(listSourceRowIndex, c);
-			return GetFieldValue(listSourceRowIndex, fieldName);
-		}
 
 		object GetFieldValue(int listIndex, string fieldName)
 		{
@@ -435,7 +421,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
 		public int GetFocusedDataSourceRowIndex() { return GetDataSourceRowIndex(focusedRowHandle); }
 		public bool IsFilterRow(int rowHandle) { return rowHandle == GridControl.AutoFilterRowHandle; }
-		public bool IsNewItemRow(int rowHandle) { return rowHandle == GridControl.NewItemRowHandle; }
 
 		/// <summary>The first row from <paramref name="startRowHandle"/> whose cell shows <paramref name="text"/>.</summary>
 		public int LocateByDisplayText(int startRowHandle, GridColumn column, string text)
@@ -455,7 +440,6 @@ namespace DevExpress.XtraGrid.Views.Base
 			for (int i = idx.Count - 1; i >= 0; i--) list.RemoveAt(idx[i]);
 			if (!notifies) RefreshData();
 		}
-		public void DeleteRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && list != null && !list.IsReadOnly && !list.IsFixedSize) { list.RemoveAt(rows[rowHandle]); if (!(list is IBindingList)) RefreshData(); } }
 
 		public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rows[rowHandle] : GridControl.InvalidRowHandle; }
 
@@ -468,12 +452,10 @@ namespace DevExpress.XtraGrid.Views.Base
 		public int GetVisibleIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
 		public int GetVisibleRowHandle(int visibleIndex) { return IsValidRowHandle(visibleIndex) ? visibleIndex : GridControl.InvalidRowHandle; }
 		public int GetNextVisibleRow(int rowHandle) { return IsValidRowHandle(rowHandle + 1) ? rowHandle + 1 : GridControl.InvalidRowHandle; }
-		public int GetPrevVisibleRow(int rowHandle) { return IsValidRowHandle(rowHandle - 1) ? rowHandle - 1 : GridControl.InvalidRowHandle; }
 
 		public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? list[rows[rowHandle]] : null; }
 		public object GetFocusedRow() { return GetRow(focusedRowHandle); }
 		public DataRow GetDataRow(int rowHandle) { var r = GetRow(rowHandle) as DataRowView; return r == null ? null : r.Row; }
-		public DataRow GetFocusedDataRow() { return GetDataRow(focusedRowHandle); }
 
 		public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null || !IsValidRowHandle(rowHandle) ? null : GetListValue(rows[rowHandle], column); }
 		public object GetRowCellValue(int rowHandle, string fieldName)
@@ -511,16 +493,13 @@ namespace DevExpress.XtraGrid.Views.Base
 			OnRowChanged(rowHandle);
 		}
 		public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName), value); }
-		public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(focusedRowHandle, column, value); }
 
 		protected virtual void OnRowChanged(int rowHandle) { }
-		protected void RaiseRowUpdated(int rowHandle) { RowUpdated?.Invoke(this, new RowObjectEventArgs(rowHandle, GetRow(rowHandle))); }
 		internal bool RaiseShowingEditor() { var e = new CancelEventArgs(); ShowingEditor?.Invoke(this, e); return !e.Cancel; }
 
 		// ---- selection ----
 		public int[] GetSelectedRows() { var a = new int[selected.Count]; selected.CopyTo(a); return a; }
 		public int SelectedRowsCount { get { return selected.Count; } }
-		public bool IsRowSelected(int rowHandle) { return selected.Contains(rowHandle); }
 		public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && selected.Add(rowHandle)) SelectionChangedCore(CollectionChangeAction.Add, rowHandle); }
 		public void UnselectRow(int rowHandle) { if (selected.Remove(rowHandle)) SelectionChangedCore(CollectionChangeAction.Remove, rowHandle); }
 		public void SelectRange(int startRowHandle, int endRowHandle)
@@ -540,7 +519,6 @@ namespace DevExpress.XtraGrid.Views.Base
 				RaiseSelectionChanged(new DevExpress.Data.SelectionChangedEventArgs(CollectionChangeAction.Refresh, GridControl.InvalidRowHandle));
 			}
 		}
-		public void CancelSelection() { EndSelection(); }
 
 		/// <summary>The user selected these rows in the shown grid.</summary>
 		internal void SetSelectionFromUI(IEnumerable<int> rowHandles)
@@ -579,18 +557,9 @@ namespace DevExpress.XtraGrid.Views.Base
 			get { return ActiveFilter.Expression; }
 			set { ActiveFilter.SetExpression(value); }
 		}
-		public DevExpress.Data.Filtering.CriteriaOperator ActiveFilterCriteria
-		{
-			get { return DevExpress.Data.Filtering.CriteriaOperator.Parse(ActiveFilterString); }
-			set { ActiveFilterString = DevExpress.Data.Filtering.CriteriaOperator.ToString(value); }
-		}
 		public string FilterPanelText { get { return ActiveFilter.Expression; } }
-		public void ClearColumnsFilter() { ActiveFilter.Clear(); }
 
-		public void MoveFirst() { FocusedRowHandle = 0; }
-		public void MoveLast() { FocusedRowHandle = rows.Count - 1; }
 		public void MoveNext() { if (IsValidRowHandle(focusedRowHandle + 1)) FocusedRowHandle = focusedRowHandle + 1; }
-		public void MovePrev() { if (IsValidRowHandle(focusedRowHandle - 1)) FocusedRowHandle = focusedRowHandle - 1; }
 	}
 
 	public class ColumnViewOptionsBehavior
@@ -601,10 +570,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		public DefaultBoolean AllowDeleteRows { get; set; } = DefaultBoolean.Default;
 		public bool AllowIncrementalSearch { get; set; }
 		public bool AutoExpandAllGroups { get; set; }
-		public bool AutoSelectAllInEditor { get; set; } = true;
-		public bool FocusLeaveOnTab { get; set; }
 		public DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
-		public bool ImmediateUpdateRowPosition { get; set; } = true;
 	}
 
 	public class ColumnViewOptionsSelection
@@ -612,7 +578,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		public bool MultiSelect { get; set; }
 		public bool EnableAppearanceFocusedCell { get; set; } = true;
 		public bool EnableAppearanceFocusedRow { get; set; } = true;
-		public bool EnableAppearanceHideSelection { get; set; } = true;
 		public bool InvertSelection { get; set; }
 		public bool UseIndicatorForSelection { get; set; } = true;
 	}
@@ -620,10 +585,8 @@ namespace DevExpress.XtraGrid.Views.Base
 	public class ColumnViewOptionsFilter
 	{
 		public bool AllowFilterEditor { get; set; } = true;
-		public bool AllowMRUFilterList { get; set; } = true;
 		public bool ShowAllTableValuesInFilterPopup { get; set; }
 		public bool UseNewCustomFilterDialog { get; set; }
-		public bool AllowColumnMRUFilterList { get; set; } = true;
 	}
 
 	/// <summary>One column's entry in the view's filter.</summary>
@@ -766,8 +729,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		public object Value { get; private set; }
 		public string DisplayText { get; set; }
 		public int ListSourceRowIndex { get; private set; }
-		public int GroupRowHandle { get { return 0; } }
-		public bool IsForGroupRow { get { return false; } }
 	}
 	public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -824,7 +785,6 @@ namespace DevExpress.XtraGrid.Views.Base
 		public Rectangle Bounds { get { return Info == null ? Rectangle.Empty : Info.Bounds; } }
 		public bool Handled { get; set; }
 	}
-	public delegate void CustomDrawObjectEventHandler(object sender, CustomDrawObjectEventArgs e);
 
 	public class RowObjectCustomDrawEventArgs : CustomDrawObjectEventArgs
 	{

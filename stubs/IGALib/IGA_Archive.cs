@@ -24,15 +24,6 @@ namespace IGALib
                 s_tags[hStudy + "/" + sTag] = sValue;
         }
 
-        /// <summary>A tag value updated for a study ("" when none was).</summary>
-        public static string GetUpdatedTag(int hStudy, string sTag)
-        {
-            lock (s_tags)
-            {
-                string v;
-                return s_tags.TryGetValue(hStudy + "/" + sTag, out v) ? v : "";
-            }
-        }
     }
 
     public class IGA_ArchiveManager

@@ -125,7 +125,6 @@ namespace XNODELib
 
         public int IsPrimary() { return m_bPrimary ? 1 : 0; }
 
-        public void SetPrimary(bool bPrimary) { m_bPrimary = bPrimary; }
 
         public XNODE_INode GetPrimaryStudy()
         {
