@@ -1,0 +1,49 @@
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests.LNGM
+{
+    [Collection("CFG store")]
+    public class ScreenTextTests
+    {
+        static string Root([CallerFilePath] string sFile = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
+        }
+
+        // The Patient Manager's title (general table) and its Load button (main table) read as
+        // words from the program's start, not as missing-key markers.
+        [Fact]
+        public void PatientManager_TitleAndToolbarReadAsWords()
+        {
+            global::CFGLib.CFG_Store.SettingsFolder = Path.Combine(Root(), "settings");
+            global::PMUI.PMUI_Manager manager = global::PMUI.Program.Start(Path.Combine(Root(), "sample", "patients.xml"));
+            Form form = Application.OpenForms.OfType<global::COMMON.Common_BaseMainForm>().Last();
+            try
+            {
+                Assert.Equal("Patient Manager", form.Text);
+                global::PMUI.pmui_ItemPanel panel = Find(form);
+                var load = (global::DevComponents.DotNetBar.BaseItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.load");
+                Assert.Equal("Load", load.Text);
+            }
+            finally
+            {
+                manager.CloseSession();
+                form.Dispose();
+            }
+        }
+
+        static global::PMUI.pmui_ItemPanel Find(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                global::PMUI.pmui_ItemPanel found = c as global::PMUI.pmui_ItemPanel ?? Find(c);
+                if (found != null) return found;
+            }
+            return null;
+        }
+    }
+}
