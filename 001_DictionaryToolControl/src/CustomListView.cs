@@ -7,9 +7,11 @@ namespace DictionaryToolControl
 {
     /// <summary>
     /// List view that holds back left-button-down messages so a click on an item takes effect only
-    /// on release over that same item.
+    /// on release over that same item. Under Mono the items are an inner control of the list that
+    /// gets their button messages: the message filter holds those back here as the list's own, and
+    /// hands them on to it.
     /// </summary>
-    public class CustomListView : ListViewEx
+    public class CustomListView : ListViewEx, IMessageFilter
     {
         public event MouseEventHandler MouseDown;
         private IList<Message> messages = new List<Message>();
@@ -18,6 +20,46 @@ namespace DictionaryToolControl
         private bool record;
         const int WM_LBUTTONDOWN = 0x0201;
         const int WM_LBUTTONUP = 0x0202;
+        private Control inner;
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            Application.AddMessageFilter(this);
+        }
+
+        protected override void OnHandleDestroyed(EventArgs e)
+        {
+            Application.RemoveMessageFilter(this);
+            base.OnHandleDestroyed(e);
+        }
+
+        public bool PreFilterMessage(ref Message m)
+        {
+            Control c = Control.FromHandle(m.HWnd);
+            if (c == null || c.Parent != this || (m.Msg != WM_LBUTTONDOWN && m.Msg != WM_LBUTTONUP))
+                return false;
+            inner = c;
+            WndProc(ref m);
+            return true;
+        }
+
+        private void pass(ref Message m)
+        {
+            if (m.HWnd == Handle)
+                base.WndProc(ref m);
+            else
+                inner.WindowTarget.OnMessage(ref m);
+        }
+
+        /// <summary>
+        /// No item for a point outside the list, as .NET answers (Mono throws there).
+        /// </summary>
+        public new ListViewHitTestInfo HitTest(int x, int y)
+        {
+            return ClientRectangle.Contains(x, y) ? base.HitTest(x, y) : new ListViewHitTestInfo(null, null, ListViewHitTestLocations.None);
+        }
+
         protected override void WndProc(ref Message m)
         {
             int lparam = m.LParam.ToInt32();
@@ -44,10 +86,13 @@ namespace DictionaryToolControl
                             // Makes the resulting OnMouseDown go straight to base instead of
                             // deferring again.
                             callBase = true;
-                            base.WndProc(ref delayedMessage);
+                            pass(ref delayedMessage);
                         }
+                        // An inner control is not handed a release whose press it never got.
+                        else if (m.HWnd != Handle && delayedClickIndex >= 0)
+                            break;
                         delayedClickIndex = -1;
-                        base.WndProc(ref m);
+                        pass(ref m);
                     }
                     break;
                 default:
@@ -76,7 +121,7 @@ namespace DictionaryToolControl
                 if (item == null)
                 {
                     callBase = true;
-                    base.WndProc(ref delayedMessage);
+                    pass(ref delayedMessage);
                 }
                 else
                 {

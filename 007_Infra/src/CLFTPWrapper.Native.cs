@@ -1,11 +1,13 @@
 using System;
+using System.Net;
 using System.Net.Sockets;
 
 namespace Infra
 {
     /// <summary>
-    /// Client of the imaging server's command-line service (CLFTP). The CLFTP protocol is not part
-    /// of this build: a command reaches the server only as far as the connection.
+    /// Client of the imaging server's command-line service (CLFTP). The service of the server on
+    /// this machine is its stand-in (stubs/CLFTPServer): a command for a server that is this
+    /// machine is handed to it; a server elsewhere can't be reached.
     /// </summary>
     public partial class CLFTPWrapper
     {
@@ -26,18 +28,31 @@ namespace Infra
         /// </summary>
         public void RunCommandLine(string title, string commandLine, string input, ref int status, ref string output)
         {
+            if (IsThisMachine(m_serverName))
+            {
+                status = CLFTPServer.CLFTP_Server.RunCommandLine(title, commandLine, input, out output);
+            }
+            else
+            {
+                status = -1;
+                output = "no CLFTP server reachable";
+            }
+            if (status != 0)
+                Log.Error(PackageID.MINFRA, string.Format("RunCommandLine '{0}' on {1}:{2} ({3}) failed: {4}", title, m_serverName, m_port, m_connectionType, output));
+        }
+
+        private static bool IsThisMachine(string serverName)
+        {
             try
             {
-                using (TcpClient client = new TcpClient())
-                    client.Connect(m_serverName, m_port);
-                output = "CLFTP protocol not available";
+                foreach (IPAddress address in Dns.GetHostAddresses(serverName))
+                    if (IPAddress.IsLoopback(address))
+                        return true;
             }
-            catch (SocketException e)
+            catch (SocketException)
             {
-                output = e.Message;
             }
-            status = -1;
-            Log.Error(PackageID.MINFRA, string.Format("RunCommandLine '{0}' on {1}:{2} ({3}) failed: {4}", title, m_serverName, m_port, m_connectionType, output));
+            return string.Equals(serverName, Dns.GetHostName(), StringComparison.OrdinalIgnoreCase);
         }
     }
 }

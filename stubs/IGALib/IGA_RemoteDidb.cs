@@ -33,7 +33,27 @@ namespace IGALib
         /// <summary>Calculates the predicates from the data file as it is now.</summary>
         public IGA_RemoteDidbClass()
         {
-            Calculate(XNODE_ModelTree.Load(DataFile ?? FindDataFile()), ScannedColumns());
+            Calculate(ScannedColumns());
+        }
+
+        /// <summary>The series of the archive: those of the data file as it is now.</summary>
+        public static IEnumerable<XNODE_INode> ArchiveSeries()
+        {
+            return Series(XNODE_ModelTree.Load(DataFile ?? FindDataFile()));
+        }
+
+        private static IEnumerable<XNODE_INode> Series(XNODE_INode node)
+        {
+            node.Explore(null, null);
+            for (int n = 0; n < node.NoChildNodes; n++)
+            {
+                XNODE_INode child = node.get_ChildNode(n);
+                if (child.Type == XNODE_NodeType.XNODE_NT_SERIES)
+                    yield return child;
+                else
+                    foreach (XNODE_INode series in Series(child))
+                        yield return series;
+            }
         }
 
         public int get_PredicateNum()
@@ -65,17 +85,10 @@ namespace IGALib
             return columns;
         }
 
-        private void Calculate(XNODE_INode node, List<string> columns)
+        private void Calculate(List<string> columns)
         {
-            node.Explore(null, null);
-            for (int n = 0; n < node.NoChildNodes; n++)
+            foreach (XNODE_INode child in ArchiveSeries())
             {
-                XNODE_INode child = node.get_ChildNode(n);
-                if (child.Type != XNODE_NodeType.XNODE_NT_SERIES)
-                {
-                    Calculate(child, columns);
-                    continue;
-                }
                 string modality = child.get_Field("MODALITY", 0);
                 foreach (string column in columns)
                 {

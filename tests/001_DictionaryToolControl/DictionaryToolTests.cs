@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CFGLib;
 using DictionaryToolControl;
+using SCN;
 using SECMCOMLib;
+using Talredex;
 using UILib;
 using Xunit;
 
@@ -174,6 +177,82 @@ namespace Tests.DictionaryToolControl
         }
 
         [Fact]
+        public void TagAndModalityDropDowns_DrawTheirItemsText()
+        {
+            Open();
+            Assert.Equal(DrawMode.OwnerDrawFixed, Modality.DrawMode);
+            using (Bitmap b = new Bitmap(100, 20))
+            using (Graphics g = Graphics.FromImage(b))
+            {
+                Call(Modality, "OnDrawItem", new DrawItemEventArgs(g, Modality.Font, new Rectangle(0, 0, 100, 20), 1, DrawItemState.None, Color.Black, Color.White));
+                Assert.Contains(Enumerable.Range(0, 100 * 20).Select(i => b.GetPixel(i % 100, i / 100)), c => c.A > 0 && c.R < 128);   // "CT" in black
+            }
+        }
+
+        [Fact]
+        public void HitsSlider_ReachesAHundredPercent()
+        {
+            Open();
+            DevComponents.DotNetBar.Controls.Slider hits = C<DevComponents.DotNetBar.Controls.Slider>("sliderHits");
+            hits.Value = 100;
+            Assert.Equal("100%", hits.Text);
+        }
+
+        static void Send(Control to, int msg, Point p)
+        {
+            // as the message loop hands a mouse message on: its filters first
+            Message m = Message.Create(to.Handle, msg, (IntPtr)1, (IntPtr)((p.Y << 16) | p.X));
+            if (!Application.FilterMessage(ref m))
+                to.WindowTarget.OnMessage(ref m);
+        }
+
+        [Fact]
+        public void MergeByDrag_TheListsItemControlUnderMonoGetsNoHeldBackPress()
+        {
+            Open();
+            Modality.SelectedItem = "CT";
+            Control items = F<Control>(Groups, "item_control");   // Mono's inner control of the list's items
+            Point p = Groups.Items[1].Bounds.Location;
+            p.Offset(20, 20);
+            Send(items, 0x201, p);   // press on ABDOMEN|ABD: held back, CHEST|THORAX stays selected
+            Assert.Equal(0, Groups.SelectedIndices[0]);
+            object gdm = F<object>(m_ctl, "m_groupDataManager");
+            Point drop = Groups.PointToScreen(new Point(Groups.Items[0].Bounds.X + 20, Groups.Items[0].Bounds.Y + 20));
+            Call(m_ctl, "GroupsControl_DragDrop", Groups, new DragEventArgs(new DataObject(Call(gdm, "GroupToDrag", p.X, p.Y)), 0, drop.X, drop.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+            Assert.Equal(new[] { "CHEST|THORAX|ABDOMEN|ABD" }, GroupTips());
+            p.Offset(-1, -1);
+            Send(items, 0x200, p);   // the drag's last move: the item control reads no removed item
+            Assert.Null(Call(gdm, "GroupToDrag", -5, -5));   // and a point outside the list holds no group
+        }
+
+        [Fact]
+        public void DictionaryMaintenanceShortcut_AfterTheToolsExit_TheWindowItCameFromHasTheKeyboardAgain()
+        {
+            Wnd_ShortcutManager sm = Wnd_ShortcutManager.Instance;
+            UI_Login.LoginHandler = d => { d.User = "radiologist"; d.Password = "rad1"; return true; };
+            SCN_Viewer.AttachShortcuts();
+            sm.ApplyTemporaryShortcut("f12_ctrl", AECommand.AE_SCN_CLIENT_TOOLS_DICTIONARYMAINTENANCE);
+            try
+            {
+                m_form = new Form();
+                TextBox box = new TextBox();
+                m_form.Controls.Add(box);
+                m_form.Show();
+                box.Focus();
+                Assert.True(sm.ProcessShortcutEvent((int)Keys.F12, false, true, false));
+                Form tool = Application.OpenForms.Cast<Form>().Last(f => f.Controls.Count == 1 && f.Controls[0] is DictionaryTool);
+                Assert.False(m_form.ContainsFocus);
+                F<Button>(tool.Controls[0], "btnExit").PerformClick();
+                Application.DoEvents();
+                Assert.True(m_form.ContainsFocus);
+            }
+            finally
+            {
+                sm.CleanTemporaryShortcuts();
+            }
+        }
+
+        [Fact]
         public void Localisation_LabelsComeFromTheLanguageTables()
         {
             Open();
@@ -269,6 +348,10 @@ namespace Tests.DictionaryToolControl
             Assert.False(F<bool>(m_ctl, "m_bScanInProgress"));
             Assert.Equal(3, done[0]);   // started, then the completion message
             Assert.Equal(new[] { "HEAD|BRAIN|SKULL" }, GroupTips());
+            // BODY_PART, the grid's selected row, scanned over the sample: 3 of its 10 series are CT, all CHEST
+            Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), new CFG_CFGClass().get_Value(@"imaginet\system\applications\default\dictionary\tool\tags\BODY_PART\last_scan"));
+            Modality.SelectedItem = "CT";
+            Assert.Equal(100, Values.Rows[0].Cells[1].Value);   // 3 of the 4 CT series the configuration held before
         }
 
         [Fact]

@@ -89,13 +89,20 @@ namespace SCN
         /// <summary>
         /// The client-tools command "scn.clienttools.menu.dictionarymaintenance": the tool's own
         /// login (DP_EDITOR right) and, when it succeeds, the tool on a window of its own until
-        /// its Exit. Null when the login was refused or cancelled.
+        /// its Exit. Null when the login was refused or cancelled. The window that had the keyboard
+        /// when the command came (the Patient Manager) takes it back when the login or the tool's
+        /// window closes, as the viewer's window did; under Mono no window takes it by itself, and
+        /// the next shortcut reached none.
         /// </summary>
         public static Form OpenDictionaryTool()
         {
+            Form from = null;
+            foreach (Form open in Application.OpenForms)
+                if (open.ContainsFocus) from = open;
             DictionaryToolController controller = new DictionaryToolController();
             if (!controller.Init())
             {
+                if (from != null) from.Focus();
                 return null;
             }
             Form form = new Form();
@@ -106,6 +113,7 @@ namespace SCN
             form.Show();
             controller.InitUI(tool);
             controller.ExitClicked += delegate { form.Close(); };
+            form.FormClosed += delegate { if (from != null) from.Focus(); };
             return form;
         }
     }

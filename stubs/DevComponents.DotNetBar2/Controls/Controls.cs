@@ -57,7 +57,8 @@ namespace DevComponents.DotNetBar.Controls
 
     }
 
-    /// <summary>A combo box with a watermark.</summary>
+    /// <summary>A combo box with a watermark. Owner-drawn, it draws its items' text itself (unless
+    /// DisableInternalDrawing) before it raises DrawItem.</summary>
     [ToolboxItem(true)]
     public class ComboBoxEx : ComboBox
     {
@@ -71,6 +72,17 @@ namespace DevComponents.DotNetBar.Controls
         public bool ThemeAware { get; set; }
         public bool DefaultStyle { get; set; }
         public bool DisableInternalDrawing { get; set; }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (!DisableInternalDrawing && e.Index >= 0 && e.Index < Items.Count)
+            {
+                e.DrawBackground();
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+                e.DrawFocusRectangle();
+            }
+            base.OnDrawItem(e);
+        }
     }
 
     /// <summary>A panel with a title that paints its style's colours.</summary>
@@ -166,6 +178,7 @@ namespace DevComponents.DotNetBar.Controls
             m_Track.Dock = DockStyle.Fill;
             m_Track.TickStyle = TickStyle.None;
             m_Track.AutoSize = false;
+            m_Track.Maximum = 100;
             m_Label.Dock = DockStyle.Left;
             m_Label.Width = 38;
             m_Label.TextAlign = ContentAlignment.MiddleLeft;
