@@ -181,11 +181,13 @@ namespace DevComponents.DotNetBar
 
         public void RecalcLayout() { Rebuild(); }
 
+        /// <summary>Where the selected tab was removed, the first visible tab is selected, reported as changed from the removed one.</summary>
         internal virtual void OnTabsChanged()
         {
+            TabItem old = m_Selected;
             if (m_Selected != null && !m_Tabs.Contains(m_Selected)) m_Selected = null;
             if (m_Selected == null)
-                foreach (TabItem t in m_Tabs) if (t.Visible) { Select(t, eEventSource.Code); return; }
+                foreach (TabItem t in m_Tabs) if (t.Visible) { m_Selected = old; Select(t, eEventSource.Code); return; }
             Rebuild();
         }
 

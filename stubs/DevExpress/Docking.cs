@@ -41,10 +41,11 @@ namespace DevExpress.XtraBars.Docking
 	}
 
 	/// <summary>The panel inside a dock panel that holds the docked control. It has the skin's panel colour, as
-	/// DevExpress's does, so the docked control doesn't take the form's back colour.</summary>
+	/// DevExpress's does, so the docked control doesn't take the form's back colour. It has no size until its
+	/// dock panel is laid out (DockPanel.OnVisibleChanged).</summary>
 	public class ControlContainer : Panel
 	{
-		public ControlContainer() { Dock = DockStyle.Fill; BackColor = SystemColors.Control; }
+		public ControlContainer() { Size = Size.Empty; BackColor = SystemColors.Control; }
 	}
 
 	/// <summary>A docked panel with a caption, showing its control.</summary>
@@ -102,6 +103,14 @@ namespace DevExpress.XtraBars.Docking
 				Visible = value != DockVisibility.Hidden;
 				if (Visible) { BringToFront(); if (ParentPanel != null && !ParentPanel.Visible) ParentPanel.Visibility = DockVisibility.Visible; }
 			}
+		}
+
+		/// <summary>The dock manager lays a panel out once it shows with its form: the docked controls, told of the
+		/// showing first, get their size then.</summary>
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (Visible && ControlContainer.Dock != DockStyle.Fill) ControlContainer.Dock = DockStyle.Fill;
 		}
 
 		public new void Show() { Visibility = DockVisibility.Visible; }

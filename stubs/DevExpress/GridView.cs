@@ -480,7 +480,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 					int ci = bound.CurrentCell != null ? bound.CurrentCell.ColumnIndex : 0;
 					if (ci < 0 || ci >= bound.ColumnCount) ci = 0;
 					if (bound.CurrentCell == null || bound.CurrentCell.RowIndex != h)
-						try { bound.CurrentCell = bound.Rows[h].Cells[ci]; } catch (InvalidOperationException) { }
+					{
+						// where no row shows (a grid not laid out yet), the cell becomes current without Mono's scrolling it
+						// into view, which reads row -1 or scrolls past the rows
+						if (bound.DisplayedRowCount(false) == 0) typeof(DataGridView).GetMethod("SetCurrentCellAddressCore", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(bound, new object[] { ci, h, true, false, false });
+						else try { bound.CurrentCell = bound.Rows[h].Cells[ci]; } catch (InvalidOperationException) { }
+					}
 				}
 				else if (bound.CurrentCell != null) try { bound.CurrentCell = null; } catch (InvalidOperationException) { }
 			}

@@ -22,6 +22,37 @@ namespace Tests.REPUI_
             return ((ProcedureList)control.priorsGridView.DataSource)[control.SelectedRow].StudyInstanceUID;
         }
 
+        /// <summary>The report file the control's selected tab shows.</summary>
+        static string Shown(BrowserControl control)
+        {
+            return System.IO.File.ReadAllText((string)Member<DevComponents.DotNetBar.TabControl>(control, "priorsTabControl").SelectedTab.Tag);
+        }
+
+        static void Focus(BrowserControl control, string uid)
+        {
+            global::REPSTOR.Procedure prior = null;
+            control.priorsGridView.FocusedRowHandle = control.priorsGridView.GetRowHandle(((ProcedureList)control.priorsGridView.DataSource).Find(null, uid, ref prior));
+        }
+
+        /// <summary>Saves one version of a study's report to the shared archive (signed or a draft), in its workflow status.</summary>
+        static global::Infra.IOD_MsgWrapper Version(string uid, string patient, int version, string status, bool signed)
+        {
+            global::REPSTOR.ReportStorage storage = global::REPSTOR.ReportStorage.Instance;
+            global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
+            study.SetTag("STUDY_INSTANCE_UID", uid);
+            study.SetTag("PATIENT_ID", patient);
+            storage.CreateAndQueryCurrentProcedure(study, null);
+            global::REPSTOR.Report report = storage.currentProcedure.CreateReport();
+            report.ReportUID = uid + "." + version;
+            report.SetTag("TAMAR_REPORT_VERSION", version.ToString());
+            report.SetTag("TAMAR_REPORT_VERSION_STATUS", status);
+            report.SetTag("TAMAR_STUDY_STATUS", "FINAL");
+            report.SetTag("TAMAR_REPORT_SIGNED_BY", signed ? "rad1" : "");
+            report.ExportedTextData = new global::Infra.RawData("<html><body>" + status + " v" + version + "</body></html>", "htm");
+            Assert.Equal((int)global::REPSTOR.enSaveReportResult.SUCCESS, storage.SaveReport(report, null));
+            return study;
+        }
+
         static void Run(Action<Browser, BrowserControl> job)
         {
             Browser browser = BrowserTests.Init();
@@ -60,6 +91,99 @@ namespace Tests.REPUI_
                 browser.Browse("", "9.2", false, control);
                 Assert.Equal("9.2", FocusedUid(control));
             });
+        }
+
+        // A prior with a Final, an Addendum and an unsigned draft: its tabs show the two signed
+        // versions and the newest of them is selected first.
+        [Fact]
+        public void ThePriorsNewestVersionIsSelected()
+        {
+            Run((browser, control) =>
+            {
+                Version("3.1", "P-versions", 1, "Final", true);
+                Version("3.1", "P-versions", 2, "Addendum", true);
+                global::Infra.IOD_MsgWrapper study = Version("3.1", "P-versions", 3, "Draft", false);
+                browser.Browse(study, false, control);
+                Assert.Equal(2, Member<DevComponents.DotNetBar.TabControl>(control, "priorsTabControl").Tabs.Count);
+                Assert.Contains("Addendum v2", Shown(control));
+            });
+        }
+
+        // Clicking another prior after one with two versions clears the version tabs (the
+        // selected one among them) and shows the other prior's report.
+        [Fact]
+        public void AnotherPriorFollowsOneWithVersions()
+        {
+            Run((browser, control) =>
+            {
+                BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "3.2", "P-move");
+                Version("3.3", "P-move", 1, "Final", true);
+                global::Infra.IOD_MsgWrapper study = Version("3.3", "P-move", 2, "Addendum", true);
+                browser.Browse(study, false, control);
+                Focus(control, "3.2");
+                Assert.Contains("Prior 3.2", Shown(control));
+            });
+        }
+
+        // While the editor's priors pane shows a patient, the host shows one specific report
+        // (REPMAIN's ShowSpecificReport) in the browser window, shown for the first time: its grid,
+        // laid out before the window's fonts came, shows no row when the report's row is focused.
+        // The pane then still answers a click.
+        [Fact]
+        public void ThePriorsPaneAnswersAfterTheHostShowsOneReport()
+        {
+            FieldInfo windowField = typeof(Browser).GetField("m_Form", BindingFlags.NonPublic | BindingFlags.Instance);
+            Run((browser, control) =>
+            {
+                BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "2.1", "P-host");
+                BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "2.2", "P-host");
+                global::Infra.IOD_MsgWrapper study = BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "2.3", "P-host");
+                browser.Browse(study, false, control);
+                object shared = windowField.GetValue(browser);
+                global::REPUI.BrowserForm window = new global::REPUI.BrowserForm();
+                windowField.SetValue(browser, window);
+                try
+                {
+                    browser.Browse("", "2.2", "P-host", false);
+                    Assert.Equal("2.2", FocusedUid(window.browserControl));
+                    Focus(control, "2.1");
+                    Assert.Contains("Prior 2.1", Shown(control));
+                }
+                finally
+                {
+                    windowField.SetValue(browser, shared);
+                    browser.Close(window.browserControl);
+                    window.Dispose();
+                }
+            });
+        }
+
+        // Beside the editor the browser fills a dock pane (026's DockingFormUtils) and takes the
+        // window's appearance (ReportingForm), browsed before the window shows: once shown, the
+        // priors grid has the height of its rows.
+        [Fact]
+        public void BesideTheEditorThePriorsGridHasItsHeight()
+        {
+            Browser browser = BrowserTests.Init();
+            BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "1.1", "P-pane");
+            global::Infra.IOD_MsgWrapper study = BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "1.2", "P-pane");
+            using (Form form = new Form { Size = new System.Drawing.Size(800, 600) })
+            {
+                DevExpress.XtraBars.Docking.DockPanel pane = new DevExpress.XtraBars.Docking.DockManager { Form = form }.AddPanel(DevExpress.XtraBars.Docking.DockingStyle.Bottom);
+                pane.Height = 350;
+                BrowserControl control = new BrowserControl { Dock = DockStyle.Fill };
+                control.SetAppearanceProperties(new global::Talredex.WND_AppearanceProperties(form));
+                pane.ControlContainer.Controls.Add(control);
+                browser.Browse(study, false, control);
+                try
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.True(control.priorsGridView.RowHeight > 0);
+                    Assert.InRange(Member<Control>(control, "priorsGridControl").Height, control.priorsGridView.ColumnPanelRowHeight + 2 * control.priorsGridView.RowHeight, 350);
+                }
+                finally { browser.Close(control); }
+            }
         }
 
         // Locked to given studies, the procedure list keeps only those.

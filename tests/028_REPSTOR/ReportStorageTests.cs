@@ -62,6 +62,26 @@ namespace Tests.REPSTOR
             Assert.Equal("rad1", latest.SignedByID);
         }
 
+        // Fetched versions are kept oldest first, as ReportListSortDirection says: the editor's prior
+        // versions (GetSorted(false)) come newest first.
+        [Fact]
+        public void FetchedVersionsAreKeptOldestFirst()
+        {
+            ReportStorage storage = NewStorage();
+            storage.CreateAndQueryCurrentProcedure(Study("2.4", "P5", "20240404"), null);
+            for (int version = 1; version <= 3; version++)
+            {
+                Report report = storage.currentProcedure.CreateReport();
+                report.ReportUID = "2.4." + version;
+                report.SetTag("TAMAR_REPORT_VERSION", version.ToString());
+                report.SetTag("TAMAR_STUDY_STATUS", "FINAL");
+                Assert.Equal((int)enSaveReportResult.SUCCESS, storage.SaveReport(report, null));
+            }
+            ReportsFetchedEventArgs fetched = null;
+            storage.FetchReports(Study("2.4", "P5", "20240404"), (s, e) => fetched = (ReportsFetchedEventArgs)e);
+            Assert.Equal(new[] { "3", "2", "1" }, fetched.FetchedProcedure.reportList.GetSorted(false).ConvertAll(r => r.GetTag("TAMAR_REPORT_VERSION")));
+        }
+
         [Fact]
         public void ReportWithoutStudyIsNotSaved()
         {

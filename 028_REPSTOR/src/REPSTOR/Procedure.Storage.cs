@@ -203,7 +203,7 @@ namespace REPSTOR
         {
         }
 
-        /// <summary>Keeps the list in date order (newest first when ReportListSortDirection); false without a date.</summary>
+        /// <summary>Keeps the list in date order (oldest first when ReportListSortDirection); false without a date.</summary>
         private bool insert_by_date(Report item)
         {
             DateTime date;
@@ -212,7 +212,7 @@ namespace REPSTOR
             for (int i = 0; i < Count; i++)
             {
                 DateTime other;
-                if (report_time(this[i], out other) && (m_cfg.ReportListSortDirection ? date > other : date < other))
+                if (report_time(this[i], out other) && (m_cfg.ReportListSortDirection ? date < other : date > other))
                 {
                     Insert(i, item);
                     return true;
@@ -222,12 +222,12 @@ namespace REPSTOR
             return true;
         }
 
-        /// <summary>Undated reports: a report with a status goes after (newest first: before) the others.</summary>
+        /// <summary>Undated reports (the archive's come oldest first): a report with a status is the newest so far.</summary>
         private bool insert_by_status(Report item)
         {
             if (item.GetTag("TAMAR_STUDY_STATUS").Length == 0)
                 return false;
-            insert(Count - 1 < 0 ? 0 : Count - 1, item);
+            insert(item);
             return true;
         }
 
@@ -258,7 +258,7 @@ namespace REPSTOR
                     || !string.IsNullOrEmpty(byUser) && r.DraftByID != byUser || !includeClinical && r.IsClinicalReport)
                     continue;
                 bool newer = report == null || r.Version > report.Version
-                    || r.Version == report.Version && !m_cfg.ReportListSortDirection;
+                    || r.Version == report.Version && m_cfg.ReportListSortDirection;
                 if (newer)
                 {
                     report = r;

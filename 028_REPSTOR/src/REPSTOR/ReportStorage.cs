@@ -63,7 +63,7 @@ namespace REPSTOR
             FetchTimeoutMs = 30000;
         }
 
-        /// <summary>true: report lists are kept newest first.</summary>
+        /// <summary>true: report lists are kept oldest first (ascending), as GetSorted and the browser's last tab take them.</summary>
         public bool ReportListSortDirection { get; set; }
         public string DistributionDataFormat { get; set; }
         public int FetchTimeoutMs { get; set; }
