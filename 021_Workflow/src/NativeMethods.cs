@@ -154,16 +154,20 @@ namespace Workflow
 			return s == null ? null : AnsiOf(wf, s.Name);
 		}
 
+		/// <summary>Whether the status is the progress indicator of a state (a study being signed, e.g. SIGNING).</summary>
 		internal static bool WF_Workflow_HasProgressIndicator(WF_WorkflowEngine* wf, sbyte* status)
 		{
-			WF_Workflow.State s = Workflow(wf).FindState(Str(status));
-			return s != null && s.ProgressIndicator.Length > 0;
+			string name = Str(status);
+			WF_Workflow.Configuration c = Workflow(wf).Current;
+			return !string.IsNullOrEmpty(name) && c != null && c.States.Exists(s => string.Equals(s.ProgressIndicator, name, StringComparison.OrdinalIgnoreCase));
 		}
 
+		/// <summary>Whether the status is the pending indicator of a state (a sign waiting to be sent, e.g. FINAL_PENDING).</summary>
 		internal static bool WF_Workflow_HasPendingIndicator(WF_WorkflowEngine* wf, sbyte* status)
 		{
-			WF_Workflow.State s = Workflow(wf).FindState(Str(status));
-			return s != null && s.PendingIndicator.Length > 0;
+			string name = Str(status);
+			WF_Workflow.Configuration c = Workflow(wf).Current;
+			return !string.IsNullOrEmpty(name) && c != null && c.States.Exists(s => string.Equals(s.PendingIndicator, name, StringComparison.OrdinalIgnoreCase));
 		}
 
 		internal static int WF_Workflow_ChangeTransition(WF_WorkflowEngine* wf, TransitionID id)

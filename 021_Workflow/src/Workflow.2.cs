@@ -108,18 +108,7 @@ namespace Workflow
         /// One engine instance, created when Workflow is first used, is shared by the whole
         /// application.
         /// </summary>
-        public static WorkflowEngine Instance = Init(new WorkflowEngine());
-
-        /// <summary>
-        /// The shared engine reads the workflow configuration at the path the worklist context names,
-        /// as each engine of a report session does; without that configuration it stays uninitialised.
-        /// </summary>
-        static WorkflowEngine Init(WorkflowEngine engine)
-        {
-            try { engine.Init(WorkflowConstants.s_strWorkflowPath, IntPtr.Zero); }
-            catch (WorkflowException) { }
-            return engine;
-        }
+        public static WorkflowEngine Instance = new WorkflowEngine();
 
         /// <summary>
         /// A separate engine, for work that runs beside the shared one (background transitions).

@@ -39,12 +39,16 @@ namespace REPEDIT
             textPassword.Focus();
         }
 
-        /// <summary>Checks the password against the signed-in user's account.</summary>
+        /// <summary>
+        /// Checks the password against the account of the user who signs, the session's user (the viewer's, or the
+        /// sign-as user's), by a login of its own to the security manager, which leaves the viewer's sign-in as it was.
+        /// </summary>
         public bool VerifyPassword()
         {
-            SECMCOMLib.IComSecurityManager security = new SECMCOMLib.CComSecurityManagerClass();
-            string login = security.GetUserDetails().LoginName();
-            return security.Login(login, textPassword.Text, true, "mediprime");
+            string login = new WLLib.WL_ContextManagerClass().SessionContext.User;
+            using (SECM_Bridge.SECMB_Bridge check = new SECM_Bridge.SECMB_Bridge(Guid.NewGuid().ToString(), true))
+                return check.Initialize(string.Empty, 0, new SECM_Bridge.SECMB_CallBackBridge("mediprime", string.Empty, login, textPassword.Text, false, string.Empty), false)
+                    && check.Login("mediprime") && check.Logout();
         }
 
         private void btnOK_Click(object sender, EventArgs e)

@@ -21,36 +21,45 @@ namespace Infra
 	}
 
 	/// <summary>
-	/// The rights of the signed-in session. Every right is off until the session grants it.
+	/// The rights of the signed-in session: each is a permission of the user signed in on the
+	/// viewer's session, named as the right (AllowBatchSign, ...), answered through the security bridge.
 	/// </summary>
 	public class SecurityInterface
 	{
 		public static readonly SecurityInterface Instance = new SecurityInterface();
 
-		public bool IsSpeechRecognitionSession { get; set; }
-		public bool IsDictationOnlySession { get; set; }
-		public bool IsTranscriptionSession { get; set; }
-		public bool IsTypingOnlySession { get; set; }
-		public bool AllowAddendum { get; set; }
-		public bool AllowAddendumCreationForExternalReports { get; set; }
-		public bool AllowBatchSign { get; set; }
-		public bool AllowBatchSignForOtherUsers { get; set; }
-		public bool AllowCreateCRN { get; set; }
-		public bool AllowDigitalSignatureForOtherUsers { get; set; }
-		public bool AllowEditForExternalReports { get; set; }
-		public bool AllowLoadLocal { get; set; }
-		public bool AllowLoadingImages { get; set; }
-		public bool AllowProxySign { get; set; }
-		public bool AllowReportCreationWithoutLoadingImages { get; set; }
-		public bool AllowReviewReports { get; set; }
-		public bool AllowSaveSystemAddendum { get; set; }
-		public bool AllowSaveSystemDefault { get; set; }
-		public bool AllowSaveSystemHF { get; set; }
-		public bool AllowServerGracePeriod { get; set; }
-		public bool AllowSigningWithoutPasssword { get; set; }
-		public bool IsAttendingRole { get; set; }
-		public bool IsResidentRole { get; set; }
-		public bool IsTranscriptionistRole { get; set; }
+		/// <summary>The viewer's own session (user token 0), whose user signs in before the modules load.</summary>
+		private static readonly SECM_Bridge.SECMB_Bridge s_session = new SECM_Bridge.SECMB_Bridge("0", false);
+
+		private static bool Granted([System.Runtime.CompilerServices.CallerMemberName] string right = "")
+		{
+			return s_session.IsAllow(right, 0);
+		}
+
+		public bool IsSpeechRecognitionSession { get { return Granted(); } }
+		public bool IsDictationOnlySession { get { return Granted(); } }
+		public bool IsTranscriptionSession { get { return Granted(); } }
+		public bool IsTypingOnlySession { get { return Granted(); } }
+		public bool AllowAddendum { get { return Granted(); } }
+		public bool AllowAddendumCreationForExternalReports { get { return Granted(); } }
+		public bool AllowBatchSign { get { return Granted(); } }
+		public bool AllowBatchSignForOtherUsers { get { return Granted(); } }
+		public bool AllowCreateCRN { get { return Granted(); } }
+		public bool AllowDigitalSignatureForOtherUsers { get { return Granted(); } }
+		public bool AllowEditForExternalReports { get { return Granted(); } }
+		public bool AllowLoadLocal { get { return Granted(); } }
+		public bool AllowLoadingImages { get { return Granted(); } }
+		public bool AllowProxySign { get { return Granted(); } }
+		public bool AllowReportCreationWithoutLoadingImages { get { return Granted(); } }
+		public bool AllowReviewReports { get { return Granted(); } }
+		public bool AllowSaveSystemAddendum { get { return Granted(); } }
+		public bool AllowSaveSystemDefault { get { return Granted(); } }
+		public bool AllowSaveSystemHF { get { return Granted(); } }
+		public bool AllowServerGracePeriod { get { return Granted(); } }
+		public bool AllowSigningWithoutPasssword { get { return Granted(); } }
+		public bool IsAttendingRole { get { return Granted(); } }
+		public bool IsResidentRole { get { return Granted(); } }
+		public bool IsTranscriptionistRole { get { return Granted(); } }
 
 		/// <summary>The template scopes the session may use (TemplateScope flags); none until granted.</summary>
 		public int AllowedTemplateScope { get; set; }

@@ -1,7 +1,8 @@
 // Stand-in for the viewer's WLLib type library: the worklist context manager, the session context and
-// the UI states. The session context keeps the session's primary study, its linked studies, its status
-// and lock, and calls its listeners when the linked studies change; the UI states keep the application
-// state and call their listeners. Both are process-wide, as the viewer's are.
+// the UI states. The session context keeps the session's primary study (a worklist's selection of further
+// studies, each with its status), its linked studies, its status and lock, acts for the user of its active
+// security session (030's bridge), and calls its listeners when the linked studies change; the UI states
+// keep the application state and call their listeners. Both are process-wide, as the viewer's are.
 // Studies and IOD messages are native objects in the viewer: where the parts pass them (IntPtr) the
 // stand-in keeps them as given; the managed side of a study is its instance UID.
 using System;
@@ -101,6 +102,7 @@ namespace WLLib
         private readonly List<WL_ISessionContextListener> m_listeners = new List<WL_ISessionContextListener>();
         private readonly List<string> m_linked = new List<string>();
         private readonly List<IntPtr> m_studies = new List<IntPtr>();
+        private readonly Dictionary<string, KeyValuePair<IntPtr, string>> m_selected = new Dictionary<string, KeyValuePair<IntPtr, string>>(); // the other studies of the selection: message, status
         private string m_sPrimaryUID = "";
         private IntPtr m_pPrimary = IntPtr.Zero;
         private string m_sStatus = "";
@@ -108,6 +110,7 @@ namespace WLLib
         private string m_sStatusBeforeRevert;
         private string m_sLockedBy;
         private string m_sAssignees = "";
+        private string m_sSerializedUser;
 
         public WL_SessionContext()
         {
@@ -128,6 +131,17 @@ namespace WLLib
                 m_pPrimary = pStudy;
                 m_studies.Clear();
                 m_studies.Add(pStudy);
+                m_selected.Clear();
+            }
+        }
+
+        /// <summary>Adds a study (its instance UID, native study object and workflow status) to the selection that the primary study opened.</summary>
+        public void AddStudy(string sStudyInstanceUID, IntPtr pStudy, string sStatus)
+        {
+            lock (m_lock)
+            {
+                m_studies.Add(pStudy);
+                m_selected[sStudyInstanceUID ?? ""] = new KeyValuePair<IntPtr, string>(pStudy, sStatus ?? "");
             }
         }
 
@@ -189,7 +203,24 @@ namespace WLLib
             return new CFG_CFGClass().get_Properties(sName) ?? "";
         }
 
-        public string User { get { return Property("CurrUser"); } }
+        /// <summary>
+        /// The user of the security session the context acts for (ActiveSECMUserTokenId): the viewer's signed-in user, or
+        /// the user signed in on another session made active (sign-as); a deserialized context keeps the user it was written with.
+        /// </summary>
+        public string User
+        {
+            get
+            {
+                if (m_sSerializedUser != null)
+                    return m_sSerializedUser;
+                string token = ActiveSECMUserTokenId;
+                if (string.IsNullOrEmpty(token) || token == "0")
+                    return Property("CurrUser");
+                using (SECM_Bridge.SECMB_Bridge session = new SECM_Bridge.SECMB_Bridge(token, true))
+                    return session.UserDetails.LoginName;
+            }
+        }
+
         public string UserGroup { get { return Property("CurrGroup"); } }
         public IntPtr NativeContext { get { return IntPtr.Zero; } }
         public int StudyCount { get { lock (m_lock) return m_sPrimaryUID.Length == 0 ? 0 : m_studies.Count; } }
@@ -321,8 +352,12 @@ namespace WLLib
         public WL_ISessionContext CreateContextFromStudyInstanceUID(string sStudyInstanceUID)
         {
             WL_SessionContext c = new WL_SessionContext();
+            KeyValuePair<IntPtr, string> study;
             lock (m_lock)
-                c.SetPrimaryStudy(sStudyInstanceUID, sStudyInstanceUID == m_sPrimaryUID ? m_pPrimary : IntPtr.Zero, m_sStatus);
+                if (sStudyInstanceUID != m_sPrimaryUID && m_selected.TryGetValue(sStudyInstanceUID ?? "", out study))
+                    c.SetPrimaryStudy(sStudyInstanceUID, study.Key, study.Value);
+                else
+                    c.SetPrimaryStudy(sStudyInstanceUID, sStudyInstanceUID == m_sPrimaryUID ? m_pPrimary : IntPtr.Zero, m_sStatus);
             return c;
         }
 
@@ -396,12 +431,12 @@ namespace WLLib
             SetStudyAssignees(User);
         }
 
-        /// <summary>Writes the session (id, status, primary and linked studies) to an XML file.</summary>
+        /// <summary>Writes the session (id, status, primary study, user and linked studies) to an XML file.</summary>
         public void Serialize(string sPath, int bEncrypt)
         {
             lock (m_lock)
                 new XElement("session",
-                    new XAttribute("id", ID ?? ""), new XAttribute("status", m_sStatus), new XAttribute("primary", m_sPrimaryUID),
+                    new XAttribute("id", ID ?? ""), new XAttribute("status", m_sStatus), new XAttribute("primary", m_sPrimaryUID), new XAttribute("user", User),
                     m_linked.Select(u => new XElement("linked", u))).Save(ContextFile(sPath));
         }
 
@@ -414,7 +449,7 @@ namespace WLLib
         public void SerializeLinkedStudy(string sStudyInstanceUID, string sPath, int bEncrypt)
         {
             new XElement("session", new XAttribute("id", ID ?? ""), new XAttribute("status", CurrentStatus),
-                new XAttribute("primary", sStudyInstanceUID ?? "")).Save(ContextFile(sPath));
+                new XAttribute("primary", sStudyInstanceUID ?? ""), new XAttribute("user", User)).Save(ContextFile(sPath));
         }
 
         public void Deserialize(string sPath, int bEncrypt)
@@ -428,6 +463,7 @@ namespace WLLib
                 ID = (string)e.Attribute("id") ?? ID;
                 m_sStatus = (string)e.Attribute("status") ?? "";
                 m_sPrimaryUID = (string)e.Attribute("primary") ?? "";
+                m_sSerializedUser = (string)e.Attribute("user");
                 m_linked.Clear();
                 m_linked.AddRange(e.Elements("linked").Select(x => x.Value));
             }

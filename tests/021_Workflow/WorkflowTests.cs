@@ -113,8 +113,10 @@ namespace Tests.Workflow
             Assert.Equal(engine.StateTypeTranscribed, engine.GetStateType("TRANSCRIBED"));
             Assert.Equal("FINAL", engine.GetFinalStatus());
             Assert.Equal("UNREAD", engine.GetUnreadStatus());
-            Assert.True(engine.HasProgressIndicator("FINAL"));
-            Assert.False(engine.HasPendingIndicator("UNREAD"));
+            Assert.True(engine.HasProgressIndicator("SIGNING"));
+            Assert.False(engine.HasProgressIndicator("FINAL"));
+            Assert.True(engine.HasPendingIndicator("FINAL_PENDING"));
+            Assert.False(engine.HasPendingIndicator("FINAL"));
             Assert.Equal("FINAL_PENDING", engine.GetPendingIndicator("FINAL"));
             Assert.True(engine.IsLastStateInWorkflow("FINAL"));
             Assert.True(engine.IsFunctionTransitionClose(TransitionID.CLOSE_TRNS));

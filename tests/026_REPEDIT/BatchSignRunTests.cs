@@ -6,40 +6,47 @@ using static Tests.SettingsCopy;
 namespace Tests.REPEDIT_batchsign
 {
     /// <summary>
-    /// Batch sign of a worklist selection: the sample study's dictated report is signed through
-    /// BatchSignManager.RunBatchSign (its progress dialog and four stage threads) and reads back signed.
+    /// Batch sign of a worklist selection: the selected studies' dictated reports are signed through
+    /// BatchSignManager.RunBatchSign (its progress dialog and four stage threads) and read back signed.
     /// </summary>
     [Collection("CFG store")]
     public class BatchSignRunTests
     {
-        /// <summary>The radiologist signed in on a new copy of the settings, with batch sign supported in configuration and granted to the user; message boxes answered.</summary>
+        const string SupportBatchSign = @"imaginet\system\applications\mediprime\reports\batch_sign\support_batch_sign";
+
+        /// <summary>The radiologist signed in on a new copy of the settings, with batch sign supported in configuration (the right is the radiologist's from the sign-in); message boxes answered.</summary>
         internal static void AllowBatchSign(string prefix)
         {
             SignIn(NewSettings(prefix));
             global::UILib.UI_UI.MessageBoxHandler = (title, message, flags) => 1;
-            new CFGLib.CFG_CFGClass().set_Value(@"imaginet\system\applications\mediprime\reports\batch_sign\support_batch_sign", "1");
-            global::Infra.SecurityInterface.Instance.AllowBatchSign = true;
+            new CFGLib.CFG_CFGClass().set_Value(SupportBatchSign, "1");
         }
 
-        /// <summary>The sample study as the viewer's worklist holds it, and its dictated report in the archive; the worklist selection holds the study.</summary>
-        internal static unsafe global::Infra.IOD_MsgWrapper DictatedStudy(out global::REPSTOR.ReportStorage storage, out WLLib.WL_SessionContext worklist)
+        /// <summary>A study of the sample patients as the viewer's worklist holds it, with its dictated report stored in the archive.</summary>
+        static global::Infra.IOD_MsgWrapper DictatedReport(global::REPSTOR.ReportStorage storage, string uid, string patientId, string accession)
         {
             var study = new global::Infra.IOD_MsgWrapper();
-            study.SetTag("STUDY_INSTANCE_UID", StudyUid);
-            study.SetTag("PATIENT_ID", "P0001");
-            study.SetTag("PATIENTS_NAME", "Doe^Jane");
-            study.SetTag("ACCESSION_NUMBER", "ACC1001");
+            study.SetTag("STUDY_INSTANCE_UID", uid);
+            study.SetTag("PATIENT_ID", patientId);
+            study.SetTag("ACCESSION_NUMBER", accession);
             study.SetTag("STUDY_DATE", "2024-03-12");
             study.SetTag("TAMAR_STUDY_STATUS", "DICTATED");
             study.SetTag("TAMAR_STUDY_HAS_REPORT", "Y");
-            storage = new global::REPSTOR.ReportStorage();
-            storage.Init(global::REPUI.ReportStorageConfigurationImp.Instance);
             storage.CreateAndQueryCurrentProcedure(study, null);
             global::REPSTOR.Report dictated = storage.currentProcedure.CreateReport();
             dictated.TextData = new global::Infra.RawData("Impression: no acute findings.", "txt");
             dictated.PrepareForSave(new global::REPSTOR.SaveReportParam("radiologist", "DICTATED", "DICTATED", null, global::Infra.TransitionID.SIGN_TRNS,
                 false, null, false, null, null, null, false, false));
             Assert.Equal((int)global::REPSTOR.enSaveReportResult.SUCCESS, storage.SaveReport(dictated, null));
+            return study;
+        }
+
+        /// <summary>The sample study with its dictated report; the viewer's worklist selection holds the study.</summary>
+        internal static unsafe global::Infra.IOD_MsgWrapper DictatedStudy(out global::REPSTOR.ReportStorage storage, out WLLib.WL_SessionContext worklist)
+        {
+            storage = new global::REPSTOR.ReportStorage();
+            storage.Init(global::REPUI.ReportStorageConfigurationImp.Instance);
+            global::Infra.IOD_MsgWrapper study = DictatedReport(storage, StudyUid, "P0001", "ACC1001");
             worklist = (WLLib.WL_SessionContext)new WLLib.WL_ContextManager().WorklistContext;
             worklist.SetPrimaryStudy(StudyUid, new IntPtr(study.GetMsg()), "DICTATED");
             return study;
@@ -90,34 +97,38 @@ namespace Tests.REPEDIT_batchsign
             }
         }
 
-        /// <summary>No worklist selection left, batch sign no longer granted, the module closed.</summary>
+        /// <summary>No worklist selection left, the module closed and the viewer's login and licence taken back.</summary>
         internal static void EndBatchSign()
         {
             ((WLLib.WL_SessionContext)new WLLib.WL_ContextManager().WorklistContext).SetPrimaryStudy("", IntPtr.Zero); // no selection left
-            global::Infra.SecurityInterface.Instance.AllowBatchSign = false;
-            CloseModule();
+            CloseViewer();
         }
 
-        // The worklist selection holds the sample study with a dictated report; the user batch-signs it
-        // (with batch sign supported in configuration and granted to the user), confirms with the
-        // password and closes the progress dialog when the run is over.
+        // Through the viewer's Report command (its sign-in gives the radiologist the batch-sign right, its session
+        // start the workflow), with batch sign supported in configuration: the worklist selection holds the sample
+        // study and the second patient's study, each with a dictated report; the user batch-signs them, confirms
+        // with the password and closes the progress dialog when the run is over: both reports read back signed.
         [Fact]
-        public void BatchSignStoresTheDictatedReportSigned()
+        public unsafe void BatchSignSignsTheReportOfEveryStudySelected()
         {
-            AllowBatchSign("batchsign");
             try
             {
-                global::REPEDIT.EditorBase app = StartModule();
+                global::REPEDIT.EditorBase app = ReportThroughViewer("batchsign", configure: cfg => cfg.set_Value(SupportBatchSign, "1"));
                 global::REPSTOR.ReportStorage storage;
                 WLLib.WL_SessionContext worklist;
-                global::Infra.IOD_MsgWrapper study = DictatedStudy(out storage, out worklist);
+                global::Infra.IOD_MsgWrapper first = DictatedStudy(out storage, out worklist);
+                global::Infra.IOD_MsgWrapper second = DictatedReport(storage, "1.2.826.0.1.3680043.8.498.2001", "P0002", "ACC2001");
+                worklist.AddStudy("1.2.826.0.1.3680043.8.498.2001", new IntPtr(second.GetMsg()), "DICTATED");
 
                 RunBatchSign(app, worklist, new global::REPEDIT.DigitalSignatureManager(new global::REPCORE.SECMBManager(false), (global::REPEDIT.ReportingForm)app.editorForm));
 
-                global::REPSTOR.Report signed = Latest(storage, study, true);
-                Assert.NotNull(signed);
-                Assert.Equal("radiologist", signed.SignedByID);
-                Assert.Contains("Impression: no acute findings.", signed.TextData.ToString());
+                foreach (global::Infra.IOD_MsgWrapper study in new[] { first, second })
+                {
+                    global::REPSTOR.Report signed = Latest(storage, study, true);
+                    Assert.NotNull(signed);
+                    Assert.Equal("radiologist", signed.SignedByID);
+                    Assert.Contains("Impression: no acute findings.", signed.TextData.ToString());
+                }
             }
             finally
             {

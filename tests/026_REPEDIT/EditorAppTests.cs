@@ -59,18 +59,27 @@ namespace Tests.REPEDIT_editorA
             }
         }
 
-        // Multiple accessions are off unless configured: a session then links nothing, even for a
-        // study that carries a workitem, and signing adds no procedures.
+        // Multiple accessions are off where the settings don't allow them: a session then links nothing,
+        // even for a study that carries a workitem, and signing adds no procedures.
         [Fact]
-        public void MultipleAccessionsStayOffUnlessConfigured()
+        public void MultipleAccessionsStayOffUnlessAllowed()
         {
-            MultipleAccessionsManager manager = new MultipleAccessionsManager();
-            manager.Init(null);
-            global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
-            study.SetTag("TAMAR_WORKITEM_ID", "W.1");
-            manager.NewSession(study, global::REPINFRA.EditorMode.CreateNewReport);
-            Assert.False(manager.IsLinkedStudy());
-            Assert.Equal(global::Infra.Status.SUCCESS, manager.PrepareForSign(null));
+            Tests.SettingsCopy.SignIn(Tests.SettingsCopy.NewSettings("accessions"));
+            try
+            {
+                new CFGLib.CFG_CFGClass().set_Value(@"imaginet\system\applications\mediprime\reports\editor\multiple_accessions\allow", "0");
+                MultipleAccessionsManager manager = new MultipleAccessionsManager();
+                manager.Init(null);
+                global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
+                study.SetTag("TAMAR_WORKITEM_ID", "W.1");
+                manager.NewSession(study, global::REPINFRA.EditorMode.CreateNewReport);
+                Assert.False(manager.IsLinkedStudy());
+                Assert.Equal(global::Infra.Status.SUCCESS, manager.PrepareForSign(null));
+            }
+            finally
+            {
+                CFGLib.CFG_Store.SettingsFolder = null;
+            }
         }
     }
 }

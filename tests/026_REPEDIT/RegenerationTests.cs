@@ -60,19 +60,22 @@ namespace Tests.REPEDIT_regeneration
             CFGLib.CFG_Store.SettingsFolder = null;
         }
 
-        // Linking studies from outside a reporting session goes to the accessions manager, which
-        // links only for RIS-driven reporting or where external linking is allowed; the sample
-        // settings allow neither, so the request is refused with that reason.
+        // A host links the sample patient's second study (ACC1002, signed) to the session's study (ACC1001) from outside
+        // a reporting session, then unlinks it: under the shipped settings (multiple accessions allowed, a study with a
+        // report and in any status linkable, linking enabled) the accessions manager links it, then lets it go.
         [Fact]
-        public void LinkStudiesWithoutReportingSessionIsAnsweredByTheAccessionsManager()
+        public void LinkAndUnlinkStudiesWithoutReportingSession()
         {
             global::REPINFRA.INonReportingMediator mediator = StartSession();
             try
             {
+                var accessions = (global::REPCORE.MultipleAccessionsManagerBase)mediator.GetType()
+                    .GetField("m_MultipleAccessionsManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(mediator);
                 string result;
-                Assert.False(mediator.LinkStudies("ACC1002", "P0001", "", "W1", out result));
-                Assert.Equal(global::LNGM.LanguageSupport.Instance.GetMsgString(global::LNGM.GuiMessages.IDS_REP_NOT_RIS_WITH_PACS_REPORTING), result);
-                Assert.False(string.IsNullOrEmpty(result));
+                Assert.True(mediator.LinkStudies("ACC1002", "P0001", "", "W1", out result), result);
+                Assert.Equal("ACC1002", Assert.Single(accessions.GetLinkedProcedureList(false)).Accession);
+                Assert.True(mediator.UnlinkStudies("ACC1002", "P0001", "", "W1", out result), result);
+                Assert.Empty(accessions.GetLinkedProcedureList(false));
                 mediator.EndSession();
             }
             finally

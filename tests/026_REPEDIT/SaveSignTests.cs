@@ -30,7 +30,7 @@ namespace Tests.REPEDIT_savesign
 
         // The spooler process (REPSPOOL.EXE, not in the repository) runs each complete spooled transaction
         // with an editor and templates of its own; here the editor application lends it its own.
-        static void RunSpooled(global::REPEDIT.EditorBase app, string method)
+        internal static void RunSpooled(global::REPEDIT.EditorBase app, string method)
         {
             System.Collections.Generic.List<string> removed, moved;
             bool wait;
@@ -53,7 +53,7 @@ namespace Tests.REPEDIT_savesign
             Assert.Equal(global::Infra.Status.SUCCESS, global::REPEDIT.Spooler.Instance.RemoveTransaction(list[0], global::REPEDIT.Spooler.RemoveTransactionOptions.NORMAL));
         }
 
-        static global::REPSTOR.Report ReadBack(bool signedOnly)
+        internal static global::REPSTOR.Report ReadBack(bool signedOnly)
         {
             var study = new global::Infra.IOD_MsgWrapper();
             study.SetTag("STUDY_INSTANCE_UID", StudyUid);

@@ -35,7 +35,7 @@ namespace Tests
             return settings;
         }
 
-        /// <summary>The configuration store opened on the settings for the radiologist, who signs in; the viewer's shared popups made.</summary>
+        /// <summary>The configuration store opened on the settings for the radiologist, who signs in; the viewer's shared popups made; the session's workflow engine initialised, as the viewer's session start does.</summary>
         internal static void SignIn(string settings)
         {
             global::Infra.ObjectFactory.InitCFG(settings, "mediprime", "host", "radiologist", "radiologists");
@@ -43,6 +43,7 @@ namespace Tests
             SECMCOMLib.SECM_UserStore.Reload();
             Assert.True(SECMCOMLib.SECM_UserStore.SignIn("radiologist", "rad1"));
             global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
+            global::Workflow.Workflow.Instance.Init(WLLib.WL_ContextManager.Session.WorkFlowPath, WLLib.WL_ContextManager.Session.CFGSubTree);
         }
 
         /// <summary>The viewer's start of the reporting module: REPMAIN creates and initialises the configured editor application, which gets the bar models (new ones where none are given).</summary>
@@ -75,6 +76,51 @@ namespace Tests
             global::REPMAIN.RepMain.Instance.EditorApplication.DocumentLoaded -= handler;
             Assert.NotNull(loaded);
             return loaded;
+        }
+
+        /// <summary>
+        /// The Patient Manager's Report command on a study of the first sample patient (by its index) through the viewer
+        /// stand-in, over a new copy of the settings (configure, where given, changes it first) with nobody signed in: the viewer
+        /// signs the radiologist in through its login (answered once), starts its session and the reporting module (the reporting
+        /// licence set by the security stand-in's test call) and has the editor open the study's report. CloseViewer ends it.
+        /// </summary>
+        internal static global::REPEDIT.EditorBase ReportThroughViewer(string prefix, int study = 0, Action<CFGLib.CFG_CFGClass> configure = null)
+        {
+            string settings = NewSettings(prefix);
+            CFGLib.CFG_Store.SettingsFolder = settings;
+            global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
+            SECMCOMLib.SECM_UserStore.Reload();
+            SECMCOMLib.SECM_UserStore.SignOut();
+            if (configure != null) configure(new CFGLib.CFG_CFGClass());
+            global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
+            global::UILib.UI_UI.MessageBoxHandler = (title, message, flags) => 1;
+            global::REPMAIN.RepMain.Instance.EditorApplication = null;
+            global::Workflow.Workflow.Instance.RemoveAllExecuters(); // editors other tests left open leave the shared workflow
+            new global::REPSTOR.ReportStorage().Init(global::REPUI.ReportStorageConfigurationImp.Instance); // the report storage on this copy's archive, as in a fresh process
+            typeof(global::SCN.SCN_Viewer).GetField("s_bReportingStarted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+            global::SCN.SCN_Viewer.OpenReportEditor = global::SCN.SCN_Viewer.OpenThroughRepMain;
+            SECMCOMLib.SECM_UserStore.SetFeatureLicensed("VIEW_REPORT", true);
+            SECMCOMLib.SECM_UserStore.SetFeatureLicensed("DIAGNOSER", true);
+            int logins = 0;
+            global::UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return logins++ == 0; };
+            XNODELib.XNODE_Node patients = XNODELib.XNODE_ModelTree.Load(Path.Combine(Root(), "sample", "patients.xml"));
+            patients.Explore(null, null);
+            XNODELib.XNODE_INode node = patients.get_ChildNode(0);
+            node.Explore(null, null);
+            new global::PMUI_Listener().ProduceCommand(new global::PMUI.ReportEventArgs(node.get_ChildNode(study)));
+            var app = (global::REPEDIT.EditorBase)global::REPMAIN.RepMain.Instance.EditorApplication;
+            Assert.NotNull(app);
+            Pump(() => Find<RichTextBox>(app.editorForm) != null, 10);
+            return app;
+        }
+
+        /// <summary>The module closed, the viewer's login answer and the reporting licence taken back.</summary>
+        internal static void CloseViewer()
+        {
+            CloseModule();
+            global::UILib.UI_Login.LoginHandler = null;
+            SECMCOMLib.SECM_UserStore.SetFeatureLicensed("VIEW_REPORT", false);
+            SECMCOMLib.SECM_UserStore.SetFeatureLicensed("DIAGNOSER", false);
         }
 
         /// <summary>The module's close (it takes the editor out of the workflow), the editor window let go, the store back on the shipped settings.</summary>

@@ -7,43 +7,36 @@ using static Tests.SettingsCopy;
 namespace Tests.REPEDIT_signasreview
 {
     /// <summary>
-    /// The editor's jobs that nothing in the program creates, run as their constructors take them:
-    /// sign as another user (SignAsManager + SignAsDialog), report review (ReportReviewManager),
-    /// report without loading images (ReportWithoutLoadingManager) and the login loop (LoginHelper).
+    /// The editor's jobs that nothing in the program creates, run as the viewer calls them: sign as another
+    /// user (SignAsManager + SignAsDialog), report review (ReportReviewManager), report without loading
+    /// images (ReportWithoutLoadingManager) and the login loop (LoginHelper).
     /// </summary>
     [Collection("CFG store")]
     public class SignAsReviewTests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        /// <summary>The viewer's session on the sample study in the status given, its context the workflow's default (as the viewer stand-in registers it); the Report command.</summary>
-        static void ReportSampleStudy(string status)
-        {
-            WLLib.WL_ContextManager.Session.CurrentStatus = status;
-            new global::REPCORE.SessionContextWrapper(WLLib.WL_ContextManager.Session).RegisterContext(global::Workflow.Workflow.Instance, true);
-            DictateSampleStudy();
-        }
-
-        // The user signs the open report as another user: in the sign-as dialog the admin logs in on
-        // the secondary session and picks Sign among the transitions its configuration offers; the
-        // manager switches to the secondary session and clicks scn.sign, and the completion puts the
-        // primary session and the configuration back.
+        // Through the viewer's Report command on the sample study, the user types the report and signs it as another
+        // user: in the sign-as dialog the admin logs in on the secondary session and picks Sign among the transitions its
+        // configuration offers; the manager switches to the secondary session and produces the sign click, which the
+        // module passes up to the viewer's sign; the admin confirms with the password. The completion puts the primary
+        // session and the configuration back, the radiologist still signed in; the report reads back signed by the admin.
         [Fact]
-        public void SignAsLogsTheOtherUserInAndClicksSign()
+        public void SignAsSignsTheReportAsTheOtherUser()
         {
-            SignIn(NewSettings("signas"));
-            global::UILib.UI_UI.MessageBoxHandler = (title, message, flags) => 1;
             try
             {
-                global::REPEDIT.EditorBase app = StartModule();
-                ReportSampleStudy("UNREAD");
+                global::REPEDIT.EditorBase app = ReportThroughViewer("signas");
+                string spooled = global::REPEDIT.Spooler.Instance.GetStudyTransactionsPath(StudyUid, "");
+                if (System.IO.Directory.Exists(spooled)) System.IO.Directory.Delete(spooled, true); // left by an earlier run
+                Find<RichTextBox>(app.editorForm).SelectedText = "Impression: no acute findings.";
                 var secmb = new global::REPCORE.SECMBManager(false);
                 var manager = new global::REPEDIT.SignAsManager((global::REPEDIT.ReportingForm)app.editorForm, WLLib.WL_ContextManager.Session, secmb);
-                string clicked = null, signedAs = null;
-                manager.OnSignAsOperationStarted += e => { clicked = e.ToolID; signedAs = secmb.ActiveSECMB.UserDetails.LoginName; };
+                manager.OnSignAsOperationStarted += e => app.ProduceClick(e);
                 bool ok;
                 string error;
                 bool show;
+                using (Answer<global::REPEDIT.ConfirmSignDialog>(d => { d.Password = "admin1"; ((Button)d.Controls["btnOK"]).PerformClick(); return true; }))
                 using (Answer<global::REPEDIT.SignAsDialog>(d =>
                 {
                     var user = (TextBox)typeof(global::REPEDIT.SignAsDialog).GetField("userNameTextBox", Private).GetValue(d);
@@ -59,81 +52,70 @@ namespace Tests.REPEDIT_signasreview
                 }))
                     ok = manager.InitiateSignAsOperation(global::REPINFRA.enSigningMode.INVALID_SIGNING_MODE, out error, out show);
                 Assert.True(ok, error);
-                Assert.Equal("scn.sign", clicked);
-                Assert.Equal("admin", signedAs);
-                Assert.True(manager.IsOnSignAsOperation);
-                Assert.Equal("admin", secmb.SecondarySECMB.UserDetails.LoginName);
-                Assert.Equal("radiologist", secmb.PrimarySECMB.UserDetails.LoginName); // the secondary login leaves the viewer's user signed in
-
                 manager.SignAsOperationComplete(true, true, true);
-                Assert.False(manager.IsOnSignAsOperation);
-                Assert.Same(secmb.PrimarySECMB, secmb.ActiveSECMB);
                 Assert.Null(secmb.SecondarySECMB);
-                Assert.Equal("radiologist", secmb.PrimarySECMB.UserDetails.LoginName);
+                Assert.Equal("radiologist", SECMCOMLib.SECM_UserStore.Current.Login);
                 Assert.Equal(@"configurations\default", global::Workflow.Workflow.Instance.CurrentConfigurationName);
+
+                Tests.REPEDIT_savesign.SaveSignTests.RunSpooled(app, "Sign");
+                Assert.Equal("admin", Tests.REPEDIT_savesign.SaveSignTests.ReadBack(true).SignedByID);
             }
             finally
             {
-                CloseModule();
+                CloseViewer();
             }
         }
 
         /// <summary>
-        /// The radiologist's editor open on the sample study in the status given, with report review on in
-        /// the settings copy (system-wide, one score, the "allowreview" action in UNREAD) and granted to the
-        /// user; the review manager made on the bar model given.
+        /// Through the viewer's Report command on the sample patient's signed (Final) study, with report review on in the
+        /// settings copy (system-wide, one score, the "allowreview" action in FINAL; the right is the radiologist's from
+        /// the sign-in): the review manager made on the module's handler bar, as the module's handlers are.
         /// </summary>
-        static global::REPEDIT.ReportReviewManager OpenReview(string status, global::WNDM.WNDM_DefaultBarModel bar)
+        static global::REPEDIT.ReportReviewManager OpenReview(out global::REPEDIT.EditorBase app)
         {
-            SignIn(NewSettings("review"));
-            global::UILib.UI_UI.MessageBoxHandler = (title, message, flags) => 1;
-            var cfg = new CFGLib.CFG_CFGClass();
-            const string review = @"imaginet\system\applications\mediprime\reports\reports_review\";
-            cfg.set_Value(review + "enable_reports_review_system_wide", "1");
-            cfg.set_Value(review + @"scores\score1\tag", "reporting.review.starred");
-            cfg.set_Value(review + @"scores\score1\value", "5");
-            cfg.set_Value(review + @"scores\score1\enabled", "1");
-            cfg.set_Value(review + @"scores\score1\display_text", "Starred");
-            cfg.set_Value(@"workflow\configurations\default\states\UNREAD\actions\allowreview", "1");
-            global::Workflow.Workflow.Instance.Init("workflow", IntPtr.Zero); // the shared engine reads this copy's workflow
-            global::Infra.SecurityInterface.Instance.AllowReviewReports = true;
-            StartModule();
-            ReportSampleStudy(status);
-            var manager = new global::REPEDIT.ReportReviewManager { BarModel = bar };
+            app = ReportThroughViewer("review", study: 1, configure: cfg =>
+            {
+                const string review = @"imaginet\system\applications\mediprime\reports\reports_review\";
+                cfg.set_Value(review + "enable_reports_review_system_wide", "1");
+                cfg.set_Value(review + @"scores\score1\tag", "reporting.review.starred");
+                cfg.set_Value(review + @"scores\score1\value", "5");
+                cfg.set_Value(review + @"scores\score1\enabled", "1");
+                cfg.set_Value(review + @"scores\score1\display_text", "Starred");
+                cfg.set_Value(@"workflow\configurations\default\states\FINAL\actions\allowreview", "1");
+            });
+            var manager = new global::REPEDIT.ReportReviewManager { BarModel = app.BarModel };
             manager.init("radiologist");
             manager.InitHandler();
             return manager;
         }
 
-        static void EndReview()
-        {
-            global::Infra.SecurityInterface.Instance.AllowReviewReports = false;
-            CloseModule();
-            global::Workflow.Workflow.Instance.Init("workflow", IntPtr.Zero); // back on the shipped workflow
-        }
-
-        // In a state whose workflow allows review the review bar comes up disabled with the configured
-        // score shown under its text, review turns it on, and the end of the session turns it off.
+        // The review bar comes up disabled with the configured score shown under its text; the session on the signed
+        // report turns it on; the user gives the score, which the report takes on its next sign; the end of the
+        // session turns the bar off.
         [Fact]
-        public void ReviewEnablesTheReviewBarWhereTheStateAllowsIt()
+        public void ReviewScoresTheSignedReport()
         {
-            var bar = new global::WNDM.WNDM_DefaultBarModel("reporting");
             try
             {
-                global::REPEDIT.ReportReviewManager manager = OpenReview("UNREAD", bar);
-                Assert.False(bar.GetEnabled("reporting.bar.workflow.review"));
-                Assert.True(bar.GetVisible("reporting.review.starred"));
-                Assert.Equal("Starred", bar["reporting.review.starred"].Text);
+                global::REPEDIT.EditorBase app;
+                global::REPEDIT.ReportReviewManager manager = OpenReview(out app);
+                Assert.Equal("FINAL", WLLib.WL_ContextManager.Session.CurrentStatus);
+                Assert.False(app.BarModel.GetEnabled("reporting.bar.workflow.review"));
+                Assert.Equal("Starred", app.BarModel["reporting.review.starred"].Text);
 
-                Assert.True(manager.EnableReview());
-                Assert.True(bar.GetEnabled("reporting.bar.workflow.review"));
+                manager.NewSession(global::REPSTOR.ReportStorage.Instance.currentProcedure);
+                Assert.True(app.BarModel.GetEnabled("reporting.bar.workflow.review"));
+                manager.HandleCommand(manager, new global::REPINFRA.BaseEventArgs("reporting.review.starred"));
+                global::REPSTOR.Report report = global::REPSTOR.ReportStorage.Instance.currentProcedure.CreateReport();
+                manager.PrepareForSign(report);
+                Assert.Contains("\"Grade\":\"5\"", report.ReportReviewData.ToString());
 
                 manager.EndSession();
-                Assert.False(bar.GetEnabled("reporting.bar.workflow.review"));
+                Assert.False(app.BarModel.GetEnabled("reporting.bar.workflow.review"));
             }
             finally
             {
-                EndReview();
+                CloseViewer();
             }
         }
 
@@ -141,15 +123,17 @@ namespace Tests.REPEDIT_signasreview
         [Fact]
         public void ReviewKeepsTheBarDisabledWhereTheStateDoesNotAllowIt()
         {
-            var bar = new global::WNDM.WNDM_DefaultBarModel("reporting");
             try
             {
-                Assert.False(OpenReview("DICTATED", bar).EnableReview());
-                Assert.False(bar.GetEnabled("reporting.bar.workflow.review"));
+                global::REPEDIT.EditorBase app;
+                global::REPEDIT.ReportReviewManager manager = OpenReview(out app);
+                WLLib.WL_ContextManager.Session.CurrentStatus = "PRELIMINARY";
+                Assert.False(manager.EnableReview());
+                Assert.False(app.BarModel.GetEnabled("reporting.bar.workflow.review"));
             }
             finally
             {
-                EndReview();
+                CloseViewer();
             }
         }
 
@@ -171,13 +155,12 @@ namespace Tests.REPEDIT_signasreview
             }
         }
 
-        // The user is about to report a study without loading its images, is allowed to and is asked
-        // (the shipped setting prompts): choosing Load Study comes back as LoadStudy.
+        // The user is about to report a study without loading its images, is allowed to (the radiologist's right,
+        // from the sign-in) and is asked (the shipped setting prompts): choosing Load Study comes back as LoadStudy.
         [Fact]
         public void ReportWithoutLoadingAsksTheUser()
         {
             SignIn(NewSettings("withoutloading"));
-            global::Infra.SecurityInterface.Instance.AllowReportCreationWithoutLoadingImages = true;
             try
             {
                 bool asked = false;
@@ -192,16 +175,16 @@ namespace Tests.REPEDIT_signasreview
             }
             finally
             {
-                global::Infra.SecurityInterface.Instance.AllowReportCreationWithoutLoadingImages = false;
                 CFGLib.CFG_Store.SettingsFolder = null;
             }
         }
 
-        // A user without the right is refused, and never sees the dialog.
+        // A user without the right (the clerk, signed in) is refused, and never sees the dialog.
         [Fact]
         public void ReportWithoutLoadingRefusesAUserWithoutTheRight()
         {
             SignIn(NewSettings("withoutloading"));
+            Assert.True(SECMCOMLib.SECM_UserStore.SignIn("clerk", "clerk1"));
             try
             {
                 bool asked = false;

@@ -7,27 +7,28 @@ using static Tests.SettingsCopy;
 namespace Tests.REPEDIT_structuredfields
 {
     /// <summary>
-    /// The editor's structured fields, which nothing in the program creates, run as their constructors
-    /// take them: StructuredFieldsUIManager with its StructuredFieldsWizardDialog.
+    /// The editor's structured fields, which nothing in the program creates, run as the viewer's module runs
+    /// its handlers: StructuredFieldsUIManager with its StructuredFieldsWizardDialog.
     /// </summary>
     [Collection("CFG store")]
     public class StructuredFieldsTests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        // The user inserts a structured field at the end of the open report: the wizard asks for the
+        // After the viewer's Report command the manager, a handler on the module's bar, is shown with the report (its
+        // insert tool enabled); the user inserts a structured field at the end of the report: the wizard asks for the
         // field's name, and on OK the field is in the report's document, holding its name in brackets.
         [Fact]
         public void InsertingAStructuredFieldPutsItInTheReport()
         {
-            SignIn(NewSettings("fields"));
-            global::UILib.UI_UI.MessageBoxHandler = (title, message, flags) => 1;
             try
             {
-                global::REPEDIT.EditorBase app = StartModule();
-                DictateSampleStudy();
+                global::REPEDIT.EditorBase app = ReportThroughViewer("fields");
                 var templates = (global::REPEDIT.TemplateManager)typeof(global::REPEDIT.EditorBase).GetField("m_TemplateManager", Private).GetValue(app);
-                var manager = new global::REPEDIT.StructuredFieldsUIManager((global::REPEDIT.ReportingForm)app.editorForm, templates, false);
+                var manager = new global::REPEDIT.StructuredFieldsUIManager((global::REPEDIT.ReportingForm)app.editorForm, templates, false) { BarModel = app.BarModel, Producer = app };
+                manager.InitHandler();
+                manager.OnShown();
+                Assert.True(app.BarModel.GetEnabled("reporting.run.insert.structured.field.tool"));
                 global::REPINFRA.IDocument document = templates.ActiveEditor.ActiveDocument;
                 document.SelectEnd();
                 string before = document.Text;
@@ -49,7 +50,7 @@ namespace Tests.REPEDIT_structuredfields
             }
             finally
             {
-                CloseModule();
+                CloseViewer();
             }
         }
     }

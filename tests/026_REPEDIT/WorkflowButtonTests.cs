@@ -5,8 +5,8 @@ namespace Tests.REPEDIT_workflowbuttons
 {
     /// <summary>
     /// The editor's workflow buttons (WorkflowButtonManager), which nothing in the program creates, made as
-    /// its constructor takes it: on the editor's workflow bar, the reporting window's ribbon and the viewer's
-    /// session, whose status the workflow reads.
+    /// its constructor takes it after the viewer's Report command: on a workflow bar, the reporting window's
+    /// ribbon and the viewer's session, whose status the workflow reads.
     /// </summary>
     [Collection("CFG store")]
     public class WorkflowButtonTests
@@ -15,19 +15,15 @@ namespace Tests.REPEDIT_workflowbuttons
             global::REPEDIT.WorkflowButtonManager.enButtonConstraint.HasText | global::REPEDIT.WorkflowButtonManager.enButtonConstraint.SynchronizedWithRIS;
 
         /// <summary>
-        /// The editor open on the sample study in the status given, the session the workflow's default context;
-        /// the manager made on a workflow bar holding the leading (confirm) button and the sign and correct buttons.
+        /// The editor open on a study of the sample patient through the viewer's Report command (the session, in the study's
+        /// status, is the workflow's default context); the manager made on a workflow bar holding the leading (confirm)
+        /// button and the sign and correct buttons.
         /// </summary>
-        static global::REPEDIT.WorkflowButtonManager Open(string status, global::WNDM.WNDM_DefaultBarModel bar)
+        static global::REPEDIT.WorkflowButtonManager Open(int study, global::WNDM.WNDM_DefaultBarModel bar)
         {
-            SignIn(NewSettings("workflowbuttons"));
-            global::UILib.UI_UI.MessageBoxHandler = (title, message, flags) => 1;
             foreach (string tool in new[] { "scn.confirm", "scn.confirm.end", "scn.sign", "scn.sign.end", "scn.correct" })
                 bar.RegisterPushButton(tool);
-            global::REPEDIT.EditorBase app = StartModule(workflow: bar);
-            WLLib.WL_ContextManager.Session.CurrentStatus = status;
-            new global::REPCORE.SessionContextWrapper(WLLib.WL_ContextManager.Session).RegisterContext(global::Workflow.Workflow.Instance, true);
-            DictateSampleStudy();
+            global::REPEDIT.EditorBase app = ReportThroughViewer("workflowbuttons", study: study);
             return new global::REPEDIT.WorkflowButtonManager(bar, ((global::REPEDIT.ReportingForm)app.editorForm).Ribbon, WLLib.WL_ContextManager.Session);
         }
 
@@ -41,7 +37,7 @@ namespace Tests.REPEDIT_workflowbuttons
             var bar = new global::WNDM.WNDM_DefaultBarModel("workflow");
             try
             {
-                global::REPEDIT.WorkflowButtonManager manager = Open("UNREAD", bar);
+                global::REPEDIT.WorkflowButtonManager manager = Open(0, bar);
                 manager.ResetLeadingButton();
                 Assert.False(bar.GetEnabled("scn.confirm"));
                 manager.SetLeadingButton(manager.SignButtons, true, SignReady, true, true);
@@ -59,7 +55,7 @@ namespace Tests.REPEDIT_workflowbuttons
             }
             finally
             {
-                CloseModule();
+                CloseViewer();
             }
         }
 
@@ -71,7 +67,7 @@ namespace Tests.REPEDIT_workflowbuttons
             var bar = new global::WNDM.WNDM_DefaultBarModel("workflow");
             try
             {
-                global::REPEDIT.WorkflowButtonManager manager = Open("FINAL", bar);
+                global::REPEDIT.WorkflowButtonManager manager = Open(1, bar);
                 manager.SetLeadingButton(manager.SignButtons, true, SignReady, true, true);
                 Assert.Equal("scn.confirm", manager.LeadingButton);
                 Assert.Equal(global::Infra.TransitionID.UNKNOWN_TRNS, manager.LeadingTransition);
@@ -80,7 +76,7 @@ namespace Tests.REPEDIT_workflowbuttons
             }
             finally
             {
-                CloseModule();
+                CloseViewer();
             }
         }
     }

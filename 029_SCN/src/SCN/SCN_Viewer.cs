@@ -84,6 +84,15 @@ namespace SCN
                         return;
                     }
                     ObjectFactory.InitCFG(null, cfg.get_Properties("CurrApp"), cfg.get_Properties("CurrMachine"), cfg.get_Properties("CurrUser"), cfg.get_Properties("CurrGroup"));
+                    // The session starts on the shared workflow engine, read from the session's workflow configuration.
+                    try
+                    {
+                        Workflow.Workflow.Instance.Init(WLLib.WL_ContextManager.Session.WorkFlowPath, WLLib.WL_ContextManager.Session.CFGSubTree);
+                    }
+                    catch (Workflow.WorkflowException ex)
+                    {
+                        Log.Error(PackageID.REPMAIN, "The workflow engine failed to initialise", ex);
+                    }
                     REPMAIN_Proxy.__CreateInstance();
                     REPMAIN_Proxy.__CreateContext();
                     REPMAIN_Proxy.__Init(false);

@@ -153,7 +153,7 @@ namespace SECM_Bridge
 
 		/// <summary>The token of the viewer's own session.</summary>
 		private const string VIEWER_USER_TOKEN = "0";
-		/// <summary>The user signed in on each session other than the viewer's, by user token id.</summary>
+		/// <summary>The user signed in on each session other than the viewer's, by user token id and by the session id its login gave.</summary>
 		private static readonly Dictionary<string, SECM_User> s_sessionUsers = new Dictionary<string, SECM_User>();
 
 		private bool own_session
@@ -220,6 +220,9 @@ namespace SECM_Bridge
 			set_last_error(ok ? 0 : (int)ErrorTypes.SECMB_SECM_AUTHENTICATION_FAILED);
 			if (ok)
 				m_session = new SECMB_SessionInfo { SessionId = GenerateSessionId(), UserName = m_callback.LoginUserName, LoginTime = DateTime.Now };
+			if (ok && own_session)
+				lock (s_sessionUsers)
+					s_sessionUsers[m_session.SessionId] = s_sessionUsers[m_userToken];
 			return ok;
 		}
 
@@ -228,7 +231,10 @@ namespace SECM_Bridge
 			if (m_session != null && own_session)
 			{
 				lock (s_sessionUsers)
+				{
 					s_sessionUsers.Remove(m_userToken);
+					s_sessionUsers.Remove(m_session.SessionId);
+				}
 			}
 			else if (m_session != null)
 				SECM_UserStore.SignOut();
