@@ -255,7 +255,8 @@ namespace DevComponents.DotNetBar
             if (Width > 0 || Height > 0)
             {
                 l.AutoSize = false;
-                l.Size = new Size(Width > 0 ? Width : l.PreferredWidth, Height > 0 ? Height : l.PreferredHeight);
+                // Mono's Label draws no line taller than the label: the height is at least a line's.
+                l.Size = new Size(Width > 0 ? Width : l.PreferredWidth, Math.Max(Height, l.PreferredHeight));
             }
             ContentAlignment a = ContentAlignment.MiddleLeft;
             if (TextAlignment == StringAlignment.Center) a = ContentAlignment.MiddleCenter;

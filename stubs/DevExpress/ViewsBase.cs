@@ -656,11 +656,13 @@ namespace DevExpress.XtraGrid.Views.Base
 		protected override void OnRemoveComplete(int index, object value) { OnChanged(); }
 
 		string raisedExpression = "";
-		// raised only when the filter actually changes (clearing an empty filter changes nothing)
+		// raised only when the filter actually changes (clearing an empty filter changes nothing);
+		// a changed filter is applied, which enables the view's filtering
 		void OnChanged()
 		{
 			if (Expression == raisedExpression) return;
 			raisedExpression = Expression;
+			view.ActiveFilterEnabled = true;
 			Changed?.Invoke(this, EventArgs.Empty);
 			view.FilterChanged();
 		}

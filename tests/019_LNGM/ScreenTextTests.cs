@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -9,18 +8,13 @@ namespace Tests.LNGM
     [Collection("CFG store")]
     public class ScreenTextTests
     {
-        static string Root([CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
-
         // The Patient Manager's title (general table) and its Load button (main table) read as
         // words from the program's start, not as missing-key markers.
         [Fact]
         public void PatientManager_TitleAndToolbarReadAsWords()
         {
-            global::CFGLib.CFG_Store.SettingsFolder = Path.Combine(Root(), "settings");
-            global::PMUI.PMUI_Manager manager = global::PMUI.Program.Start(Path.Combine(Root(), "sample", "patients.xml"));
+            string settings = ProgramStart.CopySettings();
+            global::PMUI.PMUI_Manager manager = ProgramStart.Start(settings, ProgramStart.Sample, "rad1");
             Form form = Application.OpenForms.OfType<global::COMMON.Common_BaseMainForm>().Last();
             try
             {
@@ -33,6 +27,8 @@ namespace Tests.LNGM
             {
                 manager.CloseSession();
                 form.Dispose();
+                global::CFGLib.CFG_Store.SettingsFolder = null;
+                Directory.Delete(settings, true);
             }
         }
 

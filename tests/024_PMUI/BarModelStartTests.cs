@@ -21,16 +21,9 @@ namespace Tests.PMUI_bar
         [InlineData(true)]
         public void Start_ReportFollowsTheLicence_AndFillsTheFilterCombo(bool bLicensed)
         {
-            string sSettings = Path.Combine(Path.GetTempPath(), "pmui-bar-" + Guid.NewGuid().ToString("N"));
-            foreach (string f in Directory.GetFiles(Path.Combine(Root(), "settings"), "*", SearchOption.AllDirectories))
-            {
-                string to = Path.Combine(sSettings, f.Substring(Path.Combine(Root(), "settings").Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(to));
-                File.Copy(f, to);
-            }
-            global::CFGLib.CFG_Store.SettingsFolder = sSettings;
+            string sSettings = global::Tests.ProgramStart.CopySettings();
             global::SECMCOMLib.SECM_UserStore.SetFeatureLicensed("VIEW_REPORT", bLicensed);
-            global::PMUI.PMUI_Manager pManager = global::PMUI.Program.Start(Path.Combine(Root(), "sample", "patients.xml"));
+            global::PMUI.PMUI_Manager pManager = global::Tests.ProgramStart.Start(sSettings, Path.Combine(Root(), "sample", "patients.xml"), "rad1");
             Form form = Application.OpenForms.OfType<global::COMMON.Common_BaseMainForm>().Last();
             try
             {

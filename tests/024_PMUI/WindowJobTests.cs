@@ -18,7 +18,6 @@ namespace Tests.PMUI
     [Collection("CFG store")]
     public class WindowJobTests : IDisposable
     {
-        readonly string m_sSettings = Path.Combine(Path.GetTempPath(), "pmui-tests-" + Guid.NewGuid().ToString("N"));
         PMUI_Manager m_pManager;
         Common_BaseMainForm m_pForm;
 
@@ -39,18 +38,10 @@ namespace Tests.PMUI
 
         void Start(string sData)
         {
-            foreach (string f in Directory.GetFiles(Path.Combine(Root(), "settings"), "*", SearchOption.AllDirectories))
-            {
-                string to = Path.Combine(m_sSettings, f.Substring(Path.Combine(Root(), "settings").Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(to));
-                File.Copy(f, to);
-            }
-            CFG_Store.SettingsFolder = m_sSettings;
-            m_pManager = Program.Start(sData);
+            m_pManager = ProgramStart.Start(ProgramStart.CopySettings(), sData, "rad1");
             m_pForm = Application.OpenForms.OfType<Common_BaseMainForm>().Last();
-            // The viewer hands the window's commands back; 029's bridge does it for the first
-            // window of a process only, so later windows get the hand-back here and the start's
-            // selection of the primary study again.
+            // The viewer hands the window's commands back; where its bridge (029) is not in the
+            // test build, the hand-back is made here and the start's selection of the primary study again.
             if (typeof(Common_ManagerViews).GetField("ProduceCommand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_pManager) == null)
             {
                 m_pManager.ProduceCommand += m_pManager.HandleCommand;
@@ -64,7 +55,7 @@ namespace Tests.PMUI
         {
             m_pManager.CloseSession();
             m_pForm.Dispose();
-            Directory.Delete(m_sSettings, true);
+            Directory.Delete(CFG_Store.SettingsFolder, true);
         }
 
         // Print menu: opening the drop-down asks the host for the print state; an item of the menu

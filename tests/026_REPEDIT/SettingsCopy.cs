@@ -103,6 +103,7 @@ namespace Tests
             SECMCOMLib.SECM_UserStore.SetFeatureLicensed("DIAGNOSER", true);
             int logins = 0;
             global::UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return logins++ == 0; };
+            Assert.True(global::PMUI.Program.SignIn()); // the program's start signs its user in
             XNODELib.XNODE_Node patients = XNODELib.XNODE_ModelTree.Load(Path.Combine(Root(), "sample", "patients.xml"));
             patients.Explore(null, null);
             XNODELib.XNODE_INode node = patients.get_ChildNode(0);

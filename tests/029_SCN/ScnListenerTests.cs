@@ -24,11 +24,11 @@ namespace Tests.SCN
                 PMUI_Listener listener = new PMUI_Listener();
                 ReportEventArgs report = new ReportEventArgs(null);
                 listener.ProduceCommand(report);
-                listener.Click(new WNDM_UiEventArgs { ToolID = "pmui.layout", MonitorID = 2 });
+                listener.Click(new WNDM_UiEventArgs { ToolID = "pmui.showapplication", MonitorID = 2 });
 
                 Assert.Same(report, opened);
                 Assert.Same(report, seen);
-                Assert.Equal("pmui.layout", clicked.ToolID);
+                Assert.Equal("pmui.showapplication", clicked.ToolID);
                 Assert.Equal(2, clicked.MonitorID);
             }
             finally

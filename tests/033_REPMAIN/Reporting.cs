@@ -17,8 +17,9 @@ namespace Tests.REPMAIN
                 Directory.CreateDirectory(Path.Combine(settings, "cfg"));
                 foreach (string f in Directory.GetFiles(Path.Combine(Root(), "settings", "cfg")))
                     File.WriteAllText(Path.Combine(settings, "cfg", Path.GetFileName(f)), File.ReadAllText(f).Replace("REPEDIT.EditorTyping", "NoEditor"));
-                File.Copy(Path.Combine(Root(), "settings", "users.xml"), Path.Combine(settings, "users.xml"), true); // the viewer signs its user in
             }
+            // the program's start signs its user in (002's browser tests make the shared copy without the users)
+            File.Copy(Path.Combine(Root(), "settings", "users.xml"), Path.Combine(settings, "users.xml"), true);
             return settings;
         }
 

@@ -17,8 +17,9 @@ namespace Tests.REPMAIN
             Reporting.Start();
             XNODELib.XNODE_INode study = Reporting.SampleStudy();
             SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
-            SECMCOMLib.SECM_UserStore.Reload(); // the settings' users, nobody signed in: the viewer signs its user in first
+            SECMCOMLib.SECM_UserStore.Reload(); // the settings' users, nobody signed in: the program's start signs its user in
             Reporting.AnswerLoginOnce();
+            Assert.True(Program.SignIn());
             Reporting.License(true);
             new PMUI_Listener().ProduceCommand(new ReportEventArgs(study));
             try

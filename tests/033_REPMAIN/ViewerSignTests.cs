@@ -34,8 +34,9 @@ namespace Tests.REPMAIN
             global::Workflow.Workflow.Instance.RemoveAllExecuters(); // editors other tests left open leave the shared workflow
             typeof(SCN_Viewer).GetField("s_bReportingStarted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
             SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
-            SECMCOMLib.SECM_UserStore.SignOut(); // the viewer signs its user in first
+            SECMCOMLib.SECM_UserStore.SignOut(); // the program's start signs its user in
             Reporting.AnswerLoginOnce();
+            Assert.True(Program.SignIn());
             Reporting.License(true);
             return Reporting.SampleStudy();
         }

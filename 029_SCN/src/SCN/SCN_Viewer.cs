@@ -39,6 +39,7 @@ namespace SCN
         public static Action<REPINFRA.BaseEventArgs> OpenReportEditor = OpenThroughRepMain;
 
         private static PMUI_Listener s_pmuiListener;
+        private static PMUI_Manager s_manager;
         private static SCN_ShortcutListener s_shortcutListener;
 
         /// <summary>The study and patient fields that the viewer puts into the session's study message.</summary>
@@ -79,10 +80,6 @@ namespace SCN
                 {
                     // The viewer sets the object factory's user profile before it loads the modules.
                     CFGLib.CFG_CFGClass cfg = new CFGLib.CFG_CFGClass();
-                    if (string.IsNullOrEmpty(cfg.get_Properties("CurrUser")) && !SignIn())
-                    {
-                        return;
-                    }
                     ObjectFactory.InitCFG(null, cfg.get_Properties("CurrApp"), cfg.get_Properties("CurrMachine"), cfg.get_Properties("CurrUser"), cfg.get_Properties("CurrGroup"));
                     // The session starts on the shared workflow engine, read from the session's workflow configuration.
                     try
@@ -131,26 +128,6 @@ namespace SCN
             {
                 Log.Error(PackageID.REPMAIN, "The report command failed", ex);
             }
-        }
-
-        /// <summary>
-        /// The viewer's own sign-in, which it does before it loads the modules: the login dialog
-        /// until the security manager accepts the user; false when the dialog is cancelled.
-        /// </summary>
-        private static bool SignIn()
-        {
-            SECMCOMLib.CComSecurityManager secm = new SECMCOMLib.CComSecurityManager();
-            UILib.UI_ILogin login = new UILib.UI_Login();
-            login.Init(0);
-            while (login.Login() != 0)
-            {
-                if (secm.Login(login.User, login.Password, false, "mediprime"))
-                {
-                    return true;
-                }
-                login.UpdateErrorMessage(secm.GetLastErrorCode());
-            }
-            return false;
         }
 
         /// <summary>
@@ -222,15 +199,16 @@ namespace SCN
 
         /// <summary>
         /// Creates the Patient Manager's listener and the shortcut listener and subscribes them,
-        /// as the native viewer did on start. A second call returns the first listener.
+        /// as the native viewer did on start, and takes the scene's popup clicks. The listener
+        /// follows the manager last attached; a second call for the same manager returns it.
         /// </summary>
         public static unsafe PMUI_Listener Attach(PMUI_Manager manager)
         {
-            if (s_pmuiListener != null)
+            if (s_manager == manager)
             {
                 return s_pmuiListener;
             }
-            PMUI_Listener listener = new PMUI_Listener();
+            PMUI_Listener listener = s_pmuiListener ?? new PMUI_Listener();
             manager.Click += listener.Click;
             manager.ProduceCommand += listener.ProduceCommand;
             manager.WindowClosing += listener.WindowClosing;
@@ -238,9 +216,32 @@ namespace SCN
             manager.DetachStripViews += listener.DetachStripViews;
             manager.HideSeriesGroupView += listener.HideSeriesGroupView;
             manager.ShowSeriesGroupView += listener.ShowSeriesGroupView;
+            if (s_pmuiListener == null && Wnd_UiServices.Instance.SharedPopupUserControl != null)
+            {
+                Wnd_UiServices.Instance.SharedPopupUserControl.ElementsContainer.Click += PopupClick;
+            }
             s_pmuiListener = listener;
+            s_manager = manager;
             AttachShortcuts();
             return listener;
+        }
+
+        /// <summary>
+        /// A click in a popup of the scene: the studies grid's query goes back to the Patient
+        /// Manager as its other commands do; its loads (with key images or significant series
+        /// where asked) load the selected study as the Load command does.
+        /// </summary>
+        private static void PopupClick(object source, WNDM.WNDM_UiEventArgs e)
+        {
+            if (e.ToolID == "pmui.studypopup.query")
+            {
+                PmaClick(e.ToolID, e.MonitorID, e.UserData, e.KeyboardStatus, e.ButtonStatus);
+            }
+            else if (e.ToolID != null && e.ToolID.StartsWith("pmui.studypopup.load", StringComparison.Ordinal))
+            {
+                PmaCommand(new LoadStudyEventArgs(s_manager.get_SelectedStudy(), e.ToolID == "pmui.studypopup.loadkeyimage" ? 1 : 0,
+                    e.ToolID == "pmui.studypopup.loadsignificant" ? 1 : 0));
+            }
         }
 
         /// <summary>

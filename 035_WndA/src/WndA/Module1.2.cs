@@ -990,7 +990,6 @@ namespace WndA
             {
                 ((Wnd_MDIFrameWnd)(object)control).WndMessage += baseWndEventHandle.OnMessage;
             }
-#if WND_PANELWND // Talredex's Wnd_PanelWnd and Wnd_FPPanelWnd are not in the build yet (issue 11)
             if (typeof(Wnd_PanelWnd).IsInstanceOfType(eae(owner)))
             {
                 Wnd_PanelWnd wnd_PanelWnd = (Wnd_PanelWnd)(object)eae(owner);
@@ -1152,7 +1151,6 @@ namespace WndA
                 ((WND_UserControl)wnd_FPPanelWnd.LeftLayoutPreset).ElementsContainer.Click += new BarClickHandler(baseWndEventHandle.OnClick);
                 ((WND_UserControl)wnd_FPPanelWnd.RightLayoutPreset).ElementsContainer.Click += new BarClickHandler(baseWndEventHandle.OnClick);
             }
-#endif
             if (typeof(Wnd_PanelFrameWnd).IsInstanceOfType(eae(owner)))
             {
                 ((Wnd_PanelFrameWnd)(object)eae(owner)).MouseActivate += new MouseActivateHandler(baseWndEventHandle.OnMouseActivate);
