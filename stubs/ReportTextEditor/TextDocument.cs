@@ -1,8 +1,10 @@
 // Stand-in for a document of the report editor component (REPINFRA.IDocument, IProcessingDocument):
 // the outside word processor's document is not available, so the document is a Windows Forms
 // RichTextBox. Content is kept as RTF or plain text; replace tags are tagged text "<#name#>" that
-// ReplaceTags hands to the configured tag replacers; structured fields are spans of the text (TextStructuredFields.cs);
-// headers, sections, speech and images of the word processor are absent (their members answer "none").
+// ReplaceTags hands to the configured tag replacers; structured fields are spans of the text (TextStructuredFields.cs).
+// Keys edit through the document (InsertText, Backspace): a protected document takes them only inside its fields
+// once UnprotectFields has opened them (a document without fields is one field, its whole text).
+// Headers, sections, speech and images of the word processor are absent (their members answer "none").
 using System;
 using System.Collections.Generic;
 using System.Drawing.Printing;
@@ -29,6 +31,9 @@ namespace ReportTextEditor
         private Dictionary<KeyValuePair<string, string>, KeyValuePair<string, string>> m_replaceTagsFilter;
         private string m_frozenText = string.Empty;
         private bool m_bDataChanged;
+        private bool m_bProtected;
+        private bool m_bFieldsUnprotected;
+        private bool m_bReadOnly;
         private TextStructuredFieldManager m_fieldManager;
 
         public TextDocument(TextEditor editor)
@@ -37,7 +42,53 @@ namespace ReportTextEditor
             m_box.Dock = DockStyle.Fill;
             m_box.HideSelection = false;
             m_box.Tag = TextEditor.TextBoxTag;
+            // The box itself takes no keys: the document edits for them (Box_KeyDown, Box_KeyPress).
+            m_box.ReadOnly = true;
+            m_box.BackColor = System.Drawing.SystemColors.Window;
+            m_box.KeyDown += Box_KeyDown;
+            m_box.KeyPress += Box_KeyPress;
             m_parent.Controls.Add(m_box);
+        }
+
+        /// <summary>Backspace, Delete and a paste (Ctrl+V) edit through the document.</summary>
+        private void Box_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Back)
+                Backspace();
+            else if (e.KeyCode == Keys.Delete)
+                Edit(m_box.SelectionStart, m_box.SelectionLength == 0 && m_box.SelectionStart < m_box.TextLength ? 1 : m_box.SelectionLength, string.Empty);
+            else if (e.KeyData == (Keys.Control | Keys.V) && Clipboard.ContainsText())
+                InsertText(Clipboard.GetText());
+            else
+                return;
+            e.Handled = e.SuppressKeyPress = true;
+        }
+
+        /// <summary>A typed character (Enter a new line) is inserted through the document.</summary>
+        private void Box_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            e.Handled = true;
+            if (e.KeyChar == '\r' || !char.IsControl(e.KeyChar))
+                InsertText(e.KeyChar == '\r' ? "\n" : e.KeyChar.ToString());
+        }
+
+        /// <summary>
+        /// Text put in place of the span where it may change: the document is not read-only and the span not
+        /// protected; the field holding the span takes the text.
+        /// </summary>
+        private void Edit(int start, int length, string text)
+        {
+            if (!m_bReadOnly && !IsProtected(start, length))
+                ((TextStructuredFieldManager)StructuredFieldManager).Replace(start, length, text);
+        }
+
+        /// <summary>A protected document protects its text outside its opened fields (all of it until UnprotectFields).</summary>
+        private bool IsProtected(int start, int length)
+        {
+            if (!m_bProtected)
+                return false;
+            List<IStructuredField> fields = StructuredFieldManager.GetStructuredFieldCollection();
+            return !m_bFieldsUnprotected || (fields.Count > 0 && !fields.Exists(f => start >= f.Start && start + length <= f.Start + f.Length));
         }
 
         /// <summary>The text box holding the document.</summary>
@@ -136,10 +187,7 @@ namespace ReportTextEditor
 
         public void InsertText(string text)
         {
-            if (!m_box.ReadOnly)
-            {
-                m_box.SelectedText = text ?? string.Empty;
-            }
+            Edit(m_box.SelectionStart, m_box.SelectionLength, text ?? string.Empty);
         }
 
         public void InsertHtml(string html)
@@ -170,11 +218,13 @@ namespace ReportTextEditor
 
         public void Backspace()
         {
-            if (m_box.SelectionLength == 0 && m_box.SelectionStart > 0)
+            int start = m_box.SelectionStart, length = m_box.SelectionLength;
+            if (length == 0 && start > 0)
             {
-                m_box.Select(m_box.SelectionStart - 1, 1);
+                start--;
+                length = 1;
             }
-            DeleteSelection();
+            Edit(start, length, string.Empty);
         }
 
         public void Bold() { ToggleStyle(System.Drawing.FontStyle.Bold); }
@@ -341,32 +391,33 @@ namespace ReportTextEditor
 
         public bool ForceDataChanged { get; set; }
 
+        /// <summary>Protecting (or unprotecting) closes the fields again: UnprotectFields follows a Protect.</summary>
         public bool Protected
         {
-            get { return m_box.ReadOnly; }
-            set { m_box.ReadOnly = value; }
+            get { return m_bProtected; }
+            set { m_bProtected = value; m_bFieldsUnprotected = false; }
         }
 
         public bool ReadOnly
         {
-            get { return m_box.ReadOnly; }
-            set { m_box.ReadOnly = value; }
+            get { return m_bReadOnly; }
+            set { m_bReadOnly = value; }
         }
 
         public bool ReadOnlyDocument
         {
-            set { m_box.ReadOnly = value; }
+            set { m_bReadOnly = value; }
         }
 
         public void Protect() { Protected = true; }
         public void Unprotect() { Protected = false; }
         public void ToggleProtection() { Protected = !Protected; }
-        public void ProtectFields() { }
-        public void UnprotectFields() { }
+        public void ProtectFields() { m_bFieldsUnprotected = false; }
+        public void UnprotectFields() { m_bFieldsUnprotected = true; }
 
         public bool IsSelectionEditable
         {
-            get { return !m_box.ReadOnly; }
+            get { return !IsProtected(m_box.SelectionStart, m_box.SelectionLength); }
         }
 
         public RawData Serialize()
@@ -574,6 +625,31 @@ namespace ReportTextEditor
 
         public IStructuredFieldManager StructuredFieldManager { get { return m_fieldManager ?? (m_fieldManager = new TextStructuredFieldManager(this)); } }
 
+        /// <summary>Every mandatory field holds text (SatisfiedMandatory): the check of CheckValidForDistribution.</summary>
+        public bool CheckMandatoryFields()
+        {
+            string missing = null;
+            return CheckValidForDistribution(ref missing);
+        }
+
+        /// <summary>Every field that has a default value still holds text.</summary>
+        public bool CheckDefaultFields()
+        {
+            return StructuredFieldManager.GetStructuredFieldCollection().TrueForAll(f => string.IsNullOrEmpty(f.Properties.DefaultValue) || !f.Properties.IsEmpty);
+        }
+
+        /// <summary>The document has no sections: its mandatory parts are its mandatory fields; the first without text is named.</summary>
+        public bool CheckValidForDistribution(ref string missingSections)
+        {
+            IStructuredField missing = StructuredFieldManager.GetStructuredFieldCollection().Find(f => !f.Properties.SatisfiedMandatory);
+            if (missing == null)
+            {
+                return true;
+            }
+            missingSections = missing.Name;
+            return false;
+        }
+
         #region word processor parts absent here: fields, sections, images
 
         public List<PhoneticTranscription> gotoFieldNames { get { return new List<PhoneticTranscription>(); } }
@@ -600,9 +676,6 @@ namespace ReportTextEditor
         public void CreateReportBody() { }
         public bool HasSchemaElement(string elementName) { return false; }
         public void ProcessDefaultFields() { }
-        public bool CheckDefaultFields() { return true; }
-        public bool CheckMandatoryFields() { return true; }
-        public bool CheckValidForDistribution(ref string missingSections) { return true; }
         public IRange CheckValidDocumentStructure() { return null; }
         public IAutoTextInserter GetDefaultInserter(bool IsReplaceTags, bool IsApplyColorCoding) { return null; }
         public void FocusInitialDocumentField() { m_box.Focus(); }

@@ -125,9 +125,10 @@ namespace ReportTextEditor
             get { return m_uiControl; }
         }
 
+        /// <summary>The host leaves the keys of the documents' text boxes (EditControlID) to them: they edit.</summary>
         public bool SuppressHostShortcuts
         {
-            get { return false; }
+            get { return true; }
         }
 
         /// <summary>The Tag of every document's text box.</summary>

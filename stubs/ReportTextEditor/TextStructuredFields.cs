@@ -1,7 +1,8 @@
 // Stand-in for the structured fields of the report editor component's document (REPINFRA.IStructuredFieldManager,
 // IStructuredField, IStructuredFieldProperties): the outside word processor is not available, so a field is a span
 // of the TextDocument's RichTextBox holding the field's text (its default value, or "[name]" when it has none).
-// Spans keep the place they were given when added; only the manager's own inserts and deletes move later fields.
+// Spans keep the place they were given when added; edits through the manager and the document (typing) move the
+// later fields, and the field holding an edit takes its text (its state, empty or default text, follows it).
 // Going to fields, lookup by code, option selection and field events from the text box are absent here
 // (their members do nothing or answer "none").
 using System;
@@ -60,7 +61,7 @@ namespace ReportTextEditor
         /// <summary>The field's text replaces the selection; the field is that span.</summary>
         public void AddStructuredField(IStructuredFieldProperties properties)
         {
-            string text = string.IsNullOrEmpty(properties.DefaultValue) ? "[" + properties.Name + "]" : properties.DefaultValue;
+            string text = TextStructuredField.FirstText(properties);
             int start = m_document.Box.SelectionStart;
             Replace(start, m_document.Box.SelectionLength, text);
             TextStructuredField field = new TextStructuredField(this, m_nextId++, start, text.Length, properties);
@@ -162,14 +163,22 @@ namespace ReportTextEditor
             get { return m_document; }
         }
 
-        /// <summary>Puts text in place of the span; the fields starting at or after the span's end move with the text after it.</summary>
+        /// <summary>
+        /// Puts text in place of the span: the field holding the span takes it, the other fields starting at or after
+        /// the span's end move with the text after it.
+        /// </summary>
         internal void Replace(int start, int length, string text)
         {
             m_document.Box.Select(start, length);
             m_document.Box.SelectedText = text;
-            foreach (TextStructuredField f in m_fields.OfType<TextStructuredField>().Where(f => f.Start >= start + length))
+            TextStructuredField holder = m_fields.OfType<TextStructuredField>().FirstOrDefault(f => start >= f.Start && start + length <= f.Start + f.Length);
+            foreach (TextStructuredField f in m_fields.OfType<TextStructuredField>().Where(f => f != holder && f.Start >= start + length))
             {
                 f.Move(text.Length - length);
+            }
+            if (holder != null)
+            {
+                holder.Resize(text.Length - length);
             }
         }
 
@@ -223,6 +232,21 @@ namespace ReportTextEditor
         internal void Move(int delta)
         {
             Start += delta;
+        }
+
+        /// <summary>The text a field is given when added: its default value, else its name in brackets.</summary>
+        internal static string FirstText(IStructuredFieldProperties properties)
+        {
+            return string.IsNullOrEmpty(properties.DefaultValue) ? "[" + properties.Name + "]" : properties.DefaultValue;
+        }
+
+        /// <summary>The field's text changed by delta characters: it is empty with no text or its name in brackets, default while its first text.</summary>
+        internal void Resize(int delta)
+        {
+            Length += delta;
+            string text = Text;
+            Properties.IsEmpty = text.Length == 0 || text == "[" + Name + "]";
+            Properties.IsTextDefaultValue = text == FirstText(Properties);
         }
 
         public void ScrollTo() { }

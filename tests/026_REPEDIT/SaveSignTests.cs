@@ -7,80 +7,88 @@ using static Tests.SettingsCopy;
 namespace Tests.REPEDIT_savesign
 {
     /// <summary>
-    /// Save and sign of the sample study's report, opened through REPMAIN's entries: the editor spools the
-    /// transaction, the spooled transaction runs its workflow transition and the report reads back from storage.
+    /// Save and sign of the sample study's report, opened through REPMAIN's entries and typed into: the editor spools the
+    /// transaction, the spooler process that it starts (REPSPOOL.EXE) runs its workflow transition, and the report
+    /// reads back from storage.
     /// </summary>
     [Collection("CFG store")]
     public class SaveSignTests
     {
+        const string Typed = "no acute findings.";
+
         // The viewer's start of the reporting module, its session on the sample study (a study not yet
-        // reported is UNREAD) and the Report command; the user then types into the report.
+        // reported is UNREAD) and the Report command.
         static global::REPEDIT.EditorBase OpenReport()
         {
             SignIn(NewSettings("savesign"));
             global::UILib.UI_UI.MessageBoxHandler = (title, message, flags) => 1;
+            // The transactions earlier tests left go, and a spooler process still sending them ends first, so that the
+            // one the editor starts now sends into this test's archive.
+            Assert.Equal(global::Infra.Status.SUCCESS, global::REPEDIT.Spooler.Instance.Init());
+            foreach (string left in Directory.GetDirectories(global::REPEDIT.Spooler.Instance.RootPath))
+                try { Directory.Delete(left, true); } catch (IOException) { }
+            Pump(() => !File.Exists(Path.Combine(Path.GetDirectoryName(global::REPEDIT.Spooler.Instance.RootPath), "repspool.pid")), 30);
+            new global::REPSTOR.ReportStorage().Init(global::REPUI.ReportStorageConfigurationImp.Instance); // on this test's archive, as in a fresh start
             global::REPEDIT.EditorBase app = StartModule();
-            string spooled = global::REPEDIT.Spooler.Instance.GetStudyTransactionsPath(StudyUid, "");
-            if (Directory.Exists(spooled)) Directory.Delete(spooled, true); // left by an earlier run
             WLLib.WL_ContextManager.Session.CurrentStatus = "UNREAD";
             DictateSampleStudy();
-            Find<RichTextBox>(app.editorForm).SelectedText = "Impression: no acute findings.";
             return app;
         }
 
-        // The spooler process (REPSPOOL.EXE, not in the repository) runs each complete spooled transaction
-        // with an editor and templates of its own; here the editor application lends it its own.
-        internal static void RunSpooled(global::REPEDIT.EditorBase app, string method)
+        // The report's document in the editor component.
+        static global::REPINFRA.IDocument Document(global::REPEDIT.EditorBase app)
         {
-            System.Collections.Generic.List<string> removed, moved;
-            bool wait;
-            System.Collections.Generic.List<global::REPEDIT.SpoolTransaction> list = null;
-            Pump(() => (list = System.Linq.Enumerable.ToList(System.Linq.Enumerable.Where(
-                global::REPEDIT.Spooler.Instance.GetTransactionList(global::REPEDIT.Spooler.GetTransactionListOption.VALID, out removed, out moved, out wait)
-                ?? new System.ComponentModel.BindingList<global::REPEDIT.SpoolTransaction>(), t => t.Path.Contains(StudyUid)))).Count == 1 && list[0].IsComplete, 10);
-            Assert.Single(list);
-            Assert.Equal(method, list[0].MetaData.Method);
             var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
-            var editor = (global::REPINFRA.IEditor)typeof(global::REPEDIT.EditorBase).GetField("m_IEditor", flags).GetValue(app);
-            var templates = (global::REPEDIT.TemplateManager)typeof(global::REPEDIT.EditorBase).GetField("m_TemplateManager", flags).GetValue(app);
-            global::REPEDIT.DocumentManagerBase.CompletionEventArgs done = null;
-            Assert.Equal(global::Infra.Status.SUCCESS, list[0].Run(editor, templates, (s, e) => done = e, "radiologist"));
-            Pump(() => done != null, 20);
-            Assert.NotNull(done);
-            Assert.True(done.Status == global::Infra.Status.SUCCESS, done.ErrorMessage + " " + done.Exception);
-            // Run leaves the transaction locked; the spooler removes what it has sent.
-            global::REPEDIT.Spooler.Instance.UnlockTransaction(list[0]);
-            Assert.Equal(global::Infra.Status.SUCCESS, global::REPEDIT.Spooler.Instance.RemoveTransaction(list[0], global::REPEDIT.Spooler.RemoveTransactionOptions.NORMAL));
+            return ((global::REPINFRA.IEditor)typeof(global::REPEDIT.EditorBase).GetField("m_IEditor", flags).GetValue(app)).ActiveDocument;
         }
 
-        internal static global::REPSTOR.Report ReadBack(bool signedOnly)
+        /// <summary>
+        /// The user types into the report: each key reaches the text box as the keyboard's message, a character as
+        /// WM_CHAR, a backspace ('\b') as its WM_KEYDOWN (which the window previews first).
+        /// </summary>
+        static void Type(global::REPEDIT.EditorBase app, string text)
+        {
+            RichTextBox box = Find<RichTextBox>(app.editorForm);
+            var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            foreach (char c in text)
+                wndProc.Invoke(box, new object[] { c == '\b' ? Message.Create(box.Handle, 0x0100, (System.IntPtr)Keys.Back, System.IntPtr.Zero)
+                    : Message.Create(box.Handle, 0x0102, (System.IntPtr)c, System.IntPtr.Zero) });
+        }
+
+        // The study's latest report (signedOnly: its latest signed one) holding the typed text, once the spooler process stored it.
+        internal static global::REPSTOR.Report Sent(bool signedOnly)
         {
             var study = new global::Infra.IOD_MsgWrapper();
             study.SetTag("STUDY_INSTANCE_UID", StudyUid);
-            return Latest(global::REPSTOR.ReportStorage.Instance, study, signedOnly);
+            global::REPSTOR.Report report = null;
+            Pump(() => (report = Latest(global::REPSTOR.ReportStorage.Instance, study, signedOnly)) != null && report.TextData.ToString().Contains(Typed), 60);
+            Assert.NotNull(report);
+            Assert.Contains(Typed, report.TextData.ToString());
+            return report;
         }
 
-        // The editor's save command spools the report; the spooled save runs the workflow's save
-        // transition, which stores the report with the text typed and its status unchanged.
+        // The editor protects the report and opens its fields; a report without fields is open as a whole, so the
+        // text typed at its end (a backspace taking back a slip) is there. The save command spools it; the spooler
+        // process runs the workflow's save transition, which stores the report with the text and its status unchanged.
         [Fact]
         public unsafe void SaveCommandStoresTheTypedReport()
         {
-            OpenReport();
+            global::REPEDIT.EditorBase app = OpenReport();
             try
             {
+                global::REPINFRA.IDocument document = Document(app);
+                document.SelectEnd();
+                Type(app, "Impression: " + Typed + "x\b");
+                Assert.EndsWith("Impression: " + Typed, document.Text);
                 fixed (char* cmd = "reporting.save")
                     Assert.True(REPMAIN_Proxy.__HandleCommand(cmd));
-                RunSpooled((global::REPEDIT.EditorBase)RepMain.Instance.EditorApplication, "Save");
-                global::REPSTOR.Report saved = ReadBack(false);
-                Assert.NotNull(saved);
-                Assert.Contains("Impression: no acute findings.", saved.TextData.ToString());
-                Assert.Equal("UNREAD", saved.GetTag("EVVINEX_STUDY_STATUS"));
+                Assert.Equal("UNREAD", Sent(false).GetTag("EVVINEX_STUDY_STATUS"));
             }
             finally { CloseModule(); }
         }
 
-        // The viewer's workflow signs the session's report: the editor spools the sign, the spooled sign
-        // runs the workflow's sign transition, and the report is stored signed, in the final status.
+        // The viewer's workflow signs the session's typed report: the editor spools the sign, the spooler process runs
+        // the workflow's sign transition, and the report is stored signed, in the final status.
         [Fact]
         public void SignTransitionStoresTheReportSigned()
         {
@@ -88,23 +96,62 @@ namespace Tests.REPEDIT_savesign
             int contextId = -1;
             try
             {
+                Document(app).SelectEnd();
+                Type(app, "Impression: " + Typed);
                 global::Workflow.Workflow.Instance.RegisterContext(new global::REPEDIT.RepContextInstance(WLLib.WL_ContextManager.Session), ref contextId, true);
                 var answer = AnswerSignPassword();
                 bool pending = false;
                 global::Workflow.Workflow.Instance.PerformSign(ref pending, null, contextId);
                 answer.Dispose();
-                RunSpooled(app, "Sign");
-                global::REPSTOR.Report signed = ReadBack(true);
-                Assert.NotNull(signed);
+                global::REPSTOR.Report signed = Sent(true);
                 Assert.Equal("FINAL", signed.GetTag("EVVINEX_STUDY_STATUS"));
                 Assert.Equal("radiologist", signed.SignedByID);
-                Assert.Contains("Impression: no acute findings.", signed.TextData.ToString());
             }
             finally
             {
                 global::Workflow.Workflow.Instance.UnRegisterContext(contextId);
                 CloseModule();
             }
+        }
+
+        // With a mandatory field in the report only the field takes typing, and the editor's step before the sign
+        // (the workflow's PreSign) refuses while the field holds no text: it hands the viewer a cancel with the
+        // missing fields' message. Typed into, the field lets the step resume the sign.
+        [Fact]
+        public void MandatoryFieldHoldsTheSignUntilTypedInto()
+        {
+            global::REPEDIT.EditorBase app = OpenReport();
+            try
+            {
+                global::REPINFRA.IDocument document = Document(app);
+                global::REPINFRA.IStructuredFieldProperties properties = document.StructuredFieldManager.CreateStructuredFieldProperties();
+                properties.Name = "Impression";
+                properties.ShouldBeFilled = properties.IsEmpty = true;
+                document.SelectEnd();
+                document.StructuredFieldManager.AddStructuredField(properties);
+                string before = document.Text;
+                document.SelectStart();
+                Type(app, "x");
+                Assert.Equal(before, document.Text);
+
+                global::WNDM.WNDM_UiEventArgs click = null;
+                app.ProduceClickEvent += (s, e) => click = e;
+                bool pending = false;
+                app.PreSign(ref pending);
+                Assert.Equal("workflow.cancel.transition", click.ToolID);
+                Assert.Equal(global::LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_MISSING_MANDATORY_FIELDS"), click.UserData);
+
+                document.StructuredFieldManager.GetStructuredFieldCollection()[0].SelectField();
+                Type(app, Typed);
+                Assert.EndsWith(Typed, document.Text);
+                using (AnswerSignPassword())
+                {
+                    app.PreSign(ref pending);
+                    Pump(() => click.ToolID != "workflow.cancel.transition");
+                }
+                Assert.Equal("workflow.resume.transition", click.ToolID);
+            }
+            finally { CloseModule(); }
         }
     }
 }

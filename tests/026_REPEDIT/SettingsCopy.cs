@@ -27,11 +27,16 @@ namespace Tests
             return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
         }
 
-        /// <summary>A new copy of the repository's settings in the temporary folder, its name starting with prefix.</summary>
+        /// <summary>
+        /// A new copy of the repository's settings in the temporary folder: settings/ of an installation root whose name
+        /// starts with prefix (the spooler process finds the settings under the root it is given).
+        /// </summary>
         internal static string NewSettings(string prefix)
         {
-            string settings = Path.Combine(Path.GetTempPath(), prefix + "-" + Guid.NewGuid().ToString("N"));
+            string settings = Path.Combine(Path.GetTempPath(), prefix + "-" + Guid.NewGuid().ToString("N"), "settings");
             CopyTree(Path.Combine(Root(), "settings"), settings);
+            string archive = Path.Combine(settings, "archive"); // the archive stand-in's folder, which runs fill: it starts from the sample
+            if (Directory.Exists(archive)) Directory.Delete(archive, true);
             return settings;
         }
 
@@ -39,6 +44,8 @@ namespace Tests
         internal static void SignIn(string settings)
         {
             global::Infra.ObjectFactory.InitCFG(settings, "mediprime", "host", "radiologist", "radiologists");
+            // The viewer's installation root, which holds the settings (another test's root may be set): the spooler process gets it.
+            new CFGLib.CFG_CFGClass().set_Properties("ImaginetRoot", Path.GetDirectoryName(settings));
             global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
             SECMCOMLib.SECM_UserStore.Reload();
             Assert.True(SECMCOMLib.SECM_UserStore.SignIn("radiologist", "rad1"));
@@ -88,6 +95,7 @@ namespace Tests
         {
             string settings = NewSettings(prefix);
             CFGLib.CFG_Store.SettingsFolder = settings;
+            new CFGLib.CFG_CFGClass().set_Properties("ImaginetRoot", Path.GetDirectoryName(settings)); // the spooler process gets this root
             global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
             SECMCOMLib.SECM_UserStore.Reload();
             SECMCOMLib.SECM_UserStore.SignOut();

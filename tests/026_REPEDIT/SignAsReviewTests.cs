@@ -57,8 +57,7 @@ namespace Tests.REPEDIT_signasreview
                 Assert.Equal("radiologist", SECMCOMLib.SECM_UserStore.Current.Login);
                 Assert.Equal(@"configurations\default", global::Workflow.Workflow.Instance.CurrentConfigurationName);
 
-                Tests.REPEDIT_savesign.SaveSignTests.RunSpooled(app, "Sign");
-                Assert.Equal("admin", Tests.REPEDIT_savesign.SaveSignTests.ReadBack(true).SignedByID);
+                Assert.Equal("admin", Tests.REPEDIT_savesign.SaveSignTests.Sent(true).SignedByID); // sent by the spooler process
             }
             finally
             {

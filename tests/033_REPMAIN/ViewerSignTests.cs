@@ -26,6 +26,8 @@ namespace Tests.REPMAIN
         {
             string settings = NewSettings("viewer");
             CFGLib.CFG_Store.SettingsFolder = settings;
+            // The spooler process is bypassed by the configuration: the spooled transaction stays for the test to read.
+            new CFGLib.CFG_CFGClass().set_Value(@"imaginet\system\applications\mediprime\reports\spooler\start_spooler", "0");
             SECMCOMLib.SECM_UserStore.Reload();
             global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
             global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
@@ -71,7 +73,7 @@ namespace Tests.REPMAIN
             CloseModule();
             UILib.UI_Login.LoginHandler = null;
             Reporting.License(false);
-            if (Directory.Exists(Spooled(uid))) Directory.Delete(Spooled(uid), true); // the spooler process would send and remove it
+            if (Directory.Exists(Spooled(uid))) Directory.Delete(Spooled(uid), true); // the spooler process, bypassed here, would send and remove it
         }
 
         // The sign that the editor passes up to the viewer (as its workflow bar's sign) runs the workflow's
