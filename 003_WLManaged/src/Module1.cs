@@ -81,7 +81,7 @@ namespace WLManaged {
         internal static unsafe bool qi(WL_AssignToManager* m, int eOrigin, sbyte* sRGID, sbyte* sLogin) {
             Group g = find(eOrigin, str(sRGID));
             string login = str(sLogin);
-            if(g == null || string.IsNullOrEmpty(login)) return false;
+            if(g == null || !Users().Exists(u => string.Equals(u.m_sLoginName, login, StringComparison.OrdinalIgnoreCase))) return false;
             if(!g.Members.Exists(x => string.Equals(x, login, StringComparison.OrdinalIgnoreCase))) {
                 g.Members.Add(login);
             }
@@ -99,22 +99,26 @@ namespace WLManaged {
             return groups(eOrigin).RemoveAll(g => string.Equals(g.Id, id, StringComparison.OrdinalIgnoreCase)) > 0;
         }
 
-        /// <summary>Fills the list with the ids of the reading groups; none is selected by default.</summary>
+        /// <summary>Fills the list with the users' groups (the users list filters on them), each selected by default.</summary>
         internal static unsafe bool ql(WL_AssignToManager* m, int eOrigin, bq* pList, bq* pDefaultSelected) {
             ArrayList list = pList != null ? target(pList) as ArrayList : null;
+            ArrayList selected = pDefaultSelected != null ? target(pDefaultSelected) as ArrayList : null;
             if(list == null) return false;
-            foreach(Group g in groups(eOrigin)) {
-                list.Add(g.Id);
+            foreach(UserDetails u in Users()) {
+                if(string.IsNullOrEmpty(u.m_sGroupName) || list.Contains(u.m_sGroupName)) continue;
+                list.Add(u.m_sGroupName);
+                if(selected != null) selected.Add(u.m_sGroupName);
             }
             return true;
         }
 
-        /// <summary>Fills the group's member list with user records.</summary>
+        /// <summary>Fills the record with the group's (current) name and its member list of user records.</summary>
         internal static unsafe bool qm(WL_AssignToManager* m, int eOrigin, br* pRecord) {
             ReadingGroupDetails details = pRecord != null ? target(pRecord) as ReadingGroupDetails : null;
             if(details == null) return false;
             Group g = find(eOrigin, details.m_sID);
             if(g == null) return false;
+            details.m_sDisplayedName = g.DisplayedName;
             details.m_pUserListBindingList = new UsersReadingGroupsBindingList();
             List<UserDetails> users = Users();
             foreach(string login in g.Members) {

@@ -2314,7 +2314,7 @@ namespace Qualerex.Model.Events
                 }
                 else if (modalities.Count() == 1)
                 {
-                    // A single code that is not listed, for example MR on its own, stays
+                    // A single code that is not listed, for example IO on its own, stays
                     // "Unknown".
                     switch (modalities.First())
                     {
@@ -2330,7 +2330,7 @@ namespace Qualerex.Model.Events
                         case "US":
                         case "CT":
                         case "NM":
-                        case "NR":
+                        case "MR":
                             mainModality = modalities.First();
                             break;
                         case "PT":

@@ -26,6 +26,18 @@ namespace Talredex
         protected WND_AppearanceProperties m_pMyAppearanceProperties;
 
         /// <summary>
+        /// A modal dialog that its own buttons hide ends with a Cancel result instead, which ends
+        /// it the same way on .NET; Mono leaves the forms beneath a hidden dialog disabled.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            if (!value && Modal && DialogResult == DialogResult.None)
+                DialogResult = DialogResult.Cancel;
+            else
+                base.SetVisibleCore(value);
+        }
+
+        /// <summary>
         /// Shared by every form of this type and created when the type is first used.
         /// </summary>
         protected static UPLib.UP_IManager m_pUP = new UPLib.UP_ManagerClass();

@@ -47,7 +47,7 @@ namespace Talredex
             setGender(iGender, bFieldsEditingAllowed);
 
             // The numeric fields were just loaded in metric units and Bq, and init_form_params
-            // already selected index 0. Choosing a nonzero index here fires the TextChanged
+            // already selected index 0. Choosing a nonzero index here fires the SelectedIndexChanged
             // handler, which converts those loaded values into the chosen unit. Setting the values
             // after these lines would skip that conversion.
             comboBoxWeight.SelectedIndex = iWeightUnits;
@@ -213,7 +213,7 @@ namespace Talredex
 
         private void comboBoxWeight_TextChanged(object sender, EventArgs e)
         {
-            if (comboBoxWeight.SelectedItem == LNGM.LanguageSupport.Instance.GetGeneralString("IDS_WND_SUV_DATA_FORM_KG"))
+            if (comboBoxWeight.SelectedIndex == 0)
             {
                 numericUpDownWeightOz.Visible = false;
                 lblWeightOz.Visible = false;
@@ -260,7 +260,7 @@ namespace Talredex
 
         private void comboBoxHeight_TextChanged(object sender, EventArgs e)
         {
-            if (comboBoxHeight.SelectedItem == LNGM.LanguageSupport.Instance.GetGeneralString("IDS_WND_SUV_DATA_FORM_CM"))
+            if (comboBoxHeight.SelectedIndex == 0)
             {
                 this.numericUpDownHeightInch.Visible = false;
                 lblHeightInch.Visible = false;
@@ -306,7 +306,7 @@ namespace Talredex
 
         private void comboBoxDose_TextChanged(object sender, EventArgs e)
         {
-            if (comboBoxDoes.SelectedItem == LNGM.LanguageSupport.Instance.GetGeneralString("IDS_WND_SUV_DATA_FORM_BQ"))
+            if (comboBoxDoes.SelectedIndex == 0)
             {
                 lblDoseBqOrMci.Text = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_WND_SUV_DATA_FORM_BQ");
                 // Converting mCi to Bq gives whole numbers, so zero decimal places are shown. For

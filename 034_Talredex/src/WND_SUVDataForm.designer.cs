@@ -254,7 +254,7 @@ namespace Talredex
             this.comboBoxWeight.Name = "comboBoxWeight";
             this.comboBoxWeight.Size = new System.Drawing.Size(80, 21);
             this.comboBoxWeight.TabIndex = 8;
-            this.comboBoxWeight.TextChanged += new System.EventHandler(this.comboBoxWeight_TextChanged);
+            this.comboBoxWeight.SelectedIndexChanged += new System.EventHandler(this.comboBoxWeight_TextChanged);
             // 
             // numericUpDownWeight
             // 
@@ -331,7 +331,7 @@ namespace Talredex
             this.comboBoxHeight.Name = "comboBoxHeight";
             this.comboBoxHeight.Size = new System.Drawing.Size(80, 21);
             this.comboBoxHeight.TabIndex = 10;
-            this.comboBoxHeight.TextChanged += new System.EventHandler(this.comboBoxHeight_TextChanged);
+            this.comboBoxHeight.SelectedIndexChanged += new System.EventHandler(this.comboBoxHeight_TextChanged);
             // 
             // numericUpDownHeight
             // 
@@ -400,7 +400,7 @@ namespace Talredex
             this.comboBoxDoes.Name = "comboBoxDoes";
             this.comboBoxDoes.Size = new System.Drawing.Size(80, 21);
             this.comboBoxDoes.TabIndex = 9;
-            this.comboBoxDoes.TextChanged += new System.EventHandler(this.comboBoxDose_TextChanged);
+            this.comboBoxDoes.SelectedIndexChanged += new System.EventHandler(this.comboBoxDose_TextChanged);
             // 
             // numericUpDownDose
             // 

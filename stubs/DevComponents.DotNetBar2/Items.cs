@@ -112,11 +112,12 @@ namespace DevComponents.DotNetBar
 
         protected override void UpdateView()
         {
-            base.UpdateView();
             ItemButton b = m_View as ItemButton;
-            if (b == null) return;
             Image img = GetImage();
-            b.Image = img;
+            // The view lets go of the image it showed before it lays out again: a replaced image may be disposed already.
+            if (b != null) b.Image = img;
+            base.UpdateView();
+            if (b == null) return;
             bool showText = img == null || m_ButtonStyle != eButtonStyle.Default || m_ImagePosition == eImagePosition.Top || m_ImagePosition == eImagePosition.Bottom;
             b.Text = showText ? Text : "";
             switch (m_ImagePosition)

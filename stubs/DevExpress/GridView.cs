@@ -607,7 +607,12 @@ namespace DevExpress.XtraGrid.Views.Grid
 		}
 
 		void Grid_MouseDown(object sender, MouseEventArgs e) { RaiseMouseDown(e); GridControl?.RaiseMouseDown(e); }
-		void Grid_MouseUp(object sender, MouseEventArgs e) { RaiseMouseUp(e); GridControl?.RaiseMouseUp(e); }
+		void Grid_MouseUp(object sender, MouseEventArgs e)
+		{
+			RaiseMouseUp(e); GridControl?.RaiseMouseUp(e);
+			// a right click asks for the menu of what lies under it
+			if (e.Button == MouseButtons.Right && ShowGridMenu != null) { GridHitInfo hi = CalcHitInfo(e.Location); ShowGridMenu(this, new GridMenuEventArgs(hi.InRow ? GridMenuType.Row : GridMenuType.Column, null, hi)); }
+		}
 		void Grid_MouseMove(object sender, MouseEventArgs e) { RaiseMouseMove(e); GridControl?.RaiseMouseMove(e); }
 		void Grid_MouseWheel(object sender, MouseEventArgs e) { RaiseMouseWheel(e); GridControl?.RaiseMouseWheel(e); }
 		void Grid_MouseEnter(object sender, EventArgs e) { RaiseMouseEnter(e); }

@@ -148,6 +148,10 @@ namespace DevExpress.XtraGrid.Views.Base
 		{
 			focusedRowHandle = GridControl.InvalidRowHandle;
 			RefreshData();
+			// A view that defines no columns gets a visible column for each field of its source (not for list-typed fields).
+			if (Columns.Count == 0 && props != null && !IsLockUpdate)
+				foreach (PropertyDescriptor p in props)
+					if (p.PropertyType == typeof(string) || !typeof(IEnumerable).IsAssignableFrom(p.PropertyType)) Columns.AddVisible(p.Name);
 			RaiseDataSourceChanged(EventArgs.Empty);
 		}
 
@@ -156,9 +160,9 @@ namespace DevExpress.XtraGrid.Views.Base
 			list = null; props = null;
 			object ds = DataSource;
 			if (ds == null) return;
-			if (ds is IListSource) ds = ((IListSource)ds).GetList();
 			string member = GridControl == null ? "" : GridControl.DataMember;
 			if (ds is DataSet && member.Length > 0) ds = ((DataSet)ds).Tables[member].DefaultView;
+			if (ds is IListSource) ds = ((IListSource)ds).GetList();
 			list = ds as IList;
 			if (list == null && ds is IEnumerable) { var l = new ArrayList(); foreach (object o in (IEnumerable)ds) l.Add(o); list = l; }
 			if (list is ITypedList) props = ((ITypedList)list).GetItemProperties(null);

@@ -20,16 +20,20 @@ namespace Tests.WLManaged
             Assert.True(assignTo.CreateReadingGroup(USER_LIST_ORIGIN.LOCAL_LIST, rg));
             Assert.False(assignTo.CreateReadingGroup(USER_LIST_ORIGIN.LOCAL_LIST, rg));
             Assert.True(assignTo.AddUserToReadingGroup(USER_LIST_ORIGIN.LOCAL_LIST, "rg.chest", "clerk"));
+            Assert.False(assignTo.AddUserToReadingGroup(USER_LIST_ORIGIN.LOCAL_LIST, "rg.chest", "nobody"));
             Assert.True(assignTo.ChangeReadingGroupDisplayName(USER_LIST_ORIGIN.LOCAL_LIST, "rg.chest", "Thorax"));
 
             ReadingGroupDetails details = new ReadingGroupDetails { m_sID = "rg.chest" };
             Assert.True(assignTo.GetReadingGroupUsers(USER_LIST_ORIGIN.LOCAL_LIST, details));
+            Assert.Equal("Thorax", details.m_sDisplayedName);
             Assert.Equal(2, details.m_pUserListBindingList.Count);
             Assert.Equal("John Roe", details.m_pUserListBindingList[1].DisplayedName);
 
+            // The groups the users list filters on are the users' groups, each selected by default.
             ArrayList groups = new ArrayList(), defaults = new ArrayList();
             Assert.True(assignTo.GetGroupsList(USER_LIST_ORIGIN.LOCAL_LIST, ref groups, ref defaults));
-            Assert.Contains("rg.chest", groups.ToArray());
+            Assert.Equal(new[] { "radiologists", "clerks", "administrators" }, groups.ToArray());
+            Assert.Equal(groups.ToArray(), defaults.ToArray());
             Assert.False(assignTo.IsReadingGroupExists(USER_LIST_ORIGIN.GLOBAL_LIST, "rg.chest"));
 
             UsersReadingGroupsBindingList all = assignTo.LoadUserList(USER_LIST_ORIGIN.LOCAL_LIST, 0);

@@ -41,6 +41,13 @@ namespace Tests.QualerexModelEvents
         }
 
         [Fact]
+        public void MainModality_OfAnMRStudy_IsMR()
+        {
+            var ev = new QualerexEvent(EventName.StudyArrived).Add(FieldType.Modalities, new System.Collections.Generic.List<string> { "MR", "SR" }).AddMainModality();
+            Assert.Equal("MR", ev.Get(FieldType.MainModality));
+        }
+
+        [Fact]
         public void ConfiguredSynonymIsStoredUnderItsStandardKey()
         {
             SynonymsResolver.LoadSynonymsConfig();

@@ -6,6 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using Talredex;
 using UPLib;
 using WLManaged;
@@ -162,8 +165,29 @@ namespace Tests.Talredex
             }
         }
 
-        // Assign-to: the dialog opens on the reading-group bridge's users with the study's
-        // assignment checked, and OK hands the assignment back.
+        /// <summary>Answers the dialog of type T once it shows; the caller removes the returned handler after its call.</summary>
+        static EventHandler Answer<T>(Action<T> answer) where T : Form
+        {
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dlg == null) return;
+                Application.Idle -= idle;
+                answer(dlg);
+            };
+            Application.Idle += idle;
+            return idle;
+        }
+
+        static T Child<T>(Control c, string sName) where T : class
+        {
+            return c.Controls.Find(sName, true)[0] as T;
+        }
+
+        // Assign-to: the dialog opens on the reading-group bridge's users, all of them shown with
+        // the study's assignment checked; a reading-group setup cancelled leaves it usable, and OK
+        // hands the assignment back.
         [Fact]
         public void AssignTo_OK_ReturnsTheCheckedUsers()
         {
@@ -172,21 +196,113 @@ namespace Tests.Talredex
             mediator.AssignToInterface = WL_AssignToUIListener.Instance;
             mediator.Init(USER_LIST_ORIGIN.LOCAL_LIST, 1, 1, 0);
             // The worklist hands the dialog its user list, as the viewer did.
-            mediator.DataSource = WL_AssignToUIListener.Instance.LoadUserList(USER_LIST_ORIGIN.LOCAL_LIST, 0);
-            EventHandler idle = null;
-            idle = (s, e) =>
+            UsersReadingGroupsBindingList users = WL_AssignToUIListener.Instance.LoadUserList(USER_LIST_ORIGIN.LOCAL_LIST, 0);
+            mediator.DataSource = users;
+            int nShown = -1;
+            bool bEnabled = false;
+            EventHandler idle = Answer<WND_AssignToFrm>(dlg =>
             {
-                Form dlg = Application.OpenForms.OfType<WND_AssignToFrm>().FirstOrDefault(f => f.Visible);
-                if (dlg == null) return;
-                Application.Idle -= idle;
-                ((IButtonControl)dlg.Controls.Find("btnOK", true)[0]).PerformClick();
-            };
-            Application.Idle += idle;
+                nShown = Child<Panel>(dlg, "panel1").Controls.OfType<TALREDEX_UsersListCtl>().First().gridUsers.DataRowCount;
+                EventHandler setup = Answer<WND_ReadingGroupSetupFrm>(f => Child<IButtonControl>(f, "btnCancel").PerformClick());
+                Child<IButtonControl>(dlg, "btnCreateRG").PerformClick();
+                Application.Idle -= setup;
+                bEnabled = dlg.Enabled;
+                if (bEnabled) Child<IButtonControl>(dlg, "btnOK").PerformClick(); else dlg.DialogResult = DialogResult.Cancel;
+            });
             long result = mediator.Show(ASSIGN_TO_MODES.WND_ASSIGN_TO_STUDIES, "radiologist", 0, 0);
             Application.Idle -= idle;
 
+            Assert.Equal(users.Count, nShown);
+            Assert.True(bEnabled);
             Assert.Equal(1, result);
             Assert.Equal("radiologist", mediator.GetAssignedToList());
+        }
+
+        // Shortcut list: the grids show the shortcut table's text and key columns with the icon
+        // column, one row per shortcut.
+        [Fact]
+        public void ViewShortcuts_ListsEachShortcut()
+        {
+            Wnd_ShortcutManager manager = Wnd_ShortcutManager.Instance;
+            int nRows = -1;
+            string[] shown = null;
+            EventHandler idle = Answer<WND_ViewShortcutsDlg>(dlg =>
+            {
+                GridView[] views = new[] { "gridControl1", "gridControl2" }.Select(n => (GridView)Child<GridControl>(dlg, n).MainView).ToArray();
+                nRows = views.Sum(v => v.DataRowCount);
+                shown = views[0].VisibleColumns.Cast<GridColumn>().Select(c => c.FieldName).ToArray();
+                Child<IButtonControl>(dlg, "btnOK").PerformClick();
+            });
+            manager.ShowViewShortcutsDlg();
+            Application.Idle -= idle;
+
+            Assert.Equal(manager.GetShortcutDicionary.Count + manager.GetDDPShortcutDicionary.Count, nRows);
+            Assert.Equal(new[] { "Text", "Key", "Image" }, shown);
+        }
+
+        // SUV data: 70 kg and 3.7e8 Bq shown in lb and mCi after the units are switched, and
+        // given back in kg and Bq on OK.
+        [Fact]
+        public void SUVData_UnitsSwitched_GivesBackWhatWasEntered()
+        {
+            using (WND_SUVDataForm form = new WND_SUVDataForm(70f, 175f, 3.7e8f, 0, "DOE^JANE", 3700000000u, 3700000000u, 3700003600u, "START"))
+            {
+                decimal lb = 0, mci = 0;
+                EventHandler idle = Answer<WND_SUVDataForm>(dlg =>
+                {
+                    Child<ComboBox>(dlg, "comboBoxWeight").SelectedIndex = 1;
+                    Child<ComboBox>(dlg, "comboBoxDoes").SelectedIndex = 1;
+                    lb = Child<NumericUpDown>(dlg, "numericUpDownWeight").Value;
+                    mci = Child<NumericUpDown>(dlg, "numericUpDownDose").Value;
+                    Child<IButtonControl>(dlg, "btnOK").PerformClick();
+                });
+                float fWeight, fHeight, fDose;
+                int iGender, iWeightUnits, iHeightUnits, iDoseUnits;
+                uint iInjection;
+                bool bOK = form.ShowDialog(out fWeight, out fHeight, out fDose, out iGender, out iInjection, out iWeightUnits, out iHeightUnits, out iDoseUnits);
+                Application.Idle -= idle;
+
+                Assert.True(bOK);
+                Assert.Equal(154m, lb);
+                Assert.Equal(10m, Math.Round(mci, 1));
+                Assert.Equal(70.0, fWeight, 3);
+                Assert.Equal(175f, fHeight);
+                Assert.InRange(fDose, 3.699e8f, 3.701e8f);
+                Assert.Equal(1, iWeightUnits);
+            }
+        }
+
+        // Layout wizard: opened on the viewer's monitor model with two tiled monitors, standard
+        // mode and OK untile them.
+        [Fact]
+        public void LayoutWizard_StandardMode_UntilesTheMonitors()
+        {
+            WNDM_MSModelRoot model = new WNDM_MSModelRoot();
+            model.Init(1, 2, 0);
+            WNDM_MSModelDesktop desk = (WNDM_MSModelDesktop)model.CreateChild(2, (sbyte)'a');
+            for (int i = 0; i < 2; i++)
+            {
+                WNDM_MSModelMonitor mon = new WNDM_MSModelMonitor { OrigRows = 1, OrigColumns = 2 };
+                mon.Init(1);
+                mon.AddChild(mon.CreateChild(null));
+                desk.AddChild(mon);
+                desk.MonitorTiled(i);
+            }
+            model.AddChild(desk);
+            using (WND_LayoutWizardFrm wizard = new WND_LayoutWizardFrm())
+            {
+                wizard.Model = model;
+                EventHandler idle = Answer<WND_LayoutWizardFrm>(dlg =>
+                {
+                    Child<RadioButton>(dlg, "optStandard").PerformClick();
+                    Child<IButtonControl>(dlg, "btnOK").PerformClick();
+                });
+                bool bOK = wizard.OpenLayoutWizard();
+                Application.Idle -= idle;
+
+                Assert.True(bOK);
+                Assert.Equal(0, desk.NumOfTiledMonitors);
+            }
         }
     }
 }

@@ -126,6 +126,7 @@ namespace Tests.Talredex_Ribbons
             Assert.Equal("exp.save.to.0", clicked);
         }
 
+        // The host's calls reach the buttons; the form closes with the image the host set.
         [Fact]
         public void AERibbonInterface_SetsAndReadsTheButtonModels_AndPassesClicksOn()
         {
@@ -133,28 +134,33 @@ namespace Tests.Talredex_Ribbons
             AERibbonContainer ae = new AERibbonContainer(Low, Panel);
             AERibbonInterface host = new AERibbonInterface(ae);
             ae.BarModel = scene;
-            ButtonItem burn = (ButtonItem)ae.ElementsContainer.GetUiElementExistOnThisElementContainer("ae.burn");
-            System.Drawing.Bitmap image = new System.Drawing.Bitmap(4, 4);
+            using (Form form = new Form())
+            {
+                form.Controls.Add(ae);
+                form.Show();
+                ButtonItem burn = (ButtonItem)ae.ElementsContainer.GetUiElementExistOnThisElementContainer("ae.burn");
+                System.Drawing.Bitmap image = new System.Drawing.Bitmap(4, 4);
 
-            host.SetText("ae.burn", "Burn CD");
-            host.SetTooltip("ae.burn", "Burn the study");
-            host.SetImage("ae.burn", image);
-            Assert.Equal("Burn CD", host.GetText("ae.burn"));
-            Assert.Equal("Burn the study", host.GetTooltip("ae.burn"));
-            Assert.Equal("Burn CD", burn.Text);
-            Assert.Same(image, burn.Image);
+                host.SetText("ae.burn", "Burn CD");
+                host.SetTooltip("ae.burn", "Burn the study");
+                host.SetImage("ae.burn", image);
+                Assert.Equal("Burn CD", host.GetText("ae.burn"));
+                Assert.Equal("Burn the study", host.GetTooltip("ae.burn"));
+                Assert.Equal("Burn CD", burn.Text);
+                Assert.Same(image, burn.Image);
 
-            host.StartTransaction();
-            host.SetEnabled("ae.burn", false);
-            Assert.True(burn.Enabled);
-            host.EndTransaction();
-            Assert.False(burn.Enabled);
-            Assert.False(host.GetEnabled("ae.burn"));
+                host.StartTransaction();
+                host.SetEnabled("ae.burn", false);
+                Assert.True(burn.Enabled);
+                host.EndTransaction();
+                Assert.False(burn.Enabled);
+                Assert.False(host.GetEnabled("ae.burn"));
 
-            string clicked = null;
-            host.Click += (s, e) => clicked = e.ToolID;
-            ((ButtonItem)ae.ElementsContainer.GetUiElementExistOnThisElementContainer("ae.close")).RaiseClick();
-            Assert.Equal("ae.close", clicked);
+                string clicked = null;
+                host.Click += (s, e) => clicked = e.ToolID;
+                ((ButtonItem)ae.ElementsContainer.GetUiElementExistOnThisElementContainer("ae.close")).RaiseClick();
+                Assert.Equal("ae.close", clicked);
+            }
         }
     }
 }

@@ -102,6 +102,9 @@ namespace DevComponents.DotNetBar.Controls
         public override string Text { get { return m_Title.Text; } set { m_Title.Text = value; base.Text = value; } }
         public bool DrawTitleBox { get; set; } = true;
         public Color DisabledBackColor { get; set; }
+
+        /// <summary>The title docks first, so the controls added after it fill the room below it.</summary>
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != m_Title) m_Title.SendToBack(); }
     }
 
     /// <summary>Shows an image (the reflection effect is left out).</summary>
