@@ -353,7 +353,7 @@ namespace Workflow
 				m_alwaysCommit = alwaysCommit;
 				m_callback = callback;
 				m_pending = true;
-				m_processing = false;
+				m_processing = true; // until the transition ends: an executer that fails meanwhile throws back to the engine
 				m_async = false;
 				m_phase = Phase.Pre;
 				m_step = 0;
@@ -369,7 +369,6 @@ namespace Workflow
 			{
 				if (!m_pending || !m_processing)
 					return WorkflowReasonCode.NOT_PENDING;
-				m_processing = false;
 				m_async = true;
 			}
 			return Run(ref bPending, out error);

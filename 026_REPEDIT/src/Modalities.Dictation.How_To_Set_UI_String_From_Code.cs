@@ -12,9 +12,13 @@ namespace REPEDIT
         private void HandleInsertTemplate(object sender, EventArgs e, bool bReplaceTags, bool bApplyColorCoding)
         {
             Infra.Log.Info(Infra.PackageID.REPEDIT, "HandleInsertTemplate started.");
-            // This is a hard cast, so passing args of any other type throws InvalidCastException
-            // outside the try block.
-            TemplatesControlEventArgs args = (TemplatesControlEventArgs)e;
+            TemplatesControlEventArgs args = e as TemplatesControlEventArgs;
+            if (args == null)
+            {
+                // The ribbon's insert names no template: the one chosen in the templates pane goes in.
+                m_form.TemplateControl.InsertChosen();
+                return;
+            }
             try
             {
                 m_documentObjectInserter.InsertTemplate(args.templateName, bReplaceTags, bApplyColorCoding);
@@ -28,7 +32,13 @@ namespace REPEDIT
 
         private void HandleInsertAutoText(object sender, EventArgs e, bool bReplaceTags, bool bApplyColorCoding)
         {
-            TemplatesControlEventArgs args = (TemplatesControlEventArgs)e;
+            TemplatesControlEventArgs args = e as TemplatesControlEventArgs;
+            if (args == null)
+            {
+                // The ribbon's insert names no macro: the one chosen in the macros pane goes in.
+                m_form.AutoTextsControl.InsertChosen();
+                return;
+            }
             // Screen updating is turned off only when the form is visible, and the flag ensures
             // the finally block restores only what this method turned off.
             bool screenUpdatingDisabled = false;

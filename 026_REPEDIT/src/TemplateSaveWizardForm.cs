@@ -917,8 +917,9 @@ namespace REPEDIT
 		{
 			// Closing from the title bar is turned into Cancel, and the form is only hidden, not
 			// closed. The same instance, with its pages and prompts, can then be shown again.
-			// Setting DialogResult ends the modal ShowDialog call.
-			if (e.CloseReason == CloseReason.UserClosing)
+			// Setting DialogResult ends the modal ShowDialog call (Mono closes it as UserClosing too,
+			// so only a close without a result is a title-bar close).
+			if (e.CloseReason == CloseReason.UserClosing && this.DialogResult == DialogResult.None)
 			{
 				this.btnCancel_Click(this, e);
 				e.Cancel = true;

@@ -1068,6 +1068,7 @@ namespace REPEDIT
                 if (hit_info.InRow)
                 {
                     grid_view.SelectRow(hit_info.RowHandle);
+                    m_chosenView = grid_view;
                 }
             }
         }
@@ -1313,6 +1314,17 @@ namespace REPEDIT
                 m_templateContainer);
         }
 
+        /// <summary>
+        /// Inserts the template chosen in the pane (the focused row of the list last clicked, else the
+        /// template the pane was given focus on) as its Insert does: the ribbon's insert of a template or macro.
+        /// </summary>
+        public void InsertChosen()
+        {
+            fireButtonClicked(enTemplateOperation.Insert,
+                m_chosenView != null ? m_chosenView.GetFocusedRowCellDisplayText("name") : m_focusTemplate != null ? m_focusTemplate.name : null,
+                m_templateContainer);
+        }
+
         private void insertForEditingToolStripMenuItem_Click(object sender,
             EventArgs e)
         {
@@ -1413,6 +1425,8 @@ namespace REPEDIT
         private ICommunityTemplateContainer m_communityTemplateContainer;
 
         private String m_currentTemplateName;
+
+        private GridView m_chosenView;
 
         private String m_currentCommunityTemplateName;
 

@@ -177,8 +177,9 @@ namespace DevComponents.DotNetBar
             protected override void OnClick(EventArgs e)
             {
                 base.OnClick(e);
-                m_Item.RaiseClick(eEventSource.Mouse);
-                if (m_Item.SubItems.Count > 0 && m_Item.ShowSubItems) m_Item.Expanded = true;
+                // An item with sub-items opens them from its expand part (anywhere with AutoExpandOnClick); its body clicks.
+                if (m_Item.SubItems.Count > 0 && m_Item.ShowSubItems && (m_Item.AutoExpandOnClick || m_Item.IsMouseOverExpand)) m_Item.Expanded = true;
+                else m_Item.RaiseClick(eEventSource.Mouse);
             }
         }
     }

@@ -241,11 +241,17 @@ namespace WLLib
         public string ActiveDefaultOrSecondaryPath { get; set; }
         public string ActiveSECMUserTokenId { get; set; }
 
-        /// <summary>The status set becomes the original status.</summary>
+        /// <summary>The viewer's side of a commit: it writes the committed status to its worklist and patient model.</summary>
+        public event Action<WL_SessionContext> Committed;
+
+        /// <summary>The status set becomes the original status; the viewer is told (Committed).</summary>
         public void Commit()
         {
             lock (m_lock)
                 m_sOriginalStatus = m_sStatus;
+            Action<WL_SessionContext> committed = Committed;
+            if (committed != null)
+                committed(this);
         }
 
         public WL_Response LockContext(out string sLockedByUser, out IntPtr pUpdatedTags)

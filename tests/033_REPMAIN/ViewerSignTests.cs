@@ -76,10 +76,49 @@ namespace Tests.REPMAIN
             if (Directory.Exists(Spooled(uid))) Directory.Delete(Spooled(uid), true); // the spooler process, bypassed here, would send and remove it
         }
 
-        // The sign that the editor passes up to the viewer (as its workflow bar's sign) runs the workflow's
-        // sign on the session, opened in the study's status: the editor spools the sign transaction.
+        /// <summary>The tool's item on the viewer's ribbon (the window that shows the viewer's workflow bar), brought up to the bar's model.</summary>
+        static DevComponents.DotNetBar.BaseItem ViewerTool(string tag)
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                var ribbon = Find<global::Talredex.RibbonContainer>(f);
+                if (ribbon == null) continue;
+                ribbon.ElementsContainer.SyncUI();
+                return ribbon.ElementsContainer.GetUiElementExistOnThisElementContainer(tag);
+            }
+            return null;
+        }
+
+        // The viewer shows its workflow bar: its confirm runs the transition the module allows (sign, on an unread
+        // report), the editor spools the sign transaction, and the new status comes back to the study in the
+        // patient model, which the Patient Manager's list shows.
         [Fact]
-        public void WorkflowBarSignSpoolsTheSignTransaction()
+        public void WorkflowBarConfirmSignsAndTheStatusComesBackToTheStudy()
+        {
+            XNODELib.XNODE_INode study = Start();
+            string uid = study.get_Field("STUDY_INSTANCE_UID", -1);
+            Timer answer = null;
+            try
+            {
+                OpenAndType(study);
+                Assert.Equal("UNREAD", WLLib.WL_ContextManager.Session.CurrentStatus);
+
+                answer = AnswerSignPassword();
+                ViewerTool("scn.confirm").RaiseClick();
+                Assert.Equal("Sign", SpooledTransaction(uid).MetaData.Method);
+                Assert.Equal("Final", study.get_Field("EVVINEX_STUDY_STATUS", -1));
+            }
+            finally
+            {
+                if (answer != null) answer.Dispose();
+                Close(uid);
+            }
+        }
+
+        // A workflow tool that the module passes up to the viewer runs its own call: preliminary sign saves the
+        // report as preliminary, and the study shows the new status.
+        [Fact]
+        public void PreliminarySignFromTheWorkflowBarSpoolsItAndTheStudyShowsIt()
         {
             XNODELib.XNODE_INode study = Start();
             string uid = study.get_Field("STUDY_INSTANCE_UID", -1);
@@ -87,15 +126,114 @@ namespace Tests.REPMAIN
             try
             {
                 global::REPEDIT.EditorBase app = OpenAndType(study);
-                Assert.Equal("UNREAD", WLLib.WL_ContextManager.Session.CurrentStatus);
-
                 answer = AnswerSignPassword();
-                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.sign" });
-                Assert.Equal("Sign", SpooledTransaction(uid).MetaData.Method);
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.preliminary.sign" });
+                Assert.Equal("PreliminarySign", SpooledTransaction(uid).MetaData.Method);
+                Assert.Equal("Preliminary", study.get_Field("EVVINEX_STUDY_STATUS", -1));
             }
             finally
             {
                 if (answer != null) answer.Dispose();
+                Close(uid);
+            }
+        }
+
+        // The sign's password confirmation cancelled: the transition stops, nothing is spooled, the status stays.
+        [Fact]
+        public void SignCancelledAtItsConfirmationLeavesTheReportUnsigned()
+        {
+            XNODELib.XNODE_INode study = Start();
+            string uid = study.get_Field("STUDY_INSTANCE_UID", -1);
+            Timer answer = null;
+            try
+            {
+                OpenAndType(study);
+                answer = Answer<global::REPEDIT.ConfirmSignDialog>(d => { ((Button)d.Controls["btnCancel"]).PerformClick(); return true; });
+                ViewerTool("scn.confirm").RaiseClick();
+                Assert.False(Directory.Exists(Spooled(uid)) && Directory.GetDirectories(Spooled(uid)).Length > 0);
+                Assert.Equal("UNREAD", WLLib.WL_ContextManager.Session.CurrentStatus);
+                Assert.Equal("Unread", study.get_Field("EVVINEX_STUDY_STATUS", -1));
+            }
+            finally
+            {
+                if (answer != null) answer.Dispose();
+                Close(uid);
+            }
+        }
+
+        static global::REPEDIT.TemplateManager Templates(global::REPEDIT.EditorBase app)
+        {
+            return (global::REPEDIT.TemplateManager)typeof(global::REPEDIT.EditorBase)
+                .GetField("m_TemplateManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(app);
+        }
+
+        // Save as template on the CT study: the wizard gets the condition that the shipped weight function makes
+        // (the study's modality), its Finish saves the template with it, and a CT study is then offered it.
+        [Fact]
+        public void SavedTemplateKeepsTheStudysModalityAndIsOfferedForACtStudy()
+        {
+            XNODELib.XNODE_INode study = Start();
+            string uid = study.get_Field("STUDY_INSTANCE_UID", -1);
+            global::Infra.SecurityInterface.Instance.AllowedTemplateScope = (int)global::REPINFRA.TemplateScope.User;
+            Timer answer = null;
+            try
+            {
+                global::REPEDIT.EditorBase app = OpenAndType(study);
+                answer = Answer<Form>(w =>
+                {
+                    if (w.Name != "TemplateSaveWizardForm") return false;
+                    w.Controls.Find("textBoxTemplateName", true)[0].Text = "Chest CT";
+                    ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
+                    return true;
+                });
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
+
+                global::REPEDIT.TemplateManager templates = Templates(app);
+                var saved = (global::REPINFRA.ITemplate)templates.TemplateContainer.Find("Chest CT");
+                var condition = (global::REPINFRA.ITemplateCondition)saved.Conditions[0];
+                Assert.Equal("MODALITIES_IN_STUDY", condition.tag);
+                Assert.Equal("CT", condition.values[0]);
+
+                var ct = new global::Infra.IOD_MsgWrapper();
+                ct.SetTag("MODALITIES_IN_STUDY", "CT");
+                templates.NewSession(ct);
+                Assert.Equal(global::REPEDIT.TemplateManager.TemplateMatchingType.ATTRIBUTE_BASED, templates.ChooseTemplate(ct));
+                Assert.Equal("Chest CT", templates.CurrentTemplate.name);
+            }
+            finally
+            {
+                if (answer != null) answer.Dispose();
+                global::Infra.SecurityInterface.Instance.AllowedTemplateScope = 0;
+                Close(uid);
+            }
+        }
+
+        // The ribbon's insert template names no template: the one chosen in the templates pane goes into the report.
+        [Fact]
+        public void RibbonInsertTemplatePutsThePanesChosenTemplateIntoTheReport()
+        {
+            XNODELib.XNODE_INode study = Start();
+            string uid = study.get_Field("STUDY_INSTANCE_UID", -1);
+            try
+            {
+                global::REPEDIT.EditorBase app = OpenAndType(study);
+                global::REPEDIT.TemplateManager templates = Templates(app);
+                var template = (global::REPINFRA.IDocumentTemplate)templates.TemplateContainer.Create(global::REPINFRA.enSerializeFormat.String);
+                template.name = "Normal chest";
+                template.scope = global::REPINFRA.TemplateScope.User;
+                ((global::REPTMPL.TemplateBase)template).FromString("Lungs are clear.");
+                templates.TemplateContainer.Add(template);
+                var pane = ((global::REPEDIT.ReportingForm)app.editorForm).TemplateControl;
+                pane.FilterScope = global::REPINFRA.TemplateScope.User; // the user shows the user's templates
+                pane.FocusTemplate(template); // and chooses one
+                Pump(() => false, 0.5);
+
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.insert.template" });
+                Pump(() => Find<RichTextBox>(app.editorForm).Text.Contains("Lungs are clear."));
+                Assert.Contains("Lungs are clear.", Find<RichTextBox>(app.editorForm).Text);
+            }
+            finally
+            {
                 Close(uid);
             }
         }

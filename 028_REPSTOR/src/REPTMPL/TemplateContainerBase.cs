@@ -184,6 +184,7 @@ namespace REPTMPL
             TemplateBase t = create_object(serializeFormat);
             t.ContainerPath = ContainerPath;
             t.Owner = m_sCurrUser;
+            t.FileType = "xml"; // the editor serializes a new template's content (String, WordML) as XML text
             return t;
         }
 

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using Infra;
 using PMUI;
 using REPMAIN;
@@ -54,9 +56,20 @@ namespace SCN
             "reporting.play", "reporting.rewind", "reporting.forward", "reporting.record", "reporting.stop",
             "reporting.tools.save.local", "reporting.load.local", "reporting.create.report.without.study", "reporting.failed.reports.monitor", "reporting.application.settings" };
 
+        /// <summary>
+        /// The viewer's workflow bar: the workflow tools that the module enables and updates (a tool's
+        /// ".end" twin also goes back to the archive from a worklist) and the dictation tools.
+        /// </summary>
+        private static readonly string[] s_workflowTools = {
+            "scn.sign", "scn.sign.end", "scn.direct.sign", "scn.preliminary.sign", "scn.preliminary.sign.end", "scn.confirm", "scn.confirm.end",
+            "scn.transcribe", "scn.transcribe.end", "scn.direct.transcribe", "scn.done.transcribe", "scn.done.transcribe.end", "scn.close", "scn.close.end",
+            "scn.dictate.toggle", "scn.load.and.dictate" };
+
         private static bool s_bReportingStarted;
         private static IOD_MsgWrapper s_sessionStudy;
+        private static XNODE_INode s_sessionNode;
         private static WNDM.WNDM_DefaultBarModel s_workflowBar;
+        private static RibbonContainer s_viewerRibbon;
 
         /// <summary>
         /// What the viewer does on a Report or Load command, where the module's licence allows: it starts the reporting module once
@@ -96,6 +109,9 @@ namespace SCN
                     SetBarModels();
                     // The viewer's session context is the workflow's default context; the module's clicks come up to the viewer.
                     REPCORE.SessionContextWrapper.CreateWrapper(WLLib.WL_ContextManager.Session).RegisterContext(Workflow.Workflow.Instance, true);
+                    // The status that a transition commits on the session goes to the patient model.
+                    WLLib.WL_ContextManager.Session.Committed -= StatusCommitted;
+                    WLLib.WL_ContextManager.Session.Committed += StatusCommitted;
                     if (RepMain.Instance.EditorApplication != null)
                     {
                         RepMain.Instance.EditorApplication.ProduceClickEvent += ReportingClick;
@@ -144,8 +160,10 @@ namespace SCN
             root.AddBarModel(s_workflowBar);
             // The handler model holds the reporting window's ribbon tools, which the module enables and handles.
             foreach (string tool in s_reportingTools) handler.RegisterPushButton(tool);
-            // The viewer's workflow bar holds the sign button, which the module enables and the viewer handles (ReportingClick).
-            s_workflowBar.RegisterPushButton("scn.sign");
+            // The viewer's workflow bar holds the workflow tools, which the module enables and the viewer handles (ReportingClick).
+            foreach (string tool in s_workflowTools) s_workflowBar.RegisterPushButton(tool);
+            s_workflowBar.RegisterDropDownButton("scn.dictate.dropdownbase");
+            s_workflowBar.RegisterDropDownItemButton("scn.dictate.dropdownitem", "scn.dictate.dropdownbase");
             WNDM.WNDM_IBarModel[] models = { handler, root, s_workflowBar };
             for (int i = 0; i < 3; i++)
             {
@@ -153,24 +171,87 @@ namespace SCN
                 *(int*)((byte*)(wrappers + 2 * i) + 8) = (int)GCHandle.ToIntPtr(handle);
             }
             REPMAIN_Proxy.__SetBarModels((WNDM_BarModelWrapper*)wrappers, (WNDM_BarModelWrapper*)(wrappers + 2), (WNDM_BarModelWrapper*)(wrappers + 4));
+            ShowWorkflowBar();
         }
 
         /// <summary>
-        /// A click that the reporting module passes up to the viewer: the workflow bar's sign, where
-        /// the bar has it enabled, runs the workflow's sign transition on the session; the module's
-        /// own commands (reporting.*) go back to its handler.
+        /// Shows the viewer's ribbon (034 RibbonContainer), bound to the workflow bar: its scene bar
+        /// holds the workflow tools (confirm, whose drop-down signs, signs as preliminary and
+        /// transcribes, and dictate); its clicks come to ReportingClick.
         /// </summary>
-        private static void ReportingClick(object source, WNDM.WNDM_UiEventArgs e)
+        private static void ShowWorkflowBar()
         {
-            if (e.ToolID == "scn.sign" && s_workflowBar.GetEnabled(e.ToolID))
+            if (s_viewerRibbon == null || s_viewerRibbon.IsDisposed)
             {
-                bool bPending = false;
-                int contextId;
-                Workflow.Workflow.Instance.PerformSign(ref bPending, null, int.TryParse(WLLib.WL_ContextManager.Session.ID, out contextId) ? contextId : -1);
+                s_viewerRibbon = new RibbonContainer(UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_MEDIUM, UPLib.GRAPHIC_CONTEXT_TYPE.GCT_PANEL, new Dictionary<string, string>());
+                s_viewerRibbon.ElementsContainer.Click += ReportingClick;
+                Form viewer = new Form();
+                viewer.Text = s_viewerRibbon.Text;
+                viewer.ClientSize = s_viewerRibbon.Size;
+                viewer.StartPosition = FormStartPosition.Manual; // below the other windows, as the viewer's ribbon was
+                viewer.Location = new System.Drawing.Point(0, Screen.PrimaryScreen.WorkingArea.Bottom - viewer.Height);
+                s_viewerRibbon.Dock = DockStyle.Fill;
+                viewer.Controls.Add(s_viewerRibbon);
+                viewer.Show();
             }
-            else if (e.ToolID != null && e.ToolID.StartsWith("reporting.", StringComparison.Ordinal))
+            s_viewerRibbon.BarModel = s_workflowBar;
+        }
+
+        /// <summary>
+        /// A click of the viewer's workflow bar, or one that the reporting module passes up to the
+        /// viewer: a workflow tool, where the bar has it enabled, runs its transition on the session
+        /// (a ".end" twin the same; confirm the one the module allows), a dictation tool toggles the
+        /// editor or dictates; the module's own commands (reporting.*) go back to its handler.
+        /// </summary>
+        private static unsafe void ReportingClick(object source, WNDM.WNDM_UiEventArgs e)
+        {
+            if (e.ToolID != null && e.ToolID.StartsWith("reporting.", StringComparison.Ordinal))
             {
                 RepMain.Instance.HandleCommand(e.ToolID); // the module's own bar commands go back to its handler
+                return;
+            }
+            if (e.ToolID == null || s_workflowBar[e.ToolID] == null || !s_workflowBar.GetEnabled(e.ToolID))
+            {
+                return;
+            }
+            int contextId;
+            if (!int.TryParse(WLLib.WL_ContextManager.Session.ID, out contextId)) contextId = -1;
+            bool bIsAsync = false;
+            switch (e.ToolID.EndsWith(".end", StringComparison.Ordinal) ? e.ToolID.Substring(0, e.ToolID.Length - 4) : e.ToolID)
+            {
+                case "scn.sign": case "scn.direct.sign": Perform(TransitionID.SIGN_TRNS, contextId); break;
+                case "scn.preliminary.sign": Perform(TransitionID.PRELIMINARY_SIGN_TRNS, contextId); break;
+                case "scn.confirm": Perform(REPMAIN_Proxy.__GetAllowedWorkflowOperation(contextId), contextId); break;
+                case "scn.transcribe": case "scn.direct.transcribe": Perform(TransitionID.TRANSCRIBE_TRNS, contextId); break;
+                case "scn.done.transcribe": Perform(TransitionID.DONETRANSCRIBE_TRNS, contextId); break;
+                case "scn.close": Perform(TransitionID.CLOSE_TRNS, contextId); break;
+                case "scn.dictate.toggle": REPMAIN_Proxy.__ToggleEditor(); break;
+                default: REPMAIN_Proxy.__DictateReport(&bIsAsync); break; // the dictate drop-down, load and dictate
+            }
+        }
+
+        /// <summary>Runs the workflow's call for the transition on the context; a refused or failed transition is logged.</summary>
+        private static void Perform(TransitionID transition, int contextId)
+        {
+            bool bPending = false;
+            Workflow.WorkflowEngine workflow = Workflow.Workflow.Instance;
+            try
+            {
+                switch (transition)
+                {
+                    case TransitionID.SIGN_TRNS: workflow.PerformSign(ref bPending, null, contextId); break;
+                    case TransitionID.PRELIMINARY_SIGN_TRNS: workflow.PerformPreliminarySign(ref bPending, null, contextId); break;
+                    case TransitionID.CONFIRM_TRNS: workflow.PerformConfirm(ref bPending, null, contextId); break;
+                    case TransitionID.TRANSCRIBE_TRNS: workflow.PerformTranscribe(ref bPending, null, contextId); break;
+                    case TransitionID.DONETRANSCRIBE_TRNS: workflow.PerformDoneTranscribe(ref bPending, null, contextId); break;
+                    case TransitionID.CLOSE_TRNS: workflow.PerformClose(ref bPending, null, contextId); break;
+                    case TransitionID.SAVE_TRNS: workflow.PerformSave(ref bPending, null, contextId); break;
+                    default: workflow.PerformTransition(transition, ref bPending, null, contextId, false); break;
+                }
+            }
+            catch (Workflow.WorkflowException ex)
+            {
+                Log.Error(PackageID.REPMAIN, "The workflow transition " + transition + " failed", ex);
             }
         }
 
@@ -195,6 +276,21 @@ namespace SCN
                 s_sessionStudy.Dispose();
             }
             s_sessionStudy = msg;
+            s_sessionNode = study;
+        }
+
+        /// <summary>
+        /// The viewer writes the status committed on the session to its patient model: the session
+        /// study's status field takes the status's display name, and the Patient Manager's list,
+        /// bound to the model, shows it.
+        /// </summary>
+        private static void StatusCommitted(WLLib.WL_SessionContext session)
+        {
+            XNODE_Node study = s_sessionNode as XNODE_Node;
+            if (study != null && study.get_Field("STUDY_INSTANCE_UID", -1) == session.PrimaryStudyUID)
+            {
+                study.set_Field("EVVINEX_STUDY_STATUS", Workflow.Workflow.Instance.GetDisplayName(session.CurrentStatus));
+            }
         }
 
         /// <summary>
