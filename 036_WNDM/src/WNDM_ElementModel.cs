@@ -24,8 +24,9 @@ namespace WNDM
 
         public WNDM_ElementModel()
         {
-            m_sText = "";
-            m_sTooltip = "";
+            // No text or tooltip of the model's own: the elements then take them from the language tables by tag.
+            m_sText = null;
+            m_sTooltip = null;
             m_sTooltipBodyText = "";
             m_bEnabled = true;
             m_bChecked = false;

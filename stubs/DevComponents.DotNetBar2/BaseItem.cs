@@ -542,7 +542,8 @@ namespace DevComponents.DotNetBar
             if (string.IsNullOrEmpty(text) && s_Tip == null) return;
             if (s_Tip == null)
             {
-                s_Tip = new System.Windows.Forms.ToolTip();
+                // An item shows its tooltip on hover whether or not its container holds the focus (Mono's ToolTip else asks for it).
+                s_Tip = new System.Windows.Forms.ToolTip { ShowAlways = true };
                 s_Tip.Popup += delegate(object s, PopupEventArgs e) { BaseItem i = ItemViews.ItemOf(e.AssociatedControl); if (i != null) i.RaiseToolTipVisibleChanged(); };
             }
             s_Tip.SetToolTip(item.m_View, text);

@@ -67,7 +67,8 @@ namespace DevComponents.DotNetBar
         public Font DefaultFont { get; set; }
         public bool PositionBelowControl { get; set; } = true;
         public bool CheckTooltipPosition { get; set; } = true;
-        public bool IgnoreFormActiveState { get; set; }
+        /// <summary>Shows tooltips also where the control's form is not active (and, under Mono, where its container holds no focus).</summary>
+        public bool IgnoreFormActiveState { get { return m_Tip.ShowAlways; } set { m_Tip.ShowAlways = value; } }
         public int DelayTooltipHideDuration { get { return m_Tip.AutoPopDelay; } set { if (value > 0) m_Tip.AutoPopDelay = value; } }
         public Size MinimumTooltipSize { get; set; }
         public int MaximumWidth { get; set; }

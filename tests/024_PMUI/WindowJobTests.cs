@@ -191,6 +191,23 @@ namespace Tests.PMUI
             Assert.Equal("pmui.load.series", cmds.OfType<LoadSeriesEventArgs>().Single().cmdId);
         }
 
+        // Toolbar: the mouse resting on a button (its art a blank placeholder) shows its tooltip.
+        [Fact]
+        public void Toolbar_HoveredButton_ShowsItsTooltip()
+        {
+            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            pmui_ItemPanel panel = Find<pmui_ItemPanel>(m_pForm);
+            string sShown = null;
+            panel.m_userControlSuperTooltip.BeforeTooltipDisplay += (s, e) => sShown = e.TooltipInfo.HeaderText;
+            panel.SyncUI(); // as the program's start does when the message loop goes idle
+            BaseItem layout = (BaseItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.layout");
+            Control view = (Control)typeof(BaseItem).GetField("m_View", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(layout);
+            Raise(view, "OnMouseEnter", EventArgs.Empty);
+            for (DateTime end = DateTime.Now.AddSeconds(5); sShown == null && DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
+            Assert.Equal("Layout", sShown);
+        }
+
         // Filter: the host's filter command filters the studies by the primary study's modality;
         // "all studies" clears the filter.
         [Fact]
