@@ -11,6 +11,7 @@ using System.IO;
 using System.Linq;
 using System.Xml.Linq;
 using CFGLib;
+using Infra;
 using UTL2Lib;
 
 namespace WLLib
@@ -437,13 +438,19 @@ namespace WLLib
             SetStudyAssignees(User);
         }
 
-        /// <summary>Writes the session (id, status, primary study, user and linked studies) to an XML file.</summary>
+        /// <summary>
+        /// Writes the session (id, status, primary study, user and linked studies) into the (spool) folder, and the primary
+        /// study's message beside it as primary_study.dcm.
+        /// </summary>
         public void Serialize(string sPath, int bEncrypt)
         {
             lock (m_lock)
+            {
                 new XElement("session",
                     new XAttribute("id", ID ?? ""), new XAttribute("status", m_sStatus), new XAttribute("primary", m_sPrimaryUID), new XAttribute("user", User),
                     m_linked.Select(u => new XElement("linked", u))).Save(ContextFile(sPath));
+                IOD_MsgWrapper.Serialize(new IOD_MsgWrapper(m_pPrimary, CopyFlag.DONT_COPY, OwnerFlag.NOT_OWNER), Path.Combine(sPath, "primary_study.dcm"), bEncrypt != 0);
+            }
         }
 
         /// <summary>The viewer writes the context into the given (spool) folder, as context_properties.txt.</summary>

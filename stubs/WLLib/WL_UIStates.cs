@@ -37,8 +37,9 @@ namespace WLLib
         }
 
         /// <summary>
-        /// Initialisation is over: the listeners are told, and the state becomes idle after this call
-        /// returns, as the host posts it to its UI thread (at once when the caller has no UI thread).
+        /// Initialisation is over: the listeners are told, and an application still initialising becomes
+        /// idle after this call returns, as the host posts it to its UI thread (at once when the caller has
+        /// no UI thread); one that has moved on (a study selected or loaded) stays where it is.
         /// </summary>
         public void InitializationFinished()
         {
@@ -46,8 +47,14 @@ namespace WLLib
                 l.InitializationFinished();
             SynchronizationContext ui = SynchronizationContext.Current;
             if (ui != null)
-                ui.Post(delegate { SetState(WL_ApplicationState.WL_APP_IDLE); }, null);
+                ui.Post(delegate { Idle(); }, null);
             else
+                Idle();
+        }
+
+        private void Idle()
+        {
+            if (state == WL_ApplicationState.WL_APP_INITIALIZING)
                 SetState(WL_ApplicationState.WL_APP_IDLE);
         }
 

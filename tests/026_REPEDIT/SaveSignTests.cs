@@ -87,12 +87,15 @@ namespace Tests.REPEDIT_savesign
             finally { CloseModule(); }
         }
 
-        // The viewer's workflow signs the session's typed report: the editor spools the sign, the spooler process runs
-        // the workflow's sign transition, and the report is stored signed, in the final status.
+        // The viewer's workflow signs the session's typed report: the editor spools the sign (with the session's primary
+        // study), the spooler process runs the workflow's sign transition, the report is stored signed, in the final
+        // status, and the sign is kept among the signed ones for the editor's alerts.
         [Fact]
         public void SignTransitionStoresTheReportSigned()
         {
             global::REPEDIT.EditorBase app = OpenReport();
+            string signedCopies = Path.Combine(global::REPEDIT.Spooler.Instance.SignedPath, StudyUid);
+            if (Directory.Exists(signedCopies)) Directory.Delete(signedCopies, true);
             int contextId = -1;
             try
             {
@@ -106,6 +109,8 @@ namespace Tests.REPEDIT_savesign
                 global::REPSTOR.Report signed = Sent(true);
                 Assert.Equal("FINAL", signed.GetTag("EVVINEX_STUDY_STATUS"));
                 Assert.Equal("radiologist", signed.SignedByID);
+                Pump(() => Directory.Exists(signedCopies) && Directory.GetFiles(signedCopies, "primary_study.dcm", SearchOption.AllDirectories).Length > 0);
+                Assert.Single(Directory.GetFiles(signedCopies, "meta_data.xml", SearchOption.AllDirectories));
             }
             finally
             {

@@ -238,8 +238,8 @@ namespace Tests.REPMAIN
             }
         }
 
-        // A click of the editor ribbon's Save goes up to the viewer, which hands it back to the module's
-        // handler: the editor spools the save transaction.
+        // The first Report leaves the editor ribbon's Save enabled (the viewer has the session's study selected), and
+        // its click goes up to the viewer, which hands it back to the module's handler: the editor spools the save.
         [Fact]
         public void RibbonSaveThroughTheViewerSpoolsTheSave()
         {
@@ -253,7 +253,11 @@ namespace Tests.REPMAIN
                 var ribbon = ((global::REPEDIT.ReportingForm)app.editorForm).Ribbon;
                 var buttons = (List<global::Talredex.WND_MpLargeButtonItem>)typeof(global::REPEDIT.ReportingRibbon)
                     .GetField("m_commandButtons", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ribbon);
-                buttons.Single(b => (string)b.Tag == "reporting.save").RaiseClick();
+                var save = buttons.Single(b => (string)b.Tag == "reporting.save");
+                Pump(() => false, 0.5); // what the viewer posted meanwhile arrives
+                ribbon.SyncUI();
+                Assert.True(save.Enabled);
+                save.RaiseClick();
                 Assert.Equal("Save", SpooledTransaction(uid).MetaData.Method);
             }
             finally

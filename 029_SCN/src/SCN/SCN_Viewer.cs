@@ -75,7 +75,7 @@ namespace SCN
         /// What the viewer does on a Report or Load command, where the module's licence allows: it starts the reporting module once
         /// (REPMAIN create, context, init) and opens the session on the command's study. A Load
         /// then moves the viewer to "study loaded" (the browser shows itself where configured to);
-        /// a Report dictates the study's report, or shows its reports where no editor dictates.
+        /// a Report to "study selected", and dictates the study's report, or shows its reports where no editor dictates.
         /// </summary>
         public static unsafe void OpenThroughRepMain(REPINFRA.BaseEventArgs args)
         {
@@ -119,9 +119,10 @@ namespace SCN
                     s_bReportingStarted = true;
                 }
                 OpenSession(study);
+                // The session's study is loaded (Load) or selected without its images (Report: the editor offers to load it).
+                new WLLib.WL_UIStates().SetState(load != null ? WLLib.WL_ApplicationState.WL_APP_STUDY_LOADED : WLLib.WL_ApplicationState.WL_APP_STUDY_SELECTED);
                 if (load != null)
                 {
-                    new WLLib.WL_UIStates().SetState(WLLib.WL_ApplicationState.WL_APP_STUDY_LOADED);
                     return;
                 }
                 // The editor first checks the session's context and offers to recover unsaved work; where it refuses, no report opens.
