@@ -265,7 +265,9 @@ namespace SCN
             IOD_MsgWrapper msg = new IOD_MsgWrapper();
             foreach (string tag in s_studyTags)
             {
-                msg.SetTag(tag, study.get_Field(tag, -1));
+                // The patient model shows the study's date and time in display form; the message holds them in DICOM form (yyyyMMdd, HHmmss).
+                string value = study.get_Field(tag, -1);
+                msg.SetTag(tag, tag == "STUDY_DATE" || tag == "STUDY_TIME" ? value.Replace("-", "").Replace(":", "") : value);
             }
             unsafe
             {
