@@ -4986,7 +4986,7 @@ namespace REPEDIT
 			BarModel.RegisterPushButton("reporting.new.master.template");
             BarModel.RegisterPushButton("reporting.new.preliminary.master.template");
             BarModel.RegisterPushButton("reporting.template.editor.save");
-            BarModel.RegisterPushButton("reporting.template.editor.tab");						
+            BarModel.RegisterTab("reporting.template.editor.tab");
             
             BarModel.RegisterPushButton("reporting.template.editor.save.addendum");
             BarModel.RegisterPushButton("reporting.template.editor.save.preliminary");

@@ -61,8 +61,17 @@ namespace Infra
 		public bool IsResidentRole { get { return Granted(); } }
 		public bool IsTranscriptionistRole { get { return Granted(); } }
 
-		/// <summary>The template scopes the session may use (TemplateScope flags); none until granted.</summary>
-		public int AllowedTemplateScope { get; set; }
+		/// <summary>The template scopes the session may use (TemplateScope flags): those the user's permissions name (AllowedTemplateScope.User, ...).</summary>
+		public int AllowedTemplateScope
+		{
+			get
+			{
+				int scope = 0;
+				foreach (REPINFRA.TemplateScope s in new[] { REPINFRA.TemplateScope.Default, REPINFRA.TemplateScope.User, REPINFRA.TemplateScope.Group, REPINFRA.TemplateScope.System })
+					if (s_session.IsAllow("AllowedTemplateScope." + s, 0)) scope |= (int)s;
+				return scope;
+			}
+		}
 
 		/// <summary>
 		/// The signature picture of a user; none is on file until the session provides one.

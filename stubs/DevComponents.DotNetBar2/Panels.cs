@@ -85,6 +85,13 @@ namespace DevComponents.DotNetBar
 
         public event ExpandChangeEventHandler ExpandedChanged;
 
+        /// <summary>The title takes the top before the panel's own controls dock: a filled control shows below it.</summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (e.Control != m_Title) m_Title.SendToBack();
+        }
+
         public string TitleText { get { return m_Title.Text; } set { m_Title.Text = value; } }
         public ItemStyle TitleStyle { get { return m_Title.Style; } set { m_Title.Style = value; } }
         public ItemStyle TitleStyleMouseOver { get; set; } = new ItemStyle();

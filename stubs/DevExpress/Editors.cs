@@ -311,16 +311,18 @@ namespace DevExpress.XtraEditors
 		public new BorderStyles BorderStyle { get; set; }
 	}
 
+	/// <summary>A panel of a split container: its appearance's back colour where set, else the container's.</summary>
 	public class SplitGroupPanel : Panel
 	{
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public string Text2 { get; set; }
+		public override Color BackColor { get { return Appearance.BackColor.IsEmpty ? base.BackColor : Appearance.BackColor; } set { base.BackColor = value; } }
 	}
 
-	/// <summary>Two panels with a movable splitter between them.</summary>
+	/// <summary>Two panels with a movable splitter between them, painted in the control colour whatever the form's.</summary>
 	public class SplitContainerControl : SplitContainer
 	{
-		public SplitContainerControl() { base.Panel1.Controls.Add(Panel1); base.Panel2.Controls.Add(Panel2); }
+		public SplitContainerControl() { BackColor = SystemColors.Control; base.Panel1.Controls.Add(Panel1); base.Panel2.Controls.Add(Panel2); }
 		public new SplitGroupPanel Panel1 { get; } = new SplitGroupPanel { Dock = DockStyle.Fill };
 		public new SplitGroupPanel Panel2 { get; } = new SplitGroupPanel { Dock = DockStyle.Fill };
 		public bool Horizontal { get { return Orientation == Orientation.Vertical; } set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }

@@ -167,14 +167,13 @@ namespace Tests.REPMAIN
                 .GetField("m_TemplateManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(app);
         }
 
-        // Save as template on the CT study: the wizard gets the condition that the shipped weight function makes
+        // Save as template on the CT study (the radiologist's sign-in allows the user scope): the wizard gets the condition that the shipped weight function makes
         // (the study's modality), its Finish saves the template with it, and a CT study is then offered it.
         [Fact]
         public void SavedTemplateKeepsTheStudysModalityAndIsOfferedForACtStudy()
         {
             XNODELib.XNODE_INode study = Start();
             string uid = study.get_Field("STUDY_INSTANCE_UID", -1);
-            global::Infra.SecurityInterface.Instance.AllowedTemplateScope = (int)global::REPINFRA.TemplateScope.User;
             Timer answer = null;
             try
             {
@@ -203,7 +202,6 @@ namespace Tests.REPMAIN
             finally
             {
                 if (answer != null) answer.Dispose();
-                global::Infra.SecurityInterface.Instance.AllowedTemplateScope = 0;
                 Close(uid);
             }
         }
