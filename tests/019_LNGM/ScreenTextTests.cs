@@ -19,7 +19,7 @@ namespace Tests.LNGM
             try
             {
                 Assert.Equal("Patient Manager", form.Text);
-                global::PMUI.pmui_ItemPanel panel = Find(form);
+                global::PMUI.pmui_ItemPanel panel = ProgramStart.Find<global::PMUI.pmui_ItemPanel>(form);
                 var load = (global::DevComponents.DotNetBar.BaseItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.load");
                 Assert.Equal("Load", load.Text);
             }
@@ -30,16 +30,6 @@ namespace Tests.LNGM
                 global::CFGLib.CFG_Store.SettingsFolder = null;
                 Directory.Delete(settings, true);
             }
-        }
-
-        static global::PMUI.pmui_ItemPanel Find(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                global::PMUI.pmui_ItemPanel found = c as global::PMUI.pmui_ItemPanel ?? Find(c);
-                if (found != null) return found;
-            }
-            return null;
         }
     }
 }

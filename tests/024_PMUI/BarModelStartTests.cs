@@ -34,7 +34,7 @@ namespace Tests.PMUI_bar
                 t.Start();
                 Application.Run(ctx);
 
-                global::Talredex.WND_UserControl panel = FindPanel(form);
+                global::Talredex.WND_UserControl panel = ProgramStart.Find<global::PMUI.pmui_ItemPanel>(form);
                 var report = (global::DevComponents.DotNetBar.BaseItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.report");
                 var filter = (global::DevComponents.DotNetBar.ComboBoxItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.filter");
                 Assert.Equal(bLicensed, report.Visible);
@@ -47,16 +47,6 @@ namespace Tests.PMUI_bar
                 form.Dispose();
                 Directory.Delete(sSettings, true);
             }
-        }
-
-        static global::PMUI.pmui_ItemPanel FindPanel(Control parent)
-        {
-            foreach (Control c in parent.Controls)
-            {
-                global::PMUI.pmui_ItemPanel found = c as global::PMUI.pmui_ItemPanel ?? FindPanel(c);
-                if (found != null) return found;
-            }
-            return null;
         }
     }
 }

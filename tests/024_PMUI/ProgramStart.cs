@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Windows.Forms;
 using CFGLib;
 using PMUI;
 
@@ -55,6 +56,17 @@ namespace Tests
             {
                 UILib.UI_Login.LoginHandler = null;
             }
+        }
+
+        /// <summary>The first control of type T inside the parent (depth first).</summary>
+        internal static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                T found = c as T ?? Find<T>(c);
+                if (found != null) return found;
+            }
+            return null;
         }
     }
 }

@@ -26,16 +26,6 @@ namespace Tests.PMUI
             return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
         }
 
-        static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                T found = c as T ?? Find<T>(c);
-                if (found != null) return found;
-            }
-            return null;
-        }
-
         void Start(string sData)
         {
             m_pManager = ProgramStart.Start(ProgramStart.CopySettings(), sData, "rad1");
@@ -45,7 +35,7 @@ namespace Tests.PMUI
             if (typeof(Common_ManagerViews).GetField("ProduceCommand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_pManager) == null)
             {
                 m_pManager.ProduceCommand += m_pManager.HandleCommand;
-                GridView rows = (GridView)Find<DevExpress.XtraGrid.GridControl>(Find<PMUI_StudiesListView>(m_pForm)).MainView;
+                GridView rows = (GridView)ProgramStart.Find<DevExpress.XtraGrid.GridControl>(ProgramStart.Find<PMUI_StudiesListView>(m_pForm)).MainView;
                 rows.ClearSelection();
                 rows.SelectRow(0);
             }
@@ -65,7 +55,7 @@ namespace Tests.PMUI
         {
             Start(Path.Combine(Root(), "sample", "patients.xml"));
             m_pManager.PrinterExists = true;
-            pmui_ItemPanel panel = Find<pmui_ItemPanel>(m_pForm);
+            pmui_ItemPanel panel = ProgramStart.Find<pmui_ItemPanel>(m_pForm);
             WNDM_DefaultBarModel bar = (WNDM_DefaultBarModel)panel.BarModel;
             // The viewer registers the tools of the window in its bar model.
             foreach (string sTool in new[] { "pmui.print", "pmui.print.group", "pmui.print.group.immediately", "pmui.print.study", "pmui.print.study.immediately" })
@@ -86,7 +76,7 @@ namespace Tests.PMUI
         public void LayoutCommand_TogglesBetweenTheConfiguredLayouts()
         {
             Start(Path.Combine(Root(), "sample", "patients.xml"));
-            Control list = Find<PMUI_StudiesListView>(m_pForm);
+            Control list = ProgramStart.Find<PMUI_StudiesListView>(m_pForm);
             Assert.Equal("horizontal_list_view", m_pForm.LayoutManager.CurrentLayout);
 
             m_pManager.HandleCommand("pmui.layout");
@@ -105,11 +95,11 @@ namespace Tests.PMUI
             Start(Path.Combine(Root(), "sample", "patients.xml"));
             m_pManager.CreateStripViews(2);
             m_pManager.StartStripSession();
-            Common_BaseView series = Find<PMUI_StudiesListView>(m_pForm);
+            Common_BaseView series = ProgramStart.Find<PMUI_StudiesListView>(m_pForm);
             Assert.True(series.InNewStripView);
             for (int i = 0; i < 2; i++)
             {
-                DevComponents.DotNetBar.TabControl tabs = Find<DevComponents.DotNetBar.TabControl>(m_pManager.GetStudiesStripView(i));
+                DevComponents.DotNetBar.TabControl tabs = ProgramStart.Find<DevComponents.DotNetBar.TabControl>(m_pManager.GetStudiesStripView(i));
                 Assert.Equal(3, tabs.Tabs.Count);
                 Assert.EndsWith("\nNo Study", tabs.Tabs[0].Text);
                 Assert.EndsWith("\nCHEST", tabs.Tabs[2].Text);
@@ -143,7 +133,7 @@ namespace Tests.PMUI
             }
             m_pManager.MonitorSkecthesModel = model;
 
-            WND_MSMainCtl sketch = Find<WND_MSMainCtl>(Find<PMUI_MiniMonitorsView>(m_pForm));
+            WND_MSMainCtl sketch = ProgramStart.Find<WND_MSMainCtl>(ProgramStart.Find<PMUI_MiniMonitorsView>(m_pForm));
             Assert.Equal(2, sketch.Controls.OfType<WND_MSDesktopCtl>().Count());
             Assert.Equal(750, sketch.Width);
         }
@@ -162,7 +152,7 @@ namespace Tests.PMUI
             System.Collections.Generic.List<global::REPINFRA.BaseEventArgs> cmds = new System.Collections.Generic.List<global::REPINFRA.BaseEventArgs>();
             m_pManager.ProduceCommand += e => cmds.Add(e);
 
-            DevExpress.XtraGrid.GridControl grid = Find<DevExpress.XtraGrid.GridControl>(Find<PMUI_StudiesListView>(m_pForm));
+            DevExpress.XtraGrid.GridControl grid = ProgramStart.Find<DevExpress.XtraGrid.GridControl>(ProgramStart.Find<PMUI_StudiesListView>(m_pForm));
             Raise(grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 50, 60, 0));
             Assert.Empty(cmds.OfType<LoadStudyEventArgs>());
             GridView rows = (GridView)grid.MainView;
@@ -183,7 +173,7 @@ namespace Tests.PMUI
             LoadStudyEventArgs load = cmds.OfType<LoadStudyEventArgs>().Single();
             Assert.Equal("pmui.load", load.cmdId);
 
-            PMUI_SeriesGroupIconUnit unit = Find<PMUI_SeriesGroupIconUnit>(m_pForm);
+            PMUI_SeriesGroupIconUnit unit = ProgramStart.Find<PMUI_SeriesGroupIconUnit>(m_pForm);
             MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0);
             Raise(unit, "OnMouseDown", press);
             Raise(unit, "OnMouseUp", press);
@@ -196,7 +186,7 @@ namespace Tests.PMUI
         public void Toolbar_HoveredButton_ShowsItsTooltip()
         {
             Start(Path.Combine(Root(), "sample", "patients.xml"));
-            pmui_ItemPanel panel = Find<pmui_ItemPanel>(m_pForm);
+            pmui_ItemPanel panel = ProgramStart.Find<pmui_ItemPanel>(m_pForm);
             string sShown = null;
             panel.m_userControlSuperTooltip.BeforeTooltipDisplay += (s, e) => sShown = e.TooltipInfo.HeaderText;
             panel.SyncUI(); // as the program's start does when the message loop goes idle
@@ -214,7 +204,7 @@ namespace Tests.PMUI
         public void FilterCommand_FiltersByThePrimaryStudy()
         {
             Start(Path.Combine(Root(), "sample", "patients.xml"));
-            GridView grid = (GridView)Find<DevExpress.XtraGrid.GridControl>(Find<PMUI_StudiesListView>(m_pForm)).MainView;
+            GridView grid = (GridView)ProgramStart.Find<DevExpress.XtraGrid.GridControl>(ProgramStart.Find<PMUI_StudiesListView>(m_pForm)).MainView;
             m_pManager.HandleCommand("pmui.filter.modality");
             Assert.Equal("[MODALITIES_IN_STUDY] Like '%CT%'", grid.ActiveFilterString);
             m_pManager.HandleCommand("pmui.filter.all_studies");
@@ -232,7 +222,7 @@ namespace Tests.PMUI
             try
             {
                 Start(sData);
-                GridView grid = (GridView)Find<DevExpress.XtraGrid.GridControl>(Find<PMUI_StudiesListView>(m_pForm)).MainView;
+                GridView grid = (GridView)ProgramStart.Find<DevExpress.XtraGrid.GridControl>(ProgramStart.Find<PMUI_StudiesListView>(m_pForm)).MainView;
                 string[] cells = Enumerable.Range(0, grid.DataRowCount).Select(r => grid.GetRowCellDisplayText(r, "MODALITIES_IN_STUDY")).ToArray();
                 Assert.Contains("CT", cells);
                 Assert.Contains("No Study", cells);

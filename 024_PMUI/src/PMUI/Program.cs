@@ -77,7 +77,7 @@ namespace PMUI
 			// The studies grid's popup, as the viewer's scene held it: its items are the grid's tools.
 			if (!Wnd_UiServices.Instance.HasSharedItems("pmui.studypopup"))
 				Wnd_UiServices.Instance.SharedPopupElements.Add("pmui.studypopup", Array.ConvertAll(new[] { "pmui.studypopup.query", "pmui.studypopup.loadstudy", "pmui.studypopup.loadswitchdp", "pmui.studypopup.loadkeyimage", "pmui.studypopup.loadsignificant" },
-					sTool => (BaseItem)new ButtonItem(sTool, LNGM.LanguageSupport.Instance.GetString(sTool.Replace('.', '_') + "_text")) { Tag = sTool }));
+					sTool => (BaseItem)new ButtonItem(sTool, LNGM.LanguageSupport.Instance.GetString(LNGM.LanguageSupport.Instance.GetTextKeyFromTag(sTool))) { Tag = sTool }));
 
 			PMUI_Manager pManager = new PMUI_Manager();
 			pManager.Init();

@@ -235,20 +235,10 @@ namespace SCN
         private static void Perform(TransitionID transition, int contextId)
         {
             bool bPending = false;
-            Workflow.WorkflowEngine workflow = Workflow.Workflow.Instance;
             try
             {
-                switch (transition)
-                {
-                    case TransitionID.SIGN_TRNS: workflow.PerformSign(ref bPending, null, contextId); break;
-                    case TransitionID.PRELIMINARY_SIGN_TRNS: workflow.PerformPreliminarySign(ref bPending, null, contextId); break;
-                    case TransitionID.CONFIRM_TRNS: workflow.PerformConfirm(ref bPending, null, contextId); break;
-                    case TransitionID.TRANSCRIBE_TRNS: workflow.PerformTranscribe(ref bPending, null, contextId); break;
-                    case TransitionID.DONETRANSCRIBE_TRNS: workflow.PerformDoneTranscribe(ref bPending, null, contextId); break;
-                    case TransitionID.CLOSE_TRNS: workflow.PerformClose(ref bPending, null, contextId); break;
-                    case TransitionID.SAVE_TRNS: workflow.PerformSave(ref bPending, null, contextId); break;
-                    default: workflow.PerformTransition(transition, ref bPending, null, contextId, false); break;
-                }
+                // What the engine's Perform* calls do: the transition, a save with alwaysCommit.
+                Workflow.Workflow.Instance.PerformTransition(transition, ref bPending, null, contextId, transition == TransitionID.SAVE_TRNS);
             }
             catch (Workflow.WorkflowException ex)
             {
