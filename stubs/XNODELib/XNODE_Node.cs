@@ -143,11 +143,24 @@ namespace XNODELib
             if (m_eType != XNODE_NodeType.XNODE_NT_SERIES && m_eType != XNODE_NodeType.XNODE_NT_SERIES_GROUP && m_eType != XNODE_NodeType.XNODE_NT_MULTI_SERIES_GROUP)
                 return IntPtr.Zero;
             using (Bitmap bmp = XNODE_ModelTree.DrawThumbnail(get_Field("MODALITY", 0),
-                       get_Field(m_eType == XNODE_NodeType.XNODE_NT_SERIES ? "SERIES_DESCRIPTION" : "GROUP_TYPE", -1),
+                       Caption(),
                        get_Field(m_eType == XNODE_NodeType.XNODE_NT_SERIES ? "NUMBER_OF_SERIES_RELATED_IMAGES" : "NUMBER_OF_IMAGES_IN_A_GROUP", -1)))
             {
                 return bmp.GetHbitmap();
             }
+        }
+
+        /// <summary>A series' description; a group's tile is captioned by its series' descriptions.</summary>
+        private string Caption()
+        {
+            if (m_eType == XNODE_NodeType.XNODE_NT_SERIES)
+                return get_Field("SERIES_DESCRIPTION", -1);
+            List<string> captions = new List<string>();
+            if (m_bExplored)
+                foreach (XNODE_Node child in m_children) captions.Add(child.Caption());
+            else if (m_source != null)
+                foreach (XElement e in m_source.Elements("series")) captions.Add(new XNODE_Node(e, XNODE_NodeType.XNODE_NT_SERIES, this).Caption());
+            return string.Join(", ", captions);
         }
     }
 

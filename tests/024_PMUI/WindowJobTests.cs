@@ -198,6 +198,23 @@ namespace Tests.PMUI
             Assert.Equal("Layout", sShown);
         }
 
+        // View types and Icon size: a click on the button (not only on its expand edge) opens its menu.
+        [Fact]
+        public void ViewTypesAndIconSize_Click_OpensTheirMenus()
+        {
+            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            pmui_ItemPanel panel = ProgramStart.Find<pmui_ItemPanel>(m_pForm);
+            panel.SyncUI(); // as the program's start does when the message loop goes idle
+            foreach (string sTool in new[] { "pmui.viewtypes", "pmui.icon.size" })
+            {
+                ButtonItem button = (ButtonItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer(sTool);
+                Control view = (Control)typeof(BaseItem).GetField("m_View", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(button);
+                Raise(view, "OnClick", EventArgs.Empty);
+                Assert.True(button.Expanded, sTool);
+                button.Expanded = false;
+            }
+        }
+
         // Filter: the host's filter command filters the studies by the primary study's modality;
         // "all studies" clears the filter.
         [Fact]

@@ -89,6 +89,9 @@ namespace PMUI
 			foreach (string sTool in new[] { "pmui.thumbnails.view", "pmui.text.view", "pmui.report.view", "pmui.icon.small", "pmui.icon.standard", "pmui.icon.large", "pmui.study.refresh" })
 				pBarModel.RegisterCheckButton(sTool);
 			pBarModel.RegisterComboBox("pmui.filter");
+			// View types and Icon size open their menus on a click, as the designer sets them.
+			pBarModel.SetAutoExpandOnClick("pmui.viewtypes", true);
+			pBarModel.SetAutoExpandOnClick("pmui.icon.size", true);
 			pSceneModel.AddBarModel(pBarModel);
 			Wnd_UiServices.Instance.StatusBarMsgModel = pBarModel;
 			pManager.SetBarModel(pBarModel, pSceneModel);

@@ -73,6 +73,10 @@ namespace DevComponents.DotNetBar.Controls
         public bool DefaultStyle { get; set; }
         public bool DisableInternalDrawing { get; set; }
 
+        /// <summary>As on Windows, the item height applies to owner-drawn items only (Mono's combo box
+        /// draws normal items at it too, cutting off the text of a taller font).</summary>
+        public new int ItemHeight { get { return base.ItemHeight; } set { if (DrawMode != DrawMode.Normal) base.ItemHeight = value; } }
+
         protected override void OnDrawItem(DrawItemEventArgs e)
         {
             if (!DisableInternalDrawing && e.Index >= 0 && e.Index < Items.Count)
