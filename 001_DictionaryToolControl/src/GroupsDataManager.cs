@@ -188,6 +188,8 @@ namespace DictionaryToolControl
 
         internal void PopulateListView()
         {
+            // The active group is let go while its index still points into the list it came from.
+            activate_group(-1);
             m_displayedGroups = new List<Group>();
             ImageList imageList = new ImageList();
             imageList.ImageSize = new Size(64, 64);
@@ -235,12 +237,6 @@ namespace DictionaryToolControl
 
         private void activate_group(int index)
         {
-            if (index < 0 || index >= m_displayedGroups.Count)
-            {
-                m_ctlActiveGroup.Rows.Clear();
-                m_activeGroupIndex = -1;
-                return;
-            }
             try
             {
                 // Unsubscribes from the previously active group so grid rows are added only for
@@ -250,6 +246,12 @@ namespace DictionaryToolControl
                     m_displayedGroups[m_activeGroupIndex].ValueAdded -= new Group.ValueAddedHandler(GroupsDataManager_ValueAdded);
             }
             catch (Exception) { };
+            if (index < 0 || index >= m_displayedGroups.Count)
+            {
+                m_ctlActiveGroup.Rows.Clear();
+                m_activeGroupIndex = -1;
+                return;
+            }
             m_activeGroupIndex = index;
             m_ctlActiveGroup.Rows.Clear();
             foreach (string s in m_displayedGroups[index])

@@ -19,6 +19,7 @@ namespace DictionaryToolControl
         private TextBoxX m_ctlTextFilter;
         private Slider m_ctlHits;
         private IDictionary<string, RelevantTag> m_relevantTags;
+        private bool m_hitsNormalized; // a CSV file's hits, already normalized into [0,100]
         #endregion
 
         #region Private Methods
@@ -105,6 +106,7 @@ namespace DictionaryToolControl
                 value.Hits = (int)Math.Ceiling((double)((double)value.Hits / (double)highestHits) * 100);
             }
 
+            m_hitsNormalized = true;
             UpdateFilter();
         }
 
@@ -115,7 +117,8 @@ namespace DictionaryToolControl
         private void set_filter(string tag, string text, string modality, int hits)
         {
             //this is a fake record used as the query filter
-            var valueRecordFilter = new ValueRecord(text, m_relevantTags[tag].ColumnName, modality, hits, hits);
+            // The minimum share is checked once the shares of the view are computed below.
+            var valueRecordFilter = new ValueRecord(text, m_relevantTags[tag].ColumnName, modality, hits, 0);
             var queryResult = this.Query(valueRecordFilter);
 
             // Captures the grid's sort before clearing rows so the previous ordering is restored;
@@ -128,7 +131,12 @@ namespace DictionaryToolControl
 
             foreach (var item in queryResult)
             {
-                if (modality == "ALL")
+                if (m_hitsNormalized)
+                {
+                    // an imported file's hits are shares of its highest count, not of the scanned series
+                    item.HitsPercentage = item.Hits;
+                }
+                else if (modality == "ALL")
                 {
                     // "ALL" divides by every scanned series of the tag, e.g. 12 hits of 40 series
                     // gives 30.
@@ -139,7 +147,8 @@ namespace DictionaryToolControl
                     item.HitsPercentage = (int)Math.Ceiling((double)item.Hits / (double)m_relevantTags[tag].SeriesPerModality[modality] * 100);
                 }
 
-                m_ctlValues.Rows.Add(item.Value, item.HitsPercentage);
+                if (item.HitsPercentage >= hits)
+                    m_ctlValues.Rows.Add(item.Value, item.HitsPercentage);
             }
 
             m_ctlValues.Sort(sortedColumn, sortOrder);
@@ -176,6 +185,7 @@ namespace DictionaryToolControl
             // The supplied list is used as is; Query merges into new records, not the caller's.
             allValues = vals;
             m_relevantTags = relevantTags;
+            m_hitsNormalized = false;
             UpdateFilter();
         }
     }

@@ -204,7 +204,7 @@ namespace LNGM
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Scan complete, {0} values in {1} studies..
+        ///   Looks up a localized string similar to Scan complete..
         /// </summary>
         internal static string IDS_DICTOOL_SCAN_COMPLETE
         {
@@ -226,7 +226,7 @@ namespace LNGM
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to Scanning for existing values in {0} studies with date range of {1} to {2}..
+        ///   Looks up a localized string similar to Scanning the database for existing values..
         /// </summary>
         internal static string IDS_DICTOOL_SCAN_STARTED
         {

@@ -198,6 +198,16 @@ namespace Tests.DictionaryToolControl
             Assert.Equal("100%", hits.Text);
         }
 
+        [Fact]
+        public void HitsSlider_ShowsTheValuesAtOrAboveItsShare()
+        {
+            Open();
+            C<DevComponents.DotNetBar.Controls.Slider>("sliderHits").Value = 43;
+            // BODY_PART over the sample: CHEST in 6 of its 10 series (CT, KO, CR), BREAST in 4
+            Assert.Equal(new[] { "CHEST" }, Shown(Values));
+            Assert.Equal(60, Values.Rows[0].Cells[1].Value);
+        }
+
         static void Send(Control to, int msg, Point p)
         {
             // as the message loop hands a mouse message on: its filters first
@@ -312,6 +322,17 @@ namespace Tests.DictionaryToolControl
             Assert.Equal(new[] { "ABDOMEN", "ABD" }, GroupTips());
         }
 
+        [Fact]
+        public void ActiveGroup_ListsAnAddedValueOnce_AfterTheTagIsSwitchedAndBack()
+        {
+            Open();
+            Tag.SelectedItem = "STUDY_DESCRIPTION";
+            Tag.SelectedItem = "BODY_PART";
+            C<TextBox>("txtAddValue").Text = "cranium";
+            Call(m_ctl, "txtAddValue_KeyDown", C<TextBox>("txtAddValue"), new KeyEventArgs(Keys.Return));
+            Assert.Equal(new[] { "HEAD", "BRAIN", "SKULL", "CRANIUM" }, Shown(Active));
+        }
+
         string WriteCsv()
         {
             string csv = Path.Combine(m_settings, "values.csv");
@@ -336,6 +357,8 @@ namespace Tests.DictionaryToolControl
             C<Button>("btnImport").PerformClick();
             Application.DoEvents();
             Assert.Equal(new[] { "CHEST", "BREAST", "KNEE" }, Shown(Values));
+            // the file's hits as shares of its highest count: KNEE 10 and BREAST 40 of 40
+            Assert.Equal(new object[] { 100, 25 }, Values.Rows.Cast<DataGridViewRow>().Skip(1).Select(r => r.Cells[1].Value));
         }
 
         [Fact]
@@ -351,7 +374,7 @@ namespace Tests.DictionaryToolControl
             // BODY_PART, the grid's selected row, scanned over the sample: 3 of its 10 series are CT, all CHEST
             Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd"), new CFG_CFGClass().get_Value(@"imaginet\system\applications\default\dictionary\tool\tags\BODY_PART\last_scan"));
             Modality.SelectedItem = "CT";
-            Assert.Equal(100, Values.Rows[0].Cells[1].Value);   // 3 of the 4 CT series the configuration held before
+            Assert.Equal(100, Values.Rows[0].Cells[1].Value);   // 3 of the 3 CT series, as the configuration held before
         }
 
         [Fact]
@@ -359,10 +382,10 @@ namespace Tests.DictionaryToolControl
         {
             Open();
             Call(F<object>(m_ctl, "m_valuesDataManager"), "InitValues", WriteCsv());
-            // CHEST: 100 + 50 normalised hits over 10 series of the tag, from the tag's column
-            Assert.Equal(1500, Values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "CHEST").Cells[1].Value);
+            // CHEST: 100 + 50 normalised hits, the file's shares of its highest count
+            Assert.Equal(150, Values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "CHEST").Cells[1].Value);
             C<TextBox>("txtTextFilter").Text = "e";
-            Assert.Equal(1500, Values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "CHEST").Cells[1].Value);
+            Assert.Equal(150, Values.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "CHEST").Cells[1].Value);
             Assert.Equal(new[] { "CHEST", "BREAST", "KNEE" }, Shown(Values));
             Modality.SelectedItem = "CT";
             Assert.Equal(new[] { "CHEST", "KNEE" }, Shown(Values));

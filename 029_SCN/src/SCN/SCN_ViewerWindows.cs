@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using DictionaryToolControl;
 using Talredex;
@@ -91,8 +92,7 @@ namespace SCN
         /// login (DP_EDITOR right) and, when it succeeds, the tool on a window of its own until
         /// its Exit. Null when the login was refused or cancelled. The window that had the keyboard
         /// when the command came (the Patient Manager) takes it back when the login or the tool's
-        /// window closes, as the viewer's window did; under Mono no window takes it by itself, and
-        /// the next shortcut reached none.
+        /// window closes, as the viewer's window did.
         /// </summary>
         public static Form OpenDictionaryTool()
         {
@@ -102,7 +102,7 @@ namespace SCN
             DictionaryToolController controller = new DictionaryToolController();
             if (!controller.Init())
             {
-                if (from != null) from.Focus();
+                GiveKeyboardBack(from);
                 return null;
             }
             Form form = new Form();
@@ -113,8 +113,34 @@ namespace SCN
             form.Show();
             controller.InitUI(tool);
             controller.ExitClicked += delegate { form.Close(); };
-            form.FormClosed += delegate { if (from != null) from.Focus(); };
+            form.FormClosed += delegate { GiveKeyboardBack(from); };
             return form;
+        }
+
+        [DllImport("libX11")]
+        private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")]
+        private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [DllImport("libX11")]
+        private static extern int XCloseDisplay(IntPtr display);
+
+        /// <summary>
+        /// The window gets the focus, and under X the display's keyboard as well: Mono sets no
+        /// keyboard focus on the display, so without a window manager the keys went to whatever
+        /// lay under the pointer (nothing, where the closed window was).
+        /// </summary>
+        private static void GiveKeyboardBack(Form from)
+        {
+            if (from == null)
+                return;
+            from.Focus();
+            if (Environment.OSVersion.Platform != PlatformID.Unix)
+                return;
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            if (display == IntPtr.Zero)
+                return;
+            XSetInputFocus(display, from.Handle, 1 /* RevertToPointerRoot */, IntPtr.Zero);
+            XCloseDisplay(display);
         }
     }
 }
