@@ -38,6 +38,8 @@ namespace REPSPOOL
                 TemplateManager templates = new TemplateManager(null);
                 templates.InitInBackground(user);
                 new REPSTOR.ReportStorage().Init(REPUI.ReportStorageConfigurationImp.Instance);
+                // The shared workflow engine on the session's workflow, as the viewer starts it: the reports stored here name their status by it.
+                Workflow.Workflow.Instance.Init(WLLib.WL_ContextManager.Session.WorkFlowPath, WLLib.WL_ContextManager.Session.CFGSubTree);
                 List<string> removed, moved;
                 bool wait;
                 BindingList<SpoolTransaction> transactions;

@@ -302,7 +302,18 @@ namespace REPSTOR
             }
             outReport.SetTag("TAMAR_STUDY_STATUS", nextStatus);
             outReport.SetTag("TAMAR_REPORT_DRAFT_BY", user);
+            outReport.set_own_status(nextStatus);
             return Status.SUCCESS;
+        }
+
+        /// <summary>
+        /// A report that this client stores is its dictation report, in the status it is stored in: the report's own
+        /// status is that status's display name, as the archive's reports hold it.
+        /// </summary>
+        private void set_own_status(string status)
+        {
+            SetTag(Module1.REPORT_TYPE_TAG, "DICTATION");
+            SetTag("TAMAR_REPORT_VERSION_STATUS", Workflow.Workflow.Instance.GetDisplayName(status));
         }
 
         /// <summary>outReport becomes a copy of this report (the copy is owned by outReport).</summary>
@@ -334,6 +345,7 @@ namespace REPSTOR
                 return CopyTo((Report)param.ResultMsg).PrepareForSave(param);
             SetTag("TAMAR_STUDY_STATUS", param.Status);
             SetTag("TAMAR_REPORT_STATUS_TYPE", param.StatusType);
+            set_own_status(param.Status);
             SetTag(string.Equals(param.StatusType, "TRANSCRIBED", StringComparison.OrdinalIgnoreCase) ? "TAMAR_REPORT_TRANSCRIBED_BY" : "TAMAR_REPORT_DRAFT_BY", param.UserId);
             if (param.PendingIndicator != null)
                 SetTag("TAMAR_REPORT_PENDING_INDICATOR", param.PendingIndicator);

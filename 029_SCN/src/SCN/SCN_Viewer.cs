@@ -47,7 +47,7 @@ namespace SCN
         /// <summary>The study and patient fields that the viewer puts into the session's study message.</summary>
         private static readonly string[] s_studyTags = {
             "STUDY_INSTANCE_UID", "ACCESSION_NUMBER", "STUDY_DATE", "STUDY_TIME", "STUDY_DESCRIPTION", "MODALITIES_IN_STUDY",
-            "BODY_PART_EXAMINED", "PATIENT_ID", "PATIENTS_NAME", "PATIENTS_BIRTH_DATE", "PATIENTS_SEX" };
+            "BODY_PART_EXAMINED", "PATIENT_ID", "PATIENTS_NAME", "PATIENTS_BIRTH_DATE", "PATIENTS_SEX", "TAMAR_STUDY_HAS_REPORT" };
 
         /// <summary>The tools of the reporting window's ribbon (026 ReportingRibbon), registered in the handler model.</summary>
         private static readonly string[] s_reportingTools = {
@@ -117,6 +117,22 @@ namespace SCN
                         RepMain.Instance.EditorApplication.ProduceClickEvent += ReportingClick;
                     }
                     s_bReportingStarted = true;
+                }
+                // While the module holds a document, a Report shows it again where it is the study's; for another study the
+                // viewer first closes it through the workflow (the editor stores it), and opens the study once it is closed.
+                if (report != null && REPMAIN_Proxy.EditMode != REPMAIN_Proxy.enEditorMode.EM_NONE)
+                {
+                    if (s_sessionNode != null && s_sessionNode.get_Field("STUDY_INSTANCE_UID", -1) == study.get_Field("STUDY_INSTANCE_UID", -1))
+                    {
+                        REPMAIN_Proxy.__RestoreEditor();
+                        REPMAIN_Proxy.__FocusEditor();
+                        return;
+                    }
+                    Perform(TransitionID.CLOSE_TRNS, SessionContextId());
+                    if (REPMAIN_Proxy.EditMode != REPMAIN_Proxy.enEditorMode.EM_NONE)
+                    {
+                        return;
+                    }
                 }
                 OpenSession(study);
                 // The session's study is loaded (Load) or selected without its images (Report: the editor offers to load it).
@@ -215,8 +231,7 @@ namespace SCN
             {
                 return;
             }
-            int contextId;
-            if (!int.TryParse(WLLib.WL_ContextManager.Session.ID, out contextId)) contextId = -1;
+            int contextId = SessionContextId();
             bool bIsAsync = false;
             switch (e.ToolID.EndsWith(".end", StringComparison.Ordinal) ? e.ToolID.Substring(0, e.ToolID.Length - 4) : e.ToolID)
             {
@@ -229,6 +244,13 @@ namespace SCN
                 case "scn.dictate.toggle": REPMAIN_Proxy.__ToggleEditor(); break;
                 default: REPMAIN_Proxy.__DictateReport(&bIsAsync); break; // the dictate drop-down, load and dictate
             }
+        }
+
+        /// <summary>The id of the viewer's session context (-1 where it is none).</summary>
+        private static int SessionContextId()
+        {
+            int contextId;
+            return int.TryParse(WLLib.WL_ContextManager.Session.ID, out contextId) ? contextId : -1;
         }
 
         /// <summary>Runs the workflow's call for the transition on the context; a refused or failed transition is logged.</summary>
@@ -258,6 +280,11 @@ namespace SCN
                 // The patient model shows the study's date and time in display form; the message holds them in DICOM form (yyyyMMdd, HHmmss).
                 string value = study.get_Field(tag, -1);
                 msg.SetTag(tag, tag == "STUDY_DATE" || tag == "STUDY_TIME" ? value.Replace("-", "").Replace(":", "") : value);
+            }
+            // The viewer's archive marks the study as having a report once one is stored for it.
+            if (new REP_Remote.REP_RemoteManager().ReportFiles(msg.GetTag("STUDY_INSTANCE_UID")).Count > 0)
+            {
+                msg.SetTag("TAMAR_STUDY_HAS_REPORT", "Y");
             }
             unsafe
             {

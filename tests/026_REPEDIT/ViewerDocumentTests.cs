@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using PMUI;
+using Xunit;
+using static Tests.SettingsCopy;
+
+namespace Tests.REPEDIT_viewerdocument
+{
+    /// <summary>
+    /// The report of a study across the viewer's Report commands: what the editor stores (through the spooler process that it
+    /// starts) comes back, shows in the reports browser, and the reporting window holds one document.
+    /// </summary>
+    [Collection("CFG store")]
+    public class ViewerDocumentTests
+    {
+        const string Typed = "Impression: no acute findings.";
+
+        /// <summary>The study the viewer's session is on (the node of the last Report command).</summary>
+        static XNODELib.XNODE_Node SessionStudy()
+        {
+            return (XNODELib.XNODE_Node)typeof(global::SCN.SCN_Viewer).GetField("s_sessionNode", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+        }
+
+        /// <summary>The report documents in the reporting window: the editor component's text boxes.</summary>
+        static RichTextBox[] Documents(Control parent)
+        {
+            return parent.Controls.OfType<RichTextBox>().Concat(parent.Controls.Cast<Control>().SelectMany(Documents)).ToArray();
+        }
+
+        // Report, typing and Save on the sample study: the spooler process stores the draft, as the editor's own
+        // (dictation) report. The program ended and started again on the same settings, Report on the study edits it:
+        // the viewer's study message says the study has a report, and the editor opens the stored text.
+        [Fact]
+        public void SavedDraftComesBackAfterARestart()
+        {
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("draft");
+                Find<RichTextBox>(app.editorForm).SelectedText = Typed;
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.save" });
+                Assert.True(Tests.REPEDIT_savesign.SaveSignTests.Sent(false).IsCurrentDictationReport);
+
+                XNODELib.XNODE_INode study = SessionStudy();
+                global::REPMAIN.REPMAIN_Proxy.__Close(); // the program ends
+                ReleaseEditor(app);
+                typeof(global::SCN.SCN_Viewer).GetField("s_bReportingStarted", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+                new global::REPSTOR.ReportStorage().Init(global::REPUI.ReportStorageConfigurationImp.Instance);
+                new PMUI_Listener().ProduceCommand(new ReportEventArgs(study));
+                app = (global::REPEDIT.EditorBase)global::REPMAIN.RepMain.Instance.EditorApplication;
+                Pump(() => Documents(app.editorForm).Any(d => d.Text.Contains(Typed)), 10);
+                Assert.Contains(Typed, Assert.Single(Documents(app.editorForm)).Text);
+            }
+            finally { CloseViewer(); }
+        }
+
+        // The report signed through the viewer's workflow bar and stored by the spooler process: the reports browser,
+        // on the session's study, shows it under a tab of its status and its study's date.
+        [Fact]
+        public void SignedReportsTabShowsItsStatusAndDate()
+        {
+            Timer answer = null;
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("tab");
+                Find<RichTextBox>(app.editorForm).SelectedText = Typed;
+                answer = AnswerSignPassword();
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.confirm" });
+                Tests.REPEDIT_savesign.SaveSignTests.Sent(true);
+
+                // The browser, made once by the first test that used it, reads this copy's archive, as in a fresh process.
+                typeof(global::REPUI.Browser).GetField("m_storage", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(global::REPUI.Browser.Instance, global::REPSTOR.ReportStorage.Instance);
+                global::REPMAIN.REPMAIN_Proxy.__ShowReports(0);
+                global::REPUI.BrowserControl control = ((global::REPUI.BrowserForm)global::REPUI.Browser.Instance.Form).browserControl;
+                var tabs = (DevComponents.DotNetBar.TabControl)typeof(global::REPUI.BrowserControl).GetField("priorsTabControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+                Pump(() => tabs.SelectedTab != null && tabs.SelectedTab.Text.StartsWith("Final", StringComparison.Ordinal));
+                Assert.Equal("Final," + new DateTime(2024, 3, 12).ToString("d"), tabs.SelectedTab.Text);
+            }
+            finally
+            {
+                if (answer != null) answer.Dispose();
+                global::REPMAIN.REPMAIN_Proxy.__HideBrowser();
+                global::REPMAIN.RepMain.Instance.Browser = null; // the module's close would dispose the browser window that later tests show
+                CloseViewer();
+            }
+        }
+
+        // Closing the reporting window hides it with its document: Report on the study shows that document again, and
+        // Report on another study closes it through the workflow (the editor stores it) before the other study's report
+        // opens. The window holds one document each time.
+        [Fact]
+        public void ReportAfterTheWindowsCloseHoldsOneDocument()
+        {
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("onedoc");
+                Find<RichTextBox>(app.editorForm).SelectedText = Typed;
+                XNODELib.XNODE_Node study = SessionStudy();
+                app.editorForm.Close();
+                Assert.False(app.editorForm.Visible);
+
+                new PMUI_Listener().ProduceCommand(new ReportEventArgs(study));
+                Pump(() => app.editorForm.Visible);
+                Assert.True(app.editorForm.Visible);
+                Assert.Contains(Typed, Assert.Single(Documents(app.editorForm)).Text);
+
+                XNODELib.XNODE_INode patient = ((XNODELib.XNODE_Node)study.Parent).Parent.get_ChildNode(1);
+                patient.Explore(null, null);
+                new PMUI_Listener().ProduceCommand(new ReportEventArgs(patient.get_ChildNode(0)));
+                Pump(() => Documents(app.editorForm).Length == 1 && Documents(app.editorForm)[0].Text.Length > 0, 10);
+                Assert.DoesNotContain(Typed, Assert.Single(Documents(app.editorForm)).Text);
+                Tests.REPEDIT_savesign.SaveSignTests.Sent(false); // the first study's report, stored by its close
+            }
+            finally { CloseViewer(); }
+        }
+    }
+}
