@@ -1,8 +1,8 @@
 // Stand-in for the viewer's WLLib type library: the worklist context manager, the session context and
-// the UI states. The session context keeps the session's primary study (a worklist's selection of further
-// studies, each with its status), its linked studies, its status and lock, acts for the user of its active
-// security session (030's bridge), and calls its listeners when the linked studies change; the UI states
-// keep the application state and call their listeners. Both are process-wide, as the viewer's are.
+// the UI states. The session context keeps the session's primary study, its linked studies, its status
+// and lock, acts for the user of its active security session (030's bridge), and calls its listeners when
+// the linked studies change; the UI states keep the application state and call their listeners. Both
+// are process-wide, as the viewer's are.
 // Studies and IOD messages are native objects in the viewer: where the parts pass them (IntPtr) the
 // stand-in keeps them as given; the managed side of a study is its instance UID.
 using System;
@@ -103,7 +103,6 @@ namespace WLLib
         private readonly List<WL_ISessionContextListener> m_listeners = new List<WL_ISessionContextListener>();
         private readonly List<string> m_linked = new List<string>();
         private readonly List<IntPtr> m_studies = new List<IntPtr>();
-        private readonly Dictionary<string, KeyValuePair<IntPtr, string>> m_selected = new Dictionary<string, KeyValuePair<IntPtr, string>>(); // the other studies of the selection: message, status
         private string m_sPrimaryUID = "";
         private IntPtr m_pPrimary = IntPtr.Zero;
         private string m_sStatus = "";
@@ -132,17 +131,6 @@ namespace WLLib
                 m_pPrimary = pStudy;
                 m_studies.Clear();
                 m_studies.Add(pStudy);
-                m_selected.Clear();
-            }
-        }
-
-        /// <summary>Adds a study (its instance UID, native study object and workflow status) to the selection that the primary study opened.</summary>
-        public void AddStudy(string sStudyInstanceUID, IntPtr pStudy, string sStatus)
-        {
-            lock (m_lock)
-            {
-                m_studies.Add(pStudy);
-                m_selected[sStudyInstanceUID ?? ""] = new KeyValuePair<IntPtr, string>(pStudy, sStatus ?? "");
             }
         }
 
@@ -355,16 +343,12 @@ namespace WLLib
             return c;
         }
 
-        /// <summary>A session on the study; a study of this context's selection keeps its message and status, as the viewer's session on it.</summary>
+        /// <summary>A session on the study, in this context's status (the primary study keeps its message).</summary>
         public WL_ISessionContext CreateContextFromStudyInstanceUID(string sStudyInstanceUID)
         {
             WL_SessionContext c = new WL_SessionContext();
-            KeyValuePair<IntPtr, string> study;
             lock (m_lock)
-                if (sStudyInstanceUID != m_sPrimaryUID && m_selected.TryGetValue(sStudyInstanceUID ?? "", out study))
-                    c.SetPrimaryStudy(sStudyInstanceUID, study.Key, study.Value);
-                else
-                    c.SetPrimaryStudy(sStudyInstanceUID, sStudyInstanceUID == m_sPrimaryUID ? m_pPrimary : IntPtr.Zero, m_sStatus);
+                c.SetPrimaryStudy(sStudyInstanceUID, sStudyInstanceUID == m_sPrimaryUID ? m_pPrimary : IntPtr.Zero, m_sStatus);
             return c;
         }
 

@@ -21,10 +21,10 @@ namespace WLLib
         private static readonly object s_lock = new object();
         private static readonly List<WL_IUIStatesListener> s_listeners = new List<WL_IUIStatesListener>();
         private static WL_ApplicationState s_state = WL_ApplicationState.WL_APP_INITIALIZING;
-        private static WL_ApplicationState s_next = WL_ApplicationState.WL_APP_INITIALIZING;
 
         public WL_ApplicationState state { get { lock (s_lock) return s_state; } }
-        public WL_ApplicationState nextState { get { lock (s_lock) return s_next; } }
+        /// <summary>The state the application is about to enter: the host announces none before it moves to it.</summary>
+        public WL_ApplicationState nextState { get { return state; } }
 
         public void Init()
         {
@@ -62,19 +62,9 @@ namespace WLLib
         public void SetState(WL_ApplicationState eState)
         {
             lock (s_lock)
-            {
                 s_state = eState;
-                s_next = eState;
-            }
             foreach (WL_IUIStatesListener l in Listeners())
                 l.StateChanged(eState);
-        }
-
-        /// <summary>Announces the state the application is about to enter.</summary>
-        public void SetNextState(WL_ApplicationState eState)
-        {
-            lock (s_lock)
-                s_next = eState;
         }
 
         public void StartOperation(WL_OperationType op)

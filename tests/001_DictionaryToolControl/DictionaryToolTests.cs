@@ -22,7 +22,7 @@ namespace Tests.DictionaryToolControl
     [Collection("CFG store")]
     public class DictionaryToolTests : IDisposable
     {
-        readonly string m_settings = Path.Combine(Path.GetTempPath(), "dictool-" + Guid.NewGuid().ToString("N"));
+        readonly string m_settings = SettingsCopy.NewSettings("dictool");
         /// <summary>Why the window tests wait: the DotNetBar stand-in's Bar (ContextMenuBar) is no
         /// ISupportInitialize and its Slider refuses a transparent BackColor, both set by the tool's
         /// designer. null once the stand-in has both.</summary>
@@ -34,18 +34,9 @@ namespace Tests.DictionaryToolControl
 
         public DictionaryToolTests()
         {
-            string src = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(Here()), "..", "..", "settings"));
-            foreach (string f in Directory.GetFiles(src, "*", SearchOption.AllDirectories))
-            {
-                string to = Path.Combine(m_settings, f.Substring(src.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(to));
-                File.Copy(f, to);
-            }
             CFG_Store.SettingsFolder = m_settings;
             SECM_UserStore.Reload();
         }
-
-        static string Here([System.Runtime.CompilerServices.CallerFilePath] string file = null) { return file; }
 
         public void Dispose()
         {
@@ -54,7 +45,7 @@ namespace Tests.DictionaryToolControl
             SECM_UserStore.SignOut();
             CFG_Store.SettingsFolder = null;
             SECM_UserStore.Reload();
-            try { Directory.Delete(m_settings, true); } catch { }
+            try { Directory.Delete(Path.GetDirectoryName(m_settings), true); } catch { }
         }
 
         bool Login(params string[] userPassword)
@@ -367,7 +358,7 @@ namespace Tests.DictionaryToolControl
             Open();
             int[] done = Answer(f => f is ImportForm && Click(f, F<Button>(f, "btnScanDB")), Press("OK"), Press("OK"));
             C<Button>("btnImport").PerformClick();
-            for (int i = 0; i < 100 && F<bool>(m_ctl, "m_bScanInProgress"); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            SettingsCopy.Pump(() => !F<bool>(m_ctl, "m_bScanInProgress"));
             Assert.False(F<bool>(m_ctl, "m_bScanInProgress"));
             Assert.Equal(3, done[0]);   // started, then the completion message
             Assert.Equal(new[] { "HEAD|BRAIN|SKULL" }, GroupTips());

@@ -34,25 +34,6 @@ namespace Tests.REPUI_
             control.priorsGridView.FocusedRowHandle = control.priorsGridView.GetRowHandle(((ProcedureList)control.priorsGridView.DataSource).Find(null, uid, ref prior));
         }
 
-        /// <summary>Saves one version of a study's report to the shared archive (signed or a draft), in its workflow status.</summary>
-        static global::Infra.IOD_MsgWrapper Version(string uid, string patient, int version, string status, bool signed)
-        {
-            global::REPSTOR.ReportStorage storage = global::REPSTOR.ReportStorage.Instance;
-            global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
-            study.SetTag("STUDY_INSTANCE_UID", uid);
-            study.SetTag("PATIENT_ID", patient);
-            storage.CreateAndQueryCurrentProcedure(study, null);
-            global::REPSTOR.Report report = storage.currentProcedure.CreateReport();
-            report.ReportUID = uid + "." + version;
-            report.SetTag("TAMAR_REPORT_VERSION", version.ToString());
-            report.SetTag("TAMAR_REPORT_VERSION_STATUS", status);
-            report.SetTag("TAMAR_STUDY_STATUS", "FINAL");
-            report.SetTag("TAMAR_REPORT_SIGNED_BY", signed ? "rad1" : "");
-            report.ExportedTextData = new global::Infra.RawData("<html><body>" + status + " v" + version + "</body></html>", "htm");
-            Assert.Equal((int)global::REPSTOR.enSaveReportResult.SUCCESS, storage.SaveReport(report, null));
-            return study;
-        }
-
         static void Run(Action<Browser, BrowserControl> job)
         {
             Browser browser = BrowserTests.Init();
@@ -100,9 +81,9 @@ namespace Tests.REPUI_
         {
             Run((browser, control) =>
             {
-                Version("3.1", "P-versions", 1, "Final", true);
-                Version("3.1", "P-versions", 2, "Addendum", true);
-                global::Infra.IOD_MsgWrapper study = Version("3.1", "P-versions", 3, "Draft", false);
+                BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "3.1", "P-versions", version: 1, status: "Final");
+                BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "3.1", "P-versions", version: 2, status: "Addendum");
+                global::Infra.IOD_MsgWrapper study = BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "3.1", "P-versions", version: 3, status: "Draft", signed: false);
                 browser.Browse(study, false, control);
                 Assert.Equal(2, Member<DevComponents.DotNetBar.TabControl>(control, "priorsTabControl").Tabs.Count);
                 Assert.Contains("Addendum v2", Shown(control));
@@ -117,8 +98,8 @@ namespace Tests.REPUI_
             Run((browser, control) =>
             {
                 BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "3.2", "P-move");
-                Version("3.3", "P-move", 1, "Final", true);
-                global::Infra.IOD_MsgWrapper study = Version("3.3", "P-move", 2, "Addendum", true);
+                BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "3.3", "P-move", version: 1, status: "Final");
+                global::Infra.IOD_MsgWrapper study = BrowserTests.SignedPrior(global::REPSTOR.ReportStorage.Instance, "3.3", "P-move", version: 2, status: "Addendum");
                 browser.Browse(study, false, control);
                 Focus(control, "3.2");
                 Assert.Contains("Prior 3.2", Shown(control));

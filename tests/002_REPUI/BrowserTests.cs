@@ -71,17 +71,29 @@ namespace Tests.REPUI_
             browser.HideBrowser();
         }
 
-        internal static global::Infra.IOD_MsgWrapper SignedPrior(global::REPSTOR.ReportStorage storage, string uid, string patient = "P-priors", string type = "")
+        /// <summary>
+        /// Saves a report of the study to the storage, signed, of the given type; where a version is given, that version of the
+        /// study's report (its number and version status, signed or a draft) in the FINAL status. Its exported text names the
+        /// prior ("Prior uid") or the version ("status vN").
+        /// </summary>
+        internal static global::Infra.IOD_MsgWrapper SignedPrior(global::REPSTOR.ReportStorage storage, string uid, string patient = "P-priors", string type = "", int version = 0, string status = null, bool signed = true)
         {
             global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
             study.SetTag("STUDY_INSTANCE_UID", uid);
             study.SetTag("PATIENT_ID", patient);
             storage.CreateAndQueryCurrentProcedure(study, null);
             global::REPSTOR.Report report = storage.currentProcedure.CreateReport();
-            report.SetTag("TAMAR_REPORT_SIGNED_BY", "rad1");
+            if (version > 0)
+            {
+                report.ReportUID = uid + "." + version;
+                report.SetTag("TAMAR_REPORT_VERSION", version.ToString());
+                report.SetTag("TAMAR_REPORT_VERSION_STATUS", status);
+                report.SetTag("TAMAR_STUDY_STATUS", "FINAL");
+            }
+            report.SetTag("TAMAR_REPORT_SIGNED_BY", signed ? "rad1" : "");
             report.SetTag("TAMAR_REPORT_TYPE", type);
             report.XmlData = new global::Infra.RawData("<report>" + uid + "</report>", "xml");
-            report.ExportedTextData = new global::Infra.RawData("<html><body>Prior " + uid + "</body></html>", "htm");
+            report.ExportedTextData = new global::Infra.RawData("<html><body>" + (version > 0 ? status + " v" + version : "Prior " + uid) + "</body></html>", "htm");
             Assert.Equal((int)global::REPSTOR.enSaveReportResult.SUCCESS, storage.SaveReport(report, null));
             return study;
         }

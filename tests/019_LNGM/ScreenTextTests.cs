@@ -13,13 +13,13 @@ namespace Tests.LNGM
         [Fact]
         public void PatientManager_TitleAndToolbarReadAsWords()
         {
-            string settings = ProgramStart.CopySettings();
+            string settings = SettingsCopy.NewSettings("pmui");
             global::PMUI.PMUI_Manager manager = ProgramStart.Start(settings, ProgramStart.Sample, "rad1");
             Form form = Application.OpenForms.OfType<global::COMMON.Common_BaseMainForm>().Last();
             try
             {
                 Assert.Equal("Patient Manager", form.Text);
-                global::PMUI.pmui_ItemPanel panel = ProgramStart.Find<global::PMUI.pmui_ItemPanel>(form);
+                global::PMUI.pmui_ItemPanel panel = SettingsCopy.Find<global::PMUI.pmui_ItemPanel>(form);
                 var load = (global::DevComponents.DotNetBar.BaseItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.load");
                 Assert.Equal("Load", load.Text);
             }
@@ -28,7 +28,7 @@ namespace Tests.LNGM
                 manager.CloseSession();
                 form.Dispose();
                 global::CFGLib.CFG_Store.SettingsFolder = null;
-                Directory.Delete(settings, true);
+                Directory.Delete(Path.GetDirectoryName(settings), true);
             }
         }
     }

@@ -11,19 +11,14 @@ namespace Tests.PMUI_bar
     [Collection("CFG store")]
     public class BarModelStartTests
     {
-        static string Root([System.Runtime.CompilerServices.CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
-
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
         public void Start_ReportFollowsTheLicence_AndFillsTheFilterCombo(bool bLicensed)
         {
-            string sSettings = global::Tests.ProgramStart.CopySettings();
+            string sSettings = SettingsCopy.NewSettings("pmui");
             global::SECMCOMLib.SECM_UserStore.SetFeatureLicensed("VIEW_REPORT", bLicensed);
-            global::PMUI.PMUI_Manager pManager = global::Tests.ProgramStart.Start(sSettings, Path.Combine(Root(), "sample", "patients.xml"), "rad1");
+            global::PMUI.PMUI_Manager pManager = ProgramStart.Start(sSettings, ProgramStart.Sample, "rad1");
             Form form = Application.OpenForms.OfType<global::COMMON.Common_BaseMainForm>().Last();
             try
             {
@@ -34,7 +29,7 @@ namespace Tests.PMUI_bar
                 t.Start();
                 Application.Run(ctx);
 
-                global::Talredex.WND_UserControl panel = ProgramStart.Find<global::PMUI.pmui_ItemPanel>(form);
+                global::Talredex.WND_UserControl panel = SettingsCopy.Find<global::PMUI.pmui_ItemPanel>(form);
                 var report = (global::DevComponents.DotNetBar.BaseItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.report");
                 var filter = (global::DevComponents.DotNetBar.ComboBoxItem)panel.ElementsContainer.GetUiElementExistOnThisElementContainer("pmui.filter");
                 Assert.Equal(bLicensed, report.Visible);
@@ -45,7 +40,7 @@ namespace Tests.PMUI_bar
                 global::SECMCOMLib.SECM_UserStore.SetFeatureLicensed("VIEW_REPORT", false);
                 pManager.CloseSession();
                 form.Dispose();
-                Directory.Delete(sSettings, true);
+                Directory.Delete(Path.GetDirectoryName(sSettings), true);
             }
         }
     }

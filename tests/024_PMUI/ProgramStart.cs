@@ -1,37 +1,16 @@
-using System;
 using System.IO;
-using System.Runtime.CompilerServices;
-using System.Windows.Forms;
 using CFGLib;
 using PMUI;
 
 namespace Tests
 {
     /// <summary>
-    /// The program's start as the tests run it: over a copy of the settings, the user answering
-    /// the login dialog (tests/029_SCN builds this file in too).
+    /// The program's start as the tests run it: over a copy of the settings (SettingsCopy.NewSettings), the user
+    /// answering the login dialog (tests/019_LNGM and tests/029_SCN build this file in too).
     /// </summary>
     static class ProgramStart
     {
-        static string Root([CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
-
-        internal static string Sample { get { return Path.Combine(Root(), "sample", "patients.xml"); } }
-
-        /// <summary>A copy of the repository's settings (the window writes its layout back); the caller deletes it.</summary>
-        internal static string CopySettings()
-        {
-            string sRoot = Path.Combine(Root(), "settings"), sCopy = Path.Combine(Path.GetTempPath(), "pmui-tests-" + Guid.NewGuid().ToString("N"));
-            foreach (string f in Directory.GetFiles(sRoot, "*", SearchOption.AllDirectories))
-            {
-                string to = Path.Combine(sCopy, f.Substring(sRoot.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(to));
-                File.Copy(f, to);
-            }
-            return sCopy;
-        }
+        internal static string Sample { get { return Path.Combine(SettingsCopy.Root(), "sample", "patients.xml"); } }
 
         /// <summary>
         /// Program.Start over the settings folder, the radiologist typing the given passwords into
@@ -56,17 +35,6 @@ namespace Tests
             {
                 UILib.UI_Login.LoginHandler = null;
             }
-        }
-
-        /// <summary>The first control of type T inside the parent (depth first).</summary>
-        internal static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                T found = c as T ?? Find<T>(c);
-                if (found != null) return found;
-            }
-            return null;
         }
     }
 }

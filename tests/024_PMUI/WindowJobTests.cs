@@ -21,21 +21,16 @@ namespace Tests.PMUI
         PMUI_Manager m_pManager;
         Common_BaseMainForm m_pForm;
 
-        static string Root([System.Runtime.CompilerServices.CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
-
         void Start(string sData)
         {
-            m_pManager = ProgramStart.Start(ProgramStart.CopySettings(), sData, "rad1");
+            m_pManager = ProgramStart.Start(SettingsCopy.NewSettings("pmui"), sData, "rad1");
             m_pForm = Application.OpenForms.OfType<Common_BaseMainForm>().Last();
             // The viewer hands the window's commands back; where its bridge (029) is not in the
             // test build, the hand-back is made here and the start's selection of the primary study again.
             if (typeof(Common_ManagerViews).GetField("ProduceCommand", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(m_pManager) == null)
             {
                 m_pManager.ProduceCommand += m_pManager.HandleCommand;
-                GridView rows = (GridView)ProgramStart.Find<DevExpress.XtraGrid.GridControl>(ProgramStart.Find<PMUI_StudiesListView>(m_pForm)).MainView;
+                GridView rows = (GridView)SettingsCopy.Find<DevExpress.XtraGrid.GridControl>(SettingsCopy.Find<PMUI_StudiesListView>(m_pForm)).MainView;
                 rows.ClearSelection();
                 rows.SelectRow(0);
             }
@@ -45,7 +40,7 @@ namespace Tests.PMUI
         {
             m_pManager.CloseSession();
             m_pForm.Dispose();
-            Directory.Delete(CFG_Store.SettingsFolder, true);
+            Directory.Delete(Path.GetDirectoryName(CFG_Store.SettingsFolder), true); // the copy's root
         }
 
         // Print menu: opening the drop-down asks the host for the print state; an item of the menu
@@ -53,9 +48,9 @@ namespace Tests.PMUI
         [Fact]
         public void PrintMenu_ItemClick_ReachesTheHost()
         {
-            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            Start(ProgramStart.Sample);
             m_pManager.PrinterExists = true;
-            pmui_ItemPanel panel = ProgramStart.Find<pmui_ItemPanel>(m_pForm);
+            pmui_ItemPanel panel = SettingsCopy.Find<pmui_ItemPanel>(m_pForm);
             WNDM_DefaultBarModel bar = (WNDM_DefaultBarModel)panel.BarModel;
             // The viewer registers the tools of the window in its bar model.
             foreach (string sTool in new[] { "pmui.print", "pmui.print.group", "pmui.print.group.immediately", "pmui.print.study", "pmui.print.study.immediately" })
@@ -75,8 +70,8 @@ namespace Tests.PMUI
         [Fact]
         public void LayoutCommand_TogglesBetweenTheConfiguredLayouts()
         {
-            Start(Path.Combine(Root(), "sample", "patients.xml"));
-            Control list = ProgramStart.Find<PMUI_StudiesListView>(m_pForm);
+            Start(ProgramStart.Sample);
+            Control list = SettingsCopy.Find<PMUI_StudiesListView>(m_pForm);
             Assert.Equal("horizontal_list_view", m_pForm.LayoutManager.CurrentLayout);
 
             m_pManager.HandleCommand("pmui.layout");
@@ -92,14 +87,14 @@ namespace Tests.PMUI
         [Fact]
         public void StripMode_ShowsTheStudiesOnEachMonitorsStrip()
         {
-            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            Start(ProgramStart.Sample);
             m_pManager.CreateStripViews(2);
             m_pManager.StartStripSession();
-            Common_BaseView series = ProgramStart.Find<PMUI_StudiesListView>(m_pForm);
+            Common_BaseView series = SettingsCopy.Find<PMUI_StudiesListView>(m_pForm);
             Assert.True(series.InNewStripView);
             for (int i = 0; i < 2; i++)
             {
-                DevComponents.DotNetBar.TabControl tabs = ProgramStart.Find<DevComponents.DotNetBar.TabControl>(m_pManager.GetStudiesStripView(i));
+                DevComponents.DotNetBar.TabControl tabs = SettingsCopy.Find<DevComponents.DotNetBar.TabControl>(m_pManager.GetStudiesStripView(i));
                 Assert.Equal(3, tabs.Tabs.Count);
                 Assert.EndsWith("\nNo Study", tabs.Tabs[0].Text);
                 Assert.EndsWith("\nCHEST", tabs.Tabs[2].Text);
@@ -115,7 +110,7 @@ namespace Tests.PMUI
         [Fact]
         public void MiniMonitors_SketchTheDesktopsOfTheModel()
         {
-            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            Start(ProgramStart.Sample);
             // The viewer's model: desktops of 2 and 1 monitors, a screen area on each monitor.
             LM2_MSModelRoot model = new LM2_MSModelRoot();
             model.Init(2, 2, 1);
@@ -133,7 +128,7 @@ namespace Tests.PMUI
             }
             m_pManager.MonitorSkecthesModel = model;
 
-            WND_MSMainCtl sketch = ProgramStart.Find<WND_MSMainCtl>(ProgramStart.Find<PMUI_MiniMonitorsView>(m_pForm));
+            WND_MSMainCtl sketch = SettingsCopy.Find<WND_MSMainCtl>(SettingsCopy.Find<PMUI_MiniMonitorsView>(m_pForm));
             Assert.Equal(2, sketch.Controls.OfType<WND_MSDesktopCtl>().Count());
             Assert.Equal(750, sketch.Width);
         }
@@ -148,11 +143,11 @@ namespace Tests.PMUI
         [Fact]
         public void DoubleClicks_LoadTheStudy_AndTheSeriesGroup()
         {
-            Start(Path.Combine(Root(), "sample", "patients.xml"));
+            Start(ProgramStart.Sample);
             System.Collections.Generic.List<global::REPINFRA.BaseEventArgs> cmds = new System.Collections.Generic.List<global::REPINFRA.BaseEventArgs>();
             m_pManager.ProduceCommand += e => cmds.Add(e);
 
-            DevExpress.XtraGrid.GridControl grid = ProgramStart.Find<DevExpress.XtraGrid.GridControl>(ProgramStart.Find<PMUI_StudiesListView>(m_pForm));
+            DevExpress.XtraGrid.GridControl grid = SettingsCopy.Find<DevExpress.XtraGrid.GridControl>(SettingsCopy.Find<PMUI_StudiesListView>(m_pForm));
             Raise(grid, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 50, 60, 0));
             Assert.Empty(cmds.OfType<LoadStudyEventArgs>());
             GridView rows = (GridView)grid.MainView;
@@ -173,7 +168,7 @@ namespace Tests.PMUI
             LoadStudyEventArgs load = cmds.OfType<LoadStudyEventArgs>().Single();
             Assert.Equal("pmui.load", load.cmdId);
 
-            PMUI_SeriesGroupIconUnit unit = ProgramStart.Find<PMUI_SeriesGroupIconUnit>(m_pForm);
+            PMUI_SeriesGroupIconUnit unit = SettingsCopy.Find<PMUI_SeriesGroupIconUnit>(m_pForm);
             MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 10, 10, 0);
             Raise(unit, "OnMouseDown", press);
             Raise(unit, "OnMouseUp", press);
@@ -185,8 +180,8 @@ namespace Tests.PMUI
         [Fact]
         public void Toolbar_HoveredButton_ShowsItsTooltip()
         {
-            Start(Path.Combine(Root(), "sample", "patients.xml"));
-            pmui_ItemPanel panel = ProgramStart.Find<pmui_ItemPanel>(m_pForm);
+            Start(ProgramStart.Sample);
+            pmui_ItemPanel panel = SettingsCopy.Find<pmui_ItemPanel>(m_pForm);
             string sShown = null;
             panel.m_userControlSuperTooltip.BeforeTooltipDisplay += (s, e) => sShown = e.TooltipInfo.HeaderText;
             panel.SyncUI(); // as the program's start does when the message loop goes idle
@@ -202,8 +197,8 @@ namespace Tests.PMUI
         [Fact]
         public void ViewTypesAndIconSize_Click_OpensTheirMenus()
         {
-            Start(Path.Combine(Root(), "sample", "patients.xml"));
-            pmui_ItemPanel panel = ProgramStart.Find<pmui_ItemPanel>(m_pForm);
+            Start(ProgramStart.Sample);
+            pmui_ItemPanel panel = SettingsCopy.Find<pmui_ItemPanel>(m_pForm);
             panel.SyncUI(); // as the program's start does when the message loop goes idle
             foreach (string sTool in new[] { "pmui.viewtypes", "pmui.icon.size" })
             {
@@ -220,8 +215,8 @@ namespace Tests.PMUI
         [Fact]
         public void FilterCommand_FiltersByThePrimaryStudy()
         {
-            Start(Path.Combine(Root(), "sample", "patients.xml"));
-            GridView grid = (GridView)ProgramStart.Find<DevExpress.XtraGrid.GridControl>(ProgramStart.Find<PMUI_StudiesListView>(m_pForm)).MainView;
+            Start(ProgramStart.Sample);
+            GridView grid = (GridView)SettingsCopy.Find<DevExpress.XtraGrid.GridControl>(SettingsCopy.Find<PMUI_StudiesListView>(m_pForm)).MainView;
             m_pManager.HandleCommand("pmui.filter.modality");
             Assert.Equal("[MODALITIES_IN_STUDY] Like '%CT%'", grid.ActiveFilterString);
             m_pManager.HandleCommand("pmui.filter.all_studies");
@@ -239,7 +234,7 @@ namespace Tests.PMUI
             try
             {
                 Start(sData);
-                GridView grid = (GridView)ProgramStart.Find<DevExpress.XtraGrid.GridControl>(ProgramStart.Find<PMUI_StudiesListView>(m_pForm)).MainView;
+                GridView grid = (GridView)SettingsCopy.Find<DevExpress.XtraGrid.GridControl>(SettingsCopy.Find<PMUI_StudiesListView>(m_pForm)).MainView;
                 string[] cells = Enumerable.Range(0, grid.DataRowCount).Select(r => grid.GetRowCellDisplayText(r, "MODALITIES_IN_STUDY")).ToArray();
                 Assert.Contains("CT", cells);
                 Assert.Contains("No Study", cells);

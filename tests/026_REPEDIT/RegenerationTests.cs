@@ -14,9 +14,12 @@ namespace Tests.REPEDIT_regeneration
 
         // Signed in over the sample settings, with the sample patient's primary study in the session;
         // the mediator is internal: the viewer reaches it through the interface only.
-        static global::REPINFRA.INonReportingMediator StartSession()
+        static global::REPINFRA.INonReportingMediator StartSession(Action<CFGLib.CFG_CFGClass> configure = null)
         {
-            SignIn(NewSettings("nonreporting"));
+            string settings = NewSettings("nonreporting");
+            CFGLib.CFG_Store.SettingsFolder = settings;
+            if (configure != null) configure(new CFGLib.CFG_CFGClass());
+            SignIn(settings);
 
             global::Infra.IOD_MsgWrapper study = new global::Infra.IOD_MsgWrapper();
             study.SetTag("STUDY_INSTANCE_UID", PrimaryUID);
@@ -101,22 +104,21 @@ namespace Tests.REPEDIT_regeneration
             }
         }
 
-        // The worklist selection is the sample patient's prior study, whose report is signed (FINAL);
-        // the host regenerates its report: the preview dialog opens, the user clicks Generate, waits
-        // for the progress dialog to tell the outcome and closes the preview. The report reads back
-        // as a new version, signed again, carrying the regeneration tag.
-        [Fact]
-        public unsafe void RegenerateReportStoresANewSignedVersionOfTheSignedReport()
+        const string PriorUID = "1.2.826.0.1.3680043.8.498.1002";
+
+        /// <summary>
+        /// The worklist selection is the sample patient's prior study, whose report is signed (FINAL); the host regenerates
+        /// its report: the preview dialog opens, the user clicks Generate, waits for the progress dialog to tell the outcome
+        /// and closes the preview. Returns the outcome; prior is the study, storage the configured report storage.
+        /// </summary>
+        static unsafe string Regenerate(global::REPINFRA.INonReportingMediator mediator, out global::REPSTOR.ReportStorage storage, out global::Infra.IOD_MsgWrapper prior)
         {
-            const string PriorUID = "1.2.826.0.1.3680043.8.498.1002";
-            global::REPINFRA.INonReportingMediator mediator = StartSession();
             global::UILib.UI_UI.MessageBoxHandler = (title, text, flags) => 1;
             WLLib.WL_SessionContext worklist = (WLLib.WL_SessionContext)new WLLib.WL_ContextManager().WorklistContext;
-            Timer user = new Timer { Interval = 100 };
-            try
+            using (Timer user = new Timer { Interval = 100 })
             {
-                global::REPSTOR.ReportStorage storage = EnableRegeneration(mediator);
-                global::Infra.IOD_MsgWrapper prior = SelectInWorklist(worklist, PriorUID, "FINAL");
+                storage = EnableRegeneration(mediator);
+                prior = SelectInWorklist(worklist, PriorUID, "FINAL");
                 prior.SetTag("ACCESSION_NUMBER", "ACC1002");
 
                 var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
@@ -150,9 +152,30 @@ namespace Tests.REPEDIT_regeneration
                     }
                 };
                 user.Start();
-                mediator.RegenerateReport();
-                Pump(() => outcome != null && !dialog.Visible, 95); // the user's 90 seconds and the close
-                Assert.Equal(global::LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_REPORT_REGENERATION_SUCCESS_MESSAGE"), outcome);
+                try
+                {
+                    mediator.RegenerateReport();
+                    Pump(() => outcome != null && !dialog.Visible, 95); // the user's 90 seconds and the close
+                }
+                finally
+                {
+                    worklist.SetPrimaryStudy("", IntPtr.Zero); // no selection left
+                    global::UILib.UI_UI.MessageBoxHandler = null;
+                }
+                return outcome;
+            }
+        }
+
+        // The regenerated report reads back as a new version, signed again, carrying the regeneration tag.
+        [Fact]
+        public void RegenerateReportStoresANewSignedVersionOfTheSignedReport()
+        {
+            global::REPINFRA.INonReportingMediator mediator = StartSession();
+            try
+            {
+                global::REPSTOR.ReportStorage storage;
+                global::Infra.IOD_MsgWrapper prior;
+                Assert.Equal(global::LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_REPORT_REGENERATION_SUCCESS_MESSAGE"), Regenerate(mediator, out storage, out prior));
 
                 global::REPSTOR.Report latest = Latest(storage, prior, true);
                 Assert.Equal("2", latest.GetTag("TAMAR_REPORT_VERSION"));
@@ -161,9 +184,49 @@ namespace Tests.REPEDIT_regeneration
             }
             finally
             {
-                user.Dispose();
-                worklist.SetPrimaryStudy("", IntPtr.Zero); // no selection left
-                global::UILib.UI_UI.MessageBoxHandler = null;
+                EndSession(mediator);
+            }
+        }
+
+        // Digital signature with a smart card: with a card in the reader and the regeneration configured to sign digitally,
+        // the user gives the card's PIN; the new version carries the card's signature over the configured tags (the study
+        // and the report text), which its public key verifies, and the card's id.
+        [Fact]
+        public void RegenerationWithACardSignsTheNewVersionDigitally()
+        {
+            global::REPINFRA.INonReportingMediator mediator = StartSession(cfg => cfg.set_Value(@"workflow\configurations\default\transitions\REPORT_REGENERATION\digital_sign", "1"));
+            CardSignerIntermediateDll.CardSigner.Attach("CARD-0001", "1234");
+            try
+            {
+                global::REPSTOR.ReportStorage storage;
+                global::Infra.IOD_MsgWrapper prior;
+                bool asked = false;
+                using (Answer<global::REPEDIT.DigitalSignatureDialog>(d =>
+                {
+                    asked = true;
+                    d.Controls["m_PINtextBox"].Text = "1234";
+                    ((Button)d.Controls["m_buttonOK"]).PerformClick();
+                    return true;
+                }))
+                    Assert.Equal(global::LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_REPORT_REGENERATION_SUCCESS_MESSAGE"), Regenerate(mediator, out storage, out prior));
+                Assert.True(asked);
+
+                global::REPSTOR.Report latest = Latest(storage, prior, true);
+                Assert.Equal("y", latest.GetTag("TAMAR_REPORT_HAS_DIGITAL_SIGNATURE"));
+                Assert.Equal("CARD-0001", latest.DigitalSignCardID);
+                byte[] signed = latest.DigitallySignedReportContainer.GetBytes();
+                var tags = (System.Collections.Generic.Dictionary<string, System.IO.MemoryStream>)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(new System.IO.MemoryStream(signed));
+                Assert.Equal(PriorUID, System.Text.Encoding.UTF8.GetString(tags["STUDY_INSTANCE_UID"].ToArray()));
+                Assert.Equal(latest.TextData.GetBytes(), tags["TAMAR_REPORT_TEXT_DATA"].ToArray());
+                using (var card = new System.Security.Cryptography.RSACryptoServiceProvider())
+                {
+                    card.FromXmlString(CardSignerIntermediateDll.CardSigner.PublicKeyXml);
+                    Assert.True(card.VerifyData(signed, latest.DigitallySignedReportData.GetBytes(), System.Security.Cryptography.HashAlgorithmName.SHA256, System.Security.Cryptography.RSASignaturePadding.Pkcs1));
+                }
+            }
+            finally
+            {
+                CardSignerIntermediateDll.CardSigner.Attach(null, null);
                 EndSession(mediator);
             }
         }

@@ -1,44 +1,18 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The repository's root and copies of its settings, for the editor tests that start the reporting module over a copy;
-    /// and the start-up and close those tests share (tests/033_REPMAIN builds this file in too).
+    /// The start-up and close that the editor tests share, over a new copy of the settings (tests/033_REPMAIN builds this
+    /// file in too; the settings copy and the form helpers are in tests/024_PMUI/SettingsCopy.cs).
     /// </summary>
-    static class SettingsCopy
+    static partial class SettingsCopy
     {
         /// <summary>The sample patient's first study.</summary>
         internal const string StudyUid = "1.2.826.0.1.3680043.8.498.1001";
-
-        internal static void CopyTree(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)), true);
-            foreach (string d in Directory.GetDirectories(from)) CopyTree(d, Path.Combine(to, Path.GetFileName(d)));
-        }
-
-        internal static string Root([CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", ".."));
-        }
-
-        /// <summary>
-        /// A new copy of the repository's settings in the temporary folder: settings/ of an installation root whose name
-        /// starts with prefix (the spooler process finds the settings under the root it is given).
-        /// </summary>
-        internal static string NewSettings(string prefix)
-        {
-            string settings = Path.Combine(Path.GetTempPath(), prefix + "-" + Guid.NewGuid().ToString("N"), "settings");
-            CopyTree(Path.Combine(Root(), "settings"), settings);
-            string archive = Path.Combine(settings, "archive"); // the archive stand-in's folder, which runs fill: it starts from the sample
-            if (Directory.Exists(archive)) Directory.Delete(archive, true);
-            return settings;
-        }
 
         /// <summary>The configuration store opened on the settings for the radiologist, who signs in; the viewer's shared popups made; the session's workflow engine initialised, as the viewer's session start does.</summary>
         internal static void SignIn(string settings)
@@ -86,12 +60,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// The Patient Manager's Report command on a study of the first sample patient (by its index) through the viewer
-        /// stand-in, over a new copy of the settings (configure, where given, changes it first) with nobody signed in: the viewer
-        /// signs the radiologist in through its login (answered once), starts its session and the reporting module (the reporting
-        /// licence set by the security stand-in's test call) and has the editor open the study's report. CloseViewer ends it.
+        /// The viewer started over a new copy of the settings (configure, where given, changes it first) with nobody signed in:
+        /// it signs the radiologist in through its login (answered once), with the reporting licence set by the security stand-in's
+        /// test call; the reporting module not yet started. Returns a study of the first sample patient (by its index). CloseViewer ends it.
         /// </summary>
-        internal static global::REPEDIT.EditorBase ReportThroughViewer(string prefix, int study = 0, Action<CFGLib.CFG_CFGClass> configure = null)
+        internal static XNODELib.XNODE_INode StartViewer(string prefix, int study = 0, Action<CFGLib.CFG_CFGClass> configure = null)
         {
             string settings = NewSettings(prefix);
             CFGLib.CFG_Store.SettingsFolder = settings;
@@ -107,20 +80,26 @@ namespace Tests
             new global::REPSTOR.ReportStorage().Init(global::REPUI.ReportStorageConfigurationImp.Instance); // the report storage on this copy's archive, as in a fresh process
             typeof(global::SCN.SCN_Viewer).GetField("s_bReportingStarted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
             global::SCN.SCN_Viewer.OpenReportEditor = global::SCN.SCN_Viewer.OpenThroughRepMain;
-            SECMCOMLib.SECM_UserStore.SetFeatureLicensed("VIEW_REPORT", true);
-            SECMCOMLib.SECM_UserStore.SetFeatureLicensed("DIAGNOSER", true);
-            int logins = 0;
-            global::UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return logins++ == 0; };
+            REPMAIN.Reporting.License(true);
+            REPMAIN.Reporting.AnswerLoginOnce();
             Assert.True(global::PMUI.Program.SignIn()); // the program's start signs its user in
-            XNODELib.XNODE_Node patients = XNODELib.XNODE_ModelTree.Load(Path.Combine(Root(), "sample", "patients.xml"));
-            patients.Explore(null, null);
-            XNODELib.XNODE_INode node = patients.get_ChildNode(0);
-            node.Explore(null, null);
-            new global::PMUI_Listener().ProduceCommand(new global::PMUI.ReportEventArgs(node.get_ChildNode(study)));
+            return REPMAIN.Reporting.SampleStudy(study);
+        }
+
+        /// <summary>The Patient Manager's Report command on the study through the viewer stand-in (StartViewer): the viewer starts the reporting module and has the editor open the study's report.</summary>
+        internal static global::REPEDIT.EditorBase OpenReport(XNODELib.XNODE_INode study)
+        {
+            new global::PMUI_Listener().ProduceCommand(new global::PMUI.ReportEventArgs(study));
             var app = (global::REPEDIT.EditorBase)global::REPMAIN.RepMain.Instance.EditorApplication;
             Assert.NotNull(app);
             Pump(() => Find<RichTextBox>(app.editorForm) != null, 10);
             return app;
+        }
+
+        /// <summary>The Report command (OpenReport) on a study of the first sample patient (by its index), the viewer started over a new copy of the settings (StartViewer). CloseViewer ends it.</summary>
+        internal static global::REPEDIT.EditorBase ReportThroughViewer(string prefix, int study = 0, Action<CFGLib.CFG_CFGClass> configure = null)
+        {
+            return OpenReport(StartViewer(prefix, study, configure));
         }
 
         /// <summary>The module closed, the viewer's login answer and the reporting licence taken back.</summary>
@@ -128,8 +107,7 @@ namespace Tests
         {
             CloseModule();
             global::UILib.UI_Login.LoginHandler = null;
-            SECMCOMLib.SECM_UserStore.SetFeatureLicensed("VIEW_REPORT", false);
-            SECMCOMLib.SECM_UserStore.SetFeatureLicensed("DIAGNOSER", false);
+            REPMAIN.Reporting.License(false);
         }
 
         /// <summary>The module's close (it takes the editor out of the workflow), the editor window let go, the store back on the shipped settings.</summary>
@@ -157,46 +135,15 @@ namespace Tests
             global::REPMAIN.RepMain.Instance.EditorApplication = null;
         }
 
-        /// <summary>Answers the sign's confirmation (the configuration asks for the user's password on sign) where f is it and shows: the user types it and confirms; true when it did.</summary>
-        internal static bool ConfirmSign(Form f)
-        {
-            var confirm = f as global::REPEDIT.ConfirmSignDialog;
-            if (confirm == null || !confirm.Visible)
-                return false;
-            confirm.Password = "rad1";
-            ((Button)confirm.Controls["btnOK"]).PerformClick();
-            return true;
-        }
-
-        /// <summary>Answers the sign's confirmation (ConfirmSign) once it shows. The caller disposes the timer.</summary>
+        /// <summary>Answers the sign's confirmation (the configuration asks for the user's password on sign) once it shows: the user types it and confirms. The caller disposes the timer.</summary>
         internal static Timer AnswerSignPassword()
         {
-            var answer = new Timer { Interval = 100 };
-            answer.Tick += (s, e) =>
+            return Answer<global::REPEDIT.ConfirmSignDialog>(confirm =>
             {
-                foreach (Form f in Application.OpenForms)
-                    if (ConfirmSign(f)) return;
-            };
-            answer.Start();
-            return answer;
-        }
-
-        /// <summary>Answers the first visible form of type T once it shows (answer returns true when it did); the caller disposes the timer.</summary>
-        internal static Timer Answer<T>(Func<T, bool> answer) where T : Form
-        {
-            var timer = new Timer { Interval = 100 };
-            DateTime deadline = DateTime.Now.AddSeconds(30); // a dialog left open must not hang the test
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms)
-                {
-                    var form = f as T;
-                    if (form != null && form.Visible && answer(form)) return;
-                }
-                if (DateTime.Now > deadline) { timer.Stop(); foreach (Form f in Application.OpenForms) if (f is T) { f.Close(); return; } }
-            };
-            timer.Start();
-            return timer;
+                confirm.Password = "rad1";
+                ((Button)confirm.Controls["btnOK"]).PerformClick();
+                return true;
+            });
         }
 
         /// <summary>The study's latest report (signedOnly: its latest signed one), as the storage reads it back.</summary>
@@ -209,22 +156,6 @@ namespace Tests
             int index = 0;
             fetched.FetchedProcedure.reportList.GetLatestReport(ref latest, ref index, false, signedOnly, string.Empty, true);
             return latest;
-        }
-
-        /// <summary>Runs the message loop until done or the seconds are over.</summary>
-        internal static void Pump(Func<bool> done, double seconds = 5)
-        {
-            for (int i = 0; i < seconds * 20 && !done(); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-        }
-
-        internal static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control c in parent.Controls)
-            {
-                T found = c as T ?? Find<T>(c);
-                if (found != null) return found;
-            }
-            return null;
         }
     }
 }

@@ -31,7 +31,7 @@ namespace Tests.SCN
 
         void Start()
         {
-            m_pManager = ProgramStart.Start(ProgramStart.CopySettings(), ProgramStart.Sample, "rad1");
+            m_pManager = ProgramStart.Start(SettingsCopy.NewSettings("pmui"), ProgramStart.Sample, "rad1");
             m_pForm = Application.OpenForms.OfType<Common_BaseMainForm>().Last();
         }
 
@@ -40,7 +40,7 @@ namespace Tests.SCN
             if (m_pManager == null) return;
             m_pManager.CloseSession();
             m_pForm.Dispose();
-            System.IO.Directory.Delete(CFGLib.CFG_Store.SettingsFolder, true);
+            System.IO.Directory.Delete(System.IO.Path.GetDirectoryName(CFGLib.CFG_Store.SettingsFolder), true); // the copy's root
         }
 
         // The start signs the user in before it creates the Patient Manager: Cancel ends the start
@@ -49,7 +49,7 @@ namespace Tests.SCN
         [Fact]
         public void Start_SignsInFirst_AndTheWindowReadsTheUsersRights()
         {
-            string sSettings = ProgramStart.CopySettings();
+            string sSettings = SettingsCopy.NewSettings("pmui");
             int nForms = Application.OpenForms.Count;
             Assert.Null(ProgramStart.Start(sSettings, ProgramStart.Sample));
             Assert.Equal(nForms, Application.OpenForms.Count);
@@ -62,7 +62,7 @@ namespace Tests.SCN
             m_pForm = Application.OpenForms.OfType<Common_BaseMainForm>().Last();
             Assert.Equal(2, nAsked);
             Assert.NotEqual("", sMessage);
-            Assert.True(((WNDM_DefaultBarModel)ProgramStart.Find<pmui_ItemPanel>(m_pForm).BarModel).GetEnabled("pmui.report"));
+            Assert.True(((WNDM_DefaultBarModel)SettingsCopy.Find<pmui_ItemPanel>(m_pForm).BarModel).GetEnabled("pmui.report"));
         }
 
         // Toolbar clicks that the manager does not run itself go to the viewer and come back to the
@@ -71,7 +71,7 @@ namespace Tests.SCN
         public void ToolbarClicks_ComeBackToTheManagerThroughTheViewer()
         {
             Start();
-            WND_BaseElementsContainer bar = ProgramStart.Find<pmui_ItemPanel>(m_pForm).ElementsContainer;
+            WND_BaseElementsContainer bar = SettingsCopy.Find<pmui_ItemPanel>(m_pForm).ElementsContainer;
             string sLayout = m_pForm.LayoutManager.CurrentLayout;
             bar.GetUiElementExistOnThisElementContainer("pmui.layout").RaiseClick();
             Assert.NotEqual(sLayout, m_pForm.LayoutManager.CurrentLayout);
@@ -93,7 +93,7 @@ namespace Tests.SCN
             SCN_Viewer.OpenReportEditor = opened.Add;
             try
             {
-                DataGridView rows = ProgramStart.Find<DataGridView>(ProgramStart.Find<PMUI_StudiesListView>(m_pForm));
+                DataGridView rows = SettingsCopy.Find<DataGridView>(SettingsCopy.Find<PMUI_StudiesListView>(m_pForm));
                 Rectangle row = rows.GetRowDisplayRectangle(1, false);
                 typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
                     .Invoke(rows, new object[] { new MouseEventArgs(MouseButtons.Right, 1, row.X + 100, row.Y + row.Height / 2, 0) });
@@ -120,17 +120,17 @@ namespace Tests.SCN
         public void Start_SketchesTheScreens_AndStudySectionsShowTheirHeaders()
         {
             Start();
-            WND_MSDesktopCtl desktop = ProgramStart.Find<WND_MSDesktopCtl>(ProgramStart.Find<PMUI_MiniMonitorsView>(m_pForm));
+            WND_MSDesktopCtl desktop = SettingsCopy.Find<WND_MSDesktopCtl>(SettingsCopy.Find<PMUI_MiniMonitorsView>(m_pForm));
             Assert.Equal(Screen.AllScreens.Length, All<WND_MSMonitorCtl>(desktop).Count());
 
-            DevExpress.XtraGrid.Views.Grid.GridView rows = (DevExpress.XtraGrid.Views.Grid.GridView)ProgramStart.Find<DevExpress.XtraGrid.GridControl>(m_pForm).MainView;
+            DevExpress.XtraGrid.Views.Grid.GridView rows = (DevExpress.XtraGrid.Views.Grid.GridView)SettingsCopy.Find<DevExpress.XtraGrid.GridControl>(m_pForm).MainView;
             rows.ClearSelection();
             rows.SelectRow(1);
             foreach (WNDM_IElementsContainer c in WNDM_ContainersRegistry.GetInstance().ActiveElementsContainers)
                 c.SyncUI(); // as the viewer does when the message loop goes idle
             // The header's title line: the item panel's title container's first label.
             Label title = All<pmui_StudyItemPanel>(m_pForm)
-                .Select(h => ProgramStart.Find<Label>(ProgramStart.Find<FlowLayoutPanel>(h).Controls.OfType<FlowLayoutPanel>().Single())).Single(l => l.Text.StartsWith("CR"));
+                .Select(h => SettingsCopy.Find<Label>(SettingsCopy.Find<FlowLayoutPanel>(h).Controls.OfType<FlowLayoutPanel>().Single())).Single(l => l.Text.StartsWith("CR"));
             using (Bitmap shot = new Bitmap(title.Width, title.Height))
             {
                 title.DrawToBitmap(shot, new Rectangle(Point.Empty, title.Size));

@@ -57,14 +57,14 @@ namespace Tests.REPMAIN
             UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return logins++ == 0; };
         }
 
-        /// <summary>The sample patient's first study (Unread), from the sample patient data.</summary>
-        internal static XNODELib.XNODE_INode SampleStudy()
+        /// <summary>A study of the sample patient by its index (the first, Unread, by default), from the sample patient data.</summary>
+        internal static XNODELib.XNODE_INode SampleStudy(int study = 0)
         {
             XNODELib.XNODE_Node patients = XNODELib.XNODE_ModelTree.Load(Path.Combine(Root(), "sample", "patients.xml"));
             patients.Explore(null, null);
             XNODELib.XNODE_INode patient = patients.get_ChildNode(0);
             patient.Explore(null, null);
-            return patient.get_ChildNode(0);
+            return patient.get_ChildNode(study);
         }
     }
 }

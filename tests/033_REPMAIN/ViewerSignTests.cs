@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using PMUI;
-using SCN;
 using Xunit;
 using static Tests.SettingsCopy;
 
@@ -21,35 +19,17 @@ namespace Tests.REPMAIN
             return global::REPEDIT.Spooler.Instance.GetStudyTransactionsPath(uid, "");
         }
 
-        /// <summary>The viewer not yet started, nobody signed in; the sample patient's first study (Unread).</summary>
+        /// <summary>The viewer started (StartViewer), the spooler process bypassed by the configuration: the spooled transaction stays for the test to read; the sample patient's first study (Unread).</summary>
         static XNODELib.XNODE_INode Start()
         {
-            string settings = NewSettings("viewer");
-            CFGLib.CFG_Store.SettingsFolder = settings;
-            // The spooler process is bypassed by the configuration: the spooled transaction stays for the test to read.
-            new CFGLib.CFG_CFGClass().set_Value(@"imaginet\system\applications\mediprime\reports\spooler\start_spooler", "0");
-            SECMCOMLib.SECM_UserStore.Reload();
-            global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
-            global::Talredex.Wnd_UiServices.Instance.InitSharedPopups(new global::WNDM.WNDM_AggregateBarModel("scene"));
-            global::UILib.UI_UI.MessageBoxHandler = (title, message, flags) => 1;
-            global::REPMAIN.RepMain.Instance.EditorApplication = null;
-            global::Workflow.Workflow.Instance.RemoveAllExecuters(); // editors other tests left open leave the shared workflow
-            typeof(SCN_Viewer).GetField("s_bReportingStarted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
-            SCN_Viewer.OpenReportEditor = SCN_Viewer.OpenThroughRepMain;
-            SECMCOMLib.SECM_UserStore.SignOut(); // the program's start signs its user in
-            Reporting.AnswerLoginOnce();
-            Assert.True(Program.SignIn());
-            Reporting.License(true);
-            return Reporting.SampleStudy();
+            return StartViewer("viewer", configure: cfg => cfg.set_Value(@"imaginet\system\applications\mediprime\reports\spooler\start_spooler", "0"));
         }
 
         /// <summary>The Report command on the study; the user types into the editor that opens.</summary>
         static global::REPEDIT.EditorBase OpenAndType(XNODELib.XNODE_INode study)
         {
-            new PMUI_Listener().ProduceCommand(new ReportEventArgs(study));
-            global::REPEDIT.EditorBase app = (global::REPEDIT.EditorBase)global::REPMAIN.RepMain.Instance.EditorApplication;
-            RichTextBox text = null;
-            Pump(() => (text = Find<RichTextBox>(app.editorForm)) != null, 10);
+            global::REPEDIT.EditorBase app = OpenReport(study);
+            RichTextBox text = Find<RichTextBox>(app.editorForm);
             Assert.NotNull(text);
             text.SelectedText = "Impression: no acute findings.";
             return app;
@@ -70,9 +50,7 @@ namespace Tests.REPMAIN
 
         static void Close(string uid)
         {
-            CloseModule();
-            UILib.UI_Login.LoginHandler = null;
-            Reporting.License(false);
+            CloseViewer();
             if (Directory.Exists(Spooled(uid))) Directory.Delete(Spooled(uid), true); // the spooler process, bypassed here, would send and remove it
         }
 
@@ -150,7 +128,9 @@ namespace Tests.REPMAIN
                 OpenAndType(study);
                 answer = Answer<global::REPEDIT.ConfirmSignDialog>(d => { ((Button)d.Controls["btnCancel"]).PerformClick(); return true; });
                 ViewerTool("scn.confirm").RaiseClick();
-                Assert.False(Directory.Exists(Spooled(uid)) && Directory.GetDirectories(Spooled(uid)).Length > 0);
+                System.Func<bool> spooled = () => Directory.Exists(Spooled(uid)) && Directory.GetDirectories(Spooled(uid)).Length > 0;
+                Pump(spooled, 10); // as long as a sign's transaction may take to come
+                Assert.False(spooled());
                 Assert.Equal("UNREAD", WLLib.WL_ContextManager.Session.CurrentStatus);
                 Assert.Equal("Unread", study.get_Field("EVVINEX_STUDY_STATUS", -1));
             }

@@ -12,11 +12,6 @@ namespace Tests.Talredex
     [Collection("CFG store")]
     public class LayoutTests
     {
-        static string Root([System.Runtime.CompilerServices.CallerFilePath] string sFile = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(sFile), "..", "..", "settings"));
-        }
-
         static Form Build(WND_LayoutManager lm, ArrayList views)
         {
             Form form = new Form();
@@ -32,7 +27,7 @@ namespace Tests.Talredex
         {
             string sSettings = Path.Combine(Path.GetTempPath(), "wnd-layout-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(sSettings, "cfg"));
-            File.Copy(Path.Combine(Root(), "cfg", "system.xml"), Path.Combine(sSettings, "cfg", "system.xml"));
+            File.Copy(Path.Combine(SettingsCopy.Root(), "settings", "cfg", "system.xml"), Path.Combine(sSettings, "cfg", "system.xml"));
             CFG_Store.SettingsFolder = sSettings;
             try
             {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -14,21 +13,12 @@ using UPLib;
 using WLManaged;
 using WNDM;
 using Xunit;
+using static Tests.SettingsCopy;
 
 namespace Tests.Talredex
 {
     public class ViewerWindowTests
     {
-        static void WaitFor(Func<bool> done)
-        {
-            Stopwatch sw = Stopwatch.StartNew();
-            while (!done() && sw.ElapsedMilliseconds < 3000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-        }
-
         // GDA strip and scrollbar of a content window: the strip shows in free mode; in hidden
         // mode the scrollbar shows when the mouse rests at the right edge and hides once it leaves.
         [Fact]
@@ -50,10 +40,10 @@ namespace Tests.Talredex
                 bar.SetScrollRange(0, 100, false);
                 Assert.False(bar.Visible);
                 cp.HandleMouseMove(cp, cp.Width - 2, 50);
-                WaitFor(() => bar.Visible);
+                Pump(() => bar.Visible, 3);
                 Assert.True(bar.Visible);
                 cp.HandleMouseLeaveScrollbar();
-                WaitFor(() => !bar.Visible);
+                Pump(() => !bar.Visible, 3);
                 Assert.False(bar.Visible);
             }
         }
@@ -165,21 +155,6 @@ namespace Tests.Talredex
             }
         }
 
-        /// <summary>Answers the dialog of type T once it shows; the caller removes the returned handler after its call.</summary>
-        static EventHandler Answer<T>(Action<T> answer) where T : Form
-        {
-            EventHandler idle = null;
-            idle = (s, e) =>
-            {
-                T dlg = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dlg == null) return;
-                Application.Idle -= idle;
-                answer(dlg);
-            };
-            Application.Idle += idle;
-            return idle;
-        }
-
         static T Child<T>(Control c, string sName) where T : class
         {
             return c.Controls.Find(sName, true)[0] as T;
@@ -200,17 +175,17 @@ namespace Tests.Talredex
             mediator.DataSource = users;
             int nShown = -1;
             bool bEnabled = false;
-            EventHandler idle = Answer<WND_AssignToFrm>(dlg =>
+            long result;
+            using (Answer<WND_AssignToFrm>(dlg =>
             {
                 nShown = Child<Panel>(dlg, "panel1").Controls.OfType<TALREDEX_UsersListCtl>().First().gridUsers.DataRowCount;
-                EventHandler setup = Answer<WND_ReadingGroupSetupFrm>(f => Child<IButtonControl>(f, "btnCancel").PerformClick());
-                Child<IButtonControl>(dlg, "btnCreateRG").PerformClick();
-                Application.Idle -= setup;
+                using (Answer<WND_ReadingGroupSetupFrm>(f => { Child<IButtonControl>(f, "btnCancel").PerformClick(); return true; }))
+                    Child<IButtonControl>(dlg, "btnCreateRG").PerformClick();
                 bEnabled = dlg.Enabled;
                 if (bEnabled) Child<IButtonControl>(dlg, "btnOK").PerformClick(); else dlg.DialogResult = DialogResult.Cancel;
-            });
-            long result = mediator.Show(ASSIGN_TO_MODES.WND_ASSIGN_TO_STUDIES, "radiologist", 0, 0);
-            Application.Idle -= idle;
+                return true;
+            }))
+                result = mediator.Show(ASSIGN_TO_MODES.WND_ASSIGN_TO_STUDIES, "radiologist", 0, 0);
 
             Assert.Equal(users.Count, nShown);
             Assert.True(bEnabled);
@@ -226,15 +201,15 @@ namespace Tests.Talredex
             Wnd_ShortcutManager manager = Wnd_ShortcutManager.Instance;
             int nRows = -1;
             string[] shown = null;
-            EventHandler idle = Answer<WND_ViewShortcutsDlg>(dlg =>
+            using (Answer<WND_ViewShortcutsDlg>(dlg =>
             {
                 GridView[] views = new[] { "gridControl1", "gridControl2" }.Select(n => (GridView)Child<GridControl>(dlg, n).MainView).ToArray();
                 nRows = views.Sum(v => v.DataRowCount);
                 shown = views[0].VisibleColumns.Cast<GridColumn>().Select(c => c.FieldName).ToArray();
                 Child<IButtonControl>(dlg, "btnOK").PerformClick();
-            });
-            manager.ShowViewShortcutsDlg();
-            Application.Idle -= idle;
+                return true;
+            }))
+                manager.ShowViewShortcutsDlg();
 
             Assert.Equal(manager.GetShortcutDicionary.Count + manager.GetDDPShortcutDicionary.Count, nRows);
             Assert.Equal(new[] { "Text", "Key", "Image" }, shown);
@@ -248,19 +223,20 @@ namespace Tests.Talredex
             using (WND_SUVDataForm form = new WND_SUVDataForm(70f, 175f, 3.7e8f, 0, "DOE^JANE", 3700000000u, 3700000000u, 3700003600u, "START"))
             {
                 decimal lb = 0, mci = 0;
-                EventHandler idle = Answer<WND_SUVDataForm>(dlg =>
+                float fWeight, fHeight, fDose;
+                int iGender, iWeightUnits, iHeightUnits, iDoseUnits;
+                uint iInjection;
+                bool bOK;
+                using (Answer<WND_SUVDataForm>(dlg =>
                 {
                     Child<ComboBox>(dlg, "comboBoxWeight").SelectedIndex = 1;
                     Child<ComboBox>(dlg, "comboBoxDoes").SelectedIndex = 1;
                     lb = Child<NumericUpDown>(dlg, "numericUpDownWeight").Value;
                     mci = Child<NumericUpDown>(dlg, "numericUpDownDose").Value;
                     Child<IButtonControl>(dlg, "btnOK").PerformClick();
-                });
-                float fWeight, fHeight, fDose;
-                int iGender, iWeightUnits, iHeightUnits, iDoseUnits;
-                uint iInjection;
-                bool bOK = form.ShowDialog(out fWeight, out fHeight, out fDose, out iGender, out iInjection, out iWeightUnits, out iHeightUnits, out iDoseUnits);
-                Application.Idle -= idle;
+                    return true;
+                }))
+                    bOK = form.ShowDialog(out fWeight, out fHeight, out fDose, out iGender, out iInjection, out iWeightUnits, out iHeightUnits, out iDoseUnits);
 
                 Assert.True(bOK);
                 Assert.Equal(154m, lb);
@@ -292,13 +268,14 @@ namespace Tests.Talredex
             using (WND_LayoutWizardFrm wizard = new WND_LayoutWizardFrm())
             {
                 wizard.Model = model;
-                EventHandler idle = Answer<WND_LayoutWizardFrm>(dlg =>
+                bool bOK;
+                using (Answer<WND_LayoutWizardFrm>(dlg =>
                 {
                     Child<RadioButton>(dlg, "optStandard").PerformClick();
                     Child<IButtonControl>(dlg, "btnOK").PerformClick();
-                });
-                bool bOK = wizard.OpenLayoutWizard();
-                Application.Idle -= idle;
+                    return true;
+                }))
+                    bOK = wizard.OpenLayoutWizard();
 
                 Assert.True(bOK);
                 Assert.Equal(0, desk.NumOfTiledMonitors);
