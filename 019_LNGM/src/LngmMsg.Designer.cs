@@ -1452,7 +1452,7 @@ namespace LNGM
         }
 
         /// <summary>
-        ///   Looks up a localized string similar to New studies have been linked to the report. Do you wish to update the existing candidate template?.
+        ///   Looks up a localized string similar to Linked Studies.
         /// </summary>
         internal static string IDS_REP_LINKED_STUDIES_TITLE
         {

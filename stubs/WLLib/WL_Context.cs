@@ -102,6 +102,7 @@ namespace WLLib
         private readonly object m_lock = new object();
         private readonly List<WL_ISessionContextListener> m_listeners = new List<WL_ISessionContextListener>();
         private readonly List<string> m_linked = new List<string>();
+        private readonly Dictionary<string, IOD_MsgWrapper> m_linkedMsgs = new Dictionary<string, IOD_MsgWrapper>(); // copies of the messages linked with
         private readonly List<IntPtr> m_studies = new List<IntPtr>();
         private string m_sPrimaryUID = "";
         private IntPtr m_pPrimary = IntPtr.Zero;
@@ -163,7 +164,10 @@ namespace WLLib
             lock (m_lock)
                 foreach (string uid in studyUIDs)
                     if (m_linked.Remove(uid))
+                    {
                         removed.Add(uid);
+                        m_linkedMsgs.Remove(uid);
+                    }
             if (removed.Entries > 0)
                 Fire(removed, IntPtr.Zero);
         }
@@ -297,7 +301,19 @@ namespace WLLib
         // ---- WL_ISessionContext ----
 
         public IntPtr PrimaryStudy { get { lock (m_lock) return m_pPrimary; } }
-        public IntPtr LinkedStudies { get { return IntPtr.Zero; } }
+        /// <summary>A native list of copies (the caller's) of the messages of the linked studies; none where no study is linked.</summary>
+        public IntPtr LinkedStudies
+        {
+            get
+            {
+                IOD_MsgWrapperList studies = new IOD_MsgWrapperList();
+                lock (m_lock)
+                    foreach (string uid in m_linked)
+                        if (m_linkedMsgs.ContainsKey(uid))
+                            studies.Add(new IOD_MsgWrapper(m_linkedMsgs[uid].GetCore()));
+                return studies.Count == 0 ? IntPtr.Zero : studies.GetNativeList();
+            }
+        }
         public string applicationInitMode { get; set; }
         public int IsSaveOnDismiss { get { return 0; } }
         public string GeneralAssignToList { get { return ""; } }
@@ -312,10 +328,18 @@ namespace WLLib
                     : WL_NavigateLinkedStudyType.NAVIGATETYPE_NONE);
         }
 
-        /// <summary>Native study lists are not kept: the managed links are made with LinkStudyUIDs.</summary>
+        /// <summary>
+        /// Links the list's studies to the session (LinkStudyUIDs), keeping copies of their messages; answers the workitem that
+        /// holds them: the external one where given, else a new one.
+        /// </summary>
         public string LinkStudies(IntPtr pLinkedStudyList, string sExternalWorkitemID)
         {
-            return sExternalWorkitemID ?? "";
+            IOD_MsgWrapperList studies = new IOD_MsgWrapperList(pLinkedStudyList, CopyFlag.COPY, OwnerFlag.OWNER);
+            lock (m_lock)
+                foreach (IOD_MsgWrapper study in studies)
+                    m_linkedMsgs[study.GetTag("STUDY_INSTANCE_UID")] = study;
+            LinkStudyUIDs(studies.Select(study => study.GetTag("STUDY_INSTANCE_UID")));
+            return string.IsNullOrEmpty(sExternalWorkitemID) ? Guid.NewGuid().ToString() : sExternalWorkitemID;
         }
 
         public void UnLinkStudies(string sWorkitemID)

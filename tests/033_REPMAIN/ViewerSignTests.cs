@@ -243,5 +243,64 @@ namespace Tests.REPMAIN
                 Close(uid);
             }
         }
+
+        // The Multiple Accessions dialog at the report's load (as configured), Dictate All, OK: the worklist links the
+        // ticked study to the session, so the Patient Manager's linked-study check and the editor's recovery see it.
+        [Fact]
+        public void DictateAllInTheDialogLinksTheStudyInTheSession()
+        {
+            const string accessions = @"imaginet\system\applications\mediprime\reports\editor\multiple_accessions\";
+            XNODELib.XNODE_INode study = StartViewer("link", configure: cfg =>
+            {
+                cfg.set_Value(accessions + "launch_dialog_during_loading", "1");
+                cfg.set_Value(accessions + "filter_by_time", "0"); // the sample's other study is a year older
+            });
+            string prior = REPMAIN.Reporting.SampleStudy(1).get_Field("STUDY_INSTANCE_UID", -1);
+            Timer answer = Answer<global::REPEDIT.MultipleAccessionsDialog>(d =>
+            {
+                Control all = d.Controls.Find("checkBoxSelectAll", true)[0];
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(all, new object[] { System.EventArgs.Empty });
+                ((Button)d.Controls.Find("btnOK", true)[0]).PerformClick();
+                return true;
+            });
+            try
+            {
+                global::REPEDIT.EditorBase app = OpenReport(study);
+                var session = WLLib.WL_ContextManager.Session;
+                Pump(() => session.ShouldNavigateLinkedStudy(prior) != 0, 10);
+                Assert.Equal((int)WLLib.WL_NavigateLinkedStudyType.NAVIGATETYPE_NAVIGATE, session.ShouldNavigateLinkedStudy(prior));
+                var recovery = (global::REPEDIT.RecoveryHelper)typeof(global::REPEDIT.EditorBase)
+                    .GetField("m_recoveryHelper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(app);
+                Assert.Equal(new[] { prior }, recovery.GetLinkedStudiesUIDs());
+            }
+            finally
+            {
+                answer.Dispose();
+                WLLib.WL_ContextManager.Session.UnLinkStudies("");
+                CloseViewer();
+            }
+        }
+
+        // A session licensed for the reports alone (no DIAGNOSER): on a loaded study the ribbon's dictate toggle and
+        // dictate drop-down neither show the editor nor open a report.
+        [Fact]
+        public void RibbonDictateDoesNothingWithoutDiagnoser()
+        {
+            XNODELib.XNODE_INode study = Start();
+            SECMCOMLib.SECM_UserStore.SetFeatureLicensed("DIAGNOSER", false);
+            try
+            {
+                new global::PMUI_Listener().ProduceCommand(new global::PMUI.LoadStudyEventArgs(study, 0, 0));
+                ViewerTool("scn.dictate.toggle").RaiseClick();
+                ViewerTool("scn.dictate.dropdownbase").RaiseClick();
+                Pump(() => global::REPMAIN.REPMAIN_Proxy.EditMode != global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_NONE);
+                Assert.Equal(global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_NONE, global::REPMAIN.REPMAIN_Proxy.EditMode);
+                Assert.False(((global::REPEDIT.EditorBase)global::REPMAIN.RepMain.Instance.EditorApplication).editorForm.Visible);
+            }
+            finally
+            {
+                Close(study.get_Field("STUDY_INSTANCE_UID", -1));
+            }
+        }
     }
 }

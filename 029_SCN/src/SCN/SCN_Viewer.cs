@@ -217,8 +217,9 @@ namespace SCN
         /// <summary>
         /// A click of the viewer's workflow bar, or one that the reporting module passes up to the
         /// viewer: a workflow tool, where the bar has it enabled, runs its transition on the session
-        /// (a ".end" twin the same; confirm the one the module allows), a dictation tool toggles the
-        /// editor or dictates; the module's own commands (reporting.*) go back to its handler.
+        /// (a ".end" twin the same; confirm the one the module allows), a dictation tool, where the module
+        /// authorises dictating (DIAGNOSER), toggles the editor or dictates; the module's own commands
+        /// (reporting.*) go back to its handler.
         /// </summary>
         private static unsafe void ReportingClick(object source, WNDM.WNDM_UiEventArgs e)
         {
@@ -241,8 +242,8 @@ namespace SCN
                 case "scn.transcribe": case "scn.direct.transcribe": Perform(TransitionID.TRANSCRIBE_TRNS, contextId); break;
                 case "scn.done.transcribe": Perform(TransitionID.DONETRANSCRIBE_TRNS, contextId); break;
                 case "scn.close": Perform(TransitionID.CLOSE_TRNS, contextId); break;
-                case "scn.dictate.toggle": REPMAIN_Proxy.__ToggleEditor(); break;
-                default: REPMAIN_Proxy.__DictateReport(&bIsAsync); break; // the dictate drop-down, load and dictate
+                case "scn.dictate.toggle": if (REPMAIN_Proxy.__IsFeatureAuthorized()) REPMAIN_Proxy.__ToggleEditor(); break;
+                default: if (REPMAIN_Proxy.__IsFeatureAuthorized()) REPMAIN_Proxy.__DictateReport(&bIsAsync); break; // the dictate drop-down, load and dictate
             }
         }
 
