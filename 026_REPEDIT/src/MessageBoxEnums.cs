@@ -1,6 +1,5 @@
 // The message-box codes of the viewer's UI library (UIHelper.MessageBox / MessageBoxWithParent)
-// that eMessageBoxType and eDialogResult don't hold, with the values of the Windows message box
-// that the UILib stand-in shows.
+// that eMessageBoxType and eDialogResult don't hold.
 using System;
 
 namespace REPEDIT
@@ -11,15 +10,14 @@ namespace REPEDIT
     }
 
     /// <summary>
-    /// Button set of a message box. Yes and No come only as a pair: both stand for the Yes/No set
-    /// (eMessageBoxType.YESNO).
+    /// Buttons of a message box (the viewer's button bits, as REPINFRA.ButtonOptions); BTN_DEFAULT2 makes the second the default.
     /// </summary>
     [Flags]
     public enum BTN_STYLES
     {
-        BTN_YES = 0x4,
-        BTN_NO = 0x4,
-        BTN_DEFAULT2 = 0x100
+        BTN_YES = 0x10,
+        BTN_NO = 0x20,
+        BTN_DEFAULT2 = 0x40
     }
 
     /// <summary>Message id of a message box that carries its own text.</summary>

@@ -1,13 +1,13 @@
 namespace REPEDIT
 {
     /// <summary>
-    /// Buttons of a message box shown through UIHelper.MessageBox (the viewer's numbering).
+    /// Buttons of a message box shown through UIHelper.MessageBox (the viewer's button bits, as REPINFRA.ButtonOptions).
     /// </summary>
     public enum eMessageBoxType
     {
-        OK = 0,
-        OKCANCEL = 1,
-        YESNOCANCEL = 3,
-        YESNO = 4
+        OK = 0x1,
+        OKCANCEL = 0x3,
+        YESNOCANCEL = 0x32,
+        YESNO = 0x30
     }
 }

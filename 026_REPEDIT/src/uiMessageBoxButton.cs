@@ -6,8 +6,8 @@ namespace REPEDIT
     /// </summary>
     enum uiMessageBoxButton
     {
-        UI_MESSAGEBOX_BUTTON_OK = 0,
-        UI_MESSAGEBOX_BUTTON_OK_CANCEL = 1,
+        UI_MESSAGEBOX_BUTTON_OK = 0x1,
+        UI_MESSAGEBOX_BUTTON_OK_CANCEL = 0x3,
         UI_MESSAGEBOX_BUTTON_CANCEL = 2
     }
 }

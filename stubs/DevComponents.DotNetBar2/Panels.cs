@@ -1,6 +1,7 @@
 // Stand-in for DevComponents DotNetBar (PanelEx, ExpandablePanel, ExpandableSplitter, Office2007Form, Office2007RibbonForm),
 // written from the callers. Panels paint their colours.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -245,6 +246,24 @@ namespace DevComponents.DotNetBar
 
         /// <summary>A hidden form's window is created unshown (Mono shows a handle recreated by ShowInTaskbar, unpainted).</summary>
         protected override CreateParams CreateParams { get { CreateParams cp = base.CreateParams; if (!Visible) cp.Style &= ~0x10000000; return cp; } }
+
+        public new DialogResult ShowDialog()
+        {
+            return ShowDialog(null);
+        }
+
+        /// <summary>A dialog that ends by hiding leaves the other forms enabled as it found them, as on .NET (Mono keeps
+        /// them disabled until the dialog closes).</summary>
+        public new DialogResult ShowDialog(IWin32Window owner)
+        {
+            List<Form> enabled = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+                if (f != this && f.Enabled) enabled.Add(f);
+            DialogResult result = base.ShowDialog(owner);
+            foreach (Form f in enabled)
+                f.Enabled = true;
+            return result;
+        }
     }
 
     /// <summary>A form that hosts a ribbon in its caption.</summary>

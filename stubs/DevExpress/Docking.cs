@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraBars.Docking (DockManager, DockPanel and its control container) and the bar-and-docking
 // controller of DevExpress.XtraBars, written from the callers. A dock panel is a docked Windows Forms panel that shows
-// its control; panels docked as tabs share their host's place and the shown one comes to the front.
+// its control; panels docked as tabs share their host's place, which shows a tab for each at its foot, and the shown
+// (or the clicked tab's) one comes to the front.
 // Also DevExpress.UserSkins, and the DevExpress namespaces that callers import without using a type of them.
 using System;
 using System.Collections;
@@ -56,6 +57,7 @@ namespace DevExpress.XtraBars.Docking
 		DockVisibility visibility = DockVisibility.Visible;
 		internal DockManager Manager;
 		internal readonly List<DockPanel> TabPanels = new List<DockPanel>();
+		ToolStrip tabs;
 
 		public DockPanel()
 		{
@@ -128,8 +130,21 @@ namespace DevExpress.XtraBars.Docking
 			host.TabPanels.Add(this);
 			base.Dock = DockStyle.Fill;
 			host.ControlContainer.Controls.Add(this);
+			host.AddTab(this);
 			BringToFront();
 			Manager?.RaiseEndDocking(this);
+		}
+
+		/// <summary>A tab for a panel docked as a tab here; the first tab, this panel's own, sends them all back.</summary>
+		void AddTab(DockPanel panel)
+		{
+			if (tabs == null)
+			{
+				tabs = new ToolStrip { Dock = System.Windows.Forms.DockStyle.Bottom, GripStyle = ToolStripGripStyle.Hidden };
+				Controls.Add(tabs);
+				tabs.Items.Add(TabText, null, (s, e) => { foreach (DockPanel p in TabPanels) p.SendToBack(); });
+			}
+			tabs.Items.Add(panel.TabText, null, (s, e) => panel.Show());
 		}
 
 	}

@@ -368,6 +368,32 @@ namespace ReportTextEditor
             }
         }
 
+        /// <summary>Puts an auto text in at the selection as typed text (RTF content as its text).</summary>
+        private class SelectionInserter : IAutoTextInserter
+        {
+            private readonly TextDocument m_document;
+
+            public SelectionInserter(TextDocument document)
+            {
+                m_document = document;
+            }
+
+            public void Insert(string s)
+            {
+                m_document.InsertText(s);
+            }
+
+            public void Insert(byte[] raw_data, byte[] meta_data)
+            {
+                m_document.InsertText(PlainTextOf(new RawData(raw_data, raw_data.Length)));
+            }
+
+            public void InsertXML(string XML, bool isBlockContent)
+            {
+                m_document.InsertXML(XML);
+            }
+        }
+
         #endregion
 
         #region changes, protection, serialization
@@ -677,7 +703,7 @@ namespace ReportTextEditor
         public bool HasSchemaElement(string elementName) { return false; }
         public void ProcessDefaultFields() { }
         public IRange CheckValidDocumentStructure() { return null; }
-        public IAutoTextInserter GetDefaultInserter(bool IsReplaceTags, bool IsApplyColorCoding) { return null; }
+        public IAutoTextInserter GetDefaultInserter(bool IsReplaceTags, bool IsApplyColorCoding) { return new SelectionInserter(this); }
         public void FocusInitialDocumentField() { m_box.Focus(); }
         public void NextField() { }
         public void PreviousField() { }

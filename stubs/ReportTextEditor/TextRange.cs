@@ -1,6 +1,8 @@
 // Stand-in for a text range of the report editor component (REPINFRA.IRange): a span of a
-// TextDocument's RichTextBox.
+// TextDocument's RichTextBox. Serialized as String it is its text; as WordML, the word processor's
+// own form, it is its RTF (the document's form) in UTF-8 bytes, and as Base64 those bytes in base64.
 using System;
+using System.Text;
 using Infra;
 using REPINFRA;
 
@@ -44,7 +46,18 @@ namespace ReportTextEditor
         public void Unprotect() { }
         public void InsertRasterLayout(RasterLayout rasterLayout) { }
         public void InsertRasterLayout(RasterLayout rasterLayout, RawData masterTemplateData, string studyInstanceUID) { }
-        public object Serialize(enSerializeFormat serializeFormat) { return Text; }
+        public object Serialize(enSerializeFormat serializeFormat)
+        {
+            if (serializeFormat == enSerializeFormat.String)
+            {
+                return Text;
+            }
+            int start = m_document.Box.SelectionStart, length = m_document.Box.SelectionLength;
+            m_document.Box.Select(Start, End - Start);
+            byte[] rtf = Encoding.UTF8.GetBytes(m_document.Box.SelectedRtf);
+            m_document.Box.Select(start, length);
+            return serializeFormat == enSerializeFormat.WordML ? (object)rtf : Convert.ToBase64String(rtf);
+        }
 
         /// <summary>Finds the text inside the range (from its start, or back from its end) and selects it; -1 when absent.</summary>
         public int FindText(string text, enDirection direction)

@@ -39,13 +39,13 @@ namespace UILib
         UI_SPECIAL_MONITOR_DIALOG = 3
     }
 
-    /// <summary>Buttons of a message box (Win32 MB_ numbering).</summary>
+    /// <summary>Buttons of a message box (the viewer's button bits, as REPINFRA.ButtonOptions).</summary>
     public enum MSG_TYPES
     {
-        MSGT_OK = 0,
-        MSGT_OK_CANCEL = 1,
-        MSGT_YES_NO_CANCEL = 3,
-        MSGT_YES_NO = 4
+        MSGT_OK = 0x1,
+        MSGT_OK_CANCEL = 0x3,
+        MSGT_YES_NO_CANCEL = 0x32,
+        MSGT_YES_NO = 0x30
     }
 
     /// <summary>Icon of a message box (Win32 MB_ICON numbering).</summary>

@@ -1,8 +1,9 @@
 // Stand-in for the viewer's UILib type library: UI_UI, the viewer's user-interface services (message
 // boxes, monitors and desktops, window placement saved in the user profile, URLs).
 // Message boxes are Windows Forms message boxes; MessageBoxHandler, when set (tests), answers instead.
-// Flags and results use the Win32 numbering: buttons 0 OK, 1 OK/Cancel, 3 Yes/No/Cancel, 4 Yes/No;
-// results 1 OK, 2 Cancel, 6 Yes, 7 No.
+// Flags are the viewer's button bits (REPINFRA.ButtonOptions): 0x1 OK, 0x2 Cancel, 0x10 Yes, 0x20 No (none: OK alone),
+// 0x8 / 0x40 make the second button the default; the icon follows the severity. The result is the pressed button's place
+// among those shown (OK or Yes first, then No, then Cancel): 1 OK/Yes, 2 No (or Cancel beside OK or Yes), 3 Cancel beside Yes/No.
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -67,58 +68,56 @@ namespace UILib
         /// <summary>When set, message boxes call it (title, message, flags) for the result instead of showing.</summary>
         public static Func<string, string, int, int> MessageBoxHandler;
 
-        public const int IDOK = 1, IDCANCEL = 2, IDYES = 6, IDNO = 7;
+        public const int IDOK = 1, IDCANCEL = 2;
 
-        private static int Show(string sTitle, string sMessage, int nFlags, IWin32Window owner)
+        private const int CANCEL = 0x2, CANCEL_AS_DEFAULT = 0x8, YES = 0x10, NO = 0x20, NO_AS_DEFAULT = 0x40;
+
+        private static int Show(string sTitle, string sMessage, int nFlags, SEVERITY_LEVEL_TYPE eSeverity, IWin32Window owner)
         {
             Func<string, string, int, int> handler = MessageBoxHandler;
             if (handler != null)
                 return handler(sTitle, sMessage, nFlags);
-            MessageBoxButtons buttons;
-            switch (nFlags & 0xF)
-            {
-                case 1: buttons = MessageBoxButtons.OKCancel; break;
-                case 3: buttons = MessageBoxButtons.YesNoCancel; break;
-                case 4: buttons = MessageBoxButtons.YesNo; break;
-                default: buttons = MessageBoxButtons.OK; break;
-            }
+            bool yes = (nFlags & YES) != 0, no = (nFlags & NO) != 0, cancel = (nFlags & CANCEL) != 0;
+            // Windows Forms has no Yes/Cancel set: its OK/Cancel stands for it.
+            MessageBoxButtons buttons = yes && no ? (cancel ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo)
+                : cancel ? MessageBoxButtons.OKCancel : MessageBoxButtons.OK;
+            MessageBoxDefaultButton first = (nFlags & (CANCEL_AS_DEFAULT | NO_AS_DEFAULT)) != 0 ? MessageBoxDefaultButton.Button2 : MessageBoxDefaultButton.Button1;
             MessageBoxIcon icon;
-            switch (nFlags & 0xF0)
+            switch (eSeverity)
             {
-                case 0x10: icon = MessageBoxIcon.Error; break;
-                case 0x20: icon = MessageBoxIcon.Question; break;
-                case 0x30: icon = MessageBoxIcon.Warning; break;
-                case 0x40: icon = MessageBoxIcon.Information; break;
-                default: icon = MessageBoxIcon.None; break;
+                case SEVERITY_LEVEL_TYPE.SEVERITY_WARNING: icon = MessageBoxIcon.Warning; break;
+                case SEVERITY_LEVEL_TYPE.SEVERITY_ERROR:
+                case SEVERITY_LEVEL_TYPE.SEVERITY_FATAL: icon = MessageBoxIcon.Error; break;
+                case SEVERITY_LEVEL_TYPE.SEVERITY_QUESTION: icon = MessageBoxIcon.Question; break;
+                default: icon = MessageBoxIcon.Information; break;
             }
             DialogResult r = owner == null
-                ? System.Windows.Forms.MessageBox.Show(sMessage ?? "", sTitle ?? "", buttons, icon)
-                : System.Windows.Forms.MessageBox.Show(owner, sMessage ?? "", sTitle ?? "", buttons, icon);
+                ? System.Windows.Forms.MessageBox.Show(sMessage ?? "", sTitle ?? "", buttons, icon, first)
+                : System.Windows.Forms.MessageBox.Show(owner, sMessage ?? "", sTitle ?? "", buttons, icon, first);
             switch (r)
             {
-                case DialogResult.Cancel: return IDCANCEL;
-                case DialogResult.Yes: return IDYES;
-                case DialogResult.No: return IDNO;
-                default: return IDOK;
+                case DialogResult.No: return 2;
+                case DialogResult.Cancel: return buttons == MessageBoxButtons.YesNoCancel ? 3 : 2;
+                default: return 1;
             }
         }
 
         public void MessageBox(string sTitle, int nMsgId, string sMessage, int nFlags, SEVERITY_LEVEL_TYPE eSeverity, ref int nResult)
         {
-            nResult = Show(sTitle, sMessage, nFlags, null);
+            nResult = Show(sTitle, sMessage, nFlags, eSeverity, null);
         }
 
         public void MessageBoxWithParent(string sTitle, int nMsgId, string sMessage, int nFlags, SEVERITY_LEVEL_TYPE eSeverity, int hParent, out int nResult)
         {
             Control parent = hParent == 0 ? null : Control.FromHandle(new IntPtr(hParent));
-            nResult = Show(sTitle, sMessage, nFlags, parent);
+            nResult = Show(sTitle, sMessage, nFlags, eSeverity, parent);
         }
 
         /// <summary>A message by id (the viewer's own string table is not here: the text is the id);
         /// nButtons carries the button set in and the pressed button out.</summary>
         public void LngMessageBox(int nMsgId, int nIcon, SEVERITY_LEVEL_TYPE eSeverity, ref int nButtons)
         {
-            nButtons = Show("", GetLocalizedString(nMsgId), nButtons | nIcon, null);
+            nButtons = Show("", GetLocalizedString(nMsgId), nButtons, eSeverity, null);
         }
 
         public string GetLocalizedString(int nId)

@@ -85,8 +85,8 @@ namespace Tests.REPCORE
                 File.Copy(file, copy);
             }
             File.Copy(Path.Combine(source, "..", "users.xml"), Path.Combine(settings, "users.xml"));
-            string userFile = Path.Combine(settings, "cfg", "users", "radiologist.xml"); // without the shipped default: the test's comes after its CT template
-            File.WriteAllLines(userFile, File.ReadAllLines(userFile).Where(l => !l.Contains(@"\master_templates\General")).ToArray());
+            string systemFile = Path.Combine(settings, "cfg", "system.xml"); // without the shipped default: the test's comes after its CT template
+            File.WriteAllLines(systemFile, File.ReadAllLines(systemFile).Where(l => !l.Contains(@"\master_templates\General")).ToArray());
             CFGLib.CFG_Store.SettingsFolder = settings;
             try
             {

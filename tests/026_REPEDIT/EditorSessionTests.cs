@@ -240,7 +240,7 @@ namespace Tests.REPEDIT_session
                 Assert.False(REPMAIN_Proxy.__HandleRecovery());
                 Assert.Single(s_messages);
 
-                answer = global::UILib.UI_UI.IDYES;
+                answer = global::UILib.UI_UI.IDOK;
                 Assert.True(REPMAIN_Proxy.__HandleRecovery());
                 Assert.Equal(2, s_messages.Count);
 

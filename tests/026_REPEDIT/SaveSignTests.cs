@@ -43,12 +43,12 @@ namespace Tests.REPEDIT_savesign
         }
 
         /// <summary>
-        /// The user types into the report: each key reaches the text box as the keyboard's message, a character as
+        /// The user types into the window's document: each key reaches the text box as the keyboard's message, a character as
         /// WM_CHAR, a backspace ('\b') as its WM_KEYDOWN (which the window previews first).
         /// </summary>
-        static void Type(global::REPEDIT.EditorBase app, string text)
+        internal static void Type(Control window, string text)
         {
-            RichTextBox box = Find<RichTextBox>(app.editorForm);
+            RichTextBox box = Find<RichTextBox>(window);
             var wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             foreach (char c in text)
                 wndProc.Invoke(box, new object[] { c == '\b' ? Message.Create(box.Handle, 0x0100, (System.IntPtr)Keys.Back, System.IntPtr.Zero)
@@ -78,7 +78,7 @@ namespace Tests.REPEDIT_savesign
             {
                 global::REPINFRA.IDocument document = Document(app);
                 document.SelectEnd();
-                Type(app, "Impression: " + Typed + "x\b");
+                Type(app.editorForm, "Impression: " + Typed + "x\b");
                 Assert.EndsWith("Impression: " + Typed, document.Text);
                 fixed (char* cmd = "reporting.save")
                     Assert.True(REPMAIN_Proxy.__HandleCommand(cmd));
@@ -100,7 +100,7 @@ namespace Tests.REPEDIT_savesign
             try
             {
                 Document(app).SelectEnd();
-                Type(app, "Impression: " + Typed);
+                Type(app.editorForm, "Impression: " + Typed);
                 global::Workflow.Workflow.Instance.RegisterContext(new global::REPEDIT.RepContextInstance(WLLib.WL_ContextManager.Session), ref contextId, true);
                 var answer = AnswerSignPassword();
                 bool pending = false;
@@ -136,7 +136,7 @@ namespace Tests.REPEDIT_savesign
                 document.StructuredFieldManager.AddStructuredField(properties);
                 string before = document.Text;
                 document.SelectStart();
-                Type(app, "x");
+                Type(app.editorForm, "x");
                 Assert.Equal(before, document.Text);
 
                 global::WNDM.WNDM_UiEventArgs click = null;
@@ -147,7 +147,7 @@ namespace Tests.REPEDIT_savesign
                 Assert.Equal(global::LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_MISSING_MANDATORY_FIELDS"), click.UserData);
 
                 document.StructuredFieldManager.GetStructuredFieldCollection()[0].SelectField();
-                Type(app, Typed);
+                Type(app.editorForm, Typed);
                 Assert.EndsWith(Typed, document.Text);
                 using (AnswerSignPassword())
                 {

@@ -61,10 +61,11 @@ namespace Tests
 
         /// <summary>
         /// The viewer started over a new copy of the settings (configure, where given, changes it first) with nobody signed in:
-        /// it signs the radiologist in through its login (answered once), with the reporting licence set by the security stand-in's
-        /// test call; the reporting module not yet started. Returns a study of the first sample patient (by its index). CloseViewer ends it.
+        /// it signs the user (the radiologist unless given) in through its login (answered once), with the reporting licence set by the
+        /// security stand-in's test call; the reporting module not yet started. Returns a study of the first sample patient (by its index).
+        /// CloseViewer ends it.
         /// </summary>
-        internal static XNODELib.XNODE_INode StartViewer(string prefix, int study = 0, Action<CFGLib.CFG_CFGClass> configure = null)
+        internal static XNODELib.XNODE_INode StartViewer(string prefix, int study = 0, Action<CFGLib.CFG_CFGClass> configure = null, string user = "radiologist", string password = "rad1")
         {
             string settings = NewSettings(prefix);
             CFGLib.CFG_Store.SettingsFolder = settings;
@@ -81,7 +82,7 @@ namespace Tests
             typeof(global::SCN.SCN_Viewer).GetField("s_bReportingStarted", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
             global::SCN.SCN_Viewer.OpenReportEditor = global::SCN.SCN_Viewer.OpenThroughRepMain;
             REPMAIN.Reporting.License(true);
-            REPMAIN.Reporting.AnswerLoginOnce();
+            REPMAIN.Reporting.AnswerLoginOnce(user, password);
             Assert.True(global::PMUI.Program.SignIn()); // the program's start signs its user in
             return REPMAIN.Reporting.SampleStudy(study);
         }
@@ -97,9 +98,9 @@ namespace Tests
         }
 
         /// <summary>The Report command (OpenReport) on a study of the first sample patient (by its index), the viewer started over a new copy of the settings (StartViewer). CloseViewer ends it.</summary>
-        internal static global::REPEDIT.EditorBase ReportThroughViewer(string prefix, int study = 0, Action<CFGLib.CFG_CFGClass> configure = null)
+        internal static global::REPEDIT.EditorBase ReportThroughViewer(string prefix, int study = 0, Action<CFGLib.CFG_CFGClass> configure = null, string user = "radiologist", string password = "rad1")
         {
-            return OpenReport(StartViewer(prefix, study, configure));
+            return OpenReport(StartViewer(prefix, study, configure, user, password));
         }
 
         /// <summary>The module closed, the viewer's login answer and the reporting licence taken back.</summary>

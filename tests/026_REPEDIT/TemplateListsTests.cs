@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -24,16 +25,22 @@ namespace Tests.REPEDIT_templatelists
             return !r.IsEmpty && top != null && top.Contains(rows);
         }
 
-        // The user shows the user's templates in the pane: the user's default template is listed and shows.
+        /// <summary>The mouse's message to the control (sMethod: its handler, e.g. OnMouseDown).</summary>
+        static void Mouse(Control c, string sMethod, EventArgs e)
+        {
+            typeof(Control).GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+        }
+
+        // The user shows the system's templates in the pane: the default template is listed and shows.
         [Fact]
-        public void TemplatesPaneShowsTheUsersTemplates()
+        public void TemplatesPaneShowsTheSystemsTemplates()
         {
             try
             {
                 var form = (global::REPEDIT.ReportingForm)ReportThroughViewer("pane").editorForm;
-                var user = (DevComponents.DotNetBar.CheckBoxItem)typeof(global::REPEDIT.TemplatesControl)
-                    .GetField("userScopeCheckBoxItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.TemplateControl);
-                user.Checked = true;
+                var system = (DevComponents.DotNetBar.CheckBoxItem)typeof(global::REPEDIT.TemplatesControl)
+                    .GetField("systemScopeCheckBoxItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form.TemplateControl);
+                system.Checked = true;
                 DataGridView rows = Find<DataGridView>(form.TemplateControl.Controls.Find("allGrid", true)[0]);
                 Pump(() => rows.RowCount > 0 && rows.Rows[0].Displayed);
                 Assert.Equal("default", rows.Rows[0].Cells[0].Value);
@@ -76,6 +83,100 @@ namespace Tests.REPEDIT_templatelists
                 Assert.NotEqual(Color.Black, surface);
                 Assert.Equal("General", first);
                 Assert.True(shows);
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
+        // The template editor's master template (the system's General) edited and saved: the editor component gives its
+        // content in the form the save takes. Edited again and closed, the editor asks yes or no; "no" drops the edit,
+        // the editor closes and the reporting window is usable again.
+        [Fact]
+        public void TemplateEditorSavesTheMasterTemplateAndClosesWithoutTheNextEdit()
+        {
+            bool opened = false, closed = false;
+            var asked = new System.Collections.Generic.List<string>();
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("template-save");
+                global::UILib.UI_UI.MessageBoxHandler = null;
+                using (Answer<Form>(box =>
+                {
+                    if (box.GetType().Name != "MessageBoxForm") return false;
+                    asked.Add(string.Join("/", box.Controls.OfType<Button>().Select(b => b.Text)));
+                    box.Controls.OfType<Button>().Last().PerformClick(); // the last button: No
+                    return true;
+                }))
+                using (Answer<global::REPEDIT.TemplateEditorForm>(editor =>
+                {
+                    DataGridView rows = Find<DataGridView>(editor.MasterTemplateControl);
+                    if (opened || rows.RowCount == 0 || !rows.Rows[0].Displayed) return false;
+                    opened = true;
+                    Rectangle at = rows.GetRowDisplayRectangle(0, true); // the user double-clicks the first, General
+                    Mouse(rows, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
+                    Mouse(rows, "OnDoubleClick", EventArgs.Empty);
+                    Tests.REPEDIT_savesign.SaveSignTests.Type(editor, "Saved ");
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.template.editor.save" });
+                    Tests.REPEDIT_savesign.SaveSignTests.Type(editor, "Dropped ");
+                    editor.Close();
+                    closed = !editor.Visible;
+                    editor.Visible = false; // where the close left it open, the test ends it to report
+                    return true;
+                }))
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.template.editor.form.run" });
+                Assert.Equal(new[] { "Yes/No" }, asked);
+                Assert.True(closed);
+                Assert.True(app.editorForm.Enabled);
+                var stored = new global::REPTMPL.MasterTemplateContainer();
+                stored.Init("radiologist");
+                stored.Load();
+                string saved = ((global::REPTMPL.TemplateBase)stored.Find("General")).data.ToString();
+                Assert.Contains("Saved __REPORT_BODY__", saved);
+                Assert.DoesNotContain("Dropped", saved);
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
+        // The sample radiologist's macros: the macros pane (its tab beside the templates) lists them, and the ribbon's
+        // insert macro puts the one the user chose in the pane into the report.
+        [Fact]
+        public void InsertMacroPutsThePanesChosenMacroIntoTheReport()
+        {
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("macro");
+                var form = (global::REPEDIT.ReportingForm)app.editorForm;
+                var host = ((DevExpress.XtraBars.Docking.DockPanel)form.AutoTextsControl.Parent.Parent).ParentPanel;
+                host.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Auto Texts").PerformClick();
+                DataGridView rows = Find<DataGridView>(form.AutoTextsControl.Controls.Find("allGrid", true)[0]);
+                Pump(() => rows.RowCount == 2 && rows.Rows[1].Displayed);
+                int chest = rows.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Normal chest").Index;
+                Rectangle at = rows.GetRowDisplayRectangle(chest, true);
+                Mouse(rows, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
+
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.insert.macro" });
+                Assert.Contains("No acute cardiopulmonary abnormality.", Find<RichTextBox>(form).Text);
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
+        // A user without templates of his own (the sample administrator) reports: the editor opens the report on the
+        // system's default template.
+        [Fact]
+        public void ReportOfAUserWithoutTemplatesOpensOnTheSystemsDefaultTemplate()
+        {
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("admin-report", user: "admin", password: "admin1");
+                Assert.StartsWith("Findings:", Find<RichTextBox>(app.editorForm).Text);
             }
             finally
             {

@@ -50,11 +50,11 @@ namespace Tests.REPMAIN
             SECMCOMLib.SECM_UserStore.SetFeatureLicensed("DIAGNOSER", bLicensed);
         }
 
-        /// <summary>The viewer's login dialog answered once, as the radiologist: a refused login must not loop.</summary>
-        internal static void AnswerLoginOnce()
+        /// <summary>The viewer's login dialog answered once, as the user (the radiologist unless given): a refused login must not loop.</summary>
+        internal static void AnswerLoginOnce(string user = "radiologist", string password = "rad1")
         {
             int logins = 0;
-            UILib.UI_Login.LoginHandler = l => { l.User = "radiologist"; l.Password = "rad1"; return logins++ == 0; };
+            UILib.UI_Login.LoginHandler = l => { l.User = user; l.Password = password; return logins++ == 0; };
         }
 
         /// <summary>A study of the sample patient by its index (the first, Unread, by default), from the sample patient data.</summary>

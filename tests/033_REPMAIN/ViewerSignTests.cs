@@ -148,13 +148,14 @@ namespace Tests.REPMAIN
         }
 
         // Save as template on the CT study (the radiologist's sign-in allows the user scope): the wizard gets the condition that the shipped weight function makes
-        // (the study's modality), its Finish saves the template with it, and a CT study is then offered it.
+        // (the study's modality), its attributes show the new template's priority and scope, its Finish saves the template with them, and a CT study is then offered it.
         [Fact]
         public void SavedTemplateKeepsTheStudysModalityAndIsOfferedForACtStudy()
         {
             XNODELib.XNODE_INode study = Start();
             string uid = study.get_Field("STUDY_INSTANCE_UID", -1);
             Timer answer = null;
+            string shown = null;
             try
             {
                 global::REPEDIT.EditorBase app = OpenAndType(study);
@@ -162,10 +163,17 @@ namespace Tests.REPMAIN
                 {
                     if (w.Name != "TemplateSaveWizardForm") return false;
                     w.Controls.Find("textBoxTemplateName", true)[0].Text = "Chest CT";
+                    ((Button)w.Controls.Find("btnNext", true)[0]).PerformClick();
+                    shown = w.Controls.Find("comboBoxPriority", true)[0].Text + ", " + w.Controls.Find("comboBoxScope", true)[0].Text;
                     ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
                     return true;
                 });
                 app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
+                Assert.Equal("Medium, User", shown);
+                var stored = new global::REPTMPL.DocumentTemplateContainer();
+                stored.Init("radiologist");
+                stored.Load();
+                Assert.Equal(global::REPINFRA.TemplateScope.User, ((global::REPINFRA.ITemplate)stored.Find("Chest CT")).scope);
 
                 global::REPEDIT.TemplateManager templates = Templates(app);
                 var saved = (global::REPINFRA.ITemplate)templates.TemplateContainer.Find("Chest CT");

@@ -40,6 +40,8 @@ namespace REPTMPL
         {
             m_sUserId = sUserId;
             name = string.Empty;
+            scope = TemplateScope.User;
+            priority = TemplatePriority.Medium;
             GUID = Guid.NewGuid().ToString();
             SoftwareVersion = SOFTWARE_VERSION;
             LastModifiedTime = DateTime.Now;
@@ -130,6 +132,7 @@ namespace REPTMPL
             GUID = cfg.get_DefaultValue(key + "\\guid", GUID);
             type = (TemplateType)cfg.get_DefaultIntValue(key + "\\type", (int)type);
             scope = (TemplateScope)cfg.get_DefaultIntValue(key + "\\scope", (int)scope);
+            priority = (TemplatePriority)cfg.get_DefaultIntValue(key + "\\priority", (int)priority);
             Owner = cfg.get_DefaultValue(key + "\\owner", string.Empty);
             FileType = cfg.get_DefaultValue(key + "\\file_type", string.Empty);
             SoftwareVersion = cfg.get_DefaultValue(key + "\\software_version", SOFTWARE_VERSION);
@@ -146,6 +149,7 @@ namespace REPTMPL
             cfg.set_Value(FullPath + "\\guid", GUID);
             cfg.set_IntValue(FullPath + "\\type", (int)type);
             cfg.set_IntValue(FullPath + "\\scope", (int)scope);
+            cfg.set_IntValue(FullPath + "\\priority", (int)priority);
             cfg.set_Value(FullPath + "\\owner", Owner ?? string.Empty);
             cfg.set_Value(FullPath + "\\file_type", FileType ?? string.Empty);
             cfg.set_Value(FullPath + "\\software_version", SoftwareVersion);

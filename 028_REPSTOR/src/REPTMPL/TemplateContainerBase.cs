@@ -10,6 +10,8 @@ namespace REPTMPL
     /// Templates of one kind, kept in the configuration tree under
     /// imaginet\users\&lt;user&gt;\applications\&lt;application&gt;\reports\templates\&lt;get_cfg_path()&gt;
     /// (one key per template, its matching conditions under it); Load reads them, Save/Delete/Rename/Add write at once.
+    /// Load reads as well the system's templates of the kind (the same below imaginet\system), which every user's
+    /// session finds; a user's template stands for the system's of its name.
     /// </summary>
     public abstract class TemplateContainerBase : BindingList<TemplateBase>, ITemplateContainer
     {
@@ -40,6 +42,11 @@ namespace REPTMPL
             get { return "imaginet\\users\\" + m_sCurrUser + "\\applications\\" + m_sApplication + "\\reports\\templates\\" + get_cfg_path(); }
         }
 
+        private string SystemPath
+        {
+            get { return "imaginet\\system\\applications\\" + m_sApplication + "\\reports\\templates\\" + get_cfg_path(); }
+        }
+
         /// <summary>Whether the container has a store (Init); a container never initialized is a plain list.</summary>
         private bool m_bInitialized;
 
@@ -61,17 +68,22 @@ namespace REPTMPL
         {
             ClearItems();
             CFG_ITree cfg = new CFG_CFGClass();
-            CFG_IPathList names = cfg.get_SubTreeExist(ContainerPath) != 0 ? cfg.get_SubTreePaths(ContainerPath) : null;
-            for (int i = 0; names != null && i < names.Elements; i++)
+            foreach (string path in new[] { ContainerPath, SystemPath })
             {
-                string templateName = names.get_PathAt(i);
-                templateName = templateName.Substring(templateName.LastIndexOf('\\') + 1);
-                TemplateBase template = create_object(enSerializeFormat.String);
-                template.read(cfg, ContainerPath, templateName);
-                if (TemplateConditionSerializer != null)
-                    template.Conditions = TemplateConditionSerializer.Read(template.FullPath);
-                base.InsertItem(Count, template);
-                handle_new_item(template);
+                CFG_IPathList names = cfg.get_SubTreeExist(path) != 0 ? cfg.get_SubTreePaths(path) : null;
+                for (int i = 0; names != null && i < names.Elements; i++)
+                {
+                    string templateName = names.get_PathAt(i);
+                    templateName = templateName.Substring(templateName.LastIndexOf('\\') + 1);
+                    if (ContainsKey(templateName))
+                        continue;
+                    TemplateBase template = create_object(enSerializeFormat.String);
+                    template.read(cfg, path, templateName);
+                    if (TemplateConditionSerializer != null)
+                        template.Conditions = TemplateConditionSerializer.Read(template.FullPath);
+                    base.InsertItem(Count, template);
+                    handle_new_item(template);
+                }
             }
             if (containerLoaded != null)
                 containerLoaded(this, EventArgs.Empty);
@@ -85,6 +97,10 @@ namespace REPTMPL
                 return TemplateError.FAILURE;
             t.write(new CFG_CFGClass(), ContainerPath);
             write_conditions(t);
+            // A copy saved (an edited clone) is what the list's template of its name holds from now on.
+            TemplateBase stored = (TemplateBase)Find(t.name);
+            if (stored != null && stored != t)
+                stored.Copy(t);
             changed(t, ListChangedType.ItemChanged);
             return TemplateError.SUCCESS;
         }
@@ -168,7 +184,8 @@ namespace REPTMPL
 
         public string grammar { get { return string.Empty; } }
         public string category { get { return get_cfg_path(); } }
-        public TemplateScope Scope { get; set; }
+        /// <summary>The scopes whose templates the panes show and the matching chooses from: all until the user narrows them.</summary>
+        public TemplateScope Scope { get; set; } = TemplateScope.All;
         public ITemplateConditionSerializer TemplateConditionSerializer { set; private get; }
         public Dictionary<string, ITemplateContainer> TaggedTemplatesDictionary { get { return m_tagged; } }
 
