@@ -153,7 +153,8 @@ namespace REPEDIT
                 LargeButton("reporting.clear.report"),
                 LargeButton("reporting.toggle.protection"),
                 LargeButton("reporting.print.preview"),
-                LargeButton("reporting.sign.immediate"));
+                LargeButton("reporting.sign.immediate"),
+                LargeButton("reporting.multiple.accessions"));
             this.templatesRibbonBar = RibbonBar("reporting.templates.bar",
                 LargeButton("reporting.default.template"),
                 LargeButton("reporting.insert.template"),

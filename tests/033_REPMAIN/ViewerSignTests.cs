@@ -54,7 +54,7 @@ namespace Tests.REPMAIN
             if (Directory.Exists(Spooled(uid))) Directory.Delete(Spooled(uid), true); // the spooler process, bypassed here, would send and remove it
         }
 
-        /// <summary>The tool's item on the viewer's ribbon (the window that shows the viewer's workflow bar), brought up to the bar's model.</summary>
+        /// <summary>The tool's item on the viewer's ribbon (the window that shows the viewer's workflow bar), brought up to the bar's model, where the user sees it (on the shown tab).</summary>
         static DevComponents.DotNetBar.BaseItem ViewerTool(string tag)
         {
             foreach (Form f in Application.OpenForms)
@@ -62,7 +62,9 @@ namespace Tests.REPMAIN
                 var ribbon = Find<global::Talredex.RibbonContainer>(f);
                 if (ribbon == null) continue;
                 ribbon.ElementsContainer.SyncUI();
-                return ribbon.ElementsContainer.GetUiElementExistOnThisElementContainer(tag);
+                var item = ribbon.ElementsContainer.GetUiElementExistOnThisElementContainer(tag);
+                Assert.True(item.Displayed, tag + " is not shown");
+                return item;
             }
             return null;
         }
@@ -252,28 +254,34 @@ namespace Tests.REPMAIN
             }
         }
 
-        // The Multiple Accessions dialog at the report's load (as configured), Dictate All, OK: the worklist links the
-        // ticked study to the session, so the Patient Manager's linked-study check and the editor's recovery see it.
+        // The Multiple Accessions dialog from the reporting window's ribbon, Dictate All, OK (where the user sees it, in its
+        // group box): the worklist links the ticked study to the session, so the Patient Manager's linked-study check and
+        // the editor's recovery see it.
         [Fact]
         public void DictateAllInTheDialogLinksTheStudyInTheSession()
         {
-            const string accessions = @"imaginet\system\applications\mediprime\reports\editor\multiple_accessions\";
             XNODELib.XNODE_INode study = StartViewer("link", configure: cfg =>
-            {
-                cfg.set_Value(accessions + "launch_dialog_during_loading", "1");
-                cfg.set_Value(accessions + "filter_by_time", "0"); // the sample's other study is a year older
-            });
+                cfg.set_Value(@"imaginet\system\applications\mediprime\reports\editor\multiple_accessions\filter_by_time", "0")); // the sample's other study is a year older
             string prior = REPMAIN.Reporting.SampleStudy(1).get_Field("STUDY_INSTANCE_UID", -1);
+            bool okShown = false;
             Timer answer = Answer<global::REPEDIT.MultipleAccessionsDialog>(d =>
             {
                 Control all = d.Controls.Find("checkBoxSelectAll", true)[0];
                 typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(all, new object[] { System.EventArgs.Empty });
-                ((Button)d.Controls.Find("btnOK", true)[0]).PerformClick();
+                Button ok = (Button)d.Controls.Find("btnOK", true)[0];
+                okShown = ok.Parent.ClientRectangle.Contains(ok.Bounds);
+                ok.PerformClick();
                 return true;
             });
             try
             {
                 global::REPEDIT.EditorBase app = OpenReport(study);
+                var ribbon = ((global::REPEDIT.ReportingForm)app.editorForm).Ribbon;
+                ribbon.SyncUI();
+                var button = ribbon.ElementsContainer.GetUiElementExistOnThisElementContainer("reporting.multiple.accessions");
+                Assert.True(button.Displayed && button.Enabled);
+                button.RaiseClick();
+                Assert.True(okShown, "OK lies outside its group box");
                 var session = WLLib.WL_ContextManager.Session;
                 Pump(() => session.ShouldNavigateLinkedStudy(prior) != 0, 10);
                 Assert.Equal((int)WLLib.WL_NavigateLinkedStudyType.NAVIGATETYPE_NAVIGATE, session.ShouldNavigateLinkedStudy(prior));
@@ -290,9 +298,9 @@ namespace Tests.REPMAIN
         }
 
         // A session licensed for the reports alone (no DIAGNOSER): on a loaded study the ribbon's dictate toggle and
-        // dictate drop-down neither show the editor nor open a report.
+        // dictate drop-down neither show the editor nor open a report; once DIAGNOSER is licensed the drop-down dictates.
         [Fact]
-        public void RibbonDictateDoesNothingWithoutDiagnoser()
+        public void RibbonDictatesOnlyWithDiagnoser()
         {
             XNODELib.XNODE_INode study = Start();
             SECMCOMLib.SECM_UserStore.SetFeatureLicensed("DIAGNOSER", false);
@@ -304,6 +312,10 @@ namespace Tests.REPMAIN
                 Pump(() => global::REPMAIN.REPMAIN_Proxy.EditMode != global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_NONE);
                 Assert.Equal(global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_NONE, global::REPMAIN.REPMAIN_Proxy.EditMode);
                 Assert.False(((global::REPEDIT.EditorBase)global::REPMAIN.RepMain.Instance.EditorApplication).editorForm.Visible);
+                SECMCOMLib.SECM_UserStore.SetFeatureLicensed("DIAGNOSER", true);
+                ViewerTool("scn.dictate.dropdownbase").RaiseClick();
+                Pump(() => global::REPMAIN.REPMAIN_Proxy.EditMode != global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_NONE);
+                Assert.NotEqual(global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_NONE, global::REPMAIN.REPMAIN_Proxy.EditMode);
             }
             finally
             {

@@ -51,7 +51,7 @@ namespace SCN
 
         /// <summary>The tools of the reporting window's ribbon (026 ReportingRibbon), registered in the handler model.</summary>
         private static readonly string[] s_reportingTools = {
-            "reporting.save", "reporting.clear.report", "reporting.toggle.protection", "reporting.print.preview", "reporting.sign.immediate",
+            "reporting.save", "reporting.clear.report", "reporting.toggle.protection", "reporting.print.preview", "reporting.sign.immediate", "reporting.multiple.accessions",
             "reporting.default.template", "reporting.insert.template", "reporting.insert.macro", "reporting.add.template", "reporting.template.editor.form.run",
             "reporting.play", "reporting.rewind", "reporting.forward", "reporting.record", "reporting.stop",
             "reporting.tools.save.local", "reporting.load.local", "reporting.create.report.without.study", "reporting.failed.reports.monitor", "reporting.application.settings" };
@@ -188,15 +188,16 @@ namespace SCN
                 *(int*)((byte*)(wrappers + 2 * i) + 8) = (int)GCHandle.ToIntPtr(handle);
             }
             REPMAIN_Proxy.__SetBarModels((WNDM_BarModelWrapper*)wrappers, (WNDM_BarModelWrapper*)(wrappers + 2), (WNDM_BarModelWrapper*)(wrappers + 4));
-            ShowWorkflowBar();
+            ShowWorkflowBar(root);
         }
 
         /// <summary>
-        /// Shows the viewer's ribbon (034 RibbonContainer), bound to the workflow bar: its scene bar
-        /// holds the workflow tools (confirm, whose drop-down signs, signs as preliminary and
-        /// transcribes, and dictate); its clicks come to ReportingClick.
+        /// Shows the viewer's ribbon (034 RibbonContainer), bound to the handler's and the workflow's
+        /// models: the module shows its tab there (reporting.tab), whose scene bar holds the workflow
+        /// tools (confirm, whose drop-down signs, signs as preliminary and transcribes, and dictate);
+        /// its clicks come to ReportingClick.
         /// </summary>
-        private static void ShowWorkflowBar()
+        private static void ShowWorkflowBar(WNDM.WNDM_IBarModel model)
         {
             if (s_viewerRibbon == null || s_viewerRibbon.IsDisposed)
             {
@@ -211,7 +212,7 @@ namespace SCN
                 viewer.Controls.Add(s_viewerRibbon);
                 viewer.Show();
             }
-            s_viewerRibbon.BarModel = s_workflowBar;
+            s_viewerRibbon.BarModel = model;
         }
 
         /// <summary>
