@@ -223,6 +223,36 @@ namespace Tests.PMUI
             Assert.Equal("", grid.ActiveFilterString);
         }
 
+        // Filter: the same body part shows the patient's studies of the primary study's body part
+        // (both chest studies) and hides the others (the head order).
+        [Fact]
+        public void BodyPartFilter_ShowsThePatientsStudiesOfTheSameBodyPart()
+        {
+            Start(ProgramStart.Sample);
+            GridView grid = (GridView)SettingsCopy.Find<DevExpress.XtraGrid.GridControl>(SettingsCopy.Find<PMUI_StudiesListView>(m_pForm)).MainView;
+            m_pManager.HandleCommand("pmui.filter.body_part");
+            Assert.Equal(new[] { "ACC1001", "ACC1002" }, Enumerable.Range(0, grid.DataRowCount).Select(r => grid.GetRowCellDisplayText(r, "ACCESSION_NUMBER")).OrderBy(a => a));
+        }
+
+        // Patient switch: the study controls of the patient shown before leave their study nodes, so
+        // a study explored again after the switch back (the order ACC1003, which has no series) reaches
+        // only its new control.
+        [Fact]
+        public void PatientSwitch_StudyExploredAgainReachesItsNewControl()
+        {
+            Start(ProgramStart.Sample);
+            PMUI_StudiesListView list = SettingsCopy.Find<PMUI_StudiesListView>(m_pForm);
+            GridView rows = (GridView)SettingsCopy.Find<DevExpress.XtraGrid.GridControl>(list).MainView;
+            DevComponents.DotNetBar.TabControl tabs = SettingsCopy.Find<DevComponents.DotNetBar.TabControl>(list);
+            rows.ClearSelection();
+            rows.SelectRow(2);
+            tabs.SelectedTabIndex = 1;
+            tabs.SelectedTabIndex = 0;
+            rows.ClearSelection();
+            rows.SelectRow(2);
+            Assert.Equal("ACC1003", m_pManager.get_SelectedStudy().get_Field("ACCESSION_NUMBER", -1));
+        }
+
         // Studies list: an order without a study shows the no-study text in its modality cell.
         [Fact]
         public void StudiesList_OrderRow_ShowsNoStudy()

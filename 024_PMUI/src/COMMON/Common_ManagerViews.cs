@@ -457,6 +457,7 @@ namespace COMMON
         //
         public virtual PM_BaseNodeBindingWrapper ModelManager
         {
+            get { return m_pModel; }
             set 
             { 
 				// Node helpers get the model before the views, and m_pModel is set last, so during

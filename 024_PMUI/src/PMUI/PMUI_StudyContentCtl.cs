@@ -314,6 +314,24 @@ namespace PMUI
             Log.Debug(PackageID.PMUI, "Finish init\n");
         }
         /// <summary>
+        /// The control leaves its study node: the handlers Init added come off, so a node shown
+        /// again later does not call into this control once it is disposed.
+        /// </summary>
+        public override void Uninitialize()
+        {
+            if (m_pNode != null)
+            {
+                m_pNode.ListChanged -= new ListChangedEventHandler(OnListChanged);
+                m_pNode.LoadCompleted -= new PM_BaseNodeBindingWrapper.LoadCompletedHandler(OnLoadCompleted);
+                m_pNode.ExploreEnded -= new PM_BaseNodeBindingWrapper.ExploreEndedHandler(OnExploreEnded);
+                m_pNode.BeforeItemDeleted -= new PM_BaseNodeBindingWrapper.BeforeItemDeletedHandler(OnBeforeItemDeleted);
+                m_pNode.Invalidate -= new PM_BaseNodeBindingWrapper.InvalidateHandler(OnInvalidate);
+                m_pNode.InvalidateIcon -= new PM_BaseNodeBindingWrapper.InvalidateIconHandler(OnInvalidateIcon);
+                m_pNode.IconCreationFinished -= new PM_BaseNodeBindingWrapper.IconCreationFinishedHandler(OnIconCreationFinished);
+            }
+            base.Uninitialize();
+        }
+        /// <summary>
         /// The top line shows modality and body part, and the bottom line shows date, image count,
         /// availability and status. One extra tag per modality (or "default") is added to the
         /// bottom line unless it repeats a field already shown.

@@ -341,7 +341,31 @@ namespace SCN
             s_pmuiListener = listener;
             s_manager = manager;
             AttachShortcuts();
+            ArchivedStatuses(manager.ModelManager);
             return listener;
+        }
+
+        /// <summary>
+        /// The viewer's patient model holds a study's status as the archive does: where the archive holds reports
+        /// of the study, the status of its latest stored report (the list and the sessions read it there).
+        /// </summary>
+        private static void ArchivedStatuses(PM.PM_BaseNodeBindingWrapper model)
+        {
+            REP_Remote.REP_RemoteManager archive = new REP_Remote.REP_RemoteManager();
+            foreach (PM.PM_BaseNodeBindingWrapper patient in model)
+            {
+                foreach (PM.PM_BaseNodeBindingWrapper study in patient)
+                {
+                    List<string> reports = archive.ReportFiles(study.GetField("STUDY_INSTANCE_UID", -1));
+                    using (IOD_MsgWrapper report = reports.Count > 0 ? IOD_MsgWrapper.Deserialize(reports[reports.Count - 1], false) : null)
+                    {
+                        if (report != null && report.GetTag("TAMAR_REPORT_VERSION_STATUS").Length > 0)
+                        {
+                            ((XNODE_Node)study.XNode).set_Field("EVVINEX_STUDY_STATUS", report.GetTag("TAMAR_REPORT_VERSION_STATUS"));
+                        }
+                    }
+                }
+            }
         }
 
         /// <summary>
