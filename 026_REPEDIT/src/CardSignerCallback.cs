@@ -21,6 +21,14 @@ namespace REPEDIT
         public bool callbackAborted { get; set; } //If the PIN dialog box is opened and user cancel his action, callbackAborted will take place to true.
         public override int GetPINCode(ref string pinCode, int errorCode)
         {
+            // The signer asks from the signing thread (a background worker): the dialog shows on its owner's thread.
+            if (m_ReportingForm != null && m_ReportingForm.InvokeRequired)
+            {
+                string pin = pinCode;
+                int res = (int)m_ReportingForm.Invoke(new System.Func<int>(() => GetPINCode(ref pin, errorCode)));
+                pinCode = pin;
+                return res;
+            }
             Log.Debug(PackageID.REPEDIT, "GetPINCode entered, errorCode=" + errorCode.ToString());
             // Reset on every call so a cancel from an earlier attempt does not stick after a later
             // one succeeds.

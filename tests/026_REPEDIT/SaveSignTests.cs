@@ -22,12 +22,12 @@ namespace Tests.REPEDIT_savesign
         {
             SignIn(NewSettings("savesign"));
             global::UILib.UI_UI.MessageBoxHandler = (title, message, flags) => 1;
-            // The transactions earlier tests left go, and a spooler process still sending them ends first, so that the
-            // one the editor starts now sends into this test's archive.
+            // The transactions earlier tests left go, and a spooler process still sending them (or starting) ends first, so
+            // that the one the editor starts now sends into this test's archive.
             Assert.Equal(global::Infra.Status.SUCCESS, global::REPEDIT.Spooler.Instance.Init());
             foreach (string left in Directory.GetDirectories(global::REPEDIT.Spooler.Instance.RootPath))
                 try { Directory.Delete(left, true); } catch (IOException) { }
-            Pump(() => !File.Exists(Path.Combine(Path.GetDirectoryName(global::REPEDIT.Spooler.Instance.RootPath), "repspool.pid")), 30);
+            WaitForSpooler();
             new global::REPSTOR.ReportStorage().Init(global::REPUI.ReportStorageConfigurationImp.Instance); // on this test's archive, as in a fresh start
             global::REPEDIT.EditorBase app = StartModule();
             WLLib.WL_ContextManager.Session.CurrentStatus = "UNREAD";
@@ -108,8 +108,11 @@ namespace Tests.REPEDIT_savesign
                 answer.Dispose();
                 global::REPSTOR.Report signed = Sent(true);
                 Assert.Equal("FINAL", signed.GetTag("EVVINEX_STUDY_STATUS"));
+                Assert.Equal("Final", signed.GetTag("TAMAR_REPORT_VERSION_STATUS")); // its own status, by the spooler's workflow
                 Assert.Equal("radiologist", signed.SignedByID);
-                Pump(() => Directory.Exists(signedCopies) && Directory.GetFiles(signedCopies, "primary_study.dcm", SearchOption.AllDirectories).Length > 0);
+                // the spooler copies the sign (its meta data last) after it stored the report: waited for as long as the report
+                Pump(() => Directory.Exists(signedCopies) && Directory.GetFiles(signedCopies, "meta_data.xml", SearchOption.AllDirectories).Length > 0, 60);
+                Assert.True(Directory.Exists(signedCopies));
                 Assert.Single(Directory.GetFiles(signedCopies, "meta_data.xml", SearchOption.AllDirectories));
             }
             finally

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -67,6 +68,7 @@ namespace Tests
         /// </summary>
         internal static XNODELib.XNODE_INode StartViewer(string prefix, int study = 0, Action<CFGLib.CFG_CFGClass> configure = null, string user = "radiologist", string password = "rad1")
         {
+            WaitForSpooler(); // a spooler that an earlier test's module started would send this test's transactions
             string settings = NewSettings(prefix);
             CFGLib.CFG_Store.SettingsFolder = settings;
             new CFGLib.CFG_CFGClass().set_Properties("ImaginetRoot", Path.GetDirectoryName(settings)); // the spooler process gets this root
@@ -111,13 +113,28 @@ namespace Tests
             REPMAIN.Reporting.License(false);
         }
 
-        /// <summary>The module's close (it takes the editor out of the workflow), the editor window let go, the store back on the shipped settings.</summary>
+        /// <summary>The module's close (it takes the editor out of the workflow), the editor window let go, the spool sent (WaitForSpooler), the store back on the shipped settings.</summary>
         internal static void CloseModule()
         {
             global::REPMAIN.REPMAIN_Proxy.__Close();
             ReleaseEditor(global::REPMAIN.RepMain.Instance.EditorApplication as global::REPEDIT.EditorBase);
             global::UILib.UI_UI.MessageBoxHandler = null;
+            WaitForSpooler();
             CFGLib.CFG_Store.SettingsFolder = null;
+        }
+
+        /// <summary>
+        /// Waits (60 s at most) until the spool holds no transaction and no spooler process that a module started runs,
+        /// one still starting too (it writes its pid file only later): a spooler sends whatever the spool holds into the
+        /// archive of the settings it was started on. Under Mono the process is "mono .../REPSPOOL.EXE", found by its command line.
+        /// </summary>
+        internal static void WaitForSpooler()
+        {
+            string spooler = Path.Combine(Path.GetDirectoryName(typeof(global::REPEDIT.SpoolerProcess).Assembly.Location), "REPSPOOL.EXE");
+            Func<bool> done = () => (string.IsNullOrEmpty(global::REPEDIT.Spooler.Instance.RootPath) || Directory.GetDirectories(global::REPEDIT.Spooler.Instance.RootPath).Length == 0)
+                && !Directory.GetDirectories("/proc").Any(p => { try { return File.ReadAllText(Path.Combine(p, "cmdline")).Contains(spooler); } catch (IOException) { return false; } });
+            Pump(done, 60);
+            Assert.True(done(), "the spool is not sent or its spooler process has not ended");
         }
 
         /// <summary>

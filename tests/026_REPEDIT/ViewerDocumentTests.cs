@@ -55,19 +55,25 @@ namespace Tests.REPEDIT_viewerdocument
             finally { CloseViewer(); }
         }
 
-        // The report signed through the viewer's workflow bar and stored by the spooler process: the reports browser,
-        // on the session's study, shows it under a tab of its status and its study's date.
+        // A signed report of the session's study, prepared as the sign prepares it and stored through the storage: the
+        // reports browser, on the session's study, shows it under a tab of its status and its study's date.
         [Fact]
         public void SignedReportsTabShowsItsStatusAndDate()
         {
-            Timer answer = null;
             try
             {
-                global::REPEDIT.EditorBase app = ReportThroughViewer("tab");
-                Find<RichTextBox>(app.editorForm).SelectedText = Typed;
-                answer = AnswerSignPassword();
-                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.confirm" });
-                Tests.REPEDIT_savesign.SaveSignTests.Sent(true);
+                ReportThroughViewer("tab");
+                global::REPSTOR.ReportStorage storage = global::REPSTOR.ReportStorage.Instance;
+                var study = new global::Infra.IOD_MsgWrapper();
+                study.SetTag("STUDY_INSTANCE_UID", StudyUid);
+                study.SetTag("PATIENT_ID", "P0001");
+                study.SetTag("STUDY_DATE", "20240312");
+                storage.CreateAndQueryCurrentProcedure(study, null);
+                global::REPSTOR.Report report = storage.currentProcedure.CreateReport(study); // the report holds its study's tags
+                report.ExportedTextData = new global::Infra.RawData("<html><body>" + Typed + "</body></html>", "htm");
+                report.PrepareForSign(new global::REPSTOR.SignReportParam("radiologist", "FINAL", "FINAL", false, false, false, false, -1, report,
+                    global::Infra.TransitionID.SIGN_TRNS, false, global::Talredex.UserRoleType.AttendingRole, null, false, null, null, null, false, false));
+                Assert.Equal((int)global::REPSTOR.enSaveReportResult.SUCCESS, storage.SaveReport(report, null));
 
                 // The browser, made once by the first test that used it, reads this copy's archive, as in a fresh process.
                 typeof(global::REPUI.Browser).GetField("m_storage", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(global::REPUI.Browser.Instance, global::REPSTOR.ReportStorage.Instance);
@@ -79,7 +85,6 @@ namespace Tests.REPEDIT_viewerdocument
             }
             finally
             {
-                if (answer != null) answer.Dispose();
                 global::REPMAIN.REPMAIN_Proxy.__HideBrowser();
                 global::REPMAIN.RepMain.Instance.Browser = null; // the module's close would dispose the browser window that later tests show
                 CloseViewer();

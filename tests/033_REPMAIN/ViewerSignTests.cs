@@ -50,8 +50,8 @@ namespace Tests.REPMAIN
 
         static void Close(string uid)
         {
-            CloseViewer();
             if (Directory.Exists(Spooled(uid))) Directory.Delete(Spooled(uid), true); // the spooler process, bypassed here, would send and remove it
+            CloseViewer();
         }
 
         /// <summary>The tool's item on the viewer's ribbon (the window that shows the viewer's workflow bar), brought up to the bar's model, where the user sees it (on the shown tab).</summary>
