@@ -38,29 +38,6 @@ namespace Talredex
         }
 
         /// <summary>
-        /// A group box's control anchored to neither its top nor its bottom is anchored to the box's
-        /// top, where .NET keeps it in a box whose height changes only as the form scales (the dialogs'
-        /// button boxes). Mono measures such a control from the bottom of the box's display area but
-        /// centres it by the area's height, and the area starts below the caption: each new layout
-        /// moved it up by half the caption.
-        /// </summary>
-        protected override void OnControlAdded(ControlEventArgs e)
-        {
-            base.OnControlAdded(e);
-            AnchorInGroupBoxes(e.Control);
-        }
-
-        private static void AnchorInGroupBoxes(Control parent)
-        {
-            foreach (Control control in parent.Controls)
-            {
-                if (parent is GroupBox && (control.Anchor & (AnchorStyles.Top | AnchorStyles.Bottom)) == AnchorStyles.None)
-                    control.Anchor |= AnchorStyles.Top;
-                AnchorInGroupBoxes(control);
-            }
-        }
-
-        /// <summary>
         /// Shared by every form of this type and created when the type is first used.
         /// </summary>
         protected static UPLib.UP_IManager m_pUP = new UPLib.UP_ManagerClass();

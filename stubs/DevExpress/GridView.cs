@@ -388,7 +388,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 				foreach (GridColumn c in cols)
 				{
 					DataGridViewColumn dc;
-					if (c.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit) dc = new DataGridViewCheckBoxColumn();
+					if (c.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit || c.ColumnEdit == null && c.ColumnType == typeof(bool)) dc = new DataGridViewCheckBoxColumn(); // a Boolean column edits with a check box
 					else if (c.ColumnEdit != null && c.ColumnEdit.GetType() == typeof(DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)) dc = new DataGridViewButtonColumn();
 					else if (c.ColumnEdit is DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit) dc = new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom };
 					else dc = new DataGridViewTextBoxColumn();
@@ -435,7 +435,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 			{
 				GridColumn c = cols[i];
 				object v = GetRowCellValue(rowHandle, c);
-				if (r.Cells[i] is DataGridViewCheckBoxCell) r.Cells[i].Value = ((DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)c.ColumnEdit).GetCheckState(v) == CheckState.Checked;
+				if (r.Cells[i] is DataGridViewCheckBoxCell) r.Cells[i].Value = c.ColumnEdit == null ? true.Equals(v) : ((DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit)c.ColumnEdit).GetCheckState(v) == CheckState.Checked;
 				else if (r.Cells[i] is DataGridViewImageCell) r.Cells[i].Value = v as Image;
 				else r.Cells[i].Value = GetRowCellDisplayText(rowHandle, c);
 				r.Cells[i].Style = null;

@@ -1,7 +1,7 @@
 // Stand-in for the viewer's WLLib type library: the worklist context manager, the session context and
-// the UI states. The session context keeps the session's primary study, its linked studies, its status
-// and lock, acts for the user of its active security session (030's bridge), and calls its listeners when
-// the linked studies change; the UI states keep the application state and call their listeners. Both
+// the UI states. The session context keeps the session's primary study, its linked studies (and the linked
+// groups by workitem), its status and lock, acts for the user of its active security session (030's bridge),
+// and calls its listeners when the linked studies change; the UI states keep the application state and call their listeners. Both
 // are process-wide, as the viewer's are.
 // Studies and IOD messages are native objects in the viewer: where the parts pass them (IntPtr) the
 // stand-in keeps them as given; the managed side of a study is its instance UID.
@@ -103,6 +103,7 @@ namespace WLLib
         private readonly List<WL_ISessionContextListener> m_listeners = new List<WL_ISessionContextListener>();
         private readonly List<string> m_linked = new List<string>();
         private readonly Dictionary<string, IOD_MsgWrapper> m_linkedMsgs = new Dictionary<string, IOD_MsgWrapper>(); // copies of the messages linked with
+        private readonly Dictionary<string, List<string>> m_groups = new Dictionary<string, List<string>>(); // the studies of each linked group, by its workitem
         private readonly List<IntPtr> m_studies = new List<IntPtr>();
         private string m_sPrimaryUID = "";
         private IntPtr m_pPrimary = IntPtr.Zero;
@@ -123,7 +124,7 @@ namespace WLLib
 
         // ---- what the host (the viewer) sets ----
 
-        /// <summary>Opens the session on a primary study (its instance UID, and the native study object if any).</summary>
+        /// <summary>Opens the session on a primary study (its instance UID, and the native study object if any), with no study linked yet.</summary>
         public void SetPrimaryStudy(string sStudyInstanceUID, IntPtr pStudy)
         {
             lock (m_lock)
@@ -132,6 +133,8 @@ namespace WLLib
                 m_pPrimary = pStudy;
                 m_studies.Clear();
                 m_studies.Add(pStudy);
+                m_linked.Clear();
+                m_linkedMsgs.Clear();
             }
         }
 
@@ -146,6 +149,13 @@ namespace WLLib
         public string PrimaryStudyUID { get { lock (m_lock) return m_sPrimaryUID; } }
 
         public IList<string> LinkedStudyUIDs { get { lock (m_lock) return m_linked.ToList(); } }
+
+        /// <summary>The workitem of the linked group that holds the study; empty where none does.</summary>
+        public string WorkitemOf(string sStudyInstanceUID)
+        {
+            lock (m_lock)
+                return m_groups.Where(group => group.Value.Contains(sStudyInstanceUID)).Select(group => group.Key).FirstOrDefault() ?? "";
+        }
 
         /// <summary>Links the studies (by UID) to the session and tells the listeners.</summary>
         public void LinkStudyUIDs(IEnumerable<string> studyUIDs)
@@ -328,31 +338,49 @@ namespace WLLib
                     : WL_NavigateLinkedStudyType.NAVIGATETYPE_NONE);
         }
 
-        /// <summary>
-        /// Links the list's studies to the session (LinkStudyUIDs), keeping copies of their messages; answers the workitem that
-        /// holds them: the external one where given, else a new one.
-        /// </summary>
+        /// <summary>Links the list's studies to the session in a group with the primary study (AddLinkedStudiesToContext); answers its workitem: the external one where given, else a new one.</summary>
         public string LinkStudies(IntPtr pLinkedStudyList, string sExternalWorkitemID)
         {
-            IOD_MsgWrapperList studies = new IOD_MsgWrapperList(pLinkedStudyList, CopyFlag.COPY, OwnerFlag.OWNER);
-            lock (m_lock)
-                foreach (IOD_MsgWrapper study in studies)
-                    m_linkedMsgs[study.GetTag("STUDY_INSTANCE_UID")] = study;
-            LinkStudyUIDs(studies.Select(study => study.GetTag("STUDY_INSTANCE_UID")));
-            return string.IsNullOrEmpty(sExternalWorkitemID) ? Guid.NewGuid().ToString() : sExternalWorkitemID;
+            string workitem = string.IsNullOrEmpty(sExternalWorkitemID) ? Guid.NewGuid().ToString() : sExternalWorkitemID;
+            AddLinkedStudiesToContext(workitem, pLinkedStudyList);
+            return workitem;
         }
 
+        /// <summary>Unlinks the session's linked studies; the workitem's group is no more.</summary>
         public void UnLinkStudies(string sWorkitemID)
         {
+            lock (m_lock)
+                m_groups.Remove(sWorkitemID);
             UnlinkStudyUIDs(LinkedStudyUIDs);
         }
 
+        /// <summary>
+        /// Links the list's studies to the session (LinkStudyUIDs), keeping copies of their messages, and puts them into the
+        /// workitem's group (made with the primary study where there is none).
+        /// </summary>
         public void AddLinkedStudiesToContext(string sWorkitemID, IntPtr pLinkedStudyList)
         {
+            IOD_MsgWrapperList studies = new IOD_MsgWrapperList(pLinkedStudyList, CopyFlag.COPY, OwnerFlag.OWNER);
+            List<string> uids = studies.Select(study => study.GetTag("STUDY_INSTANCE_UID")).ToList();
+            lock (m_lock)
+            {
+                foreach (IOD_MsgWrapper study in studies)
+                    m_linkedMsgs[study.GetTag("STUDY_INSTANCE_UID")] = study;
+                List<string> group;
+                m_groups[sWorkitemID] = (m_groups.TryGetValue(sWorkitemID, out group) ? group : new List<string> { m_sPrimaryUID }).Union(uids).ToList();
+            }
+            LinkStudyUIDs(uids);
         }
 
+        /// <summary>Unlinks the first list's studies from the session and the workitem's group, and adds the second's (AddLinkedStudiesToContext); 1: the group was edited.</summary>
         public int EditLinkedStudiesGroup(string sWorkitemID, IntPtr pStudiesToRemove, IntPtr pStudiesToAdd)
         {
+            List<string> removed = new IOD_MsgWrapperList(pStudiesToRemove, CopyFlag.DONT_COPY, OwnerFlag.NOT_OWNER).Select(study => study.GetTag("STUDY_INSTANCE_UID")).ToList();
+            lock (m_lock)
+                if (m_groups.ContainsKey(sWorkitemID))
+                    m_groups[sWorkitemID].RemoveAll(removed.Contains);
+            UnlinkStudyUIDs(removed);
+            AddLinkedStudiesToContext(sWorkitemID, pStudiesToAdd);
             return 1;
         }
 

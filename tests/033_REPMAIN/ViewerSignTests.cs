@@ -292,8 +292,63 @@ namespace Tests.REPMAIN
             finally
             {
                 answer.Dispose();
-                WLLib.WL_ContextManager.Session.UnLinkStudies("");
+                WLLib.WL_ContextManager.Session.UnLinkStudies(WLLib.WL_ContextManager.Session.WorkitemOf(StudyUid));
                 CloseViewer();
+            }
+        }
+
+        // A group of two studies linked in the dialog, one unticked in its grid, OK (the change confirmed): the worklist keeps
+        // the other; the document closed through the workflow, the next Report on the study brings the group back.
+        [Fact]
+        public void EditedGroupIsKeptAndComesBackWithTheNextReport()
+        {
+            XNODELib.XNODE_INode study = StartViewer("group");
+            string prior = REPMAIN.Reporting.SampleStudy(1).get_Field("STUDY_INSTANCE_UID", -1), other = "1.2.826.0.1.3680043.8.498.1004";
+            var msg = new global::Infra.IOD_MsgWrapper(); // another study of the patient that the archive holds
+            msg.SetTag("STUDY_INSTANCE_UID", other);
+            msg.SetTag("PATIENT_ID", "P0001");
+            msg.SetTag("ACCESSION_NUMBER", "ACC1004");
+            global::Infra.IOD_MsgWrapper.Serialize(msg, new global::REP_Remote.REP_RemoteManager().ProcedureFile(other), false);
+            int shown = 0;
+            Timer answer = Answer<global::REPEDIT.MultipleAccessionsDialog>(d =>
+            {
+                var grid = Find<DataGridView>(d);
+                if (shown++ == 0)
+                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(d.Controls.Find("checkBoxSelectAll", true)[0], new object[] { System.EventArgs.Empty });
+                else
+                    foreach (DataGridViewRow row in grid.Rows)
+                        if ((string)row.Cells["ACCESSION_NUMBER"].Value == "ACC1004")
+                        {
+                            grid.CurrentCell = row.Cells["Dictate"];
+                            grid.CurrentCell.Value = false; // the user unticks the study
+                        }
+                ((Button)d.Controls.Find("btnOK", true)[0]).PerformClick();
+                return true;
+            });
+            var session = WLLib.WL_ContextManager.Session;
+            try
+            {
+                global::REPEDIT.EditorBase app = OpenReport(study);
+                for (int i = 0; i < 2; i++)
+                {
+                    var ribbon = ((global::REPEDIT.ReportingForm)app.editorForm).Ribbon;
+                    ribbon.SyncUI();
+                    ribbon.ElementsContainer.GetUiElementExistOnThisElementContainer("reporting.multiple.accessions").RaiseClick();
+                }
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.close" });
+                Assert.Equal(global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_NONE, global::REPMAIN.REPMAIN_Proxy.EditMode);
+                OpenReport(study);
+                Assert.Equal((int)WLLib.WL_NavigateLinkedStudyType.NAVIGATETYPE_NAVIGATE, session.ShouldNavigateLinkedStudy(prior));
+                Assert.Equal((int)WLLib.WL_NavigateLinkedStudyType.NAVIGATETYPE_NONE, session.ShouldNavigateLinkedStudy(other));
+            }
+            finally
+            {
+                answer.Dispose();
+                string workitem = session.WorkitemOf(StudyUid);
+                session.UnLinkStudies(workitem);
+                string group = Path.GetDirectoryName(global::REPEDIT.Spooler.Instance.GetStudyTransactionsPath(StudyUid, workitem)); // the close spooled the group
+                if (workitem.Length > 0 && Directory.Exists(group)) Directory.Delete(group, true);
+                Close(StudyUid);
             }
         }
 

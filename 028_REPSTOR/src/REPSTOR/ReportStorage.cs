@@ -190,7 +190,7 @@ namespace REPSTOR
             return fetch(m_procedures[procedureIndex], fetched, info);
         }
 
-        /// <summary>The archived procedures of the study's patient, with the study itself.</summary>
+        /// <summary>The archived procedures of the study's patient, each with the workitem of the worklist's linked group that holds it, and the study itself.</summary>
         public bool LoadProcedureList(IOD_MsgWrapper study, EventHandler arrived)
         {
             ProcedureList list = new ProcedureList();
@@ -199,7 +199,10 @@ namespace REPSTOR
             {
                 IOD_MsgWrapper msg = IOD_MsgWrapper.Deserialize(m_archive.ProcedureFile(uid), false);
                 if (msg != null && msg.GetTag("PATIENT_ID") == patientId)
+                {
+                    msg.SetTag("TAMAR_WORKITEM_ID", WLLib.WL_ContextManager.Session.WorkitemOf(msg.GetTag("STUDY_INSTANCE_UID")));
                     list.Add(new Procedure(msg, m_cfg));
+                }
             }
             if (!list.Contains(study))
                 list.Add(query_procedure(study));

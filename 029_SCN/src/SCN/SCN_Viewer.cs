@@ -283,6 +283,8 @@ namespace SCN
                 string value = study.get_Field(tag, -1);
                 msg.SetTag(tag, tag == "STUDY_DATE" || tag == "STUDY_TIME" ? value.Replace("-", "").Replace(":", "") : value);
             }
+            // The study's workitem is that of the session's linked group that holds it.
+            msg.SetTag("TAMAR_WORKITEM_ID", WLLib.WL_ContextManager.Session.WorkitemOf(msg.GetTag("STUDY_INSTANCE_UID")));
             // The viewer's archive marks the study as having a report once one is stored for it.
             if (new REP_Remote.REP_RemoteManager().ReportFiles(msg.GetTag("STUDY_INSTANCE_UID")).Count > 0)
             {
