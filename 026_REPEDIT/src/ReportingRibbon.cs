@@ -159,6 +159,7 @@ namespace REPEDIT
                 LargeButton("reporting.default.template"),
                 LargeButton("reporting.insert.template"),
                 LargeButton("reporting.insert.macro"),
+                LargeButton("reporting.add.auto.text"),
                 LargeButton("reporting.add.template"),
                 LargeButton("reporting.template.editor.form.run"));
             this.playbackRibbonBar = RibbonBar("reporting.playback.bar",

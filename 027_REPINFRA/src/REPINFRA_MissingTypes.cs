@@ -20,27 +20,27 @@ namespace REPINFRA
 	{
 	}
 
-	public interface IAddendumMasterTemplate : IMasterTemplate
+	public interface IAddendumMasterTemplate : IMasterTemplateBase, ITemplateBase
 	{
 	}
 
-	public interface IApprovedMasterTemplate : IMasterTemplate
+	public interface IApprovedMasterTemplate : IMasterTemplateBase, ITemplateBase
 	{
 	}
 
-	public interface IFinalMasterTemplate : IMasterTemplate
+	public interface IFinalMasterTemplate : IMasterTemplateBase, ITemplateBase
 	{
 	}
 
-	public interface IPreliminaryMasterTemplate : IMasterTemplate
+	public interface IPreliminaryMasterTemplate : IMasterTemplateBase, ITemplateBase
 	{
 	}
 
-	public interface IReviewedMasterTemplate : IMasterTemplate
+	public interface IReviewedMasterTemplate : IMasterTemplateBase, ITemplateBase
 	{
 	}
 
-	public interface IWetreadMasterTemplate : IMasterTemplate
+	public interface IWetreadMasterTemplate : IMasterTemplateBase, ITemplateBase
 	{
 	}
 

@@ -142,6 +142,111 @@ namespace Tests.REPEDIT_templatelists
             }
         }
 
+        // The template editor's Preliminary template edited: the editor shows the preliminary's own Save, which stores it.
+        [Fact]
+        public void TemplateEditorSavesThePreliminaryTemplate()
+        {
+            bool opened = false, shown = false;
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("preliminary-save");
+                using (Answer<global::REPEDIT.TemplateEditorForm>(editor =>
+                {
+                    DataGridView rows = Find<DataGridView>(editor.PreliminaryMasterTemplateControl);
+                    if (opened || rows.RowCount == 0 || !rows.Rows[0].Displayed) return false;
+                    opened = true;
+                    Rectangle at = rows.GetRowDisplayRectangle(0, true); // the user double-clicks Preliminary
+                    Mouse(rows, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
+                    Mouse(rows, "OnDoubleClick", EventArgs.Empty);
+                    Tests.REPEDIT_savesign.SaveSignTests.Type(editor, "Checked ");
+                    shown = app.BarModel.GetVisible("reporting.template.editor.save.preliminary") && !app.BarModel.GetVisible("reporting.template.editor.save");
+                    if (shown) app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.template.editor.save.preliminary" });
+                    editor.Close();
+                    editor.Visible = false; // where the close left it open, the test ends it to report
+                    return true;
+                }))
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.template.editor.form.run" });
+                Assert.True(shown);
+                var stored = new global::REPTMPL.PreliminaryMasterTemplateContainer();
+                stored.Init("radiologist");
+                stored.Load();
+                Assert.Contains("Checked PRELIMINARY", ((global::REPTMPL.TemplateBase)stored.Find("Preliminary")).data.ToString());
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
+        // The report's selection saved as a macro (the ribbon's add auto text, named in its wizard): the macros pane lists it
+        // at once, and inserted from there it puts the selected text into the report.
+        [Fact]
+        public void MacroSavedFromASelectionIsListedAndInsertsItsText()
+        {
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("macro-add");
+                var form = (global::REPEDIT.ReportingForm)app.editorForm;
+                RichTextBox box = Find<RichTextBox>(form);
+                Tests.REPEDIT_savesign.SaveSignTests.Type(form, "Small nodule.");
+                box.Select(box.Text.IndexOf("Small nodule."), 13);
+                using (Answer<Form>(w =>
+                {
+                    if (w.Name != "TemplateSaveWizardForm") return false;
+                    w.Controls.Find("textBoxTemplateName", true)[0].Text = "Nodule";
+                    ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
+                    return true;
+                }))
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.auto.text" });
+                DataGridView rows = Find<DataGridView>(form.AutoTextsControl.Controls.Find("allGrid", true)[0]);
+                int nodule = rows.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Nodule").Index;
+                Rectangle at = rows.GetRowDisplayRectangle(nodule, true);
+                Mouse(rows, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
+                box.Select(box.TextLength, 0);
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.insert.macro" });
+                Assert.Equal(2, box.Text.Split(new[] { "Small nodule." }, StringSplitOptions.None).Length - 1);
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
+        // A template saved where one with the same conditions exists (the user confirms): the templates pane lists it at once.
+        [Fact]
+        public void TemplateSavedDespiteTheSameConditionsIsListedAtOnce()
+        {
+            bool asked = false;
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("same-conditions");
+                var form = (global::REPEDIT.ReportingForm)app.editorForm;
+                foreach (string name in new[] { "Chest", "Chest again" })
+                    using (Answer<Form>(w =>
+                    {
+                        if (w.Name != "TemplateSaveWithSameConditionsDialog") return false;
+                        asked = true;
+                        ((Button)w.AcceptButton).PerformClick();
+                        return true;
+                    }))
+                    using (Answer<Form>(w =>
+                    {
+                        if (w.Name != "TemplateSaveWizardForm") return false;
+                        w.Controls.Find("textBoxTemplateName", true)[0].Text = name;
+                        ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
+                        return true;
+                    }))
+                        app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
+                Assert.True(asked);
+                DataGridView rows = Find<DataGridView>(form.TemplateControl.Controls.Find("allGrid", true)[0]);
+                Assert.Contains("Chest again", rows.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
         // The sample radiologist's macros: the macros pane (its tab beside the templates) lists them, and the ribbon's
         // insert macro puts the one the user chose in the pane into the report.
         [Fact]

@@ -204,8 +204,8 @@ namespace REPTMPL
         }
     }
 
-    /// <summary>A master (stage) template: a template with its list index and the addendum/preliminary text placement.</summary>
-    public abstract class MasterTemplateBase : TemplateBase, IMasterTemplate
+    /// <summary>A master (stage) template: a template with its list index.</summary>
+    public abstract class MasterTemplateBase : TemplateBase, IMasterTemplateBase
     {
         protected MasterTemplateBase()
         {
@@ -218,12 +218,6 @@ namespace REPTMPL
 
         public int Index { get; set; }
         public bool IsNew { get; set; }
-        public TextLocationOption AddendumLocation { get; set; }
-        public TextLocationOption PreliminaryLocation { get; set; }
-        public TextLocationOption WetreadLocation { get; set; }
-        public TextLocationOption ReviewedLocation { get; set; }
-        public TextLocationOption ApprovedLocation { get; set; }
-        public TextLocationOption FinalLocation { get; set; }
     }
 
     /// <summary>An auto-text template whose content is raw bytes with meta data.</summary>
@@ -244,12 +238,13 @@ namespace REPTMPL
                 m_rawData = m_data.GetBytes();
         }
 
+        /// <summary>The content as the editor serializes it: its text (a string) or its bytes; either is kept, and stored, as bytes.</summary>
         object IAutoTextTemplate.data
         {
             set
             {
-                m_rawData = value as byte[];
-                m_loadState = enLoadState.LOADED;
+                data = value is string ? new RawData((string)value, FileType) : new RawData(value as byte[], FileType);
+                m_rawData = m_data.GetBytes();
             }
         }
 

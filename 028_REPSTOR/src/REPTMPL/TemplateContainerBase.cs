@@ -97,11 +97,17 @@ namespace REPTMPL
                 return TemplateError.FAILURE;
             t.write(new CFG_CFGClass(), ContainerPath);
             write_conditions(t);
-            // A copy saved (an edited clone) is what the list's template of its name holds from now on.
+            // A copy saved (an edited clone) is what the list's template of its name holds from now on;
+            // a template not listed yet is listed, as Add lists it.
             TemplateBase stored = (TemplateBase)Find(t.name);
-            if (stored != null && stored != t)
+            if (stored == null)
+            {
+                base.InsertItem(Count, t);
+                handle_new_item(t);
+            }
+            else if (stored != t)
                 stored.Copy(t);
-            changed(t, ListChangedType.ItemChanged);
+            changed(t, stored == null ? ListChangedType.ItemAdded : ListChangedType.ItemChanged);
             return TemplateError.SUCCESS;
         }
 
