@@ -123,6 +123,17 @@ namespace Infra
                 tags.Remove(tagName);
         }
 
+        /// <summary>The names of the tags the message holds.</summary>
+        public List<string> TagNames
+        {
+            get
+            {
+                Dictionary<string, string> tags = Tags(m_ptrMsg);
+                lock (m_messages)
+                    return new List<string>(tags.Keys);
+            }
+        }
+
         /// <summary>The values of a multi-valued tag (value multiplicity), split at '\\'.</summary>
         public List<string> GetTagWithVM(string tagName)
         {

@@ -2733,7 +2733,10 @@ namespace REPEDIT {
         /// </summary>
         virtual public Status SetReportSaveToken(IOD_MsgWrapper context) {
             if(m_initMode == EditorMode.CreateNewReport || m_LoadLocalPath != string.Empty) {
-                // new document
+                // new document: it gets its report UID here, as a new version does, so that its later saves replace it
+                if(m_report.ReportUID.Length == 0) {
+                    m_report.ReportUID = Guid.NewGuid().ToString("N");
+                }
                 if(! m_report.IsContainingSaveToken()) {
                     Status statusSaveTokenSet = (Status)m_report.parentProcedure.SetSaveTokenFromImage();
 

@@ -334,7 +334,12 @@ namespace REPEDIT
             m_DocumentManager.InitAddendumDocument(original_report.EditorData);
 		}
 
-        protected virtual void browse_report() { }
+        /// <summary>The study's reports in the reports browser, as the module shows them; the editor holds no report.</summary>
+        protected virtual void browse_report()
+        {
+            m_Browser.Browse(m_currentStudy, false);
+            m_initMode = EditorMode.NoReport;
+        }
 
 	    private void initialize_order_tab()
 	    {

@@ -170,10 +170,10 @@ namespace ReportTextEditor
             return new TextRange(this, start, end);
         }
 
-        /// <summary>The document has no named parts (focus field, key images, addendum): none is found.</summary>
+        /// <summary>The document's addendum is its whole text (an addendum session's document holds the addendum alone); it has no other named parts (focus field, key images).</summary>
         public IRange GetRange(enDocumentField location)
         {
-            return null;
+            return location == enDocumentField.Addendum ? GetReportBody() : null;
         }
 
         public IRange GetReportBody()

@@ -43,7 +43,7 @@ namespace ReportTextEditor
         public void InsertRtf(string rtf) { m_document.Box.Select(Start, End - Start); m_document.Box.SelectedRtf = rtf; }
         public void InsertHtml(string html) { Text = html; }
         public void Protect() { }
-        public void Unprotect() { }
+        public void Unprotect() { m_document.UnprotectFields(); } // the document takes typing in its span (its fields, or its whole text)
         public void InsertRasterLayout(RasterLayout rasterLayout) { }
         public void InsertRasterLayout(RasterLayout rasterLayout, RawData masterTemplateData, string studyInstanceUID) { }
         public object Serialize(enSerializeFormat serializeFormat)

@@ -23,6 +23,14 @@ namespace Tests.REPEDIT_viewerdocument
             return (XNODELib.XNODE_Node)typeof(global::SCN.SCN_Viewer).GetField("s_sessionNode", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         }
 
+        /// <summary>The sample study's message, as the storage finds its reports.</summary>
+        static global::Infra.IOD_MsgWrapper Study()
+        {
+            var study = new global::Infra.IOD_MsgWrapper();
+            study.SetTag("STUDY_INSTANCE_UID", StudyUid);
+            return study;
+        }
+
         /// <summary>The report documents in the reporting window: the editor component's text boxes.</summary>
         static RichTextBox[] Documents(Control parent)
         {
@@ -82,6 +90,80 @@ namespace Tests.REPEDIT_viewerdocument
                 var tabs = (DevComponents.DotNetBar.TabControl)typeof(global::REPUI.BrowserControl).GetField("priorsTabControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
                 Pump(() => tabs.SelectedTab != null && tabs.SelectedTab.Text.StartsWith("Final", StringComparison.Ordinal));
                 Assert.Equal("Final," + new DateTime(2024, 3, 12).ToString("d"), tabs.SelectedTab.Text);
+            }
+            finally
+            {
+                global::REPMAIN.REPMAIN_Proxy.__HideBrowser();
+                global::REPMAIN.RepMain.Instance.Browser = null; // the module's close would dispose the browser window that later tests show
+                CloseViewer();
+            }
+        }
+
+        // Save, more typing and Save again on a new report: the second save replaces the stored draft, so the study holds one report.
+        [Fact]
+        public void RepeatedSavesKeepOneReport()
+        {
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("resave");
+                Find<RichTextBox>(app.editorForm).SelectedText = Typed;
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.save" });
+                Tests.REPEDIT_savesign.SaveSignTests.Sent(false);
+                Find<RichTextBox>(app.editorForm).SelectedText = " Unchanged.";
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.save" });
+                Pump(() => Latest(global::REPSTOR.ReportStorage.Instance, Study(), false).TextData.ToString().Contains("Unchanged."), 60);
+                Assert.Contains("Unchanged.", Latest(global::REPSTOR.ReportStorage.Instance, Study(), false).TextData.ToString());
+                Assert.Single(new REP_Remote.REP_RemoteManager().ReportFiles(StudyUid));
+            }
+            finally { CloseViewer(); }
+        }
+
+        // The radiologist signs the study's report; Report on the signed study opens its addendum, under the signed report,
+        // where the user types; its sign stores the addendum as another report of the study.
+        [Fact]
+        public void ReportOnASignedStudyOpensItsAddendum()
+        {
+            Timer answer = null;
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("addendum");
+                Find<RichTextBox>(app.editorForm).SelectedText = Typed;
+                answer = AnswerSignPassword();
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.confirm" });
+                Tests.REPEDIT_savesign.SaveSignTests.Sent(true);
+
+                new PMUI_Listener().ProduceCommand(new ReportEventArgs(SessionStudy()));
+                Assert.Equal(global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_ADDENDUM, global::REPMAIN.REPMAIN_Proxy.EditMode);
+                Tests.REPEDIT_savesign.SaveSignTests.Type(Find<SplitContainer>(((global::REPEDIT.ReportingForm)app.editorForm).AddendumControl).Panel2, "Unchanged.");
+                answer.Dispose();
+                answer = AnswerSignPassword();
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.confirm" });
+                Pump(() => new REP_Remote.REP_RemoteManager().ReportFiles(StudyUid).Count == 2, 60);
+                Assert.Contains("Unchanged.", Latest(global::REPSTOR.ReportStorage.Instance, Study(), true).TextData.ToString());
+            }
+            finally
+            {
+                if (answer != null) answer.Dispose();
+                CloseViewer();
+            }
+        }
+
+        // Report on the sample's signed (Final) study by the admin, who writes no addenda: the reports browser shows the
+        // study's reports and the editor holds no report, so Report on another study opens that study's report.
+        [Fact]
+        public void ReportOnASignedStudyWithoutTheAddendumRightShowsItsReports()
+        {
+            try
+            {
+                XNODELib.XNODE_INode signed = StartViewer("browse", 1, user: "admin", password: "admin1");
+                new PMUI_Listener().ProduceCommand(new ReportEventArgs(signed));
+                Assert.True(global::REPMAIN.REPMAIN_Proxy.__IsBrowserVisible());
+                var shown = (global::REPSTOR.ProcedureList)((global::REPUI.BrowserForm)global::REPUI.Browser.Instance.Form).browserControl.priorsGridView.DataSource;
+                Assert.Contains(shown.Cast<global::REPSTOR.Procedure>(), p => p.StudyInstanceUID == signed.get_Field("STUDY_INSTANCE_UID", -1));
+
+                global::REPEDIT.EditorBase app = OpenReport(REPMAIN.Reporting.SampleStudy(0));
+                Assert.True(app.editorForm.Visible);
+                Assert.NotNull(Find<RichTextBox>(app.editorForm));
             }
             finally
             {

@@ -236,25 +236,25 @@ namespace REPSTOR
             return DateTime.TryParseExact(report.GetTag("TAMAR_REPORT_DATE_TIME"), "yyyyMMddHHmmss", CultureInfo.InvariantCulture, DateTimeStyles.None, out time);
         }
 
-        public void GetLatestReport(ref Report report, ref int highest_instance_no, bool skipDictation)
+        public void GetLatestReport(ref Report report, ref int highest_instance_no, bool dictationOnly)
         {
-            GetLatestReport(ref report, ref highest_instance_no, skipDictation, false, string.Empty, true);
+            GetLatestReport(ref report, ref highest_instance_no, dictationOnly, false, string.Empty, true);
         }
 
         /// <summary>
-        /// The report with the highest version (the list's newest among equal versions), skipping
-        /// dictation reports when asked, unsigned reports when signedOnly, reports not drafted by
-        /// byUser when one is given, and clinical reports unless includeClinical.
+        /// The report with the highest version (the list's newest among equal versions), among the
+        /// dictation reports alone when asked, skipping unsigned reports when signedOnly, reports not
+        /// drafted by byUser when one is given, and clinical reports unless includeClinical.
         /// highest_instance_no gets its index, or ReportList.NOT_FOUND.
         /// </summary>
-        public void GetLatestReport(ref Report report, ref int highest_instance_no, bool skipDictation, bool signedOnly, string byUser, bool includeClinical)
+        public void GetLatestReport(ref Report report, ref int highest_instance_no, bool dictationOnly, bool signedOnly, string byUser, bool includeClinical)
         {
             report = null;
             highest_instance_no = NOT_FOUND;
             for (int i = 0; i < Count; i++)
             {
                 Report r = this[i];
-                if (skipDictation && r.IsDictationReport || signedOnly && !r.IsSealed
+                if (dictationOnly && !r.IsDictationReport || signedOnly && !r.IsSealed
                     || !string.IsNullOrEmpty(byUser) && r.DraftByID != byUser || !includeClinical && r.IsClinicalReport)
                     continue;
                 bool newer = report == null || r.Version > report.Version

@@ -37,10 +37,13 @@ namespace REPSTOR
         {
         }
 
-        /// <summary>A new version of this report (of msg when given): a copy with a new report UID.</summary>
-        public unsafe Report CreateNewVersion(IOD_MsgWrapper msg, ReportStorageConfiguration cfg)
+        /// <summary>A new version of this report: a copy with a new report UID, without the tags that exclude names (when given).</summary>
+        public unsafe Report CreateNewVersion(IOD_MsgWrapper exclude, ReportStorageConfiguration cfg)
         {
-            Report report = new Report(m_parentProcedure, msg != null ? msg.GetMsg() : GetMsg(), cfg);
+            Report report = new Report(m_parentProcedure, GetMsg(), cfg);
+            if (exclude != null)
+                foreach (string tag in exclude.TagNames)
+                    report.RemoveTag(tag);
             report.ReportUID = Guid.NewGuid().ToString("N");
             report.m_bIsNewVersion = true;
             return report;

@@ -154,8 +154,10 @@ namespace SCN
                 }
                 else
                 {
-                    REPMAIN_Proxy.__UpdateWorkflowButtons(true, false); // a Patient Manager session, not a worklist's
+                    // A Patient Manager session, not a worklist's; its workflow tools are on while the editor holds a report (not where it shows a signed study's reports).
+                    REPMAIN_Proxy.__UpdateWorkflowButtons(REPMAIN_Proxy.EditMode != REPMAIN_Proxy.enEditorMode.EM_NONE, false);
                 }
+                REPMAIN_Proxy.__UpdateDictationButtons(true); // the dictate toggle while the editor holds a report, else the drop-down
             }
             catch (Exception ex)
             {
