@@ -680,8 +680,9 @@ namespace REPEDIT
                         m_recoveryMetaData.Data.Dispose();
                         m_recoveryMetaData = null;
                     }
-                    // A cancelled or failed start releases the spool transaction lock taken above.
-                    if (!bStartWorkflow)
+                    // A cancelled or failed start, or one that recovers nothing (a new session, as after an error below), releases the
+                    // spool transaction lock taken above, so the spooler sends that transaction.
+                    if (!bStartWorkflow || !IsRecoverySession)
                     {
                         new_session_cleanup(bHasSpoolTransaction);
                     }

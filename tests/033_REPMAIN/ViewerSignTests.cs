@@ -298,7 +298,8 @@ namespace Tests.REPMAIN
         }
 
         // A group of two studies linked in the dialog, one unticked in its grid, OK (the change confirmed): the worklist keeps
-        // the other; the document closed through the workflow, the next Report on the study brings the group back.
+        // the other; the document closed through the workflow, the next Report on the study brings the group back, and leaves
+        // the group's spooled close to the spooler.
         [Fact]
         public void EditedGroupIsKeptAndComesBackWithTheNextReport()
         {
@@ -338,6 +339,7 @@ namespace Tests.REPMAIN
                 app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.close" });
                 Assert.Equal(global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_NONE, global::REPMAIN.REPMAIN_Proxy.EditMode);
                 OpenReport(study);
+                Assert.True(global::REPEDIT.Spooler.Instance.LockTransaction(SpooledTransaction(StudyUid)), "the Report holds the group's spooled close");
                 Assert.Equal((int)WLLib.WL_NavigateLinkedStudyType.NAVIGATETYPE_NAVIGATE, session.ShouldNavigateLinkedStudy(prior));
                 Assert.Equal((int)WLLib.WL_NavigateLinkedStudyType.NAVIGATETYPE_NONE, session.ShouldNavigateLinkedStudy(other));
             }

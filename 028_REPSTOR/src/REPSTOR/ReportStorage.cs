@@ -221,15 +221,16 @@ namespace REPSTOR
         }
 
         /// <summary>
-        /// Writes the report, and its procedure marked as having a report, to the archive. The
-        /// study and image tag updates are the worklist's (committed through its session context).
+        /// Writes the report, and its procedure marked as having a report, to the archive under its procedure's study (a
+        /// linked study's copy of a report carries the primary study's tags). The study and image tag updates are the
+        /// worklist's (committed through its session context).
         /// </summary>
         public int SaveReport(Report report, IOD_MsgWrapper saveToken, IOD_MsgWrapper studyTags, IOD_MsgWrapper studyConditions, IOD_MsgWrapper imageTags, IOD_MsgWrapper imageConditions)
         {
             Procedure procedure = report.parentProcedure;
-            string uid = report.GetTag("STUDY_INSTANCE_UID");
-            if (uid.Length == 0 && procedure != null)
-                uid = procedure.StudyInstanceUID;
+            string uid = procedure != null ? procedure.StudyInstanceUID : "";
+            if (uid.Length == 0)
+                uid = report.GetTag("STUDY_INSTANCE_UID");
             if (uid.Length == 0)
                 return (int)enSaveReportResult.NO_STUDY;
             report.SetTag("STUDY_INSTANCE_UID", uid);
