@@ -483,7 +483,7 @@ namespace REPEDIT {
             if ((string.Compare(m_majorVersion, "mp_11.3") == 0) && (string.Compare(m_minorVersion, "1.5") == 0)) {
                 m_userFirstName = info.GetString("DocumentManagerBase.m_userFirstName");
                 m_userLastName = info.GetString("DocumentManagerBase.m_userLastName");
-                m_initMode = (EditorMode)info.GetValue("DocumentManagerBase.m_initMode", typeof(EditorMode));
+                m_initMode = (EditorMode)info.GetInt32("DocumentManagerBase.m_initMode");
                 m_CustomTagDictionary = ArrayToCustomTagDictionary((TagReplacerDataItem[])info.GetValue("DocumentManagerBase.m_CustomTagDictionaryWrap", typeof(TagReplacerDataItem[])));
                 m_AddendumLocation = (TextLocationOption)info.GetValue("DocumentManagerBase.m_AddendumLocation", typeof(TextLocationOption));
                 m_PreliminaryLocation = (TextLocationOption)info.GetValue("DocumentManagerBase.m_PreliminaryLocation", typeof(TextLocationOption));
@@ -507,7 +507,7 @@ namespace REPEDIT {
             info.AddValue("DocumentManagerBase.m_minorVersion",m_minorVersion);
             info.AddValue("DocumentManagerBase.m_userFirstName", m_userFirstName);
             info.AddValue("DocumentManagerBase.m_userLastName", m_userLastName);
-            info.AddValue("DocumentManagerBase.m_initMode",m_initMode);
+            info.AddValue("DocumentManagerBase.m_initMode",(int)m_initMode); // its number: Mono's SOAP formatter reads an enum written here back as 0
             info.AddValue("DocumentManagerBase.m_CustomTagDictionaryWrap", CustomTagDictionaryToArray(m_CustomTagDictionary));
             info.AddValue("DocumentManagerBase.m_AddendumLocation", m_AddendumLocation);
             info.AddValue("DocumentManagerBase.m_PreliminaryLocation", m_PreliminaryLocation);

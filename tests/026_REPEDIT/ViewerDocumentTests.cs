@@ -119,7 +119,7 @@ namespace Tests.REPEDIT_viewerdocument
         }
 
         // The radiologist signs the study's report; Report on the signed study opens its addendum, under the signed report,
-        // where the user types; its sign stores the addendum as another report of the study.
+        // where the user types; its sign stores the addendum as another report of the study, an Addendum version (its browser tab).
         [Fact]
         public void ReportOnASignedStudyOpensItsAddendum()
         {
@@ -140,6 +140,7 @@ namespace Tests.REPEDIT_viewerdocument
                 app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.confirm" });
                 Pump(() => new REP_Remote.REP_RemoteManager().ReportFiles(StudyUid).Count == 2, 60);
                 Assert.Contains("Unchanged.", Latest(global::REPSTOR.ReportStorage.Instance, Study(), true).TextData.ToString());
+                Assert.Equal("Addendum", Latest(global::REPSTOR.ReportStorage.Instance, Study(), true).GetTag("TAMAR_REPORT_VERSION_STATUS"));
             }
             finally
             {

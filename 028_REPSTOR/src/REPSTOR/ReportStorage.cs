@@ -222,8 +222,9 @@ namespace REPSTOR
 
         /// <summary>
         /// Writes the report, and its procedure marked as having a report, to the archive under its procedure's study (a
-        /// linked study's copy of a report carries the primary study's tags). The study and image tag updates are the
-        /// worklist's (committed through its session context).
+        /// linked study's copy of a report carries the primary study's tags); an addendum (a report that its sign gave its
+        /// addendum text) is stored as an Addendum version. The study and image tag updates are the worklist's (committed
+        /// through its session context).
         /// </summary>
         public int SaveReport(Report report, IOD_MsgWrapper saveToken, IOD_MsgWrapper studyTags, IOD_MsgWrapper studyConditions, IOD_MsgWrapper imageTags, IOD_MsgWrapper imageConditions)
         {
@@ -238,6 +239,8 @@ namespace REPSTOR
                 report.ReportUID = Guid.NewGuid().ToString("N");
             if (saveToken != null)
                 report.SetTag(Report.SAVE_TOKEN_TAG, "Y");
+            if (report.AddendumTextData != null)
+                report.SetTag("TAMAR_REPORT_VERSION_STATUS", "Addendum");
             try
             {
                 IOD_MsgWrapper procedureMsg = procedure != null ? procedure.IODMsg : report;

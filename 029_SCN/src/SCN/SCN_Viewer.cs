@@ -351,7 +351,8 @@ namespace SCN
 
         /// <summary>
         /// The viewer's patient model holds a study's status as the archive does: where the archive holds reports
-        /// of the study, the status of its latest stored report (the list and the sessions read it there).
+        /// of the study, the status of its latest stored report that is not an addendum (an addendum leaves the study
+        /// in its signed report's status; the list and the sessions read it there).
         /// </summary>
         private static void ArchivedStatuses(PM.PM_BaseNodeBindingWrapper model)
         {
@@ -361,11 +362,18 @@ namespace SCN
                 foreach (PM.PM_BaseNodeBindingWrapper study in patient)
                 {
                     List<string> reports = archive.ReportFiles(study.GetField("STUDY_INSTANCE_UID", -1));
-                    using (IOD_MsgWrapper report = reports.Count > 0 ? IOD_MsgWrapper.Deserialize(reports[reports.Count - 1], false) : null)
+                    for (int i = reports.Count - 1; i >= 0; i--)
                     {
-                        if (report != null && report.GetTag("TAMAR_REPORT_VERSION_STATUS").Length > 0)
+                        using (IOD_MsgWrapper report = IOD_MsgWrapper.Deserialize(reports[i], false))
                         {
-                            ((XNODE_Node)study.XNode).set_Field("EVVINEX_STUDY_STATUS", report.GetTag("TAMAR_REPORT_VERSION_STATUS"));
+                            if (report != null && report.GetTag("TAMAR_REPORT_ADDENDUM_TEXT_DATA").Length == 0)
+                            {
+                                if (report.GetTag("TAMAR_REPORT_VERSION_STATUS").Length > 0)
+                                {
+                                    ((XNODE_Node)study.XNode).set_Field("EVVINEX_STUDY_STATUS", report.GetTag("TAMAR_REPORT_VERSION_STATUS"));
+                                }
+                                break;
+                            }
                         }
                     }
                 }
