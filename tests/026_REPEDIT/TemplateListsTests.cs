@@ -31,6 +31,13 @@ namespace Tests.REPEDIT_templatelists
             typeof(Control).GetMethod(sMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
         }
 
+        /// <summary>The left button's message (sMethod: e.g. OnMouseDown) to the list at the row's left end, where the user clicks it.</summary>
+        static void ClickRow(DataGridView rows, int row, string sMethod)
+        {
+            Rectangle at = rows.GetRowDisplayRectangle(row, true);
+            Mouse(rows, sMethod, new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
+        }
+
         // The user shows the system's templates in the pane: the default template is listed and shows.
         [Fact]
         public void TemplatesPaneShowsTheSystemsTemplates()
@@ -114,8 +121,7 @@ namespace Tests.REPEDIT_templatelists
                     DataGridView rows = Find<DataGridView>(editor.MasterTemplateControl);
                     if (opened || rows.RowCount == 0 || !rows.Rows[0].Displayed) return false;
                     opened = true;
-                    Rectangle at = rows.GetRowDisplayRectangle(0, true); // the user double-clicks the first, General
-                    Mouse(rows, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
+                    ClickRow(rows, 0, "OnMouseUp"); // the user double-clicks the first, General
                     Mouse(rows, "OnDoubleClick", EventArgs.Empty);
                     Tests.REPEDIT_savesign.SaveSignTests.Type(editor, "Saved ");
                     app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.template.editor.save" });
@@ -155,8 +161,7 @@ namespace Tests.REPEDIT_templatelists
                     DataGridView rows = Find<DataGridView>(editor.PreliminaryMasterTemplateControl);
                     if (opened || rows.RowCount == 0 || !rows.Rows[0].Displayed) return false;
                     opened = true;
-                    Rectangle at = rows.GetRowDisplayRectangle(0, true); // the user double-clicks Preliminary
-                    Mouse(rows, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
+                    ClickRow(rows, 0, "OnMouseUp"); // the user double-clicks Preliminary
                     Mouse(rows, "OnDoubleClick", EventArgs.Empty);
                     Tests.REPEDIT_savesign.SaveSignTests.Type(editor, "Checked ");
                     shown = app.BarModel.GetVisible("reporting.template.editor.save.preliminary") && !app.BarModel.GetVisible("reporting.template.editor.save");
@@ -200,8 +205,7 @@ namespace Tests.REPEDIT_templatelists
                     app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.auto.text" });
                 DataGridView rows = Find<DataGridView>(form.AutoTextsControl.Controls.Find("allGrid", true)[0]);
                 int nodule = rows.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Nodule").Index;
-                Rectangle at = rows.GetRowDisplayRectangle(nodule, true);
-                Mouse(rows, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
+                ClickRow(rows, nodule, "OnMouseDown");
                 box.Select(box.TextLength, 0);
                 app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.insert.macro" });
                 Assert.Equal(2, box.Text.Split(new[] { "Small nodule." }, StringSplitOptions.None).Length - 1);
@@ -261,8 +265,7 @@ namespace Tests.REPEDIT_templatelists
                 DataGridView rows = Find<DataGridView>(form.AutoTextsControl.Controls.Find("allGrid", true)[0]);
                 Pump(() => rows.RowCount == 2 && rows.Rows[1].Displayed);
                 int chest = rows.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Normal chest").Index;
-                Rectangle at = rows.GetRowDisplayRectangle(chest, true);
-                Mouse(rows, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
+                ClickRow(rows, chest, "OnMouseDown");
 
                 app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.insert.macro" });
                 Assert.Contains("No acute cardiopulmonary abnormality.", Find<RichTextBox>(form).Text);

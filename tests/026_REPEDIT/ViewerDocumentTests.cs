@@ -17,6 +17,14 @@ namespace Tests.REPEDIT_viewerdocument
     {
         const string Typed = "Impression: no acute findings.";
 
+        /// <summary>The reports browser hidden and let go (the module's close would dispose the browser window that later tests show), then the viewer closed.</summary>
+        static void CloseBrowserAndViewer()
+        {
+            global::REPMAIN.REPMAIN_Proxy.__HideBrowser();
+            global::REPMAIN.RepMain.Instance.Browser = null;
+            CloseViewer();
+        }
+
         /// <summary>The study the viewer's session is on (the node of the last Report command).</summary>
         static XNODELib.XNODE_Node SessionStudy()
         {
@@ -93,9 +101,7 @@ namespace Tests.REPEDIT_viewerdocument
             }
             finally
             {
-                global::REPMAIN.REPMAIN_Proxy.__HideBrowser();
-                global::REPMAIN.RepMain.Instance.Browser = null; // the module's close would dispose the browser window that later tests show
-                CloseViewer();
+                CloseBrowserAndViewer();
             }
         }
 
@@ -168,9 +174,7 @@ namespace Tests.REPEDIT_viewerdocument
             }
             finally
             {
-                global::REPMAIN.REPMAIN_Proxy.__HideBrowser();
-                global::REPMAIN.RepMain.Instance.Browser = null; // the module's close would dispose the browser window that later tests show
-                CloseViewer();
+                CloseBrowserAndViewer();
             }
         }
 

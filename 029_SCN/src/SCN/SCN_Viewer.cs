@@ -366,14 +366,15 @@ namespace SCN
                     {
                         using (IOD_MsgWrapper report = IOD_MsgWrapper.Deserialize(reports[i], false))
                         {
-                            if (report != null && report.GetTag("TAMAR_REPORT_ADDENDUM_TEXT_DATA").Length == 0)
+                            if (report == null || report.GetTag("TAMAR_REPORT_ADDENDUM_TEXT_DATA").Length > 0)
                             {
-                                if (report.GetTag("TAMAR_REPORT_VERSION_STATUS").Length > 0)
-                                {
-                                    ((XNODE_Node)study.XNode).set_Field("EVVINEX_STUDY_STATUS", report.GetTag("TAMAR_REPORT_VERSION_STATUS"));
-                                }
-                                break;
+                                continue;
                             }
+                            if (report.GetTag("TAMAR_REPORT_VERSION_STATUS").Length > 0)
+                            {
+                                ((XNODE_Node)study.XNode).set_Field("EVVINEX_STUDY_STATUS", report.GetTag("TAMAR_REPORT_VERSION_STATUS"));
+                            }
+                            break;
                         }
                     }
                 }
