@@ -171,8 +171,9 @@ namespace DevExpress.XtraEditors
 			dropDown.Items.Add(host);
 			dropDown.Closed += (s, e) =>
 			{
-				OnPopupClosing(PopupCloseMode.Normal);
-				var ce = new ClosedEventArgs(PopupCloseMode.Normal);
+				PopupCloseMode mode = e.CloseReason == ToolStripDropDownCloseReason.Keyboard ? PopupCloseMode.Cancel : PopupCloseMode.Normal; // Esc cancels
+				OnPopupClosing(mode);
+				var ce = new ClosedEventArgs(mode);
 				Closed?.Invoke(this, ce);
 				((RepositoryItemPopupBase)Properties).RaiseClosed(this, ce);
 			};
@@ -250,6 +251,7 @@ namespace DevExpress.XtraEditors
 		protected override void OnPopupClosing(PopupCloseMode mode)
 		{
 			if (popupList == null) return;
+			if (mode == PopupCloseMode.Cancel) { popupList = null; return; } // a cancelled popup keeps the checks it opened with
 			for (int k = 0; k < popupList.Items.Count; k++) ((CheckedListBoxItem)popupList.Items[k]).CheckState = popupList.GetItemCheckState(k);
 			popupList = null;
 			RefreshEditValue();

@@ -99,11 +99,11 @@ namespace Tests.REPCORE
                 ITemplateBase ct = saved.Create(enSerializeFormat.String);
                 ct.name = "CT";
                 ct.Conditions = new TemplateConditionList { new TemplateCondition("equal", new List<string> { "CT" }, "MODALITIES_IN_STUDY", true) };
-                saved.Add(ct, null);
+                saved.Save(ct);
                 ITemplateBase general = saved.Create(enSerializeFormat.String);
                 general.name = "General";
                 general.scope = TemplateScope.Default;
-                saved.Add(general, null);
+                saved.Save(general);
 
                 IOD_MsgWrapper study = new IOD_MsgWrapper();
                 study.SetTag("STUDY_INSTANCE_UID", "1.2.840.10");

@@ -276,6 +276,75 @@ namespace Tests.REPEDIT_templatelists
             }
         }
 
+        // The report's text saved as a template: the wizard's modality list holds the sample's modalities (the study's CT
+        // checked); the user opens and closes it, and Finish stores the template.
+        [Fact]
+        public void TemplateWizardsModalityListHoldsTheSamplesModalitiesAndClosesIntoTheTemplate()
+        {
+            string[] listed = null;
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("wizard-lists");
+                using (Answer<Form>(w =>
+                {
+                    if (w.Name != "TemplateSaveWizardForm") return false;
+                    var modality = (DevExpress.XtraEditors.CheckedComboBoxEdit)w.Controls.Find("checkedComboBoxEditModality", true).First(c => c.Visible);
+                    listed = modality.Properties.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Select(i => i.Value + (i.CheckState == CheckState.Checked ? "+" : "")).ToArray();
+                    modality.ShowPopup();
+                    modality.ClosePopup();
+                    w.Controls.Find("textBoxTemplateName", true)[0].Text = "Lungs";
+                    ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
+                    return true;
+                }))
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
+                Assert.Equal(new[] { "CR", "CT+", "MG", "US" }, listed);
+                DataGridView rows = Find<DataGridView>(((global::REPEDIT.ReportingForm)app.editorForm).TemplateControl.Controls.Find("allGrid", true)[0]);
+                Assert.Contains("Lungs", rows.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
+        // The template editor's New master template, typed and saved under a name: the master templates stored are the
+        // system's General and the new one under its name, not the placeholder it started as.
+        [Fact]
+        public void NewMasterTemplateSavedIsStoredOnceUnderItsName()
+        {
+            bool opened = false;
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("master-new");
+                using (Answer<global::REPEDIT.MasterTemplateSaveForm>(save =>
+                {
+                    save.Controls.Find("textBoxMasterTemplateName", true)[0].Text = "Chest";
+                    ((Button)save.Controls.Find("btnOK", true)[0]).PerformClick();
+                    return true;
+                }))
+                using (Answer<global::REPEDIT.TemplateEditorForm>(editor =>
+                {
+                    if (opened) return false;
+                    opened = true;
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.new.master.template" });
+                    Tests.REPEDIT_savesign.SaveSignTests.Type(editor, "Chest ");
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.template.editor.save" });
+                    editor.Close();
+                    editor.Visible = false; // where the close left it open, the test ends it to report
+                    return true;
+                }))
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.template.editor.form.run" });
+                var stored = new global::REPTMPL.MasterTemplateContainer();
+                stored.Init("radiologist");
+                stored.Load();
+                Assert.Equal(new[] { "Chest", "General" }, stored.Cast<global::REPTMPL.TemplateBase>().Select(t => t.name).OrderBy(n => n));
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
         // A user without templates of his own (the sample administrator) reports: the editor opens the report on the
         // system's default template.
         [Fact]

@@ -35,7 +35,7 @@ namespace Tests.REPSTOR
             template.type = TemplateType.Preliminary;
             template.scope = TemplateScope.Default;
             ((IMasterTemplateBase)template).data = new RawData("PRELIMINARY REPORT", "txt");
-            Assert.Equal(TemplateError.SUCCESS, container.Add(template, null));
+            Assert.Equal(TemplateError.SUCCESS, container.Save(template));
 
             PreliminaryMasterTemplateContainer loaded = new PreliminaryMasterTemplateContainer();
             loaded.Init("mediprime", "rad1", "rads");

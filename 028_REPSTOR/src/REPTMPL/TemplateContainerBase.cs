@@ -9,7 +9,8 @@ namespace REPTMPL
     /// <summary>
     /// Templates of one kind, kept in the configuration tree under
     /// imaginet\users\&lt;user&gt;\applications\&lt;application&gt;\reports\templates\&lt;get_cfg_path()&gt;
-    /// (one key per template, its matching conditions under it); Load reads them, Save/Delete/Rename/Add write at once.
+    /// (one key per template, its matching conditions under it); Load reads them, Save/Delete/Rename write at once;
+    /// Add lists a template that is stored at its first Save (a new master template's placeholder, a virtual template).
     /// Load reads as well the system's templates of the kind (the same below imaginet\system), which every user's
     /// session finds; a user's template stands for the system's of its name.
     /// </summary>
@@ -120,11 +121,6 @@ namespace REPTMPL
                 return TemplateError.ALREADY_EXIST;
             if (!string.IsNullOrEmpty(guid))
                 t.GUID = guid;
-            if (m_bInitialized)
-            {
-                t.write(new CFG_CFGClass(), ContainerPath);
-                write_conditions(t);
-            }
             base.InsertItem(Count, t);
             handle_new_item(t);
             changed(t, ListChangedType.ItemAdded);
