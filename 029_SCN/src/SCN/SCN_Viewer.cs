@@ -119,7 +119,8 @@ namespace SCN
                     s_bReportingStarted = true;
                 }
                 // While the module holds a document, a Report shows it again where it is the study's; for another study the
-                // viewer first closes it through the workflow (the editor stores it), and opens the study once it is closed.
+                // viewer first closes it through the workflow (the editor stores it; an unsigned addendum it cancels, storing
+                // nothing), and opens the study once it is closed.
                 if (report != null && REPMAIN_Proxy.EditMode != REPMAIN_Proxy.enEditorMode.EM_NONE)
                 {
                     if (s_sessionNode != null && s_sessionNode.get_Field("STUDY_INSTANCE_UID", -1) == study.get_Field("STUDY_INSTANCE_UID", -1))
@@ -128,7 +129,7 @@ namespace SCN
                         REPMAIN_Proxy.__FocusEditor();
                         return;
                     }
-                    Perform(TransitionID.CLOSE_TRNS, SessionContextId());
+                    Perform(REPMAIN_Proxy.EditMode == REPMAIN_Proxy.enEditorMode.EM_ADDENDUM ? TransitionID.CANCEL_TRNS : TransitionID.CLOSE_TRNS, SessionContextId());
                     if (REPMAIN_Proxy.EditMode != REPMAIN_Proxy.enEditorMode.EM_NONE)
                     {
                         return;
@@ -307,15 +308,22 @@ namespace SCN
 
         /// <summary>
         /// The viewer writes the status committed on the session to its patient model: the session
-        /// study's status field takes the status's display name, and the Patient Manager's list,
-        /// bound to the model, shows it.
+        /// study's status field, and those of the studies linked with it, take the status's display name,
+        /// and the Patient Manager's list, bound to the model, shows it.
         /// </summary>
         private static void StatusCommitted(WLLib.WL_SessionContext session)
         {
             XNODE_Node study = s_sessionNode as XNODE_Node;
             if (study != null && study.get_Field("STUDY_INSTANCE_UID", -1) == session.PrimaryStudyUID)
             {
-                study.set_Field("EVVINEX_STUDY_STATUS", Workflow.Workflow.Instance.GetDisplayName(session.CurrentStatus));
+                for (int i = 0; i < study.Parent.NoChildNodes; i++)
+                {
+                    XNODE_Node linked = (XNODE_Node)study.Parent.get_ChildNode(i);
+                    if (linked == study || session.LinkedStudyUIDs.Contains(linked.get_Field("STUDY_INSTANCE_UID", -1)))
+                    {
+                        linked.set_Field("EVVINEX_STUDY_STATUS", Workflow.Workflow.Instance.GetDisplayName(session.CurrentStatus));
+                    }
+                }
             }
         }
 
