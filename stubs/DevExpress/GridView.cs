@@ -606,7 +606,16 @@ namespace DevExpress.XtraGrid.Views.Grid
 			if (info != null) e.ToolTipText = info.Text;
 		}
 
-		void Grid_MouseDown(object sender, MouseEventArgs e) { RaiseMouseDown(e); GridControl?.RaiseMouseDown(e); }
+		void Grid_MouseDown(object sender, MouseEventArgs e)
+		{
+			RaiseMouseDown(e); GridControl?.RaiseMouseDown(e);
+			// a plain left click focuses its row and selects it alone, in one selection change, as the grid does; the
+			// DataGridView's own steps after this one (two rows selected, then one) then change nothing
+			int h = bound.HitTest(e.X, e.Y).RowIndex;
+			if (e.Button != MouseButtons.Left || (Control.ModifierKeys & (Keys.Control | Keys.Shift)) != 0 || !IsValidRowHandle(h)) return;
+			if (h != FocusedRowHandle) FocusedRowHandle = h;
+			else if (SelectedRowsCount != 1 || GetSelectedRows()[0] != h) { BeginSelection(); ClearSelection(); SelectRow(h); EndSelection(); }
+		}
 		void Grid_MouseUp(object sender, MouseEventArgs e)
 		{
 			RaiseMouseUp(e); GridControl?.RaiseMouseUp(e);

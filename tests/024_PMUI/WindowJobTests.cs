@@ -176,6 +176,22 @@ namespace Tests.PMUI
             Assert.Equal("pmui.load.series", cmds.OfType<LoadSeriesEventArgs>().Single().cmdId);
         }
 
+        // Studies list: a click on a row chooses its study, the row focused at start too after another was chosen.
+        [Fact]
+        public void StudiesList_ClickOnARow_ChoosesItsStudy()
+        {
+            Start(ProgramStart.Sample);
+            DataGridView rows = SettingsCopy.Find<DataGridView>(SettingsCopy.Find<PMUI_StudiesListView>(m_pForm));
+            foreach (int nRow in new[] { 1, 0 })
+            {
+                var at = rows.GetRowDisplayRectangle(nRow, true);
+                MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, at.X + 60, at.Y + at.Height / 2, 0);
+                Raise(rows, "OnMouseDown", press);
+                Raise(rows, "OnMouseUp", press);
+                Assert.Equal(nRow == 1 ? "ACC1002" : "ACC1001", m_pManager.get_SelectedStudy().get_Field("ACCESSION_NUMBER", -1));
+            }
+        }
+
         // Toolbar: the mouse resting on a button (its art a blank placeholder) shows its tooltip.
         [Fact]
         public void Toolbar_HoveredButton_ShowsItsTooltip()
