@@ -916,6 +916,13 @@ namespace REPEDIT
                 return;
             }
 
+            // A report that is only browsed keeps the browse that shows it: the editor's browser and
+            // the accession session (its procedure query rebinds the browsers) are for an edit.
+            if (m_initMode == EditorMode.NoReport)
+            {
+                return;
+            }
+
             // The browser and accession session are set up after the report is loaded, and a
             // browser failure does not fail the edit.
             try

@@ -730,8 +730,12 @@ namespace REPEDIT
 					{
 						return false;
 					}
-					else // the user want to replace this existing template with his new one                   
+					else // the user want to replace this existing template with his new one: it takes the existing one's ID and place
+					{
 						bOverWriteExistingTemplateId = true;
+						template.GUID = existing_template.GUID;
+						templates.Delete(existing_template);
+					}
 				}
 			}
 

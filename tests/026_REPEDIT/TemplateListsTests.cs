@@ -38,6 +38,15 @@ namespace Tests.REPEDIT_templatelists
             Mouse(rows, sMethod, new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
         }
 
+        /// <summary>The sample radiologist's document templates as the store holds them, read anew.</summary>
+        static global::REPTMPL.DocumentTemplateContainer StoredTemplates()
+        {
+            var stored = new global::REPTMPL.DocumentTemplateContainer();
+            stored.Init("radiologist");
+            stored.Load();
+            return stored;
+        }
+
         // The user shows the system's templates in the pane: the default template is listed and shows.
         [Fact]
         public void TemplatesPaneShowsTheSystemsTemplates()
@@ -216,11 +225,13 @@ namespace Tests.REPEDIT_templatelists
             }
         }
 
-        // A template saved where one with the same conditions exists (the user confirms): the templates pane lists it at once.
+        // A template saved where one with the same conditions exists (the user confirms its replacement): the templates
+        // pane lists it at once in the other's place, and the store keeps it under the other's ID and no longer the other.
         [Fact]
-        public void TemplateSavedDespiteTheSameConditionsIsListedAtOnce()
+        public void TemplateSavedOverOneWithTheSameConditionsTakesItsPlace()
         {
             bool asked = false;
+            string chest = null;
             try
             {
                 global::REPEDIT.EditorBase app = ReportThroughViewer("same-conditions");
@@ -230,6 +241,7 @@ namespace Tests.REPEDIT_templatelists
                     {
                         if (w.Name != "TemplateSaveWithSameConditionsDialog") return false;
                         asked = true;
+                        chest = ((global::REPINFRA.ITemplateBase)StoredTemplates().Find("Chest")).GUID;
                         ((Button)w.AcceptButton).PerformClick();
                         return true;
                     }))
@@ -243,7 +255,12 @@ namespace Tests.REPEDIT_templatelists
                         app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
                 Assert.True(asked);
                 DataGridView rows = Find<DataGridView>(form.TemplateControl.Controls.Find("allGrid", true)[0]);
-                Assert.Contains("Chest again", rows.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+                var listed = rows.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value);
+                Assert.Contains("Chest again", listed);
+                Assert.DoesNotContain("Chest", listed);
+                global::REPTMPL.DocumentTemplateContainer stored = StoredTemplates();
+                Assert.Null(stored.Find("Chest"));
+                Assert.Equal(chest, ((global::REPINFRA.ITemplateBase)stored.Find("Chest again")).GUID);
             }
             finally
             {

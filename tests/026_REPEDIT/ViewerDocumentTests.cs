@@ -18,7 +18,7 @@ namespace Tests.REPEDIT_viewerdocument
         const string Typed = "Impression: no acute findings.";
 
         /// <summary>The reports browser hidden and let go (the module's close would dispose the browser window that later tests show), then the viewer closed.</summary>
-        static void CloseBrowserAndViewer()
+        internal static void CloseBrowserAndViewer()
         {
             global::REPMAIN.REPMAIN_Proxy.__HideBrowser();
             global::REPMAIN.RepMain.Instance.Browser = null;
