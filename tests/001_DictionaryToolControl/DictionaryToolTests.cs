@@ -337,6 +337,8 @@ namespace Tests.DictionaryToolControl
         {
             Open();
             string csv = WriteCsv();
+            // Mono's file dialog opens in the folder it last closed in (~/.mono/mwf_config) and hangs where an earlier run's is gone
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig")?.GetMethod("SetValue").Invoke(null, new object[] { "FileDialog", "LastFolder", m_settings });
             Answer(f => f is ImportForm && Press("CSV...")(f),
                    f =>
                    {
