@@ -48,13 +48,14 @@ namespace REPSPOOL
                     Spooler.Instance.SetLastAccessTime();
                     Spooler.Instance.RemoveTransactions(removed);
                     Spooler.Instance.MoveTransactions(moved);
+                    bool bRan = false;
                     foreach (SpoolTransaction transaction in transactions)
                     {
-                        Send(transaction, editor, templates);
+                        bRan |= Send(transaction, editor, templates);
                     }
-                    if (transactions.Count == 0)
+                    if (!bRan)
                     {
-                        Thread.Sleep(1000); // what the spool holds is not due yet
+                        Thread.Sleep(1000); // what the spool holds is not due yet, or the editor holds it
                     }
                 }
             }
@@ -74,8 +75,9 @@ namespace REPSPOOL
         /// Runs the transaction's method on its document manager for its user and waits for the completion: sent, it
         /// leaves the spool (a sign copied to the signed ones first, for the editor's alerts); failed, it is retried
         /// later (Spooler.GetTransactionList waits longer after each retry); one that can't run goes to in_error.
+        /// False where it did not run: the editor holds it, or a newer one came.
         /// </summary>
-        static void Send(SpoolTransaction transaction, IEditor editor, TemplateManager templates)
+        static bool Send(SpoolTransaction transaction, IEditor editor, TemplateManager templates)
         {
             DocumentManagerBase.CompletionEventArgs done = null;
             using (ManualResetEvent completed = new ManualResetEvent(false))
@@ -85,22 +87,22 @@ namespace REPSPOOL
                     if (transaction.Run(editor, templates, (s, e) => { done = e; completed.Set(); }, transaction.MetaData.User) != Status.SUCCESS)
                     {
                         Spooler.Instance.MoveToInError(transaction);
-                        return;
+                        return true;
                     }
                 }
                 catch (SpoolTransactionLockedException)
                 {
-                    return; // the editor holds it (its recovery)
+                    return false; // the editor holds it (its recovery)
                 }
                 catch (SpoolTransactionNotSyncedException)
                 {
-                    return; // a newer one came: the next pass sends that
+                    return false; // a newer one came: the next pass sends that
                 }
                 catch (Exception e)
                 {
                     Log.Error(PackageID.REPSPOOL, "Send failed to run the transaction " + transaction.Path, e);
                     Spooler.Instance.MoveToInError(transaction);
-                    return;
+                    return true;
                 }
                 completed.WaitOne();
             }
@@ -120,6 +122,7 @@ namespace REPSPOOL
                 transaction.ReWriteMetaData();
             }
             transaction.Dispose();
+            return true;
         }
 
         /// <summary>
