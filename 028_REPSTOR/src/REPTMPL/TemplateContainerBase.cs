@@ -99,16 +99,13 @@ namespace REPTMPL
             t.write(new CFG_CFGClass(), ContainerPath);
             write_conditions(t);
             // A copy saved (an edited clone) is what the list's template of its name holds from now on;
-            // a template not listed yet is listed, as Add lists it.
+            // a template not listed yet is listed by Add.
             TemplateBase stored = (TemplateBase)Find(t.name);
             if (stored == null)
-            {
-                base.InsertItem(Count, t);
-                handle_new_item(t);
-            }
-            else if (stored != t)
+                return Add(t, null);
+            if (stored != t)
                 stored.Copy(t);
-            changed(t, stored == null ? ListChangedType.ItemAdded : ListChangedType.ItemChanged);
+            changed(t, ListChangedType.ItemChanged);
             return TemplateError.SUCCESS;
         }
 
