@@ -19,14 +19,10 @@ namespace Tests.REPEDIT_addendumclose
             var other = ((XNODELib.XNODE_Node)study.Parent).AddChild(XNODELib.XNODE_NodeType.XNODE_NT_STUDY);
             other.set_Field("STUDY_INSTANCE_UID", "1.2.826.0.1.3680043.8.498.1004");
             other.set_Field("EVVINEX_STUDY_STATUS", "Unread");
-            var msg = new global::Infra.IOD_MsgWrapper(); // the archive holds it as the patient's
-            msg.SetTag("STUDY_INSTANCE_UID", other.get_Field("STUDY_INSTANCE_UID", -1));
-            msg.SetTag("PATIENT_ID", "P0001");
-            msg.SetTag("ACCESSION_NUMBER", "ACC1004");
-            global::Infra.IOD_MsgWrapper.Serialize(msg, new REP_Remote.REP_RemoteManager().ProcedureFile(other.get_Field("STUDY_INSTANCE_UID", -1)), false);
+            ArchiveStudy(other.get_Field("STUDY_INSTANCE_UID", -1), "ACC1004"); // the archive holds it as the patient's
             Timer link = Answer<global::REPEDIT.MultipleAccessionsDialog>(d =>
             {
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(d.Controls.Find("checkBoxSelectAll", true)[0], new object[] { System.EventArgs.Empty });
+                TickAll(d);
                 ((Button)d.Controls.Find("btnOK", true)[0]).PerformClick();
                 return true;
             });
@@ -34,9 +30,7 @@ namespace Tests.REPEDIT_addendumclose
             try
             {
                 global::REPEDIT.EditorBase app = OpenReport(study);
-                var ribbon = ((global::REPEDIT.ReportingForm)app.editorForm).Ribbon;
-                ribbon.SyncUI();
-                ribbon.ElementsContainer.GetUiElementExistOnThisElementContainer("reporting.multiple.accessions").RaiseClick();
+                ClickMultipleAccessions(app);
                 Find<RichTextBox>(app.editorForm).SelectedText = "Impression: no acute findings.";
                 app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.confirm" });
                 Pump(() => other.get_Field("EVVINEX_STUDY_STATUS", -1) == "Final", 60);

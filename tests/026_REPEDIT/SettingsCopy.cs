@@ -113,6 +113,30 @@ namespace Tests
             REPMAIN.Reporting.License(false);
         }
 
+        /// <summary>Another study of the sample's first patient (P0001) whose procedure the archive holds, as the Multiple Accessions dialog lists it.</summary>
+        internal static void ArchiveStudy(string uid, string accession)
+        {
+            var msg = new global::Infra.IOD_MsgWrapper();
+            msg.SetTag("STUDY_INSTANCE_UID", uid);
+            msg.SetTag("PATIENT_ID", "P0001");
+            msg.SetTag("ACCESSION_NUMBER", accession);
+            global::Infra.IOD_MsgWrapper.Serialize(msg, new global::REP_Remote.REP_RemoteManager().ProcedureFile(uid), false);
+        }
+
+        /// <summary>The user's click on the Multiple Accessions dialog's Select All check box.</summary>
+        internal static void TickAll(global::REPEDIT.MultipleAccessionsDialog dialog)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dialog.Controls.Find("checkBoxSelectAll", true)[0], new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>The reporting window's ribbon brought up to its model, as when idle, and its Multiple Accessions clicked.</summary>
+        internal static void ClickMultipleAccessions(global::REPEDIT.EditorBase app)
+        {
+            var ribbon = ((global::REPEDIT.ReportingForm)app.editorForm).Ribbon;
+            ribbon.SyncUI();
+            ribbon.ElementsContainer.GetUiElementExistOnThisElementContainer("reporting.multiple.accessions").RaiseClick();
+        }
+
         /// <summary>The module's close (it takes the editor out of the workflow), the editor window let go, the spool sent (WaitForSpooler), the store back on the shipped settings.</summary>
         internal static void CloseModule()
         {

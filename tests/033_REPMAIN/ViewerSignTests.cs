@@ -266,8 +266,7 @@ namespace Tests.REPMAIN
             bool okShown = false;
             Timer answer = Answer<global::REPEDIT.MultipleAccessionsDialog>(d =>
             {
-                Control all = d.Controls.Find("checkBoxSelectAll", true)[0];
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(all, new object[] { System.EventArgs.Empty });
+                TickAll(d);
                 Button ok = (Button)d.Controls.Find("btnOK", true)[0];
                 okShown = ok.Parent.ClientRectangle.Contains(ok.Bounds);
                 ok.PerformClick();
@@ -305,17 +304,13 @@ namespace Tests.REPMAIN
         {
             XNODELib.XNODE_INode study = StartViewer("group");
             string prior = REPMAIN.Reporting.SampleStudy(1).get_Field("STUDY_INSTANCE_UID", -1), other = "1.2.826.0.1.3680043.8.498.1004";
-            var msg = new global::Infra.IOD_MsgWrapper(); // another study of the patient that the archive holds
-            msg.SetTag("STUDY_INSTANCE_UID", other);
-            msg.SetTag("PATIENT_ID", "P0001");
-            msg.SetTag("ACCESSION_NUMBER", "ACC1004");
-            global::Infra.IOD_MsgWrapper.Serialize(msg, new global::REP_Remote.REP_RemoteManager().ProcedureFile(other), false);
+            ArchiveStudy(other, "ACC1004"); // another study of the patient that the archive holds
             int shown = 0;
             Timer answer = Answer<global::REPEDIT.MultipleAccessionsDialog>(d =>
             {
                 var grid = Find<DataGridView>(d);
                 if (shown++ == 0)
-                    typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(d.Controls.Find("checkBoxSelectAll", true)[0], new object[] { System.EventArgs.Empty });
+                    TickAll(d);
                 else
                     foreach (DataGridViewRow row in grid.Rows)
                         if ((string)row.Cells["ACCESSION_NUMBER"].Value == "ACC1004")
@@ -331,11 +326,7 @@ namespace Tests.REPMAIN
             {
                 global::REPEDIT.EditorBase app = OpenReport(study);
                 for (int i = 0; i < 2; i++)
-                {
-                    var ribbon = ((global::REPEDIT.ReportingForm)app.editorForm).Ribbon;
-                    ribbon.SyncUI();
-                    ribbon.ElementsContainer.GetUiElementExistOnThisElementContainer("reporting.multiple.accessions").RaiseClick();
-                }
+                    ClickMultipleAccessions(app);
                 app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.close" });
                 Assert.Equal(global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_NONE, global::REPMAIN.REPMAIN_Proxy.EditMode);
                 OpenReport(study);
