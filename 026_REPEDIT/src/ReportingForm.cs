@@ -530,6 +530,7 @@ namespace REPEDIT
             this.Controls.Add(this.documentsDockControl1);
             this.documentsDockControl1.BringToFront(); // the filling documents area docks after the ribbon and status bar
             this.IsMdiContainer = true;
+            this.KeyPreview = true;
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(250, 250);
             this.Name = "ReportingForm";

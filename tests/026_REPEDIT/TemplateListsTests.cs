@@ -293,6 +293,29 @@ namespace Tests.REPEDIT_templatelists
             }
         }
 
+        // The user's Down key in the macros pane's list (its key-down message, which the window previews for the host's
+        // shortcuts first) moves to the next macro.
+        [Fact]
+        public void DownKeyInThePanesListMovesToTheNextRow()
+        {
+            try
+            {
+                var form = (global::REPEDIT.ReportingForm)ReportThroughViewer("keys").editorForm;
+                var host = ((DevExpress.XtraBars.Docking.DockPanel)form.AutoTextsControl.Parent.Parent).ParentPanel;
+                host.Controls.OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>().Single(i => i.Text == "Auto Texts").PerformClick();
+                DataGridView rows = Find<DataGridView>(form.AutoTextsControl.Controls.Find("allGrid", true)[0]);
+                Pump(() => rows.RowCount == 2 && rows.Rows[1].Displayed);
+                ClickRow(rows, 0, "OnMouseDown");
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(rows, new object[] { Message.Create(rows.Handle, 0x0100, (IntPtr)Keys.Down, IntPtr.Zero) });
+                Assert.Equal(1, rows.CurrentCell.RowIndex);
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
         // The report's text saved as a template: the wizard's modality list holds the sample's modalities (the study's CT
         // checked); the user opens and closes it, and Finish stores the template.
         [Fact]
