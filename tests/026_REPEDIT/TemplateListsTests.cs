@@ -268,6 +268,34 @@ namespace Tests.REPEDIT_templatelists
             }
         }
 
+        // The wizard's Body Part, CHEST ticked (the user's check committed): the stored template holds the body part's condition.
+        [Fact]
+        public void BodyPartTickedInTheWizardIsStoredAsACondition()
+        {
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("wizard-body-part");
+                using (Answer<Form>(w =>
+                {
+                    if (w.Name != "TemplateSaveWizardForm") return false;
+                    var bodyPart = (DevExpress.XtraEditors.CheckedComboBoxEdit)w.Controls.Find("checkedComboBoxEditBodyPart", true).First(c => c.Visible);
+                    foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem i in bodyPart.Properties.Items)
+                        i.CheckState = (string)i.Value == "CHEST" ? CheckState.Checked : CheckState.Unchecked;
+                    bodyPart.RefreshEditValue();
+                    w.Controls.Find("textBoxTemplateName", true)[0].Text = "Chest";
+                    ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
+                    return true;
+                }))
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
+                var stored = new global::REPEDIT.TemplateConditionCFGSerializer().Read(((global::REPTMPL.TemplateBase)StoredTemplates().Find("Chest")).FullPath);
+                Assert.Equal("CHEST", stored.Cast<global::REPINFRA.ITemplateCondition>().Single(c => c.tag == "EVVINEX_STUDY_BODY_PART").value);
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
         // The sample radiologist's macros: the macros pane (its tab beside the templates) lists them, and the ribbon's
         // insert macro puts the one the user chose in the pane into the report.
         [Fact]

@@ -196,6 +196,56 @@ namespace Tests.REPMAIN
             }
         }
 
+        // Two modalities ticked in the wizard (CT and MG): Finish saves without the question that the template would not be
+        // chosen, and a CT study is then offered it, a CR study not.
+        [Fact]
+        public void TemplateOfTwoModalitiesSavesWithoutTheNoMatchQuestion()
+        {
+            XNODELib.XNODE_INode study = Start();
+            string uid = study.get_Field("STUDY_INSTANCE_UID", -1);
+            Timer answer = null, noMatch = null;
+            bool asked = false;
+            try
+            {
+                global::REPEDIT.EditorBase app = OpenAndType(study);
+                noMatch = Answer<Form>(w =>
+                {
+                    if (w.Name != "TemplateSaveNoMatchDialog") return false;
+                    asked = true;
+                    ((Button)w.AcceptButton).PerformClick();
+                    return true;
+                });
+                answer = Answer<Form>(w =>
+                {
+                    if (w.Name != "TemplateSaveWizardForm") return false;
+                    var modality = (DevExpress.XtraEditors.CheckedComboBoxEdit)w.Controls.Find("checkedComboBoxEditModality", true).First(c => c.Visible);
+                    foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem i in modality.Properties.Items)
+                        i.CheckState = (string)i.Value == "CT" || (string)i.Value == "MG" ? CheckState.Checked : CheckState.Unchecked;
+                    modality.RefreshEditValue();
+                    w.Controls.Find("textBoxTemplateName", true)[0].Text = "CT or MG";
+                    ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
+                    return true;
+                });
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
+                Assert.False(asked);
+
+                global::REPEDIT.TemplateManager templates = Templates(app);
+                foreach (string modality in new[] { "CT", "CR" })
+                {
+                    var msg = new global::Infra.IOD_MsgWrapper();
+                    msg.SetTag("MODALITIES_IN_STUDY", modality);
+                    templates.NewSession(msg);
+                    Assert.Equal(modality == "CT", templates.ChooseTemplate(msg) == global::REPEDIT.TemplateManager.TemplateMatchingType.ATTRIBUTE_BASED);
+                }
+            }
+            finally
+            {
+                if (answer != null) answer.Dispose();
+                if (noMatch != null) noMatch.Dispose();
+                Close(uid);
+            }
+        }
+
         // The ribbon's insert template names no template: the one chosen in the templates pane goes into the report.
         [Fact]
         public void RibbonInsertTemplatePutsThePanesChosenTemplateIntoTheReport()
