@@ -395,6 +395,37 @@ namespace Tests.REPMAIN
             }
         }
 
+        // A study of the patient that never had a report stored (the archive holds no procedure of it) is offered by the
+        // Multiple Accessions dialog, since the viewer's archive knows the patient's studies, and Dictate All, OK links it.
+        [Fact]
+        public void StudyWithoutStoredReportIsOfferedAndLinks()
+        {
+            XNODELib.XNODE_INode study = StartViewer("unreported");
+            string other = "1.2.826.0.1.3680043.8.498.1004";
+            XNODELib.XNODE_Node added = ((XNODELib.XNODE_Node)study.Parent).AddChild(XNODELib.XNODE_NodeType.XNODE_NT_STUDY); // a study of the patient's data file
+            added.set_Field("STUDY_INSTANCE_UID", other);
+            added.set_Field("ACCESSION_NUMBER", "ACC1004");
+            Timer answer = Answer<global::REPEDIT.MultipleAccessionsDialog>(d =>
+            {
+                TickAll(d);
+                ((Button)d.Controls.Find("btnOK", true)[0]).PerformClick();
+                return true;
+            });
+            var session = WLLib.WL_ContextManager.Session;
+            try
+            {
+                ClickMultipleAccessions(OpenReport(study));
+                Pump(() => session.ShouldNavigateLinkedStudy(other) != 0, 10);
+                Assert.Equal((int)WLLib.WL_NavigateLinkedStudyType.NAVIGATETYPE_NAVIGATE, session.ShouldNavigateLinkedStudy(other));
+            }
+            finally
+            {
+                answer.Dispose();
+                session.UnLinkStudies(session.WorkitemOf(StudyUid));
+                CloseViewer();
+            }
+        }
+
         // A session licensed for the reports alone (no DIAGNOSER): on a loaded study the ribbon's dictate toggle and
         // dictate drop-down neither show the editor nor open a report; once DIAGNOSER is licensed the drop-down dictates.
         [Fact]

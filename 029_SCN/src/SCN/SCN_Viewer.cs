@@ -279,17 +279,21 @@ namespace SCN
         /// </summary>
         private static void OpenSession(XNODE_INode study)
         {
-            IOD_MsgWrapper msg = new IOD_MsgWrapper();
-            foreach (string tag in s_studyTags)
-            {
-                // The patient model shows the study's date and time in display form; the message holds them in DICOM form (yyyyMMdd, HHmmss).
-                string value = study.get_Field(tag, -1);
-                msg.SetTag(tag, tag == "STUDY_DATE" || tag == "STUDY_TIME" ? value.Replace("-", "").Replace(":", "") : value);
-            }
+            IOD_MsgWrapper msg = StudyMessage(study);
             // The study's workitem is that of the session's linked group that holds it.
             msg.SetTag("TAMAR_WORKITEM_ID", WLLib.WL_ContextManager.Session.WorkitemOf(msg.GetTag("STUDY_INSTANCE_UID")));
+            // The viewer's archive knows every study of the patient, as the PACS does: it gets a procedure of each that it lacks.
+            REP_Remote.REP_RemoteManager archive = new REP_Remote.REP_RemoteManager();
+            for (int i = 0; i < study.Parent.NoChildNodes; i++)
+            {
+                XNODE_INode other = study.Parent.get_ChildNode(i);
+                if (other.Type == XNODE_NodeType.XNODE_NT_STUDY && !archive.HasProcedure(other.get_Field("STUDY_INSTANCE_UID", -1)))
+                {
+                    IOD_MsgWrapper.Serialize(StudyMessage(other), archive.ProcedureFile(other.get_Field("STUDY_INSTANCE_UID", -1)), false);
+                }
+            }
             // The viewer's archive marks the study as having a report once one is stored for it.
-            if (new REP_Remote.REP_RemoteManager().ReportFiles(msg.GetTag("STUDY_INSTANCE_UID")).Count > 0)
+            if (archive.ReportFiles(msg.GetTag("STUDY_INSTANCE_UID")).Count > 0)
             {
                 msg.SetTag("TAMAR_STUDY_HAS_REPORT", "Y");
             }
@@ -304,6 +308,19 @@ namespace SCN
             }
             s_sessionStudy = msg;
             s_sessionNode = study;
+        }
+
+        /// <summary>The study's message: its study and patient fields in the patient model.</summary>
+        private static IOD_MsgWrapper StudyMessage(XNODE_INode study)
+        {
+            IOD_MsgWrapper msg = new IOD_MsgWrapper();
+            foreach (string tag in s_studyTags)
+            {
+                // The patient model shows the study's date and time in display form; the message holds them in DICOM form (yyyyMMdd, HHmmss).
+                string value = study.get_Field(tag, -1);
+                msg.SetTag(tag, tag == "STUDY_DATE" || tag == "STUDY_TIME" ? value.Replace("-", "").Replace(":", "") : value);
+            }
+            return msg;
         }
 
         /// <summary>
