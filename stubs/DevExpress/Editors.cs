@@ -169,6 +169,8 @@ namespace DevExpress.XtraEditors
 			dropDown = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
 			var host = new ToolStripControlHost(content) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = content.Size };
 			dropDown.Items.Add(host);
+			// a press on the editor's buttons leaves the drop-down open: the drop button's Click closes it
+			dropDown.Closing += (s, e) => e.Cancel = e.CloseReason == ToolStripDropDownCloseReason.AppClicked && GetChildAtPoint(PointToClient(MousePosition)) is FlowLayoutPanel;
 			dropDown.Closed += (s, e) =>
 			{
 				PopupCloseMode mode = e.CloseReason == ToolStripDropDownCloseReason.Keyboard ? PopupCloseMode.Cancel : PopupCloseMode.Normal; // Esc cancels

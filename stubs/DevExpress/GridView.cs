@@ -609,10 +609,10 @@ namespace DevExpress.XtraGrid.Views.Grid
 		void Grid_MouseDown(object sender, MouseEventArgs e)
 		{
 			RaiseMouseDown(e); GridControl?.RaiseMouseDown(e);
-			// a plain left click focuses its row and selects it alone, in one selection change, as the grid does; the
-			// DataGridView's own steps after this one (two rows selected, then one) then change nothing
+			// a plain left click, or a right click off the selection, focuses its row and selects it alone, in one selection
+			// change, as the grid does; the DataGridView's own steps after this one (two rows selected, then one) then change nothing
 			int h = bound.HitTest(e.X, e.Y).RowIndex;
-			if (e.Button != MouseButtons.Left || (Control.ModifierKeys & (Keys.Control | Keys.Shift)) != 0 || !IsValidRowHandle(h)) return;
+			if (e.Button != MouseButtons.Left && (e.Button != MouseButtons.Right || Array.IndexOf(GetSelectedRows(), h) >= 0) || (Control.ModifierKeys & (Keys.Control | Keys.Shift)) != 0 || !IsValidRowHandle(h)) return;
 			if (h != FocusedRowHandle) FocusedRowHandle = h;
 			else if (SelectedRowsCount != 1 || GetSelectedRows()[0] != h) { BeginSelection(); ClearSelection(); SelectRow(h); EndSelection(); }
 		}

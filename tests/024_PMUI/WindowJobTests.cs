@@ -192,6 +192,21 @@ namespace Tests.PMUI
             }
         }
 
+        // Studies list: a right-click on a row other than the chosen one chooses its study, so its popup acts on that study.
+        [Fact]
+        public void StudiesList_RightClickOnAnotherRow_ChoosesItsStudy()
+        {
+            Start(ProgramStart.Sample);
+            DataGridView rows = SettingsCopy.Find<DataGridView>(SettingsCopy.Find<PMUI_StudiesListView>(m_pForm));
+            foreach (MouseButtons button in new[] { MouseButtons.Left, MouseButtons.Right })
+            {
+                var at = rows.GetRowDisplayRectangle(button == MouseButtons.Left ? 1 : 0, true);
+                Raise(rows, "OnMouseDown", new MouseEventArgs(button, 1, at.X + 60, at.Y + at.Height / 2, 0));
+            }
+            Wnd_UiServices.Instance.OpenedFloatingPopup?.ClosePopup();
+            Assert.Equal("ACC1001", m_pManager.get_SelectedStudy().get_Field("ACCESSION_NUMBER", -1));
+        }
+
         // Toolbar: the mouse resting on a button (its art a blank placeholder) shows its tooltip.
         [Fact]
         public void Toolbar_HoveredButton_ShowsItsTooltip()
