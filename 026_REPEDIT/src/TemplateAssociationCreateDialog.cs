@@ -260,11 +260,12 @@ namespace REPEDIT
 
         /// <summary>
         /// Closing from the title bar runs the Cancel handler. The close itself is cancelled, so
-        /// the form is only hidden.
+        /// the form is only hidden. Setting DialogResult ends the modal ShowDialog call (Mono closes
+        /// it as UserClosing too, so only a close without a result is a title-bar close).
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            if (e.CloseReason == CloseReason.UserClosing)
+            if (e.CloseReason == CloseReason.UserClosing && this.DialogResult == DialogResult.None)
             {
                 this.btnCancel_Click(this, e);
                 e.Cancel = true;

@@ -730,11 +730,11 @@ namespace REPEDIT
 					{
 						return false;
 					}
-					else // the user want to replace this existing template with his new one: it takes the existing one's ID and place
+					else // the user want to replace this existing template with his new one                   
 					{
 						bOverWriteExistingTemplateId = true;
-						template.GUID = existing_template.GUID;
-						templates.Delete(existing_template);
+						// It takes the existing one's ID at Finish, once the checks have passed; its save then puts it in that one's place
+						this.m_replaced_template_guid = existing_template.GUID;
 					}
 				}
 			}
@@ -1001,6 +1001,7 @@ namespace REPEDIT
 		private void btnFinish_Click(object sender, System.EventArgs e)
 		{
 			bool bShowTemplateSaveWizardForm = true;
+			this.m_replaced_template_guid = null;
 
             // The phonetic-name check runs first. When it fails, no other check runs and the
             // dialog stays open.
@@ -1030,6 +1031,11 @@ namespace REPEDIT
 				else
 				{
 					this.m_template.Conditions = null;
+				}
+
+				if (this.m_replaced_template_guid != null)
+				{
+					this.m_template.GUID = this.m_replaced_template_guid;
 				}
 
 				// When editing, m_template is a clone, so accepted changes have to be copied back
@@ -1363,6 +1369,9 @@ namespace REPEDIT
 
 		// M_TEMPLATE type when ShowDialog was called
 		private REPINFRA.TemplateType m_templateInitType;
+
+		// The ID of the template with the same conditions that the user agreed to replace..
+		private string m_replaced_template_guid;
 
 		/// <summary>
 		/// The prompts are created once per wizard and reused on every save.

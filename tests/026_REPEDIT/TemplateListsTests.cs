@@ -38,6 +38,35 @@ namespace Tests.REPEDIT_templatelists
             Mouse(rows, sMethod, new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
         }
 
+        /// <summary>The report saved as a template under the name: the ribbon's add template, the wizard's name and Finish.</summary>
+        static void SaveTemplate(global::REPEDIT.EditorBase app, string name)
+        {
+            using (Answer<Form>(w =>
+            {
+                if (w.Name != "TemplateSaveWizardForm") return false;
+                w.Controls.Find("textBoxTemplateName", true)[0].Text = name;
+                ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
+                return true;
+            }))
+                app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
+        }
+
+        /// <summary>The templates pane's template associated with the study: its row's menu (the right button), Associate With Study, OK.</summary>
+        static void AssociateWithStudy(global::REPEDIT.ReportingForm form, string name)
+        {
+            DataGridView rows = Find<DataGridView>(form.TemplateControl.Controls.Find("allGrid", true)[0]);
+            Rectangle at = rows.GetRowDisplayRectangle(rows.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == name).Index, true);
+            Mouse(rows, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, at.X + 10, at.Y + at.Height / 2, 0));
+            using (Answer<Form>(w =>
+            {
+                if (w.Name != "TemplateAssociationCreateDialog") return false;
+                ((Button)w.Controls.Find("btnOK", true)[0]).PerformClick();
+                return true;
+            }))
+                ((ToolStripMenuItem)typeof(global::REPEDIT.TemplatesControl).GetField("associateWithStudyToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .GetValue(form.TemplateControl)).PerformClick();
+        }
+
         /// <summary>The sample radiologist's document templates as the store holds them, read anew.</summary>
         static global::REPTMPL.DocumentTemplateContainer StoredTemplates()
         {
@@ -225,45 +254,82 @@ namespace Tests.REPEDIT_templatelists
             }
         }
 
-        // A template saved where one with the same conditions exists (the user confirms its replacement): the templates
-        // pane lists it at once in the other's place, and the store keeps it under the other's ID and no longer the other.
+        // A template saved where one with the same conditions exists, associated with the study (the user confirms its
+        // replacement): the templates pane's list holds it in the other's entry, and the store keeps it under the other's ID
+        // and associations and no longer the other.
         [Fact]
         public void TemplateSavedOverOneWithTheSameConditionsTakesItsPlace()
         {
             bool asked = false;
-            string chest = null;
             try
             {
-                global::REPEDIT.EditorBase app = ReportThroughViewer("same-conditions");
+                const string TAG = @"imaginet\system\applications\mediprime\reports\templates\association_table\tags\tag0001\";
+                global::REPEDIT.EditorBase app = ReportThroughViewer("same-conditions", 0, cfg =>
+                {
+                    cfg.set_Value(TAG + "value", "MODALITIES_IN_STUDY"); // studies are associated by their modalities
+                    cfg.set_Value(TAG + "display_name", "Modality");
+                });
                 var form = (global::REPEDIT.ReportingForm)app.editorForm;
-                foreach (string name in new[] { "Chest", "Chest again" })
-                    using (Answer<Form>(w =>
-                    {
-                        if (w.Name != "TemplateSaveWithSameConditionsDialog") return false;
-                        asked = true;
-                        chest = ((global::REPINFRA.ITemplateBase)StoredTemplates().Find("Chest")).GUID;
-                        ((Button)w.AcceptButton).PerformClick();
-                        return true;
-                    }))
-                    using (Answer<Form>(w =>
-                    {
-                        if (w.Name != "TemplateSaveWizardForm") return false;
-                        w.Controls.Find("textBoxTemplateName", true)[0].Text = name;
-                        ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
-                        return true;
-                    }))
-                        app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
+                var listed = (global::REPTMPL.DocumentTemplateContainer)((DevExpress.XtraGrid.GridControl)form.TemplateControl.Controls.Find("allGrid", true)[0]).DataSource;
+                SaveTemplate(app, "Chest");
+                AssociateWithStudy(form, "Chest");
+                var chest = (global::REPINFRA.ITemplateBase)listed.Find("Chest");
+                using (Answer<Form>(w =>
+                {
+                    if (w.Name != "TemplateSaveWithSameConditionsDialog") return false;
+                    asked = true;
+                    ((Button)w.AcceptButton).PerformClick();
+                    return true;
+                }))
+                    SaveTemplate(app, "Chest again");
                 Assert.True(asked);
-                DataGridView rows = Find<DataGridView>(form.TemplateControl.Controls.Find("allGrid", true)[0]);
-                var listed = rows.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value);
-                Assert.Contains("Chest again", listed);
-                Assert.DoesNotContain("Chest", listed);
+                Assert.Same(chest, listed.Find("Chest again"));
+                Assert.Null(listed.Find("Chest"));
                 global::REPTMPL.DocumentTemplateContainer stored = StoredTemplates();
                 Assert.Null(stored.Find("Chest"));
-                Assert.Equal(chest, ((global::REPINFRA.ITemplateBase)stored.Find("Chest again")).GUID);
+                Assert.Equal(chest.GUID, ((global::REPINFRA.ITemplateBase)stored.Find("Chest again")).GUID);
+                Assert.Single(new global::REPEDIT.TemplateAssociationSerializer().Read().GetTemplateAssociations(chest.GUID));
             }
             finally
             {
+                CloseViewer();
+            }
+        }
+
+        // A template saved where one with the same conditions exists, the replacement confirmed but the default type
+        // that the user then set refused, and the wizard cancelled: the other template stays, listed and stored.
+        [Fact]
+        public void TemplateWizardCancelledAfterTheSameConditionsQuestionKeepsTheOther()
+        {
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("same-conditions-cancel");
+                SaveTemplate(app, "Chest");
+                global::UILib.UI_UI.MessageBoxHandler = (title, text, flags) => global::UILib.UI_UI.IDCANCEL;
+                using (Answer<Form>(w =>
+                {
+                    if (w.Name != "TemplateSaveWithSameConditionsDialog") return false;
+                    ((Button)w.AcceptButton).PerformClick();
+                    return true;
+                }))
+                using (Answer<Form>(w =>
+                {
+                    if (w.Name != "TemplateSaveWizardForm") return false;
+                    w.Controls.Find("textBoxTemplateName", true)[0].Text = "Chest again";
+                    ((Button)w.Controls.Find("btnNext", true)[0]).PerformClick();
+                    ((CheckBox)w.Controls.Find("checkBoxDefault", true)[0]).Checked = true;
+                    ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
+                    ((Button)w.Controls.Find("btnCancel", true)[0]).PerformClick();
+                    return true;
+                }))
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
+                DataGridView rows = Find<DataGridView>(((global::REPEDIT.ReportingForm)app.editorForm).TemplateControl.Controls.Find("allGrid", true)[0]);
+                Assert.Contains("Chest", rows.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+                Assert.NotNull(StoredTemplates().Find("Chest"));
+            }
+            finally
+            {
+                global::UILib.UI_UI.MessageBoxHandler = (title, text, flags) => 1; // as the viewer's start answers them
                 CloseViewer();
             }
         }

@@ -98,9 +98,13 @@ namespace REPTMPL
                 return TemplateError.FAILURE;
             t.write(new CFG_CFGClass(), ContainerPath);
             write_conditions(t);
-            // A copy saved (an edited clone) is what the list's template of its name holds from now on;
+            // A copy saved (an edited clone) is what the list's template of its name holds from now on, and one
+            // given a listed template's ID under another name (the save wizard's replacement of the template of
+            // the same conditions) what that template's entry holds, its key gone from where it was kept;
             // a template not listed yet is listed by Add.
             TemplateBase stored = (TemplateBase)Find(t.name);
+            if (stored == null && (stored = (TemplateBase)FindByGUID(t.GUID)) != null)
+                new CFG_CFGClass().DeleteSubTree(stored.FullPath);
             if (stored == null)
                 return Add(t, null);
             if (stored != t)
