@@ -263,12 +263,7 @@ namespace Tests.REPEDIT_templatelists
             bool asked = false;
             try
             {
-                const string TAG = @"imaginet\system\applications\mediprime\reports\templates\association_table\tags\tag0001\";
-                global::REPEDIT.EditorBase app = ReportThroughViewer("same-conditions", 0, cfg =>
-                {
-                    cfg.set_Value(TAG + "value", "MODALITIES_IN_STUDY"); // studies are associated by their modalities
-                    cfg.set_Value(TAG + "display_name", "Modality");
-                });
+                global::REPEDIT.EditorBase app = ReportThroughViewer("same-conditions");
                 var form = (global::REPEDIT.ReportingForm)app.editorForm;
                 var listed = (global::REPTMPL.DocumentTemplateContainer)((DevExpress.XtraGrid.GridControl)form.TemplateControl.Controls.Find("allGrid", true)[0]).DataSource;
                 SaveTemplate(app, "Chest");
