@@ -202,7 +202,8 @@ namespace DevExpress.XtraGrid.Views.Base
 		object GetListValue(int listIndex, GridColumn column)
 		{
 			if (list == null || listIndex < 0 || listIndex >= list.Count) return null;
-			if (column.UnboundType != UnboundColumnType.Bound)
+			// a column is unbound only where its field name is none of the source's fields; one whose field the source has is bound
+			if (column.UnboundType != UnboundColumnType.Bound && (props == null || props.Find(column.FieldName, false) == null))
 			{
 				var e = new CustomColumnDataEventArgs(column, listIndex, null, true, list[listIndex]) { RowHandle = GetRowHandle(listIndex) };
 				CustomUnboundColumnData?.Invoke(this, e);
@@ -214,7 +215,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		void SetListValue(int listIndex, GridColumn column, object value)
 		{
 			if (list == null || listIndex < 0 || listIndex >= list.Count) return;
-			if (column.UnboundType != UnboundColumnType.Bound)
+			if (column.UnboundType != UnboundColumnType.Bound && (props == null || props.Find(column.FieldName, false) == null))
 			{
 				CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, listIndex, value, false, list[listIndex]) { RowHandle = GetRowHandle(listIndex) });
 				return;

@@ -254,6 +254,26 @@ namespace Tests.REPEDIT_templatelists
             }
         }
 
+        // A template saved and associated with the study: the templates pane's Most Relevant lists it, by the fitness
+        // that the association gives it, and not the default template.
+        [Fact]
+        public void TemplateAssociatedWithTheStudyIsListedMostRelevant()
+        {
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("most-relevant");
+                var form = (global::REPEDIT.ReportingForm)app.editorForm;
+                SaveTemplate(app, "Chest");
+                AssociateWithStudy(form, "Chest");
+                DataGridView rows = Find<DataGridView>(form.TemplateControl.Controls.Find("mostRelevantGrid", true)[0]);
+                Assert.Equal(new[] { "Chest" }, rows.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
         // A template saved where one with the same conditions exists, associated with the study (the user confirms its
         // replacement): the templates pane's list holds it in the other's entry, and the store keeps it under the other's ID
         // and associations and no longer the other.
