@@ -140,6 +140,7 @@ namespace REPEDIT
             this.ControlBox = true;
             this.Controls.Add(this.bodySplitContainerControl);
             this.Controls.Add(this.m_editorRibbon);
+            this.KeyPreview = true;
             this.Name = "TemplateEditorForm";
             this.ShowInTaskbar = false;
             this.Tag = "reporting.template.editor.form";

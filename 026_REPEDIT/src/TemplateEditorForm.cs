@@ -25,6 +25,8 @@ namespace REPEDIT
         public TemplateEditorForm(IEditor editor)
             : base(editor)
         {
+            Init();
+
             InitializeComponent();
 
             RibbonControl = this.Ribbon.Ribbon;

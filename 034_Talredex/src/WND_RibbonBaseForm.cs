@@ -59,6 +59,11 @@ namespace  Talredex
                 // True means the shortcut manager consumed the key.
                 m_bPrivateHandle = Wnd_ShortcutManager.Instance.ProcessShortcutEvent((int)e.KeyCode, e.Shift, e.Control, e.Alt);
             }
+            else
+            {
+                // A modal form processes no shortcuts; its keys go to its controls.
+                m_bPrivateHandle = false;
+            }
         }
         /// <summary>
         /// For key-down messages the flag is reset to true and the focused child is recorded. A

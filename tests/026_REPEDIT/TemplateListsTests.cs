@@ -425,6 +425,44 @@ namespace Tests.REPEDIT_templatelists
             }
         }
 
+        // In the template editor's master templates (the system's General and a new one) the user clicks General and
+        // presses Down: the next row is current, the editor's window (a modal one) leaving the key to its list.
+        [Fact]
+        public void DownKeyInTheTemplateEditorsListMovesToTheNextRow()
+        {
+            int current = -1;
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("editor-keys");
+                global::UILib.UI_UI.MessageBoxHandler = null;
+                using (Answer<Form>(box =>
+                {
+                    if (box.GetType().Name != "MessageBoxForm") return false;
+                    box.Controls.OfType<Button>().Last().PerformClick(); // No: the new one is not kept
+                    return true;
+                }))
+                using (Answer<global::REPEDIT.TemplateEditorForm>(editor =>
+                {
+                    DataGridView rows = Find<DataGridView>(editor.MasterTemplateControl);
+                    if (rows.RowCount == 1) app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.new.master.template" });
+                    if (rows.RowCount != 2 || !rows.Rows[1].Displayed) return false;
+                    ClickRow(rows, 0, "OnMouseDown");
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(rows, new object[] { Message.Create(rows.Handle, 0x0100, (IntPtr)Keys.Down, IntPtr.Zero) });
+                    current = rows.CurrentCell.RowIndex;
+                    editor.Close();
+                    editor.Visible = false; // where the close left it open, the test ends it to report
+                    return true;
+                }))
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.template.editor.form.run" });
+                Assert.Equal(1, current);
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
         // The report's text saved as a template: the wizard's modality list holds the sample's modalities (the study's CT
         // checked); the user opens and closes it, and Finish stores the template.
         [Fact]
