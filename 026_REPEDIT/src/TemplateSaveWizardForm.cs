@@ -1370,7 +1370,7 @@ namespace REPEDIT
 		// M_TEMPLATE type when ShowDialog was called
 		private REPINFRA.TemplateType m_templateInitType;
 
-		// The ID of the template with the same conditions that the user agreed to replace..
+		// The ID of the template with the same conditions that the user agreed to replace.
 		private string m_replaced_template_guid;
 
 		/// <summary>
