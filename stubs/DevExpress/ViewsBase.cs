@@ -199,11 +199,13 @@ namespace DevExpress.XtraGrid.Views.Base
 			return p == null || row == null ? null : p.GetValue(row);
 		}
 
+		// a column is unbound only where its field name is none of the source's fields; one whose field the source has is bound
+		bool IsUnbound(GridColumn column) { return column.UnboundType != UnboundColumnType.Bound && (props == null || props.Find(column.FieldName, false) == null); }
+
 		object GetListValue(int listIndex, GridColumn column)
 		{
 			if (list == null || listIndex < 0 || listIndex >= list.Count) return null;
-			// a column is unbound only where its field name is none of the source's fields; one whose field the source has is bound
-			if (column.UnboundType != UnboundColumnType.Bound && (props == null || props.Find(column.FieldName, false) == null))
+			if (IsUnbound(column))
 			{
 				var e = new CustomColumnDataEventArgs(column, listIndex, null, true, list[listIndex]) { RowHandle = GetRowHandle(listIndex) };
 				CustomUnboundColumnData?.Invoke(this, e);
@@ -215,7 +217,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		void SetListValue(int listIndex, GridColumn column, object value)
 		{
 			if (list == null || listIndex < 0 || listIndex >= list.Count) return;
-			if (column.UnboundType != UnboundColumnType.Bound && (props == null || props.Find(column.FieldName, false) == null))
+			if (IsUnbound(column))
 			{
 				CustomUnboundColumnData?.Invoke(this, new CustomColumnDataEventArgs(column, listIndex, value, false, list[listIndex]) { RowHandle = GetRowHandle(listIndex) });
 				return;

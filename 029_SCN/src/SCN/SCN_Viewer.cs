@@ -287,9 +287,10 @@ namespace SCN
             for (int i = 0; i < study.Parent.NoChildNodes; i++)
             {
                 XNODE_INode other = study.Parent.get_ChildNode(i);
-                if (other.Type == XNODE_NodeType.XNODE_NT_STUDY && !archive.HasProcedure(other.get_Field("STUDY_INSTANCE_UID", -1)))
+                string uid = other.get_Field("STUDY_INSTANCE_UID", -1);
+                if (other.Type == XNODE_NodeType.XNODE_NT_STUDY && !archive.HasProcedure(uid))
                 {
-                    IOD_MsgWrapper.Serialize(StudyMessage(other), archive.ProcedureFile(other.get_Field("STUDY_INSTANCE_UID", -1)), false);
+                    IOD_MsgWrapper.Serialize(StudyMessage(other), archive.ProcedureFile(uid), false);
                 }
             }
             // The viewer's archive marks the study as having a report once one is stored for it.
