@@ -38,12 +38,19 @@ namespace Tests.REPEDIT_templatelists
             Mouse(rows, sMethod, new MouseEventArgs(MouseButtons.Left, 1, at.X + 10, at.Y + at.Height / 2, 0));
         }
 
-        /// <summary>The report saved as a template under the name: the ribbon's add template, the wizard's name and Finish.</summary>
-        static void SaveTemplate(global::REPEDIT.EditorBase app, string name)
+        /// <summary>The report saved as a template under the name: the ribbon's add template, the wizard's Body Part (the user's check committed) where given, its name and Finish.</summary>
+        static void SaveTemplate(global::REPEDIT.EditorBase app, string name, string bodyPart = null)
         {
             using (Answer<Form>(w =>
             {
                 if (w.Name != "TemplateSaveWizardForm") return false;
+                if (bodyPart != null)
+                {
+                    var edit = (DevExpress.XtraEditors.CheckedComboBoxEdit)w.Controls.Find("checkedComboBoxEditBodyPart", true).First(c => c.Visible);
+                    foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem i in edit.Properties.Items)
+                        i.CheckState = (string)i.Value == bodyPart ? CheckState.Checked : CheckState.Unchecked;
+                    edit.RefreshEditValue();
+                }
                 w.Controls.Find("textBoxTemplateName", true)[0].Text = name;
                 ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
                 return true;
@@ -355,19 +362,7 @@ namespace Tests.REPEDIT_templatelists
         {
             try
             {
-                global::REPEDIT.EditorBase app = ReportThroughViewer("wizard-body-part");
-                using (Answer<Form>(w =>
-                {
-                    if (w.Name != "TemplateSaveWizardForm") return false;
-                    var bodyPart = (DevExpress.XtraEditors.CheckedComboBoxEdit)w.Controls.Find("checkedComboBoxEditBodyPart", true).First(c => c.Visible);
-                    foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem i in bodyPart.Properties.Items)
-                        i.CheckState = (string)i.Value == "CHEST" ? CheckState.Checked : CheckState.Unchecked;
-                    bodyPart.RefreshEditValue();
-                    w.Controls.Find("textBoxTemplateName", true)[0].Text = "Chest";
-                    ((Button)w.Controls.Find("btnFinish", true)[0]).PerformClick();
-                    return true;
-                }))
-                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
+                SaveTemplate(ReportThroughViewer("wizard-body-part"), "Chest", "CHEST");
                 var stored = new global::REPEDIT.TemplateConditionCFGSerializer().Read(((global::REPTMPL.TemplateBase)StoredTemplates().Find("Chest")).FullPath);
                 Assert.Equal("CHEST", stored.Cast<global::REPINFRA.ITemplateCondition>().Single(c => c.tag == "EVVINEX_STUDY_BODY_PART").value);
             }
@@ -375,6 +370,38 @@ namespace Tests.REPEDIT_templatelists
             {
                 CloseViewer();
             }
+        }
+
+        // Two templates of the study's modality saved, one of another body part (HEAD) and one of the study's (CHEST), either
+        // order (the user saves the other anyway where told that the study's would be chosen): the study's body part, which
+        // the viewer gives the session, makes its template the one chosen and the first that the templates pane's Most Relevant lists.
+        [Fact]
+        public void TemplateOfTheStudysBodyPartIsChosen()
+        {
+            foreach (string[] order in new[] { new[] { "HEAD", "CHEST" }, new[] { "CHEST", "HEAD" } })
+                try
+                {
+                    global::REPEDIT.EditorBase app = ReportThroughViewer("body-part-chosen");
+                    using (Answer<Form>(w =>
+                    {
+                        if (w.Name != "TemplateSaveNoMatchDialog") return false;
+                        ((Button)w.AcceptButton).PerformClick();
+                        return true;
+                    }))
+                        foreach (string bodyPart in order)
+                            SaveTemplate(app, "CT " + bodyPart, bodyPart);
+                    app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.close" });
+                    app = OpenReport(REPMAIN.Reporting.SampleStudy(0));
+                    var form = (global::REPEDIT.ReportingForm)app.editorForm;
+                    var templates = (global::REPEDIT.TemplateManager)typeof(global::REPEDIT.EditorBase).GetField("m_TemplateManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
+                    Assert.Equal("CT CHEST", templates.CurrentTemplate.name);
+                    DataGridView rows = Find<DataGridView>(form.TemplateControl.Controls.Find("mostRelevantGrid", true)[0]);
+                    Assert.Equal("CT CHEST", (string)rows.Rows[0].Cells[0].Value);
+                }
+                finally
+                {
+                    CloseViewer();
+                }
         }
 
         // The sample radiologist's macros: the macros pane (its tab beside the templates) lists them, and the ribbon's

@@ -47,7 +47,7 @@ namespace SCN
         /// <summary>The study and patient fields that the viewer puts into the session's study message.</summary>
         private static readonly string[] s_studyTags = {
             "STUDY_INSTANCE_UID", "ACCESSION_NUMBER", "STUDY_DATE", "STUDY_TIME", "STUDY_DESCRIPTION", "MODALITIES_IN_STUDY",
-            "BODY_PART_EXAMINED", "PATIENT_ID", "PATIENTS_NAME", "PATIENTS_BIRTH_DATE", "PATIENTS_SEX", "TAMAR_STUDY_HAS_REPORT" };
+            "BODY_PART_EXAMINED", "EVVINEX_STUDY_BODY_PART", "PATIENT_ID", "PATIENTS_NAME", "PATIENTS_BIRTH_DATE", "PATIENTS_SEX", "TAMAR_STUDY_HAS_REPORT" };
 
         /// <summary>The tools of the reporting window's ribbon (026 ReportingRibbon), registered in the handler model.</summary>
         private static readonly string[] s_reportingTools = {
