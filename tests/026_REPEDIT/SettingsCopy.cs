@@ -105,6 +105,13 @@ namespace Tests
             return OpenReport(StartViewer(prefix, study, configure, user, password));
         }
 
+        /// <summary>The editor's template manager (its templates, the chosen one).</summary>
+        internal static global::REPEDIT.TemplateManager Templates(global::REPEDIT.EditorBase app)
+        {
+            return (global::REPEDIT.TemplateManager)typeof(global::REPEDIT.EditorBase)
+                .GetField("m_TemplateManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(app);
+        }
+
         /// <summary>The module closed, the viewer's login answer and the reporting licence taken back.</summary>
         internal static void CloseViewer()
         {

@@ -393,8 +393,7 @@ namespace Tests.REPEDIT_templatelists
                     app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.close" });
                     app = OpenReport(REPMAIN.Reporting.SampleStudy(0));
                     var form = (global::REPEDIT.ReportingForm)app.editorForm;
-                    var templates = (global::REPEDIT.TemplateManager)typeof(global::REPEDIT.EditorBase).GetField("m_TemplateManager", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(app);
-                    Assert.Equal("CT CHEST", templates.CurrentTemplate.name);
+                    Assert.Equal("CT CHEST", Templates(app).CurrentTemplate.name);
                     DataGridView rows = Find<DataGridView>(form.TemplateControl.Controls.Find("mostRelevantGrid", true)[0]);
                     Assert.Equal("CT CHEST", (string)rows.Rows[0].Cells[0].Value);
                 }

@@ -143,12 +143,6 @@ namespace Tests.REPMAIN
             }
         }
 
-        static global::REPEDIT.TemplateManager Templates(global::REPEDIT.EditorBase app)
-        {
-            return (global::REPEDIT.TemplateManager)typeof(global::REPEDIT.EditorBase)
-                .GetField("m_TemplateManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(app);
-        }
-
         // Save as template on the CT study (the radiologist's sign-in allows the user scope): the wizard gets the condition that the shipped weight function makes
         // (the study's modality), its attributes show the new template's priority and scope, its Finish saves the template with them, and a CT study is then offered it.
         [Fact]
