@@ -197,8 +197,8 @@ namespace DictionaryToolControl
 
         public override string ToString()
         {
-            // With no remembered match this reads the first value, so it throws on an empty group.
-            return (m_sLastFound.Length > 0) ? m_sLastFound : base[0];
+            // With no remembered match this reads the first value, or an empty string for an empty group.
+            return (m_sLastFound.Length > 0) ? m_sLastFound : (Count > 0 ? base[0] : "");
         }
 
         public string AsString
