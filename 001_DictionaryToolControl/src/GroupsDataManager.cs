@@ -495,6 +495,7 @@ namespace DictionaryToolControl
                         }
                     }
                 }
+                targetIndex = m_displayedGroups.IndexOf(target);
                 refresh_group(targetIndex);
                 if (targetIndex != m_activeGroupIndex)
                 {

@@ -402,6 +402,27 @@ namespace Tests.DictionaryToolControl
             Assert.Equal(new[] { "HEAD|BRAIN|SKULL|KNEE", "CHEST" }, GroupTips());
         }
 
+        [Fact]
+        public void AddSelectedValues_MovingTheOnlyValueOfAnEarlierGroup_ToTheActiveGroup()
+        {
+            Open();
+            Call(F<object>(m_ctl, "m_valuesDataManager"), "InitValues", WriteCsv());
+            Values.ClearSelection();
+            Values.Rows[0].Selected = true;   // CHEST
+            C<ToolStripMenuItem>("mnuValuesAdd2New").PerformClick();
+            Values.ClearSelection();
+            Values.Rows[2].Selected = true;   // KNEE
+            C<ToolStripMenuItem>("mnuValuesAdd2New").PerformClick();
+            Groups.SelectedIndices.Clear();
+            Groups.SelectedIndices.Add(2);
+            Values.ClearSelection();
+            Values.Rows[0].Selected = true;   // CHEST, the whole of the group before the active one
+            Answer(Press("Yes"));
+            C<ToolStripMenuItem>("mnuValuesAdd2Active").PerformClick();
+            Assert.Equal(new[] { "HEAD|BRAIN|SKULL", "KNEE|CHEST" }, GroupTips());
+            Assert.Equal(new[] { "KNEE", "CHEST" }, Shown(Active));
+        }
+
         CFG_ITree Saved()
         {
             CFG_Store.Reload();
