@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using Infra;
 using WL = WLLib;
 using System.Runtime.InteropServices;
@@ -269,10 +270,9 @@ namespace REPUI
                         }
 
                         LayoutConfiguration newLayoutConfiguration = new LayoutConfiguration();
-                        // TryParse uses the current culture, so a value such as "1.0" can fail to
-                        // parse on a system whose decimal separator is a comma; the fallback then
-                        // gives 1.0.
-                        if (!double.TryParse(subTree.get_DefaultValue("font\\browser_font_factor", "1.0"), out newLayoutConfiguration.BrowserFontFactor))
+                        // The value is parsed with the invariant culture, so "1.0" is read the
+                        // same on any system; a value that fails to parse gives 1.0.
+                        if (!double.TryParse(subTree.get_DefaultValue("font\\browser_font_factor", "1.0"), NumberStyles.Float, CultureInfo.InvariantCulture, out newLayoutConfiguration.BrowserFontFactor))
                         {
                             newLayoutConfiguration.BrowserFontFactor = 1.0;
                         }
@@ -563,6 +563,15 @@ namespace REPUI
                  AccessionNumber,
                  StudyInstanceUID,
                  ref fetchedProcedure);
+            if (index == ProcedureList.NOT_FOUND)
+            {
+                Infra.Log.Error(PackageIDs.DIAG_ID_NOTICE_INFO_ERROR_WARNING_DEBUG_PACKAGE, "BrowseSpecificReport requested procedure not found.");
+                if (bShowForm)
+                {
+                    m_Form.ResumeLayout();
+                }
+                return;
+            }
 
             // The second exclusion test compares grid rows: if the found row is the filtered-out
             // edited row, nothing is fetched or focused.
@@ -1247,14 +1256,17 @@ namespace REPUI
             char[] delimiter = { '\\' } ;
             string[] splitUids;           
             // Study UIDs are separated by backslashes, for example "1.2.3\4.5.6" gives two
-            // entries. Split always returns at least one element, so the lock is always turned on,
-            // even for an empty string, which yields one empty UID.
-            splitUids = sUIDs.Split(delimiter);
+            // entries. Empty entries are dropped, so an empty string yields no UIDs.
+            splitUids = sUIDs.Split(delimiter, StringSplitOptions.RemoveEmptyEntries);
             m_lstVisibleStudies = new List<string>(splitUids);
-            // Once turned on, the lock is never turned off by this method.
+            // With no UIDs the lock is turned off.
             if (m_lstVisibleStudies.Count > 0)
             {
                 m_bLockSpecificStudy = true;
+            }
+            else
+            {
+                m_bLockSpecificStudy = false;
             }
         }
 
