@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Diagnostics;
+using System.Globalization;
 using DevComponents.DotNetBar;
 
 using Infra;
@@ -253,7 +254,9 @@ namespace REPUI
             // first part is from the end to the pos
             newData.Append(data.Substring(0, headerEnd));
             // second part is the insertion of the body
+            newData.Append(@"<body");
             newData.Append(bodyStart);
+            newData.Append('>');
             // append the end of the text.
             int htmlEnd = data.IndexOf("</html>", headerEnd);
             if (htmlEnd == -1)
@@ -315,11 +318,11 @@ namespace REPUI
                         {
                             builder.Append(text.Substring(lastMatchIndex, match.Index - lastMatchIndex));
                             double origFontSize;
-                            if (double.TryParse(match.Groups["size"].Value, out origFontSize))
+                            if (double.TryParse(match.Groups["size"].Value, NumberStyles.Float, CultureInfo.InvariantCulture, out origFontSize))
                             {
                                 origFontSize *= layoutConfiguration.BrowserFontFactor;
                                 builder.Append(match.Groups["text"].Value);
-                                builder.Append(origFontSize);
+                                builder.Append(origFontSize.ToString(CultureInfo.InvariantCulture));
                             }
                             else
                             {
