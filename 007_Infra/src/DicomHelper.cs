@@ -37,9 +37,9 @@ namespace Infra
 
             utf8 = new UTF8Encoding(false, false);
 
-            // bufferLength is also used as the writer's buffer size, so the text is held until
+            // bufferLength (at least 1) is also used as the writer's buffer size, so the text is held until
             // Flush pushes it into native memory.
-            textWriter = new StreamWriter(managedStreamBuffer, utf8, bufferLength);
+            textWriter = new StreamWriter(managedStreamBuffer, utf8, Math.Max(bufferLength, 1));
             textWriter.Write(sInput);
             textWriter.Flush();
 
