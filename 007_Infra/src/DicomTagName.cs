@@ -159,10 +159,10 @@ namespace Infra
         APPLICATOR_ID = 805961992,
         APPLICATOR_SEQUENCE = 805961991,
         /// <summary>
-        /// Most members of this block decode to group 0x300A, but 50372870 is 0x0300A106, so it
-        /// matches only that exact value and not the tag its neighbours' group would suggest.
+        /// Members of this block decode to group 0x300A, and 805961990 is 0x300A0106, so it
+        /// matches the tag its neighbours' group would suggest.
         /// </summary>
-        BLOCK_DATA = 50372870,
+        BLOCK_DATA = 805961990,
         BLOCK_NUMBER_OF_POINTS = 805961988,
         BLOCK_THICKNESS = 805961984,
         COMPENSATOR_TYPE = 805961966,
