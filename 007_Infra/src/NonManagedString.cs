@@ -41,6 +41,11 @@ namespace Infra
 			m_wvalue = IntPtr.Zero;
 		}
 
+		~NonManagedString()
+		{
+			this.Dispose( false );
+		}
+
 		protected virtual void Dispose( bool disposing )
 		{
 			if( disposing )
