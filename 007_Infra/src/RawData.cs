@@ -14,6 +14,7 @@ namespace Infra
         private int m_length;
         private string m_fileType;
         private bool m_isManagedType;
+        private bool m_ownsCopy;
 
         public static readonly RawData Empty;
 
@@ -325,7 +326,7 @@ namespace Infra
             new_raw_data = new RawData();
 
             // initialize underlying raw data
-            new_raw_data.init(m_data.ToPointer(), m_length, this.FileType, m_isManagedType, m_owner);
+            new_raw_data.init(this.GetBytes(), m_length, this.FileType, null);
 
             return new_raw_data;
         }
@@ -350,6 +351,7 @@ namespace Infra
                 Marshal.Copy(byteArray, 0, data, length);
 
             init(data.ToPointer(), length, file_type_extension, true, owner);
+            m_ownsCopy = true;
         }
 
         private void init(void* data, int length, string file_type_extension, [MarshalAs(UnmanagedType.U1)] bool is_managed_type, object owner)
@@ -401,7 +403,11 @@ namespace Infra
 
             // Only free or unlock an owner
             if (m_owner.IsAllocated == true)
+            {
                 m_owner.Free();
+                if (m_ownsCopy && System.IntPtr.Zero != m_data)
+                    Marshal.FreeHGlobal(m_data);
+            }
             // Free managed data or unmanaged data
             else if (System.IntPtr.Zero != m_data)
             {
@@ -416,6 +422,7 @@ namespace Infra
             m_data = System.IntPtr.Zero;
             m_fileType = "";
             m_length = 0;
+            m_ownsCopy = false;
         }
 
         private byte[] GetEncryptedData()
