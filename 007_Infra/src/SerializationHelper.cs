@@ -40,7 +40,7 @@ namespace Infra
 			IFormatter formatter = create_formatter(method);
 
 			try{
-				str = File.OpenWrite(path+get_suffix(method));
+				str = File.Create(path+get_suffix(method));
 			}
 			catch(Exception ee){
 				e = ee;

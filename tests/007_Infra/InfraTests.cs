@@ -78,6 +78,18 @@ namespace Tests.Infra
         }
 
         [Fact]
+        public void Serialization_ASecondSaveToTheSameFile_ReadsBackAsSaved()
+        {
+            string path = Path.Combine(NewFolder(), "note");
+            Assert.True(SerializationHelper.Serialize(new SerializedNote { Text = "a much longer first layout", Count = 3 }, path, SerializationMethod.SOAP));
+            Assert.True(SerializationHelper.Serialize(new SerializedNote { Text = "short", Count = 4 }, path, SerializationMethod.SOAP));
+
+            SerializedNote note = (SerializedNote)SerializationHelper.Deserialize(path, SerializationMethod.SOAP);
+            Assert.Equal("short", note.Text);
+            Assert.Equal(4, note.Count);
+        }
+
+        [Fact]
         public void RawData_SavesAndLoads_PlainAndEncrypted()
         {
             string folder = NewFolder();
