@@ -46,10 +46,10 @@ namespace Qualerex.Common.Utils.Assemblies
                 for (int i = 0; i < asm.GetTypes().Length; ++i)
                 {
                     var type = (Type)asm.GetTypes().GetValue(i);
-                    if (IsImplementationOf(type, typeof(T)))
+                    if (!type.IsAbstract && IsImplementationOf(type, typeof(T)))
                     {
-                        // Each matching type must be concrete with a public parameterless
-                        // constructor, or Activator.CreateInstance throws.
+                        // Abstract types and interfaces are skipped. Each matching type must have
+                        // a public parameterless constructor, or Activator.CreateInstance throws.
                         ret = (T) Activator.CreateInstance(type);
                     }
                 }
