@@ -12,6 +12,7 @@ namespace Qualerex.Common.Utils.CFG
         /// key fixes its value and type for the life of the process.
         /// </summary>
         private static Dictionary<string, object> Cache = new Dictionary<string, object>();
+        private static readonly object CacheLock = new object();
         private PkgID LogPkg;
 
         protected BaseAppSettings(PkgID logPkg)
@@ -47,8 +48,8 @@ namespace Qualerex.Common.Utils.CFG
             T ret = _default;
 
             // The key is checked again under the lock so only one thread reads and adds it.
-            // Without the second check, Cache.Add would throw on a duplicate key.
-            lock (Cache)
+            // Without the second check, the Add below would throw on a duplicate key.
+            lock (CacheLock)
             {
                 if (Cache.ContainsKey(property))
                     return (T)Cache[property];
@@ -64,7 +65,9 @@ namespace Qualerex.Common.Utils.CFG
                     Logger.CreateMessage(LogPkg).Info(property + " invalid or missing, default=" + ret);
                 }
                 // The default is cached too, so a failed read is not retried.
-                Cache.Add(property, ret);
+                Dictionary<string, object> copy = new Dictionary<string, object>(Cache);
+                copy.Add(property, ret);
+                Cache = copy;
             }
             return ret;
         }
