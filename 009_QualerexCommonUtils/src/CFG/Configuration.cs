@@ -47,10 +47,11 @@ namespace Qualerex.Common.Utils.CFG
                     {
                         if (instance == null)
                         {
-                            instance = new Configuration();
+                            var cfg = new Configuration();
                             // Init is tried only once. If it fails, the instance stays with
                             // CfgRepository null and every later call that checks it throws.
-                            ValidCfg = instance.Init();
+                            ValidCfg = cfg.Init();
+                            instance = cfg;
                         }
                     }
                 }
@@ -124,14 +125,14 @@ namespace Qualerex.Common.Utils.CFG
             ValidateInit();
             if (!cached)
                 return CfgRepository.GetSubTree(path);
-            if (TreesCache.ContainsKey(path))
-                return TreesCache[path];
             lock(TreesCache)
             {
+                if (TreesCache.ContainsKey(path))
+                    return TreesCache[path];
                 if (!TreesCache.ContainsKey(path))
                     TreesCache.Add(path, CfgRepository.GetSubTree(path));
+                return TreesCache[path];
             }
-            return TreesCache[path];
         }
 
         public CFG_SubTree_Wrapper GetSubTree(string path, int index)
