@@ -138,15 +138,18 @@ namespace Qualerex.Common.Utils.Helpers
         }
 
         /// <summary>
-        /// Caches one serializer per name for the process lifetime. The first ContainsKey check
-        /// runs without the lock, and the second check inside the lock stops two threads from
+        /// Caches one serializer per name for the process lifetime. Every ContainsKey check
+        /// runs under the lock, and the second check stops two threads from
         /// adding the same name.
         /// </summary>
         public static DataContractJsonSerializer GetContractJsonSerializer(string name, Func<DataContractJsonSerializer> creator)
         {
-            if (Serializers.ContainsKey(name))
+            lock (Serializers)
             {
-                return Serializers[name];
+                if (Serializers.ContainsKey(name))
+                {
+                    return Serializers[name];
+                }
             }
 
             lock (Serializers)
