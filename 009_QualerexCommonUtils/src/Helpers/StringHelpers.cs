@@ -55,10 +55,10 @@ namespace Qualerex.Common.Utils.Helpers
                         {
                             var value = envVar.Value.ToString();
 
-                            // The key goes into the regex unescaped, so variable names containing
-                            // regex metacharacters may not match. A '$' in the value is treated as
+                            // The key is escaped before going into the regex, so it matches
+                            // literally. A '$' in the value is treated as
                             // a substitution token.
-                            result = Regex.Replace(result, "%" + key + "%", value, RegexOptions.IgnoreCase);
+                            result = Regex.Replace(result, "%" + Regex.Escape(key) + "%", value, RegexOptions.IgnoreCase);
 
                             if (needToCheckDoubleSlashes)
                             {
