@@ -255,13 +255,13 @@ namespace Qualerex.Common.Utils.Serializable.Expressions
         public static Expression LOWER(object o) { return GetExpression(SimpleExpressions.ReturningType.STRING, SimpleExpressions.SimpleFunction.LOWER, o); }
         public static Expression CONCAT(params object[] list) { return GetExpression(SimpleExpressions.ReturningType.STRING, SimpleExpressions.SimpleFunction.CONCAT, list); }
         /// <summary>
-        /// The result takes the condition's return type, which is args[0], not the type of either
-        /// branch.
+        /// The result takes the if-branch's return type, which is args[1], or the else-branch's
+        /// type when the if-branch has none.
         /// </summary>
         public static Expression CONDITIONAL_VALUE(object condition, object expIf, object expElse)
         {
             var args = AsArguments(condition, expIf, expElse);
-            return GetFunction(args[0].ReturnType, SimpleExpressions.SimpleFunction.CONDITIONAL_VALUE.ToString(), args[0], args[1], args[2]);
+            return GetFunction(string.IsNullOrEmpty(args[1].ReturnType) ? args[2].ReturnType : args[1].ReturnType, SimpleExpressions.SimpleFunction.CONDITIONAL_VALUE.ToString(), args[0], args[1], args[2]);
         }
         public static Expression GET_SUB_VALUE(object o, object o2, object indx) { return GetExpression(SimpleExpressions.ReturningType.NUMBER, SimpleExpressions.SimpleFunction.GET_SUB_VALUE, o, o2, indx); }
     }
