@@ -126,10 +126,11 @@ namespace Qualerex.Common.Utils.Serializable
         private static IEnumerable<Type> GetKnownTypes(Type implType)
         {
             // Try to get the list from the cache.
-            if (KnownTypes.ContainsKey(implType))
-                return KnownTypes[implType];
+            lock (KnownTypes)
+                if (KnownTypes.ContainsKey(implType))
+                    return KnownTypes[implType];
 
-            // The first check runs without the lock, so a reader may see the dictionary while
+            // The first check also takes the lock, so no reader sees the dictionary while
             // another thread adds to it; the second check inside the lock keeps two threads from
             // adding the same key, which would make Add throw.
             lock (KnownTypes)
