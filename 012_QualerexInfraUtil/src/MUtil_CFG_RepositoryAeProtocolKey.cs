@@ -23,9 +23,8 @@ namespace Qualerex.Infra.Util
         {
             string protocol = m_Protocol;
             string ae = m_AeTitle;
-            // Throws NullReferenceException when either field is null, so both must be set before
-            // the key is hashed.
-            return (protocol.GetHashCode() ^ ae.GetHashCode());
+            // A null field contributes zero to the hash.
+            return ((protocol == null ? 0 : protocol.GetHashCode()) ^ (ae == null ? 0 : ae.GetHashCode()));
         }
 
         public override bool Equals(Object obj)
@@ -38,7 +37,7 @@ namespace Qualerex.Infra.Util
                 if (item != null)
                 {
                     // Both strings are compared with ordinal, case-sensitive equality.
-                    bIsEqual = item.m_Protocol.Equals(m_Protocol) && item.m_AeTitle.Equals(m_AeTitle);
+                    bIsEqual = string.Equals(item.m_Protocol, m_Protocol) && string.Equals(item.m_AeTitle, m_AeTitle);
                 }
             }
             catch (InvalidCastException e)
