@@ -36,8 +36,8 @@ namespace Qualerex.Model.Events
         public static HashSet<Action<QualerexEvent>> Processors { get { return _Processors; } }
 
         /// <summary>
-        /// Per-thread series state, keyed by managed thread id. It is written under ThreadMapsLock
-        /// but read without it in the constructor. A thread id is reused once its thread ends, so a
+        /// Per-thread series state, keyed by managed thread id. It is written and read under
+        /// ThreadMapsLock. A thread id is reused once its thread ends, so a
         /// series that is never ended can carry over to a later thread.
         /// </summary>
         private static Dictionary<int, string> s_threadToEventContextIdMap = new Dictionary<int, string>();
@@ -115,20 +115,23 @@ namespace Qualerex.Model.Events
             Add(FieldType.LocalMachineIdentifier, _localIdentifier);
 
             // If we are in the scope of an events series we'll also add these fields
-            if (s_threadToEventContextIdMap.ContainsKey(eventThreadId))
+            lock (ThreadMapsLock)
             {
-                // Every event created on this thread while a series is open shares one context id.
-                Add(IdentifierType.EventContextId, s_threadToEventContextIdMap[eventThreadId]);
-                if (s_threadToEventNameMap.ContainsKey(eventThreadId))
+                if (s_threadToEventContextIdMap.ContainsKey(eventThreadId))
                 {
-                    // This overwrites the EventName field that Add(eventName) may have set above
-                    // with the name given to the series.
-                    Add(FieldType.EventName, s_threadToEventNameMap[eventThreadId].ToString());
-                }
-                if (s_threadToEventSeriesDescriptionMap.ContainsKey(eventThreadId))
-                {
-                    Add(FieldType.EventSeriesDescription,
-                        s_threadToEventSeriesDescriptionMap[eventThreadId].ToString());
+                    // Every event created on this thread while a series is open shares one context id.
+                    Add(IdentifierType.EventContextId, s_threadToEventContextIdMap[eventThreadId]);
+                    if (s_threadToEventNameMap.ContainsKey(eventThreadId))
+                    {
+                        // This overwrites the EventName field that Add(eventName) may have set above
+                        // with the name given to the series.
+                        Add(FieldType.EventName, s_threadToEventNameMap[eventThreadId].ToString());
+                    }
+                    if (s_threadToEventSeriesDescriptionMap.ContainsKey(eventThreadId))
+                    {
+                        Add(FieldType.EventSeriesDescription,
+                            s_threadToEventSeriesDescriptionMap[eventThreadId].ToString());
+                    }
                 }
             }
         }
@@ -155,6 +158,15 @@ namespace Qualerex.Model.Events
         {
             try
             {
+                var ownAssembly = typeof(QualerexEvent).Assembly;
+                foreach (var frame in new StackTrace().GetFrames() ?? new StackFrame[0])
+                {
+                    var assembly = frame.GetMethod()?.DeclaringType?.Assembly;
+                    if (assembly != null && assembly != ownAssembly)
+                    {
+                        return assembly.FullName;
+                    }
+                }
                 return Assembly.GetCallingAssembly().FullName;
             }
             catch
