@@ -305,7 +305,7 @@ namespace Qualerex.Model.Events
             string folderOwnerId,
             long? numberOfEffectedFolderItems, long? numberOfEffectedFolders, double? deleteDurationInSeconds)
         {
-            var retVal = new QualerexEvent(EventName.FolderUpdated)
+            var retVal = new QualerexEvent(EventName.FolderDeleted)
                 .SetEntityType(EntityType.Folder)
                 .SetEventCategory(EventCategory.WorkflowEvent)
                 .SetEventTrigger(eventTrigger)
@@ -386,7 +386,7 @@ namespace Qualerex.Model.Events
 
         public static QualerexEvent FolderItemDeleted(EventTrigger eventTrigger, string secmSessionId,string deletedBy)
         {
-            return new QualerexEvent(EventName.FolderItemUpdated)
+            return new QualerexEvent(EventName.FolderItemDeleted)
                 .SetEntityType(EntityType.FolderItem)
                 .SetEventCategory(EventCategory.WorkflowEvent)
                 .SetEventTrigger(eventTrigger)
@@ -1114,7 +1114,7 @@ namespace Qualerex.Model.Events
 
         public static QualerexEvent ClientLoginEnded(bool actionSucceeded)
         {
-            return new QualerexEvent(EventName.ClientLoginStarted)
+            return new QualerexEvent(EventName.ClientLoginEnded)
                 .SetEntityType(EntityType.Session)
                 .SetEventCategory(EventCategory.WorkflowEvent)
                 .SetEventTrigger(EventTrigger.AutomaticProcess)

@@ -41,6 +41,13 @@ namespace Tests.QualerexModelEvents
         }
 
         [Fact]
+        public void FolderDeletedEventIsWrittenAsADeletion()
+        {
+            string json = QualerexEvent.FolderDeleted(EventTrigger.UserAction, "ann", "S1", "ann", 3, 1, 2.0).ToJson();
+            Assert.Contains("\"EventName\":\"FolderDeleted\"", json);
+        }
+
+        [Fact]
         public void MainModality_OfAnMRStudy_IsMR()
         {
             var ev = new QualerexEvent(EventName.StudyArrived).Add(FieldType.Modalities, new System.Collections.Generic.List<string> { "MR", "SR" }).AddMainModality();
