@@ -96,22 +96,23 @@ namespace Qualerex.Model.Events
         /// </summary>
         internal static string TryGetStandard(string key, bool warning)
         {
-            if (StandardsBySynonyms.ContainsKey(key))
-                return StandardsBySynonyms[key];
+            lock (StandardsBySynonyms)
+                if (StandardsBySynonyms.ContainsKey(key))
+                    return StandardsBySynonyms[key];
             if (key.Contains('.'))
             {
                 var suffix = key.Split('.').Last();
                 var standard = TryGetStandard(suffix, warning);
-                if (suffix != standard)
+                lock (StandardsBySynonyms)
                 {
-                    // Caches both the suffix and the full dotted key so later lookups hit
-                    // directly; the lock covers only these writes.
-                    lock (StandardsBySynonyms)
+                    if (suffix != standard || StandardsBySynonyms.ContainsKey(suffix))
                     {
+                        // Caches both the suffix and the full dotted key so later lookups hit
+                        // directly; the same lock guards every lookup and write here.
                         StandardsBySynonyms.AddTolerant(suffix, standard);
                         StandardsBySynonyms.AddTolerant(key, standard);
+                        return standard;
                     }
-                    return standard;
                 }
             }
 
