@@ -374,14 +374,14 @@ namespace Qualerex.pacs.cfgbrg
                 m_rep = new CFG_REP();
                 m_rep.register_secm_session_id_getter();
 
-                m_is_cfg_rep_init = true;
+                Volatile.Write(ref m_is_cfg_rep_init, true);
             }
             Monitor.Exit(m_init_protector);
         }
 
         public static unsafe CFG_REP GetCfgRepository()
         {
-            if (m_pcfgRep == null)
+            if (!Volatile.Read(ref m_is_cfg_rep_init))
             {
                 init_cfg_rep();
             }
