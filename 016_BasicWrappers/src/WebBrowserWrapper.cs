@@ -108,7 +108,7 @@ namespace Basic.Wrappers
             Object p = webBrowser.ActiveXInstance;
             // The optical zoom takes a percentage: 1.5 becomes 150. The value is clamped to
             // 10..1000, so 0.05 gives 10 and 20 gives 1000.
-            Object zoomobj = Math.Max(10, Math.Min(1000, zoomFactor * 100));
+            Object zoomobj = (int)Math.Round(Math.Max(10, Math.Min(1000, zoomFactor * 100)));
 
             ((dynamic)p).ExecWB(OLECMDID_OPTICAL_ZOOM, OLECMDEXECOPT_DONTPROMPTUSER, zoomobj, zoomobj);
         }
