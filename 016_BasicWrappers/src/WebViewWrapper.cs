@@ -13,7 +13,7 @@ namespace Basic.Wrappers
 {
     /// <summary>
     /// Hosts WebView2 behind IBrowserComponent. Every navigation first awaits
-    /// EnsureCoreWebView2Async with the environment that was created in the constructor.
+    /// EnsureCoreWebView2Async with the environment whose creation starts in the constructor.
     /// </summary>
     public class WebViewWrapper : UserControl, IBrowserComponent
     {
@@ -25,6 +25,7 @@ namespace Basic.Wrappers
         /// </summary>
         private static bool m_supportSSO = false;
         private CoreWebView2Environment m_env = null;
+        private Task<CoreWebView2Environment> m_envTask = null;
         private readonly ILogger logger;
 
         public WebViewWrapper(ILogger _logger)
@@ -64,7 +65,8 @@ namespace Basic.Wrappers
             if (m_url != null)
             {
                 SetScriptToInvoke(funcName, funcArgs);
-                await webBrowser.CoreWebView2.ExecuteScriptAsync(m_script);
+                if (webBrowser.CoreWebView2 != null)
+                    await webBrowser.CoreWebView2.ExecuteScriptAsync(m_script);
             }
         }
 
@@ -81,6 +83,7 @@ namespace Basic.Wrappers
                     {
                         m_url = sURL;
                         logger.CreateMessage().Info("Navigating to {0}", m_url);
+                        m_env = await m_envTask;
                         await webBrowser.EnsureCoreWebView2Async(m_env);
                         webBrowser.CoreWebView2.Navigate(m_url);
                     }
@@ -103,6 +106,7 @@ namespace Basic.Wrappers
                     try
                     {
                         logger.CreateMessage().Info("Navigating to {0}", m_url);
+                        m_env = await m_envTask;
                         await webBrowser.EnsureCoreWebView2Async(m_env);
                         webBrowser.CoreWebView2.Navigate(m_url);
                     }
@@ -125,6 +129,7 @@ namespace Basic.Wrappers
                     // at its first await, so exceptions after that point are not caught here.
                     this.webBrowser.Invoke((MethodInvoker)async delegate
                     {
+                        m_env = await m_envTask;
                         await webBrowser.EnsureCoreWebView2Async(m_env);
                         webBrowser.NavigateToString(htmlContentString);
                     });
@@ -159,7 +164,15 @@ namespace Basic.Wrappers
             webBrowser.WebMessageReceived +=
                 delegate (object sender, CoreWebView2WebMessageReceivedEventArgs e)
                 {
-                    string data = e.TryGetWebMessageAsString();
+                    string data;
+                    try
+                    {
+                        data = e.TryGetWebMessageAsString();
+                    }
+                    catch (ArgumentException)
+                    {
+                        data = e.WebMessageAsJson;
+                    }
 
                     try
                     {
@@ -172,8 +185,8 @@ namespace Basic.Wrappers
                     }
                     catch (Exception)
                     {
-                        // A message that is not a JSON object, or that is not a string, is passed
-                        // whole as both the event type and the data.
+                        // A message that is not a JSON object is passed whole as both the event
+                        // type and the data. A message that is not a string is taken as its JSON.
                         func(data, data);
                     }
                 };
@@ -228,9 +241,9 @@ namespace Basic.Wrappers
                 exeFolder += "_" + p.Id;
             }
 
-            // Blocks the constructing thread until the environment exists, and any creation
-            // failure surfaces here.
-            m_env = CoreWebView2Environment.CreateAsync(null, exeFolder, options).Result;
+            // Starts creating the environment without blocking the constructing thread; navigation
+            // awaits it, so any creation failure surfaces there.
+            m_envTask = CoreWebView2Environment.CreateAsync(null, exeFolder, options);
         }
 
         private void InitializeComponent()
@@ -302,7 +315,7 @@ namespace Basic.Wrappers
                 }
             }
 
-            funcCall = funcCall.Replace("\n", "\\n");
+            funcCall = funcCall.Replace("\r", "\\r").Replace("\n", "\\n");
             funcCall += ")";
 
             this.m_script = funcCall;
