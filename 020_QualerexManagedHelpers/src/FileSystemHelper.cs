@@ -62,9 +62,9 @@ namespace Qualerex.Managed.Helpers
         // return the first file's name in the directory, if there is no file, return an empty string.
         public static string GetDirecoryFirstFileName(string path)
         {
-            // Enumerate a file system entries in a directory
-            String[] files = Directory.GetFileSystemEntries(path);
-            // Entries include subdirectories, so the "first file" may be a folder name; order is
+            // Enumerate the files in a directory
+            String[] files = Directory.GetFiles(path);
+            // Entries include files only, not subdirectories; order is
             // not guaranteed to be alphabetical.
             if (files.Length > 0)
             {
