@@ -56,6 +56,7 @@ namespace Workflow
 			// A context without a proxy has nothing to release.
 			if (context != null)
 			{
+				this.m_proxy = null;
 				NativeMethods.ContextProxy_Delete(context, 1u);
 			}
 		}
