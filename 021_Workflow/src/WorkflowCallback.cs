@@ -44,6 +44,7 @@ namespace Workflow
 			// A callback with no proxy has nothing to release.
 			if (callback != null)
 			{
+				this.m_proxy = null;
 				NativeMethods.CallbackProxy_Delete(callback, 1u);
 			}
 		}
