@@ -39,6 +39,10 @@ namespace PACS.SessionManager.Common
             // The whole token is buffered first because "type" can appear anywhere in the object
             // and has to be read before the target class is chosen.
             JToken jsonObject = JToken.ReadFrom(reader);
+            if (jsonObject.Type == JTokenType.Null)
+            {
+                return null;
+            }
 
             Types.DataArgsType datatype;
             // If "type" is missing, is not a string name, or differs in case from an enum member,
