@@ -919,7 +919,7 @@ namespace PACS.SessionManager.Common
         {
             if (context != null && context.TryGetValue("applications_info", out string appsInfo))
             {
-                return FromString(appsInfo);
+                return FromString(appsInfo) ?? new ApplicationsInfoContext();
             }
             return new ApplicationsInfoContext();
         }
