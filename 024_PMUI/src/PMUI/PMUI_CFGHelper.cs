@@ -60,8 +60,12 @@ namespace PMUI
                 // Fallback used when configuration gave no entries.
                 return 128;
             }
-            // A resolution with no entry yields null here, and indexing it throws.
+            // A resolution with no entry yields null here and gets the same fallback size.
             UNIT_PROPERTIES[] properities = (UNIT_PROPERTIES[])m_hashProperties[eRes];
+            if (properities == null)
+            {
+                return 128;
+            }
             return properities[(int)eSize].nIconSize;
         }
 
