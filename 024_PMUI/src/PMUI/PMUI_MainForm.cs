@@ -751,9 +751,9 @@ namespace PMUI
 
         void ItemPanel_MouseWheel(object sender, MouseEventArgs e)
         {
-            // The scroll event is raised without a null check, so a wheel event with no subscriber
-            // throws.
-            m_DoScroll(sender, e);
+            // The scroll event is raised only when a subscriber is attached.
+            if (m_DoScroll != null)
+                m_DoScroll(sender, e);
         }
 
         protected override void before_show(bool bLoadFromConfiguration)
