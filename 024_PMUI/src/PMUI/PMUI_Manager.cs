@@ -440,7 +440,11 @@ namespace PMUI {
 
             add_selection(source, nSelIndex, true);
 
-            // These subscriptions are added on every call that reaches this point.
+            // Any earlier subscription is removed first, so each handler is held once however
+            // often this point is reached.
+            m_pModel[m_pSelectionManager.CurrentPatient].ExploreEnded -= new PM_BaseNodeBindingWrapper.ExploreEndedHandler(PMUI_Manager_ExploreEnded);
+            m_pModel[m_pSelectionManager.CurrentPatient].ListChanged -= new ListChangedEventHandler(OnListChanged);
+            m_pModel[m_pSelectionManager.CurrentPatient].LoadCompleted -= new PM_BaseNodeBindingWrapper.LoadCompletedHandler(OnLoadCompleted);
             m_pModel[m_pSelectionManager.CurrentPatient].ExploreEnded += new PM_BaseNodeBindingWrapper.ExploreEndedHandler(PMUI_Manager_ExploreEnded);
             m_pModel[m_pSelectionManager.CurrentPatient].ListChanged += new ListChangedEventHandler(OnListChanged);
             m_pModel[m_pSelectionManager.CurrentPatient].LoadCompleted += new PM_BaseNodeBindingWrapper.LoadCompletedHandler(OnLoadCompleted);
