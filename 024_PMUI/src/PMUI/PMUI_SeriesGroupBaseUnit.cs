@@ -490,8 +490,9 @@ namespace PMUI
                 superTooltip1.Enabled = true;
                 superTooltip1.DefaultFont = pFont;
                 superTooltip1.SetSuperTooltip(this, m_pSuperToolTipInfo);
-                // This runs each time a tooltip is created, so the handler is added again on every
-                // display; Uninitialize removes only one of these subscriptions.
+                // This runs each time a tooltip is created, so any earlier subscription is removed
+                // first and only one is kept for Uninitialize to remove.
+                this.superTooltip1.BeforeTooltipDisplay -= new DevComponents.DotNetBar.SuperTooltipEventHandler(this.superTooltip1_BeforeTooltipDisplay);
                 this.superTooltip1.BeforeTooltipDisplay += new DevComponents.DotNetBar.SuperTooltipEventHandler(this.superTooltip1_BeforeTooltipDisplay);
 
 				PerfLog.Log("PMUI", -1, "PMUI Icon Unit ===> create_tooltip");
@@ -1011,6 +1012,8 @@ namespace PMUI
                 if (distance > 3 && m_pNode != null)
 				{
                     StartDragAndDrop();
+                    m_bMouseDownFlag = false;
+                    m_pMouseDownPoint = System.Drawing.Point.Empty;
                 }
             }
 
