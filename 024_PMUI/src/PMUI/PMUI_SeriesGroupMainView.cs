@@ -26,6 +26,7 @@ namespace PMUI
 			remove { af -= value; }
 		}
 		private System.Windows.Forms.Control m_pControlToScroll = null;
+		private PM_BaseNodeBindingWrapper m_pHookedPatientNode = null;
 		private DevComponents.DotNetBar.ControlContainerItem controlContainerItem2;
 		internal PMUI_TableLayoutPanel tbl;
 		/// <summary> 
@@ -808,8 +809,14 @@ namespace PMUI
                 return false;
 			}
             Log.Debug(PackageID.PMUI, " series view setting current patient \n");
-			m_pNode[m_pSelectionManager.CurrentPatient].ListChanged += new ListChangedEventHandler(OnListChanged);
-			m_pNode[m_pSelectionManager.CurrentPatient].LoadCompleted += new PM_BaseNodeBindingWrapper.LoadCompletedHandler(OnStudyDataChanged);
+			if (m_pHookedPatientNode != null)
+			{
+				m_pHookedPatientNode.ListChanged -= new ListChangedEventHandler(OnListChanged);
+				m_pHookedPatientNode.LoadCompleted -= new PM_BaseNodeBindingWrapper.LoadCompletedHandler(OnStudyDataChanged);
+			}
+			m_pHookedPatientNode = m_pNode[m_pSelectionManager.CurrentPatient];
+			m_pHookedPatientNode.ListChanged += new ListChangedEventHandler(OnListChanged);
+			m_pHookedPatientNode.LoadCompleted += new PM_BaseNodeBindingWrapper.LoadCompletedHandler(OnStudyDataChanged);
             Log.Debug(PackageID.PMUI, " series view finish setting current patient \n");
 			return true;
 		}
