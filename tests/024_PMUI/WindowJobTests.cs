@@ -265,6 +265,27 @@ namespace Tests.PMUI
             Assert.Equal(new[] { "ACC1001", "ACC1002" }, Enumerable.Range(0, grid.DataRowCount).Select(r => grid.GetRowCellDisplayText(r, "ACCESSION_NUMBER")).OrderBy(a => a));
         }
 
+        // Body part filter: a primary study with no body part synonym keeps only the studies of its body part.
+        [Fact]
+        public void BodyPartFilter_WithoutSynonym_ShowsOnlyTheSameBodyPart()
+        {
+            string sData = Path.Combine(Path.GetTempPath(), "pmui-bodypart-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(sData, "<patients><patient PATIENTS_NAME='Doe^Jane'>" +
+                "<study primary='1' ACCESSION_NUMBER='ACC1' STUDY_DATE='2024-03-12' MODALITIES_IN_STUDY='CT' BODY_PART_EXAMINED='CHEST' TAMAR_STUDY_BODY_PART='CHEST'/>" +
+                "<study ACCESSION_NUMBER='ACC2' STUDY_DATE='2023-01-05' MODALITIES_IN_STUDY='CT' BODY_PART_EXAMINED='HEAD' TAMAR_STUDY_BODY_PART='HEAD'/></patient></patients>");
+            try
+            {
+                Start(sData);
+                GridView grid = (GridView)SettingsCopy.Find<DevExpress.XtraGrid.GridControl>(SettingsCopy.Find<PMUI_StudiesListView>(m_pForm)).MainView;
+                m_pManager.HandleCommand("pmui.filter.body_part");
+                Assert.Equal(new[] { "ACC1" }, Enumerable.Range(0, grid.DataRowCount).Select(r => grid.GetRowCellDisplayText(r, "ACCESSION_NUMBER")));
+            }
+            finally
+            {
+                File.Delete(sData);
+            }
+        }
+
         // Patient switch: the study controls of the patient shown before leave their study nodes, so
         // a study explored again after the switch back (the order ACC1003, which has no series) reaches
         // only its new control.

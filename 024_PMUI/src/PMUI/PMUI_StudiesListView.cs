@@ -326,7 +326,7 @@ namespace PMUI
     {
 
 	    bool bEnable = true;
-      if (!pHitInfo.InRow)
+      if (!pHitInfo.InRow || pHitInfo.RowHandle < 0)
       {
         return;
       }
@@ -1050,7 +1050,7 @@ namespace PMUI
 			string sStudyDescription = m_pCurrentNodeHelper.GetFormattedValue("STUDY_DESCRIPTION", pNode).ToString().Replace("'", "''");
 
 			// A row matches if it contains either the body part or its synonyms.
-			string sBodyPartFilter = "([TAMAR_STUDY_BODY_PART] Like '%" + sBodyPart + "%') OR ([TAMAR_STUDY_BODY_PART] Like '%" + sSynonyms + "%')";
+			string sBodyPartFilter = "([TAMAR_STUDY_BODY_PART] Like '%" + sBodyPart + "%')" + (sSynonyms != "" ? " OR ([TAMAR_STUDY_BODY_PART] Like '%" + sSynonyms + "%')" : "");
 
 			if (sFilter == "pmui.filter.loadedonly")
 			{
