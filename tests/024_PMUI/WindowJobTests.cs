@@ -176,6 +176,22 @@ namespace Tests.PMUI
             Assert.Equal("pmui.load.series", cmds.OfType<LoadSeriesEventArgs>().Single().cmdId);
         }
 
+        // Study header: after a change of the study's data (its status), a double-click on the header of
+        // a partially loaded study asks for its load once.
+        [Fact]
+        public void StudyHeader_DoubleClick_LoadsThePartiallyLoadedStudyOnce()
+        {
+            Start(ProgramStart.Sample);
+            System.Collections.Generic.List<global::REPINFRA.BaseEventArgs> cmds = new System.Collections.Generic.List<global::REPINFRA.BaseEventArgs>();
+            m_pManager.ProduceCommand += e => cmds.Add(e);
+            SettingsCopy.Find<DevComponents.DotNetBar.TabControl>(SettingsCopy.Find<PMUI_StudiesListView>(m_pForm)).SelectedTabIndex = 1;
+            PMUI_StudyContentCtl study = SettingsCopy.Find<PMUI_StudyContentCtl>(m_pForm);
+            Assert.Equal("ACC2001", study.AccessibleName);
+            ((XNODELib.XNODE_Node)study.Node.XNode).set_Field("EVVINEX_STUDY_STATUS", "Read");
+            Raise(SettingsCopy.Find<pmui_StudyItemPanel>(study).ItemPanel, "OnDoubleClick", EventArgs.Empty);
+            Assert.Single(cmds.OfType<LoadStudyEventArgs>());
+        }
+
         // Studies list: a click on a row chooses its study, the row focused at start too after another was chosen.
         [Fact]
         public void StudiesList_ClickOnARow_ChoosesItsStudy()

@@ -525,8 +525,9 @@ namespace PMUI
             {
                 m_StudyBarModel.SetTooltip("pmui.load", LNGM.LanguageSupport.Instance.GetGeneralString("IDS_PMA_LOAD"));
                 m_StudyBarModel.SetVisible("pmui.load", true);
-                // A handler is removed before it is added again in Init_ItemPanel, but here it can
-                // be added more than once as data changes repeat.
+                // The handler is removed before it is added again, as in Init_ItemPanel, so
+                // repeated data changes add it only once.
+                pmui_StudyItemPanel.ItemPanel.DoubleClick -= new EventHandler(panel_DoubleClick);
                 pmui_StudyItemPanel.ItemPanel.DoubleClick += new EventHandler(panel_DoubleClick);
             }
             else
@@ -550,6 +551,7 @@ namespace PMUI
                 {
                     m_StudyBarModel.SetTooltip("pmui.load", LNGM.LanguageSupport.Instance.GetGeneralString("IDS_PMA_COMPLETE"));
                     m_StudyBarModel.SetEnabled("pmui.load", true);
+                    pmui_StudyItemPanel.ItemPanel.DoubleClick -= new EventHandler(panel_DoubleClick);
                     pmui_StudyItemPanel.ItemPanel.DoubleClick += new EventHandler(panel_DoubleClick);
                 }
                 else
@@ -964,6 +966,7 @@ namespace PMUI
 			string sName = ctl.Name;
             Bitmap icon = ctl.IconBitmap;
             Hashtable hash = ctl.BitmapsCollection;
+            bool bSelected = ctl.Selected;
             PerfLog.Log("PMUI", 1, "PMUI study ===>FlowPanel add to the end 1");
 
             flowIconsPanel.SuspendLayout();
@@ -985,6 +988,7 @@ namespace PMUI
             PMUI_SeriesGroupBaseUnit destLocation = (PMUI_SeriesGroupBaseUnit)this.flowIconsPanel.Controls[nPos];
             destLocation.BitmapsCollection = hash;
             destLocation.IconBitmap = icon;
+            destLocation.Selected = bSelected;
             // Init and DataChanged are required here as well as the bitmap copy; otherwise slot
             // nPos keeps showing the node that was shifted out.
             destLocation.Init(pMod, m_sModality); //added for fix 3676488
@@ -1006,6 +1010,7 @@ namespace PMUI
             pDest.BitmapsCollection = pSrc.BitmapsCollection;
             pDest.IconBitmap = pSrc.IconBitmap;
             pDest.InDragOperation = pSrc.InDragOperation;
+            pDest.Selected = pSrc.Selected;
         }
         /// <summary>
         /// Returns the zero-based slot in flowIconsPanel where pCtl should be placed. pCtl is not
