@@ -847,6 +847,11 @@ namespace REPCORE
             {
                 customTagDictionary.Remove(tagPrefix + "SIGNATURE_PICTURE");
             }
+
+            foreach (String key in customTagDictionary.Keys.Where(k => k.StartsWith(tagPrefix, StringComparison.Ordinal)).ToList())
+            {
+                customTagDictionary.Remove(key);
+            }
         }
 
 
