@@ -1665,8 +1665,9 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                                     "V:\\mp\\mp\\src\\REPCORE\\ReportProcessing\\DocumentManagerBase.cs",
                                     1554, "process_notification").Warning("RenderReport got empty " + transition + " master template. Try to obtain from CFG.");
                 chooseMasterTemplate();
-                // currentMasterTemplate was read before chooseMasterTemplate ran, so a template
-                // chosen by that call is not seen here.
+                // currentMasterTemplate is read again after chooseMasterTemplate ran, so a template
+                // chosen by that call is seen here.
+                currentMasterTemplate = currentNoticeTemplate(transition, currentMasterTemplate);
                 if (currentMasterTemplate != null)
                 {
                     masterTemplateData = currentMasterTemplate.data;
@@ -1684,6 +1685,16 @@ REPSTOR.Report report, bool bIsLinkedStudy, bool bIsMultipleReportFroStudy)
                 processingDocument.Data,
                 location);
             processingDocument.Data = result;
+        }
+
+        private IMasterTemplateBase currentNoticeTemplate(string transition, IMasterTemplateBase fallback)
+        {
+            if (transition == TemplateType.Wetread.ToString()) return m_TemplateManager.CurrentWetreadMasterTemplate;
+            if (transition == TemplateType.Reviewed.ToString()) return m_TemplateManager.CurrentReviewedMasterTemplate;
+            if (transition == TemplateType.Preliminary.ToString()) return m_TemplateManager.CurrentPreliminaryMasterTemplate;
+            if (transition == TemplateType.Approved.ToString()) return m_TemplateManager.CurrentApprovedMasterTemplate;
+            if (transition == TemplateType.Final.ToString()) return m_TemplateManager.CurrentFinalMasterTemplate;
+            return fallback;
         }
 
         /// <summary>
