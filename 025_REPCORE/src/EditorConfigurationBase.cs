@@ -85,6 +85,7 @@ namespace REPCORE
 				MultipleReportForStudyConfiguration.NeedApplicationRestart ||
 				BookmarksConfiguration.NeedApplicationRestart ||
 				DiagnosticAideConfiguration.NeedApplicationRestart ||
+				HyperlinksConfiguration.NeedApplicationRestart ||
 				LiveHyperlinksConfiguration.NeedApplicationRestart ||
 				PrintingConfiguration.NeedApplicationRestart ||
 				WorkflowButtonsConfiguration.NeedApplicationRestart ||
