@@ -237,8 +237,8 @@ namespace REPCORE
                 // Parsed the same way as the priors indications above.
                 if (!string.IsNullOrWhiteSpace(ipTextFieldTextIndications))
                     proceduresTextFieldTextIndications = ipTextFieldTextIndications.Split(new Char[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Select(x => x.Trim()).Where(x => !string.IsNullOrEmpty(x)).ToArray();
+                autoTextSelectFirstField = Convert.ToBoolean(fieldParams.GetIntegerValue("autotext_select_first_field", 1));
             }
-            autoTextSelectFirstField = Convert.ToBoolean(fieldParams.GetIntegerValue("autotext_select_first_field", 1));
 
 
             REPINFRA.FieldConfigurationBase fieldConfiguration = new REPINFRA.FieldConfigurationBase
@@ -306,8 +306,11 @@ namespace REPCORE
                     "key_image_as_hyperlink", helper.UserName, helper.GroupName, helper.ConfigurationLevel);
                 // The key image link settings come from a separate subtree under
                 // hyperlinks_in_editor, read only when the editor section exists.
-                keyImageAsHyperlink = Convert.ToBoolean(keyImageAsHyperlinkSubtree.GetIntegerValue("enable", 0));
-                keyImageViewText = keyImageAsHyperlinkSubtree.GetValue("displayed_text", "<view>");
+                if (keyImageAsHyperlinkSubtree != null)
+                {
+                    keyImageAsHyperlink = Convert.ToBoolean(keyImageAsHyperlinkSubtree.GetIntegerValue("enable", 0));
+                    keyImageViewText = keyImageAsHyperlinkSubtree.GetValue("displayed_text", "<view>");
+                }
             }
 
             REPINFRA.ObjectInsertionConfigurationBase objectInsertionConfiguration = new REPINFRA.ObjectInsertionConfigurationBase
@@ -839,10 +842,10 @@ namespace REPCORE
                 {
                     fieldPolicy = NextFieldPolicy.Never;
                 }
-            }
-            sendFieldEnteredNotification = Convert.ToBoolean(structuredFieldsCfg.GetIntegerValue("send_field_entered_notification", 0));
+                sendFieldEnteredNotification = Convert.ToBoolean(structuredFieldsCfg.GetIntegerValue("send_field_entered_notification", 0));
 
-            ignoreFieldsConversionInStructuredField = Convert.ToBoolean(structuredFieldsCfg.GetIntegerValue("ignore_fields_conversion_in_structured_field", 1));
+                ignoreFieldsConversionInStructuredField = Convert.ToBoolean(structuredFieldsCfg.GetIntegerValue("ignore_fields_conversion_in_structured_field", 1));
+            }
             return new REPINFRA.StructuredFieldsConfigurationBase(enableStructuredFields, mandatoryFieldColor, nonMandatoryFieldColor,
                 satisfiedMandatoryFieldColor, structuredFieldActiveColors, 
                 removeFromAddendum, emptyFieldSymbol, appendOptionsSeperator, showDoubleInputPosition, showActivatedBackground, useBufferedControls,
