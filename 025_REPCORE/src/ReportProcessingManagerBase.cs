@@ -498,6 +498,26 @@ namespace REPCORE
             if (bRetVal == true)
             {
                 bRetVal = m_oReportProcessingHelper.PerformDigitalSignature(reportProcessingData, false, m_oForm, false);
+
+                // A started audit is closed with a Failed notice when signing fails, because
+                // SaveReport is not reached in that case.
+                if (bRetVal == false && auditStarted == true)
+                {
+                    try
+                    {
+                        Audit.NotifyAudit(
+                            string.Format("{0} Failed", reportProcessingData.WorkflowEngine.GetTransitionName(transitionID)),
+                            reportProcessingData.Report,
+                            AuditStatus.Rollback,
+                            string.Empty,
+                            m_oSECMBManager.ActiveSECMB.UserDetails.LoginName);
+                    }
+                    catch (System.Exception exception)
+                    {
+                        Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 406, "RenderReport").Error("RenderReport: Failed to notify audit.", exception);
+                    }
+                    auditStarted = false;
+                }
             }
 
             Logger.CreateMessage(PkgID.REP, SOURCE_FILE_PATH, 408, "RenderReport").Debug("RenderReport: ended {0}.", bRetVal == true ? "successfully" : "with failure");
