@@ -96,6 +96,12 @@ namespace REPCORE
             {
                 if (m_secondarySECMB != null)
                 {
+                    // An active secondary hands the active login back to the primary before it
+                    // is disposed, so no caller is left on a logged-out bridge.
+                    if (m_activeSECMB == m_secondarySECMB)
+                    {
+                        SwitchToPrimarySECMB(null, false, false, false, string.Empty, false);
+                    }
                     m_secondarySECMB.Logout();
                     m_secondarySECMB.Dispose();
                     m_secondarySECMB = null;
@@ -134,12 +140,15 @@ namespace REPCORE
                 Logger.CreateMessage(MpLogCategory.Repcore).Error("InitiateSecondarySECMB() - failed to initialize secondary SECMB.", ex);
                 // Logout may throw on a half-initialized bridge. It is wrapped so that Dispose and
                 // the reset to null still run.
-                try
+                if (m_secondarySECMB != null)
                 {
-                    m_secondarySECMB.Logout();
+                    try
+                    {
+                        m_secondarySECMB.Logout();
+                    }
+                    catch { }
+                    m_secondarySECMB.Dispose();
                 }
-                catch { }
-                m_secondarySECMB.Dispose();
                 m_secondarySECMB = null;
                 return false;
             }
