@@ -639,6 +639,10 @@ namespace REPCORE
             foreach (XML_Info xml in m_lstXMLs)
             {
                 //discard part of the tag- _ORC47_RIS_OD_, _SRC47_RIS_OD_
+                if (code.IndexOf('.') < 0)
+                {
+                    return false;
+                }
                 code = code.Substring(code.IndexOf('.'));
 
                 //plant the split string in the full Xpath string -> "*/*[LOWER(split string #1)]/*[LOWER(split string #2)]..."
