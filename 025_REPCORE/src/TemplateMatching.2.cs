@@ -395,20 +395,34 @@ namespace REPCORE
         }
 
         /// <summary>
-        /// Marks a range of tokens on every level as cannonized. The range starts at j-k on level k
-        /// and ends before (i+j)+1, limited to the bounds of that level.
+        /// Marks a range of tokens on every level as cannonized. The range starts at j minus the
+        /// span of level k and ends before j plus the span of level i plus 1, limited to the bounds
+        /// of that level.
         /// </summary>
         private void inner_remove_tokens_simple(int i, int j)
         {
             for (int k = 0; k < m_tokens.Count; ++k)
             {
-                var start_index = Math.Max(0, j - k);
-                var end_index = Math.Min(m_tokens[k].Count, (i + j) + 1);
+                var start_index = Math.Max(0, j - token_span(k));
+                var end_index = Math.Min(m_tokens[k].Count, (token_span(i) + j) + 1);
                 for (int cc = start_index; cc < end_index; ++cc)
                 {
                     m_tokens[k][cc].is_cannonized = true;
                 }
             }
+        }
+
+        /// <summary>
+        /// A token on level k covers k+1 level-0 tokens, except on the whole-string level, which
+        /// covers all of them.
+        /// </summary>
+        private int token_span(int level)
+        {
+            if (level == m_tokens.Count - 1)
+            {
+                return Math.Max(0, m_tokens[0].Count - 1);
+            }
+            return level;
         }
 
         /// <summary>
