@@ -1056,6 +1056,7 @@ namespace REPCORE
             foreach (string values in m_values)
             {
                 bool or_found = false;
+                string first_match = null;
 
                 // OR operator over sets
                 // larger and larger context
@@ -1085,14 +1086,18 @@ namespace REPCORE
                     if (and_found)
                     {
                         // An AND group that matched but still leaves unused message tokens is
-                        // undone so the next OR alternative starts from the same marks. The last
-                        // alternative is never accepted this way, so a group that does not cover
-                        // every token makes this condition value fail.
+                        // undone so the next OR alternative starts from the same marks. If no
+                        // alternative covers every token, the first one that matched is marked
+                        // again after the loop.
                         if (h.IsFound)
                         {
                             h.EndCheckPoint();
                             or_found = true;
                             break;
+                        }
+                        if (first_match == null)
+                        {
+                            first_match = or_str;
                         }
                         // Rollback only clears the keys marked since StartCheckPoint, so marks
                         // left by earlier condition values stay set.
@@ -1100,6 +1105,15 @@ namespace REPCORE
                     }
 
                     h.EndCheckPoint();
+                }
+
+                if (!or_found && first_match != null)
+                {
+                    foreach (string and_str in first_match.Split('&'))
+                    {
+                        h.SetFound(and_str);
+                    }
+                    or_found = true;
                 }
 
                 if (!or_found)
@@ -1143,20 +1157,27 @@ namespace REPCORE
                 List<string> new_vals = new List<string>();
                 foreach (string s in m_values)
                 {
+                    // A value with '&' is expanded into '|' alternatives of whole '&' groups, so
+                    // each synonym stays bound to the rest of its group. For example, with X ->
+                    // [X, Y], "X&Z" becomes "X&Z|Y&Z".
+                    if (s.IndexOf('&') != -1)
+                    {
+                        new_vals.Add(ExpandAndGroups(s, sp));
+                        continue;
+                    }
                     StringBuilder b = new StringBuilder();
                     int prev_idx = 0;
                     int idx = 0;
-                    // Splits each value at '|' or '&' and replaces every piece found in the
+                    // Splits each value at '|' and replaces every piece found in the
                     // synonym table with its synonyms joined by '|'. For example, with X -> [X,
-                    // Y], "X&Z" becomes "X|Y&Z". A piece with no entry is copied as it is. An
+                    // Y], "X|Z" becomes "X|Y|Z". A piece with no entry is copied as it is. An
                     // entry with an empty list drops the piece but keeps its delimiter.
                     while (prev_idx < s.Length)
                     {
                         bool has_delimiter = true;
                         char del = '|';
-                        // '|' is searched first and '&' only when no '|' is left later in the
-                        // string. With "A&B|C" the first piece is therefore "A&B", which is looked
-                        // up whole.
+                        // Values with '&' were expanded above, so only '|' is left to split
+                        // at here.
                         idx = s.IndexOf(del, prev_idx);
                         if (idx == -1)
                         {
@@ -1211,6 +1232,41 @@ namespace REPCORE
             }
         }
         
+        private static string ExpandAndGroups(string s, SynonymTable sp)
+        {
+            List<string> or_out = new List<string>();
+            foreach (string or_str in s.Split('|'))
+            {
+                List<string> combos = new List<string>();
+                combos.Add(null);
+                foreach (string and_str in or_str.Split('&'))
+                {
+                    List<string> val_list;
+                    if (!sp.TryGetValue(and_str, out val_list))
+                    {
+                        val_list = new List<string>();
+                        val_list.Add(and_str);
+                    }
+                    else if (val_list.Count == 0)
+                    {
+                        val_list = new List<string>();
+                        val_list.Add(string.Empty);
+                    }
+                    List<string> next = new List<string>();
+                    foreach (string prefix in combos)
+                    {
+                        foreach (string v in val_list)
+                        {
+                            next.Add(prefix == null ? v : prefix + "&" + v);
+                        }
+                    }
+                    combos = next;
+                }
+                or_out.AddRange(combos);
+            }
+            return string.Join("|", or_out.ToArray());
+        }
+
         public bool IsEqual(TemplateCondition other)
         {
             // Compares value lists as sets of exact, case-sensitive strings with equal counts.
@@ -1265,12 +1321,14 @@ namespace REPCORE
 
             public void SetFound(string key)
             {
-                message_data_tokens[key] = "1";
-
-                if (checkpoint_list != null)
+                // Only a key that was not found yet is recorded, so a Rollback keeps the marks of
+                // earlier condition values.
+                if (checkpoint_list != null && message_data_tokens[key] != "1")
                 {
                     checkpoint_list.Add(key);
                 }
+
+                message_data_tokens[key] = "1";
             }
 
             public void ResetFound(string key)
