@@ -171,12 +171,15 @@ namespace REPCORE
                     {
                         double d;
 
-                        // The lookup uses pair.Key, but the store uses interchanged_tag. The
-                        // minimum is applied only when an entry's key equals an earlier entry's
-                        // interchanged_tag.
+                        // A group is stored under the partner's name: the partner finds it under
+                        // its own key, and another tag naming the same partner joins it there.
                         if (mandatory_interchange_weight.TryGetValue (pair.Key, out d))
                         {
-                            mandatory_interchange_weight[pair.Key] = Math.Min (mandatory_interchange_weight[pair.Key], pair.Value.weight);
+                            mandatory_interchange_weight[pair.Key] = Math.Min (d, pair.Value.weight);
+                        }
+                        else if (mandatory_interchange_weight.TryGetValue (pair.Value.interchanged_tag, out d))
+                        {
+                            mandatory_interchange_weight[pair.Value.interchanged_tag] = Math.Min (d, pair.Value.weight);
                         }
                         else
                         {
