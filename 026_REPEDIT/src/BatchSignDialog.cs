@@ -724,8 +724,8 @@ namespace REPEDIT
 
                 m_statusLabel.Text = m_sStatusTextBase + m_sStatusTextAddition;
 
-                // The cancel-time closing behaviour. A null e.Result is treated like success and
-                // closes the dialog. A non-null e.Result must be a bool, or the cast throws.
+                // The cancel-time closing behaviour. The worker's result is not available after a
+                // cancel, so the "no errors" modes decide from the job counts.
                 switch (m_bClosingMethodWhenCancel)
                 {
                     case ClosingMethod.NotClosing:
@@ -739,14 +739,7 @@ namespace REPEDIT
 
                     case ClosingMethod.ClosingWithNoErrors:
                         {
-                            if (e.Result != null)
-                            {
-                                if ((bool)e.Result)
-                                {
-                                    this.Close();
-                                }
-                            }
-                            else
+                            if (iNumberOfJobsFailed == 0)
                             {
                                 this.Close();
                             }
@@ -755,17 +748,9 @@ namespace REPEDIT
 
                     case ClosingMethod.ClosingWithNoErrorsAndWarnings:
                         {
-                            if (e.Result != null)
-                            {
-                                // Warnings come from top-level jobs in the Ignoring state. Any
-                                // such job keeps the dialog open even when the worker's result is
-                                // true.
-                                if ((bool)e.Result && iNumberOfJobsWithWarnings == 0)
-                                {
-                                    this.Close();
-                                }
-                            }
-                            else
+                            // Warnings come from top-level jobs in the Ignoring state. Any
+                            // such job keeps the dialog open.
+                            if (iNumberOfJobsFailed == 0 && iNumberOfJobsWithWarnings == 0)
                             {
                                 this.Close();
                             }
@@ -793,10 +778,17 @@ namespace REPEDIT
             }
             else
             {
-                // The suffix is chosen by precedence: failures mixed with successes, then failures
-                // only, then warnings, then a clean completion. A run where every counted job
-                // failed, or where there were no counted jobs but some failures, reports "failed".
-                if (iNumberOfJobsFailed > 0)
+                // The suffix is chosen by precedence: a worker error, then failures mixed with
+                // successes, then failures only, then warnings, then a clean completion. A run
+                // where every counted job failed, or where there were no counted jobs but some
+                // failures, reports "failed".
+                if (e.Error != null)
+                {
+                    Log.Debug(BatchSignPackageID.BatchSign, "RunWorkerCompleted() event - worker ended with error: " + e.Error.Message);
+
+                    m_sStatusTextAddition = " - " + LanguageSupport.Instance.GetGeneralString("IDS_REP_BATCH_SIGN_SUMMARY_FAILED");
+                }
+                else if (iNumberOfJobsFailed > 0)
                 {
                     if (iNumberOfJobsSucceeded > 0)
                     {
@@ -829,8 +821,8 @@ namespace REPEDIT
 
                 m_statusLabel.Text = m_sStatusTextBase + m_sStatusTextAddition;
 
-                // The completion-time closing behaviour. It uses the same rules as the cancelled
-                // branch, including closing when e.Result is null.
+                // The completion-time closing behaviour. A null e.Result is treated like success
+                // and closes the dialog, while a worker error keeps it open in the "no errors" modes.
                 switch (m_bClosingMethodWhenComplete)
                 {
                     case ClosingMethod.Closeing:
@@ -841,9 +833,9 @@ namespace REPEDIT
 
                     case ClosingMethod.ClosingWithNoErrors:
                         {
-                            if (e.Result != null)
+                            if (e.Error != null || e.Result != null)
                             {
-                                if ((bool)e.Result)
+                                if (e.Error == null && (bool)e.Result)
                                 {
                                     this.Close();
                                 }
@@ -857,9 +849,9 @@ namespace REPEDIT
 
                     case ClosingMethod.ClosingWithNoErrorsAndWarnings:
                         {
-                            if (e.Result != null)
+                            if (e.Error != null || e.Result != null)
                             {
-                                if ((bool)e.Result && iNumberOfJobsWithWarnings == 0)
+                                if (e.Error == null && (bool)e.Result && iNumberOfJobsWithWarnings == 0)
                                 {
                                     this.Close();
                                 }
@@ -1186,15 +1178,14 @@ namespace REPEDIT
         }
 
         /// <summary>
-        /// Row handles are used directly as indexes into m_BatchSignUIJobs, which assumes the grid
-        /// shows the list unsorted and unfiltered. Negative handles, such as the auto-filter row,
-        /// are skipped.
+        /// Row handles are mapped to indexes into m_BatchSignUIJobs through the view, so sorting
+        /// and filtering are respected. Negative handles, such as the auto-filter row, are skipped.
         /// </summary>
         private void UpdateRowStyle(object sender, RowStyleEventArgs e)
         {
             if ( e.RowHandle >=0 && m_BatchSignUIJobs != null )
             {
-                switch ( m_BatchSignUIJobs[e.RowHandle].ProcessingStatus )
+                switch ( m_BatchSignUIJobs[m_detailsGridView.GetDataSourceRowIndex(e.RowHandle)].ProcessingStatus )
                 {
                     // Processing rows, and any status not listed here, keep the grid's default
                     // appearance.
@@ -1225,7 +1216,7 @@ namespace REPEDIT
                     // job's status.
                     case ProcessingStatusEnum.Linked:
                         {
-                            switch (m_BatchSignUIJobs[e.RowHandle].ParentJobProcessingStatus)
+                            switch (m_BatchSignUIJobs[m_detailsGridView.GetDataSourceRowIndex(e.RowHandle)].ParentJobProcessingStatus)
                             {
                                 case ProcessingStatusEnum.Processing:
                                 {
@@ -1729,11 +1720,11 @@ namespace REPEDIT
                         //  use dedicated tool tip data is available
                         if ( hitInfo.Column.FieldName == "HasLinkedStudiesSTR" )
                         {
-                            // The row handle indexes the list directly, under the same unsorted
-                            // and unfiltered assumption as UpdateRowStyle.
-                            if (m_BatchSignUIJobs != null && !string.IsNullOrEmpty(m_BatchSignUIJobs[hitInfo.RowHandle].HasLinkedStudiesToolTipSTR))
+                            // The row handle is mapped to a list index through the view, as in
+                            // UpdateRowStyle.
+                            if (m_BatchSignUIJobs != null && !string.IsNullOrEmpty(m_BatchSignUIJobs[m_detailsGridView.GetDataSourceRowIndex(hitInfo.RowHandle)].HasLinkedStudiesToolTipSTR))
                             {
-                                displayText = m_BatchSignUIJobs[hitInfo.RowHandle].HasLinkedStudiesToolTipSTR;
+                                displayText = m_BatchSignUIJobs[m_detailsGridView.GetDataSourceRowIndex(hitInfo.RowHandle)].HasLinkedStudiesToolTipSTR;
                             }
                         }
                         CellToolTipInfo cellToolTip = new CellToolTipInfo(hitInfo.RowHandle, hitInfo.Column, null);
