@@ -196,7 +196,7 @@ namespace REPEDIT
 						bool bIsLinkedStudies = m_linkedStudiesInfo != null && m_linkedStudiesInfo.IsLinkedStudies;
 						// The commit type depends on whether this is a linked-studies sign and
 						// whether it is the last transaction.
-						WL_CommitType commitType = CalculateCommitType(bIsLinkedStudies, m_linkedStudiesInfo.IsLastTransaction);
+						WL_CommitType commitType = CalculateCommitType(bIsLinkedStudies, m_linkedStudiesInfo == null || m_linkedStudiesInfo.IsLastTransaction);
 
 						TransactionStage = enTransactionStage.Save;
 
