@@ -73,9 +73,8 @@ namespace REPEDIT
             {
                 bool bAllowed = false;
 
-                // Unlike ShouldSignDigitally, this getter has no null check on
-                // m_digitalSignatureManager before reading it.
-                if(!m_digitalSignatureManager.AllowDigitalSignatureForOtherUsers)
+                // Without a signature manager, the per-user check below applies.
+                if(m_digitalSignatureManager == null || !m_digitalSignatureManager.AllowDigitalSignatureForOtherUsers)
                 {
                     string strCurrentUser = string.Empty;
                     // GetFullUserName runs on the form's thread when called from another thread.
