@@ -82,9 +82,9 @@ namespace REPEDIT
                 stdCmdId.StartsWith("workflow.", true, null))
             {
                 // A module command is dropped unless at least one of the two bar models has it
-                // enabled. Both models are dereferenced, so SetBarModels must have run with models
-                // of the default type before any device command arrives.
-                if (!BarModel.GetEnabled(stdCmdId) && !m_WorkflowBarModel.GetEnabled(stdCmdId))
+                // enabled. The handler model is dereferenced, so SetBarModels must have run before
+                // any device command arrives; a missing workflow model counts as not enabled.
+                if (!BarModel.GetEnabled(stdCmdId) && (m_WorkflowBarModel == null || !m_WorkflowBarModel.GetEnabled(stdCmdId)))
                 {
                     Log.Warning(Infra.Constants.ReportingLogEntry, "UI_Device_OnCommand command " + stdCmdId + " is not available at this state");
                     return;
