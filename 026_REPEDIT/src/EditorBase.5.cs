@@ -351,6 +351,7 @@ namespace REPEDIT
                     }
 
                     string template_name = (template != null) ? template.name : string.Empty;
+                    m_bSaveTemplate = false;
                     Infra.Log.Error(REPINFRA.REP_Def.m_IPackageID, "replace_template failed to insert template " + template_name);
                     handle_replace_template_completed(false);
 
