@@ -324,7 +324,10 @@ namespace REPEDIT
                         // Returning here leaves the stage at CLOSE_DOCUMENT for that resume.
                         close_document_manager(out bAsync);
                         if (bAsync)
+                        {
+                            bPending = true;
                             return;
+                        }
                         break;
                     case WorkflowStage.CLOSE_DOCUMENT:
                         m_CancelReportStage = WorkflowStage.FINAL;
@@ -658,6 +661,7 @@ namespace REPEDIT
 
         public override void PreSign(ref bool bPending)
         {
+            m_PreSignReportStage = WorkflowStage.INITIAL;
             perform_async_pre_sign(false, string.Empty, ref bPending);
         }
 
