@@ -1232,7 +1232,7 @@ namespace REPEDIT
             using (m_editedReport.TextData)
             {
                 String state = Workflow.Workflow.Instance.GetStateType(m_editedReport.ReportStatus);
-                bool isUnread = (Workflow.Workflow.Instance.GetStateType(state) == "UNREAD");
+                bool isUnread = (state == "UNREAD");
                 // A template is chosen when a forced UI shows a report with no text, or when the
                 // study is empty and unread.
                 if ((m_bForceDisplayUI && !m_editedReport.HasTextData) || (m_editedReport.IsEmptyStudy && isUnread))
