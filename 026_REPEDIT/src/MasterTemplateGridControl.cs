@@ -323,7 +323,7 @@ namespace REPEDIT
             condition.Appearance.Options.UseFont = true;
             condition.ApplyToRow = true;
             condition.Condition = DevExpress.XtraGrid.FormatConditionEnum.None;
-            condition.Column = mMasterTemplateView.Columns.ColumnByName("IsSelected");
+            condition.Column = mMasterTemplateView.Columns.ColumnByName("isSelected");
             condition.Condition = DevExpress.XtraGrid.FormatConditionEnum.Equal;
             condition.Value1 = true;
             this.mMasterTemplateView.FormatConditions.Add(condition);
