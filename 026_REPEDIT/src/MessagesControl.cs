@@ -501,10 +501,10 @@ namespace REPEDIT
 
         private void apply_font(MONITOR_RESOLUTION eRes, MetroTileItem metroTileItem)
         {
-            // nFontSize is read, but the font below is always built at size 10.
+            // The font below is built at the configured size for the resolution.
             int nFontSize = m_aFontsSize[(int)eRes];
 
-            Font font = new Font(WND_AppearanceObj.Instance.FontName, 10);
+            Font font = new Font(WND_AppearanceObj.Instance.FontName, nFontSize);
 
             metroTileItem.TileStyle.Font = font;
             metroTileItem.TitleTextFont = new Font(font, FontStyle.Bold);
