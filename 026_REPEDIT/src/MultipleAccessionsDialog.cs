@@ -560,6 +560,7 @@ namespace REPEDIT
         {
             // Select-all writes cells without going through the editor, so the ShowingEditor locks
             // do not apply to it. Disabling the box covers the same linked-group cases.
+            checkBoxSelectAll.Enabled = true;
             if (m_bIsLinkedStudy)
             {
                 if (!m_bAllowEditingLinkedStudiesGroup || bPreventRemovalFromLinkedStudiesGroup)
