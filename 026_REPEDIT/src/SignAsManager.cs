@@ -190,6 +190,8 @@ namespace REPEDIT {
 							}
 						}
 						else {
+							// The secondary SECMB switch has been made, so the rollback must run.
+							m_bIsOnSignAsOperation = true;
 							errorMessage = LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_SIGN_AS_TRANSITION_IS_NOT_SUPPORTED");
 							LogMinfra.Log.Error(LogMinfra.PackageID.REPEDIT,
 								"InitiateSignAsOperation() - transition " + m_oSignAsDialog.TransitionID + " is not supported.");
