@@ -132,6 +132,8 @@ namespace REPEDIT
         {
             get
             {
+                if (this.MetaData == null)
+                    return String.Empty;
                 // Builds a security manager on every read, so each access makes a fresh lookup.
                 SECMCOMLib.CComSecurityManager SECMgr = new SECMCOMLib.CComSecurityManager();
                 SECMCOMLib.CUserDetails Details = SECMgr.GetUserDetailsById(this.MetaData.User);
