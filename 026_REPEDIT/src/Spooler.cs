@@ -284,7 +284,7 @@ namespace REPEDIT
             // Yields 12 digits with a two-digit year and two-digit hour, for example
             // "240305091530". RemoveTransaction relies on these names parsing with Convert.ToInt64
             // and comparing numerically.
-            string timestamp = DateTime.Now.ToString("yyMMddhhmmss");
+            string timestamp = DateTime.Now.ToString("yyMMddHHmmss");
             return new SpoolTransaction(timestamp, studyInstanceUID, workItemID, m_spooler_path);
         }
 
