@@ -349,8 +349,9 @@ namespace REPEDIT
             {
                try
                {
-                  // Only the local handle is released here; it does not wait for the process to
-                  // end, so the list is queried again below.
+                  // Waits up to 5 seconds for the helper that accepted the close to end before the
+                  // local handle is released; one still running then is killed below.
+                  p.WaitForExit(5000);
                   p.Refresh();
                }
                catch(Exception ex)
@@ -379,8 +380,8 @@ namespace REPEDIT
          }
          Log.Debug(PackageID.REPEDIT, "Stop after loop.");
 
-	      // Anything still present right after the close requests is killed, including a helper
-	      // that accepted the close but has not yet exited.
+	      // Anything still present after the close requests is killed, that is a helper that
+	      // refused the close, has no main window or did not end within the wait.
 	      processes = Process.GetProcessesByName(ProcessName);
 			if(processes == null || processes.Length == 0)
 			{
