@@ -158,12 +158,9 @@ namespace REPEDIT
             if (freeTextRadioButton.Checked)
             {
                 freeTextBox.Visible = true;
-                // OK is only turned on here, never off; switching to free text with an empty box
-                // leaves OK in whatever state it already had.
-                if (!String.IsNullOrEmpty(freeTextBox.Text))
-                {
-                    btnOk.Enabled = true;
-                }
+                // OK follows the free text box, so switching to free text with an empty box
+                // disables it.
+                btnOk.Enabled = !String.IsNullOrEmpty(freeTextBox.Text);
                 treeView.Visible = false;
                 autoTextBox.Visible = false;
             }
@@ -172,6 +169,7 @@ namespace REPEDIT
                 freeTextBox.Visible = false;
                 treeView.Visible = true;
                 autoTextBox.Visible = true;
+                btnOk.Enabled = treeView.SelectedNode?.Nodes?.Count == 0;
             }
         }
 
