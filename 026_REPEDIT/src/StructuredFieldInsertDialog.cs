@@ -31,7 +31,8 @@ namespace REPEDIT
             this.radioButtonStructuredField.Text = LanguageSupport.Instance.GetGeneralString("IDS_REP_STRUCTURED_FIELD");
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
-            this.labelFieldName.TextChanged += new System.EventHandler(this.labelFieldName_TextChanged);
+            this.textBoxFieldName.TextChanged += new System.EventHandler(this.labelFieldName_TextChanged);
+            this.labelFieldName_TextChanged(this, EventArgs.Empty);
             // Modes other than INSERT and EDIT keep the designer title.
             if (mode == InsertMode.INSERT)
             {
@@ -44,12 +45,11 @@ namespace REPEDIT
         }
 
         /// <summary>
-        /// This handler watches the label, not textBoxFieldName, so typing a name does not change
-        /// whether OK is enabled.
+        /// This handler watches textBoxFieldName, so OK is enabled only while a name is entered.
         /// </summary>
         private void labelFieldName_TextChanged(object sender, EventArgs e)
         {
-            if (this.labelFieldName.Text.Length > 0)
+            if (this.textBoxFieldName.Text.Length > 0)
             {
                 this.buttonOK.Enabled = true;
             }
