@@ -55,6 +55,9 @@ namespace REPEDIT
                 StructuredFieldManager.DeleteFieldClicked -= new EventHandler(EditoFieldManager_DeleteFieldClicked);
                 StructuredFieldManager.EditFieldClicked -= new EventHandler(EditoFieldManager_EditFieldClicked);
                 StructuredFieldManager.InsertFieldClicked -= new EventHandler(EditoFieldManager_InsertFieldClicked);
+
+                StructuredFieldManager.StructuredFieldEntered -= new StructuredFieldEventHandler(EditorFieldManager_StructuredFieldEntered);
+                StructuredFieldManager.StructuredFieldLeft -= new StructuredFieldEventHandler(EditorFieldManager_StructuredFieldLeft);
             }
         }
 
