@@ -415,10 +415,11 @@ namespace REPEDIT
                 if(type != TemplateAssociationType.NONE)
                 {
                     pair.Value.DeleteAssociation(templateId);
-                    // A context left empty gets a context-removed event instead of a delete event,
-                    // so listeners see one event per context.
+                    // A context left empty gets a delete event now and a context-removed event
+                    // once the enumeration is done.
                     if (!pair.Value.HasPrimaryTemplate && !pair.Value.HasAlternateTemplates)
                     {
+                        fireAssociationDeletedEvent(pair.Key, templateId, type);
                         toRemove.Add(pair.Key);
                     }
                     else
@@ -556,6 +557,7 @@ namespace REPEDIT
                     {
                         // An empty context is dropped so IsMapped and GetAllStudyTypes do not list
                         // it.
+                        fireAssociationDeletedEvent(context, templateId, type);
                         RemoveContext(context);
                         Log.Debug(PackageID.REPEDIT, "UnmapTemplate removed context.");
                     }

@@ -58,12 +58,18 @@ namespace Tests.REPEDIT_templatelists
                 app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "reporting.add.template" });
         }
 
-        /// <summary>The templates pane's template associated with the study: its row's menu (the right button), Associate With Study, OK.</summary>
-        static void AssociateWithStudy(global::REPEDIT.ReportingForm form, string name)
+        /// <summary>The templates pane's template's row's menu (the right button).</summary>
+        static void RowMenu(global::REPEDIT.ReportingForm form, string name)
         {
             DataGridView rows = Find<DataGridView>(form.TemplateControl.Controls.Find("allGrid", true)[0]);
             Rectangle at = rows.GetRowDisplayRectangle(rows.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == name).Index, true);
             Mouse(rows, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, at.X + 10, at.Y + at.Height / 2, 0));
+        }
+
+        /// <summary>The templates pane's template associated with the study: its row's menu (the right button), Associate With Study, OK.</summary>
+        static void AssociateWithStudy(global::REPEDIT.ReportingForm form, string name)
+        {
+            RowMenu(form, name);
             using (Answer<Form>(w =>
             {
                 if (w.Name != "TemplateAssociationCreateDialog") return false;
@@ -274,6 +280,41 @@ namespace Tests.REPEDIT_templatelists
                 AssociateWithStudy(form, "Chest");
                 DataGridView rows = Find<DataGridView>(form.TemplateControl.Controls.Find("mostRelevantGrid", true)[0]);
                 Assert.Equal(new[] { "Chest" }, rows.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
+        // The association removed again in the template's Template Associations (its row's menu; there the row's Remove
+        // Association, OK): the row leaves that list, and the templates pane's Most Relevant no longer lists the template.
+        [Fact]
+        public void AssociationRemovedInTheTemplatesListLeavesMostRelevant()
+        {
+            int left = -1;
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("association-removed");
+                var form = (global::REPEDIT.ReportingForm)app.editorForm;
+                SaveTemplate(app, "Chest");
+                AssociateWithStudy(form, "Chest");
+                RowMenu(form, "Chest");
+                using (Answer<Form>(w =>
+                {
+                    if (w.Name != "TemplateAssociationListDialog") return false;
+                    DataGridView associations = Find<DataGridView>(w.Controls.Find("gridControlStudyTypes", true)[0]);
+                    ClickRow(associations, 0, "OnMouseDown");
+                    ((ToolStripMenuItem)w.GetType().GetField("deleteToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(w)).PerformClick();
+                    left = associations.RowCount;
+                    ((Button)w.Controls.Find("buttonOK", true)[0]).PerformClick();
+                    return true;
+                }))
+                    ((ToolStripMenuItem)typeof(global::REPEDIT.TemplatesControl).GetField("templateAssociationsToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .GetValue(form.TemplateControl)).PerformClick();
+                Assert.Equal(0, left);
+                DataGridView rows = Find<DataGridView>(form.TemplateControl.Controls.Find("mostRelevantGrid", true)[0]);
+                Assert.DoesNotContain("Chest", rows.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value));
             }
             finally
             {
