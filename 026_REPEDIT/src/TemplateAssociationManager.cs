@@ -64,6 +64,8 @@ namespace REPEDIT
 
     public void Uninitialize()
     {
+      if (!m_bEnableTemplateAssociation) return;
+
       m_DocumentTemplateContainer.ContainerChanged -= new ContainerChangedEventHandler(m_DocumentTemplateContainer_ContainerChanged);
     }
 
