@@ -313,6 +313,10 @@ namespace REPEDIT
 			int data_source_index = gridViewTemplates.GetDataSourceRowIndex(gridViewTemplates.FocusedRowHandle);
 			
 			TemplateAssociationList template_list = gridViewTemplates.DataSource as TemplateAssociationList;
+			if (template_list == null || data_source_index < 0 || data_source_index >= template_list.Count)
+			{
+				return;
+			}
 
 			TemplateAssociationItem item = template_list[data_source_index];
 			// m_context is the study type focused in the left grid, set by OnRowChanged.
