@@ -5153,8 +5153,8 @@ namespace REPEDIT
 			{
                     // IsChosen moves from the old template to the new one. For a non-null value
                     // the editor list is refreshed, MasterTemplateChanged fires and the combo box
-                    // selection follows. Assigning null notifies no one. m_templateEditorForm must
-                    // have been set by Init.
+                    // selection follows. Assigning null notifies no one. The editor control is
+                    // refreshed only when it exists.
                     if (m_CurrentMasterTemplate != null)
                     {
                         m_CurrentMasterTemplate.IsChosen = false;
@@ -5167,7 +5167,10 @@ namespace REPEDIT
                         m_CurrentMasterTemplate.IsChosen = true;
                     
                         // Refresh filter in case current template is not in the "visible" scope
-                        m_templateEditorForm.MasterTemplateControl.RefreshFilter();
+                        if (m_templateEditorForm != null && m_templateEditorForm.MasterTemplateControl != null)
+                        {
+                            m_templateEditorForm.MasterTemplateControl.RefreshFilter();
+                        }
 
                         FireMasterTemplateChanged();
                         this.BarModel.SetComboBoxSelection("reporting.mastertemplate.combo", masterTemplateComboItemsPrefix + m_CurrentMasterTemplate.GUID);
