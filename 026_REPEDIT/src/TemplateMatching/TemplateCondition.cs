@@ -229,6 +229,7 @@ namespace TemplateMatching
             {
                 bool match = false;
                 string[] or_arr = value.Split( new char[] { '|' } );
+                string kept_alternative = null;
                 foreach ( string and_str in or_arr )
                 {
                     string[] and_arr = and_str.Split( new char[] { '&' } );
@@ -252,9 +253,10 @@ namespace TemplateMatching
                     
                     if ( and_match )
                     {
-                        // A matching alternative is kept only if, at that point, every token is
+                        // A matching alternative is kept at once if, at that point, every token is
                         // already marked. Otherwise its marks are rolled back and the next
-                        // alternative is tried.
+                        // alternative is tried; if none completes the marking, the first matching
+                        // alternative is kept.
                         if ( data_token_list.IsFound )
                         {
                             data_token_list.EndCheckPoint();
@@ -264,12 +266,29 @@ namespace TemplateMatching
                         else
                         {
                             data_token_list.Rollback();
+                            if ( kept_alternative == null )
+                            {
+                                kept_alternative = and_str;
+                            }
                         }
                     }
+                    else
+                    {
+                        data_token_list.Rollback();
+                    }
 
-                    // An alternative that matched only partly is not rolled back; the tokens it
-                    // marked before failing stay marked.
+                    // An alternative that matched only partly is rolled back; the tokens it
+                    // marked before failing are unmarked.
                     data_token_list.EndCheckPoint();
+                }
+
+                if ( !match && kept_alternative != null )
+                {
+                    foreach ( string and in kept_alternative.Split( new char[] { '&' } ) )
+                    {
+                        data_token_list.SetFound( and );
+                    }
+                    match = true;
                 }
 
                 if( !match )
@@ -309,11 +328,11 @@ namespace TemplateMatching
             public void SetFound( string key )
             {
                 // "1" flags a token as found; an empty string means not found.
-                message_data_tokens[ key ] = "1";
-                if ( checkpoint_list != null )
+                if ( checkpoint_list != null && message_data_tokens[ key ] != "1" )
                 {
                     checkpoint_list.Add( key );
                 }
+                message_data_tokens[ key ] = "1";
             }
 
             public void ResetFound( string key )
@@ -401,19 +420,17 @@ namespace TemplateMatching
                         bool more_or_terms = true;
                         char delim = '|';
 
-                        // Scanning searches for '|' first and only falls back to '&' when no '|'
-                        // remains. So in "a&b|c" the first term taken is "a&b", which is looked up
-                        // whole.
-                        next_term_delim = value.IndexOf( delim, ind ); //ind is not -1
+                        // Scanning takes the nearest '|' or '&'. So in "a&b|c" the terms are "a",
+                        // "b" and "c", each looked up on its own.
+                        next_term_delim = value.IndexOfAny( new char[] { '|', '&' }, ind ); //ind is not -1
                         if ( next_term_delim == -1 )
                         {
-                            delim = '&';
-                            next_term_delim = value.IndexOf( delim, ind );
-                            if ( next_term_delim == -1 )
-                            {
-                                next_term_delim = value.Length;
-                                more_or_terms = false;
-                            }
+                            next_term_delim = value.Length;
+                            more_or_terms = false;
+                        }
+                        else
+                        {
+                            delim = value[ next_term_delim ];
                         }
 
                         string term = value.Substring( ind, next_term_delim - ind );
