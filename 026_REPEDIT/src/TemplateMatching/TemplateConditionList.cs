@@ -24,6 +24,22 @@ namespace TemplateMatching
 			m_mapTagToCondition[item.tag] = item;
 		}
 
+		protected override void SetItem(
+			int index,
+			TemplateCondition item)
+		{
+			string tag = base[index].tag;
+			base.SetItem(index, item);
+			m_mapTagToCondition.Remove(tag);
+			m_mapTagToCondition[item.tag] = item;
+		}
+
+		protected override void ClearItems()
+		{
+			base.ClearItems();
+			m_mapTagToCondition.Clear();
+		}
+
 		protected override void RemoveItem(
 			int index)
 		{
