@@ -273,6 +273,10 @@ namespace TemplateMatching
                                 {
                                     values = get_values(context, tag, tables, out has_cannonic_values);
                                 }
+                                else
+                                {
+                                    has_cannonic_values = true;
+                                }
                                 add_backup_or_dicom_condition(values, list, has_cannonic_values, props, tag, backup_tags);
                             }
                             break;
