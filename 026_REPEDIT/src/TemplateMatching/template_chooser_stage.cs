@@ -187,9 +187,12 @@ namespace TemplateMatching
             double max_value = 0;
             foreach (ITemplate t in templates)
             {
-                // Integer division, so the ratio is 0 unless every condition hits. A template with
-                // no conditions makes this division throw.
-                double dtemp = t.num_hits / t.Conditions.Count;
+                // Ratio of hits to conditions. A template with no conditions adds 0.
+                double dtemp = 0;
+                if (t.Conditions.Count > 0)
+                {
+                    dtemp = (double)t.num_hits / t.Conditions.Count;
+                }
                 t.fitness += dtemp;
                 max_value = max_function(selectedTemplates, max_value, t);
             }
