@@ -255,10 +255,22 @@ namespace TemplateMatching
 			{
 				System.Collections.Generic.List<string> cannonic_values = 
 					new System.Collections.Generic.List<string>();
+				token_position_list unmarked_positions = new token_position_list();
 				if (m_undo_allowed)
 				{
 					m_undo_tag = tag;
 					m_undo_position_list.Clear();
+					for (int ia=0; ia<m_tokens.Count; ia++)
+					{
+						for (int ja=0; ja<m_tokens[ia].Count; ja++)
+						{
+							if (!m_tokens[ia][ja].is_cannonized)
+							{
+								unmarked_positions.Add(new token_position(ia, ja));
+							}
+						}
+					}
+					m_undo_position_list.Add(unmarked_positions);
 				}
 				System.Collections.Generic.Dictionary<string, string> added_values2 = 
 					new System.Collections.Generic.Dictionary<string, string>();
@@ -303,6 +315,8 @@ namespace TemplateMatching
 						m_undo_position_list.Add(added_positions);
 					}
 				}
+				// Only the positions this canonize marked are kept for the undo.
+				unmarked_positions.RemoveAll(p => !m_tokens[p.i][p.j].is_cannonized);
 				if (cannonic_values.Count > 0)
 				{
 					m_cannonized_values[tag] = cannonic_values;
@@ -370,8 +384,8 @@ namespace TemplateMatching
 			{
 				System.Collections.Generic.Dictionary<string, string> removed_vals = 
 					new System.Collections.Generic.Dictionary<string, string>();
-				int ja = Math.Max(0, j-ib);
-				int jb = Math.Min(m_tokens[ib].Count, i+j+1);
+				int ja = Math.Max(0, j-token_span(ib));
+				int jb = Math.Min(m_tokens[ib].Count, token_span(i)+j+1);
 				for (int jc=ja; jc<jb; jc++)
 				{
 					m_tokens[ib][jc].is_cannonized = true;
@@ -395,8 +409,8 @@ namespace TemplateMatching
 		}
 		
 		/// <summary>
-		/// Marks tokens at every level whose span overlaps the given one, from j-ib up to i+j
-		/// inclusive.
+		/// Marks tokens at every level whose span overlaps the given one, from j minus the span of
+		/// level ib up to j plus the span of level i inclusive.
 		/// </summary>
 		private void inner_remove_tokens_simple(
 			int i,
@@ -404,13 +418,22 @@ namespace TemplateMatching
 		{
 			for (int ib=0; ib<m_tokens.Count; ib++)
 			{
-				int ja = Math.Max(0, j-ib);
-				int jb = Math.Min(m_tokens[ib].Count, i+j+1);
+				int ja = Math.Max(0, j-token_span(ib));
+				int jb = Math.Min(m_tokens[ib].Count, token_span(i)+j+1);
 				for (int jc=ja; jc<jb; jc++)
 				{
 					m_tokens[ib][jc].is_cannonized = true;
 				}
 			}
+		}
+		
+		private int token_span(int level)
+		{
+			if (level == m_tokens.Count-1)
+			{
+				return Math.Max(0, m_tokens[0].Count-1);
+			}
+			return level;
 		}
 		
 		public System.Collections.Generic.List<string> get_cannonic_values(string tag)
