@@ -117,7 +117,7 @@ namespace TemplateMatching
 		}
 		/// <summary>
 		/// Sums the weights of must, generated conditions; interchanged groups add their weight
-		/// once per group, intended as the group's smallest weight.
+		/// once per group, as the group's smallest weight.
 		/// </summary>
 		public double get_threshold()
 		{
@@ -134,11 +134,18 @@ namespace TemplateMatching
 					}
 					else
 					{
+						// A group is stored under the partner's name: the partner finds it under
+						// its own key, and another tag naming the same partner joins it there.
 						double d;
 						if (interchanged_max_thresh.TryGetValue(item.Key, out d))
 						{
 							interchanged_max_thresh[item.Key] = System.Math.Min(
-								interchanged_max_thresh[item.Key], (double)item.Value.weight);
+								d, (double)item.Value.weight);
+						}
+						else if (interchanged_max_thresh.TryGetValue(item.Value.interchanged_tag, out d))
+						{
+							interchanged_max_thresh[item.Value.interchanged_tag] = System.Math.Min(
+								d, (double)item.Value.weight);
 						}
 						else
 						{
