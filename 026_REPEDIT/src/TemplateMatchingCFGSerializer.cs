@@ -378,6 +378,10 @@ namespace REPEDIT
             weight_function_table table = new weight_function_table();
             // Weight functions always live under a fixed "weight_functions" child of path.
             CFG_ITree tree = this.m_cfg.get_SubTree(path + "\\" + "weight_functions");
+            if (tree == null)
+            {
+                return table;
+            }
             int num = tree.get_SubTreeNum(string.Empty);
             for (int i = 0; i < num; i++)
             {
