@@ -799,6 +799,7 @@ namespace REPEDIT
 						/// we need to remove this template for the moment, so we can
 						/// continue testing with other tags
 						templates.Remove(template);
+						template.type = currtype;
 						return false;
 					}
 				}
@@ -1008,18 +1009,19 @@ namespace REPEDIT
             bShowTemplateSaveWizardForm = TemplateSavePhoneticDialog.CheckTranscription(
                 m_template.phoneticName, this.Handle.ToInt32());
 
-			// Only new templates go through the name, condition and matching checks. An edit goes
-			// straight to the default-type check.
+			if (bShowTemplateSaveWizardForm)
+				bShowTemplateSaveWizardForm = this.validate_default_template_changes(
+				this.m_template_container, this.m_template);
+
+			// The default-type check runs before the name, condition and matching checks, which
+			// only new templates go through, so a refused default change leaves the container as
+			// it was.
 			if (this.m_new_template)
 			{
 				if (bShowTemplateSaveWizardForm)
 					bShowTemplateSaveWizardForm = this.check_before_saving(this.m_template_container,
 						this.m_template, this.m_context, this.get_active_conditions());
 			}	
-
-			if (bShowTemplateSaveWizardForm)
-				bShowTemplateSaveWizardForm = this.validate_default_template_changes(
-				this.m_template_container, this.m_template);
 
 			if (bShowTemplateSaveWizardForm)
 			{
