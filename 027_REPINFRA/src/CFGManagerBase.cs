@@ -944,24 +944,24 @@ namespace REPINFRA
         }
 
         /// <summary>
-        /// Returns true only if the subtree exists at every path, not at any one of them. An empty
-        /// array returns true.
+        /// Returns true if the subtree exists at any one of the paths. An empty array returns
+        /// false.
         /// </summary>
         protected bool CFGSubTreeExistsInRepository(string[] cfgPaths, string cfgSubTreeName)
         {
             try
             {
-                bool exists = true;
+                bool exists = false;
 
-                // The loop does not stop at the first missing path, so every path is queried even
-                // after the result is known to be false.
+                // The loop does not stop at the first path that has the subtree, so every path is
+                // queried even after the result is known to be true.
                 foreach (string cfgPath in cfgPaths)
                 {
                     // This overload catches its own exceptions and returns false, so the outer
                     // catch sees only failures in the loop itself.
-                    if (!CFGSubTreeExistsInRepository(cfgPath, cfgSubTreeName))
+                    if (CFGSubTreeExistsInRepository(cfgPath, cfgSubTreeName))
                     {
-                        exists = false;
+                        exists = true;
                     }
                 }
 
@@ -979,13 +979,13 @@ namespace REPINFRA
         {
             try
             {
-                bool exists = true;
+                bool exists = false;
 
                 foreach (string cfgPath in cfgPaths)
                 {
-                    if (!CFGSubTreeExistsInCache(cfgPath, cfgSubTreeName))
+                    if (CFGSubTreeExistsInCache(cfgPath, cfgSubTreeName))
                     {
-                        exists = false;
+                        exists = true;
                     }
                 }
 
@@ -999,8 +999,8 @@ namespace REPINFRA
         }
 
         /// <summary>
-        /// With all three levels checked, the result is true only when user, group and system all
-        /// contain the subtree. A subtree present only at system level gives false.
+        /// With all three levels checked, the result is true when any of user, group or system
+        /// contains the subtree. A subtree present only at system level gives true.
         /// </summary>
         protected bool CFGSubTreeExistsInRepository(string cfgBasePath, string cfgSubTreeName, string sUserName, string sGroupName)
         {
@@ -1027,8 +1027,8 @@ namespace REPINFRA
         }
 
         /// <summary>
-        /// SYSTEM checks one path. GROUP requires both group and system. USER and any other value
-        /// require all three.
+        /// SYSTEM checks one path. GROUP accepts either group or system. USER and any other value
+        /// accept any of the three.
         /// </summary>
         protected bool CFGSubTreeExistsInRepository(string cfgBasePath, string cfgSubTreeName, string sUserName, string sGroupName, ConfigurationLevel configurationLevel)
         {
