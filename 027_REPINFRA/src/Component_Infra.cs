@@ -182,9 +182,14 @@ namespace REPINFRA
 					}
 					sb.Append("\n");
 				}
+				else if (propvalue == null)
+				{
+					sb.Append(string.Format("{0} is {1}\n", propname, "null"));
+				}
 				else if (propType.IsPrimitive || 
 					propType.IsEnum || 
 					propvalue is System.String ||
+					propvalue is System.DateTime ||
 					propvalue is System.Drawing.Color)
 				{
 					sb.Append(string.Format("{0} is {1}\n", propname, propvalue.ToString()));
