@@ -202,9 +202,11 @@ namespace REPINFRA
                 if (!m_Rules.Validate(cmd_type, cmd))
                 {
                     responsive_commands.Add(cmd_type);
-                    // Only the lowest button is removed from the button map for a rejected
-                    // command.
-                    responsive_buttons.Add(cmd.ButtonID);
+                    // Every button of a rejected command is removed from the button map.
+                    foreach (CompositeMicCommandElement element in cmd)
+                    {
+                        responsive_buttons.Add(element.ButtonID);
+                    }
                 }
                 else
                 {
