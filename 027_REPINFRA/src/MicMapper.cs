@@ -104,8 +104,8 @@ namespace REPINFRA
                 string name = iteratorsRcgLevel.ValueTree.get_DefaultValue("name", "");
                 if (name.Length > 0)
                 {
-                    // One MapParams is reused for every entry, so cmd_type keeps the previous
-                    // entry's value when command_type is empty.
+                    // One MapParams is reused for every entry; cmd_type is reset to its default
+                    // when command_type is empty.
                     MapParams mp = new MapParams();
                     mp.level = level;
                     mp.rcgType = Util.TextToRecognizerType(name);
@@ -136,6 +136,7 @@ namespace REPINFRA
                                         {
                                             string s_cmd_type = iteratorsMap.ValueTree.get_DefaultValue("command_type",
                                                 string.Empty);
+                                            mp.cmd_type = default(enCompositeMicCommandType);
                                             if (s_cmd_type != string.Empty)
                                             {
                                                 try
