@@ -72,6 +72,10 @@ namespace REPINFRA
                             new CompositeMicCommandRule("reporting.toggle.recording.mode",
                                 new DictationState[] { DictationState.Undefined }));
 
+            container.Add(enCompositeMicCommandType.TOGGLE_INSERT_OVERWRITE,
+                            new CompositeMicCommandRule("reporting.toggle.recording.mode",
+                                new DictationState[] { DictationState.Undefined }));
+
             container.Add(enCompositeMicCommandType.PLAY_ON_OFF,
                             new CompositeMicCommandRule(CompositeMicCommandRule.enRuleType.ON_OFF,
                                 "reporting.play", DictationState.Undefined,
