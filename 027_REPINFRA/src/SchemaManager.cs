@@ -301,6 +301,13 @@ namespace REPINFRA
                 AllowRemove = false;
             }
 
+            protected override object AddNewCore()
+            {
+                SchemaManager.triplet new_item = new SchemaManager.triplet(String.Empty);
+                Add(new_item);
+                return new_item;
+            }
+
             /// <summary>
             /// Keeps the name index in step with the list. One name can map to several triplets,
             /// kept in insertion order.
