@@ -98,9 +98,9 @@ namespace REPINFRA
         public void AddSpecialWord(string word, ConfigurationLevel configurationLevel)
         {
             SpecialWord newSpecialWord = GetSpecialWord(word);
-            // Any existing word with non-empty text is replaced by a new one with no colour, not
-            // case sensitive, at the given level; its old colour and level are lost.
-            if (newSpecialWord == null || !string.IsNullOrEmpty(newSpecialWord.Word.ToString()))
+            // A missing word, or one with empty text, is created with no colour, not case
+            // sensitive, at the given level; an existing word keeps its colour and level.
+            if (newSpecialWord == null || string.IsNullOrEmpty(newSpecialWord.Word.ToString()))
             {
                 // need to create new s.w. object from given parameters
                 newSpecialWord = new SpecialWord(word, null, false, configurationLevel, true);
