@@ -796,9 +796,8 @@ namespace REPINFRA
 
             if (this.InvokeRequired)
             {
-                // fireSpeechEventArgsDelegate is declared with OpenSessionEventArgs, so it also
-                // fits the close and create-document methods only if SpeechAsyncEventArgs converts
-                // to that type.
+                // fireSpeechEventArgsDelegate is declared with OpenSessionEventArgs; the close and
+                // create-document methods are posted through fireSpeechAsyncEventArgsDelegate.
                 fireSpeechEventArgsDelegate d = new fireSpeechEventArgsDelegate(this.fireOpenSessionCompleteEvent);
                 this.BeginInvoke(d, new object[] { args });
                 return;
@@ -833,7 +832,7 @@ namespace REPINFRA
 
             if (this.InvokeRequired)
             {
-                fireSpeechEventArgsDelegate d = new fireSpeechEventArgsDelegate(this.fireCloseSessionCompleteEvent);
+                fireSpeechAsyncEventArgsDelegate d = new fireSpeechAsyncEventArgsDelegate(this.fireCloseSessionCompleteEvent);
                 this.BeginInvoke(d, new object[] { args });
                 return;
             }
@@ -849,7 +848,7 @@ namespace REPINFRA
 
             if (this.InvokeRequired)
             {
-                fireSpeechEventArgsDelegate d = new fireSpeechEventArgsDelegate(this.fireCreateDocumentCompleteEvent);
+                fireSpeechAsyncEventArgsDelegate d = new fireSpeechAsyncEventArgsDelegate(this.fireCreateDocumentCompleteEvent);
                 this.BeginInvoke(d, new object[] { args });
                 return;
             }
@@ -943,6 +942,7 @@ namespace REPINFRA
         private delegate void fireStateEventDelegate(RecorderStateEventArgs args);
         private delegate void fireRecorderErrorEventDelegate(RecorderErrorEventArgs args);
         private delegate void fireSpeechEventArgsDelegate(OpenSessionEventArgs args);
+        private delegate void fireSpeechAsyncEventArgsDelegate(SpeechAsyncEventArgs args);
 
         #endregion
 
