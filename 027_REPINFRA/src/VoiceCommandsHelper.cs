@@ -242,7 +242,7 @@ namespace REPINFRA
 		{
 			foreach (string looparg in m_lArgumentNames)
 			{
-				if (m_oCategory.Arguments[looparg].Values.Count <= 0)
+				if (m_oCategory.Arguments[looparg].Values == null || m_oCategory.Arguments[looparg].Values.Count <= 0)
 					return false;
 			}
 			return true;
