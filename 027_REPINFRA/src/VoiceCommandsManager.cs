@@ -1745,12 +1745,11 @@ namespace REPINFRA
 						{
 							try
 							{
-								// A value is added with its name used for both the value and the
-								// description; the phonetic name only has to be non-empty to pass
-								// this check and is not stored.
+								// A value is added with its phonetic name as the value and its
+								// name as the description.
 								if ((string.IsNullOrEmpty(obj.name) == false) && (string.IsNullOrEmpty(obj.phoneticName) == false))
 								{
-									voiceCommandArgument.Values.Add(new VoiceCommandArgumentValue(obj.name, obj.name, obj.name, true, false));
+									voiceCommandArgument.Values.Add(new VoiceCommandArgumentValue(obj.name, obj.phoneticName, obj.name, true, false));
 								}
 								else if (m_bAllowSetTemplatesEmptyPhoneticsToName == true)
 								{
