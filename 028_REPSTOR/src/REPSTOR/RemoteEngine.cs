@@ -59,6 +59,7 @@ namespace REPSTOR
             if (m_pRepClientManager != null)
             {
                 REP_RemoteManager* pTemp = m_pRepClientManager;
+                m_pRepClientManager = null;
 
                 // delete the native client manager
                 Module1.eci(pTemp, 1u);
