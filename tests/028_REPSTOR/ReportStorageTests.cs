@@ -82,6 +82,17 @@ namespace Tests.REPSTOR
             Assert.Equal(new[] { "3", "2", "1" }, fetched.FetchedProcedure.reportList.GetSorted(false).ConvertAll(r => r.GetTag("TAMAR_REPORT_VERSION")));
         }
 
+        // A report created in the editor has neither date nor status yet; it goes after the earlier
+        // ones, so the newest-first view shows it first.
+        [Fact]
+        public void NewReportIsKeptAfterTheEarlierOnes()
+        {
+            Procedure procedure = new Procedure(Study("5.6", "P6", "20240505"), new ReportStorageConfiguration());
+            Report first = procedure.CreateReport();
+            Report second = procedure.CreateReport();
+            Assert.Equal(new[] { second, first }, procedure.reportList.GetSorted(false));
+        }
+
         [Fact]
         public void ReportWithoutStudyIsNotSaved()
         {

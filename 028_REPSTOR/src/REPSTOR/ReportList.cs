@@ -70,10 +70,10 @@ namespace REPSTOR
                 if (!insert_by_status(item))
                 {
                     // can't add by date or by status; so add it by configured direction
-                    if (m_cfg.ReportListSortDirection)
+                    if (!m_cfg.ReportListSortDirection)
                     {
-                        // Fallback when neither date nor status can place the item: true puts it
-                        // at the front, false appends it.
+                        // Fallback when neither date nor status can place the item: false puts it
+                        // at the front, true appends it.
                         Insert(0, item);
                     }
                     else
@@ -143,7 +143,7 @@ namespace REPSTOR
 
         private void insert(Report item)
         {
-            // False puts the item at the front and true at the end, the reverse of the fallback in
+            // False puts the item at the front and true at the end, the same as the fallback in
             // Add.
             if (!m_cfg.ReportListSortDirection)
             {
