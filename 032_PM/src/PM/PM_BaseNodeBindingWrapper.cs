@@ -234,7 +234,23 @@ using XNODELib;
     public XNODE_INode XNode
     {
         get { return m_pXNode; }
-        set { m_pXNode = value; }
+        set
+        {
+            if (m_pXNode != value)
+            {
+                if (m_pXNode != null)
+                {
+                    m_pXNode.ModelTreeListener = null;
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(m_pXNode))
+                        System.Runtime.InteropServices.Marshal.ReleaseComObject(m_pXNode);
+                }
+                m_pXNode = value;
+                if (m_pXNode != null)
+                {
+                    m_pXNode.ModelTreeListener = this;
+                }
+            }
+        }
     }
 
     public XNODE_NodeType NodeType
