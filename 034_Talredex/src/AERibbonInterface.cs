@@ -137,7 +137,7 @@ namespace Talredex
 			// EndTransaction does one SyncUI for all batched changes.
 			if(  ! m_inTransaction )
 			{
-				m_aeRibbonContainer.ElementsContainer.SyncUI();
+				m_aeRibbonContainer?.ElementsContainer.SyncUI();
 			}
 		}
 
@@ -151,7 +151,7 @@ namespace Talredex
 			m_aeBarModel.SetEnabled(toolId, bEnabled);
 			if(  ! m_inTransaction )
 			{
-				m_aeRibbonContainer.ElementsContainer.SyncUI();
+				m_aeRibbonContainer?.ElementsContainer.SyncUI();
 			}
 		}
 		
@@ -166,7 +166,7 @@ namespace Talredex
 			m_aeBarModel.SetChecked(toolId, bChecked);
 			if(  ! m_inTransaction )
 			{
-				m_aeRibbonContainer.ElementsContainer.SyncUI();
+				m_aeRibbonContainer?.ElementsContainer.SyncUI();
 			}
 		}
 
@@ -181,7 +181,7 @@ namespace Talredex
 			m_aeBarModel.SetText(toolId, text);
 			if(  ! m_inTransaction )
 			{
-				m_aeRibbonContainer.ElementsContainer.SyncUI();
+				m_aeRibbonContainer?.ElementsContainer.SyncUI();
 			}
 		}		
 		
@@ -197,7 +197,7 @@ namespace Talredex
 			m_aeBarModel.SetTooltip(toolId, tooltip);
 			if(  ! m_inTransaction )
 			{
-				m_aeRibbonContainer.ElementsContainer.SyncUI();
+				m_aeRibbonContainer?.ElementsContainer.SyncUI();
 			}
 		}
 		
@@ -214,7 +214,7 @@ namespace Talredex
 			m_aeBarModel.SetImage(toolId, btnImage);
 			if(  ! m_inTransaction )
 			{
-				m_aeRibbonContainer.ElementsContainer.SyncUI();
+				m_aeRibbonContainer?.ElementsContainer.SyncUI();
 			}
 		}
 
@@ -353,7 +353,7 @@ namespace Talredex
 
 			if(  ! m_inTransaction )
 			{
-				m_aeRibbonContainer.ElementsContainer.SyncUI();
+				m_aeRibbonContainer?.ElementsContainer.SyncUI();
 			}
 		}
 		
@@ -362,7 +362,7 @@ namespace Talredex
 			m_aeBarModel.SetComboBoxSelection(comboBoxTag, comboItemTag);
 			if(  ! m_inTransaction )
 			{
-				m_aeRibbonContainer.ElementsContainer.SyncUI();
+				m_aeRibbonContainer?.ElementsContainer.SyncUI();
 			}			
 		}
 
@@ -376,7 +376,7 @@ namespace Talredex
             m_aeBarModel.SetDropDownSelection(dropDownButton, selectedItem);
             if (!m_inTransaction)
             {
-                m_aeRibbonContainer.ElementsContainer.SyncUI();
+                m_aeRibbonContainer?.ElementsContainer.SyncUI();
             }
         }
 
@@ -397,7 +397,7 @@ namespace Talredex
 		public void EndTransaction()
 		{
 			m_inTransaction = false;
-			m_aeRibbonContainer.ElementsContainer.SyncUI();
+			m_aeRibbonContainer?.ElementsContainer.SyncUI();
 		}
 
 		
@@ -407,7 +407,7 @@ namespace Talredex
 		/// </summary>
 		private void ClickHandler(object source, WNDM_UiEventArgs eventArgs)
 		{			
-			Click(source, eventArgs);
+			Click?.Invoke(source, eventArgs);
 		}
 
 		
@@ -417,7 +417,7 @@ namespace Talredex
 		/// </summary>
 		private void PopupCreatedHandler(object source, WNDM.WNDM_IBarBuilder barBuilder)
 		{
-			PopupCreate(source, barBuilder);
+			PopupCreate?.Invoke(source, barBuilder);
 		}
 		#endregion
 

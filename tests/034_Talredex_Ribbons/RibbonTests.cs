@@ -162,5 +162,17 @@ namespace Tests.Talredex_Ribbons
                 Assert.Equal("ae.close", clicked);
             }
         }
+
+        // Without a ribbon of its own the host facade drives the DPW buttons of the shared popups.
+        [Fact]
+        public void AERibbonInterface_WithoutARibbon_SetsTheDpwButtons()
+        {
+            Scene();
+            AERibbonInterface host = new AERibbonInterface();
+            host.SetEnabled("dpw.copy", false);
+            host.SetVisible("dpw.paste", false);
+            Assert.False(host.GetEnabled("dpw.copy"));
+            Assert.False(host.GetVisible("dpw.paste"));
+        }
     }
 }
