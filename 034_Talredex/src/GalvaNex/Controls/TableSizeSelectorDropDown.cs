@@ -122,8 +122,7 @@ namespace GalvaNex.Controls
             }
             set
             {
-                // Goes through the shared update, so setting this can raise TableSizeChanged and
-                // repaint.
+                // Goes through the shared update, so setting this can repaint.
                 tableSize = value;
                 UpdateDisplayAndSelectedSize(displaySize, tableSize);
             }
@@ -348,12 +347,12 @@ namespace GalvaNex.Controls
             int nHeightToEdge;
 
             nWidthToEdge = DrawLeftToRight ?
-            Math.Abs(curScreen.WorkingArea.Width - IRect.Left) :
+            Math.Abs(curScreen.WorkingArea.Right - IRect.Left) :
             Math.Abs((IRect.Left + IRect.Width) - curScreen.WorkingArea.X);
             maxDisplaySize.Width = (nWidthToEdge - CellSpacing) / (DisplayCellSize + CellSpacing);
 
             nHeightToEdge = DrawTopToBottom ?
-                Math.Abs(curScreen.WorkingArea.Height - IRect.Top) :
+                Math.Abs(curScreen.WorkingArea.Bottom - IRect.Top) :
                 Math.Abs(IRect.Bottom - curScreen.WorkingArea.Y);
             maxDisplaySize.Height = (nHeightToEdge- TextDisplayHeight) / (DisplayCellSize + CellSpacing);
 
@@ -398,10 +397,9 @@ namespace GalvaNex.Controls
 				}
 			}
 
-            // && binds tighter than ||. So the selection is stored and TableSizeChanged raised
-            // when the size differs, and also on every call where it fits inside the grid, even if
-            // unchanged.
-            if (newTableSize != TableSize ||
+            // The selection is stored and TableSizeChanged raised only when the size differs and
+            // it fits inside the grid.
+            if (newTableSize != TableSize &&
                 newTableSize.Width <= displaySize.Width &&
                 newTableSize.Height <= displaySize.Height)
 			{
