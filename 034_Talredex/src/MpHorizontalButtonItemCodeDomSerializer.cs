@@ -131,9 +131,9 @@ namespace Talredex
                                 }
                                 else
                                 {
-                                    // Clearing Right leaves an assignment with no value
-                                    // expression.
-                                    assignStatement.Right = null;
+                                    // An empty string literal leaves the button without a
+                                    // caption.
+                                    assignStatement.Right = new CodePrimitiveExpression("");
                                 }
                             	textChenged = true;
                             }
@@ -180,9 +180,9 @@ namespace Talredex
                     if (updateResourceFile)
                     {
                         string resourceFile = "v:\\mp\\mp\\src\\Lngm\\Lngm.resx";
-                        // A read-only file is treated as not checked out; the designer shows a
-                        // message and the resource file is left as it is.
-                        if ((File.GetAttributes(resourceFile) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
+                        // A missing or read-only file is treated as not checked out; the designer
+                        // shows a message and the resource file is left as it is.
+                        if (File.Exists(resourceFile) && (File.GetAttributes(resourceFile) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
                         {
                             try
                             {
