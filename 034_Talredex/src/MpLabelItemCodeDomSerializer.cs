@@ -200,12 +200,13 @@ namespace Talredex
                             ResXResourceWriter resxWriter = new ResXResourceWriter(resxFileName);
                             foreach (KeyValuePair<string, string> pair in currentValues)
                             {
+                                if (replacedText != null && pair.Key == indexIdentifier) continue;
                                 resxWriter.AddResource(pair.Key, pair.Value);
                             }
                             if (replacedText != null)
                             {
-                                // The changed caption is added after the old entries under the
-                                // same key.
+                                // The changed caption is added after the other entries, in place
+                                // of its old entry.
                                 resxWriter.AddResource(indexIdentifier, replacedText);
                             }
                             resxWriter.Generate();
