@@ -229,7 +229,7 @@ namespace Talredex
                                 else
                                 {
                                     // Clear the assigned text to avoid that text is set in design phase
-                                    assignStatement.Right = null;
+                                    assignStatement.Right = new CodePrimitiveExpression(null);
                                 }
                                 textExist = true;
                             }
@@ -307,7 +307,7 @@ namespace Talredex
                         d.Add(indexIdentifier, replacedText);
                     }
                     // Update tooltip support
-                    if (replacedTooltipText != null)
+                    if (replacedTooltipText != null && tooltipIdentifier != null)
                     {
                         d.Add(tooltipIdentifier, replacedTooltipText);
                     }
@@ -421,6 +421,11 @@ namespace Talredex
         public void UpdateResxFile(string resxFileName, Dictionary<string, string> newValues)
         {
             resxFileName = "v:\\mp\\mp\\src\\Lngm\\" + resxFileName;
+            if (!File.Exists(resxFileName))
+            {
+                MessageBox.Show("Message: Could not find file '" + resxFileName + "'.");
+                return;
+            }
             if ((File.GetAttributes(resxFileName) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
             {
                 try
