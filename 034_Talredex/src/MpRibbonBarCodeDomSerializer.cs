@@ -147,7 +147,7 @@ namespace Talredex
 					// with the correct value
 					string executablePath =  @"v:\mp\mp\src\Lngm\Lngm.resx";
 					// check that the resource is not read only
-					if ((File.GetAttributes(executablePath) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
+					if (File.Exists(executablePath) && (File.GetAttributes(executablePath) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
 					{
 						try
 						{
@@ -166,12 +166,13 @@ namespace Talredex
 							ResXResourceWriter resourceWriter = new ResXResourceWriter(executablePath);
 							foreach (KeyValuePair<string, string> kvp in dict)
 							{
-								resourceWriter.AddResource(kvp.Key, kvp.Value);
+								if (kvp.Key != strNameNoDots)
+									resourceWriter.AddResource(kvp.Key, kvp.Value);
 							}
 							if (strCurrentTextInLngmString != null)
 							{
 								// Adding the key after the copied entries gives the new text for
-								// it; a key already in the file is then written twice.
+								// it; its old entry was left out of the copy above.
 								resourceWriter.AddResource(strNameNoDots, strCurrentTextInLngmString);
 							}
 							resourceWriter.Generate();
@@ -186,7 +187,7 @@ namespace Talredex
 							MessageBox.Show("Source: " + s.Source + "Message: " + s.Message);
 						}						
 					}
-					else
+					else if (File.Exists(executablePath))
 					{
 						// A read-only resource file is not touched, and the user is told to make
 						// it writable and repeat the change.
