@@ -133,7 +133,11 @@ namespace Talredex
 					// with the correct value
 					string executablePath = @"v:\mp\mp\src\Lngm\Lngm.resx";
 					// check that the resource is not read only
-					if ((File.GetAttributes(executablePath) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
+					if (!File.Exists(executablePath))
+					{
+						MessageBox.Show("The Lngm.resx file was not found.\nThe text or tooltip was not changed!!", "Obveza Automatic UI creation");
+					}
+					else if ((File.GetAttributes(executablePath) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
 					{
 						try
 						{
@@ -144,6 +148,10 @@ namespace Talredex
 								dict.Add(d.Key.ToString(), d.Value.ToString());
 							}
 							resourceReader.Close();
+							if (strCurrentTextInLngmString != null)
+							{
+								dict.Remove(strNameNoDots);
+							}
 							ResXResourceWriter resourceWriter = new ResXResourceWriter(executablePath);
 							foreach (KeyValuePair<string, string> kvp in dict)
 							{
