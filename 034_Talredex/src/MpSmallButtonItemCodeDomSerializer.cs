@@ -228,7 +228,7 @@ namespace Talredex
                             else
                             {
                                 // here the WND_MpButtonItem default text is set to null
-                                cassign.Right = null;
+                                cassign.Right = new CodePrimitiveExpression(null);
                             }
 
                             bSetItemText = true;
@@ -421,7 +421,8 @@ namespace Talredex
 
                     foreach (KeyValuePair<string, string> kvp in dkit)
                     {
-                        rrWriter.AddResource(kvp.Key, kvp.Value);
+                        if (!newValues.ContainsKey(kvp.Key))
+                            rrWriter.AddResource(kvp.Key, kvp.Value);
                     }
 
                     foreach (KeyValuePair<string, string> kvp in newValues)
