@@ -841,6 +841,7 @@ namespace Talredex
 			set
 			{
 				this.unregister_events();
+				this.m_nSelectedDataSourceRowIndex = UNINITIALIZE_SELECTED_INDEX;
 				gridControl1.DataSource = value;
 				gridControl2.DataSource = value;
 				this.register_events();
@@ -1298,17 +1299,17 @@ namespace Talredex
 		}
 
 		/// <summary>
-		/// Walks gridSelected from TopRowIndex through GetNextVisibleRow until InvalidRowHandle,
+		/// Walks gridSelected from the first visible row through GetNextVisibleRow until InvalidRowHandle,
 		/// clears Selected, then refreshes both grids so the filter empties gridSelected.
 		/// </summary>
 		private void clear_selection()
 		{
 			// clear selected items in gridSelected
 			ArrayList ch = new ArrayList();
-			int nch = gridSelected.TopRowIndex;
+			int nch = gridSelected.GetVisibleRowHandle(0);
 			if (gridSelected.IsValidRowHandle(nch))
 			{
-				ch.Add(nch);
+				ch.Add(gridSelected.GetDataSourceRowIndex(nch));
 			}
 
 			GridColumn coli = gridSelected.Columns.ColumnByFieldName("Selected");
@@ -1324,9 +1325,10 @@ namespace Talredex
 
 			for (int i=0; i < ch.Count; i++)
 			{
-				if (gridSelected.IsValidRowHandle((int)ch[i]))
+				int nHandle = gridSelected.GetRowHandle((int)ch[i]);
+				if (gridSelected.IsValidRowHandle(nHandle))
 				{
-					gridSelected.SetRowCellValue((int)ch[i], coli, false);
+					gridSelected.SetRowCellValue(nHandle, coli, false);
 
 					this.m_pDataSource[(int)ch[i]].Selected = false;
 				}
@@ -1365,7 +1367,7 @@ namespace Talredex
 		private void SetRowChecked(int dataSourceRowIndex, bool value)
 		{
 			GridColumn coli = gridUsers.Columns.ColumnByFieldName("Selected");
-			int nVisibleHandle = gridUsers.GetDataSourceRowIndex(dataSourceRowIndex);
+			int nVisibleHandle = gridUsers.GetRowHandle(dataSourceRowIndex);
 			gridUsers.SetRowCellValue(nVisibleHandle, coli, value);
 
 			m_pDataSource[dataSourceRowIndex].Selected = value;
