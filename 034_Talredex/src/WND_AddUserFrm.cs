@@ -170,8 +170,9 @@ namespace Talredex
 
             m_pListControl.ActivateFilter();
 
-            // Modal; m_bOK is set only by the OK or Cancel handlers, so closing by the window
-            // frame returns the value from the last button press, false on first use.
+            // Modal; m_bOK is reset before each showing and set true only by the OK handler,
+            // so closing by the window frame returns false.
+            m_bOK = false;
             ShowDialog(Owner);
 			return m_bOK;
 		}
