@@ -234,9 +234,8 @@ namespace Talredex
 
 
         /// <summary>
-        /// The grid is reconfigured on every call. The security groups are fetched only on the
-        /// first call, because m_bInitialized is set afterwards and never cleared, so later origin
-        /// switches keep the first group list.
+        /// The grid is reconfigured on every call. The security groups are fetched on the first
+        /// call, and again after change_user_list_origin clears m_bInitialized for a new origin.
         /// </summary>
         public void Init(USER_LIST_ORIGIN eOrigin, long lReadingGroupSupportted, long lAllowValueMultiplicity, long lSupportsGlobalServer)
         {
@@ -368,6 +367,7 @@ namespace Talredex
             // The data source has to be replaced before Init, because Init's grid setup and group
             // load act on the newly loaded list.
             this.DataSource = m_pAssignToInterface.LoadUserList(eUSerListOrigin, lChangeAEUserList);
+            m_bInitialized = false;
             this.Init(eUSerListOrigin, Convert.ToInt32(m_pAssignToInterface.IsSupporttingReadingGroups()), Convert.ToInt32(m_pAssignToInterface.IsSupporttingVM()), Convert.ToInt32(m_pAssignToInterface.IsSupporttingGlobalServer()));
             
             m_pAssignToUserControl.ActivateFilter();           
