@@ -845,6 +845,10 @@ namespace Talredex
                 if (comboBoxItem != null)
                 {
                     ComboItem item = (ComboItem)comboBoxItem.SelectedItem;
+                    if (item == null)
+                    {
+                        return;
+                    }
                     m_clickedModelID = (string)item.Tag;
 
                     // CAE-202876 - if there is a model then we up-date current selected ID
@@ -1512,9 +1516,9 @@ namespace Talredex
                         if (elements.TryGetValue(container, out element) == true)
                         {
                             WND_ButtonElement buttonElement = element as WND_ButtonElement;
-                            // Throws when the tag maps to an element that is not a button element,
-                            // since buttonElement is then null.
-                            WNDM_CheckButtonModel checkButton = buttonElement.ToolModel as WNDM_CheckButtonModel;
+                            // When the tag maps to an element that is not a button element,
+                            // buttonElement is null and no button status is set.
+                            WNDM_CheckButtonModel checkButton = buttonElement != null ? buttonElement.ToolModel as WNDM_CheckButtonModel : null;
                             if (checkButton != null)
                             {
                                 if (checkButton.Checked)
