@@ -29,11 +29,11 @@ namespace Talredex
 			get
 			{
 				// With base Minimum 0, base Maximum 109 and LargeChange 10, this returns 100.
-				return base.Maximum - LargeChange - base.Minimum + 1;
+				return base.Maximum - LargeChange + 1;
 			}
 			set
 			{
-				base.Maximum = value + LargeChange + base.Minimum - 1;
+				base.Maximum = value + LargeChange - 1;
 			}
 		}
         public int Range
