@@ -112,7 +112,7 @@ namespace Talredex
         private int m_iButtonClickedPosition;
         /// <summary>
         /// Maps a button column to its result. Only the preset button combinations fill it, so a
-        /// button added through AddButton alone gives UNDEFINED.
+        /// button added through AddButton alone gives Custom.
         /// </summary>
         private Dictionary<int, MessageBoxResult> m_buttonToResultMap;
         /// <summary>
@@ -279,13 +279,17 @@ namespace Talredex
         public MessageBoxResult GetMessageBoxResult()
         {
             MessageBoxResult resultValue;
+            // No button was clicked (position -1), e.g. the dialog was closed from the title bar.
+            if (m_iButtonClickedPosition < 0)
+            {
+                return MessageBoxResult.None;
+            }
             if (m_buttonToResultMap.TryGetValue(m_iButtonClickedPosition, out resultValue))
             {
                 return resultValue;
             }
-            // Returned when no button was clicked (position -1), and also for custom buttons that
-            // have no map entry.
-            return MessageBoxResult.UNDEFINED;
+            // Returned for custom buttons that have no map entry.
+            return MessageBoxResult.Custom;
         }
 
         /// <summary>
