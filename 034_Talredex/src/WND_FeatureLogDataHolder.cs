@@ -39,15 +39,36 @@ namespace Talredex
             // it valid, so printing after a reset returns the last built output.
             m_isOutputValid = false;
         }
+        private static string escape_json(string s)
+        {
+            if (s == null) return "";
+            StringBuilder b = new StringBuilder();
+            foreach (char c in s)
+            {
+                switch (c)
+                {
+                    case '"': b.Append("\\\""); break;
+                    case '\\': b.Append("\\\\"); break;
+                    case '\n': b.Append("\\n"); break;
+                    case '\r': b.Append("\\r"); break;
+                    case '\t': b.Append("\\t"); break;
+                    default:
+                        if (c < 0x20) b.Append("\\u" + ((int)c).ToString("x4"));
+                        else b.Append(c);
+                        break;
+                }
+            }
+            return b.ToString();
+        }
         static void build_output()
         {
             StringBuilder sb = new StringBuilder("{ ");
             sb.Append("\"user_details\": { ");
             // Requires the username, user_group and session_counter tags; a missing one throws
-            // KeyNotFoundException. Values are inserted without escaping.
-            sb.Append("\"username\": \"" + m_dictTags["username"] + "\", ");
-            sb.Append("\"user_group\": \"" + m_dictTags["user_group"] + "\" }, ");
-            sb.Append("\"session_counter\": \"" + m_dictTags["session_counter"] + "\", ");
+            // KeyNotFoundException. Values are escaped as JSON strings.
+            sb.Append("\"username\": \"" + escape_json(m_dictTags["username"]) + "\", ");
+            sb.Append("\"user_group\": \"" + escape_json(m_dictTags["user_group"]) + "\" }, ");
+            sb.Append("\"session_counter\": \"" + escape_json(m_dictTags["session_counter"]) + "\", ");
             sb.Append("\"study_details\": { ");
             bool is_first = true;
             // All other tags go under study_details in dictionary enumeration order,
@@ -60,7 +81,7 @@ namespace Talredex
                 {
                     sb.Append(", ");
                 }
-                sb.Append("\"" + entry.Key + "\": \"" + entry.Value + "\"");                
+                sb.Append("\"" + escape_json(entry.Key) + "\": \"" + escape_json(entry.Value) + "\"");
                 is_first = false;
             }
             sb.Append(" } }");
