@@ -82,15 +82,18 @@ namespace Talredex
             if (buttonItem != null)
             {
                 ItemPanel itemPanel = buttonItem.ContainerControl as ItemPanel;
-                // Walks up the parent buttons until one sits on an ItemPanel; it throws if no
-                // ancestor button has one.
-                while (itemPanel == null)
+                // Walks up the parent buttons until one sits on an ItemPanel; it stops quietly if
+                // no ancestor button has one.
+                while ((itemPanel == null) && (buttonItem != null))
                 {
                     buttonItem = buttonItem.Parent as ButtonItem;
-                    itemPanel = buttonItem.ContainerControl as ItemPanel;
+                    if (buttonItem != null)
+                    {
+                        itemPanel = buttonItem.ContainerControl as ItemPanel;
+                    }
                 }
 
-                itemID = itemPanel.Tag as string;
+                itemID = (itemPanel != null) ? itemPanel.Tag as string : null;
 
                 if ((itemID != null) && itemID == "gdastrip.pin.panel")
                 {
@@ -176,13 +179,16 @@ namespace Talredex
             if (buttonItem != null)
             {
                 ItemPanel itemPanel = buttonItem.ContainerControl as ItemPanel;
-                while (itemPanel == null)
+                while ((itemPanel == null) && (buttonItem != null))
                 {
                     buttonItem = buttonItem.Parent as ButtonItem;
-                    itemPanel = buttonItem.ContainerControl as ItemPanel;
+                    if (buttonItem != null)
+                    {
+                        itemPanel = buttonItem.ContainerControl as ItemPanel;
+                    }
                 }
 
-                itemID = itemPanel.Tag as string;
+                itemID = (itemPanel != null) ? itemPanel.Tag as string : null;
 
                 if (itemID != null)
                 {
@@ -246,7 +252,7 @@ namespace Talredex
                         itemPanel = itemPanel.Parent as ItemPanel;
                     }
 
-                    if ((itemID == "gda.strip.item.panel") || (itemID == "gdastrip.pin.panel"))
+                    if ((itemPanel != null) && ((itemID == "gda.strip.item.panel") || (itemID == "gdastrip.pin.panel")))
                     {
                         Point currPos = Control.MousePosition;
                         Point currPosGDAClientPos =
