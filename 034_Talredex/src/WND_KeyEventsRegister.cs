@@ -65,13 +65,18 @@ namespace Talredex
 		private void ControlAdded(object sender, ControlEventArgs e)
 		{
 			Control childCtrl = e.Control;
-			// Only the added control itself is hooked. Controls it already contains are not
-			// walked.
+			// The added control is hooked, and controls it already contains are walked as
+			// well.
 			if(childCtrl is Wnd_BaseWnd)return;
 			childCtrl.KeyDown += m_keyDownHandler;
 			childCtrl.KeyUp += m_keyUpHandler;
 			childCtrl.ControlAdded+=new ControlEventHandler(ControlAdded);
 			childCtrl.ControlRemoved+=new ControlEventHandler(ControlRemoved);
+			foreach(Control c in childCtrl.Controls)
+			{
+				if(!(c is Wnd_BaseWnd))
+				RegisterKeyEvents(c);
+			}//foreach
 		}
 
         /// <summary>
