@@ -317,7 +317,13 @@ namespace Talredex
 		{
 			if (m_aConfigLayout[(int)eResolution] == null)
 				return false;
-			string sbDirty = m_aConfigLayout[(int)eResolution].m_pcfgLayouts[get_layout_index(layout)]
+			CFG_ITree[] pCurLayouts = m_pcfgLayouts;
+			m_pcfgLayouts = m_aConfigLayout[(int)eResolution].m_pcfgLayouts;
+			int nLayoutIndex = get_layout_index(layout);
+			m_pcfgLayouts = pCurLayouts;
+			if (nLayoutIndex < 0)
+				return false;
+			string sbDirty = m_aConfigLayout[(int)eResolution].m_pcfgLayouts[nLayoutIndex]
 				.get_DefaultValue("is_dirty", "0");
 			if (sbDirty == "0")
 				return false;
@@ -370,11 +376,13 @@ namespace Talredex
 			if (nLayoutIndex < 0) 
 			{
 				Infra.Log.Error((Infra.PackageID)4050000, "Failed to find layout"+m_sCurrentLayout);
+				pForm.Controls.Add(m_pTopBar);
+				m_bCanChangeLayout = true;
 				return;
 			}
 
 			// A layout uses vert_layout when present, otherwise horz_layout; with neither the form
-			// is left empty.
+			// gets no panels.
 			CFG_ITree pDockTree = m_pcfgLayouts[nLayoutIndex].get_SubTree("vert_layout");
 			DockStyle eDockStyle = DockStyle.Left;
 			if (pDockTree == null)
@@ -382,7 +390,12 @@ namespace Talredex
 				pDockTree = m_pcfgLayouts[nLayoutIndex].get_SubTree("horz_layout");
 				eDockStyle = DockStyle.Bottom;
 			}
-			if (pDockTree == null) return;			
+			if (pDockTree == null)
+			{
+				pForm.Controls.Add(m_pTopBar);
+				m_bCanChangeLayout = true;
+				return;
+			}
 
 			pForm.Height = m_pcfgLayouts[nLayoutIndex].get_DefaultIntValue("form_height", DEFAULT_FRM_HEIGHT);
 			pForm.Width = m_pcfgLayouts[nLayoutIndex].get_DefaultIntValue("form_width", DEFAULT_FRM_WIDTH);
@@ -506,7 +519,7 @@ namespace Talredex
 					if (j == 0 && (pSplitter is ExpandableSplitter))
 						continue;
 					pSplitter.Dock = DockStyle.Bottom;
-					if (j == 0)
+					if (pControl.Controls.Count == 0)
 						pSplitter.Dock = DockStyle.Fill;
 					pControl.Controls.Add((Control)slist[j]);
 				}
@@ -717,7 +730,7 @@ namespace Talredex
 			if(pnl.Tag == null)
 				return -1;
 			else
-				return (int)pnl.Tag;
+				return Convert.ToInt32(pnl.Tag);
 		}
 
 		/// <summary>
@@ -741,6 +754,7 @@ namespace Talredex
 			if (nLayoutIndex < 0) 
 			{
 				Log.Error((Infra.PackageID)4050000, "Failed to find layout"+sLayout);
+				m_pcfgLayouts = m_aConfigLayout[(int)m_eCurrentResolution].m_pcfgLayouts;
 				return;
 			}
 			string sIsDirty = m_pcfgLayouts[nLayoutIndex].get_DefaultValue("is_dirty", "0");
@@ -748,6 +762,7 @@ namespace Talredex
 			if (sIsDirty.Equals("0"))
 			{
 				Log.Debug((Infra.PackageID)4790000, "No changes in this layout - will not save it\n");
+				m_pcfgLayouts = m_aConfigLayout[(int)m_eCurrentResolution].m_pcfgLayouts;
 				return;
 			}
 
@@ -809,8 +824,11 @@ namespace Talredex
 			if (bDumpToCFG)
 			{
 				// startup time form top, left comes wrongly - must be protected
-				int nCurFormTop = m_pcfgLayouts[get_layout_index(m_sCurrentLayout)].get_DefaultIntValue("form_top", UNDEFINED_POSITION);
-				int nCurFormLeft = m_pcfgLayouts[get_layout_index(m_sCurrentLayout)].get_DefaultIntValue("form_left", UNDEFINED_POSITION);
+				int nCurLayoutIndex = get_layout_index(m_sCurrentLayout);
+				if (nCurLayoutIndex < 0)
+					nCurLayoutIndex = nLayoutIndex;
+				int nCurFormTop = m_pcfgLayouts[nCurLayoutIndex].get_DefaultIntValue("form_top", UNDEFINED_POSITION);
+				int nCurFormLeft = m_pcfgLayouts[nCurLayoutIndex].get_DefaultIntValue("form_left", UNDEFINED_POSITION);
 			
 				m_pcfgLayouts[nLayoutIndex].DeleteValue("form_top");
 				m_pcfgLayouts[nLayoutIndex].DeleteValue("form_left");
