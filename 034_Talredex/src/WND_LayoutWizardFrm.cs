@@ -30,6 +30,10 @@ namespace Talredex
         /// UpdateTiledMonitorsLayout, and the single-monitor halving of ctlMain runs only once.
         /// </summary>
         private bool m_bInit = false;
+        /// <summary>
+        /// Set when the Cancel button has already undone the desktop changes.
+        /// </summary>
+        private bool m_bUndone = false;
 
         public WND_LayoutWizardFrm()
             : base()
@@ -181,7 +185,12 @@ namespace Talredex
         /// </summary>
         public bool OpenLayoutWizard()
         {
+            m_bUndone = false;
             DialogResult res = ShowDialog();
+            if (res != DialogResult.OK && !m_bUndone)
+            {
+                m_pCurrentDesktop.Undo();
+            }
             ctlMain.ClearAll();
             ctlMain.Uninitialize();
 
@@ -196,6 +205,7 @@ namespace Talredex
         private void btnCancel_Click(Object sender, System.EventArgs e)
         {   
             m_pCurrentDesktop.Undo();
+            m_bUndone = true;
             Hide();
          }
 
