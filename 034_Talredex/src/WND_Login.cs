@@ -80,8 +80,10 @@ namespace Talredex
         public void SetOwnerWidnow(IntPtr newOwnerPtr)
         {
             // FromHandle returns null for a handle that is not a managed Form of this process, and
-            // window.Text would then throw.
+            // no owner is then set.
             Form window = (Form)Form.FromHandle(newOwnerPtr);
+            if (window == null)
+                return;
             Log.Info(PackageID.WND, "Login Screen - New Owner set - " + window.Text);
             m_dialog.Owner = window;
             m_dialog.ShowInTaskbar = false;
@@ -194,8 +196,8 @@ namespace Talredex
             }
 
             // Returns the subtree named after the selected splash, such as "...\splash\orange". It
-            // can be null if that subtree does not exist, and the caller reads from it when the
-            // profile has no splash file.
+            // can be null if that subtree does not exist, and the caller then keeps the profile's
+            // empty splash file.
             return cfg.get_SubTree(showSplashTree + @"\" + selected_splash);
         }
 
@@ -213,7 +215,7 @@ namespace Talredex
                 splashFilename = profileTree.get_Value("splash_file");
                 // Profile values override the configured defaults, and each one falls back to the
                 // default only when it is empty or null.
-                if (string.IsNullOrEmpty(splashFilename))
+                if (string.IsNullOrEmpty(splashFilename) && defaultSplashTree != null)
                 {
                     splashFilename = defaultSplashTree.get_Value("splash_filename");
                 }
