@@ -50,10 +50,9 @@ namespace Talredex
             // Processing core parameters
             if (tag != null)
             {
-                // The flags are split from the original tag, so when flags are present the result
-                // is arr[0] of the unsubstituted tag and the placeholder substitution is
-                // discarded.
-                string[] arr = tag.Split('&');
+                // The flags are split from the substituted tag, so when flags are present the result
+                // is arr[0] of the substituted tag.
+                string[] arr = parsedTag.Split('&');
                 if (arr.Length > 1)
                 {
                     parsedTag = arr[0];
