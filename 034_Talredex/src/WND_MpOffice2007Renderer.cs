@@ -29,7 +29,7 @@ namespace Talredex
 
          // draw popup symbole of popup-item
          ButtonItem buttonItem = e.ButtonItem;
-         // A null Tag throws at the Equals check below when an arrow would be drawn.
+         // A null Tag is treated as an item type other than "scn.menu" at the check below.
          string strItemType = (string)buttonItem.Tag;
 
          ButtonItem RootItem = buttonItem;
@@ -58,7 +58,7 @@ namespace Talredex
             bIsResolutionChange = true;
          }
 
-			if (bIsResolutionChange && !strItemType.Equals("scn.menu") && buttonItem.SubItems.Count > 0)
+			if (bIsResolutionChange && !"scn.menu".Equals(strItemType) && buttonItem.SubItems.Count > 0)
          {
 				Graphics g = e.Graphics;
 				Rectangle r = buttonItem.DisplayRectangle;
