@@ -216,7 +216,7 @@ namespace Talredex
                                     {
                                     // With "&no.text" the right-hand side is set to null and the
                                     // property keeps whatever the runtime gives it.
-                                    tmp.Right = null;
+                                    tmp.Right = new CodePrimitiveExpression(null);
                                     }
                                 changed_text = true;
                                 }
@@ -263,7 +263,7 @@ namespace Talredex
                         // The resource file path is fixed. A read-only file (not checked out)
                         // blocks the write and shows a message.
                         string lngmResFilename = "v:\\mp\\mp\\src\\Lngm\\Lngm.resx";
-                        if ((System.IO.File.GetAttributes(lngmResFilename) & System.IO.FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
+                        if (System.IO.File.Exists(lngmResFilename) && (System.IO.File.GetAttributes(lngmResFilename) & System.IO.FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
                             {
                             try
                                 {
@@ -289,10 +289,9 @@ namespace Talredex
                                     {
                                     rsx.AddResource(strTextKey, old_resource_value_text);
                                     }
-                                // The tooltip is written only when a Tooltip assignment literal
-                                // was captured, and the value written is the super tooltip's first
-                                // literal.
-                                if (old_resource_key_tooltip != null)
+                                // The tooltip is written only when the super tooltip's first
+                                // literal was captured, and that literal is the value written.
+                                if (frst_sptooltip_resource != null)
                                     {
                                     rsx.AddResource(strToolTipKey, frst_sptooltip_resource);
                                     }
