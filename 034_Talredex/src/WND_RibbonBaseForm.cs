@@ -66,7 +66,7 @@ namespace  Talredex
             }
         }
         /// <summary>
-        /// For key-down messages the flag is reset to true and the focused child is recorded. A
+        /// For key-down messages the flag is reset to false and the focused child is recorded. A
         /// KeyDown handler raised during base.ProcessKeyPreview can then read both. The control is
         /// cleared afterwards. Returning true tells WinForms the key was handled here.
         /// </summary>
@@ -74,7 +74,7 @@ namespace  Talredex
         {
             if (m.Msg == Wnd_Win32NativeServices.WM_SYSKEYDOWN || m.Msg == Wnd_Win32NativeServices.WM_KEYDOWN)
             {
-                m_bPrivateHandle = true;
+                m_bPrivateHandle = false;
 
                 m_keyPressedControl = Control.FromChildHandle(m.HWnd);
                 base.ProcessKeyPreview(ref m);
