@@ -53,7 +53,7 @@ namespace Talredex
             Opacity = opacity;
             if (!Visible)
                 Show(owner);
-            Location = new System.Drawing.Point(m_iLeft, m_iTop);
+            Location = new System.Drawing.Point(System.Math.Min(m_iLeft, m_iRight), System.Math.Min(m_iTop, m_iBottom));
             Size = new System.Drawing.Size(System.Math.Abs(m_iRight - m_iLeft), System.Math.Abs(m_iBottom - m_iTop));
         }
 
