@@ -171,10 +171,10 @@ namespace Talredex
             Initialize();
             _shouldBlockEvents = true;
 
-            // The bounds are rounded to whole units before scaling, so 2.6 becomes 3 and the
-            // slider minimum becomes 30 ticks; fractional slider bounds are not kept.
-            rangeTrackBarControl.Properties.Minimum = Convert.ToInt32(fUnitSliderMin) * MULTIPLIER;
-            rangeTrackBarControl.Properties.Maximum = Convert.ToInt32(fUnitSliderMax) * MULTIPLIER;
+            // The bounds are scaled to slider ticks before rounding, so 2.6 becomes a slider
+            // minimum of 26 ticks; fractional slider bounds are kept to a tenth of a unit.
+            rangeTrackBarControl.Properties.Minimum = Convert.ToInt32(fUnitSliderMin * MULTIPLIER);
+            rangeTrackBarControl.Properties.Maximum = Convert.ToInt32(fUnitSliderMax * MULTIPLIER);
 
             if (rangeTrackBarControl != null)
             {
