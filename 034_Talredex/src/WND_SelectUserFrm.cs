@@ -100,6 +100,7 @@ namespace Talredex
 		public DialogResult ShowDialog() 
 		{
 			m_wnD_UsersListCtl.ActivateFilter();
+			m_dialogResult = DialogResult.Cancel;
 			base.ShowDialog();
 			return m_dialogResult;
 		}
