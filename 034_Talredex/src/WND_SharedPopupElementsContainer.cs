@@ -54,9 +54,9 @@ namespace Talredex
                         BaseItem subItem = button.SubItems[0];
                         string subItemTag = subItem.Tag as string;
                         // A first sub-item tagged "#share#..." marks a button whose drop-down is
-                        // left in place. The first sub-item's Tag must be a string, or this
-                        // throws.
-                        if (!subItemTag.StartsWith("#share#"))
+                        // left in place. A first sub-item without a string Tag is treated as
+                        // unmarked.
+                        if (subItemTag == null || !subItemTag.StartsWith("#share#"))
                         {
                             int subItemsCount = button.SubItems.Count;
                             // The items are copied out before Clear so the shared popup still
