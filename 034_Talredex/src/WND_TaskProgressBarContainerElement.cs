@@ -146,7 +146,7 @@ namespace Talredex
             ea.TagItemsToRemove = model.ElementsToRemove;
 
             //invoke
-            m_newTaskProgressBarCreated(this, ea);
+            if (m_newTaskProgressBarCreated != null) m_newTaskProgressBarCreated(this, ea);
 
         }
 
