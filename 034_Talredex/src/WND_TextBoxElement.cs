@@ -54,10 +54,10 @@ namespace Talredex
          base.InternalSync ();
 
          WNDM_TextBoxModel textModel = ToolModel as WNDM_TextBoxModel;
-         // The model text is copied back as stored, with no decoding. A null text leaves the box
+         // The model text is URL-decoded and copied back. A null text leaves the box
          // unchanged.
          if ( textModel != null && textModel.InputText != null )
-            textBoxItem.ControlText = textModel.InputText;
+            textBoxItem.ControlText = System.Web.HttpUtility.UrlDecode(textModel.InputText);
       }
 
       internal TextBoxItem textBoxItem
