@@ -371,6 +371,9 @@ namespace Talredex
 				defaultRoleName, defaultRoleType, 
 				secondaryRoleName, secondaryRoleType, globalAssignToName, userCanSwitchRoles );
 
+			m_dialog.OnDefaultRoleClick -= new System.EventHandler(m_dialog_OnDefaultRoleClick);
+			m_dialog.OnSecondaryRoleClick -= new System.EventHandler(m_dialog_OnSecondaryRoleClick);
+			m_dialog.OnAlwaysAssignToClick -= new System.EventHandler(m_dialog_OnAlwaysAssignToClick);
 			m_dialog.OnDefaultRoleClick += new System.EventHandler(m_dialog_OnDefaultRoleClick);
 			m_dialog.OnSecondaryRoleClick += new System.EventHandler(m_dialog_OnSecondaryRoleClick);
 			m_dialog.OnAlwaysAssignToClick += new System.EventHandler(m_dialog_OnAlwaysAssignToClick);
