@@ -207,9 +207,12 @@ namespace Talredex
                                 Bitmap bmp = (Bitmap)m_lstImages.Images[m_dsData.Tables[j].Rows[i][3].ToString()]; 
                                 Image img  = bmp;
                                 
-                                m_graOutput.DrawImage(img, new PointF(iX + ICON_MARGIN, iY));
-                                img.Dispose();
-                                bmp.Dispose();
+                                if (bmp != null)
+                                {
+                                    m_graOutput.DrawImage(img, new PointF(iX + ICON_MARGIN, iY));
+                                    img.Dispose();
+                                    bmp.Dispose();
+                                }
                             }
                             else // No image.
                             {
@@ -526,7 +529,7 @@ namespace Talredex
         /// </summary>
         private void set_icons() 
         {
-            int nImageSize = (int)m_dImageFactor * DEFAULT_ICON_SIZE;
+            int nImageSize = (int)(m_dImageFactor * DEFAULT_ICON_SIZE);
             repositoryItemPictureEdit1.CustomHeight = (int)(DEFAULT_ICON_SIZE * m_dImageFactor);
             repositoryItemPictureEdit1.SizeMode = DevExpress.XtraEditors.Controls.PictureSizeMode.Squeeze;
 
