@@ -79,9 +79,9 @@ namespace Talredex
 					((DevComponents.DotNetBar.ButtonItem)(m_ItemContainer.SubItems[m_checked_button]));
 				button.Checked = false;
 
-				// Wraps from the last button back to the first. m_checked_button indexes both
-				// m_lApplications and the buttons, so the two must still match as Build made them.
-				if(m_checked_button == (m_lApplications.Count - 1))
+				// Wraps from the last button back to the first. m_checked_button indexes the
+				// buttons as Build made them.
+				if(m_checked_button == (m_ItemContainer.SubItems.Count - 1))
 				{
 					m_checked_button = 0;
 				}
@@ -110,7 +110,7 @@ namespace Talredex
 				// Wraps from the first button back to the last.
 				if(m_checked_button == 0)
 				{
-					m_checked_button = m_lApplications.Count - 1;
+					m_checked_button = m_ItemContainer.SubItems.Count - 1;
 				}
 				else
 				{
