@@ -100,7 +100,7 @@ namespace Talredex
 							g_afUIFactors[(int)nRes]   = nUIFactor;
 							g_anDLGFontSize[(int)nRes] = nDLGFontSize;
 							g_anDLGBaseFontSize[(int)nRes] = nDLGBaseFontSize;
-							g_pFont[(int)nRes]			= new SysFont(m_sFontName, (float)nDLGFontSize);
+							g_pFont[(int)nRes]			= nDLGFontSize > 0 ? new SysFont(m_sFontName, (float)nDLGFontSize) : null;
 						}
 					}
 				}
