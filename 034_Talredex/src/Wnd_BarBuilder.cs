@@ -575,6 +575,7 @@ namespace Talredex
 			foreach (int pos in insertLocations.Keys)
 			{
 				WND_InserionLocation insertLocation = insertLocations[pos];
+				int locIdx = 0;
 
 				foreach (String toolID in insertLocation.GetItems())
 				{
@@ -584,13 +585,12 @@ namespace Talredex
 
 					//check if this button is a dynamic popup with submenu
 					ButtonItem subMenuBtn = null;
-					// index is the running count across all locations, while submenu keys are
-					// indices within one location's list. For any location after the first the two
-					// differ, so its submenu lookup may hit or miss the wrong button.
-					if (insertLocation.IsSubitemExist(index))
+					// Submenu keys are indices within this location's list, so the lookup uses
+					// locIdx, the position of the button within its own location.
+					if (insertLocation.IsSubitemExist(locIdx))
 					{
 						subMenuBtn = new ButtonItem();
-						subMenuBtn.Tag = insertLocation.GetSubItemTag(index);
+						subMenuBtn.Tag = insertLocation.GetSubItemTag(locIdx);
 						item.SubItems.Add(subMenuBtn, 0);
 					}
 
@@ -598,6 +598,7 @@ namespace Talredex
 					AddDynamicPopupButtonShortcutToText(item);
 
 					index++;
+					locIdx++;
 				}
 			}
 
