@@ -99,7 +99,7 @@ namespace Talredex
                             return tmp as Wnd_BaseWnd;
                         }
                         else
-                            wnd = (Wnd_BaseWnd)c.Parent.Parent;
+                            wnd = c.Parent.Parent as Wnd_BaseWnd;
                     }
                 }
             }
