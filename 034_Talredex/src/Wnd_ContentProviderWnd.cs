@@ -486,13 +486,21 @@ namespace Talredex
 		/// <param name="bDisposing">The method is called either by the GC or by calling Dispose method of this class</param>
         protected override void Dispose(Boolean bDisposing)
 		{
-            // The event timers are stopped on every path, including finalization, before the strip
-            // is disposed.
-            m_gdaStrip.ElementsContainer.StopEventTimers();
+            // The event timers are stopped when disposing, before the strip is disposed.
 			if(bDisposing)
 			{
-				m_scrollbar.Dispose();
-				m_gdaStrip.Dispose();
+                if (m_gdaStrip != null)
+                {
+                    m_gdaStrip.ElementsContainer.StopEventTimers();
+                }
+                if (m_scrollbar != null)
+                {
+                    m_scrollbar.Dispose();
+                }
+                if (m_gdaStrip != null)
+                {
+                    m_gdaStrip.Dispose();
+                }
                 CloseCustomMatrixDialog();
 			}
 			
