@@ -394,7 +394,7 @@ namespace Talredex
         /// </summary>
         public void SetIcon(MessageBoxIcon icon)
         {
-            if (icon == MessageBoxIcon.Asterisk)
+            if (icon == MessageBoxIcon.Asterisk && this.m_Image != null)
             {
                 //change image
                 this.m_Image.Image = Wnd_UiServices.Instance.GetLargeImage(m_lRes, ICON_INFO);
@@ -696,12 +696,12 @@ namespace Talredex
             InitializeComponent();
 
             m_sCommandArgs = commandArgs;
+            // delegate for sending notification about process exit
+            processExitDelegate = new ProcessExitDelegate(HandleProcessExit);
             // The tool is started on a background thread so that waiting for it to exit does not
             // block the UI thread.
             workerThread = new System.Threading.Thread(RunProcess);
             workerThread.Start();
-            // delegate for sending notification about process exit
-            processExitDelegate = new ProcessExitDelegate(HandleProcessExit);
         }
 
         #endregion
@@ -789,7 +789,14 @@ namespace Talredex
                 m_exitCode = theProcess.ExitCode;
                 m_processRunning = false;
                 m_process = null;
-                Invoke(processExitDelegate);
+                try
+                {
+                    Invoke(processExitDelegate);
+                }
+                catch (InvalidOperationException)
+                {
+                    // The window handle does not exist or is already gone; there is nothing to close.
+                }
             }
         }
 
