@@ -24,7 +24,6 @@ namespace Talredex
 
         ~Wnd_ImageWnd()
         {
-            m_imageUiElements.ElementsContainer.ClearElementContainers();
         }
         #endregion
 
@@ -148,9 +147,9 @@ namespace Talredex
             }
             else // right side screen
             {
-                // Example: width 1000, location X 0, bar MaxWidth 200 gives x = 1000 - 0 - 200 - 4
+                // Example: width 1000, bar MaxWidth 200 gives x = 1000 - 200 - 4
                 // = 796.
-                Int32 x = this.Size.Width - this.Location.X - this.m_imageBarGaltaria.MaxWidth - 4;
+                Int32 x = this.Size.Width - this.m_imageBarGaltaria.MaxWidth - 4;
                 Int32 y = this.m_imageBarGaltaria.Location.Y;
                 // The location is set before the anchor changes, so the right anchor keeps this
                 // offset on later resizes.
@@ -350,6 +349,7 @@ namespace Talredex
 			{
                 // Unhooks the click handler before disposing the bar so the bar no longer points
                 // back to this window.
+                m_imageUiElements.ElementsContainer.ClearElementContainers();
                 m_imageUiElements.Dispose();
                 this.ImageBarControl.PanelControl.Click -= new EventHandler(ImgaeBarPanelClickHandler);
 
