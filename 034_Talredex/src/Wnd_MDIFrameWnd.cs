@@ -244,6 +244,9 @@ namespace Talredex
                 m_HiddenPanels.Remove(appID);
             }//if
 
+            if (fwnd == null)
+                return;
+
             Control c = (Control)fwnd;
             // Only bare panels are listed in the alt-tab dialog; panels wrapped in a form are not
             // removed from it here.
@@ -458,7 +461,9 @@ namespace Talredex
                 )
             {
                 ea = new MessageEventArgs(m.Msg, m.WParam, m.LParam);
-                WndMessage(this, ea);
+                System.EventHandler handler = WndMessage;
+                if (handler != null)
+                    handler(this, ea);
                 return;
             }//if
 
