@@ -278,8 +278,8 @@ namespace Talredex
                                 }
                                 else
                                 {
-                                    // With "&no.text" the right-hand side is set to null.
-                                    expr2.Right = null;
+                                    // With "&no.text" the right-hand side is set to a null literal.
+                                    expr2.Right = new CodePrimitiveExpression(null);
                                 }
                                 textInBaseClass = true;
                             }
