@@ -94,8 +94,13 @@ namespace Talredex
 
 		public override void SetResolutionDependantProperties(long eRes)
 		{
-			// Replaces the status bar on every call; an earlier instance is not removed from
-			// Controls here.
+			// Replaces the status bar on every call; an earlier instance is removed from
+			// Controls and disposed here.
+			if (m_statusBar != null)
+			{
+				this.Controls.Remove(m_statusBar);
+				m_statusBar.Dispose();
+			}
 			m_statusBar = new WND_StatusBar((MONITOR_RESOLUTION)eRes, (GRAPHIC_CONTEXT_TYPE)(int)GRAPHIC_CONTEXT_TYPE.GCT_PANEL);
 			// Starts with no model; SetBarModel attaches one later.
 			m_statusBar.BarModel = null;
