@@ -21,9 +21,10 @@ namespace Talredex
 
             m_sURL = sURL;
 
-            // Navigation runs even when the callback was not registered, so messages sent by the
-            // page before that point are not delivered.
-            browserComponent.Navigate(sURL);
+            // Navigation runs only when the browser component exists, after the callback
+            // has been registered.
+            if (browserComponent != null)
+                browserComponent.Navigate(sURL);
         }
 
         public void SendMsgToWebBrowser(string msgType, string msgData, string scriptType, bool bInvokeImmediately = false)
