@@ -627,7 +627,7 @@ namespace Talredex
                     // compared to today. Example with week start Monday (offset 1) on a Wednesday
                     // (3) and offset 0: a date is shifted by 2 days, so Monday of this week lands
                     // on today and matches.
-                    DateTime dt = val1.AddDays(m_lstDateGrouping[i].m_lOffset * 7 + (byte)now.DayOfWeek - m_lOffestToFirstDayOfWeek);
+                    DateTime dt = val1.AddDays(m_lstDateGrouping[i].m_lOffset * 7 + ((((byte)now.DayOfWeek - m_lOffestToFirstDayOfWeek) % 7) + 7) % 7);
 					DateTime date = dt.Date;
                     if (date.Date >= now.Date)
 						return m_lstDateGrouping[i];
@@ -636,9 +636,9 @@ namespace Talredex
 				{
 					DateTime dt = val1.AddMonths(m_lstDateGrouping[i].m_lOffset);
 					DateTime date = dt.Date;
-                    // Requires the same calendar year, so a month offset that crosses a year
-                    // boundary never matches and falls to later groups.
-                    if ((date.Year == now.Year) && (date.Month >= now.Month))
+                    // Compares year and month together, so a shifted date in a later year
+                    // still matches.
+                    if ((date.Year * 12 + date.Month) >= (now.Year * 12 + now.Month))
 						return m_lstDateGrouping[i];
 				}
 				else if (m_lstDateGrouping[i].m_sBaseRange == CURRENT_YEAR)
