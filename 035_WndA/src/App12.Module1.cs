@@ -188,10 +188,20 @@ internal partial class Module1 {
     }
 
     internal unsafe static WNDA_ChangeTabsModeCmd* AssignChangeTabsModeCmd(WNDA_ChangeTabsModeCmd* e, WNDA_ChangeTabsModeCmd* h) {
-        // Only the pointer at offset 60 is copied, not the string. Both commands then refer to the
-        // same buffer.
+        // The string at offset 60 is copied into a buffer of this command's own, so the two
+        // commands never share one buffer.
         fjk((ACMD_BaseCmdImpl*)e, (ACMD_BaseCmdImpl*)h);
-        *(int*)((nint)e + 60) = *(int*)((nint)h + 60);
+        if (e != h) {
+            if (*(int*)((nint)h + 60) != 0) {
+                SetTabsMode(e, (char*)*(int*)((nint)h + 60));
+            }
+            else {
+                if (*(int*)((nint)e + 60) != 0) {
+                    delete(*(int*)((nint)e + 60));
+                }
+                *(int*)((nint)e + 60) = 0;
+            }
+        }
         return e;
     }
 
