@@ -29,7 +29,7 @@ namespace WNDM
             // Same value as DEFAULT_ITEMS_PER_LINE, which neither constructor reads.
             m_iItemsPerLines = 4;
             // Without a bar model, AddButton updates nothing and raises no change, and
-            // AddTaskProgressBar throws once the element is added.
+            // AddTaskProgressBar adds the element without registering a progress bar.
             m_BarModel = null;
         }
 
@@ -357,9 +357,10 @@ namespace WNDM
         {
             if (this.AddDynamicElement(sToolId))
             {
-                // Called without a null check on the bar model.
-                this.m_BarModel.RegisterTaskProgressBar(sToolId, sTaskName, iMinValue, iMaxValue, iValue,
-                                                        bCanCancel, bCanPause, bShowPercentage);
+                // The progress bar is registered only when a bar model is present.
+                if (this.m_BarModel != null)
+                    this.m_BarModel.RegisterTaskProgressBar(sToolId, sTaskName, iMinValue, iMaxValue, iValue,
+                                                            bCanCancel, bCanPause, bShowPercentage);
                 this.RaiseModelChanged();
             }
         }
