@@ -131,9 +131,9 @@ namespace Talredex
                 if (updateResourceFile)
                 {
                     string resourceFile = "v:\\mp\\mp\\src\\Lngm\\Lngm.resx";
-                    // A read-only file is treated as not checked out; the designer shows a message
-                    // and the resource file is left as it is.
-                    if ((File.GetAttributes(resourceFile) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
+                    // A missing or read-only file is treated as not checked out; the designer shows
+                    // a message and the resource file is left as it is.
+                    if (File.Exists(resourceFile) && (File.GetAttributes(resourceFile) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
                     {
                         try
                         {
@@ -153,13 +153,14 @@ namespace Talredex
                             ResXResourceWriter writer = new ResXResourceWriter(resourceFile);
                             foreach (KeyValuePair<string, string> entry in resourceEntries)
                             {
+                                if (tooltipOldValue != null && entry.Key == tooltip) continue;
                                 writer.AddResource(entry.Key, entry.Value);
                             }
 
                             if (tooltipOldValue != null)
                             {
-                                // Added after the copied entries, so an existing entry under this
-                                // key is replaced by the new text.
+                                // Added after the copied entries, in place of the old entry under
+                                // this key.
                                 writer.AddResource(tooltip, tooltipOldValue);
                             }
                             writer.Generate();
