@@ -181,9 +181,9 @@ namespace Talredex
                 if (textChanged)
                 {
                     string resxFileName = "v:\\mp\\mp\\src\\Lngm\\Lngm.resx";
-                    // A read-only file is taken to mean it is not checked out, so nothing is
-                    // written and the designer is told.
-                    if ((File.GetAttributes(resxFileName) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
+                    // A missing or read-only file is taken to mean it is not checked out, so
+                    // nothing is written and the designer is told.
+                    if (File.Exists(resxFileName) && (File.GetAttributes(resxFileName) & FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
                     {
                         try
                         {
