@@ -198,10 +198,11 @@ namespace Talredex
                                 }
                                 reader.Close();
                                 // The writer recreates the file, so every existing entry is added
-                                // again before the changed values.
+                                // again before the changed values, which replace their old entries.
                                 ResXResourceWriter writer = new ResXResourceWriter(resourceFile);
                                 foreach (KeyValuePair<string,string> entry in resourceEntries)
                                 {
+                                    if ((textOldValue != null && entry.Key == text) || (tooltipOldValue != null && entry.Key == tooltip)) continue;
                                     writer.AddResource(entry.Key, entry.Value);
                                 }
                                 if (textOldValue != null)
