@@ -399,8 +399,8 @@ namespace Talredex
         {
             resxFileName = @"v:\mp\mp\src\Lngm\" + resxFileName;
 
-            // we want to make sure that we are not writing to readonly files.
-            if ((System.IO.File.GetAttributes(resxFileName) & System.IO.FileAttributes.ReadOnly) != System.IO.FileAttributes.ReadOnly)
+            // we want to make sure that we are not writing to missing or readonly files.
+            if (System.IO.File.Exists(resxFileName) && (System.IO.File.GetAttributes(resxFileName) & System.IO.FileAttributes.ReadOnly) != System.IO.FileAttributes.ReadOnly)
             {
                 try
                 {
