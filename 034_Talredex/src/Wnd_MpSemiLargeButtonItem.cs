@@ -540,15 +540,14 @@ namespace Talredex
 
         /// <summary>
         /// Rewrites the whole resx file: the existing entries first, then the new ones. A key in
-        /// both is added twice.
+        /// both is written once, with the new value.
         /// </summary>
         public void UpdateResxFile(string resxFileName, Dictionary<string, string> newValues)
         {
             resxFileName = @"v:\mp\mp\src\Lngm\" + resxFileName;
 
-            // A read-only file is left untouched and the user is told to check it out.
-            // GetAttributes throws if the file is missing, before the try block is reached.
-            if ((System.IO.File.GetAttributes(resxFileName) & System.IO.FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
+            // A missing or read-only file is left untouched and the user is told to check it out.
+            if (System.IO.File.Exists(resxFileName) && (System.IO.File.GetAttributes(resxFileName) & System.IO.FileAttributes.ReadOnly) != FileAttributes.ReadOnly)
             {
                 try
                 {
@@ -571,7 +570,8 @@ namespace Talredex
                     //Save all old resource
                     foreach (KeyValuePair<string, string> kvp in resources)
                     {
-                        rw.AddResource(kvp.Key, kvp.Value);
+                        if (!newValues.ContainsKey(kvp.Key))
+                            rw.AddResource(kvp.Key, kvp.Value);
                     }
 
                     // Save all new resources 
