@@ -443,11 +443,12 @@ namespace Talredex
                     resxWriter = new ResXResourceWriter(resxFileName);
                     foreach (KeyValuePair<string, string> d in currentValues)
                     {
-                        resxWriter.AddResource(d.Key, d.Value);
+                        if (!newValues.ContainsKey(d.Key))
+                            resxWriter.AddResource(d.Key, d.Value);
                     }
 
-                    // New values are added after the old entries, so a key already in the file is
-                    // written again with the new text.
+                    // New values are added after the old entries, in place of the old entry of a
+                    // key already in the file.
                     foreach (KeyValuePair<string, string> d in newValues)
                     {
                         resxWriter.AddResource(d.Key, d.Value);
