@@ -282,6 +282,8 @@ namespace Talredex
                                 ResXResourceWriter rsx = new ResXResourceWriter(lngmResFilename);
                                 foreach (KeyValuePair<string, string> entry in d)
                                     {
+                                    if ((old_resource_value_text != null && entry.Key == strTextKey) || (frst_sptooltip_resource != null && entry.Key == strToolTipKey))
+                                        continue;
                                     rsx.AddResource(entry.Key, entry.Value);
                                     }
                                 // add the changed texts
