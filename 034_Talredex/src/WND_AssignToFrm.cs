@@ -639,7 +639,7 @@ namespace Talredex
         private void SetRowChecked(int dataSourceRowIndex, bool value)
         {                        
             GridColumn pColumn = this.m_pAssignToUserControl.gridUsers.Columns.ColumnByFieldName("Selected");
-            this.m_pAssignToUserControl.gridUsers.SetRowCellValue(this.m_pAssignToUserControl.gridUsers.GetDataSourceRowIndex(dataSourceRowIndex), pColumn, value);                        
+            this.m_pAssignToUserControl.gridUsers.SetRowCellValue(this.m_pAssignToUserControl.gridUsers.GetRowHandle(dataSourceRowIndex), pColumn, value);                        
             
             m_pDataSource[dataSourceRowIndex].Selected = value;
             m_pAssignToUserControl.gridControl2.RefreshDataSource();            
