@@ -1036,7 +1036,7 @@ namespace REPEDIT
                 }
 
                 //  Select current processing report in details grid                
-                m_detailsGridView.FocusedRowHandle = m_iCurrentProcessingJobIndex;
+                m_detailsGridView.FocusedRowHandle = m_detailsGridView.GetRowHandle(m_iCurrentProcessingJobIndex);
             }
             else
             {
