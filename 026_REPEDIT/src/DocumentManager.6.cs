@@ -333,8 +333,8 @@ namespace REPEDIT
             }
 
             // The digital-sign part applies only when the transition allows it and signing is
-            // enabled globally. m_digitalSignatureManager is read without a null check here.
-            bool bIsTransitionAvailableForDigitalSign = m_workflowEngine.IsTransitionAvailableForDigitalSign(transition) && m_digitalSignatureManager.DigitalSignatureEnabled;
+            // enabled globally; without a signature manager it does not apply.
+            bool bIsTransitionAvailableForDigitalSign = m_workflowEngine.IsTransitionAvailableForDigitalSign(transition) && m_digitalSignatureManager != null && m_digitalSignatureManager.DigitalSignatureEnabled;
             bool bIsSplitTransition = (transition == Infra.TransitionID.enUT_SPLIT);
 
             // PrepareForSign receives the cloned report and fills it for the target state. The
