@@ -84,10 +84,11 @@ namespace Qualerex.Model.Events
 
         private static void AddSynonymSimple(string synonym, string key, bool isOverride)
         {
-            if (isOverride)
-                StandardsBySynonyms.AddOverride(synonym, key);
-            else
-                StandardsBySynonyms.AddTolerant(synonym, key);
+            lock (StandardsBySynonyms)
+                if (isOverride)
+                    StandardsBySynonyms.AddOverride(synonym, key);
+                else
+                    StandardsBySynonyms.AddTolerant(synonym, key);
         }
 
         /// <summary>
@@ -116,9 +117,9 @@ namespace Qualerex.Model.Events
                 }
             }
 
-            // Each unknown key is logged once; the double check keeps concurrent callers from
-            // logging it twice.
-            if (warning && !NonStandardKeys.Contains(key))
+            // Each unknown key is logged once; the check under the lock keeps concurrent callers
+            // from logging it twice.
+            if (warning)
                 lock (NonStandardKeys)
                     if (!NonStandardKeys.Contains(key))
                     {
