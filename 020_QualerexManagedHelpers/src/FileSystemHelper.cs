@@ -76,10 +76,10 @@ namespace Qualerex.Managed.Helpers
         // return the file's name in the directory by index, if no file exist for the index, return an empty string.
         public static string GetDirecoryFileNameByIndex(string path, int index)
         {
-            // Enumerate a file system entries in a directory
-            String[] files = Directory.GetFileSystemEntries(path);
+            // Enumerate the files in a directory
+            String[] files = Directory.GetFiles(path);
             // A negative index passes this check and throws IndexOutOfRangeException; entries
-            // include subfolders, and their order is whatever the file system returns.
+            // are files only, and their order is whatever the file system returns.
             if (files.Length > 0 && index < files.Length)
             {
                 return Path.GetFileName(files[index]);
@@ -90,7 +90,7 @@ namespace Qualerex.Managed.Helpers
         // return first file that matches the pattern, if no file found, return an empty string.
         public static string GetFileNameByPattern(string path, string filter)
         {
-            string[] Paths = Directory.GetFileSystemEntries(path, filter);
+            string[] Paths = Directory.GetFiles(path, filter);
             if (Paths.Length > 0)
             {
                 return Path.GetFileName(Paths[0]);
