@@ -370,8 +370,8 @@ namespace REPCORE
             for (int k = 0; k < m_tokens.Count; ++k)
             {
                 Dictionary<string, string> mdic = new Dictionary<string, string>();
-                var start_index = Math.Max(0, j - k);
-                var end_index = Math.Min(m_tokens[k].Count, (i + j) + 1);
+                var start_index = Math.Max(0, j - token_span(k));
+                var end_index = Math.Min(m_tokens[k].Count, (token_span(i) + j) + 1);
                 for (int cc = start_index; cc < end_index; ++cc)
                 {
                     m_tokens[k][cc].is_cannonized = true;
