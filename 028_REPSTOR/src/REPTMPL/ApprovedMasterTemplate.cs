@@ -21,10 +21,10 @@ namespace REPTMPL
 
         public override object Clone()
         {
-            // base.Clone creates the copy, but LoadNow then loads this template's own content and
-            // not the copy's; the copy is returned as base.Clone built it.
+            // base.Clone creates the copy, and LoadNow then loads the copy's content
+            // before the copy is returned.
             ApprovedMasterTemplate return_obj = (ApprovedMasterTemplate)base.Clone();
-            LoadNow();
+            return_obj.LoadNow();
             return return_obj;
         }
 
