@@ -19,10 +19,10 @@ namespace REPTMPL
 
         public override object Clone()
         {
-            // base.Clone creates the copy, but LoadNow then loads this template's own content and
-            // not the copy's; the copy is returned as base.Clone built it.
+            // base.Clone creates the copy, and LoadNow then loads the copy's content
+            // before the copy is returned.
             FinalMasterTemplate return_obj = (FinalMasterTemplate)base.Clone();
-            LoadNow();
+            return_obj.LoadNow();
             return return_obj;
         }
 
