@@ -18,8 +18,8 @@ namespace REPTMPL
         {
             PreliminaryMasterTemplate cloned_object = null;
             cloned_object = (PreliminaryMasterTemplate)base.Clone();
-            // LoadNow runs on this instance after the base clone has been taken.
-            this.LoadNow();
+            // LoadNow loads the clone's content before the clone is returned.
+            cloned_object.LoadNow();
             return (Object)cloned_object;
         }
 
