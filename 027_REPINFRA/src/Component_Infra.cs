@@ -167,7 +167,7 @@ namespace REPINFRA
 				System.Type propType = pd.PropertyType;
 
 				// Collections are written on one line, for example "Items contains: [a], [b]". A
-				// null element would throw on ToString.
+				// null element is written as "[]".
 				if (propvalue is System.Collections.ICollection)
 				{
 					sb.Append(propname + " contains: ");
@@ -177,7 +177,7 @@ namespace REPINFRA
 
 					foreach (object item in col)
 					{
-						sb.Append(string.Format(firsttime ? "[{0}]" : ", [{0}]", item.ToString()));
+						sb.Append(string.Format(firsttime ? "[{0}]" : ", [{0}]", item));
 						firsttime = false;
 					}
 					sb.Append("\n");
