@@ -674,13 +674,15 @@ namespace PMUI
 		}
 
 		/// <summary>
-		/// Each non-null node set adds a ListChanged handler; no handler is removed here when the
-		/// node is replaced.
+		/// Each non-null node set adds a ListChanged handler; the handler on the node it replaces
+		/// is removed first.
 		/// </summary>
 		public PM_BaseNodeBindingWrapper Node
 		{
 			set
 			{
+				if( m_pNode != null )
+					m_pNode.ListChanged -= new  System.ComponentModel.ListChangedEventHandler(m_pNode_ListChanged);
 				m_pNode = value;
 				if( m_pNode != null )
 				{
