@@ -1,7 +1,0 @@
-#pragma warning disable
-
-using System.Windows.Forms;
-
-namespace Talredex
-{
-}
