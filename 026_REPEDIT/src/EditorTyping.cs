@@ -49,10 +49,10 @@ namespace REPEDIT {
 
          // Stays false if first_time_document_init throws. That case is handled by the error
          // return below.
-         bool isFirstTimeDocumentClosed = false;
+         bool bAsync = false;
          try
          {
-            first_time_document_init(out isFirstTimeDocumentClosed);
+            first_time_document_init(out bAsync);
          }
          catch (DocException exc)
          {
@@ -77,9 +77,9 @@ namespace REPEDIT {
             return;
          }
 
-         // When the first document is reported as not closed, the closed handler is called here
-         // directly.
-         if (!isFirstTimeDocumentClosed)
+         // When no close of the first document is left pending, no closed event will follow, so
+         // its handler is called here directly.
+         if (!bAsync)
          {
             OnFirstTimeDocumentClosedEvent();
          }
