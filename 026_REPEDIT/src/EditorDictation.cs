@@ -605,12 +605,12 @@ namespace REPEDIT
                 return;
             }
 
-            bool fIsNewIDAllocated = false;
+            bool bAsync = false;
             try
             {
                 // DocException messages are shown as they are. Any other exception is replaced by
                 // a generic init-failed message.
-                first_time_document_init(out fIsNewIDAllocated);
+                first_time_document_init(out bAsync);
             }
             catch (DocException de)
             {
@@ -632,9 +632,10 @@ namespace REPEDIT
                 return;
             }
 
-            // The record-on-transcribed setting and the audio check run here only when no new ID
-            // was allocated. Otherwise OnFirstTimeDocumentClosedEvent is left to run later.
-            if (!fIsNewIDAllocated)
+            // The record-on-transcribed setting and the audio check run here only when no close of
+            // the first document is left pending. Otherwise OnFirstTimeDocumentClosedEvent is left
+            // to run later.
+            if (!bAsync)
             {
                 OnFirstTimeDocumentClosedEvent();
             }
