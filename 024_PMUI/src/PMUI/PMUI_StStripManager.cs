@@ -24,7 +24,7 @@ namespace PMUI
         private int m_nNumOfStripsViews;
 
         public delegate void SelectionChangedHandler(StripSelectionChangedEventArgs args);
-        public delegate void ButtonClickedHandler(object sender, EventArgs e, int nViewIndex);
+        public delegate void ButtonClickedHandler(object sender, EventArgs e, int nStudyIndex);
         public delegate void ExploreStudyHandler(PM_BaseNodeBindingWrapper node);
         public delegate void LoadStudyHandler(PM_BaseNodeBindingWrapper node);
         public delegate void ShowSeriesGroupViewHandler(int nMonitorID);
