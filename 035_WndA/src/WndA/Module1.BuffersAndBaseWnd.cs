@@ -92,24 +92,24 @@ namespace WndA
 
         internal static unsafe char* TempBuffer1024Allocate(ATL.dz* e,uint nElements)
         {
-            uint num = 0;
+            uint nBytes = 0;
             // Converts the element count to bytes in 64 bits so the check sees real overflow. 600
             // chars are 1200 bytes, over 1024, so they go on the heap, while 500 chars (1000
             // bytes) use the inline area.
-            ulong num2 = (ulong)nElements * 2uL;
-            if (num2 <= 4294967295uL)
+            ulong requestedBytes = (ulong)nElements * 2uL;
+            if (requestedBytes <= uint.MaxValue)
             {
-                num = (uint)num2;
+                nBytes = (uint)requestedBytes;
             }
             else
             {
-                // If czm returns, num stays 0 and the inline area is used.
+                // If czm returns, nBytes stays 0 and the inline area is used.
                 czm(-2147024809);
             }
             // Exactly 1024 bytes still fits inline.
-            if (num > 1024u)
+            if (nBytes > 1024u)
             {
-                TempBuffer1024AllocateHeap(e, num);
+                TempBuffer1024AllocateHeap(e, nBytes);
             }
             else
             {
@@ -139,21 +139,21 @@ namespace WndA
 
         internal static unsafe char* TempBuffer256Allocate(ATL.eb* e,uint nElements)
         {
-            uint num = 0;
+            uint nBytes = 0;
             // 128 chars are 256 bytes and stay inline, while 129 chars need 258 bytes and go on
             // the heap.
-            ulong num2 = (ulong)nElements * 2uL;
-            if (num2 <= 4294967295uL)
+            ulong requestedBytes = (ulong)nElements * 2uL;
+            if (requestedBytes <= uint.MaxValue)
             {
-                num = (uint)num2;
+                nBytes = (uint)requestedBytes;
             }
             else
             {
                 czm(-2147024809);
             }
-            if (num > 256u)
+            if (nBytes > 256u)
             {
-                TempBuffer256AllocateHeap(e, num);
+                TempBuffer256AllocateHeap(e, nBytes);
             }
             else
             {
@@ -183,19 +183,19 @@ namespace WndA
 
         internal static unsafe byte* ByteTempBufferAllocate(ATL.ec* e,uint nElements)
         {
-            uint num = 0;
-            ulong num2 = (ulong)nElements;
-            if (num2 <= 4294967295uL)
+            uint nBytes = 0;
+            ulong requestedBytes = (ulong)nElements;
+            if (requestedBytes <= uint.MaxValue)
             {
-                num = (uint)num2;
+                nBytes = (uint)requestedBytes;
             }
             else
             {
                 czm(-2147024809);
             }
-            if (num > 256u)
+            if (nBytes > 256u)
             {
-                ByteTempBufferAllocateHeap(e, num);
+                ByteTempBufferAllocateHeap(e, nBytes);
             }
             else
             {
@@ -365,17 +365,17 @@ namespace WndA
         {
             // The 64-bit product catches overflow. 65536 × 65536 = 4294967296 is one past
             // uint.MaxValue, so czm is called, and the result is 0 if it returns.
-            ulong num = (ulong)tLeft * (ulong)tRight;
-            uint num2 = 0;
-            if (num <= 4294967295uL)
+            ulong product = (ulong)tLeft * (ulong)tRight;
+            uint result = 0;
+            if (product <= uint.MaxValue)
             {
-                num2 = (uint)num;
+                result = (uint)product;
             }
             else
             {
                 czm(-2147024809);
             }
-            return num2;
+            return result;
         }
 
         /// <summary>
@@ -402,29 +402,29 @@ namespace WndA
         /// </summary>
         internal static unsafe void BstrDataFree(_bstr_t.Data_t* e)
         {
-            uint num = (uint)(*(int*)e);
-            if (num != 0u)
+            uint address = (uint)(*(int*)e);
+            if (address != 0u)
             {
-                SysFreeString((char*)num);
+                SysFreeString((char*)address);
             }
-            num = (uint)(*(int*)((byte*)e + 4));
-            if (num != 0u)
+            address = (uint)(*(int*)((byte*)e + 4));
+            if (address != 0u)
             {
-                gnl((void*)num);
+                gnl((void*)address);
             }
         }
 
         internal static unsafe void BstrDataDestroy(_bstr_t.Data_t* e)
         {
-            uint num = (uint)(*(int*)e);
-            if (num != 0u)
+            uint address = (uint)(*(int*)e);
+            if (address != 0u)
             {
-                SysFreeString((char*)num);
+                SysFreeString((char*)address);
             }
-            num = (uint)(*(int*)((byte*)e + 4));
-            if (num != 0u)
+            address = (uint)(*(int*)((byte*)e + 4));
+            if (address != 0u)
             {
-                gnl((void*)num);
+                gnl((void*)address);
             }
         }
 
@@ -433,15 +433,15 @@ namespace WndA
         /// </summary>
         internal static unsafe void* BstrDataDelete(_bstr_t.Data_t* e,uint flags)
         {
-            uint num = (uint)(*(int*)e);
-            if (num != 0u)
+            uint address = (uint)(*(int*)e);
+            if (address != 0u)
             {
-                SysFreeString((char*)num);
+                SysFreeString((char*)address);
             }
-            num = (uint)(*(int*)((byte*)e + 4));
-            if (num != 0u)
+            address = (uint)(*(int*)((byte*)e + 4));
+            if (address != 0u)
             {
-                gnl((void*)num);
+                gnl((void*)address);
             }
             if ((flags & 1u) != 0u)
             {
@@ -456,22 +456,22 @@ namespace WndA
         /// </summary>
         internal static unsafe uint BstrDataRelease(_bstr_t.Data_t* p)
         {
-            uint num = (uint)InterlockedDecrement((int*)((byte*)p + 8));
-            if (num == 0u && p != null)
+            uint newCount = (uint)InterlockedDecrement((int*)((byte*)p + 8));
+            if (newCount == 0u && p != null)
             {
-                uint num2 = (uint)(*(int*)p);
-                if (num2 != 0u)
+                uint address = (uint)(*(int*)p);
+                if (address != 0u)
                 {
-                    SysFreeString((char*)num2);
+                    SysFreeString((char*)address);
                 }
-                num2 = (uint)(*(int*)((byte*)p + 4));
-                if (num2 != 0u)
+                address = (uint)(*(int*)((byte*)p + 4));
+                if (address != 0u)
                 {
-                    gnl((void*)num2);
+                    gnl((void*)address);
                 }
                 delete((void*)p);
             }
-            return num;
+            return newCount;
         }
 
         /// <summary>
@@ -480,20 +480,20 @@ namespace WndA
         /// </summary>
         internal static unsafe void BstrFree(_bstr_t* e)
         {
-            uint num = (uint)(*(int*)e);
-            if (num != 0u)
+            uint data = (uint)(*(int*)e);
+            if (data != 0u)
             {
-                BstrDataRelease((_bstr_t.Data_t*)num);
+                BstrDataRelease((_bstr_t.Data_t*)data);
                 *(int*)e = 0;
             }
         }
 
         internal static unsafe void BstrDestroy(_bstr_t* e)
         {
-            uint num = (uint)(*(int*)e);
-            if (num != 0u)
+            uint data = (uint)(*(int*)e);
+            if (data != 0u)
             {
-                BstrDataRelease((_bstr_t.Data_t*)num);
+                BstrDataRelease((_bstr_t.Data_t*)data);
                 *(int*)e = 0;
             }
         }
@@ -514,20 +514,18 @@ namespace WndA
             *(int*)((byte*)e + 8) = 1;
             if (fCopy && bstr != null)
             {
-                char* ptr = SysAllocStringByteLen((sbyte*)bstr, SysStringByteLen(bstr));
-                int* ptr2 = (int*)e;
-                *ptr2 = (int)ptr;
+                char* copy = SysAllocStringByteLen((sbyte*)bstr, SysStringByteLen(bstr));
+                *(int*)e = (int)copy;
                 // The null is stored before the error is raised, so the block never holds a stale
                 // pointer.
-                if (ptr == null)
+                if (copy == null)
                 {
                     _com_issue_error(-2147024882);
                 }
             }
             else
             {
-                int* ptr3 = (int*)e;
-                *ptr3 = (int)bstr;
+                *(int*)e = (int)bstr;
             }
             return e;
         }
@@ -535,52 +533,49 @@ namespace WndA
         internal static unsafe _bstr_t* BstrInit(_bstr_t* e,char* bstr,[MarshalAs(UnmanagedType.U1)] bool fCopy)
         {
             // 12 bytes: the BSTR, the second pointer and the reference count.
-            _bstr_t.Data_t* ptr = (_bstr_t.Data_t*)@new(12u);
-            bool b = false;
-            _bstr_t.Data_t* ptr2;
+            _bstr_t.Data_t* block = (_bstr_t.Data_t*)@new(12u);
+            bool constructed = false;
+            _bstr_t.Data_t* data;
             try
             {
-                if (ptr != null)
+                if (block != null)
                 {
-                    *(int*)((byte*)ptr + 4) = 0;
-                    *(int*)((byte*)ptr + 8) = 1;
+                    *(int*)((byte*)block + 4) = 0;
+                    *(int*)((byte*)block + 8) = 1;
                     if (fCopy && bstr != null)
                     {
-                        char* ptr3 = SysAllocStringByteLen((sbyte*)bstr, SysStringByteLen(bstr));
-                        int* ptr4 = (int*)ptr;
-                        *ptr4 = (int)ptr3;
-                        if (ptr3 == null)
+                        char* copy = SysAllocStringByteLen((sbyte*)bstr, SysStringByteLen(bstr));
+                        *(int*)block = (int)copy;
+                        if (copy == null)
                         {
                             _com_issue_error(-2147024882);
                         }
                     }
                     else
                     {
-                        int* ptr5 = (int*)ptr;
-                        *ptr5 = (int)bstr;
+                        *(int*)block = (int)bstr;
                     }
-                    ptr2 = ptr;
-                    b = true;
+                    data = block;
+                    constructed = true;
                 }
                 else
                 {
-                    ptr2 = null;
-                    b = true;
+                    data = null;
+                    constructed = true;
                 }
             }
             finally
             {
                 // Runs only when _com_issue_error throws during the copy. The raw block is then
                 // deleted so it doesn't leak, and e is left untouched.
-                if (!b)
+                if (!constructed)
                 {
-                    delete((void*)ptr);
+                    delete((void*)block);
                 }
             }
-            int* ptr6 = (int*)e;
-            *ptr6 = (int)ptr2;
+            *(int*)e = (int)data;
             // A failed allocation still stores null in e before the error is raised.
-            if (ptr2 == null)
+            if (data == null)
             {
                 _com_issue_error(-2147024882);
             }
@@ -792,38 +787,38 @@ namespace WndA
 
         internal static unsafe void AlgJunkForVC7LinkingDestroy(AlgJunkForVC7Linking* e)
         {
-            ATL.CComAutoDeleteCriticalSection* ptr = (ATL.CComAutoDeleteCriticalSection*)((byte*)e + 4);
-            ATL.CComAutoDeleteCriticalSection* ptr2 = (ATL.CComAutoDeleteCriticalSection*)((byte*)ptr + 24);
+            ATL.CComAutoDeleteCriticalSection* section = (ATL.CComAutoDeleteCriticalSection*)((byte*)e + 4);
+            ATL.CComAutoDeleteCriticalSection* initializedFlag = (ATL.CComAutoDeleteCriticalSection*)((byte*)section + 24);
             // The byte right after the 24-byte critical section marks it as initialized. It is
             // cleared before DeleteCriticalSection so a second call skips the delete.
-            if (*(byte*)ptr2 != 0)
+            if (*(byte*)initializedFlag != 0)
             {
-                *(sbyte*)ptr2 = 0;
-                DeleteCriticalSection((_RTL_CRITICAL_SECTION*)ptr);
+                *(sbyte*)initializedFlag = 0;
+                DeleteCriticalSection((_RTL_CRITICAL_SECTION*)section);
             }
         }
 
         internal static unsafe void AlgJunkForVC7LinkingRelease(AlgJunkForVC7Linking* e)
         {
-            ATL.CComAutoDeleteCriticalSection* ptr = (ATL.CComAutoDeleteCriticalSection*)((byte*)e + 4);
-            ATL.CComAutoDeleteCriticalSection* ptr2 = (ATL.CComAutoDeleteCriticalSection*)((byte*)ptr + 24);
-            if (*(byte*)ptr2 != 0)
+            ATL.CComAutoDeleteCriticalSection* section = (ATL.CComAutoDeleteCriticalSection*)((byte*)e + 4);
+            ATL.CComAutoDeleteCriticalSection* initializedFlag = (ATL.CComAutoDeleteCriticalSection*)((byte*)section + 24);
+            if (*(byte*)initializedFlag != 0)
             {
-                *(sbyte*)ptr2 = 0;
-                DeleteCriticalSection((_RTL_CRITICAL_SECTION*)ptr);
+                *(sbyte*)initializedFlag = 0;
+                DeleteCriticalSection((_RTL_CRITICAL_SECTION*)section);
             }
         }
 
         internal static unsafe void ModuleLockDestroy(nc* e)
         {
-            ATL.en* ptr = (ATL.en*)((byte*)e + 4);
+            ATL.en* holder = (ATL.en*)((byte*)e + 4);
             // Here the section sits 4 bytes into the ATL.en at offset 4, which is 8 bytes into e.
-            ATL.CComAutoDeleteCriticalSection* ptr2 = (ATL.CComAutoDeleteCriticalSection*)((byte*)ptr + 4);
-            ATL.CComAutoDeleteCriticalSection* ptr3 = (ATL.CComAutoDeleteCriticalSection*)((byte*)ptr2 + 24);
-            if (*(byte*)ptr3 != 0)
+            ATL.CComAutoDeleteCriticalSection* section = (ATL.CComAutoDeleteCriticalSection*)((byte*)holder + 4);
+            ATL.CComAutoDeleteCriticalSection* initializedFlag = (ATL.CComAutoDeleteCriticalSection*)((byte*)section + 24);
+            if (*(byte*)initializedFlag != 0)
             {
-                *(sbyte*)ptr3 = 0;
-                DeleteCriticalSection((_RTL_CRITICAL_SECTION*)ptr2);
+                *(sbyte*)initializedFlag = 0;
+                DeleteCriticalSection((_RTL_CRITICAL_SECTION*)section);
             }
         }
 
@@ -833,25 +828,25 @@ namespace WndA
 
         internal static unsafe void AlgJunkForVC7LinkingAlgDestroy(AlgJunkForVC7LinkingAlg* e)
         {
-            ATL.en* ptr = (ATL.en*)((byte*)e + 4);
-            ATL.CComAutoDeleteCriticalSection* ptr2 = (ATL.CComAutoDeleteCriticalSection*)((byte*)ptr + 4);
-            ATL.CComAutoDeleteCriticalSection* ptr3 = (ATL.CComAutoDeleteCriticalSection*)((byte*)ptr2 + 24);
-            if (*(byte*)ptr3 != 0)
+            ATL.en* holder = (ATL.en*)((byte*)e + 4);
+            ATL.CComAutoDeleteCriticalSection* section = (ATL.CComAutoDeleteCriticalSection*)((byte*)holder + 4);
+            ATL.CComAutoDeleteCriticalSection* initializedFlag = (ATL.CComAutoDeleteCriticalSection*)((byte*)section + 24);
+            if (*(byte*)initializedFlag != 0)
             {
-                *(sbyte*)ptr3 = 0;
-                DeleteCriticalSection((_RTL_CRITICAL_SECTION*)ptr2);
+                *(sbyte*)initializedFlag = 0;
+                DeleteCriticalSection((_RTL_CRITICAL_SECTION*)section);
             }
         }
 
         internal static unsafe void AlgJunkForVC7LinkingAlgRelease(AlgJunkForVC7LinkingAlg* e)
         {
-            ATL.en* ptr = (ATL.en*)((byte*)e + 4);
-            ATL.CComAutoDeleteCriticalSection* ptr2 = (ATL.CComAutoDeleteCriticalSection*)((byte*)ptr + 4);
-            ATL.CComAutoDeleteCriticalSection* ptr3 = (ATL.CComAutoDeleteCriticalSection*)((byte*)ptr2 + 24);
-            if (*(byte*)ptr3 != 0)
+            ATL.en* holder = (ATL.en*)((byte*)e + 4);
+            ATL.CComAutoDeleteCriticalSection* section = (ATL.CComAutoDeleteCriticalSection*)((byte*)holder + 4);
+            ATL.CComAutoDeleteCriticalSection* initializedFlag = (ATL.CComAutoDeleteCriticalSection*)((byte*)section + 24);
+            if (*(byte*)initializedFlag != 0)
             {
-                *(sbyte*)ptr3 = 0;
-                DeleteCriticalSection((_RTL_CRITICAL_SECTION*)ptr2);
+                *(sbyte*)initializedFlag = 0;
+                DeleteCriticalSection((_RTL_CRITICAL_SECTION*)section);
             }
         }
 
@@ -961,9 +956,9 @@ namespace WndA
             control.MouseDown += baseWndEventHandle.OnMouseDown;
             control.MouseUp += baseWndEventHandle.OnMouseUp;
             control.MouseMove += baseWndEventHandle.OnMouseMove;
-            KeyEventHandler keyEventHandler = baseWndEventHandle.OnKeyDown;
-            KeyEventHandler keyEventHandler2 = baseWndEventHandle.OnKeyUp;
-            new Wnd_KeyEventsRegister(keyEventHandler, keyEventHandler2).RegisterKeyEvents(control);
+            KeyEventHandler onKeyDown = baseWndEventHandle.OnKeyDown;
+            KeyEventHandler onKeyUp = baseWndEventHandle.OnKeyUp;
+            new Wnd_KeyEventsRegister(onKeyDown, onKeyUp).RegisterKeyEvents(control);
             if (typeof(Wnd_PanelFrameWnd).IsInstanceOfType(eae(owner)))
             {
                 Wnd_PanelFrameWnd wnd_PanelFrameWnd = (Wnd_PanelFrameWnd)(object)eae(owner);
@@ -995,139 +990,139 @@ namespace WndA
                 Wnd_PanelWnd wnd_PanelWnd = (Wnd_PanelWnd)(object)eae(owner);
                 // Each root is a 4-byte block holding one GCHandle. The handle is created empty
                 // and gets its delegate target right after the root is stored in e.
-                nd* ptr = (nd*)@new(4u);
-                bool b = false;
-                nd* ptr2;
+                nd* clickBlock = (nd*)@new(4u);
+                bool clickConstructed = false;
+                nd* clickRoot;
                 try
                 {
-                    if (ptr != null)
+                    if (clickBlock != null)
                     {
-                        *(int*)ptr = ((IntPtr)GCHandle.Alloc(null)).ToInt32();
-                        ptr2 = ptr;
-                        b = true;
+                        *(int*)clickBlock = ((IntPtr)GCHandle.Alloc(null)).ToInt32();
+                        clickRoot = clickBlock;
+                        clickConstructed = true;
                     }
                     else
                     {
-                        ptr2 = null;
-                        b = true;
+                        clickRoot = null;
+                        clickConstructed = true;
                     }
                 }
                 finally
                 {
-                    if (!b)
+                    if (!clickConstructed)
                     {
-                        delete((void*)ptr);
+                        delete((void*)clickBlock);
                     }
                 }
-                *(int*)((byte*)e + 172) = (int)ptr2;
-                BarClickHandler value = baseWndEventHandle.OnClick;
+                *(int*)((byte*)e + 172) = (int)clickRoot;
+                BarClickHandler onClick = baseWndEventHandle.OnClick;
                 GCHandle clickHandle = (GCHandle)new IntPtr(*(int*)(*(int*)((byte*)e + 172)));
-                clickHandle.Target = value;
-                ne* ptr5 = (ne*)@new(4u);
-                bool b2 = false;
-                ne* ptr6;
+                clickHandle.Target = onClick;
+                ne* popupCreateBlock = (ne*)@new(4u);
+                bool popupCreateConstructed = false;
+                ne* popupCreateRoot;
                 try
                 {
-                    if (ptr5 != null)
+                    if (popupCreateBlock != null)
                     {
-                        *(int*)ptr5 = ((IntPtr)GCHandle.Alloc(null)).ToInt32();
-                        ptr6 = ptr5;
-                        b2 = true;
+                        *(int*)popupCreateBlock = ((IntPtr)GCHandle.Alloc(null)).ToInt32();
+                        popupCreateRoot = popupCreateBlock;
+                        popupCreateConstructed = true;
                     }
                     else
                     {
-                        ptr6 = null;
-                        b2 = true;
+                        popupCreateRoot = null;
+                        popupCreateConstructed = true;
                     }
                 }
                 finally
                 {
-                    if (!b2)
+                    if (!popupCreateConstructed)
                     {
-                        delete((void*)ptr5);
+                        delete((void*)popupCreateBlock);
                     }
                 }
-                *(int*)((byte*)e + 176) = (int)ptr6;
-                PopupMenuCreateHandler value2 = baseWndEventHandle.OnPopupOpened;
+                *(int*)((byte*)e + 176) = (int)popupCreateRoot;
+                PopupMenuCreateHandler onPopupOpened = baseWndEventHandle.OnPopupOpened;
                 GCHandle popupCreateHandle = (GCHandle)new IntPtr(*(int*)(*(int*)((byte*)e + 176)));
-                popupCreateHandle.Target = value2;
-                nf* ptr8 = (nf*)@new(4u);
-                bool b3 = false;
-                nf* ptr9;
+                popupCreateHandle.Target = onPopupOpened;
+                nf* popupClosedBlock = (nf*)@new(4u);
+                bool popupClosedConstructed = false;
+                nf* popupClosedRoot;
                 try
                 {
-                    if (ptr8 != null)
+                    if (popupClosedBlock != null)
                     {
-                        *(int*)ptr8 = ((IntPtr)GCHandle.Alloc(null)).ToInt32();
-                        ptr9 = ptr8;
-                        b3 = true;
+                        *(int*)popupClosedBlock = ((IntPtr)GCHandle.Alloc(null)).ToInt32();
+                        popupClosedRoot = popupClosedBlock;
+                        popupClosedConstructed = true;
                     }
                     else
                     {
-                        ptr9 = null;
-                        b3 = true;
+                        popupClosedRoot = null;
+                        popupClosedConstructed = true;
                     }
                 }
                 finally
                 {
-                    if (!b3)
+                    if (!popupClosedConstructed)
                     {
-                        delete((void*)ptr8);
+                        delete((void*)popupClosedBlock);
                     }
                 }
-                *(int*)((byte*)e + 180) = (int)ptr9;
-                PopupClosedHandler value3 = baseWndEventHandle.OnPopupClosed;
+                *(int*)((byte*)e + 180) = (int)popupClosedRoot;
+                PopupClosedHandler onPopupClosed = baseWndEventHandle.OnPopupClosed;
                 GCHandle popupClosedHandle = (GCHandle)new IntPtr(*(int*)(*(int*)((byte*)e + 180)));
-                popupClosedHandle.Target = value3;
-                ng* ptr11 = (ng*)@new(4u);
-                bool b4 = false;
-                ng* ptr12;
+                popupClosedHandle.Target = onPopupClosed;
+                ng* rightClickBlock = (ng*)@new(4u);
+                bool rightClickConstructed = false;
+                ng* rightClickRoot;
                 try
                 {
-                    if (ptr11 != null)
+                    if (rightClickBlock != null)
                     {
-                        ptr12 = eas(ptr11);
-                        b4 = true;
+                        rightClickRoot = eas(rightClickBlock);
+                        rightClickConstructed = true;
                     }
                     else
                     {
-                        ptr12 = null;
-                        b4 = true;
+                        rightClickRoot = null;
+                        rightClickConstructed = true;
                     }
                 }
                 finally
                 {
-                    if (!b4)
+                    if (!rightClickConstructed)
                     {
-                        delete((void*)ptr11);
+                        delete((void*)rightClickBlock);
                     }
                 }
-                *(int*)((byte*)e + 184) = (int)ptr12;
+                *(int*)((byte*)e + 184) = (int)rightClickRoot;
                 eau((ng*)(*(int*)((byte*)e + 184)), new RightClickHandler(baseWndEventHandle.OnRightClick));
-                nh* ptr13 = (nh*)@new(4u);
-                bool b5 = false;
-                nh* ptr14;
+                nh* tabDragAndDropBlock = (nh*)@new(4u);
+                bool tabDragAndDropConstructed = false;
+                nh* tabDragAndDropRoot;
                 try
                 {
-                    if (ptr13 != null)
+                    if (tabDragAndDropBlock != null)
                     {
-                        ptr14 = eaw(ptr13);
-                        b5 = true;
+                        tabDragAndDropRoot = eaw(tabDragAndDropBlock);
+                        tabDragAndDropConstructed = true;
                     }
                     else
                     {
-                        ptr14 = null;
-                        b5 = true;
+                        tabDragAndDropRoot = null;
+                        tabDragAndDropConstructed = true;
                     }
                 }
                 finally
                 {
-                    if (!b5)
+                    if (!tabDragAndDropConstructed)
                     {
-                        delete((void*)ptr13);
+                        delete((void*)tabDragAndDropBlock);
                     }
                 }
-                *(int*)((byte*)e + 188) = (int)ptr14;
+                *(int*)((byte*)e + 188) = (int)tabDragAndDropRoot;
                 eay((nh*)(*(int*)((byte*)e + 188)), new MyTabDragAndDropHandler(baseWndEventHandle.OnMyTabDragAndDrop));
                 // The roots are created even when there is no ribbon, so they exist and need
                 // freeing whether or not any ribbon event was hooked.
