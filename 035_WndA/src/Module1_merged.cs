@@ -34,9 +34,9 @@ internal partial class Module1 {
         // length is 2, charCount is 3 and byteCount is 6.
         uint charCount = length + 1u;
         uint byteCount;
-        // Each UTF-16 char takes two bytes. Above 2147483647 chars, doubling would wrap around a
+        // Each UTF-16 char takes two bytes. Above int.MaxValue chars, doubling would wrap around a
         // uint, so the size saturates at uint.MaxValue instead.
-        if (charCount <= 2147483647u) {
+        if (charCount <= int.MaxValue) {
             byteCount = charCount << 1;
         } else {
             byteCount = uint.MaxValue;
