@@ -82,8 +82,7 @@ internal partial class Module1
         }
         else
         {
-            var h = n;
-            *(int*)((int)c + 4) = (int)AllocateAligned((h <= 1073741823u) ? (h * 4u) : 4294967295u);
+            *(int*)((int)c + 4) = (int)AllocateAligned((n <= 1073741823u) ? (n * 4u) : uint.MaxValue);
         }
 
         return c;
@@ -148,8 +147,7 @@ internal partial class Module1
         }
         else
         {
-            var h = n;
-            *(int*)((int)c + 4) = (int)AllocateAligned((h <= 1073741823u) ? (h * 4u) : 4294967295u);
+            *(int*)((int)c + 4) = (int)AllocateAligned((n <= 1073741823u) ? (n * 4u) : uint.MaxValue);
         }
 
         return c;
@@ -511,20 +509,19 @@ internal partial class Module1
 
     internal static unsafe uint GetMaxAllocationCount(NativeRefList* c)
     {
-        // This always yields 1073741823, which is 4294967295 / 4 rounded down.
-        var num = 1073741823u;
+        // This always yields 1073741823, which is uint.MaxValue / 4 rounded down.
+        var maxCount = 1073741823u;
         uint n;
-        if (0u < num)
+        if (0u < maxCount)
         {
-            n = num;
+            n = maxCount;
         }
         else
         {
             n = 1u;
         }
 
-        uint i = n;
-        return i;
+        return n;
     }
 
     [SpecialName]
