@@ -44,7 +44,7 @@ internal partial class Module1
 
     internal static unsafe uint GetMaxSize(StringVector* c)
     {
-        return 4294967295u / 28u;
+        return uint.MaxValue / 28u;
     }
 
     internal static void ThrowVectorLengthError()
