@@ -858,7 +858,7 @@ internal partial class Module1
     internal static unsafe int UIntMult(uint uMultiplicand, uint uMultiplier, uint* puResult)
     {
         ulong product = (ulong)uMultiplicand * (ulong)uMultiplier;
-        if (product <= 4294967295ul)
+        if (product <= uint.MaxValue)
         {
             *puResult = (uint)product;
             return 0;
