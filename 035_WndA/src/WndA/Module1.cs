@@ -215,7 +215,7 @@ namespace WndA
         public static extern unsafe int memcpy_s(void* p0, uint p1, void* p2, uint p3);
 
         /// <summary>
-        /// p1 is the locale and p2 the parse flags. Text above 4294967295 fails with an overflow
+        /// p1 is the locale and p2 the parse flags. Text above uint.MaxValue fails with an overflow
         /// status instead of wrapping around.
         /// </summary>
         [DllImport("OleAut32.dll", EntryPoint = "VarUI4FromStr", CallingConvention = CallingConvention.StdCall, SetLastError = true)]
