@@ -195,10 +195,10 @@ public partial class LM2_ZOrderEngine : Wnd_IZOrderEngine, IDisposable
 			lPanelID = panelID
 		};
 		ZOrderedPanelDesc result = null;
-		int num = this.m_depthList.IndexOf(value);
-		if (num >= 0)
+		int index = this.m_depthList.IndexOf(value);
+		if (index >= 0)
 		{
-			result = this.m_depthList[num];
+			result = this.m_depthList[index];
 		}
 		return result;
 	}
@@ -224,29 +224,29 @@ public partial class LM2_ZOrderEngine : Wnd_IZOrderEngine, IDisposable
 		// Moving forward steps one place at a time toward index 0, stopping below the first
 		// visible panel that outweighs it. For example, a normal panel (weight 1) stops under a
 		// visible utility panel (weight 3).
-		bool flag = targetDepth < origDepth;
-		int num;
+		bool movingForward = targetDepth < origDepth;
+		int newDepth;
 		ZOrderedPanelDesc item = this.m_depthList[origDepth];
-		int num2 = this.CalculatePanelWeight(item.eAttributes);
-		num = origDepth;
-		if (flag)
+		int movingWeight = this.CalculatePanelWeight(item.eAttributes);
+		newDepth = origDepth;
+		if (movingForward)
 		{
 			if (origDepth > 0)
 			{
 				do
 				{
-					ZOrderedPanelDesc zorderedPanelDesc = this.m_depthList[num - 1];
-					bool flag2 = zorderedPanelDesc.bVisible && this.CalculatePanelWeight(zorderedPanelDesc.eAttributes) > num2;
-					if (flag2)
+					ZOrderedPanelDesc zorderedPanelDesc = this.m_depthList[newDepth - 1];
+					bool heavierAhead = zorderedPanelDesc.bVisible && this.CalculatePanelWeight(zorderedPanelDesc.eAttributes) > movingWeight;
+					if (heavierAhead)
 					{
 						break;
 					}
-					item = this.m_depthList[num];
-					this.m_depthList.RemoveAt(num);
-					num--;
-					this.m_depthList.Insert(num, item);
+					item = this.m_depthList[newDepth];
+					this.m_depthList.RemoveAt(newDepth);
+					newDepth--;
+					this.m_depthList.Insert(newDepth, item);
 				}
-				while (num > 0);
+				while (newDepth > 0);
 			}
 		}
 		else
@@ -255,9 +255,9 @@ public partial class LM2_ZOrderEngine : Wnd_IZOrderEngine, IDisposable
 			item = this.m_depthList[origDepth];
 			this.m_depthList.RemoveAt(origDepth);
 			this.m_depthList.Add(item);
-			num = this.m_depthList.Count - 1;
+			newDepth = this.m_depthList.Count - 1;
 		}
-		return num;
+		return newDepth;
 	}
 
 	/// <summary>
