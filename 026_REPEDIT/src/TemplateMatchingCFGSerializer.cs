@@ -173,8 +173,8 @@ namespace REPEDIT
                 tree2.set_Value("conditiontype", condition.condition_type);
                 tree2.set_IntValue("must", Convert.ToInt32(condition.must));
                 tree2.set_Value("name", condition.tag);
-                int num3 = condition.values.Count;
-                for (int j = 1; j <= num3; j++)
+                int valueCount = condition.values.Count;
+                for (int j = 1; j <= valueCount; j++)
                 {
                     tree2.set_Value("value" + j.ToString(), condition.values[j - 1]);
                 }
@@ -225,8 +225,8 @@ namespace REPEDIT
             SynonymTableContainer container = new SynonymTableContainer();
             // Each child is one DICOM tag entry. It needs both dicom_tag and display_text,
             // otherwise it is logged and skipped before anything is added to the container.
-            int num2 = template_tree.get_SubTreeNum(string.Empty);
-            for (int i = 0; i < num2; i++)
+            int tagCount = template_tree.get_SubTreeNum(string.Empty);
+            for (int i = 0; i < tagCount; i++)
             {
                 CFG_ITree tree = template_tree.get_SubTrees(string.Empty, i);
                 if (tree != null)
@@ -251,8 +251,8 @@ namespace REPEDIT
                             // Every child subtree of a tag entry is treated as a conditions table.
                             // dicom_tag and display_text are plain values, not subtrees, so they
                             // are not counted here.
-                            int num4 = tree.get_SubTreeNum(string.Empty);
-                            for (int j = 0; j < num4; j++)
+                            int tableCount = tree.get_SubTreeNum(string.Empty);
+                            for (int j = 0; j < tableCount; j++)
                             {
                                 CFG_ITree tree2 = tree.get_SubTrees(string.Empty, j);
                                 if (tree2 != null)
@@ -268,27 +268,27 @@ namespace REPEDIT
                                     iterators.InitTreeIterator(tree3, "synonym");
                                     while (iterators.IsValid() == 1)
                                     {
-                                        List<string> list2 = new List<string>();
-                                        string str3 = iterators.ValueTree.get_Value("displayname");
+                                        List<string> synonyms = new List<string>();
+                                        string synonymDisplayName = iterators.ValueTree.get_Value("displayname");
                                         // An empty displayname is stored as null, the same way
                                         // Write leaves the key out when DisplayName is null, so a
                                         // save followed by a load gives the same value.
-                                        if (str3 == string.Empty)
+                                        if (synonymDisplayName == string.Empty)
                                         {
-                                            str3 = null;
+                                            synonymDisplayName = null;
                                         }
                                         CFG_Iterators iterators2 = new CFG_IteratorsClass();
                                         iterators2.InitValueIterator(iterators.ValueTree, "value");
                                         while (iterators2.IsValid() == 1)
                                         {
-                                            list2.Add(iterators2.ValueStr);
+                                            synonyms.Add(iterators2.ValueStr);
                                             iterators2.NextVal();
                                         }
                                         // The first value is the lookup key for the whole synonym
                                         // group. A group with no values is dropped.
-                                        if (list2.Count > 0)
+                                        if (synonyms.Count > 0)
                                         {
-                                            table2.Add(list2[0], list2, str3);
+                                            table2.Add(synonyms[0], synonyms, synonymDisplayName);
                                         }
                                         iterators.NextVal();
                                     }
@@ -320,8 +320,8 @@ namespace REPEDIT
                 tree2.set_Value("dicom_tag", tables_container[i - 1].Key);
                 tree2.set_Value("display_text", tables_container.GetDisplayName(tables_container[i - 1].Key));
                 ConditionedSynonymTable table = tables_container[i - 1].Value;
-                int num3 = table.Count;
-                for (int j = 1; j <= num3; j++)
+                int tableCount = table.Count;
+                for (int j = 1; j <= tableCount; j++)
                 {
                     CFG_ITree tree3 = new CFG_SubTreeClass();
                     tree3.InitEmptyTree();
@@ -331,7 +331,7 @@ namespace REPEDIT
                     CFG_ITree tree5 = new CFG_SubTreeClass();
                     tree5.InitEmptyTree();
                     tree5.RenameKey(string.Empty, "synonyms");
-                    int num6 = 1;
+                    int synonymNumber = 1;
                     // Synonym groups are numbered in the enumeration order of ValueToSynonymTable.
                     // That order becomes the stored order and the order in which they are read
                     // back.
@@ -339,14 +339,14 @@ namespace REPEDIT
                     {
                         CFG_ITree tree6 = new CFG_SubTreeClass();
                         tree6.InitEmptyTree();
-                        tree6.RenameKey(string.Empty, string.Format("synonym{0:D4}", num6));
-                        num6++;
+                        tree6.RenameKey(string.Empty, string.Format("synonym{0:D4}", synonymNumber));
+                        synonymNumber++;
                         if (pair.Value.DisplayName != null)
                         {
                             tree6.set_Value("displayname", pair.Value.DisplayName);
                         }
-                        int num7 = pair.Value.Synonyms.Count;
-                        for (int k = 1; k <= num7; k++)
+                        int synonymCount = pair.Value.Synonyms.Count;
+                        for (int k = 1; k <= synonymCount; k++)
                         {
                             tree6.set_Value(string.Format("value{0:D4}", k), pair.Value.Synonyms[k - 1]);
                         }
