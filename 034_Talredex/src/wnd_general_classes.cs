@@ -603,20 +603,20 @@ namespace Talredex
         /// add_date_grouping built. Uses the current clock, so the same row can move to another
         /// group as days pass.
         /// </summary>
-        private WND_DateGrouping get_GroupDate(DateTime val1)
+        private WND_DateGrouping get_GroupDate(DateTime studyDate)
         {
             DateTime now = System.DateTime.Now;
             for (int i = 0; i < m_lstDateGrouping.Count; i++)
             {
                 if (m_lstDateGrouping[i].m_sBaseRange == FUTURE)
                 {
-                    if (val1.Date > now.Date)
+                    if (studyDate.Date > now.Date)
                         return m_lstDateGrouping[i];
                 }
 				else if (m_lstDateGrouping[i].m_sBaseRange == CURRENT_DAY)
 				{
 					// A day group with offset N matches dates from N days ago up to today.
-					DateTime date = val1.AddDays((double)m_lstDateGrouping[i].m_lOffset);
+					DateTime date = studyDate.AddDays(m_lstDateGrouping[i].m_lOffset);
                     if (date.Date >= now.Date)
 						return m_lstDateGrouping[i];
 				}
@@ -627,14 +627,14 @@ namespace Talredex
                     // compared to today. Example with week start Monday (offset 1) on a Wednesday
                     // (3) and offset 0: a date is shifted by 2 days, so Monday of this week lands
                     // on today and matches.
-                    DateTime dt = val1.AddDays(m_lstDateGrouping[i].m_lOffset * 7 + ((((byte)now.DayOfWeek - m_lOffestToFirstDayOfWeek) % 7) + 7) % 7);
+                    DateTime dt = studyDate.AddDays(m_lstDateGrouping[i].m_lOffset * 7 + ((((byte)now.DayOfWeek - m_lOffestToFirstDayOfWeek) % 7) + 7) % 7);
 					DateTime date = dt.Date;
                     if (date.Date >= now.Date)
 						return m_lstDateGrouping[i];
 				}
 				else if (m_lstDateGrouping[i].m_sBaseRange == CURRENT_MONTH)
 				{
-					DateTime dt = val1.AddMonths(m_lstDateGrouping[i].m_lOffset);
+					DateTime dt = studyDate.AddMonths(m_lstDateGrouping[i].m_lOffset);
 					DateTime date = dt.Date;
                     // Compares year and month together, so a shifted date in a later year
                     // still matches.
@@ -643,7 +643,7 @@ namespace Talredex
 				}
 				else if (m_lstDateGrouping[i].m_sBaseRange == CURRENT_YEAR)
 				{
-                    DateTime date = val1.AddYears(m_lstDateGrouping[i].m_lOffset).Date;
+                    DateTime date = studyDate.AddYears(m_lstDateGrouping[i].m_lOffset).Date;
                     if (date.Year >= now.Year)
 						return m_lstDateGrouping[i];
 				}
