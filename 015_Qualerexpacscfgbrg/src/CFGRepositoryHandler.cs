@@ -535,7 +535,7 @@ namespace b
         public override string ToString()
         {
             string exceptionOutput;
-            string text;
+            string nestedExceptionOutput;
 
             if (InnerException != null)
             {
@@ -547,46 +547,46 @@ namespace b
             }
             if (NestedException != null)
             {
-                text = NestedException.ToString();
+                nestedExceptionOutput = NestedException.ToString();
             }
             else
             {
-                text = String.Empty;
+                nestedExceptionOutput = String.Empty;
             }
             object[] array;
-            string text2;
-            string text3;
+            string exceptionText;
+            string messageText;
 
             array = new object[4];
             Type type = base.GetType();
             array[0] = type;
             if (Message != null)
             {
-                text3 = Message;
+                messageText = Message;
             }
             else
             {
-                text3 = string.Empty;
+                messageText = string.Empty;
             }
-            array[1] = text3;
+            array[1] = messageText;
             if (exceptionOutput != null)
             {
-                text2 = exceptionOutput;
+                exceptionText = exceptionOutput;
             }
             else
             {
-                text2 = string.Empty;
+                exceptionText = string.Empty;
             }
-            array[2] = text2;
-            if (text != null)
+            array[2] = exceptionText;
+            if (nestedExceptionOutput != null)
             {
-                text2 = text;
+                exceptionText = nestedExceptionOutput;
             }
             else
             {
-                text2 = string.Empty;
+                exceptionText = string.Empty;
             }
-            array[3] = text2;
+            array[3] = exceptionText;
             return String.Format(ModuleLoadExceptionHandlerException.formatString, array);
         }
 
