@@ -44,16 +44,16 @@ namespace REPEDIT
         /// </summary>
         static SpoolTransaction()
         {
-            UP_ManagerClass class2 = new UP_ManagerClass();
-            m_ShouldCheckForStuckTransaction = Convert.ToBoolean(class2.get_DefaultIntValue(@"reports\spooler\check_for_stuck_transaction", 1));
+            UP_ManagerClass upManager = new UP_ManagerClass();
+            m_ShouldCheckForStuckTransaction = Convert.ToBoolean(upManager.get_DefaultIntValue(@"reports\spooler\check_for_stuck_transaction", 1));
             // This value is in seconds. The default of 300 gives a completion wait of 00:05:00.
-            int defaultIntValue = class2.get_DefaultIntValue(@"reports\spooler\transaction_completion_wait_time", MIN_WAIT_IN_SECONDS);
-            m_CompletionWaitTime = new TimeSpan(0, 0, defaultIntValue);
+            int completionWaitSeconds = upManager.get_DefaultIntValue(@"reports\spooler\transaction_completion_wait_time", MIN_WAIT_IN_SECONDS);
+            m_CompletionWaitTime = new TimeSpan(0, 0, completionWaitSeconds);
             m_DefaultFullFileList = DEFAULT_FULL_FILE_LIST;
-            m_iNotificationRetryCount = class2.get_DefaultIntValue(@"reports\spooler\notification_retry_count", 7);
-            int num2 = class2.get_DefaultIntValue(@"reports\spooler\notification_wait_time", 20);
+            m_iNotificationRetryCount = upManager.get_DefaultIntValue(@"reports\spooler\notification_retry_count", 7);
+            int notificationWaitMinutes = upManager.get_DefaultIntValue(@"reports\spooler\notification_wait_time", 20);
             // This value is in minutes. The default of 20 gives 00:20:00.
-            m_NotificationWaitTime = new TimeSpan(0, num2, 0);
+            m_NotificationWaitTime = new TimeSpan(0, notificationWaitMinutes, 0);
             Log.Notice(PackageID.REPEDIT, string.Format("SpoolTransaction static ctor ended, m_ShouldCheckForStuckTransaction = {0} m_CompletionWaitTime = {1}", m_ShouldCheckForStuckTransaction, m_CompletionWaitTime));
             Log.Notice(PackageID.REPEDIT, string.Format("m_iNotificationRetryCount = {0} m_NotificationWaitTime = {1}", m_iNotificationRetryCount, m_NotificationWaitTime));
         }
@@ -174,7 +174,7 @@ namespace REPEDIT
         /// </summary>
         public bool IsStuckInQueue()
         {
-            bool flag = false;
+            bool isStuck = false;
             try
             {
                 DateTime time = Directory.GetCreationTime(this.m_Path);
@@ -196,18 +196,18 @@ namespace REPEDIT
                         // BinarySearch needs the array sorted with the same default comparer it
                         // uses itself.
                         Array.Sort<string>(fileNames);
-                        bool flag2 = false;
+                        bool fileMissing = false;
                         foreach (string str in defaultFullFileList)
                         {
                             if (Array.BinarySearch<string>(fileNames, str) < 0)
                             {
-                                flag2 = true;
+                                fileMissing = true;
                                 break;
                             }
                         }
-                        if (!flag2)
+                        if (!fileMissing)
                         {
-                            flag = true;
+                            isStuck = true;
                             Log.Warning(PackageID.REPEDIT, string.Format("Transaction <{0}> stuck in spooler queue.", this.m_StudyInstanceUID));
                         }
                     }
@@ -217,7 +217,7 @@ namespace REPEDIT
             {
                 Log.Error(PackageID.REPEDIT, "IsStuckInQueue() failed.", exception);
             }
-            return flag;
+            return isStuck;
         }
 
         /// <summary>
