@@ -10,10 +10,10 @@ namespace REPCORE
     /// </summary>
     public static CFGLib.CFG_ITree CreateSubTree(string path)
     {
-      CFGLib.CFG_ITree local = (CFGLib.CFG_ITree) new CFGLib.CFG_SubTreeClass();
-	  local.InitEmptyTree();
-	  local.RenameKey(string.Empty, path);
-      return local;
+      CFGLib.CFG_ITree tree = new CFGLib.CFG_SubTreeClass();
+	  tree.InitEmptyTree();
+	  tree.RenameKey(string.Empty, path);
+      return tree;
     }
 
     /// <summary>
@@ -22,16 +22,16 @@ namespace REPCORE
     /// </summary>
     public static List<string> ReadListFromTree(CFGLib.CFG_ITree cfg_tree, string key_name)
     {
-      List<string> local1 = new List<string>();
-      CFGLib.CFG_Iterators local2 = new CFGLib.CFG_IteratorsClass();
-      local2.InitValueIterator(cfg_tree, key_name);
-      while (local2.IsValid() == 1)
+      List<string> values = new List<string>();
+      CFGLib.CFG_Iterators iterator = new CFGLib.CFG_IteratorsClass();
+      iterator.InitValueIterator(cfg_tree, key_name);
+      while (iterator.IsValid() == 1)
       {
-        if (local2.ValueStr != null && string.Empty != local2.ValueStr)
-          local1.Add(local2.ValueStr);
-        local2.NextVal();
+        if (iterator.ValueStr != null && string.Empty != iterator.ValueStr)
+          values.Add(iterator.ValueStr);
+        iterator.NextVal();
       }
-      return local1;
+      return values;
     }
 
     /// <summary>
