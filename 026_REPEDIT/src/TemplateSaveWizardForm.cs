@@ -779,14 +779,14 @@ namespace REPEDIT
 				// shows the unknown-template text instead of a rival's name.
 				if ((chosen_templates == null) || (chosen_templates.Count == 0) || (template.name != ((REPINFRA.ITemplate) chosen_templates[0]).name))
 				{
-					string text2 = LanguageSupport.Instance.GetGeneralString("IDS_REP_UNKNOWN_TEMPLATE");
+					string chosenTemplateName = LanguageSupport.Instance.GetGeneralString("IDS_REP_UNKNOWN_TEMPLATE");
 					if((chosen_templates != null) && (chosen_templates.Count > 0))
 					{
-						text2 = ((REPINFRA.ITemplate) chosen_templates[0]).name;
+						chosenTemplateName = ((REPINFRA.ITemplate) chosen_templates[0]).name;
 					}
 
 					this.m_dlg_no_match.labelText2.Text = string.Format(
-						LanguageSupport.Instance.GetGeneralString("IDS_REP_NO_MATCH_DLG_TEXT2"), text2);
+						LanguageSupport.Instance.GetGeneralString("IDS_REP_NO_MATCH_DLG_TEXT2"), chosenTemplateName);
 					DialogResult dialogResult = this.m_dlg_no_match.ShowDialog();
 					// Cancel undoes the trial: the removed same-named template goes back in and
 					// the new one is taken out again.
