@@ -152,7 +152,7 @@ namespace REPCORE
             
             TemplateConditionCFGSerializer conditionSerializer = new TemplateConditionCFGSerializer();
             
-            CFGLib.CFG_ITree cfg_tree1 = (CFGLib.CFG_ITree)new CFGLib.CFG_SubTreeClass();
+            CFGLib.CFG_ITree cfg_tree1 = new CFGLib.CFG_SubTreeClass();
             
             cfg_tree1.InitEmptyTree();
             
@@ -164,7 +164,7 @@ namespace REPCORE
             // written as "tag0003".
             for (int index1 = 1; index1 <= count; ++index1)
             {
-                CFGLib.CFG_ITree cfg_tree2 = (CFGLib.CFG_ITree)new CFGLib.CFG_SubTreeClass();
+                CFGLib.CFG_ITree cfg_tree2 = new CFGLib.CFG_SubTreeClass();
                 cfg_tree2.InitEmptyTree();
                 // The four-digit padding keeps keys sorting in order up to 9999 entries, for
                 // example "tag0012".
@@ -173,10 +173,10 @@ namespace REPCORE
                 cfg_tree2.set_Value("dicom_tag", tables_container[index1 - 1].Key);
                 cfg_tree2.set_Value("display_text", tables_container.GetDisplayName(tables_container[index1 - 1].Key));
                 ConditionedSynonymTable conditioned_synonym_table = tables_container[index1 - 1].Value;
-                int num = conditioned_synonym_table.Count;
-                for (int index2 = 1; index2 <= num; ++index2)
+                int tableCount = conditioned_synonym_table.Count;
+                for (int index2 = 1; index2 <= tableCount; ++index2)
                 {
-                    CFGLib.CFG_ITree cfg_tree3 = (CFGLib.CFG_ITree)new CFGLib.CFG_SubTreeClass();
+                    CFGLib.CFG_ITree cfg_tree3 = new CFGLib.CFG_SubTreeClass();
                     cfg_tree3.InitEmptyTree();
                     // Condition table names are not padded, for example "conditions_table12". Read
                     // fetches them by position, not by name.
@@ -185,24 +185,24 @@ namespace REPCORE
                     // TemplateConditionCFGSerializer.Read looks up when reading back.
                     CFGLib.CFG_ITree cfg_tree4 = conditionSerializer.WriteToCFGTree(conditioned_synonym_table[index2 - 1].Key);
                     cfg_tree3.AddOrReplaceSubTree(string.Empty, cfg_tree4);
-                    CFGLib.CFG_ITree cfg_tree5 = (CFGLib.CFG_ITree)new CFGLib.CFG_SubTreeClass();
+                    CFGLib.CFG_ITree cfg_tree5 = new CFGLib.CFG_SubTreeClass();
                     cfg_tree5.InitEmptyTree();
                     cfg_tree5.RenameKey(string.Empty, "synonyms");
-                    int num2 = 1;
+                    int synonymNumber = 1;
                     foreach (System.Collections.Generic.KeyValuePair<string, SynonymTableItem> keyValuePair in conditioned_synonym_table[index2 - 1].Value.ValueToSynonymTable)
                     {
-                        CFGLib.CFG_ITree cfg_tree6 = (CFGLib.CFG_ITree)new CFGLib.CFG_SubTreeClass();
+                        CFGLib.CFG_ITree cfg_tree6 = new CFGLib.CFG_SubTreeClass();
                         cfg_tree6.InitEmptyTree();
                         // Synonym keys must start with "synonym" because Read walks them with a
                         // "synonym" tree iterator.
-                        cfg_tree6.RenameKey(string.Empty, string.Format("synonym{0:D4}", (object)num2));
-                        ++num2;
+                        cfg_tree6.RenameKey(string.Empty, string.Format("synonym{0:D4}", synonymNumber));
+                        ++synonymNumber;
                         // A null display name is written as an absent value, and Read turns a
                         // missing or empty one back into null.
                         if (keyValuePair.Value.DisplayName != null)
                             cfg_tree6.set_Value("displayname", keyValuePair.Value.DisplayName);
-                        int count2 = keyValuePair.Value.Synonyms.Count;
-                        for (int index3 = 1; index3 <= count2; ++index3)
+                        int synonymCount = keyValuePair.Value.Synonyms.Count;
+                        for (int index3 = 1; index3 <= synonymCount; ++index3)
                             cfg_tree6.set_Value(string.Format("value{0:D4}", index3), keyValuePair.Value.Synonyms[index3 - 1]);
                         cfg_tree5.AddOrReplaceSubTree(string.Empty, cfg_tree6);
                     }
