@@ -407,11 +407,11 @@ namespace Talredex
                         {
                             mpButton.SetResolutionDependantProperties(Resolution);
                         }
-                        BaseItem item2 = buttonItem.SubItems[0];
-                        string tag2 = item2.Tag as string;
+                        BaseItem firstSubItem = buttonItem.SubItems[0];
+                        string firstSubItemTag = firstSubItem.Tag as string;
                         // Buttons whose first sub-item is already a placeholder are left as they
                         // are, so the items are never registered twice.
-                        if (!tag2.StartsWith("#share#"))
+                        if (!firstSubItemTag.StartsWith("#share#"))
                         {
                             int len = buttonItem.SubItems.Count;
                             BaseItem[] buttons = new BaseItem[len];
