@@ -47,8 +47,8 @@ namespace REPEDIT
             // The alert date is the folder's creation time, formatted with the configured pattern.
             // The default "G" is the general date and long time format.
             DateTime creationTime = Directory.GetCreationTime(base.Path);
-            UP_ManagerClass class2 = new UP_ManagerClass();
-            string format = class2.get_DefaultValue(@"reports\editor\datetime_format", "G");
+            UP_ManagerClass upManager = new UP_ManagerClass();
+            string format = upManager.get_DefaultValue(@"reports\editor\datetime_format", "G");
             this.m_signatureDate = creationTime.ToString(format);
         }
 
