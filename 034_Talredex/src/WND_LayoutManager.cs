@@ -26,10 +26,9 @@ namespace Talredex
 		private const int DEFAULT_FRM_WIDTH = 800;
 		private const int DEFAULT_FRM_HEIGHT = 800;
 		/// <summary>
-		/// Same value as int.MaxValue; FormTop and FormLeft return it when a layout has no saved
-		/// position.
+		/// FormTop and FormLeft return it when a layout has no saved position.
 		/// </summary>
-		private const int UNDEFINED_POSITION = 2147483647;
+		private const int UNDEFINED_POSITION = int.MaxValue;
 		/// <summary>
 		/// A pane configured with this view gets size 0 in get_panel_details, so no panel is
 		/// created for it.
