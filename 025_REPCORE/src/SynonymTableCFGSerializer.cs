@@ -28,7 +28,7 @@ namespace REPCORE
                     CoreBase.PkgID,
                     "V:\\mp\\mp\\src\\REPCORE\\TemplatesManaging\\SynonymTableCFGSerializer.cs",
                     27, "Read").Debug("Read unknown path ({0})", new object[1]
-                    { (object)path });
+                    { path });
                 // A missing subtree yields an empty container, not null, so callers can enumerate
                 // the result without checking.
                 return new SynonymTableContainer();
@@ -45,17 +45,17 @@ namespace REPCORE
         {
             TemplateConditionCFGSerializer conditionCfgSerializer = new TemplateConditionCFGSerializer();
             SynonymTableContainer tableContainer = new SynonymTableContainer();
-            ConditionedSynonymTable conditionedSynonymTable = (ConditionedSynonymTable)null;
-            SynonymTable synonymTable = (SynonymTable)null;
+            ConditionedSynonymTable conditionedSynonymTable = null;
+            SynonymTable synonymTable = null;
             // Children are fetched by position, so the tag order in the container follows the
             // store's order.
-            int subTreeNum1 = template_tree.get_SubTreeNum(string.Empty);
-            for (int index1 = 0; index1 < subTreeNum1; ++index1)
+            int tagCount = template_tree.get_SubTreeNum(string.Empty);
+            for (int tagIndex = 0; tagIndex < tagCount; ++tagIndex)
             {
-                CFGLib.CFG_ITree subTrees1 = template_tree.get_SubTrees(string.Empty, index1);
-                if (subTrees1 != null)
+                CFGLib.CFG_ITree tagTree = template_tree.get_SubTrees(string.Empty, tagIndex);
+                if (tagTree != null)
                 {
-                    string dicomTagName = subTrees1.get_Value("dicom_tag");
+                    string dicomTagName = tagTree.get_Value("dicom_tag");
                     if (dicomTagName == null || dicomTagName == string.Empty)
                     {
                         
@@ -64,11 +64,11 @@ namespace REPCORE
                             "V:\\mp\\mp\\src\\REPCORE\\TemplatesManaging\\SynonymTableCFGSerializer.cs", 
                             52,
                             "Read").Error("Read failed to locate dicom_tag for key({0})", new object[1]
-                            { (object)subTrees1.KeyName });
+                            { tagTree.KeyName });
                     }
                     else
                     {
-                        var displayname = subTrees1.get_Value("display_text");
+                        var displayname = tagTree.get_Value("display_text");
                         if (displayname == null || displayname == string.Empty)
                         {
                        
@@ -76,7 +76,7 @@ namespace REPCORE
                                 CoreBase.PkgID,
                                 "V:\\mp\\mp\\src\\REPCORE\\TemplatesManaging\\SynonymTableCFGSerializer.cs", 
                                 58,
-                                "Read").Error("Read failed to locate display_text for key({0})", new object[1]{(object)subTrees1.KeyName});
+                                "Read").Error("Read failed to locate display_text for key({0})", new object[1]{tagTree.KeyName});
                         }
                         else
                         {
@@ -87,49 +87,49 @@ namespace REPCORE
                             tableContainer.Add(dicomTagName, conditionedSynonymTable);
                             tableContainer.AddTag(dicomTagName, displayname);
 
-                            int subTreeNum2 = subTrees1.get_SubTreeNum(string.Empty);
-                            for (int index2 = 0; index2 < subTreeNum2; ++index2)
+                            int tableCount = tagTree.get_SubTreeNum(string.Empty);
+                            for (int tableIndex = 0; tableIndex < tableCount; ++tableIndex)
                             {
-                                CFGLib.CFG_ITree subTrees2 = subTrees1.get_SubTrees(string.Empty, index2);
-                                if (subTrees2 != null)
+                                CFGLib.CFG_ITree conditionsTableTree = tagTree.get_SubTrees(string.Empty, tableIndex);
+                                if (conditionsTableTree != null)
                                 {
                                     // The condition reader returns null when the grandchild has no
                                     // "conditions" subtree. That null is stored as the key
                                     // unchanged.
-                                    TemplateConditionList template_condition = conditionCfgSerializer.Read(subTrees2) as TemplateConditionList;
+                                    TemplateConditionList template_condition = conditionCfgSerializer.Read(conditionsTableTree) as TemplateConditionList;
                                     synonymTable = new SynonymTable();
                                     conditionedSynonymTable.Add(
                                         new System.Collections.Generic.KeyValuePair<TemplateConditionList, SynonymTable>(template_condition, synonymTable));
                                     CFGLib.CFG_Iterators iterators = new CFGLib.CFG_IteratorsClass();
                                     
-                                    CFGLib.CFG_ITree tree = subTrees2.get_SubTree("synonyms");
-                                    iterators.InitTreeIterator(tree, "synonym");
+                                    CFGLib.CFG_ITree synonymsTree = conditionsTableTree.get_SubTree("synonyms");
+                                    iterators.InitTreeIterator(synonymsTree, "synonym");
                                     while (iterators.IsValid() == 1)
                                     {
-                                        System.Collections.Generic.List<string> stringList =
+                                        System.Collections.Generic.List<string> synonyms =
                                             new System.Collections.Generic.List<string>();
                                         
                                         // An empty display name becomes null, which matches Write,
                                         // because Write leaves out "displayname" when it is null.
-                                        string displayName = iterators.ValueTree.get_Value("displayname");
-                                        if (displayName == string.Empty)
-                                            displayName = null;
+                                        string synonymDisplayName = iterators.ValueTree.get_Value("displayname");
+                                        if (synonymDisplayName == string.Empty)
+                                            synonymDisplayName = null;
                                         
                                         CFGLib.CFG_Iterators subValIterator = new CFGLib.CFG_IteratorsClass();
                                         subValIterator.InitValueIterator(iterators.ValueTree, "value");
                                         
                                         while (subValIterator.IsValid() == 1)
                                         {
-                                            stringList.Add(subValIterator.ValueStr);
+                                            synonyms.Add(subValIterator.ValueStr);
                                             subValIterator.NextVal();
                                         }
                                         // The first value is the lookup key and stays in the list
                                         // too. For values "CT", "CTA", the entry is keyed "CT"
                                         // with synonyms ["CT", "CTA"]. An entry with no values is
                                         // dropped.
-                                        if (stringList.Count > 0)
+                                        if (synonyms.Count > 0)
                                         {
-                                            synonymTable.Add(stringList[0], stringList, displayName);
+                                            synonymTable.Add(synonyms[0], synonyms, synonymDisplayName);
                                         }
                                         iterators.NextVal();
                                     }
@@ -152,66 +152,66 @@ namespace REPCORE
             
             TemplateConditionCFGSerializer conditionSerializer = new TemplateConditionCFGSerializer();
             
-            CFGLib.CFG_ITree cfg_tree1 = new CFGLib.CFG_SubTreeClass();
+            CFGLib.CFG_ITree synonymTablesTree = new CFGLib.CFG_SubTreeClass();
             
-            cfg_tree1.InitEmptyTree();
+            synonymTablesTree.InitEmptyTree();
             
-            cfg_tree1.RenameKey(string.Empty, "synonym_tables");
+            synonymTablesTree.RenameKey(string.Empty, "synonym_tables");
             
             int count = tables_container.Count;
             
             // The container is indexed from 0 while key names count from 1, so the third table is
             // written as "tag0003".
-            for (int index1 = 1; index1 <= count; ++index1)
+            for (int tagNumber = 1; tagNumber <= count; ++tagNumber)
             {
-                CFGLib.CFG_ITree cfg_tree2 = new CFGLib.CFG_SubTreeClass();
-                cfg_tree2.InitEmptyTree();
+                CFGLib.CFG_ITree tagTree = new CFGLib.CFG_SubTreeClass();
+                tagTree.InitEmptyTree();
                 // The four-digit padding keeps keys sorting in order up to 9999 entries, for
                 // example "tag0012".
-                string key_name = string.Format("tag{0:D4}", index1);
-                cfg_tree2.RenameKey(string.Empty, key_name);
-                cfg_tree2.set_Value("dicom_tag", tables_container[index1 - 1].Key);
-                cfg_tree2.set_Value("display_text", tables_container.GetDisplayName(tables_container[index1 - 1].Key));
-                ConditionedSynonymTable conditioned_synonym_table = tables_container[index1 - 1].Value;
+                string key_name = string.Format("tag{0:D4}", tagNumber);
+                tagTree.RenameKey(string.Empty, key_name);
+                tagTree.set_Value("dicom_tag", tables_container[tagNumber - 1].Key);
+                tagTree.set_Value("display_text", tables_container.GetDisplayName(tables_container[tagNumber - 1].Key));
+                ConditionedSynonymTable conditioned_synonym_table = tables_container[tagNumber - 1].Value;
                 int tableCount = conditioned_synonym_table.Count;
-                for (int index2 = 1; index2 <= tableCount; ++index2)
+                for (int tableNumber = 1; tableNumber <= tableCount; ++tableNumber)
                 {
-                    CFGLib.CFG_ITree cfg_tree3 = new CFGLib.CFG_SubTreeClass();
-                    cfg_tree3.InitEmptyTree();
+                    CFGLib.CFG_ITree conditionsTableTree = new CFGLib.CFG_SubTreeClass();
+                    conditionsTableTree.InitEmptyTree();
                     // Condition table names are not padded, for example "conditions_table12". Read
                     // fetches them by position, not by name.
-                    cfg_tree3.RenameKey(string.Empty, "conditions_table" + index2.ToString());
+                    conditionsTableTree.RenameKey(string.Empty, "conditions_table" + tableNumber.ToString());
                     // This produces a subtree named "conditions", which is the name
                     // TemplateConditionCFGSerializer.Read looks up when reading back.
-                    CFGLib.CFG_ITree cfg_tree4 = conditionSerializer.WriteToCFGTree(conditioned_synonym_table[index2 - 1].Key);
-                    cfg_tree3.AddOrReplaceSubTree(string.Empty, cfg_tree4);
-                    CFGLib.CFG_ITree cfg_tree5 = new CFGLib.CFG_SubTreeClass();
-                    cfg_tree5.InitEmptyTree();
-                    cfg_tree5.RenameKey(string.Empty, "synonyms");
+                    CFGLib.CFG_ITree conditionsTree = conditionSerializer.WriteToCFGTree(conditioned_synonym_table[tableNumber - 1].Key);
+                    conditionsTableTree.AddOrReplaceSubTree(string.Empty, conditionsTree);
+                    CFGLib.CFG_ITree synonymsTree = new CFGLib.CFG_SubTreeClass();
+                    synonymsTree.InitEmptyTree();
+                    synonymsTree.RenameKey(string.Empty, "synonyms");
                     int synonymNumber = 1;
-                    foreach (System.Collections.Generic.KeyValuePair<string, SynonymTableItem> keyValuePair in conditioned_synonym_table[index2 - 1].Value.ValueToSynonymTable)
+                    foreach (System.Collections.Generic.KeyValuePair<string, SynonymTableItem> keyValuePair in conditioned_synonym_table[tableNumber - 1].Value.ValueToSynonymTable)
                     {
-                        CFGLib.CFG_ITree cfg_tree6 = new CFGLib.CFG_SubTreeClass();
-                        cfg_tree6.InitEmptyTree();
+                        CFGLib.CFG_ITree synonymTree = new CFGLib.CFG_SubTreeClass();
+                        synonymTree.InitEmptyTree();
                         // Synonym keys must start with "synonym" because Read walks them with a
                         // "synonym" tree iterator.
-                        cfg_tree6.RenameKey(string.Empty, string.Format("synonym{0:D4}", synonymNumber));
+                        synonymTree.RenameKey(string.Empty, string.Format("synonym{0:D4}", synonymNumber));
                         ++synonymNumber;
                         // A null display name is written as an absent value, and Read turns a
                         // missing or empty one back into null.
                         if (keyValuePair.Value.DisplayName != null)
-                            cfg_tree6.set_Value("displayname", keyValuePair.Value.DisplayName);
+                            synonymTree.set_Value("displayname", keyValuePair.Value.DisplayName);
                         int synonymCount = keyValuePair.Value.Synonyms.Count;
-                        for (int index3 = 1; index3 <= synonymCount; ++index3)
-                            cfg_tree6.set_Value(string.Format("value{0:D4}", index3), keyValuePair.Value.Synonyms[index3 - 1]);
-                        cfg_tree5.AddOrReplaceSubTree(string.Empty, cfg_tree6);
+                        for (int valueNumber = 1; valueNumber <= synonymCount; ++valueNumber)
+                            synonymTree.set_Value(string.Format("value{0:D4}", valueNumber), keyValuePair.Value.Synonyms[valueNumber - 1]);
+                        synonymsTree.AddOrReplaceSubTree(string.Empty, synonymTree);
                     }
-                    cfg_tree3.AddOrReplaceSubTree(string.Empty, cfg_tree5);
-                    cfg_tree2.AddOrReplaceSubTree(string.Empty, cfg_tree3);
+                    conditionsTableTree.AddOrReplaceSubTree(string.Empty, synonymsTree);
+                    tagTree.AddOrReplaceSubTree(string.Empty, conditionsTableTree);
                 }
-                cfg_tree1.AddOrReplaceSubTree(string.Empty, cfg_tree2);
+                synonymTablesTree.AddOrReplaceSubTree(string.Empty, tagTree);
             }
-            this.m_cfg.AddOrReplaceSubTree(path, cfg_tree1);
+            this.m_cfg.AddOrReplaceSubTree(path, synonymTablesTree);
         }
     }
 }
