@@ -84,23 +84,23 @@ namespace REPEDIT
         /// </summary>
         public ITemplateConditionList Read(CFG_ITree template_tree)
         {
-            CFG_ITree node = template_tree.get_SubTree("conditions");
-            if (node == null)
+            CFG_ITree conditionsTree = template_tree.get_SubTree("conditions");
+            if (conditionsTree == null)
             {
                 Infra.Log.Debug(Infra.PackageID.REPEDIT, string.Format("Read failed to locate conditions", new object[0]));
                 return null;
             }
             TemplateConditionList list = new TemplateConditionList();
-            int num = node.get_SubTreeNum(string.Empty);
-            for (int i = 0; i < num; i++)
+            int conditionCount = conditionsTree.get_SubTreeNum(string.Empty);
+            for (int i = 0; i < conditionCount; i++)
             {
-                CFG_ITree tree2 = node.get_SubTrees(string.Empty, i);
-                if (tree2 != null)
+                CFG_ITree conditionTree = conditionsTree.get_SubTrees(string.Empty, i);
+                if (conditionTree != null)
                 {
-                    string condition = tree2.get_Value("conditiontype");
-                    if ((condition == null) || (condition == string.Empty))
+                    string conditionType = conditionTree.get_Value("conditiontype");
+                    if ((conditionType == null) || (conditionType == string.Empty))
                     {
-                        Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate conditiontype for key({0})", tree2.KeyName));
+                        Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate conditiontype for key({0})", conditionTree.KeyName));
                     }
                     else
                     {
@@ -110,23 +110,23 @@ namespace REPEDIT
                             // must is stored as an integer by WriteToCFGTree, so it is read back
                             // as an int and turned into a bool: 0 is false and any other value is
                             // true. If the read throws, only this condition is skipped.
-                            must = Convert.ToBoolean(tree2.get_IntValue("must"));
+                            must = Convert.ToBoolean(conditionTree.get_IntValue("must"));
                         }
                         catch (Exception exception)
                         {
-                            Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate must for key({0})", tree2.KeyName), exception);
+                            Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate must for key({0})", conditionTree.KeyName), exception);
                             continue;
                         }
-                        string item = tree2.get_Value("name");
-                        if ((item == null) || (item == string.Empty))
+                        string tag = conditionTree.get_Value("name");
+                        if ((tag == null) || (tag == string.Empty))
                         {
-                            Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate name for key({0})", tree2.KeyName));
+                            Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate name for key({0})", conditionTree.KeyName));
                         }
                         else
                         {
                             List<string> values = new List<string>();
                             CFG_Iterators iterators = new CFG_IteratorsClass();
-                            iterators.InitValueIterator(tree2, "value");
+                            iterators.InitValueIterator(conditionTree, "value");
                             // Unlike TemplateCFGUtils.ReadListFromTree, this loop keeps null and
                             // empty values, so every value entry under the condition is carried
                             // into the list.
@@ -137,12 +137,12 @@ namespace REPEDIT
                             }
                             if (values.Count == 0)
                             {
-                                Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate values for key({0})", tree2.KeyName));
+                                Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate values for key({0})", conditionTree.KeyName));
                             }
                             else
                             {
-                                TemplateCondition template = new TemplateCondition(condition, values, item, must);
-                                list.Add(template);
+                                TemplateCondition newCondition = new TemplateCondition(conditionType, values, tag, must);
+                                list.Add(newCondition);
                             }
                         }
                     }
@@ -158,29 +158,29 @@ namespace REPEDIT
         /// </summary>
         public CFG_ITree WriteToCFGTree(ITemplateConditionList condition_list)
         {
-            CFG_ITree tree = new CFG_SubTreeClass();
-            tree.InitEmptyTree();
-            tree.RenameKey(string.Empty, "conditions");
+            CFG_ITree conditionsTree = new CFG_SubTreeClass();
+            conditionsTree.InitEmptyTree();
+            conditionsTree.RenameKey(string.Empty, "conditions");
             int count = condition_list.Count;
             for (int i = 1; i <= count; i++)
             {
-                CFG_ITree tree2 = new CFG_SubTreeClass();
-                tree2.InitEmptyTree();
-                tree2.RenameKey(string.Empty, "condition" + i.ToString());
+                CFG_ITree conditionTree = new CFG_SubTreeClass();
+                conditionTree.InitEmptyTree();
+                conditionTree.RenameKey(string.Empty, "condition" + i.ToString());
                 // Each list element is cast with "as". The code then reads its fields directly, so
                 // every element has to implement ITemplateCondition.
                 ITemplateCondition condition = condition_list[i - 1] as ITemplateCondition;
-                tree2.set_Value("conditiontype", condition.condition_type);
-                tree2.set_IntValue("must", Convert.ToInt32(condition.must));
-                tree2.set_Value("name", condition.tag);
+                conditionTree.set_Value("conditiontype", condition.condition_type);
+                conditionTree.set_IntValue("must", Convert.ToInt32(condition.must));
+                conditionTree.set_Value("name", condition.tag);
                 int valueCount = condition.values.Count;
                 for (int j = 1; j <= valueCount; j++)
                 {
-                    tree2.set_Value("value" + j.ToString(), condition.values[j - 1]);
+                    conditionTree.set_Value("value" + j.ToString(), condition.values[j - 1]);
                 }
-                tree.AddOrReplaceSubTree(string.Empty, tree2);
+                conditionsTree.AddOrReplaceSubTree(string.Empty, conditionTree);
             }
-            return tree;
+            return conditionsTree;
         }
 
         /// <summary>
@@ -228,44 +228,44 @@ namespace REPEDIT
             int tagCount = template_tree.get_SubTreeNum(string.Empty);
             for (int i = 0; i < tagCount; i++)
             {
-                CFG_ITree tree = template_tree.get_SubTrees(string.Empty, i);
-                if (tree != null)
+                CFG_ITree tagTree = template_tree.get_SubTrees(string.Empty, i);
+                if (tagTree != null)
                 {
-                    string str = tree.get_Value("dicom_tag");
-                    if ((str == null) || (str == string.Empty))
+                    string dicomTag = tagTree.get_Value("dicom_tag");
+                    if ((dicomTag == null) || (dicomTag == string.Empty))
                     {
-                        Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate dicom_tag for key({0})", tree.KeyName));
+                        Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate dicom_tag for key({0})", tagTree.KeyName));
                     }
                     else
                     {
-                        string displayName = tree.get_Value("display_text");
+                        string displayName = tagTree.get_Value("display_text");
                         if ((displayName == null) || (displayName == string.Empty))
                         {
-                            Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate display_text for key({0})", tree.KeyName));
+                            Infra.Log.Error(Infra.PackageID.REPEDIT, string.Format("Read failed to locate display_text for key({0})", tagTree.KeyName));
                         }
                         else
                         {
                             ConditionedSynonymTable csTable = new ConditionedSynonymTable();
-                            container.Add(str, csTable);
-                            container.AddTag(str, displayName);
+                            container.Add(dicomTag, csTable);
+                            container.AddTag(dicomTag, displayName);
                             // Every child subtree of a tag entry is treated as a conditions table.
                             // dicom_tag and display_text are plain values, not subtrees, so they
                             // are not counted here.
-                            int tableCount = tree.get_SubTreeNum(string.Empty);
+                            int tableCount = tagTree.get_SubTreeNum(string.Empty);
                             for (int j = 0; j < tableCount; j++)
                             {
-                                CFG_ITree tree2 = tree.get_SubTrees(string.Empty, j);
-                                if (tree2 != null)
+                                CFG_ITree conditionsTableTree = tagTree.get_SubTrees(string.Empty, j);
+                                if (conditionsTableTree != null)
                                 {
                                     // The conditions key can be null when a table has no
                                     // "conditions" subtree. The pair is still added with that null
                                     // key.
-                                    TemplateConditionList list = serializer.Read(tree2) as TemplateConditionList;
-                                    SynonymTable table2 = new SynonymTable();
-                                    csTable.Add(new KeyValuePair<TemplateConditionList, SynonymTable>(list, table2));
-                                    CFG_ITree tree3 = tree2.get_SubTree("synonyms");
+                                    TemplateConditionList conditions = serializer.Read(conditionsTableTree) as TemplateConditionList;
+                                    SynonymTable synonymTable = new SynonymTable();
+                                    csTable.Add(new KeyValuePair<TemplateConditionList, SynonymTable>(conditions, synonymTable));
+                                    CFG_ITree synonymsTree = conditionsTableTree.get_SubTree("synonyms");
                                     CFG_Iterators iterators = new CFG_IteratorsClass();
-                                    iterators.InitTreeIterator(tree3, "synonym");
+                                    iterators.InitTreeIterator(synonymsTree, "synonym");
                                     while (iterators.IsValid() == 1)
                                     {
                                         List<string> synonyms = new List<string>();
@@ -277,18 +277,18 @@ namespace REPEDIT
                                         {
                                             synonymDisplayName = null;
                                         }
-                                        CFG_Iterators iterators2 = new CFG_IteratorsClass();
-                                        iterators2.InitValueIterator(iterators.ValueTree, "value");
-                                        while (iterators2.IsValid() == 1)
+                                        CFG_Iterators valueIterators = new CFG_IteratorsClass();
+                                        valueIterators.InitValueIterator(iterators.ValueTree, "value");
+                                        while (valueIterators.IsValid() == 1)
                                         {
-                                            synonyms.Add(iterators2.ValueStr);
-                                            iterators2.NextVal();
+                                            synonyms.Add(valueIterators.ValueStr);
+                                            valueIterators.NextVal();
                                         }
                                         // The first value is the lookup key for the whole synonym
                                         // group. A group with no values is dropped.
                                         if (synonyms.Count > 0)
                                         {
-                                            table2.Add(synonyms[0], synonyms, synonymDisplayName);
+                                            synonymTable.Add(synonyms[0], synonyms, synonymDisplayName);
                                         }
                                         iterators.NextVal();
                                     }
@@ -304,62 +304,62 @@ namespace REPEDIT
         public void Write(string path, SynonymTableContainer tables_container)
         {
             TemplateConditionCFGSerializer serializer = new TemplateConditionCFGSerializer();
-            CFG_ITree tree = new CFG_SubTreeClass();
-            tree.InitEmptyTree();
-            tree.RenameKey(string.Empty, "synonym_tables");
+            CFG_ITree synonymTablesTree = new CFG_SubTreeClass();
+            synonymTablesTree.InitEmptyTree();
+            synonymTablesTree.RenameKey(string.Empty, "synonym_tables");
             int count = tables_container.Count;
             for (int i = 1; i <= count; i++)
             {
-                CFG_ITree tree2 = new CFG_SubTreeClass();
-                tree2.InitEmptyTree();
+                CFG_ITree tagTree = new CFG_SubTreeClass();
+                tagTree.InitEmptyTree();
                 // Keys are zero-padded to four digits so they sort in order as text: i=7 gives
                 // "tag0007" and i=12 gives "tag0012". The synonym and value keys below follow the
                 // same pattern.
                 string newName = string.Format("tag{0:D4}", i);
-                tree2.RenameKey(string.Empty, newName);
-                tree2.set_Value("dicom_tag", tables_container[i - 1].Key);
-                tree2.set_Value("display_text", tables_container.GetDisplayName(tables_container[i - 1].Key));
+                tagTree.RenameKey(string.Empty, newName);
+                tagTree.set_Value("dicom_tag", tables_container[i - 1].Key);
+                tagTree.set_Value("display_text", tables_container.GetDisplayName(tables_container[i - 1].Key));
                 ConditionedSynonymTable table = tables_container[i - 1].Value;
                 int tableCount = table.Count;
                 for (int j = 1; j <= tableCount; j++)
                 {
-                    CFG_ITree tree3 = new CFG_SubTreeClass();
-                    tree3.InitEmptyTree();
-                    tree3.RenameKey(string.Empty, "conditions_table" + j.ToString());
-                    CFG_ITree tree4 = serializer.WriteToCFGTree(table[j - 1].Key);
-                    tree3.AddOrReplaceSubTree(string.Empty, tree4);
-                    CFG_ITree tree5 = new CFG_SubTreeClass();
-                    tree5.InitEmptyTree();
-                    tree5.RenameKey(string.Empty, "synonyms");
+                    CFG_ITree conditionsTableTree = new CFG_SubTreeClass();
+                    conditionsTableTree.InitEmptyTree();
+                    conditionsTableTree.RenameKey(string.Empty, "conditions_table" + j.ToString());
+                    CFG_ITree conditionsTree = serializer.WriteToCFGTree(table[j - 1].Key);
+                    conditionsTableTree.AddOrReplaceSubTree(string.Empty, conditionsTree);
+                    CFG_ITree synonymsTree = new CFG_SubTreeClass();
+                    synonymsTree.InitEmptyTree();
+                    synonymsTree.RenameKey(string.Empty, "synonyms");
                     int synonymNumber = 1;
                     // Synonym groups are numbered in the enumeration order of ValueToSynonymTable.
                     // That order becomes the stored order and the order in which they are read
                     // back.
                     foreach (KeyValuePair<string, SynonymTableItem> pair in (table[j - 1]).Value.ValueToSynonymTable)
                     {
-                        CFG_ITree tree6 = new CFG_SubTreeClass();
-                        tree6.InitEmptyTree();
-                        tree6.RenameKey(string.Empty, string.Format("synonym{0:D4}", synonymNumber));
+                        CFG_ITree synonymTree = new CFG_SubTreeClass();
+                        synonymTree.InitEmptyTree();
+                        synonymTree.RenameKey(string.Empty, string.Format("synonym{0:D4}", synonymNumber));
                         synonymNumber++;
                         if (pair.Value.DisplayName != null)
                         {
-                            tree6.set_Value("displayname", pair.Value.DisplayName);
+                            synonymTree.set_Value("displayname", pair.Value.DisplayName);
                         }
                         int synonymCount = pair.Value.Synonyms.Count;
                         for (int k = 1; k <= synonymCount; k++)
                         {
-                            tree6.set_Value(string.Format("value{0:D4}", k), pair.Value.Synonyms[k - 1]);
+                            synonymTree.set_Value(string.Format("value{0:D4}", k), pair.Value.Synonyms[k - 1]);
                         }
-                        tree5.AddOrReplaceSubTree(string.Empty, tree6);
+                        synonymsTree.AddOrReplaceSubTree(string.Empty, synonymTree);
                     }
-                    tree3.AddOrReplaceSubTree(string.Empty, tree5);
-                    tree2.AddOrReplaceSubTree(string.Empty, tree3);
+                    conditionsTableTree.AddOrReplaceSubTree(string.Empty, synonymsTree);
+                    tagTree.AddOrReplaceSubTree(string.Empty, conditionsTableTree);
                 }
-                tree.AddOrReplaceSubTree(string.Empty, tree2);
+                synonymTablesTree.AddOrReplaceSubTree(string.Empty, tagTree);
             }
             // The whole "synonym_tables" subtree is replaced in one call, so tags removed from the
             // container also disappear from storage.
-            this.m_cfg.AddOrReplaceSubTree(path, tree);
+            this.m_cfg.AddOrReplaceSubTree(path, synonymTablesTree);
         }
     }
 
@@ -377,22 +377,22 @@ namespace REPEDIT
             TemplateConditionCFGSerializer serializer = new TemplateConditionCFGSerializer();
             weight_function_table table = new weight_function_table();
             // Weight functions always live under a fixed "weight_functions" child of path.
-            CFG_ITree tree = this.m_cfg.get_SubTree(path + "\\" + "weight_functions");
-            if (tree == null)
+            CFG_ITree weightFunctionsTree = this.m_cfg.get_SubTree(path + "\\" + "weight_functions");
+            if (weightFunctionsTree == null)
             {
                 return table;
             }
-            int num = tree.get_SubTreeNum(string.Empty);
-            for (int i = 0; i < num; i++)
+            int functionCount = weightFunctionsTree.get_SubTreeNum(string.Empty);
+            for (int i = 0; i < functionCount; i++)
             {
-                CFG_ITree tree2 = tree.get_SubTrees(string.Empty, i);
-                if (tree2 != null)
+                CFG_ITree functionTree = weightFunctionsTree.get_SubTrees(string.Empty, i);
+                if (functionTree != null)
                 {
                     // Each entry holds both a "conditions" subtree, which becomes the key, and a
                     // "tag_matching_properties" subtree, which becomes the value. Read returns
                     // null for the key when "conditions" is absent.
-                    TemplateConditionList key = serializer.Read(tree2) as TemplateConditionList;
-                    weight_function wf = this.ReadWeightFunction(tree2);
+                    TemplateConditionList key = serializer.Read(functionTree) as TemplateConditionList;
+                    weight_function wf = this.ReadWeightFunction(functionTree);
                     table.Add(new KeyValuePair<TemplateConditionList, weight_function>(key, wf));
                 }
             }
@@ -406,44 +406,44 @@ namespace REPEDIT
         public weight_function ReadWeightFunction(CFG_ITree cfg_tree)
         {
             weight_function function = new weight_function();
-            CFG_ITree tree = cfg_tree.get_SubTree("tag_matching_properties");
-            if (tree == null)
+            CFG_ITree propertiesTree = cfg_tree.get_SubTree("tag_matching_properties");
+            if (propertiesTree == null)
             {
                 return function;
             }
             CFG_Iterators iterators = new CFG_IteratorsClass();
-            iterators.InitTreeIterator(tree, "weight_function");
+            iterators.InitTreeIterator(propertiesTree, "weight_function");
             while (1 == iterators.IsValid())
             {
-                CFG_ITree tree2 = iterators.ValueTree;
-                string str = tree2.get_Value("Key");
-                string condition_type = tree2.get_Value("condition_type");
-                int count_function_weight = tree2.get_IntValue("count_function_weight");
-                string generate_operator = tree2.get_Value("generate_operator");
-                int hit_function_weight = tree2.get_IntValue("hit_function_weight");
-                string interchanged_tag = tree2.get_Value("interchanged_tag");
+                CFG_ITree tagPropertiesTree = iterators.ValueTree;
+                string key = tagPropertiesTree.get_Value("Key");
+                string condition_type = tagPropertiesTree.get_Value("condition_type");
+                int count_function_weight = tagPropertiesTree.get_IntValue("count_function_weight");
+                string generate_operator = tagPropertiesTree.get_Value("generate_operator");
+                int hit_function_weight = tagPropertiesTree.get_IntValue("hit_function_weight");
+                string interchanged_tag = tagPropertiesTree.get_Value("interchanged_tag");
                 // is_must is stored as the text of a bool ("True" or "False") by
                 // WriteWeightFunction, not as an int like the condition must flag. The two formats
                 // must not be swapped.
-                bool is_must = Convert.ToBoolean(tree2.get_Value("is_must"));
-                int tokenize_depth = tree2.get_IntValue("tokenize_depth");
-                string tokenize_separators = tree2.get_Value("tokenize_separators");
-                string type = tree2.get_Value("type");
+                bool is_must = Convert.ToBoolean(tagPropertiesTree.get_Value("is_must"));
+                int tokenize_depth = tagPropertiesTree.get_IntValue("tokenize_depth");
+                string tokenize_separators = tagPropertiesTree.get_Value("tokenize_separators");
+                string type = tagPropertiesTree.get_Value("type");
                 // Enums are stored by member name through ToString and parsed back by name.
                 // Renaming a member makes stored entries fail to parse, and Enum.Parse throws on
                 // an unknown name.
-                tag_matching_properties.enum_use_backup_tag use_backup_tag = (tag_matching_properties.enum_use_backup_tag)Enum.Parse(typeof(tag_matching_properties.enum_use_backup_tag), tree2.get_Value("use_backup_tag"));
-                string value_table_name = tree2.get_Value("value_table_name");
-                int weight = tree2.get_IntValue("weight");
-                tag_matching_properties.enum_weight_type weight_type = (tag_matching_properties.enum_weight_type)Enum.Parse(typeof(tag_matching_properties.enum_weight_type), tree2.get_Value("weight_type"));
-                List<string> backup_tags = TemplateCFGUtils.ReadListFromTree(tree2, "backup_tags");
-                List<string> filter_list = TemplateCFGUtils.ReadListFromTree(tree2, "filter_list");
+                tag_matching_properties.enum_use_backup_tag use_backup_tag = (tag_matching_properties.enum_use_backup_tag)Enum.Parse(typeof(tag_matching_properties.enum_use_backup_tag), tagPropertiesTree.get_Value("use_backup_tag"));
+                string value_table_name = tagPropertiesTree.get_Value("value_table_name");
+                int weight = tagPropertiesTree.get_IntValue("weight");
+                tag_matching_properties.enum_weight_type weight_type = (tag_matching_properties.enum_weight_type)Enum.Parse(typeof(tag_matching_properties.enum_weight_type), tagPropertiesTree.get_Value("weight_type"));
+                List<string> backup_tags = TemplateCFGUtils.ReadListFromTree(tagPropertiesTree, "backup_tags");
+                List<string> filter_list = TemplateCFGUtils.ReadListFromTree(tagPropertiesTree, "filter_list");
                 // generate defaults to 1 when the key is absent, so entries saved without it read
                 // back as true.
-                bool generate = Convert.ToBoolean(tree2.get_DefaultIntValue("generate", 1));
+                bool generate = Convert.ToBoolean(tagPropertiesTree.get_DefaultIntValue("generate", 1));
                 // Entries are added in the order the iterator walks weight_functionNNNN. Key is
                 // the lookup key inside the function.
-                function.Add(str, new tag_matching_properties(type, weight, weight_type, interchanged_tag, backup_tags, use_backup_tag, value_table_name, tokenize_separators, tokenize_depth, condition_type, generate_operator, is_must, filter_list, hit_function_weight, count_function_weight, generate));
+                function.Add(key, new tag_matching_properties(type, weight, weight_type, interchanged_tag, backup_tags, use_backup_tag, value_table_name, tokenize_separators, tokenize_depth, condition_type, generate_operator, is_must, filter_list, hit_function_weight, count_function_weight, generate));
                 iterators.NextVal();
             }
             return function;
@@ -451,48 +451,48 @@ namespace REPEDIT
 
         public CFG_ITree WriteWeightFunction(weight_function wf)
         {
-            CFG_ITree tree = new CFG_SubTreeClass();
-            tree.InitEmptyTree();
-            tree.RenameKey(string.Empty, "tag_matching_properties");
+            CFG_ITree propertiesTree = new CFG_SubTreeClass();
+            propertiesTree.InitEmptyTree();
+            propertiesTree.RenameKey(string.Empty, "tag_matching_properties");
             int count = wf.Count;
             for (int i = 1; i <= count; i++)
             {
-                CFG_ITree tree2 = new CFG_SubTreeClass();
-                tree2.InitEmptyTree();
+                CFG_ITree tagPropertiesTree = new CFG_SubTreeClass();
+                tagPropertiesTree.InitEmptyTree();
                 // Four-digit padding keeps the text order equal to the numeric order. For example,
                 // i=3 gives "weight_function0003".
-                tree2.RenameKey(string.Empty, string.Format("weight_function{0:D4}", i));
-                tree2.set_Value("Key", wf[i - 1].Key);
-                tree2.set_Value("condition_type", wf[i - 1].Value.condition_type);
-                tree2.set_IntValue("count_function_weight", wf[i - 1].Value.count_function_weight);
-                tree2.set_Value("generate_operator", wf[i - 1].Value.generate_operator);
-                tree2.set_IntValue("hit_function_weight", wf[i - 1].Value.hit_function_weight);
-                tree2.set_Value("interchanged_tag", wf[i - 1].Value.interchanged_tag);
-                tree2.set_Value("is_must", wf[i - 1].Value.is_must.ToString());
-                tree2.set_IntValue("tokenize_depth", wf[i - 1].Value.tokenize_depth);
-                tree2.set_Value("tokenize_separators", wf[i - 1].Value.tokenize_separators);
-                tree2.set_Value("type", wf[i - 1].Value.type);
-                tree2.set_Value("use_backup_tag", wf[i - 1].Value.use_backup_tag.ToString());
-                tree2.set_Value("value_table_name", wf[i - 1].Value.value_table_name);
-                tree2.set_IntValue("weight", wf[i - 1].Value.weight);
-                tree2.set_Value("weight_type", wf[i - 1].Value.weight_type.ToString());
+                tagPropertiesTree.RenameKey(string.Empty, string.Format("weight_function{0:D4}", i));
+                tagPropertiesTree.set_Value("Key", wf[i - 1].Key);
+                tagPropertiesTree.set_Value("condition_type", wf[i - 1].Value.condition_type);
+                tagPropertiesTree.set_IntValue("count_function_weight", wf[i - 1].Value.count_function_weight);
+                tagPropertiesTree.set_Value("generate_operator", wf[i - 1].Value.generate_operator);
+                tagPropertiesTree.set_IntValue("hit_function_weight", wf[i - 1].Value.hit_function_weight);
+                tagPropertiesTree.set_Value("interchanged_tag", wf[i - 1].Value.interchanged_tag);
+                tagPropertiesTree.set_Value("is_must", wf[i - 1].Value.is_must.ToString());
+                tagPropertiesTree.set_IntValue("tokenize_depth", wf[i - 1].Value.tokenize_depth);
+                tagPropertiesTree.set_Value("tokenize_separators", wf[i - 1].Value.tokenize_separators);
+                tagPropertiesTree.set_Value("type", wf[i - 1].Value.type);
+                tagPropertiesTree.set_Value("use_backup_tag", wf[i - 1].Value.use_backup_tag.ToString());
+                tagPropertiesTree.set_Value("value_table_name", wf[i - 1].Value.value_table_name);
+                tagPropertiesTree.set_IntValue("weight", wf[i - 1].Value.weight);
+                tagPropertiesTree.set_Value("weight_type", wf[i - 1].Value.weight_type.ToString());
                 // Lists are written as backup_tags1, backup_tags2 and so on, without padding.
                 // ReadListFromTree drops null and empty entries, so empty strings do not survive a
                 // save and load.
-                TemplateCFGUtils.WriteListToTree(wf[i - 1].Value.backup_tags, tree2, "backup_tags");
-                TemplateCFGUtils.WriteListToTree(wf[i - 1].Value.filter_list, tree2, "filter_list");
-                tree2.set_IntValue("generate", Convert.ToInt32(wf[i - 1].Value.generate));
-                tree.AddOrReplaceSubTree(string.Empty, tree2);
+                TemplateCFGUtils.WriteListToTree(wf[i - 1].Value.backup_tags, tagPropertiesTree, "backup_tags");
+                TemplateCFGUtils.WriteListToTree(wf[i - 1].Value.filter_list, tagPropertiesTree, "filter_list");
+                tagPropertiesTree.set_IntValue("generate", Convert.ToInt32(wf[i - 1].Value.generate));
+                propertiesTree.AddOrReplaceSubTree(string.Empty, tagPropertiesTree);
             }
-            return tree;
+            return propertiesTree;
         }
 
         public void Write(string path, weight_function_table wf_table)
         {
             TemplateConditionCFGSerializer serializer = new TemplateConditionCFGSerializer();
-            CFG_ITree tree = new CFG_SubTreeClass();
-            tree.InitEmptyTree();
-            tree.RenameKey(string.Empty, "weight_functions");
+            CFG_ITree weightFunctionsTree = new CFG_SubTreeClass();
+            weightFunctionsTree.InitEmptyTree();
+            weightFunctionsTree.RenameKey(string.Empty, "weight_functions");
             int count = wf_table.Count;
             for (int i = 1; i <= count; i++)
             {
@@ -506,15 +506,15 @@ namespace REPEDIT
                 // by weight_function0003. The reader does not depend on contiguous numbers.
                 if ((key != null) && (function != null))
                 {
-                    CFG_ITree tree3 = serializer.WriteToCFGTree(key);
-                    subTree.AddOrReplaceSubTree(string.Empty, tree3);
-                    CFG_ITree tree4 = this.WriteWeightFunction(function);
-                    subTree.AddOrReplaceSubTree(string.Empty, tree4);
-                    tree.AddOrReplaceSubTree(string.Empty, subTree);
+                    CFG_ITree conditionsTree = serializer.WriteToCFGTree(key);
+                    subTree.AddOrReplaceSubTree(string.Empty, conditionsTree);
+                    CFG_ITree propertiesTree = this.WriteWeightFunction(function);
+                    subTree.AddOrReplaceSubTree(string.Empty, propertiesTree);
+                    weightFunctionsTree.AddOrReplaceSubTree(string.Empty, subTree);
                 }
             }
             // Replaces the whole "weight_functions" subtree at path with the rebuilt one.
-            this.m_cfg.AddOrReplaceSubTree(path, tree);
+            this.m_cfg.AddOrReplaceSubTree(path, weightFunctionsTree);
         }
     }
 }
