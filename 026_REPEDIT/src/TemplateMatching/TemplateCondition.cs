@@ -412,6 +412,14 @@ namespace TemplateMatching
                 List<string> conditions = new List<string>();
                 foreach ( string value in m_values )
                 {
+                    // A value with '&' is expanded into '|' alternatives of whole '&' groups, so
+                    // each synonym stays bound to the rest of its group. For example, with
+                    // X -> [X, Y], "X&Z" becomes "X&Z|Y&Z".
+                    if ( value.IndexOf( '&' ) != -1 )
+                    {
+                        conditions.Add( expand_and_groups( value, syn_table ) );
+                        continue;
+                    }
                     StringBuilder single_condition = new StringBuilder();
                     int ind = 0;
                     int next_term_delim = 0;
@@ -420,17 +428,18 @@ namespace TemplateMatching
                         bool more_or_terms = true;
                         char delim = '|';
 
-                        // Scanning takes the nearest '|' or '&'. So in "a&b|c" the terms are "a",
-                        // "b" and "c", each looked up on its own.
-                        next_term_delim = value.IndexOfAny( new char[] { '|', '&' }, ind ); //ind is not -1
+                        // Values with '&' were expanded above, so only '|' is left to split
+                        // at here.
+                        next_term_delim = value.IndexOf( delim, ind ); //ind is not -1
                         if ( next_term_delim == -1 )
                         {
-                            next_term_delim = value.Length;
-                            more_or_terms = false;
-                        }
-                        else
-                        {
-                            delim = value[ next_term_delim ];
+                            delim = '&';
+                            next_term_delim = value.IndexOf( delim, ind );
+                            if ( next_term_delim == -1 )
+                            {
+                                next_term_delim = value.Length;
+                                more_or_terms = false;
+                            }
                         }
 
                         string term = value.Substring( ind, next_term_delim - ind );
@@ -475,6 +484,41 @@ namespace TemplateMatching
             {
                 return this.Clone() as TemplateCondition;
             }
+        }
+
+        private static string expand_and_groups( string value, SynonymTable syn_table )
+        {
+            List<string> or_out = new List<string>();
+            foreach ( string or_str in value.Split( '|' ) )
+            {
+                List<string> combos = new List<string>();
+                combos.Add( null );
+                foreach ( string and_str in or_str.Split( '&' ) )
+                {
+                    List<string> syn_list;
+                    if ( !syn_table.TryGetValue( and_str, out syn_list ) )
+                    {
+                        syn_list = new List<string>();
+                        syn_list.Add( and_str );
+                    }
+                    else if ( syn_list.Count == 0 )
+                    {
+                        syn_list = new List<string>();
+                        syn_list.Add( string.Empty );
+                    }
+                    List<string> next = new List<string>();
+                    foreach ( string prefix in combos )
+                    {
+                        foreach ( string syn in syn_list )
+                        {
+                            next.Add( prefix == null ? syn : prefix + "&" + syn );
+                        }
+                    }
+                    combos = next;
+                }
+                or_out.AddRange( combos );
+            }
+            return string.Join( "|", or_out.ToArray() );
         }
 
         /// <summary>
