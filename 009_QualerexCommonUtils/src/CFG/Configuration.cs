@@ -127,8 +127,6 @@ namespace Qualerex.Common.Utils.CFG
                 return CfgRepository.GetSubTree(path);
             lock(TreesCache)
             {
-                if (TreesCache.ContainsKey(path))
-                    return TreesCache[path];
                 if (!TreesCache.ContainsKey(path))
                     TreesCache.Add(path, CfgRepository.GetSubTree(path));
                 return TreesCache[path];

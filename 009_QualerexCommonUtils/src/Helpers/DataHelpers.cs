@@ -138,20 +138,11 @@ namespace Qualerex.Common.Utils.Helpers
         }
 
         /// <summary>
-        /// Caches one serializer per name for the process lifetime. Every ContainsKey check
-        /// runs under the lock, and the second check stops two threads from
-        /// adding the same name.
+        /// Caches one serializer per name for the process lifetime. The ContainsKey check runs
+        /// under the lock, so two threads can't add the same name.
         /// </summary>
         public static DataContractJsonSerializer GetContractJsonSerializer(string name, Func<DataContractJsonSerializer> creator)
         {
-            lock (Serializers)
-            {
-                if (Serializers.ContainsKey(name))
-                {
-                    return Serializers[name];
-                }
-            }
-
             lock (Serializers)
             {
                 if (Serializers.ContainsKey(name))
