@@ -62,7 +62,7 @@ namespace DictionaryToolControl
 
         protected override void WndProc(ref Message m)
         {
-            int lparam = m.LParam.ToInt32();
+            int lparam = (int)m.LParam.ToInt64();
             // High word is y. Shifting left then right sign-extends the low word, so x stays
             // negative left of the client area.
             int y = lparam >> (int)0x10;
