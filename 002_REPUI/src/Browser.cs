@@ -1527,11 +1527,12 @@ namespace REPUI
                 {
                     m_control.ShowPriors(tabsToDisplay, iSelectedTab); 
                 }
-                // The tab data is disposed once ShowPriors returns, so ShowPriors must have copied
-                // or finished with it; the order and report data objects are disposed as well.
+                // The report tabs' data are copies made for these tabs and are disposed once
+                // ShowPriors has finished with them; the order's data stays with its procedure.
                 foreach (TabInformation info in tabsToDisplay)
                 {
-                    info.data.Dispose();
+                    if (info.index != -1)
+                        info.data.Dispose();
                 }
 
                 // Do not want to define all thee time what view to focus on. We will reset it once
