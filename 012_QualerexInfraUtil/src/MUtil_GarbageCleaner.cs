@@ -77,6 +77,7 @@ public class MUtil_GarbageCleaner: IDisposable
         {
             MUtil_GarbageCleanerpinvoke.destruct_Mutex(l_Mutex);
             MUtil_GarbageCleanerpinvoke.free( l_Mutex, 64 );
+            m_Mutex = null;
         }            
     }
 
@@ -87,9 +88,8 @@ public class MUtil_GarbageCleaner: IDisposable
 	[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
     protected virtual void Dispose(bool disposing)
     {
-        // There is no finalizer, so native cleanup runs only through an explicit Dispose. A second
-        // Dispose would destruct and free the same Mutex again, because m_Mutex is never set to
-        // null.
+        // There is no finalizer, so native cleanup runs only through an explicit Dispose. The first
+        // Dispose frees the shared Mutex and clears m_Mutex, so a later one frees nothing.
         if (disposing)
         {
             M_destruct(); // disposing==true: release all managed and unmanaged resources.

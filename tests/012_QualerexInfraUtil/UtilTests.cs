@@ -63,6 +63,15 @@ namespace Tests.QualerexInfraUtil
         }
 
         [Fact]
+        public void GarbageCleanersFreeTheirSharedMutexOnce()
+        {
+            MUtil_GarbageCleaner cleaner = new MUtil_GarbageCleaner();
+            cleaner.Dispose();
+            cleaner.Dispose();
+            new MUtil_GarbageCleaner().Dispose();
+        }
+
+        [Fact]
         public void TopologyIsLookedUpByAeActionProtocolAndGrid()
         {
             MUtil_CFG.InitNodesRepositoriesServices(null);
