@@ -44,24 +44,52 @@ namespace PACS.SessionManager.ApplicationMessages
         public MessageType Type => MessageType.PreLoadDialogSettings;
 
         [Newtonsoft.Json.JsonProperty("data")]
+        [JsonConverter(typeof(PreLoadDialogSettingsDataConverter))]
         public PreLoadDialogSettings[] Data { get; set; }
 
         /// <summary>
-        /// Json.NET uses this constructor when reading; a null item gives an empty array rather
-        /// than a null Data, and one item becomes a one-element array.
+        /// A null item gives an empty array rather than a null Data, and one item becomes a
+        /// one-element array.
         /// </summary>
-        [JsonConstructor]
         public PreLoadDialogSettingsMessage(PreLoadDialogSettings data)
         {
             this.Data = data == null ? new PreLoadDialogSettings[0] { } : new PreLoadDialogSettings[1] { data };
         }
 
         /// <summary>
-        /// Stores the given array as is, so a null argument leaves Data null.
+        /// Json.NET uses this constructor when reading. Stores the given array as is, so a null
+        /// argument leaves Data null.
         /// </summary>
+        [JsonConstructor]
         public PreLoadDialogSettingsMessage(PreLoadDialogSettings[] data)
         {
             this.Data = data;
+        }
+    }
+
+    /// <summary>
+    /// Reads the message's data as this class writes it, an array of settings, or as one settings
+    /// object, which becomes a one-element array as the one-item constructor makes it.
+    /// </summary>
+    class PreLoadDialogSettingsDataConverter : JsonConverter
+    {
+        public override bool CanWrite => false;
+
+        public override bool CanConvert(System.Type objectType)
+        {
+            return objectType == typeof(PreLoadDialogSettings[]);
+        }
+
+        public override object ReadJson(JsonReader reader, System.Type objectType, object existingValue, JsonSerializer serializer)
+        {
+            if (reader.TokenType == JsonToken.StartArray)
+                return serializer.Deserialize<PreLoadDialogSettings[]>(reader);
+            return new PreLoadDialogSettingsMessage(serializer.Deserialize<PreLoadDialogSettings>(reader)).Data;
+        }
+
+        public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
+        {
+            throw new System.NotSupportedException();
         }
     }
 }

@@ -22,6 +22,7 @@ namespace Tests.PACSSessionManagerApplicationMes
             var got = MessagesHelper.Deserialize<PreLoadDialogSettingsMessage>(
                 "{\"type\":\"PreLoadDialogSettings\",\"data\":{\"dialogType\":\"EMPI\",\"dialogMode\":\"Silent\"}}");
             Assert.Equal(DialogMode.Silent, got.Data[0].dialogMode);
+            Assert.Equal(DialogType.EMPI, MessagesHelper.Deserialize<PreLoadDialogSettingsMessage>(json).Data[0].dialogType);
         }
     }
 }
