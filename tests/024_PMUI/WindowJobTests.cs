@@ -102,6 +102,12 @@ namespace Tests.PMUI
             }
             Assert.Null(m_pManager.GetStudiesStripView(2));
 
+            // A study inserted before the others gets its own tab, and the others move on by one.
+            PMUI_StStudiesStripView strip = (PMUI_StStudiesStripView)m_pManager.GetStudiesStripView(0);
+            global::PM.PM_BaseNodeBindingWrapper studies = (global::PM.PM_BaseNodeBindingWrapper)typeof(PMUI_StStudiesStripView).GetField("m_pNode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(strip);
+            studies.Insert(0, new global::PM.PM_BaseNodeBindingWrapper(studies[2].XNode));
+            Assert.Equal(new[] { 0, 1, 2, 3 }, SettingsCopy.Find<DevComponents.DotNetBar.TabControl>(strip).Tabs.Cast<TabItem>().Select(t => Convert.ToInt32(t.ItemData)).OrderBy(n => n));
+
             m_pManager.HidePMAStripView();
             Assert.False(series.InNewStripView);
         }

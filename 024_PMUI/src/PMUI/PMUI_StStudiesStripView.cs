@@ -724,7 +724,9 @@ namespace PMUI
 				for( int i = 0 ; !bFound && i < tabControl2.Tabs.Count ; i++ )
 				{
 					TabItem tabItem = tabControl2.Tabs[i];
-					if( Convert.ToInt32( tabItem.ItemData ) == e.NewIndex )
+					// Only the new node's own tab can hold the last index; a tab at an earlier index
+					// is the node that the insert moved on.
+					if( Convert.ToInt32( tabItem.ItemData ) == e.NewIndex && e.NewIndex == m_pNode.Count - 1 )
 					{
 						Log.Debug( PackageID.PMUI, "===> found. do not Add study tab\n");
 						bFound = true;
