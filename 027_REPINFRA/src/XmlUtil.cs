@@ -338,7 +338,7 @@ namespace REPINFRA
 				return false;
 			}
 			XPathNavigator xpathNav = xmlDoc.CreateNavigator();
-			XPathNodeIterator paragraphIterator = xpathNav.Select("descendant::" + wordMLPrefix + ":p", nsMngr);
+			XPathNodeIterator paragraphIterator = xpathNav.SelectDescendants("p", WORDML_SCHEMA, false);
 			// if Only 1 paragraph is found, we do not need to put it in another paragraph, we are still considered as inline content
 			if (1 == paragraphIterator.Count)
 			{

@@ -105,6 +105,14 @@ namespace Tests.REPINFRA
             Assert.False(XmlUtil.IsBlockContent(single));
             Assert.True(XmlUtil.IsBlockContent(two));
         }
+
+        [Fact]
+        public void IsBlockContent_CountsParagraphs_OfWordMLInTheDefaultNamespace()
+        {
+            string single = "<body xmlns=\"" + XmlUtil.WORDML_SCHEMA + "\"><p><r><t>x</t></r></p></body>";
+            Assert.False(XmlUtil.IsBlockContent(single));
+            Assert.True(XmlUtil.IsBlockContent(single.Replace("</p>", "</p><p/>")));
+        }
     }
 
     [Collection("CFG store")]
