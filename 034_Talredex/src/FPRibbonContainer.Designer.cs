@@ -15,7 +15,7 @@ namespace Talredex
             this.imgGeneralEnhanceSoft.ImageIndex = 
             		Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution,this.GraphicContextType, "img.general.enhance.Soft.png");
             this.imgGeneralEnhanceNormal.AccessibleName = "img_general_enhance_Normal";
-            this.imgGeneralEnhanceNormal.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceNormal.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceNormal.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgGeneralEnhanceNormal.Name = "imgGeneralEnhanceNormal";
             this.imgGeneralEnhanceNormal.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
@@ -24,7 +24,7 @@ namespace Talredex
             this.imgGeneralEnhanceNormal.ImageIndex = 
             		Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution,this.GraphicContextType, "img.general.enhance.Normal.png");
             this.imgGeneralEnhanceSharp.AccessibleName = "img_general_enhance_Sharp";
-            this.imgGeneralEnhanceSharp.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSharp.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSharp.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgGeneralEnhanceSharp.Name = "imgGeneralEnhanceSharp";
             this.imgGeneralEnhanceSharp.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
@@ -33,7 +33,7 @@ namespace Talredex
             this.imgGeneralEnhanceSharp.ImageIndex = 
             		Wnd_UiServices.Instance.GetSmallImageIndex(this.Resolution,this.GraphicContextType, "img.general.enhance.Sharp.png");
             this.imgGeneralEnhanceSharper.AccessibleName = "img_general_enhance_Sharper";
-            this.imgGeneralEnhanceSharper.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSharper.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSharper.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgGeneralEnhanceSharper.Name = "imgGeneralEnhanceSharper";
             this.imgGeneralEnhanceSharper.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;

@@ -506,7 +506,7 @@ namespace Talredex
             this.m_userControlSuperTooltip.SetSuperTooltip((System.ComponentModel.IComponent)(this.talreDex_MpMediumButtonItem6), new DevComponents.DotNetBar.SuperTooltipInfo(LanguageSupport.Instance.GetString("img_general_enhance_tooltip"), LanguageSupport.Instance.GetSuperTooltipString("img_general_enhance_supertooltip_footer"), LanguageSupport.Instance.GetSuperTooltipString("img_general_enhance_supertooltip_body"), null, null, DevComponents.DotNetBar.eTooltipColor.Lemon));
             // imgGeneralEnhanceSofter
             this.imgGeneralEnhanceSofter.AccessibleName = "img_general_enhance_Softer";
-            this.imgGeneralEnhanceSofter.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSofter.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSofter.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgGeneralEnhanceSofter.Name = "imgGeneralEnhanceSofter";
             this.imgGeneralEnhanceSofter.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
@@ -515,7 +515,7 @@ namespace Talredex
             this.imgGeneralEnhanceSofter.ImageIndex = Wnd_UiServices.Instance.GetSmallImageIndex( Resolution, GraphicContextType, "img.general.enhance.Softer.png" );
             // imgGeneralEnhanceSoft
             this.imgGeneralEnhanceSoft.AccessibleName = "img_general_enhance_Soft";
-            this.imgGeneralEnhanceSoft.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSoft.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSoft.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgGeneralEnhanceSoft.Name = "imgGeneralEnhanceSoft";
         }

@@ -955,7 +955,7 @@ namespace Talredex
             // imgGeneralEnhanceSofter
             // 
             this.imgGeneralEnhanceSofter.AccessibleName = "img_general_enhance_Softer";
-            this.imgGeneralEnhanceSofter.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSofter.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSofter.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imgGeneralEnhanceSofter.Name = "imgGeneralEnhanceSofter";
             this.imgGeneralEnhanceSofter.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -966,7 +966,7 @@ namespace Talredex
             // imgGeneralEnhanceSoft
             // 
             this.imgGeneralEnhanceSoft.AccessibleName = "img_general_enhance_Soft";
-            this.imgGeneralEnhanceSoft.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSoft.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSoft.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imgGeneralEnhanceSoft.Name = "imgGeneralEnhanceSoft";
             this.imgGeneralEnhanceSoft.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -977,7 +977,7 @@ namespace Talredex
             // imgGeneralEnhanceNormal
             // 
             this.imgGeneralEnhanceNormal.AccessibleName = "img_general_enhance_Normal";
-            this.imgGeneralEnhanceNormal.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceNormal.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceNormal.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imgGeneralEnhanceNormal.Name = "imgGeneralEnhanceNormal";
             this.imgGeneralEnhanceNormal.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -988,7 +988,7 @@ namespace Talredex
             // imgGeneralEnhanceSharp
             // 
             this.imgGeneralEnhanceSharp.AccessibleName = "img_general_enhance_Sharp";
-            this.imgGeneralEnhanceSharp.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSharp.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSharp.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imgGeneralEnhanceSharp.Name = "imgGeneralEnhanceSharp";
             this.imgGeneralEnhanceSharp.Resolution = default(UPLib.MONITOR_RESOLUTION);
@@ -999,7 +999,7 @@ namespace Talredex
             // imgGeneralEnhanceSharper
             // 
             this.imgGeneralEnhanceSharper.AccessibleName = "img_general_enhance_Sharper";
-            this.imgGeneralEnhanceSharper.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSharper.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSharper.LastMonitorResolutionOfPopupAppearance = default(UPLib.MONITOR_RESOLUTION);
             this.imgGeneralEnhanceSharper.Name = "imgGeneralEnhanceSharper";
             this.imgGeneralEnhanceSharper.Resolution = default(UPLib.MONITOR_RESOLUTION);

@@ -701,7 +701,7 @@ namespace Talredex
             // imgGeneralEnhanceSofter
             //
             this.imgGeneralEnhanceSofter.AccessibleName = "img_general_enhance_Softer";
-            this.imgGeneralEnhanceSofter.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSofter.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSofter.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgGeneralEnhanceSofter.Name = "imgGeneralEnhanceSofter";
             this.imgGeneralEnhanceSofter.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
@@ -712,7 +712,7 @@ namespace Talredex
             // imgGeneralEnhanceSoft
             //
             this.imgGeneralEnhanceSoft.AccessibleName = "img_general_enhance_Soft";
-            this.imgGeneralEnhanceSoft.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSoft.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSoft.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgGeneralEnhanceSoft.Name = "imgGeneralEnhanceSoft";
             this.imgGeneralEnhanceSoft.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
@@ -723,7 +723,7 @@ namespace Talredex
             // imgGeneralEnhanceNormal
             //
             this.imgGeneralEnhanceNormal.AccessibleName = "img_general_enhance_Normal";
-            this.imgGeneralEnhanceNormal.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceNormal.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceNormal.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgGeneralEnhanceNormal.Name = "imgGeneralEnhanceNormal";
             this.imgGeneralEnhanceNormal.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
@@ -734,7 +734,7 @@ namespace Talredex
             // imgGeneralEnhanceSharp
             //
             this.imgGeneralEnhanceSharp.AccessibleName = "img_general_enhance_Sharp";
-            this.imgGeneralEnhanceSharp.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSharp.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSharp.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgGeneralEnhanceSharp.Name = "imgGeneralEnhanceSharp";
             this.imgGeneralEnhanceSharp.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
@@ -745,7 +745,7 @@ namespace Talredex
             // imgGeneralEnhanceSharper
             //
             this.imgGeneralEnhanceSharper.AccessibleName = "img_general_enhance_Sharper";
-            this.imgGeneralEnhanceSharper.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Medium;
+            this.imgGeneralEnhanceSharper.ImageListSizeSelection = DevComponents.DotNetBar.eButtonImageListSelection.Default;
             this.imgGeneralEnhanceSharper.LastMonitorResolutionOfPopupAppearance = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;
             this.imgGeneralEnhanceSharper.Name = "imgGeneralEnhanceSharper";
             this.imgGeneralEnhanceSharper.Resolution = UPLib.MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW;

@@ -126,6 +126,24 @@ namespace Tests.Talredex_Ribbons
             Assert.Equal("exp.save.to.0", clicked);
         }
 
+        // The enhance menu's items take their index from the small list, so they show from it.
+        [Fact]
+        public void FilmPreviewerRibbon_EnhanceMenuItems_ShowTheirSmallListImage()
+        {
+            Scene();
+            FPRibbonContainer fp = new FPRibbonContainer(Low, Panel);
+            using (Form form = new Form())
+            {
+                form.Controls.Add(fp);
+                form.Show();
+                ButtonItem enhance = (ButtonItem)fp.ElementsContainer.GetUiElementExistOnThisElementContainer("img.general.enhance");
+                enhance.Popup(0, 0);
+                ButtonItem softer = enhance.SubItems.OfType<ButtonItem>().First();
+                Assert.Equal("img.general.enhance.Softer", softer.Tag);
+                Assert.NotNull(softer.GetImage());
+            }
+        }
+
         // The host's calls reach the buttons; the form closes with the image the host set.
         [Fact]
         public void AERibbonInterface_SetsAndReadsTheButtonModels_AndPassesClicksOn()
