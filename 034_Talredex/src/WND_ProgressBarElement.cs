@@ -62,15 +62,9 @@ namespace Talredex
                     m_superTooltipInfo.BodyText = ProgressBarModel.Tooltip;
                 }
 
-                // Every sync where the step is unchanged advances the bar by one step, so each
-                // sync call that does not change Step counts as progress.
                 if (ProgressBarModel.Step != ProgressBar.Step)
                 {
                     ProgressBar.Step = ProgressBarModel.Step;
-                }
-                else
-                {
-                    ProgressBar.PerformStep();
                 }
 
                 ProgressBar.Refresh();

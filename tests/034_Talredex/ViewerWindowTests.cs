@@ -105,6 +105,21 @@ namespace Tests.Talredex
             }
         }
 
+        // A progress bar shows its model's value, set or stepped by the model.
+        [Fact]
+        public void ProgressBar_ShowsItsModelsValue()
+        {
+            ProgressBarItem item = new ProgressBarItem();
+            WND_ProgressBarElement element = new WND_ProgressBarElement("task.progress", item);
+            WNDM_ProgressBarModel model = new WNDM_ProgressBarModel(0, 10, 1, 3);
+            element.Connect(model);
+            element.SyncUI();
+            Assert.Equal(3, item.Value);
+            model.PerformStep();
+            element.SyncUI();
+            Assert.Equal(4, item.Value);
+        }
+
         // Status line of the frame: "new viewer" asks for a viewer panel over the frame's columns;
         // "close" closes the application picked in the list.
         [Fact]
