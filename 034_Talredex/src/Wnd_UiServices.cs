@@ -573,7 +573,7 @@ namespace Talredex
             {
                 String szValue = alertTree.get_Value(ALERTS_SHOW_ALL_INFO);
 
-                if (szValue != String.Empty)
+                if (!String.IsNullOrEmpty(szValue))
                 {
                     m_bShowInfoAlerts = Convert.ToBoolean(szValue);
                 }
@@ -584,7 +584,7 @@ namespace Talredex
 
                 szValue = alertTree.get_Value(ALERTS_SHOW_ALL_TRAINING);
 
-                if (szValue != String.Empty)
+                if (!String.IsNullOrEmpty(szValue))
                 {
                     m_bShowTrainingAlerts = Convert.ToBoolean(szValue);
                 }

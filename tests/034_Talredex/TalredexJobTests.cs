@@ -1,6 +1,10 @@
 using System;
 using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using CFGLib;
 using Talredex;
 using UPLib;
 using WNDM;
@@ -32,6 +36,34 @@ namespace Tests.Talredex
             WNDM_LabelModel label = (WNDM_LabelModel)bar[Wnd_UiServices.STATUSBAR_MSG];
             Assert.Equal("Loading study", label.Text);
             Assert.Equal(5000, label.TextTimeout);
+        }
+
+        // One alert dismissed for good is kept in the group's settings; the next session still
+        // shows the other training alerts, as no setting turns them off.
+        [Fact]
+        public void TrainingAlerts_StayOn_AfterOneAlertIsDismissedForGood()
+        {
+            CFG_CFGClass cfg = new CFG_CFGClass();
+            string settings = CFG_Store.SettingsFolder, group = cfg.get_Properties("CurrGroup");
+            CFG_Store.SettingsFolder = Path.Combine(Path.GetTempPath(), "wnd-alerts-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(CFG_Store.SettingsFolder);
+            cfg.set_Properties("CurrGroup", "radiology");
+            try
+            {
+                Wnd_UiServices ui = Wnd_UiServices.Instance;
+                ui.AddMessageNotToShow("Tip.Pan", true);
+                // the next session reads the alert settings again
+                typeof(Wnd_UiServices).GetField("m_bInitializedAlertBools", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ui, false);
+                ui.ShowMessageAlert(WND_ALERT_MSG_TYPE.WND_AM_TRAINING, "Tip.Wheel", "Tip", "Scroll with the wheel", 5);
+                Assert.Equal("Tip.Wheel", WND_MessageAlert.GetMessageId());
+            }
+            finally
+            {
+                foreach (Form alert in Application.OpenForms.OfType<WND_MessageAlert>().ToList())
+                    alert.Hide();
+                cfg.set_Properties("CurrGroup", group);
+                CFG_Store.SettingsFolder = settings;
+            }
         }
     }
 
