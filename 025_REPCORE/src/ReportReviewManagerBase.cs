@@ -254,9 +254,8 @@ namespace REPCORE
             if (AllowReviewInCurrentSession && m_reviewData != null)
             {
                 string reviewData = ReviewData.SerializeReviewData(m_reviewData);
-                // Encodes with the system ANSI code page and decodes as UTF-8. Characters outside
-                // ASCII may come out changed, so the order of these two steps matters.
-                byte[] utf8Bytes = Encoding.Default.GetBytes(reviewData);
+                // Encodes and decodes as UTF-8, so characters outside ASCII come out unchanged.
+                byte[] utf8Bytes = Encoding.UTF8.GetBytes(reviewData);
                 reviewData = Encoding.UTF8.GetString(utf8Bytes);
                 RawData reviewDataRawData = new RawData(reviewData, "JSON");
                 report.ReportReviewData = reviewDataRawData;
