@@ -79,8 +79,9 @@ namespace REPCORE
 		{
 			// Conditions are read in list order. A failed must condition rejects at once; the
 			// first non-must condition that matches accepts at once, even if a later must
-			// condition would fail. An empty list, or one where no non-must condition matches,
-			// returns true.
+			// condition would fail. A list with non-must conditions of which none matches
+			// returns false; an empty list, or one of must conditions only, returns true.
+			bool has_optional = false;
 			foreach (TemplateCondition condition in this)
 			{
 				bool is_match = condition.is_match(m);
@@ -93,9 +94,10 @@ namespace REPCORE
 				{
 					if (is_match)
 						return true;
+					has_optional = true;
 				}
 			}
-			return true;
+			return !has_optional;
 		}
 
         /// <summary>

@@ -36,5 +36,13 @@ namespace Tests.REPCORE
             var study = new TemplateMatchingContext { { "MODALITY", new List<string> { "CT", "PT" } } };
             Assert.Same(petCt, master_template_chooser.choose_master_template(container.Object, study));
         }
+
+        [Fact]
+        public void ConditionListOfOptionalConditionsFailsWhenNoneMatches()
+        {
+            var conds = new TemplateConditionList { new TemplateCondition("equal", new List<string> { "MR" }, "MODALITY", false) };
+            var study = new TemplateMatchingContext { { "MODALITY", new List<string> { "CT" } } };
+            Assert.False(conds.is_match(study));
+        }
     }
 }

@@ -88,6 +88,17 @@ namespace Tests.REPEDIT_templates
             });
         }
 
+        // Template matching: a condition list of optional conditions only, none of which holds, does not match.
+        [Fact]
+        public void ConditionListOfOptionalConditionsFailsWhenNoneMatches()
+        {
+            Type conditionType = Repedit.GetType("TemplateMatching.TemplateCondition");
+            IList conditions = (IList)Activator.CreateInstance(Repedit.GetType("TemplateMatching.TemplateConditionList"));
+            conditions.Add(Activator.CreateInstance(conditionType, "equal", new List<string> { "MR" }, "MODALITIES_IN_STUDY", false));
+            var study = new global::TemplateMatching.TemplateMatchingContext { { "MODALITIES_IN_STUDY", new List<string> { "CT" } } };
+            Assert.False((bool)conditions.GetType().GetMethod("is_match").Invoke(conditions, new object[] { study }));
+        }
+
         // Batch sign in combined mode: render all, sign all digitally at once, then save all, in three phases.
         [Fact]
         public void CombinedBatchSignRunsThreePhases()

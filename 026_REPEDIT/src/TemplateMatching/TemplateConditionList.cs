@@ -72,11 +72,13 @@ namespace TemplateMatching
 
 		/// <summary>
 		/// Must conditions all have to hold; the first optional condition that holds returns true
-		/// and skips every later condition, so order matters. An empty list matches.
+		/// and skips every later condition, so order matters. A list whose optional conditions all
+		/// fail does not match; an empty list matches.
 		/// </summary>
 		public bool is_match(
 			TemplateMatchingContext m)
 		{
+			bool has_optional = false;
 			foreach (TemplateCondition cond in this)
 			{
 				bool b = cond.is_match(m);
@@ -93,9 +95,10 @@ namespace TemplateMatching
 					{
 						return true;
 					}
+					has_optional = true;
 				}
 			}
-			return true;
+			return !has_optional;
 		}
 		
 		/// <summary>
