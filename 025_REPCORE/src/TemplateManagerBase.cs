@@ -1122,8 +1122,8 @@ namespace REPCORE
 
         private void initialize_master_templates()
         {
-            // The error is set to OK before creation. If the factory returns null, it stays OK,
-            // unlike the stage containers, which record ALL_FILES_CORRUPT in that case.
+            // The error is set to OK before creation. If the factory returns null, it records
+            // ALL_FILES_CORRUPT, as the stage containers do, so ChooseMasterTemplate retries.
             m_MasterTemplatesLoadError = TemplateError.SUCCESS;
             m_MasterTemplateContainer = Infra.ObjectFactory.CreateUP(CFG_MASTER_TEMPLATES_PATH, m_sCurrApp, m_sCurrUser, m_sCurrGroup) as IMasterTemplateContainer;
             if (m_MasterTemplateContainer != null)
@@ -1165,6 +1165,7 @@ namespace REPCORE
             }
             else
             {
+                m_MasterTemplatesLoadError = TemplateError.ALL_FILES_CORRUPT;
                 Logger.CreateMessage(Module.TemplateManager).Error("initialize_master_templates failed to initialize master template container.");
             }
         }

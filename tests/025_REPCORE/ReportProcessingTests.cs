@@ -132,5 +132,39 @@ namespace Tests.REPCORE
                 CFGLib.CFG_Store.SettingsFolder = null;
             }
         }
+
+        // A master-template container that the factory could not make at startup is made again when a
+        // report's master template is chosen.
+        [Fact]
+        public void MasterTemplatesMissingAtStartAreLoadedWhenAReportIsChosen()
+        {
+            string settings = Path.Combine(m_folder, "settings"), source = CFGLib.CFG_Store.ConfigFolder;
+            foreach (string file in Directory.GetFiles(source, "*.xml", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(settings, "cfg", file.Substring(source.Length).TrimStart('/', '\\'));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            CFGLib.CFG_Store.SettingsFolder = settings;
+            try
+            {
+                string path = @"imaginet\system\applications\mediprime\reports\objects\mastertemplatecontainer\class";
+                string container = new CFGLib.CFG_CFGClass().get_Value(path);
+                new CFGLib.CFG_CFGClass().set_Value(path, "System.Object");
+                IEditorConfiguration configuration = new EditorConfigurationBuilder().BuildEditorConfiguration(ConfigurationLevel.USER, "radiologist", "radiologists");
+                ComponentInfra.Instance.Initialize(configuration, null, null, null);
+                TemplateManagerBase templates = new TemplateManagerBase();
+                templates.Init("mediprime", "radiologist", "radiologists", true);
+                Assert.Null(templates.MasterTemplateContainer);
+                new CFGLib.CFG_CFGClass().set_Value(path, container);
+                templates.ChooseMasterTemplate(new Report());
+                Assert.NotNull(templates.MasterTemplateContainer);
+            }
+            finally
+            {
+                ComponentInfra.Instance.Initialize(null, null, null, null);
+                CFGLib.CFG_Store.SettingsFolder = null;
+            }
+        }
     }
 }
