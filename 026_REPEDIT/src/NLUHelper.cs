@@ -107,13 +107,13 @@ namespace REPEDIT
 
             string requestString = SerializeJson(request.Data);
 
-            HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(m_strServiceAddress);
-            httpRequest.ContentType = "application/json; charset=UTF-8";
-            httpRequest.Accept = "application/json";
-            httpRequest.Method = "POST";
-
             try
             {
+                HttpWebRequest httpRequest = (HttpWebRequest)WebRequest.Create(m_strServiceAddress);
+                httpRequest.ContentType = "application/json; charset=UTF-8";
+                httpRequest.Accept = "application/json";
+                httpRequest.Method = "POST";
+
                 using (StreamWriter httpRequestWriter = new StreamWriter(httpRequest.GetRequestStream()))
                 {
                     Log.Debug(PackageID.REPEDIT, $"(NLP) Sending JSON string to server, requestID = {request.Data.RequestID}");

@@ -86,6 +86,37 @@ namespace Tests.REPEDIT_nlp
             }
         }
 
+        // With no service address in configuration the request is not posted: the failure comes
+        // back as a reply without alerts, and the request's slot is freed for the next one.
+        [Fact]
+        public void MissingServiceAddressComesBackAsAFailedReply()
+        {
+            string settings = NewSettings("nlp-noaddress");
+            global::Infra.ObjectFactory.InitCFG(settings, "mediprime", "host", "radiologist", "radiologists");
+            global::Infra.TempFileManager.Instance.Init(Path.Combine(settings, "temp"));
+            try
+            {
+                global::REPEDIT.DocumentManager document = OpenReport(settings, "Uterus normal in size.");
+
+                global::REPEDIT.NLUHelper nlu = new global::REPEDIT.NLUHelper(new UPLib.UP_ManagerClass());
+                global::REPEDIT.NLPResponseEventArgs response = null;
+                ManualResetEvent received = new ManualResetEvent(false);
+                nlu.NLPResponseReceived += (s, e) => { response = e; received.Set(); };
+                Assert.True(nlu.SendReportForProcessing(document, document.Report));
+                Assert.True(received.WaitOne(TimeSpan.FromSeconds(20)), "no NLP response");
+
+                Assert.Equal(global::REPEDIT.NLPResponseCode.FAIL, response.StatusCode);
+                Assert.Empty(response.Data.Alerts);
+                var inUse = typeof(global::REPEDIT.NLUHelper).GetField("m_numOfThreadsInUse", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                Assert.True(SpinWait.SpinUntil(() => (int)inUse.GetValue(nlu) == 0, 5000), "the request's slot is not freed");
+            }
+            finally
+            {
+                global::REPINFRA.ComponentInfra.Instance.Initialize(null, null, null, null);
+                CFGLib.CFG_Store.SettingsFolder = null;
+            }
+        }
+
         // The document manager of a new report of the sample patient's study, as the report
         // processing helper prepares it for the editor.
         static global::REPEDIT.DocumentManager OpenReport(string settings, string text)
