@@ -1129,7 +1129,7 @@ namespace REPEDIT
                         // third test.
                         TemplateScope allowedScope = (TemplateScope) Infra.SecurityInterface.Instance.AllowedTemplateScope;
 
-                        if (TemplateScope.None != (TemplateScope.None & currTemplate.scope))
+                        if (TemplateScope.None != currTemplate.scope)
                         {
                             if ((((int)allowedScope & (int)currTemplate.scope) == (int)currTemplate.scope)
                                 ||

@@ -267,6 +267,35 @@ namespace Tests.REPEDIT_templatelists
             }
         }
 
+        // The sample radiologist may keep templates of the user scope only: a template of his own row's menu offers
+        // Rename, Edit and Delete, the system's default template's does not.
+        [Fact]
+        public void RowMenuOffersRenameEditAndDeleteOnTheUsersOwnTemplateOnly()
+        {
+            try
+            {
+                global::REPEDIT.EditorBase app = ReportThroughViewer("row-menu");
+                var form = (global::REPEDIT.ReportingForm)app.editorForm;
+                SaveTemplate(app, "Chest");
+                var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+                Func<string, bool> enabled = item => ((ToolStripMenuItem)typeof(global::REPEDIT.TemplatesControl).GetField(item, flags).GetValue(form.TemplateControl)).Enabled;
+                var menu = (ContextMenuStrip)typeof(global::REPEDIT.TemplatesControl).GetField("contextMenuStrip1", flags).GetValue(form.TemplateControl);
+
+                RowMenu(form, "Chest");
+                menu.Close();
+                Assert.True(enabled("renameToolStripMenuItem") && enabled("editToolStripMenuItem") && enabled("deleteToolStripMenuItem"));
+
+                ((DevComponents.DotNetBar.CheckBoxItem)typeof(global::REPEDIT.TemplatesControl).GetField("systemScopeCheckBoxItem", flags).GetValue(form.TemplateControl)).Checked = true;
+                RowMenu(form, "default");
+                menu.Close();
+                Assert.False(enabled("renameToolStripMenuItem") || enabled("editToolStripMenuItem") || enabled("deleteToolStripMenuItem"));
+            }
+            finally
+            {
+                CloseViewer();
+            }
+        }
+
         // A template saved and associated with the study: the templates pane's Most Relevant lists it, by the fitness
         // that the association gives it, and not the default template.
         [Fact]
