@@ -93,11 +93,15 @@ namespace REPEDIT
             {
                 Log.Debug((PackageID)4810000, "PerformSign started.");
                 // Pending is set to true so the workflow waits. SignReportCompleted later resumes
-                // it with the executer id. This is set even when SignReportAsync fails to start,
-                // so in that case nothing would resume the transition.
+                // it with the executer id. When SignReportAsync fails to start, nothing would
+                // resume it, so the step throws and the workflow fails the transition.
                 bPending = true;
                 bool bSuccess = m_ReportRegenerationManager.SignReportAsync(m_ReportProcessingData, INFRA.TransitionID.SIGN_TRNS);
                 Log.Debug((PackageID)4810000, string.Format("PerformSign ended {0}.", bSuccess ? "successfully" : "with failure"));
+                if (!bSuccess)
+                {
+                    throw new System.Exception("PerformSign - SignReportAsync failure");
+                }
             }
             public override void PerformPreliminarySign(bool state_type_final, ref bool bPending)
             {
@@ -105,6 +109,10 @@ namespace REPEDIT
                 bPending = true;
                 bool bSuccess = m_ReportRegenerationManager.SignReportAsync(m_ReportProcessingData, INFRA.TransitionID.PRELIMINARY_SIGN_TRNS);
                 Log.Debug((PackageID)4810000, string.Format("PerformPreliminarySign ended {0}.", bSuccess ? "successfully" : "with failure"));
+                if (!bSuccess)
+                {
+                    throw new System.Exception("PerformPreliminarySign - SignReportAsync failure");
+                }
             }
             public override void PerformApprovedSign(bool state_type_final, ref bool bPending)
             {
@@ -112,6 +120,10 @@ namespace REPEDIT
                 bPending = true;
                 bool bSuccess = m_ReportRegenerationManager.SignReportAsync(m_ReportProcessingData, INFRA.TransitionID.ApprovedSign);
                 Log.Debug((PackageID)4810000, string.Format("PerformApprovedSign ended {0}.", bSuccess ? "successfully" : "with failure"));
+                if (!bSuccess)
+                {
+                    throw new System.Exception("PerformApprovedSign - SignReportAsync failure");
+                }
             }
             public override void PerformConfirm(ref bool bPending) { }
             public override void PerformClose(ref bool bPending) { }
