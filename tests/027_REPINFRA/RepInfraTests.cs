@@ -166,6 +166,8 @@ namespace Tests.REPINFRA
             List<string> commands = new List<string>();
             ReportingEventHandler handler = (o, e) => commands.Add(e.cmdId);
 
+            // a speech editor of the process left its recognizer, which a new mapping keeps
+            typeof(MicManager).GetField("m_mapper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(MicManager.Instance, null);
             MicManager.Instance.Init(context, mic, "ann", "radiology", model);
             MicManager.Instance.OnCommand += handler;
             try
