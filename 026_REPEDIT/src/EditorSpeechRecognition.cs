@@ -370,9 +370,10 @@ namespace REPEDIT
                             {
                                 eSynchronizationMethod = get_synchronization_method(m_SynchronizationManager.IsSynchronizationRequired);
                             }
-                            // On FAILED the stage is left unchanged and bContinue stays true.
+                            // On FAILED the loop stops and the editor is marked failed.
                             // get_synchronization_method has already shown the error at that
                             // point.
+                            bContinue = (eSynchronizationMethod != enSynchronizationMethod.FAILED);
                             if (eSynchronizationMethod != enSynchronizationMethod.FAILED)
                             {
                                 // A required sync first queries attributes, such as input

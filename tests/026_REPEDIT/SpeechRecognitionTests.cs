@@ -57,5 +57,43 @@ namespace Tests.REPEDIT_speech
                 CFGLib.CFG_Store.SettingsFolder = null;
             }
         }
+
+        // In streaming mode the speech editor asks how to synchronise the voice profile (here for
+        // every session, as configured); the user closes the question without a choice: it is not
+        // asked again, initialisation ends there.
+        [Fact]
+        public void SyncQuestionClosedWithoutAChoiceIsNotAskedAgain()
+        {
+            string settings = NewSettings("speechsync");
+            string system = Path.Combine(settings, "cfg", "system.xml");
+            File.WriteAllText(system, File.ReadAllText(system).Replace("REPEDIT.EditorTyping, REPEDIT", "REPEDIT.EditorSpeechRecognition, REPEDIT")
+                .Replace("</cfg>", "  <value path=\"applications\\mediprime\\network\\streaming_mode\">1</value>\n"
+                    + "  <value path=\"applications\\mediprime\\reports\\speech\\should_synchronize_second_session\">1</value>\n</cfg>"));
+            SignIn(settings);
+            global::UILib.UI_UI.MessageBoxHandler = (title, text, flags) => global::UILib.UI_UI.IDOK;
+            int asked = 0;
+            global::REPEDIT.EditorBase app = null;
+            // asked again, the user skips the synchronisation, which ends the questions
+            Timer user = Answer<global::REPEDIT.OfflineSyncDialog>(d =>
+            {
+                if (++asked == 1) d.Close();
+                else ((Button)typeof(global::REPEDIT.OfflineSyncDialog).GetField("m_skipButton", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(d)).PerformClick();
+                return true;
+            });
+            try
+            {
+                app = StartModule();
+                Pump(() => asked > 0, 10);
+                Pump(() => false, 1);
+                Assert.Equal(1, asked);
+            }
+            finally
+            {
+                user.Dispose();
+                ReleaseEditor(app);
+                global::UILib.UI_UI.MessageBoxHandler = null;
+                CFGLib.CFG_Store.SettingsFolder = null;
+            }
+        }
     }
 }
