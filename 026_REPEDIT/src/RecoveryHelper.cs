@@ -70,6 +70,7 @@ namespace REPEDIT
         private bool m_enableWriteRecoveryTimer = false;
         private bool m_bStatusReverted = false;
         private bool m_bDisableWriteRecovery = false;
+        private volatile bool m_bTimerWriteQueued = false;
         private bool m_bNewSessionInProgress = false;
         private bool m_bRemoveLinkedRecoveryOnNew = false;
         private bool m_bIsGracePeriodSession = false;
@@ -230,10 +231,15 @@ namespace REPEDIT
 
             try
             {
-                // The timer is switched off before the write is queued, so ticks cannot pile up
-                // while a slow write runs on a pool thread. T_WriteRecovery turns it back on when
-                // it finishes.
-                m_WriteRecoveryTimer.Enabled = false;
+                // A tick while the last tick's write is still queued or running writes nothing, so
+                // writes cannot pile up while a slow write runs on a pool thread. T_WriteRecovery
+                // clears the flag when it finishes; the timer itself is only switched on and off
+                // on this (its UI) thread.
+                if (m_bTimerWriteQueued)
+                {
+                    return;
+                }
+                m_bTimerWriteQueued = true;
                 // The status, primary study and linked study UIDs are read here on the calling
                 // thread and handed to the worker. The worker writes the values as they were at
                 // this tick.
@@ -305,8 +311,8 @@ namespace REPEDIT
 
             try
             {
-                // If there is no document manager, nothing is written, but the timer is still
-                // restarted.
+                // If there is no document manager, nothing is written, but the next tick may
+                // still write.
                 if (data.documentManager != null)
                 {
                     // try to acquire the lock
@@ -340,10 +346,10 @@ namespace REPEDIT
             }
             finally
             {
-                // re-enable the timer
+                // let the next tick write
                 if (data.restart_timer)
                 {
-                    m_WriteRecoveryTimer.Enabled = true;
+                    m_bTimerWriteQueued = false;
                 }
             }
         }

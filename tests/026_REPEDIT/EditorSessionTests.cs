@@ -286,6 +286,29 @@ namespace Tests.REPEDIT_session
             finally { Stop(app); }
         }
 
+        // The typing editor writes recovery on its timer (here every second) while the report is
+        // open: the timer goes on ticking after its first write.
+        [Fact]
+        public void RecoveryTimerGoesOnTickingAfterItsFirstWrite()
+        {
+            string settings = Settings();
+            AddValues(Path.Combine(settings, "cfg", "users", "radiologist.xml"), @"applications\mediprime\reports\editor\recovery\recovery_timer_interval", "1");
+            global::REPEDIT.EditorBase app = Start(settings);
+            try
+            {
+                OpenSession();
+                Assert.True(REPMAIN_Proxy.__HandleRecovery()); // as the viewer does before it opens the study
+                Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);
+                var helper = (global::REPEDIT.RecoveryHelper)typeof(global::REPEDIT.EditorBase)
+                    .GetField("m_recoveryHelper", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(app);
+                int ticks = 0;
+                helper.WriteRecoveryTimer.Tick += (s, e) => ticks++;
+                Pump(() => ticks >= 3, 8);
+                Assert.True(ticks >= 3, "the recovery timer ticked " + ticks + " times");
+            }
+            finally { Stop(app); }
+        }
+
         // Work left unsaved when the viewer closed is offered again when the study's report is
         // opened next, and the user recovers it (dictation editor: recovery is written when
         // recording stops; the typing editor writes none, see the report).
