@@ -861,7 +861,9 @@ namespace REPEDIT
                 string.Format("{0} {1}",
                     LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_REPORT_REGENERATION_FAILURE_MESSAGE"),
                     ReportProcessingErrorReasonCode.GetUserDescritpion(reportProcessingData.ErrorReasonCode));
-            StopProgressIndication(progressMessage, !bSuccess);
+            // The bar stays with the outcome, success or failure and its reason, and an enabled
+            // Close button.
+            StopProgressIndication(progressMessage, false);
 
             // Finalize process
             m_BackgroundWorker.DoWork -= new DoWorkEventHandler(DoSignReport);

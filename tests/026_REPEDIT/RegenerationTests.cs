@@ -231,6 +231,30 @@ namespace Tests.REPEDIT_regeneration
             }
         }
 
+        // Regeneration configured to sign digitally, a card in the reader, and the user cancels the card's PIN: the
+        // signing fails, and the progress dialog tells the user so, with the reason.
+        [Fact]
+        public void RegenerationWhoseSigningFailsTellsTheFailure()
+        {
+            global::REPINFRA.INonReportingMediator mediator = StartSession(cfg => cfg.set_Value(@"workflow\configurations\default\transitions\REPORT_REGENERATION\digital_sign", "1"));
+            CardSignerIntermediateDll.CardSigner.Attach("CARD-0001", "1234");
+            try
+            {
+                global::REPSTOR.ReportStorage storage;
+                global::Infra.IOD_MsgWrapper prior;
+                string outcome;
+                using (Answer<global::REPEDIT.DigitalSignatureDialog>(d => { ((Button)d.Controls["m_buttonCancel"]).PerformClick(); return true; }))
+                    outcome = Regenerate(mediator, out storage, out prior);
+                Assert.NotNull(outcome);
+                Assert.StartsWith(global::LNGM.LanguageSupport.Instance.GetGeneralString("IDS_REP_REPORT_REGENERATION_FAILURE_MESSAGE"), outcome);
+            }
+            finally
+            {
+                CardSignerIntermediateDll.CardSigner.Attach(null, null);
+                EndSession(mediator);
+            }
+        }
+
         // With editor printing enabled, Print on the reports browser's tab of a signed dictation
         // report hands the report's data to the mediator, which shows it in the print preview.
         [Fact]
