@@ -149,6 +149,10 @@ namespace REPEDIT
                 m_oTimeoutTimer = null;
             }
 
+            // This is set before the result and Close so that the FormClosing handler lets the
+            // close go through: under Mono setting the result already closes the modal dialog.
+            m_bCanCloseDialog = true;
+
             // Only a boolean true result gives OK; null args from cancel, a missing result or any
             // other type give Cancel.
             if (e != null && e.Result != null && e.Result is bool)
@@ -160,8 +164,6 @@ namespace REPEDIT
                 this.DialogResult = DialogResult.Cancel;
             }
 
-            // This is set before Close so that the FormClosing handler lets the close go through.
-            m_bCanCloseDialog = true;
             progressBar.Value = 100;
 
             if (m_oWorker != null)

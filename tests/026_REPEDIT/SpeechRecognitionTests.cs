@@ -95,5 +95,43 @@ namespace Tests.REPEDIT_speech
                 CFGLib.CFG_Store.SettingsFolder = null;
             }
         }
+
+        /// <summary>
+        /// The accuracy training's upload dialog (the speech engine's synchronisation, which uploads at once) shown
+        /// on a window message loop, as on the viewer's UI thread; shown, when given, runs as it shows. Returns its result.
+        /// </summary>
+        static DialogResult ShowUpload(global::REPEDIT.SyncAccuracyTrainingDataDialog dialog, Action shown = null)
+        {
+            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            try
+            {
+                global::REPINFRA.AudioFactory.Instance.Init(@"reports\objects\audio\recognition", "radiologist", "radiologists", "mediprime");
+                if (shown != null) dialog.Shown += (s, e) => shown();
+                return dialog.ShowDialog();
+            }
+            finally
+            {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        // The upload succeeds: the dialog ends with OK.
+        [Fact]
+        public void UploadThatSucceedsEndsTheDialogWithOK()
+        {
+            SignIn(NewSettings("speechupload"));
+            using (var dialog = new global::REPEDIT.SyncAccuracyTrainingDataDialog(null, global::REPEDIT.SyncAccuracyTrainingDataDialog.LoadedFrom.SPAT, 30000))
+            {
+                try
+                {
+                    Assert.Equal(DialogResult.OK, ShowUpload(dialog));
+                }
+                finally
+                {
+                    CFGLib.CFG_Store.SettingsFolder = null;
+                }
+            }
+        }
     }
 }
