@@ -109,6 +109,13 @@ namespace REPEDIT
             // Unsubscribing needs a delegate equal to the one added, which matches here because it
             // has the same target and method; this line is skipped if the thread is aborted.
             AudioFactory.Instance.Speech.SynchronizationManager.OnUploadAccuracyTrainingProgressChanged -= new UploadAccuracyTrainingProgressEventHandler(SynchronizationManager_OnUploadAccuracyTrainingProgressChanged);
+
+            // From here on the thread is the pool's again and the completion is on its way, so
+            // Cancel no longer aborts it.
+            lock (m_oWorkerThreadLock)
+            {
+                m_oWorkerThread = null;
+            }
         }
 
         /// <summary>
@@ -214,19 +221,24 @@ namespace REPEDIT
         /// <param name="e"></param>
         private void cancelButtonClick(object sender, EventArgs e)
         {
-            // Cancel does nothing unless the worker is running and has recorded its thread.
-            if (m_oWorker != null && m_oWorker.IsBusy && m_oWorkerThread != null)
+            // Cancel does nothing unless the worker is running its upload and has recorded its
+            // thread; once the upload has returned, the worker's own completion closes the dialog.
+            lock (m_oWorkerThreadLock)
             {
-                m_oWorkerThread.Abort();
-                m_oWorkerThread = null;
-                m_oWorker.Dispose();
-                m_oWorker = null;
-                // With null args the completion handler sets Cancel and closes, because the
-                // completed event is not relied on once the worker is disposed.
-                this.UploadAccuracyTrainingDataCompleted(this, null);
+                if (m_oWorker != null && m_oWorker.IsBusy && m_oWorkerThread != null)
+                {
+                    m_oWorkerThread.Abort();
+                    m_oWorkerThread = null;
+                    m_oWorker.Dispose();
+                    m_oWorker = null;
+                    // With null args the completion handler sets Cancel and closes, because the
+                    // completed event is not relied on once the worker is disposed.
+                    this.UploadAccuracyTrainingDataCompleted(this, null);
+                }
             }
         }
         System.Threading.Thread m_oWorkerThread;
+        readonly object m_oWorkerThreadLock = new object();
 
         bool m_bCanCloseDialog;
 

@@ -98,16 +98,17 @@ namespace Tests.REPEDIT_speech
 
         /// <summary>
         /// The accuracy training's upload dialog (the speech engine's synchronisation, which uploads at once) shown
-        /// on a window message loop, as on the viewer's UI thread; shown, when given, runs as it shows. Returns its result.
+        /// on a window message loop, as on the viewer's UI thread; loading, when given, runs as it loads, its upload
+        /// started. Returns its result.
         /// </summary>
-        static DialogResult ShowUpload(global::REPEDIT.SyncAccuracyTrainingDataDialog dialog, Action shown = null)
+        static DialogResult ShowUpload(global::REPEDIT.SyncAccuracyTrainingDataDialog dialog, Action loading = null)
         {
             System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
             System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try
             {
                 global::REPINFRA.AudioFactory.Instance.Init(@"reports\objects\audio\recognition", "radiologist", "radiologists", "mediprime");
-                if (shown != null) dialog.Shown += (s, e) => shown();
+                if (loading != null) dialog.Load += (s, e) => loading();
                 return dialog.ShowDialog();
             }
             finally
@@ -126,6 +127,36 @@ namespace Tests.REPEDIT_speech
                 try
                 {
                     Assert.Equal(DialogResult.OK, ShowUpload(dialog));
+                }
+                finally
+                {
+                    CFGLib.CFG_Store.SettingsFolder = null;
+                }
+            }
+        }
+
+        // The upload has returned, its completion not yet run, when the user clicks Cancel: the
+        // upload's outcome stands, and the dialog ends once, with it.
+        [Fact]
+        public void UploadCancelledAfterItReturnedEndsOnceWithItsOutcome()
+        {
+            SignIn(NewSettings("speechupload"));
+            using (var dialog = new global::REPEDIT.SyncAccuracyTrainingDataDialog(null, global::REPEDIT.SyncAccuracyTrainingDataDialog.LoadedFrom.SPAT, 30000))
+            {
+                try
+                {
+                    var ends = new System.Collections.Generic.List<DialogResult>();
+                    dialog.FormClosing += (s, e) => ends.Add(dialog.DialogResult);
+                    DialogResult shown = ShowUpload(dialog, () =>
+                    {
+                        System.Threading.Thread.Sleep(500); // the upload returns at once; its completion waits for this thread
+                        Button cancel = (Button)dialog.Controls["cancelButton"];
+                        cancel.Enabled = true; // as the timeout enables it
+                        cancel.PerformClick();
+                    });
+                    Pump(() => false, 1);
+                    Assert.Equal(DialogResult.OK, shown);
+                    Assert.Equal(DialogResult.OK, Assert.Single(ends)); // it closed once, with the upload's outcome
                 }
                 finally
                 {
