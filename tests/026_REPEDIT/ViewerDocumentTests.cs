@@ -137,6 +137,7 @@ namespace Tests.REPEDIT_viewerdocument
                 answer = AnswerSignPassword();
                 app.ProduceClick(new global::WNDM.WNDM_UiEventArgs { ToolID = "scn.confirm" });
                 Tests.REPEDIT_savesign.SaveSignTests.Sent(true);
+                Pump(() => global::REPMAIN.REPMAIN_Proxy.EditMode == global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_NONE); // the signed report closed
 
                 new PMUI_Listener().ProduceCommand(new ReportEventArgs(SessionStudy()));
                 Assert.Equal(global::REPMAIN.REPMAIN_Proxy.enEditorMode.EM_ADDENDUM, global::REPMAIN.REPMAIN_Proxy.EditMode);
