@@ -158,8 +158,13 @@ namespace REPINFRA
 						xmlParagraphWriter = node_iter.Current.AppendChild();
 
 						// delete paragraph format information from type's present text
+						List<XPathNavigator> texts = new List<XPathNavigator>();
 						foreach (XPathNavigator p in node_iter.Current.SelectDescendants(XPathNodeType.Text, false))
 						{   // this will remove r,b,i,u,color and some other tags (attributes) followed by text node.
+							texts.Add(p);
+						}
+						foreach (XPathNavigator p in texts)
+						{
 							p.DeleteSelf();
 						}
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using Infra;
 using REPINFRA;
 using Xunit;
@@ -112,6 +113,15 @@ namespace Tests.REPINFRA
             string single = "<body xmlns=\"" + XmlUtil.WORDML_SCHEMA + "\"><p><r><t>x</t></r></p></body>";
             Assert.False(XmlUtil.IsBlockContent(single));
             Assert.True(XmlUtil.IsBlockContent(single.Replace("</p>", "</p><p/>")));
+        }
+
+        [Fact]
+        public void InsertStringToNode_LeavesTheFirstParagraph_WithTheNewTextOnly()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<w:wordDocument xmlns:w=\"" + XmlUtil.WORDML_SCHEMA + "\"><w:body><w:p><w:r><w:t>a</w:t></w:r><w:r><w:t>b</w:t></w:r></w:p></w:body><w:x>c</w:x></w:wordDocument>");
+            XmlUtil.InsertStringToNode("new", doc.CreateNavigator().SelectSingleNode("//*[local-name()='body']"), XmlUtil.GetXmlSchemas(doc.OuterXml));
+            Assert.Equal("newc", doc.DocumentElement.InnerText);
         }
     }
 
