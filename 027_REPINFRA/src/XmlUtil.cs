@@ -174,7 +174,7 @@ namespace REPINFRA
 						// node is deleted while the iterator is still walking over it.
 						while (node_iter.MoveNext())
 						{
-							navs.Add(node_iter.Current);
+							navs.Add(node_iter.Current.Clone());
 						}
 						foreach (XPathNavigator p in navs)
 						{

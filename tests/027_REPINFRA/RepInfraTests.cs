@@ -119,7 +119,7 @@ namespace Tests.REPINFRA
         public void InsertStringToNode_LeavesTheFirstParagraph_WithTheNewTextOnly()
         {
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml("<w:wordDocument xmlns:w=\"" + XmlUtil.WORDML_SCHEMA + "\"><w:body><w:p><w:r><w:t>a</w:t></w:r><w:r><w:t>b</w:t></w:r></w:p></w:body><w:x>c</w:x></w:wordDocument>");
+            doc.LoadXml("<w:wordDocument xmlns:w=\"" + XmlUtil.WORDML_SCHEMA + "\"><w:body><w:p><w:r><w:t>a</w:t></w:r><w:r><w:t>b</w:t></w:r></w:p><w:p>d</w:p><w:p>e</w:p></w:body><w:x>c</w:x></w:wordDocument>");
             XmlUtil.InsertStringToNode("new", doc.CreateNavigator().SelectSingleNode("//*[local-name()='body']"), XmlUtil.GetXmlSchemas(doc.OuterXml));
             Assert.Equal("newc", doc.DocumentElement.InnerText);
         }
