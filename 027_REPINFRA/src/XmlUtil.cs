@@ -137,11 +137,11 @@ namespace REPINFRA
 		public static void InsertStringToNode(string s, XPathNavigator xpathNav, XmlNamespaceManager namespaceMngr)
 		{
 			// An empty prefix means WordML is the default namespace, and that case is treated as
-			// plain text.
+			// plain text, as is a document that declares no WordML prefix.
 			string WordMLSchemaPrefix = namespaceMngr.LookupPrefix(XmlUtil.WORDML_SCHEMA);
 			if (xpathNav.CanEdit)
 			{
-				if (string.Empty == WordMLSchemaPrefix)
+				if (string.IsNullOrEmpty(WordMLSchemaPrefix))
 				{	//plain text document
 					xpathNav.SetValue(s);
 				}
@@ -230,13 +230,13 @@ namespace REPINFRA
 		/// </summary>
 		public static void InsertXmlToNode(string xmlData, XPathNavigator xpathNav, XmlNamespaceManager namespaceMngr)
 		{
-			// Only WordML targets are handled here. A document whose WordML prefix is empty gets
-			// only a warning and stays unchanged.
+			// Only WordML targets are handled here. A document whose WordML prefix is empty, or
+			// that declares none, gets only a warning and stays unchanged.
 			string WordMLSchemaPrefix = namespaceMngr.LookupPrefix(XmlUtil.WORDML_SCHEMA);
 
 			if (xpathNav.CanEdit)
 			{
-				if (string.Empty == WordMLSchemaPrefix)
+				if (string.IsNullOrEmpty(WordMLSchemaPrefix))
 				{
 					Infra.Log.Warning(Infra.PackageID.REPINFRA, "Xml data is not a WordML document!");
 				}

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
+using System.Xml.XPath;
 using Infra;
 using REPINFRA;
 using Xunit;
@@ -122,6 +123,17 @@ namespace Tests.REPINFRA
             doc.LoadXml("<w:wordDocument xmlns:w=\"" + XmlUtil.WORDML_SCHEMA + "\"><w:body><w:p><w:r><w:t>a</w:t></w:r><w:r><w:t>b</w:t></w:r></w:p><w:p>d</w:p><w:p>e</w:p></w:body><w:x>c</w:x></w:wordDocument>");
             XmlUtil.InsertStringToNode("new", doc.CreateNavigator().SelectSingleNode("//*[local-name()='body']"), XmlUtil.GetXmlSchemas(doc.OuterXml));
             Assert.Equal("newc", doc.DocumentElement.InnerText);
+        }
+
+        [Fact]
+        public void InsertToNode_OfADocumentWithoutWordML_WritesPlainTextOnly()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml("<report><text>x</text></report>");
+            XPathNavigator text = doc.CreateNavigator().SelectSingleNode("/report/text");
+            XmlUtil.InsertXmlToNode("<w:wordDocument xmlns:w=\"" + XmlUtil.WORDML_SCHEMA + "\"><w:body/></w:wordDocument>", text, XmlUtil.GetXmlSchemas(doc.OuterXml));
+            XmlUtil.InsertStringToNode("new", text, XmlUtil.GetXmlSchemas(doc.OuterXml));
+            Assert.Equal("<report><text>new</text></report>", doc.OuterXml);
         }
     }
 
