@@ -853,9 +853,11 @@ namespace DictionaryToolControl
         /// </summary>
         public void Dispose()
         {
-            // The viewer stand-in's CFG is no COM object and has nothing to release.
-            if (Marshal.IsComObject(m_cfg))
+            // The viewer stand-in's CFG is no COM object and has nothing to release. Before Init
+            // there is no CFG, and once released the finalizer has nothing left to do.
+            if (m_cfg != null && Marshal.IsComObject(m_cfg))
                 Marshal.ReleaseComObject(m_cfg);
+            GC.SuppressFinalize(this);
         }
 
         /// <summary>
