@@ -186,6 +186,8 @@ namespace REPCORE
 
         public void NewSession(Procedure currentProcedure)
         {
+            // A rank given in an earlier session belongs to that session's report.
+            m_reviewData = null;
             // Reads the global AllowReview flag at the start of each session, so a flag cleared by
             // init blocks review in every later session too.
             AllowReviewInCurrentSession = REPINFRA.ComponentInfra.Instance.IEditorConfiguration.ReviewReportConfiguration.AllowReview && Workflow.Workflow.Instance.IsCurrentStateActionAllowed("allowreview");

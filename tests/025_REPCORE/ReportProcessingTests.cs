@@ -22,6 +22,19 @@ namespace Tests.REPCORE
                 Directory.Delete(m_folder, true);
         }
 
+        // A copy of the shipped configuration in the test's folder.
+        string CopySettings()
+        {
+            string settings = Path.Combine(m_folder, "settings"), source = CFGLib.CFG_Store.ConfigFolder;
+            foreach (string file in Directory.GetFiles(source, "*.xml", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(settings, "cfg", file.Substring(source.Length).TrimStart('/', '\\'));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                File.Copy(file, copy);
+            }
+            return settings;
+        }
+
         // A new report of the session's study is rendered for signing by the editor that settings name
         // and saved with the status that the workflow gives the sign transition, the session ends;
         // the archive then holds it as HTML and plain text.
@@ -77,14 +90,8 @@ namespace Tests.REPCORE
         [Fact]
         public void BatchJobChoosesMasterTemplateForTheStudy()
         {
-            string settings = Path.Combine(m_folder, "settings"), source = CFGLib.CFG_Store.ConfigFolder;
-            foreach (string file in Directory.GetFiles(source, "*.xml", SearchOption.AllDirectories))
-            {
-                string copy = Path.Combine(settings, "cfg", file.Substring(source.Length).TrimStart('/', '\\'));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
-            }
-            File.Copy(Path.Combine(source, "..", "users.xml"), Path.Combine(settings, "users.xml"));
+            string settings = CopySettings();
+            File.Copy(Path.Combine(CFGLib.CFG_Store.ConfigFolder, "..", "users.xml"), Path.Combine(settings, "users.xml"));
             string systemFile = Path.Combine(settings, "cfg", "system.xml"); // without the shipped default: the test's comes after its CT template
             File.WriteAllLines(systemFile, File.ReadAllLines(systemFile).Where(l => !l.Contains(@"\master_templates\General")).ToArray());
             CFGLib.CFG_Store.SettingsFolder = settings;
@@ -138,13 +145,7 @@ namespace Tests.REPCORE
         [Fact]
         public void MasterTemplatesMissingAtStartAreLoadedWhenAReportIsChosen()
         {
-            string settings = Path.Combine(m_folder, "settings"), source = CFGLib.CFG_Store.ConfigFolder;
-            foreach (string file in Directory.GetFiles(source, "*.xml", SearchOption.AllDirectories))
-            {
-                string copy = Path.Combine(settings, "cfg", file.Substring(source.Length).TrimStart('/', '\\'));
-                Directory.CreateDirectory(Path.GetDirectoryName(copy));
-                File.Copy(file, copy);
-            }
+            string settings = CopySettings();
             CFGLib.CFG_Store.SettingsFolder = settings;
             try
             {
@@ -164,6 +165,39 @@ namespace Tests.REPCORE
             {
                 ComponentInfra.Instance.Initialize(null, null, null, null);
                 CFGLib.CFG_Store.SettingsFolder = null;
+            }
+        }
+
+        // A rank given to the report of one session is not signed into the report of the next.
+        [Fact]
+        public void ReviewRankStaysWithItsSession()
+        {
+            CFGLib.CFG_Store.SettingsFolder = CopySettings();
+            WL_SessionContext session = new WL_SessionContext { CurrentStatus = "UNREAD" };
+            try
+            {
+                new CFGLib.CFG_CFGClass().set_Value(@"workflow\configurations\default\states\UNREAD\actions\allowreview", "1");
+                global::Workflow.Workflow.Instance.Init(session.WorkFlowPath, session.CFGSubTree);
+                new SessionContextWrapper(session).RegisterContext(global::Workflow.Workflow.Instance, true);
+                IEditorConfiguration configuration = new EditorConfigurationBuilder().BuildEditorConfiguration(ConfigurationLevel.USER, "radiologist", "radiologists");
+                configuration.ReviewReportConfiguration.AllowReview = true;
+                ComponentInfra.Instance.Initialize(configuration, null, null, null);
+                ReportReviewManagerBase review = new Moq.Mock<ReportReviewManagerBase> { CallBase = true }.Object;
+                Procedure ranked = new Procedure(new IOD_MsgWrapper(), new ReportStorageConfiguration()), next = new Procedure(new IOD_MsgWrapper(), new ReportStorageConfiguration());
+                ranked.CreateReport();
+                review.NewSession(ranked);
+                review.HandleCommand(null, new BaseEventArgs("reporting.review.starred"));
+                review.NewSession(next);
+                Report report = next.CreateReport();
+                review.PrepareForSign(report);
+                Assert.Null(report.ReportReviewData);
+            }
+            finally
+            {
+                new SessionContextWrapper(session).UnRegisterContext(global::Workflow.Workflow.Instance);
+                ComponentInfra.Instance.Initialize(null, null, null, null);
+                CFGLib.CFG_Store.SettingsFolder = null;
+                global::Workflow.Workflow.Instance.Init(session.WorkFlowPath, session.CFGSubTree); // the shipped workflow again
             }
         }
     }
