@@ -755,6 +755,7 @@ namespace REPCORE
             string reportCreationSystem = m_RenderedReportContainer[0].Report.GetTag("TAMAR_STUDY_REPORT_CREATION_SYSTEM");
             IOD_MsgWrapper tagValues = new IOD_MsgWrapper(sessionContext.PrimaryStudy, CopyFlag.COPY);
             tagValues.SetTag("TAMAR_STUDY_REPORT_CREATION_SYSTEM", reportCreationSystem);
+            sessionContext.UpdateForce(tagValues);
         }
 
         /// <summary>
