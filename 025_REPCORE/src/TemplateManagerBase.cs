@@ -222,7 +222,7 @@ namespace REPCORE
                 // m_CurrentTemplate.
                 if (!string.IsNullOrEmpty(m_sVirtualTemplateGuid))
                 {
-                    bRes = m_CurrentTemplate.GUID == m_sVirtualTemplateGuid;
+                    bRes = m_CurrentTemplate != null && m_CurrentTemplate.GUID == m_sVirtualTemplateGuid;
                 }
 
                 return bRes;

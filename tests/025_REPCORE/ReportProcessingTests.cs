@@ -168,6 +168,28 @@ namespace Tests.REPCORE
             }
         }
 
+        // A template made of the report's own text is not taken for the chosen one once the choice is cleared.
+        [Fact]
+        public void VirtualTemplateIsNotCurrentWhenNoneIsChosen()
+        {
+            CFGLib.CFG_Store.SettingsFolder = CopySettings();
+            try
+            {
+                TemplateManagerBase templates = new TemplateManagerBase();
+                templates.Init("mediprime", "radiologist", "radiologists", false);
+                ITemplate template;
+                Assert.True(templates.AddVirtualTemplate(new RawData("Normal chest.", "txt"), "Report", out template));
+                templates.CurrentTemplate = (IDocumentTemplate)template;
+                Assert.True(templates.IsCurrentTemplateVirtual);
+                templates.CurrentTemplate = null;
+                Assert.False(templates.IsCurrentTemplateVirtual);
+            }
+            finally
+            {
+                CFGLib.CFG_Store.SettingsFolder = null;
+            }
+        }
+
         // A rank given to the report of one session is not signed into the report of the next.
         [Fact]
         public void ReviewRankStaysWithItsSession()
