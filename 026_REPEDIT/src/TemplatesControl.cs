@@ -1471,8 +1471,8 @@ namespace REPEDIT
         /// </summary>
         private bool LockUpdate = false;
 
-        private static Dictionary<string, ToolStripMenuItem> m_modelMap;
-        private static Dictionary<string, ToolStripMenuItem> m_communityModelMap;
+        private Dictionary<string, ToolStripMenuItem> m_modelMap;
+        private Dictionary<string, ToolStripMenuItem> m_communityModelMap;
         private Boolean m_bIsAllowInsertion;
 
         /// <summary>

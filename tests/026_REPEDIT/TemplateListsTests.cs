@@ -296,6 +296,21 @@ namespace Tests.REPEDIT_templatelists
             }
         }
 
+        // The auto-texts pane and the templates pane each enable their own row menu's items.
+        [Fact]
+        public void EachPaneEnablesItsOwnRowMenu()
+        {
+            Func<global::REPEDIT.TemplatesControl, bool> enabled = c => ((ToolStripMenuItem)typeof(global::REPEDIT.TemplatesControl)
+                .GetField("insertToolStripMenuItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c)).Enabled;
+            using (var autoTexts = new global::REPEDIT.TemplatesControl())
+            using (var templates = new global::REPEDIT.TemplatesControl())
+            {
+                autoTexts.SetEnabled("reporting.insert.macro", false);
+                Assert.False(enabled(autoTexts));
+                Assert.True(enabled(templates));
+            }
+        }
+
         // A template saved and associated with the study: the templates pane's Most Relevant lists it, by the fitness
         // that the association gives it, and not the default template.
         [Fact]
