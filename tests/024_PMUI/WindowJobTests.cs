@@ -110,6 +110,13 @@ namespace Tests.PMUI
 
             m_pManager.HidePMAStripView();
             Assert.False(series.InNewStripView);
+
+            // A disposed strip no longer follows the studies.
+            DevComponents.DotNetBar.TabControl other = SettingsCopy.Find<DevComponents.DotNetBar.TabControl>(m_pManager.GetStudiesStripView(1));
+            m_pManager.GetStudiesStripView(1).Dispose();
+            int nTabs = other.Tabs.Count;
+            studies.RemoveAt(0);
+            Assert.Equal(nTabs, other.Tabs.Count);
         }
 
         // Mini monitors: the sketch shows a control per desktop, as wide as their monitor columns.

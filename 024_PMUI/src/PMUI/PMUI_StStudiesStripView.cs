@@ -279,8 +279,8 @@ namespace PMUI
         }
 
 		/// <summary>
-		/// The session listener registered in the constructor is removed here, and the tab fonts
-		/// made in set_font are disposed.
+		/// The session listener registered in the constructor and the node's list-change handler
+		/// are removed here, and the tab fonts made in set_font are disposed.
 		/// </summary>
 		protected override void Dispose( bool disposing )
 		{
@@ -289,6 +289,7 @@ namespace PMUI
 				// unregister session
 				WL_IContextManager pCM = new WL_ContextManagerClass();
 				(pCM.SessionContext as WL_ISessionContext).UnRegisterListener(this);
+				Node = null;
 
 				if( m_pTabSelectedFont != null )
 				{
