@@ -334,6 +334,23 @@ namespace Tests.PMUI
             Assert.Equal("ACC1003", m_pManager.get_SelectedStudy().get_Field("ACCESSION_NUMBER", -1));
         }
 
+        // A patient without studies: no study is selected, so none is the selected study.
+        [Fact]
+        public void PatientWithoutStudies_HasNoSelectedStudy()
+        {
+            string sData = Path.Combine(Path.GetTempPath(), "pmui-empty-" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(sData, "<patients><patient PATIENTS_NAME='Doe^Jane'/></patients>");
+            try
+            {
+                Start(sData);
+                Assert.Null(m_pManager.get_SelectedStudy());
+            }
+            finally
+            {
+                File.Delete(sData);
+            }
+        }
+
         // Studies list: an order without a study shows the no-study text in its modality cell.
         [Fact]
         public void StudiesList_OrderRow_ShowsNoStudy()

@@ -820,18 +820,22 @@ namespace COMMON
         }
 
         //
-        // get selected study node
+        // get selected study node, null when no study is selected
         //
         public virtual XNODELib.XNODE_INode get_SelectedStudy()
         {
             int nIndex = get_selected(m_pSelectionManager.CurrentPatient, SELECTION_TYPE.STUDY_SEL);
             Log.Debug(PackageID.PMUI, "Selected study id=" + nIndex.ToString());
+            if (nIndex < 0)
+                return null;
 			return m_pModel[m_pSelectionManager.CurrentPatient][nIndex].XNode;
         }
 
 		public virtual XNODELib.XNODE_INode get_selected_study()
 		{
 			int nIndex = get_selected(m_pSelectionManager.CurrentPatient, SELECTION_TYPE.STUDY_SEL);
+			if (nIndex < 0)
+				return null;
 			return m_pModel[m_pSelectionManager.CurrentPatient][nIndex].XNode;
 		}
 
