@@ -1450,6 +1450,7 @@ namespace Talredex
             string basicTabCaption;
             WNDM.TabsModePerProfile defaultTabsMode = null;
             WNDM.TabsModePerProfile profileTabsMode = null;
+            WNDM.TabsModePerProfile currentTabsMode = null;
 
             WNDM.WNDM_TabsContainerModel.CurrentProfile = currentProfile;
 
@@ -1493,14 +1494,16 @@ namespace Talredex
                             }
 
                             // The default profile is held back and registered only if the current
-                            // profile is not found.
+                            // profile is not found; profileTabsMode goes back to the current
+                            // profile's, wherever the default stands.
                             if (sProfileID.Equals("default"))
                             {
                                 defaultTabsMode = profileTabsMode;
-                                profileTabsMode = null;
+                                profileTabsMode = currentTabsMode;
                             }
                             else
                             {
+                                currentTabsMode = profileTabsMode;
                                 WNDM.WNDM_TabsContainerModel.add_tabs_per_profile(sProfileID, profileTabsMode);
                             }
                         }
@@ -1515,9 +1518,8 @@ namespace Talredex
                     defaultTabsMode.ProfileTabsMode = "advance";
                     defaultTabsMode.AddBasicTab("img.light.tab");
                 }
-                // Here profileTabsMode is non-null only when the current profile was found after
-                // the default, or when the default was absent. In that case an empty basic tab
-                // list inherits the default tabs.
+                // Here profileTabsMode is non-null only when the current profile was found. In
+                // that case an empty basic tab list inherits the default tabs.
                 if (profileTabsMode != null)
                 {
                     if (profileTabsMode.BasicTabsList.Count == 0)

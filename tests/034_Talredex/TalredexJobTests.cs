@@ -67,6 +67,37 @@ namespace Tests.Talredex
         }
     }
 
+    public class TabsModeTests
+    {
+        // The current profile keeps its own basic tabs mode though it stands before the default profile.
+        [Fact]
+        public void CurrentProfile_BeforeTheDefault_KeepsItsTabsMode()
+        {
+            string settings = CFG_Store.SettingsFolder, profile = WNDM_TabsContainerModel.CurrentProfile, userMode = WNDM_TabsContainerModel.GlobalUserTabsMode;
+            CFG_Store.SettingsFolder = Path.Combine(Path.GetTempPath(), "wnd-tabs-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(CFG_Store.SettingsFolder);
+            try
+            {
+                CFG_ITree up = new UP_ManagerClass();
+                up.set_Value("profiles\\reader\\profile_id", "reader");
+                up.set_Value("profiles\\reader\\tabs_mode", "basic");
+                up.set_Value("profiles\\reader\\basic_tabs\\tab1", "img.reading.tab");
+                up.set_Value("profiles\\default\\profile_id", "default");
+                up.set_Value("profiles\\default\\basic_tabs\\tab1", "img.light.tab");
+                WNDM_TabsContainerModel.GlobalUserTabsMode = "none";
+                Wnd_UiServices.Instance.ReadBasicTabsPerProfile("reader");
+                Assert.Equal("basic", new WNDM_TabsContainerModel().TabsMode);
+            }
+            finally
+            {
+                WNDM_TabsContainerModel.CurrentProfile = profile;
+                WNDM_TabsContainerModel.GlobalUserTabsMode = userMode;
+                Directory.Delete(CFG_Store.SettingsFolder, true);
+                CFG_Store.SettingsFolder = settings;
+            }
+        }
+    }
+
     public class ShortcutTests
     {
         [Fact]
