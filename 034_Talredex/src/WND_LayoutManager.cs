@@ -52,6 +52,10 @@ namespace Talredex
 		private WND_UserControl m_pTopBar;
 		private Form m_pForm;
 		private bool m_bCanChangeLayout = true;
+		/// <summary>
+		/// Pane path to panel name of the names a dump takes out of the layout; put back after it.
+		/// </summary>
+		private Hashtable m_hDumpedPanelNames = new Hashtable();
 		ArrayList m_pViews;	
 
 		# endregion Private Members
@@ -843,6 +847,9 @@ namespace Talredex
 				m_pcfgLayouts[nLayoutIndex].set_IntValue("form_top", nCurFormTop);
 				m_pcfgLayouts[nLayoutIndex].set_IntValue("form_left", nCurFormLeft);
 				m_pcfgLayouts[nLayoutIndex].set_Value("is_dirty", "1");
+				foreach (DictionaryEntry panelName in m_hDumpedPanelNames)
+					m_pcfgLayouts[nLayoutIndex].set_Value(panelName.Key+"\\name", (string)panelName.Value);
+				m_hDumpedPanelNames.Clear();
 			}
 			else
 			{
@@ -864,6 +871,7 @@ namespace Talredex
 			Control pControl = null;
 			if (bDumpToCFG)
 			{
+				m_hDumpedPanelNames[sPath] = sName;
 				m_pcfgLayouts[nLayoutIndex].DeleteValue(sPath+"\\name");
 			}
 

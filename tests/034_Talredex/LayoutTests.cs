@@ -39,6 +39,9 @@ namespace Tests.Talredex
                     Control pane = ((Control)views[0]).Parent;
                     Assert.Equal(DockStyle.Bottom, pane.Dock);
                     Assert.Equal(252, pane.Height);
+                    pane.Height = 324;
+                    lm.SaveLayout("horizontal_list_view", true, "horizontal_list_view", MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW);
+                    // a second save in the session still finds the panes
                     pane.Height = 360;
                     lm.SaveLayout("horizontal_list_view", true, "horizontal_list_view", MONITOR_RESOLUTION.MONITOR_RESOLUTION_LOW);
                 }
