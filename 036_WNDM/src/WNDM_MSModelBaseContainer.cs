@@ -306,9 +306,9 @@ namespace WNDM
             m_sLabel = _base.Label;
             // A new WNDM_Rect is built, so the copy does not share the source's Rect object.
             m_pRect = new WNDM_Rect(_base.Rect);
-            // With no source children m_pChilds keeps its current value, which is null when called
-            // from the copy constructor.
-            if (_base.m_pChilds != null && _base.m_pChilds.Count > 0)
+            // With no source child list m_pChilds keeps its current value, which is null when
+            // called from the copy constructor; an empty source list gives an empty list.
+            if (_base.m_pChilds != null)
             {
                 m_pChilds = new ArrayList(_base.m_pChilds.Count);
                 for (int i = 0; i < _base.m_pChilds.Count; i++)

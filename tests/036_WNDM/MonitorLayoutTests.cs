@@ -80,6 +80,9 @@ namespace Tests.WNDM
             monCopy.AddChild(new WNDM_MSModelGDA());
             monCopy.SetNewLayout(new LayoutRequest { m_nRows = 1, m_nColumns = 2, m_pTileInfo = new TileInfo() });
             Assert.Equal(3, monCopy.GetChildAt(0).Rows);
+
+            // A copy of a desktop without monitors counts none tiled.
+            Assert.Equal(0, new WNDM_MSModelDesktop(new WNDM_MSModelDesktop()).NumOfTiledMonitors);
         }
     }
 }
