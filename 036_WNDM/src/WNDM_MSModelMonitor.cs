@@ -172,9 +172,10 @@ namespace WNDM
                         {
                             //create a new GDA
                             pNewGDA = (WNDM_MSModelGDA)CreateChild(fromMonGDA);
-                            // Writing by index needs newIdx below m_pChilds.Count, which a tiled
-                            // request after a shrink can break.
-                            m_pChilds[newIdx] = pNewGDA;
+                            // After a shrink the live list can end before newIdx; such a cell is
+                            // added below.
+                            if (newIdx < m_pChilds.Count)
+                                m_pChilds[newIdx] = pNewGDA;
                         }
                         else
                         {

@@ -83,6 +83,15 @@ namespace Tests.WNDM
 
             // A copy of a desktop without monitors counts none tiled.
             Assert.Equal(0, new WNDM_MSModelDesktop(new WNDM_MSModelDesktop()).NumOfTiledMonitors);
+            // Tiling after a smaller layout fills the cells that layout dropped again.
+            WNDM_MSModelDesktop desk = new WNDM_MSModelDesktop(1, (sbyte)'a');
+            desk.AddChild(monCopy);
+            monCopy.Columns = 1;
+            desk.Commit();
+            desk.MonitorTiled(0);
+            monCopy.Columns = 2;
+            desk.Commit();
+            Assert.Equal(2, monCopy.NumOfChilds);
         }
     }
 }
