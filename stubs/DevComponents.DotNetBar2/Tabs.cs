@@ -217,7 +217,8 @@ namespace DevComponents.DotNetBar
                 b.Paint += delegate(object s, PaintEventArgs e)
                 {
                     RenderTabItemEventHandler h = PostRenderTabItem;
-                    if (h != null) h(this, new RenderTabItemEventArgs(tab, e.Graphics));
+                    // A paint still queued for a button of an earlier build no longer reports its tab.
+                    if (h != null && ((Control)s).Parent == m_Buttons) h(this, new RenderTabItemEventArgs(tab, e.Graphics));
                 };
                 t.m_Button = b;
                 m_Buttons.Controls.Add(b);
