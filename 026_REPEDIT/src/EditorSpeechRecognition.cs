@@ -1530,6 +1530,7 @@ namespace REPEDIT
                 REPINFRA.AudioFactory.Instance.Speech != null)
             {
                 UnregisterSpeechEvents();
+                RepContext.Instance.StateChanged -= new StateChangedHandler(Context_StateChanged);
 
                 try
                 {

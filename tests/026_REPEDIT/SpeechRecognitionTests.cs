@@ -13,7 +13,8 @@ namespace Tests.REPEDIT_speech
     {
         // Configuration names the speech recognition editor; it initialises its speech session,
         // opens the sample study's report with a speech document for it, and the engine's state
-        // change to recording comes back as a command that switches the dictation-only commands on.
+        // change to recording comes back as a command that switches the dictation-only commands on,
+        // until the module closes.
         [Fact]
         public void SpeechEditorOpensTheReportAndFollowsTheRecognizerState()
         {
@@ -47,6 +48,13 @@ namespace Tests.REPEDIT_speech
                 Application.DoEvents();
                 Assert.True(reporting.GetEnabled("reporting.named.field"));
                 Assert.False(reporting.GetEnabled("reporting.record"));
+
+                // the module closed, its editor no longer follows the engine's state
+                global::REPMAIN.REPMAIN_Proxy.__Close();
+                bool namedField = reporting.GetEnabled("reporting.named.field");
+                global::REPEDIT.RepContext.Instance.dictationState = global::REPINFRA.DictationState.Idle;
+                Application.DoEvents();
+                Assert.Equal(namedField, reporting.GetEnabled("reporting.named.field"));
             }
             finally
             {
