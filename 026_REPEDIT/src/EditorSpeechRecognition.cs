@@ -2309,17 +2309,21 @@ namespace REPEDIT
                     }
 
                     // The mic is kept off while the trainer dialog owns audio, and turned back on
-                    // after Train returns.
+                    // after Train returns or throws.
                     REPINFRA.AudioFactory.Instance.Mic.Deactivate();
 
                     //  start accuracy trainer progress bar 
                     m_form.BeginInvoke(new ActivateAccuracyTrainerProgressBarHandler(ActivateAccuracyTrainerProgressBar), new object[] { new IntPtr(hwnd) });
 
-                    // starting accuracy training dialog box
-                    REPINFRA.AudioFactory.Instance.Speech.Train(hwnd);
-
-
-                    REPINFRA.AudioFactory.Instance.Mic.Activate();
+                    try
+                    {
+                        // starting accuracy training dialog box
+                        REPINFRA.AudioFactory.Instance.Speech.Train(hwnd);
+                    }
+                    finally
+                    {
+                        REPINFRA.AudioFactory.Instance.Mic.Activate();
+                    }
 
                     // start upload accuracy training
                     System.Threading.ThreadPool.QueueUserWorkItem(new System.Threading.WaitCallback(T_UploadAccuracyTraining));
