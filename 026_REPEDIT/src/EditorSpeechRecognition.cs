@@ -2392,7 +2392,16 @@ namespace REPEDIT
         {
             Log.Debug(PackageID.REPEDIT, "UploadAccuracyTrainer entered");
 
-            REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.UploadAccuracyTraining();
+            // This runs on a pool thread, where an exception would end the application, so a
+            // failed upload is only logged.
+            try
+            {
+                REPINFRA.AudioFactory.Instance.Speech.SynchronizationManager.UploadAccuracyTraining();
+            }
+            catch (Exception ex)
+            {
+                Log.Error(PackageID.REPEDIT, "UploadAccuracyTrainer failed.", ex);
+            }
 
             Log.Debug(PackageID.REPEDIT, "UploadAccuracyTrainer exit");
         }
