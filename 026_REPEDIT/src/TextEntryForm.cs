@@ -15,8 +15,8 @@ namespace REPEDIT
 	public class TextEntryForm : ReportingBaseDialog
 	{
     /// <summary>
-    /// Records which button started the close, so the Idle notification can finish with OK or
-    /// Cancel once dictation stops.
+    /// Records which close was asked for (a button, or a confirm from the caller), so the Idle
+    /// notification can finish with OK or Cancel once dictation stops.
     /// </summary>
     private enum OperationType
     {
@@ -85,6 +85,8 @@ namespace REPEDIT
           (RepContext.Instance.dictationState == DictationState.RecordStandby) ||
           (RepContext.Instance.dictationState == DictationState.CommandStandby))
       {
+        // The Idle notice confirms again, whether OK or the text entry command asked for this.
+        m_OperationType = OperationType.CONFIRM;
         // Subscribe before Stop so an Idle notice raised from inside Stop is not missed.
         RepContext.Instance.StateChanged += new StateChangedHandler(Context_StateChanged);
         AudioFactory.Instance.Recorder.Stop();

@@ -252,7 +252,8 @@ namespace Tests.REPEDIT_session
         }
     
         // Text entry: a text field's content is edited in the separate text entry box and, on OK,
-        // sent back to the field that asked (reporting.text.entry and its response).
+        // sent back to the field that asked (reporting.text.entry and its response), also when the
+        // command comes again while the user dictates.
         [Fact]
         public void TextEntryEditsTheFieldInItsOwnBox()
         {
@@ -267,6 +268,26 @@ namespace Tests.REPEDIT_session
                 Assert.Equal(global::Infra.Status.SUCCESS, Dictate().status);
                 global::REPINFRA.TextEntryResponseEventArgs response = null;
                 app.ProduceCommandEvent += (s, e) => { if (e is global::REPINFRA.TextEntryResponseEventArgs) response = (global::REPINFRA.TextEntryResponseEventArgs)e; };
+                // the text entry command again while the user dictates into the box: dictation
+                // stops, and once the engine is idle the box closes with its text
+                int ticks = 0;
+                Timer toggle = Answer<global::REPEDIT.TextEntryForm>(f =>
+                {
+                    if (++ticks > 1) // still open: the user gives up
+                    {
+                        ((Button)f.Controls.Find("buttonCancel", true)[0]).PerformClick();
+                        return true;
+                    }
+                    global::REPEDIT.RepContext.Instance.dictationState = global::REPINFRA.DictationState.Recording;
+                    ((global::REPINFRA.IBaseHandler)app).HandleCommand(app, new global::REPINFRA.BaseEventArgs("reporting.text.entry"));
+                    global::REPEDIT.RepContext.Instance.dictationState = global::REPINFRA.DictationState.Idle;
+                    return true;
+                });
+                s_timers.Add(toggle);
+                ((global::REPINFRA.IBaseHandler)app).HandleCommand(app, new global::REPINFRA.TextEntryEventArgs("impression", "Impression", new System.Drawing.Point(10, 10), "Impression:"));
+                Assert.Equal("Impression:", response?.TextEntryResponse);
+                toggle.Dispose();
+
                 s_timers.Add(Answer<global::REPEDIT.TextEntryForm>(f =>
                 {
                     RichTextBox box = Descendants(f).OfType<RichTextBox>().First();
