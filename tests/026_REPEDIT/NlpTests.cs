@@ -63,11 +63,7 @@ namespace Tests.REPEDIT_nlp
                 global::REPEDIT.DocumentManager document = OpenReport(settings, "Uterus normal in size.");
 
                 global::REPEDIT.NLUHelper nlu = new global::REPEDIT.NLUHelper(new UPLib.UP_ManagerClass());
-                global::REPEDIT.NLPResponseEventArgs response = null;
-                ManualResetEvent received = new ManualResetEvent(false);
-                nlu.NLPResponseReceived += (s, e) => { response = e; received.Set(); };
-                Assert.True(nlu.SendReportForProcessing(document, document.Report));
-                Assert.True(received.WaitOne(TimeSpan.FromSeconds(20)), "no NLP response");
+                global::REPEDIT.NLPResponseEventArgs response = Process(nlu, document);
 
                 Assert.Contains("\"reportText\":\"Uterus normal in size.", posted);
                 Assert.Contains("\"gender\":\"Female\"", posted);
@@ -99,11 +95,7 @@ namespace Tests.REPEDIT_nlp
                 global::REPEDIT.DocumentManager document = OpenReport(settings, "Uterus normal in size.");
 
                 global::REPEDIT.NLUHelper nlu = new global::REPEDIT.NLUHelper(new UPLib.UP_ManagerClass());
-                global::REPEDIT.NLPResponseEventArgs response = null;
-                ManualResetEvent received = new ManualResetEvent(false);
-                nlu.NLPResponseReceived += (s, e) => { response = e; received.Set(); };
-                Assert.True(nlu.SendReportForProcessing(document, document.Report));
-                Assert.True(received.WaitOne(TimeSpan.FromSeconds(20)), "no NLP response");
+                global::REPEDIT.NLPResponseEventArgs response = Process(nlu, document);
 
                 Assert.Equal(global::REPEDIT.NLPResponseCode.FAIL, response.StatusCode);
                 Assert.Empty(response.Data.Alerts);
@@ -115,6 +107,17 @@ namespace Tests.REPEDIT_nlp
                 global::REPINFRA.ComponentInfra.Instance.Initialize(null, null, null, null);
                 CFGLib.CFG_Store.SettingsFolder = null;
             }
+        }
+
+        // The document's report sent for processing, and the reply that comes back for it.
+        static global::REPEDIT.NLPResponseEventArgs Process(global::REPEDIT.NLUHelper nlu, global::REPEDIT.DocumentManager document)
+        {
+            global::REPEDIT.NLPResponseEventArgs response = null;
+            ManualResetEvent received = new ManualResetEvent(false);
+            nlu.NLPResponseReceived += (s, e) => { response = e; received.Set(); };
+            Assert.True(nlu.SendReportForProcessing(document, document.Report));
+            Assert.True(received.WaitOne(TimeSpan.FromSeconds(20)), "no NLP response");
+            return response;
         }
 
         // The document manager of a new report of the sample patient's study, as the report
