@@ -1820,6 +1820,8 @@ namespace REPCORE
             Logger.CreateMessage(PkgID.REP, Logger.GetCurrentFileName(), AopUtils.GetCurrentLineNumber(), Logger.GetCurrentMemberName()).Debug("mark_accessions started.");
 
             sResultText = string.Empty;
+            // The entries as they were before this request, to put back if it names an unknown accession.
+            Dictionary<ReportMultipleProcedureInfo, ReportMultipleProcedureInfo> previousInfo = new Dictionary<ReportMultipleProcedureInfo, ReportMultipleProcedureInfo>();
 
             foreach (string accession in lstAccessions)
             {
@@ -1827,6 +1829,10 @@ namespace REPCORE
                 ReportMultipleProcedureInfo procedureInfo = locate_procedure_info(lstMultipleProcedureInfo, accession);
                 if (procedureInfo != null)
                 {
+                    if (!previousInfo.ContainsKey(procedureInfo))
+                    {
+                        previousInfo.Add(procedureInfo, procedureInfo.Clone());
+                    }
                     // Marking an accession already in the wanted state only logs a warning and
                     // still sets the flags.
                     if (procedureInfo.Linked == bLink)
@@ -1867,8 +1873,13 @@ namespace REPCORE
                         sResultText = String.Format(LanguageSupport.Instance.GetMsgString(GuiMessages.IDS_REP_ACCESSION_NOT_FOUND), accession);
                     }
 
-                    // The first unknown accession stops the loop; accessions already marked before
-                    // it keep their new flags.
+                    // The first unknown accession stops the loop; accessions marked before it get
+                    // their earlier flags back.
+                    foreach (KeyValuePair<ReportMultipleProcedureInfo, ReportMultipleProcedureInfo> previous in previousInfo)
+                    {
+                        previous.Key.Dictate = previous.Value.Dictate;
+                        previous.Key.Load = previous.Value.Load;
+                    }
                     return false;
                 }
             }

@@ -50,12 +50,14 @@ namespace Tests.REPCORE
 
         // In a session on an unread study, another unread study of the patient is linked by its
         // accession number and a linked report is created for it; the current study's own
-        // accession is refused with its reason.
+        // accession is refused with its reason. A request that names an unknown accession links
+        // none of the known ones it lists before it.
         [Fact]
         public void OtherStudyOfThePatientIsLinkedByAccession()
         {
             IOD_MsgWrapper current = Study("1.2.7.1", "ACC1");
             IOD_MsgWrapper.Serialize(Study("1.2.7.2", "ACC2"), new global::REP_Remote.REP_RemoteManager(m_archive).ProcedureFile("1.2.7.2"), false);
+            IOD_MsgWrapper.Serialize(Study("1.2.7.3", "ACC3"), new global::REP_Remote.REP_RemoteManager(m_archive).ProcedureFile("1.2.7.3"), false);
             WL_SessionContext session = new WL_SessionContext();
             session.SetPrimaryStudy("1.2.7.1", current.GetCore());
             session.CurrentStatus = "UNREAD";
@@ -70,6 +72,7 @@ namespace Tests.REPCORE
             Assert.True(arrived);
 
             string text;
+            Assert.False(accessions.ExternalLinkStudies("ACC3\\ACC9", "W1", out text));
             Assert.True(accessions.ExternalLinkStudies("ACC2", "W1", out text), text);
             Assert.Equal("1.2.7.2", Assert.Single(accessions.GetLinkedProcedureList(false)).StudyInstanceUID);
             Report linked = accessions.CreateLinkedReport("1.2.7.2", "W1", new Procedure(current, storage.Configuration).CreateReport(), current.GetCore(), false);
